@@ -1,0 +1,9 @@
+namespace TorreDex
+{
+    /// <summary>
+    /// Has no members.
+    /// </summary>
+    public class NorsaVexEnvelope
+    {
+    }
+}

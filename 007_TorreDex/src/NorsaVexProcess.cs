@@ -1,0 +1,12 @@
+using System.Diagnostics;
+
+namespace TorreDex
+{
+    public class NorsaVexProcess
+    {
+        public static void Start(string filename, string arguments)
+        {
+            System.Diagnostics.Process.Start(filename, arguments);
+        }
+    }
+}

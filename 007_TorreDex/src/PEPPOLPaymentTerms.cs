@@ -1,0 +1,7 @@
+namespace TorreDex
+{
+    public class PEPPOLPaymentTerms
+    {
+        public string Note;
+    }
+}

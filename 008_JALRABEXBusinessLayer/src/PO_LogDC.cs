@@ -1,0 +1,770 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Xml;
+
+namespace JALRABEX.BusinessLayer {
+	public class PO_LogDC : ISCDDC {
+		public PO_LogDC() {
+			PKFields = new string[]{"iPO_id"};
+		}
+		
+		public PO_LogDC(SqlConnection cn) : this() {
+			Connection = cn;
+		}
+		public enum SelectFilters {
+			All = 0,
+			ISCDSelectCustom = 255
+		}
+		SelectFilters m_SelectFilter;
+		public SelectFilters SelectFilter {
+			get { return m_SelectFilter; }
+			set { m_SelectFilter = value; }
+		}
+		
+		public enum WhereFilters {
+			sCompanyCode = 1,
+			PK_jalrabexPO_Log = 2,
+			None = 0,
+			ISCDWhereCustom = 255,
+			PrimaryKey = 256
+		}
+		WhereFilters m_WhereFilter;
+		public WhereFilters WhereFilter {
+			get { return m_WhereFilter; }
+			set { m_WhereFilter = value; }
+		}
+		public enum OrderByFilters {
+			sCompanyCode = 1,
+			None = 0,
+			ISCDOrderByCustom = 255
+		}
+		OrderByFilters m_OrderByFilter;
+		public OrderByFilters OrderByFilter {
+			get { return m_OrderByFilter; }
+			set { m_OrderByFilter = value; }
+		}
+		
+		private bool m_PKGenerate = true;
+		public bool PKGenerate {
+			get { return m_PKGenerate; }
+			set { m_PKGenerate = value; }
+		}
+		
+		
+		private int m_iPO_id;
+		public int iPO_id { get { return m_iPO_id; } set { m_iPO_id = value; } }
+		public string TableName { get { return "jalrabexPO_Log"; } }
+		
+		
+		private string m_sCompanyCode = "";
+		public string sCompanyCode { 
+			get { return m_sCompanyCode; } 
+			set { m_sCompanyCode = value; FieldToNotNull("sCompanyCode"); }
+		}
+		
+		private string m_sPONum = "";
+		public string sPONum { 
+			get { return m_sPONum; } 
+			set { m_sPONum = value; FieldToNotNull("sPONum"); }
+		}
+		
+		private string m_sPORevise = "";
+		public string sPORevise { 
+			get { return m_sPORevise; } 
+			set { m_sPORevise = value; FieldToNotNull("sPORevise"); }
+		}
+		
+		private string m_dtPODate;
+		public string dtPODate { 
+			get { return m_dtPODate; } 
+			set { m_dtPODate = value; FieldToNotNull("dtPODate"); }
+		}
+		
+		private string m_sBPCode = "";
+		public string sBPCode { 
+			get { return m_sBPCode; } 
+			set { m_sBPCode = value; FieldToNotNull("sBPCode"); }
+		}
+		
+		private string m_sBPLocationCode = "";
+		/// <summary>
+		///  Nullable
+		/// </summary>
+		public string sBPLocationCode { 
+			get { return m_sBPLocationCode; } 
+			set { m_sBPLocationCode = value; if (value == null || value.Trim() == "") FieldToNull("sBPLocationCode"); else FieldToNotNull("sBPLocationCode");}
+		}
+		
+		private string m_sBPLocationCode2 = "";
+		/// <summary>
+		///  Nullable
+		/// </summary>
+		public string sBPLocationCode2 { 
+			get { return m_sBPLocationCode2; } 
+			set { m_sBPLocationCode2 = value; if (value == null || value.Trim() == "") FieldToNull("sBPLocationCode2"); else FieldToNotNull("sBPLocationCode2");}
+		}
+		
+		private string m_sBPLocationCode3 = "";
+		/// <summary>
+		///  Nullable
+		/// </summary>
+		public string sBPLocationCode3 { 
+			get { return m_sBPLocationCode3; } 
+			set { m_sBPLocationCode3 = value; if (value == null || value.Trim() == "") FieldToNull("sBPLocationCode3"); else FieldToNotNull("sBPLocationCode3");}
+		}
+		
+		private string m_sBPLocationCode4 = "";
+		/// <summary>
+		///  Nullable
+		/// </summary>
+		public string sBPLocationCode4 { 
+			get { return m_sBPLocationCode4; } 
+			set { m_sBPLocationCode4 = value; if (value == null || value.Trim() == "") FieldToNull("sBPLocationCode4"); else FieldToNotNull("sBPLocationCode4");}
+		}
+		
+		private string m_sPORef = "";
+		/// <summary>
+		///  Nullable
+		/// </summary>
+		public string sPORef { 
+			get { return m_sPORef; } 
+			set { m_sPORef = value; if (value == null || value.Trim() == "") FieldToNull("sPORef"); else FieldToNotNull("sPORef");}
+		}
+		
+		private string m_sPOSubject = "";
+		/// <summary>
+		///  Nullable
+		/// </summary>
+		public string sPOSubject { 
+			get { return m_sPOSubject; } 
+			set { m_sPOSubject = value; if (value == null || value.Trim() == "") FieldToNull("sPOSubject"); else FieldToNotNull("sPOSubject");}
+		}
+		
+		private string m_sEmployeeCode = "";
+		/// <summary>
+		///  Nullable
+		/// </summary>
+		public string sEmployeeCode { 
+			get { return m_sEmployeeCode; } 
+			set { m_sEmployeeCode = value; if (value == null || value.Trim() == "") FieldToNull("sEmployeeCode"); else FieldToNotNull("sEmployeeCode");}
+		}
+		
+		private string m_sPORemark = "";
+		/// <summary>
+		///  Nullable
+		/// </summary>
+		public string sPORemark { 
+			get { return m_sPORemark; } 
+			set { m_sPORemark = value; if (value == null || value.Trim() == "") FieldToNull("sPORemark"); else FieldToNotNull("sPORemark");}
+		}
+		
+		private string m_sPOComment = "";
+		/// <summary>
+		///  Nullable
+		/// </summary>
+		public string sPOComment { 
+			get { return m_sPOComment; } 
+			set { m_sPOComment = value; if (value == null || value.Trim() == "") FieldToNull("sPOComment"); else FieldToNotNull("sPOComment");}
+		}
+		
+		private string m_sCurrencyCode = "";
+		public string sCurrencyCode { 
+			get { return m_sCurrencyCode; } 
+			set { m_sCurrencyCode = value; FieldToNotNull("sCurrencyCode"); }
+		}
+		
+		private decimal m_nPOExchange;
+		public decimal nPOExchange { 
+			get { return m_nPOExchange; } 
+			set { m_nPOExchange = value; FieldToNotNull("nPOExchange"); }
+		}
+		
+		private string m_sPOPayTerm = "";
+		/// <summary>
+		///  Nullable
+		/// </summary>
+		public string sPOPayTerm { 
+			get { return m_sPOPayTerm; } 
+			set { m_sPOPayTerm = value; if (value == null || value.Trim() == "") FieldToNull("sPOPayTerm"); else FieldToNotNull("sPOPayTerm");}
+		}
+		
+		private string m_sPOTerms = "";
+		/// <summary>
+		///  Nullable
+		/// </summary>
+		public string sPOTerms { 
+			get { return m_sPOTerms; } 
+			set { m_sPOTerms = value; if (value == null || value.Trim() == "") FieldToNull("sPOTerms"); else FieldToNotNull("sPOTerms");}
+		}
+		
+		private bool m_isPOApproved;
+		public bool isPOApproved { 
+			get { return m_isPOApproved; } 
+			set { m_isPOApproved = value; FieldToNotNull("isPOApproved"); }
+		}
+		
+		private bool m_isPOClose;
+		public bool isPOClose { 
+			get { return m_isPOClose; } 
+			set { m_isPOClose = value; FieldToNotNull("isPOClose"); }
+		}
+		
+		private bool m_isPOVoid;
+		public bool isPOVoid { 
+			get { return m_isPOVoid; } 
+			set { m_isPOVoid = value; FieldToNotNull("isPOVoid"); }
+		}
+		
+		private bool m_isPOInclusive;
+		public bool isPOInclusive { 
+			get { return m_isPOInclusive; } 
+			set { m_isPOInclusive = value; FieldToNotNull("isPOInclusive"); }
+		}
+		
+		private bool m_isPOContract;
+		public bool isPOContract { 
+			get { return m_isPOContract; } 
+			set { m_isPOContract = value; FieldToNotNull("isPOContract"); }
+		}
+		
+		private bool m_isPOInvoice;
+		public bool isPOInvoice { 
+			get { return m_isPOInvoice; } 
+			set { m_isPOInvoice = value; FieldToNotNull("isPOInvoice"); }
+		}
+		
+		private bool m_isPrintLH;
+		public bool isPrintLH { 
+			get { return m_isPrintLH; } 
+			set { m_isPrintLH = value; FieldToNotNull("isPrintLH"); }
+		}
+		
+		private string m_sPODocuProperties = "";
+		/// <summary>
+		///  Nullable
+		/// </summary>
+		public string sPODocuProperties { 
+			get { return m_sPODocuProperties; } 
+			set { m_sPODocuProperties = value; if (value == null || value.Trim() == "") FieldToNull("sPODocuProperties"); else FieldToNotNull("sPODocuProperties");}
+		}
+		
+		private string m_sLayoutCode = "";
+		/// <summary>
+		///  Nullable
+		/// </summary>
+		public string sLayoutCode { 
+			get { return m_sLayoutCode; } 
+			set { m_sLayoutCode = value; if (value == null || value.Trim() == "") FieldToNull("sLayoutCode"); else FieldToNotNull("sLayoutCode");}
+		}
+		
+		private string m_sLayoutSize = "";
+		/// <summary>
+		///  Nullable
+		/// </summary>
+		public string sLayoutSize { 
+			get { return m_sLayoutSize; } 
+			set { m_sLayoutSize = value; if (value == null || value.Trim() == "") FieldToNull("sLayoutSize"); else FieldToNotNull("sLayoutSize");}
+		}
+		
+		private string m_sDocuTitle = "";
+		/// <summary>
+		///  Nullable
+		/// </summary>
+		public string sDocuTitle { 
+			get { return m_sDocuTitle; } 
+			set { m_sDocuTitle = value; if (value == null || value.Trim() == "") FieldToNull("sDocuTitle"); else FieldToNotNull("sDocuTitle");}
+		}
+		
+		private string m_sDocuRef1 = "";
+		/// <summary>
+		///  Nullable
+		/// </summary>
+		public string sDocuRef1 { 
+			get { return m_sDocuRef1; } 
+			set { m_sDocuRef1 = value; if (value == null || value.Trim() == "") FieldToNull("sDocuRef1"); else FieldToNotNull("sDocuRef1");}
+		}
+		
+		private string m_sDocuRef2 = "";
+		/// <summary>
+		///  Nullable
+		/// </summary>
+		public string sDocuRef2 { 
+			get { return m_sDocuRef2; } 
+			set { m_sDocuRef2 = value; if (value == null || value.Trim() == "") FieldToNull("sDocuRef2"); else FieldToNotNull("sDocuRef2");}
+		}
+		
+		private string m_sDocuRef3 = "";
+		/// <summary>
+		///  Nullable
+		/// </summary>
+		public string sDocuRef3 { 
+			get { return m_sDocuRef3; } 
+			set { m_sDocuRef3 = value; if (value == null || value.Trim() == "") FieldToNull("sDocuRef3"); else FieldToNotNull("sDocuRef3");}
+		}
+		
+		private string m_sDocuRef4 = "";
+		/// <summary>
+		///  Nullable
+		/// </summary>
+		public string sDocuRef4 { 
+			get { return m_sDocuRef4; } 
+			set { m_sDocuRef4 = value; if (value == null || value.Trim() == "") FieldToNull("sDocuRef4"); else FieldToNotNull("sDocuRef4");}
+		}
+		
+		private string m_sDocuRef5 = "";
+		/// <summary>
+		///  Nullable
+		/// </summary>
+		public string sDocuRef5 { 
+			get { return m_sDocuRef5; } 
+			set { m_sDocuRef5 = value; if (value == null || value.Trim() == "") FieldToNull("sDocuRef5"); else FieldToNotNull("sDocuRef5");}
+		}
+		
+		private string m_sInsert_id;
+		public string sInsert_id { 
+			get { return m_sInsert_id; } 
+			set { m_sInsert_id = value; FieldToNotNull("sInsert_id"); }
+		}
+		
+		private string m_dtInsert_dt;
+		public string dtInsert_dt { 
+			get { return m_dtInsert_dt; } 
+			set { m_dtInsert_dt = value; FieldToNotNull("dtInsert_dt"); }
+		}
+		
+		private string m_sLastUpdate_id;
+		public string sLastUpdate_id { 
+			get { return m_sLastUpdate_id; } 
+			set { m_sLastUpdate_id = value; FieldToNotNull("sLastUpdate_id"); }
+		}
+		
+		private string m_dtLastUpdate_dt;
+		public string dtLastUpdate_dt { 
+			get { return m_dtLastUpdate_dt; } 
+			set { m_dtLastUpdate_dt = value; FieldToNotNull("dtLastUpdate_dt"); }
+		}
+		
+		private short m_iConcurrency_id;
+		public short iConcurrency_id { 
+			get { return m_iConcurrency_id; } 
+			set { m_iConcurrency_id = value; FieldToNotNull("iConcurrency_id"); }
+		}
+		
+		private short m_iModify_id;
+		public short iModify_id { 
+			get { return m_iModify_id; } 
+			set { m_iModify_id = value; FieldToNotNull("iModify_id"); }
+		}
+		
+		#region ScdBusinessLayerImplements
+		public virtual void LoadByPK(int iPK) {
+			WhereFilter = WhereFilters.PrimaryKey;
+			iPO_id = iPK;
+			
+			m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+			m_TotalRows = m_DataSet.Tables[0].Rows.Count;
+			if (m_TotalRows == 1)
+				iDataTableIndex = 0;
+			else
+				iDataTableIndex = -1;
+			FillProperties();
+		}
+		
+		public virtual void Insert() {
+			ISCDUtility.ExecuteNonQuery(InsertSQL(), Connection);
+		}
+		
+		public virtual void UpdateByPK(int iPK) {
+			WhereFilter = WhereFilters.PrimaryKey;
+			iPO_id = iPK;
+			ISCDUtility.ExecuteNonQuery(UpdateSQL(), Connection);
+		}
+		
+		public virtual void DeleteByPK(int iPK) {
+			WhereFilter = WhereFilters.PrimaryKey;
+			iPO_id = iPK;
+			ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+		}
+		
+		public virtual void Delete(bool isZeroRowsOK) {
+			ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+		}
+		public void Open(bool isUseBuffer) {
+			iDataTableIndex = 0;
+			if (isUseBuffer)
+				m_DataSet = ISCDUtility.getDataSetBuffer(SelectSQL(), Connection);
+			else
+				m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+			m_TotalRows = m_DataSet.Tables[0].Rows.Count;
+		}
+		
+		public bool Read() {
+			
+			if (iDataTableIndex > m_DataSet.Tables[0].Rows.Count-1) {
+				return false;
+			} else {
+				FillProperties();
+				iDataTableIndex++;
+				return true;
+			}
+		}
+		
+		public System.Data.DataSet GetDataSet() {
+			
+			m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+			return m_DataSet;
+		}
+		
+		public override string SelectSQL() {
+			switch (m_SelectFilter) {
+				case SelectFilters.ISCDSelectCustom:
+					return ISCDSelectCustom;
+				case SelectFilters.All:
+				default:
+				break;
+			}
+			
+			return "SELECT * FROM jalrabexPO_Log " + WhereFilterGet() + OrderByFilterGet();
+		}
+		
+		public override string InsertSQL() {
+			return InsertSQL(GetNewPrimaryKey());
+		}
+		
+		public override string InsertSQL(SqlTransaction tr) {
+			return InsertSQL(GetNewPrimaryKey(tr));
+		}
+		
+		public override string InsertSQL(int iNextID) {
+			
+			iConcurrency_id = 1;
+			
+			if (m_PKGenerate)
+			m_iPO_id = iNextID;
+			string strSQL = "INSERT INTO jalrabexPO_Log (iPO_id" + 
+				", sCompanyCode" + 
+				", sPONum" + 
+				", sPORevise" + 
+				", dtPODate" + 
+				", sBPCode" + 
+				", sBPLocationCode" + 
+				", sBPLocationCode2" + 
+				", sBPLocationCode3" + 
+				", sBPLocationCode4" + 
+				", sPORef" + 
+				", sPOSubject" + 
+				", sEmployeeCode" + 
+				", sPORemark" + 
+				", sPOComment" + 
+				", sCurrencyCode" + 
+				", nPOExchange" + 
+				", sPOPayTerm" + 
+				", sPOTerms" + 
+				", isPOApproved" + 
+				", isPOClose" + 
+				", isPOVoid" + 
+				", isPOInclusive" + 
+				", isPOContract" + 
+				", isPOInvoice" + 
+				", isPrintLH" + 
+				", sPODocuProperties" + 
+				", sLayoutCode" + 
+				", sLayoutSize" + 
+				", sDocuTitle" + 
+				", sDocuRef1" + 
+				", sDocuRef2" + 
+				", sDocuRef3" + 
+				", sDocuRef4" + 
+				", sDocuRef5" + 
+				", sInsert_id" + 
+				", dtInsert_dt" + 
+				", sLastUpdate_id" + 
+				", dtLastUpdate_dt" + 
+				", iConcurrency_id" + 
+				", iModify_id" + 
+				") VALUES (" + m_iPO_id
+				+ ", " + StringToSQLCMDValue("sCompanyCode", sCompanyCode)
+				+ ", " + StringToSQLCMDValue("sPONum", sPONum)
+				+ ", " + StringToSQLCMDValue("sPORevise", sPORevise)
+				+ ", " + DateTimeToSQLCMDValue("dtPODate", dtPODate)
+				+ ", " + StringToSQLCMDValue("sBPCode", sBPCode)
+				+ ", " + StringToSQLCMDValue("sBPLocationCode", sBPLocationCode)
+				+ ", " + StringToSQLCMDValue("sBPLocationCode2", sBPLocationCode2)
+				+ ", " + StringToSQLCMDValue("sBPLocationCode3", sBPLocationCode3)
+				+ ", " + StringToSQLCMDValue("sBPLocationCode4", sBPLocationCode4)
+				+ ", " + StringToSQLCMDValue("sPORef", sPORef)
+				+ ", " + StringToSQLCMDValue("sPOSubject", sPOSubject)
+				+ ", " + StringToSQLCMDValue("sEmployeeCode", sEmployeeCode)
+				+ ", " + StringToSQLCMDValue("sPORemark", sPORemark)
+				+ ", " + StringToSQLCMDValue("sPOComment", sPOComment)
+				+ ", " + StringToSQLCMDValue("sCurrencyCode", sCurrencyCode)
+				+ ", " + DoubleToSQLCMDValue("nPOExchange", nPOExchange)
+				+ ", " + StringToSQLCMDValue("sPOPayTerm", sPOPayTerm)
+				+ ", " + StringToSQLCMDValue("sPOTerms", sPOTerms)
+				+ ", " + BoolToSQLCMDValue("isPOApproved", isPOApproved)
+				+ ", " + BoolToSQLCMDValue("isPOClose", isPOClose)
+				+ ", " + BoolToSQLCMDValue("isPOVoid", isPOVoid)
+				+ ", " + BoolToSQLCMDValue("isPOInclusive", isPOInclusive)
+				+ ", " + BoolToSQLCMDValue("isPOContract", isPOContract)
+				+ ", " + BoolToSQLCMDValue("isPOInvoice", isPOInvoice)
+				+ ", " + BoolToSQLCMDValue("isPrintLH", isPrintLH)
+				+ ", " + StringToSQLCMDValue("sPODocuProperties", sPODocuProperties)
+				+ ", " + StringToSQLCMDValue("sLayoutCode", sLayoutCode)
+				+ ", " + StringToSQLCMDValue("sLayoutSize", sLayoutSize)
+				+ ", " + StringToSQLCMDValue("sDocuTitle", sDocuTitle)
+				+ ", " + StringToSQLCMDValue("sDocuRef1", sDocuRef1)
+				+ ", " + StringToSQLCMDValue("sDocuRef2", sDocuRef2)
+				+ ", " + StringToSQLCMDValue("sDocuRef3", sDocuRef3)
+				+ ", " + StringToSQLCMDValue("sDocuRef4", sDocuRef4)
+				+ ", " + StringToSQLCMDValue("sDocuRef5", sDocuRef5)
+				+ ", " + StringToSQLCMDValue("sInsert_id", sInsert_id)
+				+ ", " + DateTimeToSQLCMDValue("dtInsert_dt", dtInsert_dt)
+				+ ", " + StringToSQLCMDValue("sLastUpdate_id", sLastUpdate_id)
+				+ ", " + DateTimeToSQLCMDValue("dtLastUpdate_dt", dtLastUpdate_dt)
+				+ ", " + Int16ToSQLCMDValue("iConcurrency_id", iConcurrency_id)
+				+ ", " + Int16ToSQLCMDValue("iModify_id", iModify_id)
+				+ ")";
+			return strSQL;
+		}
+		
+		public override string UpdateSQL() {
+			iConcurrency_id = (short) (iConcurrency_id + 1);
+			string strSQL = "UPDATE jalrabexPO_Log SET " +
+				"sCompanyCode = " + StringToSQLCMDValue("sCompanyCode", sCompanyCode) + ", " +
+				"sPONum = " + StringToSQLCMDValue("sPONum", sPONum) + ", " +
+				"sPORevise = " + StringToSQLCMDValue("sPORevise", sPORevise) + ", " +
+				"dtPODate = " + DateTimeToSQLCMDValue("dtPODate", dtPODate) + ", " +
+				"sBPCode = " + StringToSQLCMDValue("sBPCode", sBPCode) + ", " +
+				"sBPLocationCode = " + StringToSQLCMDValue("sBPLocationCode", sBPLocationCode) + ", " +
+				"sBPLocationCode2 = " + StringToSQLCMDValue("sBPLocationCode2", sBPLocationCode2) + ", " +
+				"sBPLocationCode3 = " + StringToSQLCMDValue("sBPLocationCode3", sBPLocationCode3) + ", " +
+				"sBPLocationCode4 = " + StringToSQLCMDValue("sBPLocationCode4", sBPLocationCode4) + ", " +
+				"sPORef = " + StringToSQLCMDValue("sPORef", sPORef) + ", " +
+				"sPOSubject = " + StringToSQLCMDValue("sPOSubject", sPOSubject) + ", " +
+				"sEmployeeCode = " + StringToSQLCMDValue("sEmployeeCode", sEmployeeCode) + ", " +
+				"sPORemark = " + StringToSQLCMDValue("sPORemark", sPORemark) + ", " +
+				"sPOComment = " + StringToSQLCMDValue("sPOComment", sPOComment) + ", " +
+				"sCurrencyCode = " + StringToSQLCMDValue("sCurrencyCode", sCurrencyCode) + ", " +
+				"nPOExchange = " + DoubleToSQLCMDValue("nPOExchange", nPOExchange) + ", " +
+				"sPOPayTerm = " + StringToSQLCMDValue("sPOPayTerm", sPOPayTerm) + ", " +
+				"sPOTerms = " + StringToSQLCMDValue("sPOTerms", sPOTerms) + ", " +
+				"isPOApproved = " + BoolToSQLCMDValue("isPOApproved", isPOApproved) + ", " +
+				"isPOClose = " + BoolToSQLCMDValue("isPOClose", isPOClose) + ", " +
+				"isPOVoid = " + BoolToSQLCMDValue("isPOVoid", isPOVoid) + ", " +
+				"isPOInclusive = " + BoolToSQLCMDValue("isPOInclusive", isPOInclusive) + ", " +
+				"isPOContract = " + BoolToSQLCMDValue("isPOContract", isPOContract) + ", " +
+				"isPOInvoice = " + BoolToSQLCMDValue("isPOInvoice", isPOInvoice) + ", " +
+				"isPrintLH = " + BoolToSQLCMDValue("isPrintLH", isPrintLH) + ", " +
+				"sPODocuProperties = " + StringToSQLCMDValue("sPODocuProperties", sPODocuProperties) + ", " +
+				"sLayoutCode = " + StringToSQLCMDValue("sLayoutCode", sLayoutCode) + ", " +
+				"sLayoutSize = " + StringToSQLCMDValue("sLayoutSize", sLayoutSize) + ", " +
+				"sDocuTitle = " + StringToSQLCMDValue("sDocuTitle", sDocuTitle) + ", " +
+				"sDocuRef1 = " + StringToSQLCMDValue("sDocuRef1", sDocuRef1) + ", " +
+				"sDocuRef2 = " + StringToSQLCMDValue("sDocuRef2", sDocuRef2) + ", " +
+				"sDocuRef3 = " + StringToSQLCMDValue("sDocuRef3", sDocuRef3) + ", " +
+				"sDocuRef4 = " + StringToSQLCMDValue("sDocuRef4", sDocuRef4) + ", " +
+				"sDocuRef5 = " + StringToSQLCMDValue("sDocuRef5", sDocuRef5) + ", " +
+				"sInsert_id = " + StringToSQLCMDValue("sInsert_id", sInsert_id) + ", " +
+				"dtInsert_dt = " + DateTimeToSQLCMDValue("dtInsert_dt", dtInsert_dt) + ", " +
+				"sLastUpdate_id = " + StringToSQLCMDValue("sLastUpdate_id", sLastUpdate_id) + ", " +
+				"dtLastUpdate_dt = " + DateTimeToSQLCMDValue("dtLastUpdate_dt", dtLastUpdate_dt) + ", " +
+				"iConcurrency_id = " + Int16ToSQLCMDValue("iConcurrency_id", iConcurrency_id) + ", " +
+				"iModify_id = " + Int16ToSQLCMDValue("iModify_id", iModify_id) + ", " +
+				"";
+			strSQL = strSQL.Substring(0, strSQL.Length - 2) + WhereFilterGet();
+			return strSQL;
+		}
+		
+		public override string DeleteSQL() {
+			string strSQL = "DELETE FROM jalrabexPO_Log ";
+			strSQL += WhereFilterGet();
+			return strSQL;
+		}
+		
+		public string WhereFilterGet() {
+			switch (m_WhereFilter) {
+				case WhereFilters.sCompanyCode:
+					return " WHERE sCompanyCode = '" + 
+						ConvertStringForSQL(sCompanyCode) + "'";
+				case WhereFilters.PK_jalrabexPO_Log:
+					return " WHERE iPO_id = " + iPO_id;
+				case WhereFilters.ISCDWhereCustom:
+					return " " + ISCDWhereCustom;
+				case WhereFilters.PrimaryKey:
+					return " WHERE iPO_id = " + iPO_id;
+				case WhereFilters.None:
+					return "";
+				default:
+					return " WHERE 0 = 1";
+			}
+		}
+		
+		public string OrderByFilterGet() {
+			switch (m_OrderByFilter) {
+				case OrderByFilters.sCompanyCode:
+					return " ORDER BY sCompanyCode";
+				case OrderByFilters.ISCDOrderByCustom:
+					return " ORDER BY " + ISCDOrderByCustom;
+				case OrderByFilters.None:
+				default:
+					return "";
+			}
+		}
+		
+		public int RowCount() {
+			return m_TotalRows;
+		}
+		
+		private void FillProperties() {
+			AllFieldToNull();
+			
+			m_iPO_id = FieldToInt32("iPO_id");
+			m_sCompanyCode = FieldToString("sCompanyCode");
+			m_sPONum = FieldToString("sPONum");
+			m_sPORevise = FieldToString("sPORevise");
+			m_dtPODate = FieldToDateTime("dtPODate");
+			m_sBPCode = FieldToString("sBPCode");
+			m_sBPLocationCode = FieldToString("sBPLocationCode");
+			m_sBPLocationCode2 = FieldToString("sBPLocationCode2");
+			m_sBPLocationCode3 = FieldToString("sBPLocationCode3");
+			m_sBPLocationCode4 = FieldToString("sBPLocationCode4");
+			m_sPORef = FieldToString("sPORef");
+			m_sPOSubject = FieldToString("sPOSubject");
+			m_sEmployeeCode = FieldToString("sEmployeeCode");
+			m_sPORemark = FieldToString("sPORemark");
+			m_sPOComment = FieldToString("sPOComment");
+			m_sCurrencyCode = FieldToString("sCurrencyCode");
+			m_nPOExchange = FieldToDouble("nPOExchange");
+			m_sPOPayTerm = FieldToString("sPOPayTerm");
+			m_sPOTerms = FieldToString("sPOTerms");
+			m_isPOApproved = FieldToBool("isPOApproved");
+			m_isPOClose = FieldToBool("isPOClose");
+			m_isPOVoid = FieldToBool("isPOVoid");
+			m_isPOInclusive = FieldToBool("isPOInclusive");
+			m_isPOContract = FieldToBool("isPOContract");
+			m_isPOInvoice = FieldToBool("isPOInvoice");
+			m_isPrintLH = FieldToBool("isPrintLH");
+			m_sPODocuProperties = FieldToString("sPODocuProperties");
+			m_sLayoutCode = FieldToString("sLayoutCode");
+			m_sLayoutSize = FieldToString("sLayoutSize");
+			m_sDocuTitle = FieldToString("sDocuTitle");
+			m_sDocuRef1 = FieldToString("sDocuRef1");
+			m_sDocuRef2 = FieldToString("sDocuRef2");
+			m_sDocuRef3 = FieldToString("sDocuRef3");
+			m_sDocuRef4 = FieldToString("sDocuRef4");
+			m_sDocuRef5 = FieldToString("sDocuRef5");
+			m_sInsert_id = FieldToString("sInsert_id");
+			m_dtInsert_dt = FieldToDateTime("dtInsert_dt");
+			m_sLastUpdate_id = FieldToString("sLastUpdate_id");
+			m_dtLastUpdate_dt = FieldToDateTime("dtLastUpdate_dt");
+			m_iConcurrency_id = FieldToInt16("iConcurrency_id");
+			m_iModify_id = FieldToInt16("iModify_id");
+		}
+		
+		
+		public void SaveAsXML(XmlWriter xmlw) {
+			xmlw.WriteStartElement("PO_Log");
+			xmlw.WriteAttributeString("iPO_id", m_iPO_id.ToString());
+			
+			xmlw.WriteElementString("sCompanyCode", m_sCompanyCode);
+			xmlw.WriteElementString("sPONum", m_sPONum);
+			xmlw.WriteElementString("sPORevise", m_sPORevise);
+			xmlw.WriteElementString("dtPODate", m_dtPODate);
+			xmlw.WriteElementString("sBPCode", m_sBPCode);
+			xmlw.WriteElementString("sBPLocationCode", m_sBPLocationCode);
+			xmlw.WriteElementString("sBPLocationCode2", m_sBPLocationCode2);
+			xmlw.WriteElementString("sBPLocationCode3", m_sBPLocationCode3);
+			xmlw.WriteElementString("sBPLocationCode4", m_sBPLocationCode4);
+			xmlw.WriteElementString("sPORef", m_sPORef);
+			xmlw.WriteElementString("sPOSubject", m_sPOSubject);
+			xmlw.WriteElementString("sEmployeeCode", m_sEmployeeCode);
+			xmlw.WriteElementString("sPORemark", m_sPORemark);
+			xmlw.WriteElementString("sPOComment", m_sPOComment);
+			xmlw.WriteElementString("sCurrencyCode", m_sCurrencyCode);
+			xmlw.WriteElementString("nPOExchange", m_nPOExchange.ToString());
+			xmlw.WriteElementString("sPOPayTerm", m_sPOPayTerm);
+			xmlw.WriteElementString("sPOTerms", m_sPOTerms);
+			xmlw.WriteElementString("isPOApproved", m_isPOApproved.ToString());
+			xmlw.WriteElementString("isPOClose", m_isPOClose.ToString());
+			xmlw.WriteElementString("isPOVoid", m_isPOVoid.ToString());
+			xmlw.WriteElementString("isPOInclusive", m_isPOInclusive.ToString());
+			xmlw.WriteElementString("isPOContract", m_isPOContract.ToString());
+			xmlw.WriteElementString("isPOInvoice", m_isPOInvoice.ToString());
+			xmlw.WriteElementString("isPrintLH", m_isPrintLH.ToString());
+			xmlw.WriteElementString("sPODocuProperties", m_sPODocuProperties);
+			xmlw.WriteElementString("sLayoutCode", m_sLayoutCode);
+			xmlw.WriteElementString("sLayoutSize", m_sLayoutSize);
+			xmlw.WriteElementString("sDocuTitle", m_sDocuTitle);
+			xmlw.WriteElementString("sDocuRef1", m_sDocuRef1);
+			xmlw.WriteElementString("sDocuRef2", m_sDocuRef2);
+			xmlw.WriteElementString("sDocuRef3", m_sDocuRef3);
+			xmlw.WriteElementString("sDocuRef4", m_sDocuRef4);
+			xmlw.WriteElementString("sDocuRef5", m_sDocuRef5);
+			xmlw.WriteElementString("sInsert_id", m_sInsert_id);
+			xmlw.WriteElementString("dtInsert_dt", m_dtInsert_dt);
+			xmlw.WriteElementString("sLastUpdate_id", m_sLastUpdate_id);
+			xmlw.WriteElementString("dtLastUpdate_dt", m_dtLastUpdate_dt);
+			xmlw.WriteElementString("iConcurrency_id", m_iConcurrency_id.ToString());
+			xmlw.WriteElementString("iModify_id", m_iModify_id.ToString());
+			xmlw.WriteEndElement();
+		}
+		
+		public void LoadFromXML(XmlNode xmlData) {
+			
+			iPO_id = ConvertToInt32(xmlData.Attributes["iPO_id"].Value);
+			sCompanyCode = xmlData["sCompanyCode"].InnerText;
+			sPONum = xmlData["sPONum"].InnerText;
+			sPORevise = xmlData["sPORevise"].InnerText;
+			dtPODate = xmlData["dtPODate"].InnerText;
+			sBPCode = xmlData["sBPCode"].InnerText;
+			sBPLocationCode = xmlData["sBPLocationCode"].InnerText;
+			sBPLocationCode2 = xmlData["sBPLocationCode2"].InnerText;
+			sBPLocationCode3 = xmlData["sBPLocationCode3"].InnerText;
+			sBPLocationCode4 = xmlData["sBPLocationCode4"].InnerText;
+			sPORef = xmlData["sPORef"].InnerText;
+			sPOSubject = xmlData["sPOSubject"].InnerText;
+			sEmployeeCode = xmlData["sEmployeeCode"].InnerText;
+			sPORemark = xmlData["sPORemark"].InnerText;
+			sPOComment = xmlData["sPOComment"].InnerText;
+			sCurrencyCode = xmlData["sCurrencyCode"].InnerText;
+			nPOExchange = Convert.ToDecimal(xmlData["nPOExchange"].InnerText);
+			sPOPayTerm = xmlData["sPOPayTerm"].InnerText;
+			sPOTerms = xmlData["sPOTerms"].InnerText;
+			isPOApproved = Convert.ToBoolean(xmlData["isPOApproved"].InnerText);
+			isPOClose = Convert.ToBoolean(xmlData["isPOClose"].InnerText);
+			isPOVoid = Convert.ToBoolean(xmlData["isPOVoid"].InnerText);
+			isPOInclusive = Convert.ToBoolean(xmlData["isPOInclusive"].InnerText);
+			isPOContract = Convert.ToBoolean(xmlData["isPOContract"].InnerText);
+			isPOInvoice = Convert.ToBoolean(xmlData["isPOInvoice"].InnerText);
+			isPrintLH = Convert.ToBoolean(xmlData["isPrintLH"].InnerText);
+			sPODocuProperties = xmlData["sPODocuProperties"].InnerText;
+			sLayoutCode = xmlData["sLayoutCode"].InnerText;
+			sLayoutSize = xmlData["sLayoutSize"].InnerText;
+			sDocuTitle = xmlData["sDocuTitle"].InnerText;
+			sDocuRef1 = xmlData["sDocuRef1"].InnerText;
+			sDocuRef2 = xmlData["sDocuRef2"].InnerText;
+			sDocuRef3 = xmlData["sDocuRef3"].InnerText;
+			sDocuRef4 = xmlData["sDocuRef4"].InnerText;
+			sDocuRef5 = xmlData["sDocuRef5"].InnerText;
+			sInsert_id = xmlData["sInsert_id"].InnerText;
+			dtInsert_dt = xmlData["dtInsert_dt"].InnerText;
+			sLastUpdate_id = xmlData["sLastUpdate_id"].InnerText;
+			dtLastUpdate_dt = xmlData["dtLastUpdate_dt"].InnerText;
+			iConcurrency_id = Convert.ToInt16(xmlData["iConcurrency_id"].InnerText);
+			iModify_id = Convert.ToInt16(xmlData["iModify_id"].InnerText);
+		}
+		
+		public int GetNewPrimaryKey() {
+			string strSQL = "SELECT MAX(iPO_id) FROM jalrabexPO_Log";
+			return ConvertToInt32(ISCDUtility.ExecuteScalar(strSQL, Connection)) + 1;
+		}
+		
+		private int GetNewPrimaryKey(SqlTransaction tr) {
+			string strSQL = "SELECT MAX(iPO_id) FROM jalrabexPO_Log";
+			return ConvertToInt32(ISCDUtility.ExecuteScalar(strSQL, tr)) + 1;
+		}
+		
+		#endregion
+	}
+}
