@@ -1,0 +1,19 @@
+#!/usr/bin/env bash
+# Builds every part and runs the xunit tests under Mono and Xvfb; ends with `N passed, N failed`.
+set -uo pipefail
+cd "$(dirname "$0")/.."
+dotnet build JALRABEX.sln -c Release -nologo -v q || { echo "0 passed, 1 failed"; exit 1; }
+export MONO_IOMAP=all
+runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
+out=$(mktemp)
+xvfb-run -a mono "$runner" tests/bin/Release/JALRABEX.Tests.dll -parallel none -noappdomain 2>&1 | tee "$out"
+rc=${PIPESTATUS[0]}
+sum=$(grep -E '=== TEST EXECUTION SUMMARY ===' -A 20 "$out" | grep -E 'Total: ' | tail -1)
+total=$(echo "$sum" | sed -nE 's/.*Total: ([0-9]+).*/\1/p')
+failed=$(echo "$sum" | sed -nE 's/.*Failed: ([0-9]+).*/\1/p')
+skipped=$(echo "$sum" | sed -nE 's/.*Skipped: ([0-9]+).*/\1/p')
+errors=$(echo "$sum" | sed -nE 's/.*Errors: ([0-9]+).*/\1/p')
+if [ -z "$total" ]; then echo "0 passed, 1 failed"; exit 1; fi
+failed=$(( ${failed:-0} + ${errors:-0} ))
+echo "$(( total - failed - ${skipped:-0} )) passed, $failed failed"
+[ "$rc" -eq 0 ] && [ "$failed" -eq 0 ]
