@@ -9,7 +9,7 @@ namespace JALRABEX.BusinessLayer
 	/// <summary>
 	/// Summary description for AttachmentDC.
 	/// </summary>
-	public class AttachmentDC : VALNOLIA.FrameWork.ISCDDC
+	public class AttachmentDC : ISCDDC
 	{
 		public enum SelectFilters
 		{

@@ -14,7 +14,7 @@ namespace JALRABEX.BusinessLayer
 
         public static void CreateTable(SqlConnection cn)
         {
-            ISCDUtility.ExecuteNonQuery(CreateTableSQL(), cn);
+            VALNOLIAUtility.ExecuteNonQuery(CreateTableSQL(), cn);
         }
 
         /// <summary>
@@ -61,7 +61,7 @@ namespace JALRABEX.BusinessLayer
 
             foreach (String sSQL in listSQL)
             {
-                ISCDUtility.ExecuteNonQuery(sSQL, cn);
+                VALNOLIAUtility.ExecuteNonQuery(sSQL, cn);
             }
         }
 

@@ -209,7 +209,7 @@ namespace JALRABEX.BusinessLayer
     {
       WhereFilter = WhereFilters.PrimaryKey;
       iBPCustomerGrp_id = iPK;
-      m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+      m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
       m_TotalRows = m_DataSet.Tables[0].Rows.Count;
       if (m_TotalRows == 1) iDataTableIndex = 0; else iDataTableIndex = -1;
       FillProperties();
@@ -217,33 +217,33 @@ namespace JALRABEX.BusinessLayer
     
     public virtual void Insert()
     {
-      ISCDUtility.ExecuteNonQuery(InsertSQL(), Connection);
+      VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), Connection);
     }
     
     public virtual void UpdateByPK(int iPK)
     {
       WhereFilter = WhereFilters.PrimaryKey;
       iBPCustomerGrp_id = iPK;
-      ISCDUtility.ExecuteNonQuery(UpdateSQL(), Connection);
+      VALNOLIAUtility.ExecuteNonQuery(UpdateSQL(), Connection);
     }
 
     public virtual void DeleteByPK(int iPK)
     {
       WhereFilter = WhereFilters.PrimaryKey;
       iBPCustomerGrp_id = iPK;
-      ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+      VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
     }
 
     public virtual void Delete(bool isZeroRowsOK)
     {
-      ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+      VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
     }
 
     public void Open(bool isUseBuffer)
     {
       iDataTableIndex = 0;
-      if (isUseBuffer) m_DataSet = ISCDUtility.getDataSetBuffer(SelectSQL(), Connection);
-      else m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+      if (isUseBuffer) m_DataSet = VALNOLIAUtility.getDataSetBuffer(SelectSQL(), Connection);
+      else m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
       m_TotalRows = m_DataSet.Tables[0].Rows.Count;
     }
 
@@ -260,7 +260,7 @@ namespace JALRABEX.BusinessLayer
 
     public DataSet GetDataSet()
     {
-      m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+      m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
       return m_DataSet;
     }
 
@@ -273,7 +273,7 @@ namespace JALRABEX.BusinessLayer
       switch (m_SelectFilter)
       {
         case SelectFilters.ISCDSelectCustom:
-          return ISCDSelectCustom;
+          return VALNOLIASelectCustom;
         case SelectFilters.All:
           break;
         default: // Optional
@@ -384,7 +384,7 @@ namespace JALRABEX.BusinessLayer
         case WhereFilters.IX_jalrabexBPCustomerGrp:
           return " WHERE sBPCustomerGrpName = '" + ConvertStringForSQL(sBPCustomerGrpName) + "'";
         case WhereFilters.ISCDWhereCustom:
-          return " " + ISCDWhereCustom;
+          return " " + VALNOLIAWhereCustom;
         case WhereFilters.PrimaryKey:
           return " WHERE iBPCustomerGrp_id = " + iBPCustomerGrp_id + "";
         case WhereFilters.None:
@@ -401,7 +401,7 @@ namespace JALRABEX.BusinessLayer
         case OrderByFilters.sBPCustomerGrpName:
           return " ORDER BY " + "sBPCustomerGrpName";
         case OrderByFilters.ISCDOrderByCustom:
-          return " ORDER BY " + ISCDOrderByCustom;
+          return " ORDER BY " + VALNOLIAOrderByCustom;
         case OrderByFilters.None:
           return "";
         default: // Optional
@@ -478,13 +478,13 @@ namespace JALRABEX.BusinessLayer
     public int GetNewPrimaryKey()
     {
       String sSQL = "SELECT MAX(iBPCustomerGrp_id) FROM jalrabexBPCustomerGrp";
-      return ConvertToInt32(ISCDUtility.ExecuteScalar(sSQL, Connection)) + 1;
+      return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sSQL, Connection)) + 1;
     }
     
     private int GetNewPrimaryKey(SqlTransaction tr)
     {
       String sSQL = "SELECT MAX(iBPCustomerGrp_id) FROM jalrabexBPCustomerGrp";
-      return ConvertToInt32(ISCDUtility.ExecuteScalar(sSQL, (IDbTransaction)tr)) + 1;
+      return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sSQL, (IDbTransaction)tr)) + 1;
     }
 
     #endregion

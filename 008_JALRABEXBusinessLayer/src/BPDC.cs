@@ -106,7 +106,7 @@ namespace JALRABEX.BusinessLayer
             WhereFilter = WhereFilters.PrimaryKey;
             iBP_id = iPK;
 
-            m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+            m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
             m_TotalRows = m_DataSet.Tables[0].Rows.Count;
             if (m_TotalRows == 1)
                 iDataTableIndex = 0;
@@ -122,21 +122,21 @@ namespace JALRABEX.BusinessLayer
         /// </summary>
         public virtual void Insert()
         {
-            ISCDUtility.ExecuteNonQuery(InsertSQL(), Connection);
+            VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), Connection);
         }
 
         public virtual void UpdateByPK(int iPK)
         {
             WhereFilter = WhereFilters.PrimaryKey;
             iBP_id = iPK;
-            ISCDUtility.ExecuteNonQuery(UpdateSQL(), Connection);
+            VALNOLIAUtility.ExecuteNonQuery(UpdateSQL(), Connection);
         }
 
         public virtual void DeleteByPK(int iPK)
         {
             WhereFilter = WhereFilters.PrimaryKey;
             iBP_id = iPK;
-            ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+            VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
         }
 
         /// <summary>
@@ -145,7 +145,7 @@ namespace JALRABEX.BusinessLayer
         /// </summary>
         public virtual void Delete(bool isZeroRowsOK)
         {
-            ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+            VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
         }
 
         /// <summary>
@@ -155,9 +155,9 @@ namespace JALRABEX.BusinessLayer
         {
             iDataTableIndex = 0;
             if (isUseBuffer)
-                m_DataSet = ISCDUtility.getDataSetBuffer(SelectSQL(), Connection);
+                m_DataSet = VALNOLIAUtility.getDataSetBuffer(SelectSQL(), Connection);
             else
-                m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+                m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
             m_TotalRows = m_DataSet.Tables[0].Rows.Count;
         }
 
@@ -177,7 +177,7 @@ namespace JALRABEX.BusinessLayer
 
         public DataSet GetDataSet()
         {
-            m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+            m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
             return m_DataSet;
         }
 
@@ -185,7 +185,7 @@ namespace JALRABEX.BusinessLayer
         {
             switch (m_SelectFilter)
             {
-               case SelectFilters.ISCDSelectCustom:  return ISCDSelectCustom;
+               case SelectFilters.ISCDSelectCustom:  return VALNOLIASelectCustom;
             }
 
             return "SELECT * FROM jalrabexBP " + WhereFilterGet() + OrderByFilterGet();
@@ -276,7 +276,7 @@ namespace JALRABEX.BusinessLayer
                 case WhereFilters. FK_jalrabexBP_jalrabexCountry : return " WHERE sBPCountry = '" + ConvertStringForSQL(sBPCountry) + "'";
                 case WhereFilters.         PK_jalrabexBP : return " WHERE iBP_id = " + iBP_id;
                 case WhereFilters.         IX_jalrabexBP : return " WHERE sBPCode = '" + ConvertStringForSQL(sBPCode) + "'";
-                  case WhereFilters.  ISCDWhereCustom: return " " + ISCDWhereCustom;
+                  case WhereFilters.  ISCDWhereCustom: return " " + VALNOLIAWhereCustom;
                   case WhereFilters.PrimaryKey: return " WHERE iBP_id = " + iBP_id;
                   // None gives no clause at all; with UpdateSQL or DeleteSQL that touches every
                   // row.
@@ -291,7 +291,7 @@ namespace JALRABEX.BusinessLayer
             switch (m_OrderByFilter)
             {
                  case OrderByFilters.  sBPCode :  return " ORDER BY sBPCode";
-               case OrderByFilters.ISCDOrderByCustom : return " ORDER BY " + ISCDOrderByCustom;
+               case OrderByFilters.ISCDOrderByCustom : return " ORDER BY " + VALNOLIAOrderByCustom;
                 case OrderByFilters.None : return "";
             }
 
@@ -364,13 +364,13 @@ namespace JALRABEX.BusinessLayer
         public int GetNewPrimaryKey()
         {
             String SQL = "SELECT MAX(iBP_id) FROM jalrabexBP";
-            return ConvertToInt32(ISCDUtility.ExecuteScalar(SQL, Connection)) + 1;
+            return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(SQL, Connection)) + 1;
         }
 
         private int GetNewPrimaryKey(SqlTransaction tr)
         {
             String SQL = "SELECT MAX(iBP_id) FROM jalrabexBP";
-            return ConvertToInt32(ISCDUtility.ExecuteScalar(SQL, tr)) + 1;
+            return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(SQL, tr)) + 1;
         }
     }
 }

@@ -16,7 +16,7 @@ namespace JALRABEX.BusinessLayer
 
     public static void CreateTable(SqlConnection cn)
     {
-      ISCDUtility.ExecuteNonQuery(CreateTableSQL(), cn);
+      VALNOLIAUtility.ExecuteNonQuery(CreateTableSQL(), cn);
     }
 
     public static string CreateTableSQL()
@@ -60,7 +60,7 @@ namespace JALRABEX.BusinessLayer
       List<string> clsSQL = CreateForeignKeySQL();
       foreach (string sSQL in clsSQL)
       {
-        ISCDUtility.ExecuteNonQuery(sSQL, cn);
+        VALNOLIAUtility.ExecuteNonQuery(sSQL, cn);
       }
     }
 

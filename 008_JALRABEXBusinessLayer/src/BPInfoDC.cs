@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Xml;
-using ISCBusinessLayer;
 
 namespace JALRABEX.BusinessLayer
 {
@@ -202,7 +201,7 @@ namespace JALRABEX.BusinessLayer
         {
             this.WhereFilter = WhereFilters.PrimaryKey;
             iBPInfo_id = iPK;
-            this.m_DataSet = ISCDUtility.getDataSet(SelectSQL(), this.Connection);
+            this.m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), this.Connection);
             m_TotalRows = this.m_DataSet.Tables[0].Rows.Count;
             if(m_TotalRows == 1)            
                 this.iDataTableIndex = 0;
@@ -215,35 +214,35 @@ namespace JALRABEX.BusinessLayer
         
         public virtual void Insert()
         {
-            ISCDUtility.ExecuteNonQuery(InsertSQL(), this.Connection);
+            VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), this.Connection);
         }
         
         public virtual void UpdateByPK(int iPK)
         {
             this.WhereFilter = WhereFilters.PrimaryKey;
             iBPInfo_id = iPK;
-            ISCDUtility.ExecuteNonQuery(UpdateSQL(), this.Connection);
+            VALNOLIAUtility.ExecuteNonQuery(UpdateSQL(), this.Connection);
         }
         
         public virtual void DeleteByPK(int iPK)
         {
             this.WhereFilter = WhereFilters.PrimaryKey;
             iBPInfo_id = iPK;
-            ISCDUtility.ExecuteNonQuery(DeleteSQL(), this.Connection);
+            VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), this.Connection);
         }
         
         public virtual void Delete(bool isZeroRowsOK)
         {
-            ISCDUtility.ExecuteNonQuery(DeleteSQL(), this.Connection);
+            VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), this.Connection);
         }
 
         public void Open(bool isUseBuffer) 
         {
             this.iDataTableIndex = 0;
             if(isUseBuffer)
-                this.m_DataSet = ISCDUtility.getDataSetBuffer(SelectSQL(), this.Connection);
+                this.m_DataSet = VALNOLIAUtility.getDataSetBuffer(SelectSQL(), this.Connection);
             else
-                this.m_DataSet = ISCDUtility.getDataSet(SelectSQL(), this.Connection);
+                this.m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), this.Connection);
             this.m_TotalRows = this.m_DataSet.Tables[0].Rows.Count;
         }
 
@@ -258,7 +257,7 @@ namespace JALRABEX.BusinessLayer
 
 	    public System.Data.DataSet GetDataSet()
 	    {
-		    this.m_DataSet = ISCDUtility.getDataSet(SelectSQL(), this.Connection);
+		    this.m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), this.Connection);
 		    return this.m_DataSet;
 	    }
         #endregion
@@ -268,7 +267,7 @@ namespace JALRABEX.BusinessLayer
         {
             switch (m_SelectFilter) {
                 case SelectFilters.ISCDSelectCustom:
-                    return this.ISCDSelectCustom;
+                    return this.VALNOLIASelectCustom;
                 default: //SelectFilters.All:
                     return "SELECT * FROM jalrabexBPInfo " + this.WhereFilterGet() + this.OrderByFilterGet();
             }
@@ -364,7 +363,7 @@ namespace JALRABEX.BusinessLayer
                 case WhereFilters.IX_jalrabexBPDetail:
                     return " WHERE sBPCode = '" + ConvertStringForSQL(sBPCode) + "' AND sCompanyCode = '" + ConvertStringForSQL(sCompanyCode) + "'"; 
                 case WhereFilters.ISCDWhereCustom:
-                    return " " + ISCDWhereCustom;
+                    return " " + VALNOLIAWhereCustom;
                 case  WhereFilters.PrimaryKey:
                     return " WHERE iBPInfo_id = " + iBPInfo_id;
                 case WhereFilters.None:
@@ -381,7 +380,7 @@ namespace JALRABEX.BusinessLayer
                 case OrderByFilters.sCompanyCode:
                     return " ORDER BY sCompanyCode";
                 case   OrderByFilters.ISCDOrderByCustom:
-                    return " ORDER BY " + ISCDOrderByCustom;
+                    return " ORDER BY " + VALNOLIAOrderByCustom;
                 default:
                     return "";
             }
@@ -450,13 +449,13 @@ namespace JALRABEX.BusinessLayer
         public int GetNewPrimaryKey()
         {
             string sCMD = "SELECT MAX(iBPInfo_id) FROM jalrabexBPInfo";
-            return ConvertToInt32(ISCDUtility.ExecuteScalar(sCMD, Connection)) + 1;
+            return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sCMD, Connection)) + 1;
         }
 
         private int GetNewPrimaryKey(SqlTransaction tr)
         {
             string sCMD = "SELECT MAX(iBPInfo_id) FROM jalrabexBPInfo";
-            return ConvertToInt32(ISCDUtility.ExecuteScalar(sCMD, (IDbTransaction)tr)) + 1;
+            return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sCMD, (IDbTransaction)tr)) + 1;
         }
     }
 }

@@ -409,7 +409,7 @@ public virtual void LoadByPK(int iPK)
 		{
 			WhereFilter = WhereFilters.PrimaryKey;
 			iBPLocation_id = iPK;
-			m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+			m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 			m_TotalRows = m_DataSet.Tables[0].Rows.Count;
 			if (m_TotalRows == 1)
 				iDataTableIndex = 0;
@@ -420,7 +420,7 @@ public virtual void LoadByPK(int iPK)
 
     public virtual void Insert()
 		{
-			ISCDUtility.ExecuteNonQuery(InsertSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), Connection);
 		}
 
     public virtual void UpdateByPK(int iPK)
@@ -428,19 +428,19 @@ public virtual void LoadByPK(int iPK)
       WhereFilter = WhereFilters.PrimaryKey;
       iBPLocation_id = iPK;
 			// Put in the WHERE clause SQL
-			ISCDUtility.ExecuteNonQuery(UpdateSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(UpdateSQL(), Connection);
 		}
 
     public virtual void DeleteByPK(int iPK)
 		{
 			WhereFilter = WhereFilters.PrimaryKey;
 			iBPLocation_id = iPK;
-			ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
 		}
 
 		public virtual void Delete(bool isZeroRowsOK)
 		{
-			ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
 		}
 
 		#region IDataContext
@@ -449,9 +449,9 @@ public virtual void LoadByPK(int iPK)
 		{
 			iDataTableIndex = 0;
 			if (isUseBuffer)
-				m_DataSet = ISCDUtility.getDataSetBuffer(SelectSQL(), Connection);
+				m_DataSet = VALNOLIAUtility.getDataSetBuffer(SelectSQL(), Connection);
 			else
-				m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+				m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 			m_TotalRows = m_DataSet.Tables[0].Rows.Count;
 		}
 
@@ -466,7 +466,7 @@ public virtual void LoadByPK(int iPK)
 
         public DataSet GetDataSet()
 		{            
-			m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+			m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
             return m_DataSet;
         }
 
@@ -480,7 +480,7 @@ public virtual void LoadByPK(int iPK)
            switch (m_SelectFilter)
            {
                case SelectFilters.ISCDSelectCustom:
-                   return ISCDSelectCustom;
+                   return VALNOLIASelectCustom;
                default:
                    break;
            }
@@ -596,7 +596,7 @@ switch (m_WhereFilter)
     case WhereFilters.IX_jalrabexBPLocation:
             return " WHERE sBPCode = '" + ConvertStringForSQL(sBPCode) + "' AND sBPLocationCode = '" + ConvertStringForSQL(sBPLocationCode) + "'";
     case WhereFilters.ISCDWhereCustom:
-            return " " + ISCDWhereCustom;
+            return " " + VALNOLIAWhereCustom;
     case WhereFilters.PrimaryKey:
             // Primary Key
             return " WHERE iBPLocation_id = " + iBPLocation_id;
@@ -615,7 +615,7 @@ switch (m_OrderByFilter)
     case OrderByFilters.sBPCode:
             return " ORDER BY sBPCode";
     case OrderByFilters.ISCDOrderByCustom:
-            return " ORDER BY " + ISCDOrderByCustom;
+            return " ORDER BY " + VALNOLIAOrderByCustom;
     case OrderByFilters.None:
             // None
             return "";
@@ -710,7 +710,7 @@ return "";
 			String sql;
 			sql = "SELECT MAX(iBPLocation_id) FROM jalrabexBPLocation";
 			// Execute the get next iBPLocation_id from the database
-			return ConvertToInt32(ISCDUtility.ExecuteScalar(sql, Connection)) + 1;
+			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sql, Connection)) + 1;
 		}
 
 		private Int32 GetNewPrimaryKey(SqlTransaction tr)
@@ -718,7 +718,7 @@ return "";
 			String sql;
 			sql = "SELECT MAX(iBPLocation_id) FROM jalrabexBPLocation";
 			// Execute the get next iBPLocation_id from the database
-			return ConvertToInt32(ISCDUtility.ExecuteScalar(sql, (IDbTransaction)tr)) + 1;
+			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sql, (IDbTransaction)tr)) + 1;
 		}
 
 

@@ -13,7 +13,7 @@ namespace JALRABEX.BusinessLayer
 
 		public static void CreateTable(SqlConnection cn)
 		{
-			ISCDUtility.ExecuteNonQuery(CreateTableSQL(), cn);
+			VALNOLIAUtility.ExecuteNonQuery(CreateTableSQL(), cn);
 		}
 
 		public static String CreateTableSQL()
@@ -52,7 +52,7 @@ namespace JALRABEX.BusinessLayer
 			List<String> sql = CreateForeignKeySQL();
 			foreach (String tmp in sql)
 			{
-				ISCDUtility.ExecuteNonQuery(tmp, cn);
+				VALNOLIAUtility.ExecuteNonQuery(tmp, cn);
 			}
 		}
 

@@ -239,7 +239,7 @@ namespace JALRABEX.BusinessLayer {
 		public virtual void LoadByPK(Int32 iPK) {
 			WhereFilter = WhereFilters.PrimaryKey;
 			iBPLocation_id = iPK;
-			m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+			m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 			m_TotalRows = m_DataSet.Tables[0].Rows.Count;
 			if (m_TotalRows == 1) iDataTableIndex = 0;
 				else iDataTableIndex = -1;
@@ -247,30 +247,30 @@ namespace JALRABEX.BusinessLayer {
 		}
 		
 		public virtual void Insert() {
-			ISCDUtility.ExecuteNonQuery(InsertSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), Connection);
 		}
 
 		public virtual void UpdateByPK(Int32 iPK) {
 			WhereFilter = WhereFilters.PrimaryKey;
 			iBPLocation_id = iPK;
-			ISCDUtility.ExecuteNonQuery(UpdateSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(UpdateSQL(), Connection);
 		}
 
 		public virtual void DeleteByPK(Int32 iPK) {
 			WhereFilter = WhereFilters.PrimaryKey;
 			iBPLocation_id = iPK;
-			ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
 		}
 		
 		public virtual void Delete(bool isZeroRowsOK) {
-			ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
 		}
 		
 		// Query Related
 		public void Open(bool isUseBuffer) {
 			iDataTableIndex = 0;			
-			if (isUseBuffer) m_DataSet = ISCDUtility.getDataSetBuffer(SelectSQL(), Connection);
-				else m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+			if (isUseBuffer) m_DataSet = VALNOLIAUtility.getDataSetBuffer(SelectSQL(), Connection);
+				else m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 			m_TotalRows = m_DataSet.Tables[0].Rows.Count;
 		}
 		
@@ -285,7 +285,7 @@ namespace JALRABEX.BusinessLayer {
 		}
 
 		public DataSet GetDataSet() {
-			m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+			m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 			return m_DataSet;
 		}
 
@@ -293,7 +293,7 @@ namespace JALRABEX.BusinessLayer {
 		public override string SelectSQL() {
 			switch(m_SelectFilter) {
 				case SelectFilters.ISCDSelectCustom:
-					return ISCDSelectCustom;
+					return VALNOLIASelectCustom;
 			}
 		
 			return "SELECT * FROM " + "jalrabexBPLocation_Import "
@@ -387,7 +387,7 @@ namespace JALRABEX.BusinessLayer {
 				case WhereFilters.PK_jalrabexBPLocation_Import:
 					return " WHERE iBPLocation_id = " + iBPLocation_id;
 				case WhereFilters.ISCDWhereCustom:
-					return " " + ISCDWhereCustom;
+					return " " + VALNOLIAWhereCustom;
 				case WhereFilters.PrimaryKey:
 					return " WHERE iBPLocation_id = " + iBPLocation_id;
 				case WhereFilters.None:
@@ -403,7 +403,7 @@ namespace JALRABEX.BusinessLayer {
 				case OrderByFilters.iBP_id:
 					return " ORDER BY iBP_id";
 				case OrderByFilters.ISCDOrderByCustom:
-					return " ORDER BY " + ISCDOrderByCustom;
+					return " ORDER BY " + VALNOLIAOrderByCustom;
 				case OrderByFilters.None:
 					return "";
 			}
@@ -487,12 +487,12 @@ namespace JALRABEX.BusinessLayer {
 		// Utility Related
 		public int GetNewPrimaryKey() {
 			string strSQL = "SELECT MAX(iBPLocation_id) FROM jalrabexBPLocation_Import";
-			return ConvertToInt32(ISCDUtility.ExecuteScalar(strSQL, Connection)) + 1;
+			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(strSQL, Connection)) + 1;
 		}
 		
 		private int GetNewPrimaryKey(SqlTransaction tr) {
 			string strSQL = "SELECT MAX(iBPLocation_id) FROM jalrabexBPLocation_Import";
-			return ConvertToInt32(ISCDUtility.ExecuteScalar(strSQL, (IDbTransaction)tr)) + 1;
+			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(strSQL, (IDbTransaction)tr)) + 1;
 		}
 		
  		

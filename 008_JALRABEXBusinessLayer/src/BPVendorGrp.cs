@@ -10,7 +10,7 @@ namespace JALRABEX.BusinessLayer {
 		public BPVendorGrp(SqlConnection cn) : base(cn) {}
 		
 		public static void CreateTable(SqlConnection cn) {
-			ISCDUtility.ExecuteNonQuery(CreateTableSQL(), cn);
+			VALNOLIAUtility.ExecuteNonQuery(CreateTableSQL(), cn);
 		}
 		
 		public static string CreateTableSQL() {
@@ -41,7 +41,7 @@ namespace JALRABEX.BusinessLayer {
 		public static void CreateForeignKey(SqlConnection cn) {
 			List<string> strSQLs = CreateForeignKeySQL();
 			foreach(string strSQL in strSQLs) {
-				ISCDUtility.ExecuteNonQuery(strSQL, cn);
+				VALNOLIAUtility.ExecuteNonQuery(strSQL, cn);
 			}
 		}
 		

@@ -9,7 +9,7 @@ namespace JALRABEX.BusinessLayer
 	/// <summary>
 	/// Summary description for BodyTemplateDC.
 	/// </summary>
-	public class BodyTemplateDC : VALNOLIA.FrameWork.ISCDDC
+	public class BodyTemplateDC : ISCDDC
 	{
 		public enum SelectFilters
 		{

@@ -196,7 +196,7 @@ namespace JALRABEX.BusinessLayer
             WhereFilter = WhereFilters.PrimaryKey;
             iBudget_id = iPK;
 
-            m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+            m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
             m_TotalRows = m_DataSet.Tables[0].Rows.Count;
 
             if (m_TotalRows == 1)
@@ -211,7 +211,7 @@ namespace JALRABEX.BusinessLayer
         
         public virtual void Insert()
         {
-            ISCDUtility.ExecuteNonQuery(InsertSQL(),Connection);
+            VALNOLIAUtility.ExecuteNonQuery(InsertSQL(),Connection);
         }
 
         public virtual void UpdateByPK(int iPK)
@@ -220,7 +220,7 @@ namespace JALRABEX.BusinessLayer
             iBudget_id = iPK;
 
 
-            ISCDUtility.ExecuteNonQuery(UpdateSQL(),Connection);
+            VALNOLIAUtility.ExecuteNonQuery(UpdateSQL(),Connection);
         }
 
         public virtual void DeleteByPK(int iPK)
@@ -228,7 +228,7 @@ namespace JALRABEX.BusinessLayer
             WhereFilter = WhereFilters.PrimaryKey;
             iBudget_id = iPK;
 
-            ISCDUtility.ExecuteNonQuery(DeleteSQL(),Connection);
+            VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(),Connection);
         }
 
         /// <summary>
@@ -237,7 +237,7 @@ namespace JALRABEX.BusinessLayer
         /// </summary>
         public virtual void Delete(bool isZeroRowsOK)
         {
-            ISCDUtility.ExecuteNonQuery(DeleteSQL(),Connection);
+            VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(),Connection);
         }
 
         /// <summary>
@@ -247,9 +247,9 @@ namespace JALRABEX.BusinessLayer
         {
             iDataTableIndex = 0;
             if (isUseBuffer)
-                m_DataSet = ISCDUtility.getDataSetBuffer(SelectSQL(),Connection);
+                m_DataSet = VALNOLIAUtility.getDataSetBuffer(SelectSQL(),Connection);
             else
-                m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+                m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 
 
             m_TotalRows = m_DataSet.Tables[0].Rows.Count;
@@ -272,7 +272,7 @@ namespace JALRABEX.BusinessLayer
 
         public DataSet GetDataSet()
         {
-            m_DataSet = ISCDUtility.getDataSet(SelectSQL(),Connection);
+            m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(),Connection);
             return m_DataSet;
         }
 
@@ -286,7 +286,7 @@ namespace JALRABEX.BusinessLayer
                 case SelectFilters.All:
                     return ("SELECT * FROM jalrabexBudget " + WhereFilterGet() + OrderByFilterGet());
                 case SelectFilters.ISCDSelectCustom:
-                    return (ISCDSelectCustom);
+                    return (VALNOLIASelectCustom);
                 default:
                     return ("SELECT * FROM jalrabexBudget " + WhereFilterGet() + OrderByFilterGet());
             }
@@ -403,7 +403,7 @@ namespace JALRABEX.BusinessLayer
                     return ("");
 
                 case WhereFilters.ISCDWhereCustom:
-                    return (" " + ISCDWhereCustom);
+                    return (" " + VALNOLIAWhereCustom);
 
                 // Unknown filter values yield " WHERE 0 = 1", which matches nothing. An unset
                 // filter cannot then widen an UPDATE or DELETE to every row.
@@ -424,7 +424,7 @@ namespace JALRABEX.BusinessLayer
                     return ("");
 
                 case OrderByFilters.ISCDOrderByCustom:
-                    return (" ORDER BY " + ISCDOrderByCustom);
+                    return (" ORDER BY " + VALNOLIAOrderByCustom);
 
                 default:
                     return ("");
@@ -511,7 +511,7 @@ namespace JALRABEX.BusinessLayer
         {
             string strSQL = "SELECT MAX(iBudget_id) FROM jalrabexBudget";
 
-            return ConvertToInt32(ISCDUtility.ExecuteScalar(strSQL,Connection)) + 1;
+            return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(strSQL,Connection)) + 1;
         }
 
         /// <summary>
@@ -522,7 +522,7 @@ namespace JALRABEX.BusinessLayer
         {
             string strSQL = "SELECT MAX(iBudget_id) FROM jalrabexBudget";
 
-            return ConvertToInt32(ISCDUtility.ExecuteScalar(strSQL, tr)) + 1;
+            return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(strSQL, tr)) + 1;
         }
 
         /// <summary>

@@ -22,7 +22,7 @@ namespace JALRABEX.BusinessLayer
         /// </summary>
         public static void CreateTable(SqlConnection cn)
         {
-            ISCDUtility.ExecuteNonQuery(CreateTableSQL(), cn);
+            VALNOLIAUtility.ExecuteNonQuery(CreateTableSQL(), cn);
         }
 
         /// <summary>
@@ -72,7 +72,7 @@ namespace JALRABEX.BusinessLayer
 
             foreach (string strSQL in list)
             {
-                ISCDUtility.ExecuteNonQuery(strSQL, cn);
+                VALNOLIAUtility.ExecuteNonQuery(strSQL, cn);
             }
         }
 

@@ -117,7 +117,7 @@ namespace JALRABEX.BusinessLayer
         {
             WhereFilter = BudgetDtlDC.WhereFilters.PrimaryKey;
             iBudgetDtl_id = iPK; 
-            m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+            m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
             m_TotalRows = m_DataSet.Tables[0].Rows.Count;
             if (m_TotalRows == 1) iDataTableIndex = 0;
             else iDataTableIndex = -1;
@@ -126,35 +126,35 @@ namespace JALRABEX.BusinessLayer
 
         public virtual void Insert()
         {
-            ISCDUtility.ExecuteNonQuery(InsertSQL(), Connection);
+            VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), Connection);
         }
 
         public virtual void UpdateByPK(int iPK)
         {
             WhereFilter = BudgetDtlDC.WhereFilters.PrimaryKey;
             iBudgetDtl_id = iPK; 
-            ISCDUtility.ExecuteNonQuery(UpdateSQL(), Connection);
+            VALNOLIAUtility.ExecuteNonQuery(UpdateSQL(), Connection);
         }
 
         public virtual void DeleteByPK(int iPK)
         {
             WhereFilter = BudgetDtlDC.WhereFilters.PrimaryKey;
             iBudgetDtl_id = iPK; 
-            ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+            VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
         }
 
         public virtual void Delete(bool isZeroRowsOK)
         {
-            ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+            VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
         }
 
         public void Open(bool isUseBuffer)
         {
             iDataTableIndex = 0;
             if (isUseBuffer)
-                m_DataSet = ISCDUtility.getDataSetBuffer(SelectSQL(), Connection);
+                m_DataSet = VALNOLIAUtility.getDataSetBuffer(SelectSQL(), Connection);
             else
-                m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+                m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 
             m_TotalRows = m_DataSet.Tables[0].Rows.Count;
         }
@@ -171,7 +171,7 @@ namespace JALRABEX.BusinessLayer
 
         public DataSet GetDataSet()
         {
-            m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+            m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
             return m_DataSet;
         }
 
@@ -180,7 +180,7 @@ namespace JALRABEX.BusinessLayer
             switch (m_SelectFilter)
             {
                 case BudgetDtlDC.SelectFilters.ISCDSelectCustom:
-                    return ISCDSelectCustom;
+                    return VALNOLIASelectCustom;
                 default:
                     return "SELECT * FROM jalrabexBudgetDtl " + WhereFilterGet() + OrderByFilterGet();
             }
@@ -289,7 +289,7 @@ namespace JALRABEX.BusinessLayer
                 case BudgetDtlDC.WhereFilters.PK_jalrabexBudgetDtl:
                     return " WHERE iBudgetDtl_id = " + iBudgetDtl_id;
                 case BudgetDtlDC.WhereFilters.ISCDWhereCustom:
-                    return " " + ISCDWhereCustom;
+                    return " " + VALNOLIAWhereCustom;
                 case BudgetDtlDC.WhereFilters.PrimaryKey:
                     return " WHERE iBudgetDtl_id = " + iBudgetDtl_id;
                 case BudgetDtlDC.WhereFilters.None:
@@ -306,7 +306,7 @@ namespace JALRABEX.BusinessLayer
                 case BudgetDtlDC.OrderByFilters.iBudget_id:
                     return " ORDER BY iBudget_id";
                 case BudgetDtlDC.OrderByFilters.ISCDOrderByCustom:
-                    return " ORDER BY " + ISCDOrderByCustom;
+                    return " ORDER BY " + VALNOLIAOrderByCustom;
                 default:
                     return "";
             }
@@ -396,13 +396,13 @@ namespace JALRABEX.BusinessLayer
         public int GetNewPrimaryKey()
         {
             string strSelect = "SELECT MAX(iBudgetDtl_id) FROM jalrabexBudgetDtl";
-            return ConvertToInt32(ISCDUtility.ExecuteScalar(strSelect, Connection)) + 1;
+            return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(strSelect, Connection)) + 1;
         }
 
         private int GetNewPrimaryKey(SqlTransaction tr)
         {
             string strSelect = "SELECT MAX(iBudgetDtl_id) FROM jalrabexBudgetDtl";
-            return ConvertToInt32(ISCDUtility.ExecuteScalar(strSelect, tr)) + 1;
+            return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(strSelect, tr)) + 1;
         }
     }
 }

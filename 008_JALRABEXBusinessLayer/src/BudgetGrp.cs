@@ -14,7 +14,7 @@ namespace JALRABEX.BusinessLayer
         #region CreateTable
         public static void CreateTable(SqlConnection cn)
         {
-            ISCDUtility.ExecuteNonQuery(CreateTableSQL(), cn);
+            VALNOLIAUtility.ExecuteNonQuery(CreateTableSQL(), cn);
         }
 
         public static string CreateTableSQL()
@@ -46,7 +46,7 @@ namespace JALRABEX.BusinessLayer
             List<string> foreignKeys = CreateForeignKeySQL();
             foreach (string strForeign in foreignKeys)
             {
-                ISCDUtility.ExecuteNonQuery(strForeign, cn);
+                VALNOLIAUtility.ExecuteNonQuery(strForeign, cn);
             }
         }
 

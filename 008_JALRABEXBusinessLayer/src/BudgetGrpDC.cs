@@ -200,7 +200,7 @@ namespace JALRABEX.BusinessLayer
 		{
 			WhereFilter = WhereFilters.PrimaryKey;
 			this.iBudgetGrp_id = iPK;
-			m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+			m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 			m_TotalRows = m_DataSet.Tables[0].Rows.Count;
 			// Any result other than exactly one row sets the index to -1 before FillProperties
 			// reads the fields.
@@ -214,21 +214,21 @@ namespace JALRABEX.BusinessLayer
 		
 		public virtual void Insert()
 		{
-			ISCDUtility.ExecuteNonQuery(InsertSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), Connection);
 		}
 		
 		public virtual void UpdateByPK(int iPK)
 		{	
 			WhereFilter = WhereFilters.PrimaryKey;
 			this.iBudgetGrp_id = iPK;
-			ISCDUtility.ExecuteNonQuery(UpdateSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(UpdateSQL(), Connection);
 		}
 		
 		public virtual void DeleteByPK(int iPK)
 		{
 			WhereFilter = WhereFilters.PrimaryKey;
 			this.iBudgetGrp_id = iPK;
-			ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
 		}
 
 		/// <summary>
@@ -236,7 +236,7 @@ namespace JALRABEX.BusinessLayer
 		/// </summary>
 		public virtual void Delete(bool isZeroRowsOK)
 		{
-			ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
 		}
 		
 		public void Open(bool isUseBuffer)
@@ -245,9 +245,9 @@ namespace JALRABEX.BusinessLayer
 			// past the last row.
 			iDataTableIndex = 0;
 			if ( isUseBuffer )
-				m_DataSet = ISCDUtility.getDataSetBuffer(SelectSQL(), Connection);
+				m_DataSet = VALNOLIAUtility.getDataSetBuffer(SelectSQL(), Connection);
 			else
-				m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+				m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 			m_TotalRows = m_DataSet.Tables[0].Rows.Count;
 		}
 		
@@ -262,7 +262,7 @@ namespace JALRABEX.BusinessLayer
 		
 		public System.Data.DataSet GetDataSet()
 		{
-			m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+			m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 			return m_DataSet;
 		}
 		public override string SelectSQL()
@@ -272,7 +272,7 @@ namespace JALRABEX.BusinessLayer
 				// A custom select replaces the whole statement, so the WHERE and ORDER BY filters
 				// are not applied.
 				case SelectFilters.ISCDSelectCustom:
-					return ISCDSelectCustom;
+					return VALNOLIASelectCustom;
 			}
 			
 			return "SELECT *" +
@@ -358,7 +358,7 @@ namespace JALRABEX.BusinessLayer
 					return " WHERE sBudgetCode = '" + ConvertStringForSQL(sBudgetCode) + "' AND sCompanyCode = '" + ConvertStringForSQL(sCompanyCode) + "'";
 				// The custom text is inserted as given, so it must carry its own WHERE keyword.
 				case WhereFilters.ISCDWhereCustom:
-					return " " + ISCDWhereCustom;
+					return " " + VALNOLIAWhereCustom;
 				case WhereFilters.PrimaryKey:
 					return " WHERE iBudgetGrp_id = " + iBudgetGrp_id;
 				// None produces no WHERE clause. DeleteSQL then removes every row, and UpdateSQL
@@ -379,7 +379,7 @@ namespace JALRABEX.BusinessLayer
 				case OrderByFilters.sCompanyCode:
 					return " ORDER BY sCompanyCode";
 				case OrderByFilters.ISCDOrderByCustom:
-					return " ORDER BY " + ISCDOrderByCustom;
+					return " ORDER BY " + VALNOLIAOrderByCustom;
 				default:
 					return "";
 			}
@@ -444,7 +444,7 @@ namespace JALRABEX.BusinessLayer
 			// to 0. For example, a table whose highest id is 41 issues 42. Two callers reading
 			// before either inserts get the same key.
 			string strSQL = "SELECT MAX(iBudgetGrp_id) FROM jalrabexBudgetGrp";
-			return ConvertToInt32(ISCDUtility.ExecuteScalar(strSQL, this.Connection)) + 1;	
+			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(strSQL, this.Connection)) + 1;	
 		}
 		
 		private int GetNewPrimaryKey(SqlTransaction tr)
@@ -452,7 +452,7 @@ namespace JALRABEX.BusinessLayer
 			// Same MAX + 1 rule as above, but read through the given transaction so the query sees
 			// that transaction's own uncommitted rows.
 			string strSQL = "SELECT MAX(iBudgetGrp_id) FROM jalrabexBudgetGrp";
-			return ConvertToInt32(ISCDUtility.ExecuteScalar(strSQL, tr)) + 1;	
+			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(strSQL, tr)) + 1;	
 		}
 
 	}

@@ -19,7 +19,7 @@ namespace JALRABEX.BusinessLayer
         /// </summary>
         public static void CreateTable(SqlConnection cn)
         {
-            ISCDUtility.ExecuteNonQuery(CreateTableSQL(), cn);
+            VALNOLIAUtility.ExecuteNonQuery(CreateTableSQL(), cn);
         }
 
         /// <summary>
@@ -110,7 +110,7 @@ namespace JALRABEX.BusinessLayer
             {
                 // Statements run in list order; a rerun fails on the first constraint name that
                 // already exists.
-                ISCDUtility.ExecuteNonQuery(sql, cn);
+                VALNOLIAUtility.ExecuteNonQuery(sql, cn);
             }
         }
 

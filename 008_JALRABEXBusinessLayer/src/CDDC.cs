@@ -427,73 +427,73 @@ namespace JALRABEX.BusinessLayer
             }
         }
         
-    private bool m_valnoLiaVoid;
-        public bool valnoLiaVoid
+    private bool m_isCDVoid;
+        public bool isCDVoid
         {
             get
             {
-                return this.m_valnoLiaVoid;
+                return this.m_isCDVoid;
             }
             set
             {
-                m_valnoLiaVoid = value;
-                FieldToNotNull("valnoLiaVoid");
+                m_isCDVoid = value;
+                FieldToNotNull("isCDVoid");
             }
         }
         
-    private bool m_valnoLiaInclusive;
-        public bool valnoLiaInclusive
+    private bool m_isCDInclusive;
+        public bool isCDInclusive
         {
             get
             {
-                return this.m_valnoLiaInclusive;
+                return this.m_isCDInclusive;
             }
             set
             {
-                m_valnoLiaInclusive = value;
-                FieldToNotNull("valnoLiaInclusive");
+                m_isCDInclusive = value;
+                FieldToNotNull("isCDInclusive");
             }
         }
         
-    private bool m_valnoLiaDebit;
-        public bool valnoLiaDebit
+    private bool m_isCDDebit;
+        public bool isCDDebit
         {
             get
             {
-                return this.m_valnoLiaDebit;
+                return this.m_isCDDebit;
             }
             set
             {
-                m_valnoLiaDebit = value;
-                FieldToNotNull("valnoLiaDebit");
+                m_isCDDebit = value;
+                FieldToNotNull("isCDDebit");
             }
         }
         
-    private bool m_valnoLiaCustomer;
-        public bool valnoLiaCustomer
+    private bool m_isCDCustomer;
+        public bool isCDCustomer
         {
             get
             {
-                return this.m_valnoLiaCustomer;
+                return this.m_isCDCustomer;
             }
             set
             {
-                m_valnoLiaCustomer = value;
-                FieldToNotNull("valnoLiaCustomer");
+                m_isCDCustomer = value;
+                FieldToNotNull("isCDCustomer");
             }
         }
         
-    private bool m_valnoLiaInventory;
-        public bool valnoLiaInventory
+    private bool m_isCDInventory;
+        public bool isCDInventory
         {
             get
             {
-                return this.m_valnoLiaInventory;
+                return this.m_isCDInventory;
             }
             set
             {
-                m_valnoLiaInventory = value;
-                FieldToNotNull("valnoLiaInventory");
+                m_isCDInventory = value;
+                FieldToNotNull("isCDInventory");
             }
         }
         
@@ -899,11 +899,11 @@ namespace JALRABEX.BusinessLayer
             s += ", nCDExchange";
             s += ", sCDPayTerm";
             s += ", sCDTerms";
-            s += ", valnoLiaVoid";
-            s += ", valnoLiaInclusive";
-            s += ", valnoLiaDebit";
-            s += ", valnoLiaCustomer";
-            s += ", valnoLiaInventory";
+            s += ", isCDVoid";
+            s += ", isCDInclusive";
+            s += ", isCDDebit";
+            s += ", isCDCustomer";
+            s += ", isCDInventory";
             s += ", isPrintLH";
             s += ", sCDDocuProperties";
             s += ", sLayoutCode";
@@ -940,11 +940,11 @@ namespace JALRABEX.BusinessLayer
             s += ", " + DoubleToSQLCMDValue("nCDExchange", nCDExchange);
             s += ", " + StringToSQLCMDValue("sCDPayTerm", sCDPayTerm);
             s += ", " + StringToSQLCMDValue("sCDTerms", sCDTerms);
-            s += ", " + BoolToSQLCMDValue("valnoLiaVoid", valnoLiaVoid);
-            s += ", " + BoolToSQLCMDValue("valnoLiaInclusive", valnoLiaInclusive);
-            s += ", " + BoolToSQLCMDValue("valnoLiaDebit", valnoLiaDebit);
-            s += ", " + BoolToSQLCMDValue("valnoLiaCustomer", valnoLiaCustomer);
-            s += ", " + BoolToSQLCMDValue("valnoLiaInventory", valnoLiaInventory);
+            s += ", " + BoolToSQLCMDValue("isCDVoid", isCDVoid);
+            s += ", " + BoolToSQLCMDValue("isCDInclusive", isCDInclusive);
+            s += ", " + BoolToSQLCMDValue("isCDDebit", isCDDebit);
+            s += ", " + BoolToSQLCMDValue("isCDCustomer", isCDCustomer);
+            s += ", " + BoolToSQLCMDValue("isCDInventory", isCDInventory);
             s += ", " + BoolToSQLCMDValue("isPrintLH", isPrintLH);
             s += ", " + StringToSQLCMDValue("sCDDocuProperties", sCDDocuProperties);
             s += ", " + StringToSQLCMDValue("sLayoutCode", sLayoutCode);
@@ -991,11 +991,11 @@ namespace JALRABEX.BusinessLayer
             s += "nCDExchange = " + DoubleToSQLCMDValue("nCDExchange", nCDExchange) + ", ";
             s += "sCDPayTerm = " + StringToSQLCMDValue("sCDPayTerm", sCDPayTerm) + ", ";
             s += "sCDTerms = " + StringToSQLCMDValue("sCDTerms", sCDTerms) + ", ";
-            s += "valnoLiaVoid = " + BoolToSQLCMDValue("valnoLiaVoid", valnoLiaVoid) + ", ";
-            s += "valnoLiaInclusive = " + BoolToSQLCMDValue("valnoLiaInclusive", valnoLiaInclusive) + ", ";
-            s += "valnoLiaDebit = " + BoolToSQLCMDValue("valnoLiaDebit", valnoLiaDebit) + ", ";
-            s += "valnoLiaCustomer = " + BoolToSQLCMDValue("valnoLiaCustomer", valnoLiaCustomer) + ", ";
-            s += "valnoLiaInventory = " + BoolToSQLCMDValue("valnoLiaInventory", valnoLiaInventory) + ", ";
+            s += "isCDVoid = " + BoolToSQLCMDValue("isCDVoid", isCDVoid) + ", ";
+            s += "isCDInclusive = " + BoolToSQLCMDValue("isCDInclusive", isCDInclusive) + ", ";
+            s += "isCDDebit = " + BoolToSQLCMDValue("isCDDebit", isCDDebit) + ", ";
+            s += "isCDCustomer = " + BoolToSQLCMDValue("isCDCustomer", isCDCustomer) + ", ";
+            s += "isCDInventory = " + BoolToSQLCMDValue("isCDInventory", isCDInventory) + ", ";
             s += "isPrintLH = " + BoolToSQLCMDValue("isPrintLH", isPrintLH) + ", ";
             s += "sCDDocuProperties = " + StringToSQLCMDValue("sCDDocuProperties", sCDDocuProperties) + ", ";
             s += "sLayoutCode = " + StringToSQLCMDValue("sLayoutCode", sLayoutCode) + ", ";
@@ -1110,11 +1110,11 @@ namespace JALRABEX.BusinessLayer
             m_nCDExchange = FieldToDouble("nCDExchange");
             m_sCDPayTerm = FieldToString("sCDPayTerm");
             m_sCDTerms = FieldToString("sCDTerms");
-            m_valnoLiaVoid = FieldToBool("valnoLiaVoid");
-            m_valnoLiaInclusive = FieldToBool("valnoLiaInclusive");
-            m_valnoLiaDebit = FieldToBool("valnoLiaDebit");
-            m_valnoLiaCustomer = FieldToBool("valnoLiaCustomer");
-            m_valnoLiaInventory = FieldToBool("valnoLiaInventory");
+            m_isCDVoid = FieldToBool("isCDVoid");
+            m_isCDInclusive = FieldToBool("isCDInclusive");
+            m_isCDDebit = FieldToBool("isCDDebit");
+            m_isCDCustomer = FieldToBool("isCDCustomer");
+            m_isCDInventory = FieldToBool("isCDInventory");
             m_isPrintLH = FieldToBool("isPrintLH");
             m_sCDDocuProperties = FieldToString("sCDDocuProperties");
             m_sLayoutCode = FieldToString("sLayoutCode");
@@ -1159,11 +1159,11 @@ namespace JALRABEX.BusinessLayer
             xmlw.WriteElementString("nCDExchange", m_nCDExchange.ToString());
             xmlw.WriteElementString("sCDPayTerm", m_sCDPayTerm);
             xmlw.WriteElementString("sCDTerms", m_sCDTerms);
-            xmlw.WriteElementString("valnoLiaVoid", m_valnoLiaVoid.ToString());
-            xmlw.WriteElementString("valnoLiaInclusive", m_valnoLiaInclusive.ToString());
-            xmlw.WriteElementString("valnoLiaDebit", m_valnoLiaDebit.ToString());
-            xmlw.WriteElementString("valnoLiaCustomer", m_valnoLiaCustomer.ToString());
-            xmlw.WriteElementString("valnoLiaInventory", m_valnoLiaInventory.ToString());
+            xmlw.WriteElementString("isCDVoid", m_isCDVoid.ToString());
+            xmlw.WriteElementString("isCDInclusive", m_isCDInclusive.ToString());
+            xmlw.WriteElementString("isCDDebit", m_isCDDebit.ToString());
+            xmlw.WriteElementString("isCDCustomer", m_isCDCustomer.ToString());
+            xmlw.WriteElementString("isCDInventory", m_isCDInventory.ToString());
             xmlw.WriteElementString("isPrintLH", m_isPrintLH.ToString());
             xmlw.WriteElementString("sCDDocuProperties", m_sCDDocuProperties);
             xmlw.WriteElementString("sLayoutCode", m_sLayoutCode);
@@ -1208,11 +1208,11 @@ namespace JALRABEX.BusinessLayer
             nCDExchange = Convert.ToDecimal(xmlData["nCDExchange"].InnerText);
             sCDPayTerm = xmlData["sCDPayTerm"].InnerText;
             sCDTerms = xmlData["sCDTerms"].InnerText;
-            valnoLiaVoid = Convert.ToBoolean(xmlData["valnoLiaVoid"].InnerText);
-            valnoLiaInclusive = Convert.ToBoolean(xmlData["valnoLiaInclusive"].InnerText);
-            valnoLiaDebit = Convert.ToBoolean(xmlData["valnoLiaDebit"].InnerText);
-            valnoLiaCustomer = Convert.ToBoolean(xmlData["valnoLiaCustomer"].InnerText);
-            valnoLiaInventory = Convert.ToBoolean(xmlData["valnoLiaInventory"].InnerText);
+            isCDVoid = Convert.ToBoolean(xmlData["isCDVoid"].InnerText);
+            isCDInclusive = Convert.ToBoolean(xmlData["isCDInclusive"].InnerText);
+            isCDDebit = Convert.ToBoolean(xmlData["isCDDebit"].InnerText);
+            isCDCustomer = Convert.ToBoolean(xmlData["isCDCustomer"].InnerText);
+            isCDInventory = Convert.ToBoolean(xmlData["isCDInventory"].InnerText);
             isPrintLH = Convert.ToBoolean(xmlData["isPrintLH"].InnerText);
             sCDDocuProperties = xmlData["sCDDocuProperties"].InnerText;
             sLayoutCode = xmlData["sLayoutCode"].InnerText;

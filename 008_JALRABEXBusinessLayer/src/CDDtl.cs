@@ -38,7 +38,7 @@ namespace JALRABEX.BusinessLayer
     {
       // The statement fails if jalrabexCDDtl already exists, so call this once per database and
       // before CreateForeignKey.
-      ISCDUtility.ExecuteNonQuery(CreateTableSQL(), cn);
+      VALNOLIAUtility.ExecuteNonQuery(CreateTableSQL(), cn);
     }
 
     /// <summary>
@@ -144,7 +144,7 @@ namespace JALRABEX.BusinessLayer
       // If one statement fails, the constraints added before it stay in place, and running the
       // method again fails on those that already exist.
       foreach (String sql in sckSQL)
-        ISCDUtility.ExecuteNonQuery(sql, cn);
+        VALNOLIAUtility.ExecuteNonQuery(sql, cn);
     }
 
     /// <summary>

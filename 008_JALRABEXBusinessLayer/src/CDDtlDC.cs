@@ -409,16 +409,16 @@ namespace JALRABEX.BusinessLayer
 			}
 		}
 		/// <summary>Class member</summary>
-		public bool valnoLiaItemInventory
+		public bool isCDItemInventory
 		{
-			get{return m_valnoLiaItemInventory;}
-			set{m_valnoLiaItemInventory = value; FieldToNotNull("valnoLiaItemInventory");}
+			get{return m_isCDItemInventory;}
+			set{m_isCDItemInventory = value; FieldToNotNull("isCDItemInventory");}
 		}
 		/// <summary>Class member</summary>
-		public bool valnoLiaItemRemark
+		public bool isCDItemRemark
 		{
-			get{return m_valnoLiaItemRemark;}
-			set{m_valnoLiaItemRemark = value; FieldToNotNull("valnoLiaItemRemark");}
+			get{return m_isCDItemRemark;}
+			set{m_isCDItemRemark = value; FieldToNotNull("isCDItemRemark");}
 		}
 		/// <summary>Class member</summary>
 		public string sInsert_id
@@ -601,8 +601,8 @@ namespace JALRABEX.BusinessLayer
 			sSQL += ", sCDChartStock";
 			sSQL += ", sCDDtlPermit";
 			sSQL += ", sCDDtlRemark";
-			sSQL += ", valnoLiaItemInventory";
-			sSQL += ", valnoLiaItemRemark";
+			sSQL += ", isCDItemInventory";
+			sSQL += ", isCDItemRemark";
 			sSQL += ", sInsert_id";
 			sSQL += ", dtInsert_dt";
 			sSQL += ", sLastUpdate_id";
@@ -645,8 +645,8 @@ namespace JALRABEX.BusinessLayer
 			sSQL += ", " + StringToSQLCMDValue("sCDChartStock", sCDChartStock);
 			sSQL += ", " + StringToSQLCMDValue("sCDDtlPermit", sCDDtlPermit);
 			sSQL += ", " + StringToSQLCMDValue("sCDDtlRemark", sCDDtlRemark);
-			sSQL += ", " + BoolToSQLCMDValue("valnoLiaItemInventory",valnoLiaItemInventory);
-			sSQL += ", " + BoolToSQLCMDValue("valnoLiaItemRemark",valnoLiaItemRemark);
+			sSQL += ", " + BoolToSQLCMDValue("isCDItemInventory",isCDItemInventory);
+			sSQL += ", " + BoolToSQLCMDValue("isCDItemRemark",isCDItemRemark);
 			sSQL += ", " + StringToSQLCMDValue("sInsert_id", sInsert_id);
 			sSQL += ", " + DateTimeToSQLCMDValue("dtInsert_dt", dtInsert_dt);
 			sSQL += ", " + StringToSQLCMDValue("sLastUpdate_id", sLastUpdate_id);
@@ -697,8 +697,8 @@ namespace JALRABEX.BusinessLayer
 			sSQL += "sCDChartStock = " + StringToSQLCMDValue("sCDChartStock", sCDChartStock) + ", ";
 			sSQL += "sCDDtlPermit = " + StringToSQLCMDValue("sCDDtlPermit", sCDDtlPermit) + ", ";
 			sSQL += "sCDDtlRemark = " + StringToSQLCMDValue("sCDDtlRemark", sCDDtlRemark) + ", ";
-			sSQL += "valnoLiaItemInventory = " + BoolToSQLCMDValue("valnoLiaItemInventory",valnoLiaItemInventory) + ", ";
-			sSQL += "valnoLiaItemRemark = " + BoolToSQLCMDValue("valnoLiaItemRemark",valnoLiaItemRemark) + ", ";
+			sSQL += "isCDItemInventory = " + BoolToSQLCMDValue("isCDItemInventory",isCDItemInventory) + ", ";
+			sSQL += "isCDItemRemark = " + BoolToSQLCMDValue("isCDItemRemark",isCDItemRemark) + ", ";
 			sSQL += "sInsert_id = " + StringToSQLCMDValue("sInsert_id", sInsert_id) + ", ";
 			sSQL += "dtInsert_dt = " + DateTimeToSQLCMDValue("dtInsert_dt", dtInsert_dt) + ", ";
 			sSQL += "sLastUpdate_id = " + StringToSQLCMDValue("sLastUpdate_id", sLastUpdate_id) + ", ";
@@ -810,8 +810,8 @@ namespace JALRABEX.BusinessLayer
 			m_sCDChartStock = FieldToString("sCDChartStock");
 			m_sCDDtlPermit = FieldToString("sCDDtlPermit");
 			m_sCDDtlRemark = FieldToString("sCDDtlRemark");
-			m_valnoLiaItemInventory = FieldToBool("valnoLiaItemInventory");
-			m_valnoLiaItemRemark = FieldToBool("valnoLiaItemRemark");
+			m_isCDItemInventory = FieldToBool("isCDItemInventory");
+			m_isCDItemRemark = FieldToBool("isCDItemRemark");
 			m_sInsert_id = FieldToString("sInsert_id");
 			m_dtInsert_dt = FieldToDateTime("dtInsert_dt");
 			m_sLastUpdate_id = FieldToString("sLastUpdate_id");
@@ -864,8 +864,8 @@ namespace JALRABEX.BusinessLayer
 			xmlw.WriteElementString("sCDChartStock", m_sCDChartStock);
 			xmlw.WriteElementString("sCDDtlPermit", m_sCDDtlPermit);
 			xmlw.WriteElementString("sCDDtlRemark", m_sCDDtlRemark);
-			xmlw.WriteElementString("valnoLiaItemInventory", m_valnoLiaItemInventory.ToString());
-			xmlw.WriteElementString("valnoLiaItemRemark", m_valnoLiaItemRemark.ToString());
+			xmlw.WriteElementString("isCDItemInventory", m_isCDItemInventory.ToString());
+			xmlw.WriteElementString("isCDItemRemark", m_isCDItemRemark.ToString());
 			xmlw.WriteElementString("sInsert_id",m_sInsert_id);
 			xmlw.WriteElementString("dtInsert_dt",m_dtInsert_dt);
 			xmlw.WriteElementString("sLastUpdate_id",m_sLastUpdate_id);
@@ -915,8 +915,8 @@ namespace JALRABEX.BusinessLayer
 			sCDChartStock = xmlData["sCDChartStock"].InnerText;
 			sCDDtlPermit = xmlData["sCDDtlPermit"].InnerText;
 			sCDDtlRemark = xmlData["sCDDtlRemark"].InnerText;
-			valnoLiaItemInventory = Convert.ToBoolean(xmlData["valnoLiaItemInventory"].InnerText);
-			valnoLiaItemRemark = Convert.ToBoolean(xmlData["valnoLiaItemRemark"].InnerText);
+			isCDItemInventory = Convert.ToBoolean(xmlData["isCDItemInventory"].InnerText);
+			isCDItemRemark = Convert.ToBoolean(xmlData["isCDItemRemark"].InnerText);
 			sInsert_id = xmlData["sInsert_id"].InnerText;
 			dtInsert_dt = xmlData["dtInsert_dt"].InnerText;
 			sLastUpdate_id = xmlData["sLastUpdate_id"].InnerText;
@@ -983,8 +983,8 @@ namespace JALRABEX.BusinessLayer
 		private string m_sCDChartStock = "";
 		private string m_sCDDtlPermit = "";
 		private string m_sCDDtlRemark = "";
-		private bool m_valnoLiaItemInventory;
-		private bool m_valnoLiaItemRemark;
+		private bool m_isCDItemInventory;
+		private bool m_isCDItemRemark;
 		private string m_sInsert_id;
 		private string m_dtInsert_dt;
 		private string m_sLastUpdate_id;

@@ -23,7 +23,7 @@ namespace JALRABEX.BusinessLayer
         /// </summary>
         public static void CreateTable(SqlConnection cn)
         {
-            ISCDUtility.ExecuteNonQuery(CreateTableSQL(), cn);
+            VALNOLIAUtility.ExecuteNonQuery(CreateTableSQL(), cn);
         }
 
         /// <summary>
@@ -106,7 +106,7 @@ namespace JALRABEX.BusinessLayer
         {
             List<string> sSQLs = CreateForeignKeySQL();
             foreach (string sSQL in sSQLs)
-                ISCDUtility.ExecuteNonQuery(sSQL, cn);
+                VALNOLIAUtility.ExecuteNonQuery(sSQL, cn);
 
         }
 

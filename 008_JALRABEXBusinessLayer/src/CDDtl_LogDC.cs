@@ -337,7 +337,7 @@ namespace JALRABEX.BusinessLayer {
 		public virtual void LoadByPK(int iPK) {
 			this.WhereFilter = WhereFilters.PrimaryKey;
 			this.iCDDtl_id = iPK;
-			m_DataSet = ISCDUtility.getDataSet(this.SelectSQL(), this.Connection);
+			m_DataSet = VALNOLIAUtility.getDataSet(this.SelectSQL(), this.Connection);
 			m_TotalRows = m_DataSet.Tables[0].Rows.Count;
 			if (m_TotalRows == 1) {
 				iDataTableIndex = 0;
@@ -350,32 +350,32 @@ namespace JALRABEX.BusinessLayer {
 		}
 
 		public virtual void Insert() {
-			ISCDUtility.ExecuteNonQuery(InsertSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), Connection);
 		}
 
 		public virtual void UpdateByPK(int iPK) {
 			this.WhereFilter = WhereFilters.PrimaryKey;
 			this.iCDDtl_id = iPK;
-			ISCDUtility.ExecuteNonQuery(UpdateSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(UpdateSQL(), Connection);
 		}
 
 		public virtual void DeleteByPK(int iPK) {
 			this.WhereFilter = WhereFilters.PrimaryKey;
 			this.iCDDtl_id = iPK;
-			ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
 		}
 
 		public virtual void Delete(bool isZeroRowsOK) {
-			ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
 		}
 
 		public void Open(bool isUseBuffer) {
 			iDataTableIndex = 0;
 			if (isUseBuffer) {
-				m_DataSet = ISCDUtility.getDataSetBuffer(this.SelectSQL(), this.Connection);
+				m_DataSet = VALNOLIAUtility.getDataSetBuffer(this.SelectSQL(), this.Connection);
 			}
 			else {
-				m_DataSet = ISCDUtility.getDataSet(this.SelectSQL(), this.Connection);
+				m_DataSet = VALNOLIAUtility.getDataSet(this.SelectSQL(), this.Connection);
 			}
 
 			m_TotalRows = m_DataSet.Tables[0].Rows.Count;
@@ -393,7 +393,7 @@ namespace JALRABEX.BusinessLayer {
 		}
 
 		public System.Data.DataSet GetDataSet() {
-			m_DataSet = ISCDUtility.getDataSet(this.SelectSQL(), this.Connection);
+			m_DataSet = VALNOLIAUtility.getDataSet(this.SelectSQL(), this.Connection);
 			return m_DataSet;
 		}
 		#endregion
@@ -402,7 +402,7 @@ namespace JALRABEX.BusinessLayer {
 		public override string SelectSQL() {
 			switch(m_SelectFilter) {
 				case SelectFilters.ISCDSelectCustom:
-					return ISCDSelectCustom;
+					return VALNOLIASelectCustom;
 				case SelectFilters.All:
 				default:
 					break;
@@ -601,7 +601,7 @@ namespace JALRABEX.BusinessLayer {
 				case WhereFilters.PK_jalrabexCDDtl_Log:
 					return " WHERE iCDDtl_id = " + this.iCDDtl_id;
 				case WhereFilters.ISCDWhereCustom:
-					return " " + ISCDWhereCustom;
+					return " " + VALNOLIAWhereCustom;
 				case WhereFilters.PrimaryKey:
 					return " WHERE iCDDtl_id = " + this.iCDDtl_id;
 				case WhereFilters.None:
@@ -616,7 +616,7 @@ namespace JALRABEX.BusinessLayer {
 				case OrderByFilters.iCD_id:
 					return " ORDER BY iCD_id";
 				case OrderByFilters.ISCDOrderByCustom:
-					return " ORDER BY " + ISCDOrderByCustom;
+					return " ORDER BY " + VALNOLIAOrderByCustom;
 				case OrderByFilters.None:
 					return "";
 				default:
@@ -783,13 +783,13 @@ namespace JALRABEX.BusinessLayer {
 
 		public int GetNewPrimaryKey() {
 			string sqlMaxPK = "SELECT MAX(iCDDtl_id) FROM jalrabexCDDtl_Log";
-			return (ConvertToInt32(ISCDUtility.ExecuteScalar(sqlMaxPK, this.Connection)) + 1);
+			return (ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sqlMaxPK, this.Connection)) + 1);
 		}
 
 		private int GetNewPrimaryKey(System.Data.SqlClient.SqlTransaction tr) {
 			string sqlMaxPK = "SELECT MAX(iCDDtl_id) FROM jalrabexCDDtl_Log";
 			System.Data.IDbTransaction idbTr = (System.Data.IDbTransaction)tr;
-			return (ConvertToInt32(ISCDUtility.ExecuteScalar(sqlMaxPK, idbTr)) + 1);
+			return (ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sqlMaxPK, idbTr)) + 1);
 		}
 		#endregion
 	}

@@ -20,7 +20,7 @@ namespace JALRABEX.BusinessLayer
     /// </summary>
     public static void CreateTable(SqlConnection cn)
     {
-      ISCDUtility.ExecuteNonQuery(CreateTableSQL(), cn);
+      VALNOLIAUtility.ExecuteNonQuery(CreateTableSQL(), cn);
     }
 
     /// <summary>
@@ -99,7 +99,7 @@ namespace JALRABEX.BusinessLayer
       List<String> pList = CreateForeignKeySQL();
       foreach (String sSql in pList)
       {
-        ISCDUtility.ExecuteNonQuery(sSql, cn);
+        VALNOLIAUtility.ExecuteNonQuery(sSql, cn);
       }
     }
 

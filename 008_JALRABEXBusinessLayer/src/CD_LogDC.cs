@@ -193,7 +193,7 @@ namespace JALRABEX.BusinessLayer
 		public virtual void LoadByPK(int iPK)
 		{
 			WhereFilter = CD_LogDC.WhereFilters.PrimaryKey;iCD_id=iPK;
-			this.m_DataSet = ISCDUtility.getDataSet(SelectSQL(),Connection);
+			this.m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(),Connection);
 			m_TotalRows = m_DataSet.Tables[0].Rows.Count;
 			if (m_TotalRows == 1) iDataTableIndex = 0;
 			else iDataTableIndex = -1;
@@ -201,30 +201,30 @@ namespace JALRABEX.BusinessLayer
 		}
 		public virtual void Insert()
 		{
-			ISCDUtility.ExecuteNonQuery(InsertSQL(),Connection);
+			VALNOLIAUtility.ExecuteNonQuery(InsertSQL(),Connection);
 		}
 		public virtual void UpdateByPK(int iPK)
 		{
 			WhereFilter = CD_LogDC.WhereFilters.PrimaryKey;iCD_id=iPK;
-			ISCDUtility.ExecuteNonQuery(UpdateSQL(),Connection);
+			VALNOLIAUtility.ExecuteNonQuery(UpdateSQL(),Connection);
 		}
 		public virtual void DeleteByPK(int iPK)
 		{
 			WhereFilter = CD_LogDC.WhereFilters.PrimaryKey;iCD_id=iPK;
-			ISCDUtility.ExecuteNonQuery(DeleteSQL(),Connection);
+			VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(),Connection);
 		}
 		public virtual void Delete(bool isZeroRowsOK)
 		{
-			ISCDUtility.ExecuteNonQuery(DeleteSQL(),Connection);
+			VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(),Connection);
 		}
 
 		public void Open(bool isUseBuffer)
 		{
 			iDataTableIndex = 0;
 			if (isUseBuffer)
-				this.m_DataSet = ISCDUtility.getDataSetBuffer(SelectSQL(),Connection);
+				this.m_DataSet = VALNOLIAUtility.getDataSetBuffer(SelectSQL(),Connection);
 			else
-				this.m_DataSet = ISCDUtility.getDataSet(SelectSQL(),Connection);
+				this.m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(),Connection);
 			m_TotalRows = m_DataSet.Tables[0].Rows.Count;
 		}
 		public bool Read()
@@ -236,7 +236,7 @@ namespace JALRABEX.BusinessLayer
 		}
 		public DataSet GetDataSet()
 		{
-			this.m_DataSet = ISCDUtility.getDataSet(SelectSQL(),Connection);
+			this.m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(),Connection);
 			return this.m_DataSet;
 		}
 
@@ -244,7 +244,7 @@ namespace JALRABEX.BusinessLayer
 		{
 			switch(m_SelectFilter)
 			{
-				case SelectFilters.ISCDSelectCustom : return ISCDSelectCustom;
+				case SelectFilters.ISCDSelectCustom : return VALNOLIASelectCustom;
 				case SelectFilters.All : break;
 			}
 			return "SELECT * FROM jalrabexCD_Log " + WhereFilterGet() + OrderByFilterGet();
@@ -411,7 +411,7 @@ namespace JALRABEX.BusinessLayer
 			{
 				case WhereFilters.sCompanyCode : return " WHERE sCompanyCode = '" + ConvertStringForSQL(sCompanyCode) + "'";
 				case WhereFilters.PK_jalrabexCD_Log : return " WHERE iCD_id = " + iCD_id;
-				case WhereFilters.ISCDWhereCustom : return " " + ISCDWhereCustom;
+				case WhereFilters.ISCDWhereCustom : return " " + VALNOLIAWhereCustom;
 				case WhereFilters.PrimaryKey : return " WHERE iCD_id = " + iCD_id;
 				case WhereFilters.None : return "";
 			}
@@ -422,7 +422,7 @@ namespace JALRABEX.BusinessLayer
 			switch(m_OrderByFilter)
 			{
 				case OrderByFilters.sCompanyCode : return " ORDER BY sCompanyCode";
-				case OrderByFilters.ISCDOrderByCustom : return " ORDER BY " + ISCDOrderByCustom;
+				case OrderByFilters.ISCDOrderByCustom : return " ORDER BY " + VALNOLIAOrderByCustom;
 				case OrderByFilters.None : break;
 			}
 			return "";
@@ -571,13 +571,13 @@ namespace JALRABEX.BusinessLayer
         public int GetNewPrimaryKey()
         {
 			string strSQL = "SELECT MAX(iCD_id) FROM jalrabexCD_Log";
-			return ConvertToInt32(ISCDUtility.ExecuteScalar(strSQL,Connection)) + 1;
+			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(strSQL,Connection)) + 1;
         }
 
 		private int GetNewPrimaryKey(SqlTransaction tr)
         {
 			string strSQL = "SELECT MAX(iCD_id) FROM jalrabexCD_Log";
-			return ConvertToInt32(ISCDUtility.ExecuteScalar(strSQL,tr)) + 1;
+			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(strSQL,tr)) + 1;
         }
 
         }

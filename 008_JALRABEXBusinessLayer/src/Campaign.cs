@@ -17,7 +17,7 @@ namespace JALRABEX.BusinessLayer
 		/// </summary>
 		public static void CreateTable(SqlConnection cn)
 		{
-			ISCDUtility.ExecuteNonQuery(CreateTableSQL(), cn);
+			VALNOLIAUtility.ExecuteNonQuery(CreateTableSQL(), cn);
 		}
 		
 		public static string CreateTableSQL()
@@ -62,7 +62,7 @@ namespace JALRABEX.BusinessLayer
 			List<string> strSQLList = CreateForeignKeySQL();
 			foreach(string strSQL in strSQLList)
 			{
-				ISCDUtility.ExecuteNonQuery(strSQL, cn);
+				VALNOLIAUtility.ExecuteNonQuery(strSQL, cn);
 			}
 		}
 		

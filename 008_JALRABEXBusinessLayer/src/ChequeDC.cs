@@ -29,7 +29,7 @@ namespace JALRABEX.BusinessLayer
 		{
 			All = 0,
 			/// <summary>
-			/// 255 makes SelectSQL return the text in ISCDSelectCustom unchanged, ignoring the
+			/// 255 makes SelectSQL return the text in VALNOLIASelectCustom unchanged, ignoring the
 			/// where and order filters.
 			/// </summary>
 			ISCDSelectCustom = 255,
@@ -183,7 +183,7 @@ namespace JALRABEX.BusinessLayer
 			// DeleteSQL calls on this instance also target the key.
 			WhereFilter = WhereFilters.PrimaryKey;
 			iCheque_id = iPK;
-			m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+			m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 			m_TotalRows = m_DataSet.Tables[0].Rows.Count;
 			if (m_TotalRows == 1)
 				iDataTableIndex = 0;
@@ -194,21 +194,21 @@ namespace JALRABEX.BusinessLayer
 
 		public virtual void Insert()
 		{
-			ISCDUtility.ExecuteNonQuery(InsertSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), Connection);
 		}
 
 		public virtual void UpdateByPK(int iPK)
 		{
 			WhereFilter = WhereFilters.PrimaryKey;
 			iCheque_id = iPK;
-			ISCDUtility.ExecuteNonQuery(UpdateSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(UpdateSQL(), Connection);
 		}
 
 		public virtual void DeleteByPK(int iPK)
 		{
 			WhereFilter = WhereFilters.PrimaryKey;
 			iCheque_id = iPK;
-			ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
 		}
 
 		/// <summary>
@@ -217,7 +217,7 @@ namespace JALRABEX.BusinessLayer
 		/// </summary>
 		public virtual void Delete(bool isZeroRowsOK)
 		{
-			ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
 		}
 
 		public void Open(bool isUseBuffer)
@@ -226,9 +226,9 @@ namespace JALRABEX.BusinessLayer
 			// result set is walked.
 			iDataTableIndex = 0;
 			if (isUseBuffer)
-				m_DataSet = ISCDUtility.getDataSetBuffer(SelectSQL(), Connection);
+				m_DataSet = VALNOLIAUtility.getDataSetBuffer(SelectSQL(), Connection);
 			else
-				m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+				m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 			m_TotalRows = m_DataSet.Tables[0].Rows.Count;
 		}
 
@@ -250,7 +250,7 @@ namespace JALRABEX.BusinessLayer
 
 		public DataSet GetDataSet()
 		{
-			m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+			m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 			return m_DataSet;
 		}
 
@@ -260,7 +260,7 @@ namespace JALRABEX.BusinessLayer
 			switch (m_SelectFilter)
 			{
 				case SelectFilters.ISCDSelectCustom:
-					return ISCDSelectCustom;
+					return VALNOLIASelectCustom;
 				case SelectFilters.All:
 					break;
 			}
@@ -361,7 +361,7 @@ namespace JALRABEX.BusinessLayer
 				case WhereFilters.ISCDWhereCustom:
 					// The custom text is appended after one space, so it must include its own
 					// WHERE keyword.
-					return " " + ISCDWhereCustom;
+					return " " + VALNOLIAWhereCustom;
 				case WhereFilters.PrimaryKey:
 					return " WHERE iCheque_id = " + iCheque_id + "";
 				case WhereFilters.None:
@@ -380,7 +380,7 @@ namespace JALRABEX.BusinessLayer
 					return " ORDER BY sCompanyCode";
 				case OrderByFilters.ISCDOrderByCustom:
 					// The custom text supplies only the column list; ORDER BY is added here.
-					return " ORDER BY " + ISCDOrderByCustom;
+					return " ORDER BY " + VALNOLIAOrderByCustom;
 				case OrderByFilters.None:
 					break;
 			}
@@ -459,7 +459,7 @@ namespace JALRABEX.BusinessLayer
 			// ConvertToInt32 maps that to 0. Two callers running at the same moment can get the
 			// same key.
 			string s = "SELECT MAX(iCheque_id) FROM jalrabexCheque";
-			return ConvertToInt32(ISCDUtility.ExecuteScalar(s, Connection)) + 1;
+			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(s, Connection)) + 1;
 		}
 
 		private int GetNewPrimaryKey(SqlTransaction tr)
@@ -467,7 +467,7 @@ namespace JALRABEX.BusinessLayer
 			string s = "SELECT MAX(iCheque_id) FROM jalrabexCheque";
 			// This is the same query run inside the given transaction, so the read sees that
 			// transaction's own uncommitted inserts.
-			return ConvertToInt32(ISCDUtility.ExecuteScalar(s, tr)) + 1;
+			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(s, tr)) + 1;
 		}
 
 

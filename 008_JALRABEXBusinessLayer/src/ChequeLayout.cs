@@ -18,7 +18,7 @@ namespace JALRABEX.BusinessLayer
 		/// </summary>
 		public static void CreateTable(SqlConnection cn)
 		{
-			ISCDUtility.ExecuteNonQuery(CreateTableSQL(), cn);
+			VALNOLIAUtility.ExecuteNonQuery(CreateTableSQL(), cn);
 		}
 
 		public static string CreateTableSQL()
@@ -54,7 +54,7 @@ namespace JALRABEX.BusinessLayer
 			System.Collections.Generic.List<string> al = CreateForeignKeySQL();
 			foreach(string s in al)
 			{
-				ISCDUtility.ExecuteNonQuery(s, cn);
+				VALNOLIAUtility.ExecuteNonQuery(s, cn);
 			}
 		}
 

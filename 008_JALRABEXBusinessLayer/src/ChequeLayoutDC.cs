@@ -146,7 +146,7 @@ namespace JALRABEX.BusinessLayer
 			WhereFilter = WhereFilters.PrimaryKey;
 			iCheque_id = iPK;
 
-			m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+			m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 			m_TotalRows = m_DataSet.Tables[0].Rows.Count;
 			if ( m_TotalRows == 1 )
 				iDataTableIndex = 0;
@@ -156,26 +156,26 @@ namespace JALRABEX.BusinessLayer
 		}
 		public virtual void Insert()
 		{
-			ISCDUtility.ExecuteNonQuery(InsertSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), Connection);
 		}
 		public virtual void UpdateByPK(Int32 iPK)
 		{
 			WhereFilter = WhereFilters.PrimaryKey;
 			iCheque_id = iPK;
 
-			ISCDUtility.ExecuteNonQuery(UpdateSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(UpdateSQL(), Connection);
 		}
 		public virtual void DeleteByPK(Int32 iPK)
 		{
 			WhereFilter = WhereFilters.PrimaryKey;
 			iCheque_id = iPK;
 
-			ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
 		}
 
 		public virtual void Delete(Boolean isZeroRowsOK)
 		{
-			ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
 		}
 
 		public void Open(Boolean isUseBuffer)
@@ -183,9 +183,9 @@ namespace JALRABEX.BusinessLayer
 			iDataTableIndex = 0;
 
 			if (isUseBuffer)
-				m_DataSet = ISCDUtility.getDataSetBuffer(SelectSQL(), Connection);
+				m_DataSet = VALNOLIAUtility.getDataSetBuffer(SelectSQL(), Connection);
 			else
-				m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+				m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 
 			m_TotalRows = m_DataSet.Tables[0].Rows.Count;
 		}
@@ -201,7 +201,7 @@ namespace JALRABEX.BusinessLayer
 		}
 		public DataSet GetDataSet()
 		{
-			m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+			m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 			return m_DataSet;
 		}
 
@@ -211,7 +211,7 @@ namespace JALRABEX.BusinessLayer
 			{
 				 
 				case SelectFilters.ISCDSelectCustom:
-					return ISCDSelectCustom;
+					return VALNOLIASelectCustom;
 				case SelectFilters.All:
 					break;
 			}
@@ -306,7 +306,7 @@ namespace JALRABEX.BusinessLayer
 					return " WHERE iCheque_id = " + iCheque_id ;
 				 
 				case WhereFilters.ISCDWhereCustom:
-					return " " + ISCDWhereCustom;
+					return " " + VALNOLIAWhereCustom;
 				case WhereFilters.PrimaryKey:
 					return " WHERE iCheque_id = " + iCheque_id ;
 				case WhereFilters.None:
@@ -323,7 +323,7 @@ namespace JALRABEX.BusinessLayer
 					return " ORDER BY sChequeCode";
 				 
 				case OrderByFilters.ISCDOrderByCustom:
-					return " ORDER BY " + ISCDOrderByCustom;
+					return " ORDER BY " + VALNOLIAOrderByCustom;
 				case OrderByFilters.None:
 					break;
 			}
@@ -392,12 +392,12 @@ namespace JALRABEX.BusinessLayer
 		 public int GetNewPrimaryKey()
 		{
 			String sql = "SELECT MAX(iCheque_id) FROM jalrabexChequeLayout";
-			return ConvertToInt32(ISCDUtility.ExecuteScalar(sql, Connection)) + 1;
+			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sql, Connection)) + 1;
 		}
 		private int GetNewPrimaryKey(SqlTransaction tr)
 		{
 			String sql = "SELECT MAX(iCheque_id) FROM jalrabexChequeLayout";
-			return ConvertToInt32(ISCDUtility.ExecuteScalar(sql, tr)) + 1;
+			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sql, tr)) + 1;
 		}
 	}
 }

@@ -11,7 +11,7 @@ namespace JALRABEX.BusinessLayer
 
 		public static void CreateTable(SqlConnection cn)
 		{
-			ISCDUtility.ExecuteNonQuery(CreateTableSQL(), cn);
+			VALNOLIAUtility.ExecuteNonQuery(CreateTableSQL(), cn);
 		}
 		public static String CreateTableSQL()
 		{
@@ -50,7 +50,7 @@ namespace JALRABEX.BusinessLayer
 			List<String> createSQL = CreateForeignKeySQL();
 			foreach (String sql in createSQL) // creates Foreign Keys for all relations (if any)
 			{
-				ISCDUtility.ExecuteNonQuery(sql, cn);
+				VALNOLIAUtility.ExecuteNonQuery(sql, cn);
 			}
 		}
 		public new static List<String> CreateForeignKeySQL()

@@ -117,7 +117,7 @@ namespace JALRABEX.BusinessLayer
 			WhereFilter = WhereFilters.PrimaryKey;
 			iCode_id = iPK;
 
-			m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+			m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 			m_TotalRows = m_DataSet.Tables[0].Rows.Count;
 			if ( m_TotalRows == 1 )
 				iDataTableIndex = 0;
@@ -127,26 +127,26 @@ namespace JALRABEX.BusinessLayer
 		}
 		public virtual void Insert()
 		{
-			ISCDUtility.ExecuteNonQuery(InsertSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), Connection);
 		}
 		public virtual void UpdateByPK(Int32 iPK)
 		{
 			WhereFilter = WhereFilters.PrimaryKey;
 			iCode_id = iPK;
 
-			ISCDUtility.ExecuteNonQuery(UpdateSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(UpdateSQL(), Connection);
 		}
 		public virtual void DeleteByPK(Int32 iPK)
 		{
 			WhereFilter = WhereFilters.PrimaryKey;
 			iCode_id = iPK;
 
-			ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
 		}
 
 		public virtual void Delete(Boolean isZeroRowsOK)
 		{
-			ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
 		}
 
 		public void Open(Boolean isUseBuffer)
@@ -154,9 +154,9 @@ namespace JALRABEX.BusinessLayer
 			iDataTableIndex = 0;
 
 			if (isUseBuffer)
-				m_DataSet = ISCDUtility.getDataSetBuffer(SelectSQL(), Connection);
+				m_DataSet = VALNOLIAUtility.getDataSetBuffer(SelectSQL(), Connection);
 			else
-				m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+				m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 
 			m_TotalRows = m_DataSet.Tables[0].Rows.Count;
 		}
@@ -172,7 +172,7 @@ namespace JALRABEX.BusinessLayer
 		}
 		public DataSet GetDataSet()
 		{
-			m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+			m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 			return m_DataSet;
 		}
 
@@ -182,7 +182,7 @@ namespace JALRABEX.BusinessLayer
 			{
 				 
 				case SelectFilters.ISCDSelectCustom:
-					return ISCDSelectCustom;
+					return VALNOLIASelectCustom;
 				case SelectFilters.All:
 					break;
 			}
@@ -264,7 +264,7 @@ namespace JALRABEX.BusinessLayer
 					return " WHERE sCodeName = '" + ConvertStringForSQL(sCodeName) + "'";
 				 
 				case WhereFilters.ISCDWhereCustom:
-					return " " + ISCDWhereCustom;
+					return " " + VALNOLIAWhereCustom;
 				case WhereFilters.PrimaryKey:
 					return " WHERE iCode_id = " + iCode_id ;
 				case WhereFilters.None:
@@ -281,7 +281,7 @@ namespace JALRABEX.BusinessLayer
 					return " ORDER BY sCodeName";
 				 
 				case OrderByFilters.ISCDOrderByCustom:
-					return " ORDER BY " + ISCDOrderByCustom;
+					return " ORDER BY " + VALNOLIAOrderByCustom;
 				case OrderByFilters.None:
 					break;
 			}
@@ -335,12 +335,12 @@ namespace JALRABEX.BusinessLayer
 		 public int GetNewPrimaryKey()
 		{
 			String sql = "SELECT MAX(iCode_id) FROM jalrabexCode";
-			return ConvertToInt32(ISCDUtility.ExecuteScalar(sql, Connection)) + 1;
+			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sql, Connection)) + 1;
 		}
 		private int GetNewPrimaryKey(SqlTransaction tr)
 		{
 			String sql = "SELECT MAX(iCode_id) FROM jalrabexCode";
-			return ConvertToInt32(ISCDUtility.ExecuteScalar(sql, tr)) + 1;
+			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sql, tr)) + 1;
 		}
 	}
 }

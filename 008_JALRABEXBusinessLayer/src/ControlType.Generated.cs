@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Xml;
 using System.Data.SqlClient;
-using VALNOLIA;
 namespace JALRABEX.BusinessLayer
 {
     public class ControlTypeDC : ISCDDC

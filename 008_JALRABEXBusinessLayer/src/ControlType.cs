@@ -14,7 +14,7 @@ namespace JALRABEX.BusinessLayer
 
     public static void CreateTable(SqlConnection cn)
     {
-        ISCDUtility.ExecuteNonQuery(CreateTableSQL(), cn);
+        VALNOLIAUtility.ExecuteNonQuery(CreateTableSQL(), cn);
     }
 
     public static string CreateTableSQL()
@@ -50,7 +50,7 @@ namespace JALRABEX.BusinessLayer
         System.Collections.Generic.List<string> sqltext=CreateForeignKeySQL();
         foreach(string sql in sqltext)
         {
-            ISCDUtility.ExecuteNonQuery(sql, cn);
+            VALNOLIAUtility.ExecuteNonQuery(sql, cn);
         }
     }
 

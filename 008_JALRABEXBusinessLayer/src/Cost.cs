@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Data.SqlClient;
-using VALNOLIA;
 namespace JALRABEX.BusinessLayer
 {
     public class Cost : CostDC

@@ -23,7 +23,7 @@ namespace JALRABEX.BusinessLayer
 
         public static void CreateTable(SqlConnection cn)
         {
-            ISCDUtility.ExecuteNonQuery(CreateTableSQL(), cn);
+            VALNOLIAUtility.ExecuteNonQuery(CreateTableSQL(), cn);
 
         }
 
@@ -60,7 +60,7 @@ namespace JALRABEX.BusinessLayer
             List<string> strSQLList = CreateForeignKeySQL();
             foreach (var strSQL in strSQLList)
             {
-                ISCDUtility.ExecuteNonQuery(strSQL, cn);
+                VALNOLIAUtility.ExecuteNonQuery(strSQL, cn);
             }
 
         }
@@ -460,7 +460,7 @@ namespace JALRABEX.BusinessLayer
             this.iCountry_id = iPK;
             // SelectSQL reads iCountry_id through WhereFilterGet, so the filter and key must be
             // set before this call.
-            this.m_DataSet = ISCDUtility.getDataSet(this.SelectSQL(), Connection);
+            this.m_DataSet = VALNOLIAUtility.getDataSet(this.SelectSQL(), Connection);
             this.m_TotalRows = this.m_DataSet.Tables[0].Rows.Count;
             if (this.m_TotalRows == 1)
                 iDataTableIndex = 0;
@@ -471,21 +471,21 @@ namespace JALRABEX.BusinessLayer
 
         public virtual void Insert()
         {
-            ISCDUtility.ExecuteNonQuery(this.InsertSQL(), Connection);
+            VALNOLIAUtility.ExecuteNonQuery(this.InsertSQL(), Connection);
         }
 
         public virtual void UpdateByPK(int iPK)
         {
             WhereFilter = WhereFilters.PrimaryKey;
             this.iCountry_id = iPK;
-            ISCDUtility.ExecuteNonQuery(this.UpdateSQL(), this.Connection);
+            VALNOLIAUtility.ExecuteNonQuery(this.UpdateSQL(), this.Connection);
         }
 
         public virtual void DeleteByPK(int iPK)
         {
             WhereFilter = WhereFilters.PrimaryKey;
             this.iCountry_id = iPK;
-            ISCDUtility.ExecuteNonQuery(this.DeleteSQL(), this.Connection);
+            VALNOLIAUtility.ExecuteNonQuery(this.DeleteSQL(), this.Connection);
         }
 
         /// <summary>
@@ -494,7 +494,7 @@ namespace JALRABEX.BusinessLayer
         /// </summary>
         public virtual void Delete(bool isZeroRowsOK)
         {
-            ISCDUtility.ExecuteNonQuery(this.DeleteSQL(), Connection);
+            VALNOLIAUtility.ExecuteNonQuery(this.DeleteSQL(), Connection);
         }
 
         public void Open(bool isUseBuffer)
@@ -503,9 +503,9 @@ namespace JALRABEX.BusinessLayer
             // Open returns the next row until none are left.
             iDataTableIndex = 0;
             if (isUseBuffer)
-                this.m_DataSet = ISCDUtility.getDataSetBuffer(this.SelectSQL(), Connection);
+                this.m_DataSet = VALNOLIAUtility.getDataSetBuffer(this.SelectSQL(), Connection);
             else
-                this.m_DataSet = ISCDUtility.getDataSet(this.SelectSQL(), Connection);
+                this.m_DataSet = VALNOLIAUtility.getDataSet(this.SelectSQL(), Connection);
             this.m_TotalRows = this.m_DataSet.Tables[0].Rows.Count;
         }
 
@@ -525,12 +525,12 @@ namespace JALRABEX.BusinessLayer
 
         public DataSet GetDataSet()
         {
-            this.m_DataSet = ISCDUtility.getDataSet(this.SelectSQL(), Connection);
+            this.m_DataSet = VALNOLIAUtility.getDataSet(this.SelectSQL(), Connection);
             return this.m_DataSet;
         }
 
         /// <summary>
-        /// With the custom select filter, ISCDSelectCustom is returned whole and the WHERE and
+        /// With the custom select filter, VALNOLIASelectCustom is returned whole and the WHERE and
         /// ORDER BY filters are not added.
         /// </summary>
         public override string SelectSQL()
@@ -539,7 +539,7 @@ namespace JALRABEX.BusinessLayer
             switch (m_SelectFilter)
             {
                 case SelectFilters.ISCDSelectCustom:
-                    return ISCDSelectCustom;
+                    return VALNOLIASelectCustom;
                 default:
                     return "SELECT * FROM jalrabexCountry " + WhereFilterGet() + this.OrderByFilterGet();
 
@@ -637,7 +637,7 @@ namespace JALRABEX.BusinessLayer
                 case WhereFilters.ISCDWhereCustom:
                     // The custom text is used as it stands, so it must begin with its own WHERE
                     // keyword.
-                    return " " + ISCDWhereCustom;
+                    return " " + VALNOLIAWhereCustom;
                 case WhereFilters.PrimaryKey:
                     return " WHERE iCountry_id = " + iCountry_id;
                 case WhereFilters.None:
@@ -657,7 +657,7 @@ namespace JALRABEX.BusinessLayer
                 case OrderByFilters.sCountryCode:
                     return " ORDER BY sCountryCode";
                 case OrderByFilters.ISCDOrderByCustom:
-                    return " ORDER BY " + ISCDOrderByCustom;
+                    return " ORDER BY " + VALNOLIAOrderByCustom;
                 default:
                     return "";
             }
@@ -727,7 +727,7 @@ namespace JALRABEX.BusinessLayer
         public int GetNewPrimaryKey()
         {
             var strSQL = "SELECT MAX(iCountry_id) FROM jalrabexCountry";
-            return ConvertToInt32(ISCDUtility.ExecuteScalar(strSQL, Connection)) + 1;
+            return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(strSQL, Connection)) + 1;
         }
 
 
@@ -739,7 +739,7 @@ namespace JALRABEX.BusinessLayer
         private int GetNewPrimaryKey(SqlTransaction tr)
         {
             var strSQL = "SELECT MAX(iCountry_id) FROM jalrabexCountry";
-            return ConvertToInt32(ISCDUtility.ExecuteScalar(strSQL, tr)) + 1;
+            return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(strSQL, tr)) + 1;
         }
 
     }

@@ -13,8 +13,8 @@ namespace JALRABEX.BusinessLayer
 	public class CurrencyDC : ISCDDC
 	{
 		/// <summary>
-		/// Selects which SELECT statement SelectSQL builds; ISCDSelectCustom returns the
-		/// ISCDSelectCustom text as the whole statement and ignores the where and order filters.
+		/// Selects which SELECT statement SelectSQL builds; VALNOLIASelectCustom returns the
+		/// VALNOLIASelectCustom text as the whole statement and ignores the where and order filters.
 		/// </summary>
 		public enum SelectFilters
 		{
@@ -344,7 +344,7 @@ namespace JALRABEX.BusinessLayer
 			WhereFilter = WhereFilters.PrimaryKey;
 			iCurrency_id = iPK;
 
-			this.m_DataSet = ISCDUtility.getDataSet(this.SelectSQL(), this.Connection);
+			this.m_DataSet = VALNOLIAUtility.getDataSet(this.SelectSQL(), this.Connection);
 			this.m_TotalRows = this.m_DataSet.Tables[0].Rows.Count;
 			iDataTableIndex = (this.m_TotalRows == 1 ? 0 : -1);
 			FillProperties();
@@ -353,7 +353,7 @@ namespace JALRABEX.BusinessLayer
 
 		public virtual void Insert()
 		{
-			ISCDUtility.ExecuteNonQuery(this.InsertSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(this.InsertSQL(), Connection);
 		}
 
 		/// <summary>
@@ -364,14 +364,14 @@ namespace JALRABEX.BusinessLayer
 		{   
 		    WhereFilter = WhereFilters.PrimaryKey;
 		    iCurrency_id = iPK;
-			ISCDUtility.ExecuteNonQuery(UpdateSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(UpdateSQL(), Connection);
 		}
 		
 		public virtual void DeleteByPK(int iPK)
 		{   
 		    WhereFilter = WhereFilters.PrimaryKey;
 		    iCurrency_id = iPK;
-			ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
 		}
 		
 		/// <summary>
@@ -380,7 +380,7 @@ namespace JALRABEX.BusinessLayer
 		/// </summary>
 		public virtual void Delete(bool isZeroRowsOK)
 		{   
-			ISCDUtility.ExecuteNonQuery(this.DeleteSQL(), this.Connection);
+			VALNOLIAUtility.ExecuteNonQuery(this.DeleteSQL(), this.Connection);
 		}
 		
 		//Operations used as an object
@@ -390,9 +390,9 @@ namespace JALRABEX.BusinessLayer
 		    // Reset before loading so that Read starts at the first row.
 		    iDataTableIndex = 0;
 			if (isUseBuffer)
-				m_DataSet = ISCDUtility.getDataSetBuffer(this.SelectSQL(), this.Connection);
+				m_DataSet = VALNOLIAUtility.getDataSetBuffer(this.SelectSQL(), this.Connection);
 			else
-				m_DataSet = ISCDUtility.getDataSet(this.SelectSQL(), this.Connection);
+				m_DataSet = VALNOLIAUtility.getDataSet(this.SelectSQL(), this.Connection);
 			m_TotalRows = this.m_DataSet.Tables[0].Rows.Count;
 		}
 		/// <summary>
@@ -412,7 +412,7 @@ namespace JALRABEX.BusinessLayer
 
 		public DataSet GetDataSet()
 		{
-			m_DataSet = ISCDUtility.getDataSet(this.SelectSQL(), this.Connection);
+			m_DataSet = VALNOLIAUtility.getDataSet(this.SelectSQL(), this.Connection);
 			return m_DataSet;
 		}
 		
@@ -421,7 +421,7 @@ namespace JALRABEX.BusinessLayer
 			switch (m_SelectFilter)
 			{
 				case SelectFilters.ISCDSelectCustom:
-					return ISCDSelectCustom;
+					return VALNOLIASelectCustom;
 			}
 			// The where and order fragments each begin with a space, so they can be appended
 			// directly.
@@ -532,7 +532,7 @@ namespace JALRABEX.BusinessLayer
 					return " WHERE sCurrencyCode = '" + ConvertStringForSQL(this.sCurrencyCode) +"'";
 				case WhereFilters.ISCDWhereCustom:
 					// The custom text is used as it stands and must contain its own WHERE keyword.
-					return " " + ISCDWhereCustom;
+					return " " + VALNOLIAWhereCustom;
 				case WhereFilters.PrimaryKey:
 					return " WHERE iCurrency_id = " + iCurrency_id;
 				case WhereFilters.None:
@@ -547,7 +547,7 @@ namespace JALRABEX.BusinessLayer
 				case OrderByFilters.sCurrencyCode:
 					return " ORDER BY sCurrencyCode";
 				case OrderByFilters.ISCDOrderByCustom:
-					return " ORDER BY " + ISCDOrderByCustom;
+					return " ORDER BY " + VALNOLIAOrderByCustom;
 				case OrderByFilters.None:
 					return "";
 			}
@@ -637,7 +637,7 @@ namespace JALRABEX.BusinessLayer
 		public int GetNewPrimaryKey()
 		{ 
 			string strSQL = "SELECT MAX(iCurrency_id) FROM jalrabexCurrency";
-			object Result = ISCDUtility.ExecuteScalar(strSQL, Connection);
+			object Result = VALNOLIAUtility.ExecuteScalar(strSQL, Connection);
 			return ConvertToInt32(Result) + 1;
 		}
 
@@ -647,7 +647,7 @@ namespace JALRABEX.BusinessLayer
 		private int GetNewPrimaryKey(SqlTransaction tr) 
 		{
 			string strSQL = "SELECT MAX(iCurrency_id) FROM jalrabexCurrency";
-			object Result = ISCDUtility.ExecuteScalar(strSQL, tr);
+			object Result = VALNOLIAUtility.ExecuteScalar(strSQL, tr);
 			return ConvertToInt32(Result) + 1;
 		}
 		

@@ -20,7 +20,7 @@ namespace JALRABEX.BusinessLayer
 
         public static void CreateTable(SqlConnection cn)
         {
-            ISCDUtility.ExecuteNonQuery(CreateTableSQL(), cn);
+            VALNOLIAUtility.ExecuteNonQuery(CreateTableSQL(), cn);
 
         }
 
@@ -65,7 +65,7 @@ namespace JALRABEX.BusinessLayer
             List<string> strSQLList = CreateForeignKeySQL();
             foreach (var strSQL in strSQLList)
             {
-                ISCDUtility.ExecuteNonQuery(strSQL, cn);
+                VALNOLIAUtility.ExecuteNonQuery(strSQL, cn);
             }
 
         }

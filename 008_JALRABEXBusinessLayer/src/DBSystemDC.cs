@@ -487,11 +487,11 @@ namespace JALRABEX.BusinessLayer
 
         public void LoadFromXML(XmlNode xmlData)
         {
-            iDBSystem_id = DBSystemDC.ConvertToInt32(xmlData.Attributes["iDBSystem_id"].Value);
+            iDBSystem_id = ConvertToInt32(xmlData.Attributes["iDBSystem_id"].Value);
 
             isBackupEnable = Convert.ToBoolean(xmlData["isBackupEnable"].InnerText);
 
-            iBackupNum = DBSystemDC.ConvertToInt32(xmlData["iBackupNum"].InnerText);
+            iBackupNum = ConvertToInt32(xmlData["iBackupNum"].InnerText);
 
             sBackupType = xmlData["sBackupType"].InnerText;
 

@@ -500,7 +500,7 @@ namespace JALRABEX.BusinessLayer
 		{
 			WhereFilter = WhereFilters.PrimaryKey;
 			iDODtl_id = iPK;
-			m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+			m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 			m_TotalRows = m_DataSet.Tables[0].Rows.Count;
 			if (m_TotalRows == 1)
 				iDataTableIndex = 0;
@@ -511,35 +511,35 @@ namespace JALRABEX.BusinessLayer
 
 		public virtual void Insert()
 		{
-			ISCDUtility.ExecuteNonQuery(InsertSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), Connection);
 		}
 
 		public virtual void UpdateByPK(int iPK)
 		{
 			WhereFilter = WhereFilters.PrimaryKey;
 			iDODtl_id = iPK;
-			ISCDUtility.ExecuteNonQuery(UpdateSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(UpdateSQL(), Connection);
 		}
 
 		public virtual void DeleteByPK(int iPK)
 		{
 			WhereFilter = WhereFilters.PrimaryKey;
 			iDODtl_id = iPK;
-			ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
 		}
 
 		public virtual void Delete(bool isZeroRowsOK)
 		{
-			ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
 		}
 
 		public void Open(bool isUseBuffer)
 		{
 			iDataTableIndex = 0;
 			if (isUseBuffer)
-				m_DataSet = ISCDUtility.getDataSetBuffer(SelectSQL(), Connection);
+				m_DataSet = VALNOLIAUtility.getDataSetBuffer(SelectSQL(), Connection);
 			else
-				m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+				m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 			m_TotalRows = m_DataSet.Tables[0].Rows.Count;
 		}
 
@@ -555,7 +555,7 @@ namespace JALRABEX.BusinessLayer
 
 		public DataSet GetDataSet()
 		{
-			m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+			m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 			return m_DataSet;
 		}
 
@@ -573,7 +573,7 @@ namespace JALRABEX.BusinessLayer
 			switch (m_SelectFilter)
 			{
 				case SelectFilters.ISCDSelectCustom:
-					return ISCDSelectCustom;
+					return VALNOLIASelectCustom;
 				case SelectFilters.All:
 					break;
 			}
@@ -746,7 +746,7 @@ namespace JALRABEX.BusinessLayer
 				case WhereFilters.IX_jalrabexDODtl:
 					return " WHERE iDODtlLine = " + iDODtlLine + " AND sCompanyCode = '" + ConvertStringForSQL(sCompanyCode) + "' AND sDONum = '" + ConvertStringForSQL(sDONum) + "'";
 				case WhereFilters.ISCDWhereCustom:
-					return " " + ISCDWhereCustom;
+					return " " + VALNOLIAWhereCustom;
 				case WhereFilters.PrimaryKey:
 					return " WHERE iDODtl_id = " + iDODtl_id;
 				case WhereFilters.None:
@@ -762,7 +762,7 @@ namespace JALRABEX.BusinessLayer
 				case OrderByFilters.sCompanyCode:
 					return " ORDER BY sCompanyCode";
 				case OrderByFilters.ISCDOrderByCustom:
-					return " ORDER BY " + ISCDOrderByCustom;
+					return " ORDER BY " + VALNOLIAOrderByCustom;
 				case OrderByFilters.None:
 					break;
 			}
@@ -903,14 +903,14 @@ namespace JALRABEX.BusinessLayer
 		public int GetNewPrimaryKey()
 		{
 			string sql = "SELECT MAX(iDODtl_id) FROM jalrabexDODtl";
-			return ConvertToInt32(ISCDUtility.ExecuteScalar(sql, Connection)) + 1;
+			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sql, Connection)) + 1;
 		}
 
 		private int GetNewPrimaryKey(SqlTransaction tr)
 		{
 			string sql = "SELECT MAX(iDODtl_id) FROM jalrabexDODtl";
 			IDbTransaction transaction = tr;
-			return ConvertToInt32(ISCDUtility.ExecuteScalar(sql, transaction)) + 1;
+			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sql, transaction)) + 1;
 		}
 
 		#endregion

@@ -21,7 +21,7 @@ namespace JALRABEX.BusinessLayer
 		{
 			// CREATE TABLE fails on SQL Server if jalrabexDO_Log already exists, so call this only
 			// where the table is known to be absent.
-			ISCDUtility.ExecuteNonQuery(CreateTableSQL(), cn);
+			VALNOLIAUtility.ExecuteNonQuery(CreateTableSQL(), cn);
 		}
 		
 		/// <summary>
@@ -91,7 +91,7 @@ namespace JALRABEX.BusinessLayer
 			List<string> sqlList = CreateForeignKeySQL();
 			foreach (string sql in sqlList)
 			{
-				ISCDUtility.ExecuteNonQuery(sql, cn);
+				VALNOLIAUtility.ExecuteNonQuery(sql, cn);
 			}
 		}
 		

@@ -1,10 +1,5 @@
 using System;
 using System.Data.SqlClient;
-using VALNOLIA;
-using VALNOLIA.CallerInfo;
-using VALNOLIA.Data;
-using VALNOLIA.Data.SqlClient;
-using VALNOLIA.Data.Util;
 
 
 

@@ -24,7 +24,7 @@ namespace JALRABEX.BusinessLayer
 		/// </summary>
 		public static void CreateTable(SqlConnection cn)
 		{
-			ISCDUtility.ExecuteNonQuery(CreateTableSQL(), cn);
+			VALNOLIAUtility.ExecuteNonQuery(CreateTableSQL(), cn);
 		}
 		/// <summary>
 		/// Returns one CREATE TABLE statement. Every length below must match the MaxLength values
@@ -98,7 +98,7 @@ namespace JALRABEX.BusinessLayer
 			List<string> sql = CreateForeignKeySQL();
 			foreach (string strSQL in sql)
 			{
-				ISCDUtility.ExecuteNonQuery(strSQL, cn);
+				VALNOLIAUtility.ExecuteNonQuery(strSQL, cn);
 			}
 		}
 		/// <summary>

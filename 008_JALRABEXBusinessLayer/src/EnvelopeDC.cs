@@ -90,7 +90,7 @@ public class EnvelopeDC : ISCDDC
    {
       WhereFilter = WhereFilters.PrimaryKey;
       iEnvelope_id = iPK;
-      m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+      m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
       m_TotalRows = m_DataSet.Tables[0].Rows.Count;
       if (m_TotalRows == 1 ) iDataTableIndex = 0; else iDataTableIndex = -1;
       FillProperties();
@@ -98,34 +98,34 @@ public class EnvelopeDC : ISCDDC
 
    public virtual void Insert()
    {
-      ISCDUtility.ExecuteNonQuery(InsertSQL(), Connection);
+      VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), Connection);
    }
    public virtual void UpdateByPK(int iPK)
    {
       WhereFilter = WhereFilters.PrimaryKey;
       iEnvelope_id = iPK;
-      ISCDUtility.ExecuteNonQuery(UpdateSQL(), Connection);
+      VALNOLIAUtility.ExecuteNonQuery(UpdateSQL(), Connection);
    }
 
    public virtual void DeleteByPK(int iPK)
    {
       WhereFilter = WhereFilters.PrimaryKey;
       iEnvelope_id = iPK;
-      ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+      VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
    }
 
    public virtual void Delete(bool isZeroRowsOK)
    {
-       ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+       VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
    }
 
    public void Open(bool isUseBuffer)
    {
       iDataTableIndex = 0;
       if (isUseBuffer)
-         m_DataSet = ISCDUtility.getDataSetBuffer(SelectSQL(), Connection);
+         m_DataSet = VALNOLIAUtility.getDataSetBuffer(SelectSQL(), Connection);
       else
-         m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+         m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
       m_TotalRows = m_DataSet.Tables[0].Rows.Count;
    }
 
@@ -140,7 +140,7 @@ public class EnvelopeDC : ISCDDC
 
    public DataSet GetDataSet()
    {
-      m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+      m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
       return m_DataSet;
    }
 
@@ -149,7 +149,7 @@ public class EnvelopeDC : ISCDDC
       switch (m_SelectFilter)
       {
       case SelectFilters.ISCDSelectCustom:
-         return ISCDSelectCustom;
+         return VALNOLIASelectCustom;
       case SelectFilters.All:
          break;
       }
@@ -222,7 +222,7 @@ public class EnvelopeDC : ISCDDC
       case WhereFilters.IX_jalrabexEnvelope:
          return " WHERE sEnvelopeCode = '" + ConvertStringForSQL(sEnvelopeCode) + "'";
       case WhereFilters.ISCDWhereCustom:
-         return " " + ISCDWhereCustom;
+         return " " + VALNOLIAWhereCustom;
       case WhereFilters.PrimaryKey:
          return " WHERE iEnvelope_id = " + iEnvelope_id;
       case WhereFilters.None:
@@ -238,7 +238,7 @@ public class EnvelopeDC : ISCDDC
       case OrderByFilters.sEnvelopeCode:
          return " ORDER BY sEnvelopeCode";
       case OrderByFilters.ISCDOrderByCustom:
-         return " ORDER BY " + ISCDOrderByCustom;
+         return " ORDER BY " + VALNOLIAOrderByCustom;
       case OrderByFilters.None:
          break;
       }
@@ -311,13 +311,13 @@ public class EnvelopeDC : ISCDDC
    public int GetNewPrimaryKey()
    {
       string strSQL = "SELECT MAX(iEnvelope_id) FROM jalrabexEnvelope";
-      return ConvertToInt32(ISCDUtility.ExecuteScalar(strSQL, Connection)) + 1;
+      return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(strSQL, Connection)) + 1;
    }
 
    private int GetNewPrimaryKey(SqlTransaction tr)
    {
       string strSQL = "SELECT MAX(iEnvelope_id) FROM jalrabexEnvelope";
-      return ConvertToInt32(ISCDUtility.ExecuteScalar(strSQL, tr)) + 1;
+      return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(strSQL, tr)) + 1;
    }
 }
 }

@@ -10,7 +10,7 @@ namespace JALRABEX.BusinessLayer
     
        public static void CreateTable(SqlConnection cn)
        {
-          ISCDUtility.ExecuteNonQuery(CreateTableSQL(), cn);
+          VALNOLIAUtility.ExecuteNonQuery(CreateTableSQL(), cn);
        }
    
        public static string CreateTableSQL()
@@ -37,7 +37,7 @@ namespace JALRABEX.BusinessLayer
           List<string> sqlList = CreateForeignKeySQL();
           foreach(string strSQL in sqlList)
           {
-             ISCDUtility.ExecuteNonQuery(strSQL, cn);
+             VALNOLIAUtility.ExecuteNonQuery(strSQL, cn);
           }
        }
 

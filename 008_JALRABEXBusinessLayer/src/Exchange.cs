@@ -27,7 +27,7 @@ namespace JALRABEX.BusinessLayer
         /// </summary>
         public static void CreateTable (System.Data.SqlClient.SqlConnection cn)
         {
-            ISCDUtility.ExecuteNonQuery (CreateTableSQL (), cn);
+            VALNOLIAUtility.ExecuteNonQuery (CreateTableSQL (), cn);
         }
 
         /// <summary>
@@ -74,7 +74,7 @@ namespace JALRABEX.BusinessLayer
 
             foreach (string strSQL in strSQLList)
             {
-                ISCDUtility.ExecuteNonQuery (strSQL, cn);
+                VALNOLIAUtility.ExecuteNonQuery (strSQL, cn);
             }
         }
 

@@ -324,7 +324,7 @@ namespace JALRABEX.BusinessLayer
             iExchange_id = iPK;
 
 
-            m_DataSet = ISCDUtility.getDataSet (SelectSQL (), Connection);
+            m_DataSet = VALNOLIAUtility.getDataSet (SelectSQL (), Connection);
             m_TotalRows = m_DataSet.Tables[0].Rows.Count;
 
             if (m_TotalRows == 1) iDataTableIndex = 0;
@@ -339,21 +339,21 @@ namespace JALRABEX.BusinessLayer
 
         public virtual void Insert ()
         {
-            ISCDUtility.ExecuteNonQuery (InsertSQL (), Connection);
+            VALNOLIAUtility.ExecuteNonQuery (InsertSQL (), Connection);
         }
 
         public virtual void UpdateByPK (int iPK)
         {
             WhereFilter = WhereFilters.PrimaryKey;
             iExchange_id = iPK;
-            ISCDUtility.ExecuteNonQuery (UpdateSQL (), Connection);
+            VALNOLIAUtility.ExecuteNonQuery (UpdateSQL (), Connection);
         }
 
         public virtual void DeleteByPK (int iPK)
         {
             WhereFilter = WhereFilters.PrimaryKey;
             iExchange_id = iPK;
-            ISCDUtility.ExecuteNonQuery (DeleteSQL (), Connection);
+            VALNOLIAUtility.ExecuteNonQuery (DeleteSQL (), Connection);
         }
 
         /// <summary>
@@ -362,7 +362,7 @@ namespace JALRABEX.BusinessLayer
         /// </summary>
         public virtual void Delete (bool isZeroRowsOK)
         {
-            ISCDUtility.ExecuteNonQuery (DeleteSQL (), Connection);
+            VALNOLIAUtility.ExecuteNonQuery (DeleteSQL (), Connection);
         }
 
         #endregion
@@ -377,9 +377,9 @@ namespace JALRABEX.BusinessLayer
             iDataTableIndex = 0;
 
             if (isUseBuffer)
-                m_DataSet = ISCDUtility.getDataSetBuffer(SelectSQL(), Connection);
+                m_DataSet = VALNOLIAUtility.getDataSetBuffer(SelectSQL(), Connection);
             else
-                m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+                m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 
             m_TotalRows = m_DataSet.Tables[0].Rows.Count;
         }
@@ -404,7 +404,7 @@ namespace JALRABEX.BusinessLayer
 
         public DataSet GetDataSet()
         {
-            m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+            m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
             return m_DataSet;
         }
 
@@ -416,7 +416,7 @@ namespace JALRABEX.BusinessLayer
             switch (m_SelectFilter)
             {
                 case SelectFilters.ISCDSelectCustom:
-                    return this.ISCDSelectCustom;
+                    return this.VALNOLIASelectCustom;
 
                 case SelectFilters.All: break;
             }
@@ -526,7 +526,7 @@ namespace JALRABEX.BusinessLayer
                 case WhereFilters.PK_jalrabexExchange:
                     return " WHERE " + "iExchange_id" + " = " + iExchange_id;            
                 case WhereFilters.ISCDWhereCustom:
-                    return " " + this.ISCDWhereCustom;
+                    return " " + this.VALNOLIAWhereCustom;
 
                 case WhereFilters.PrimaryKey:
                     return " WHERE " + "iExchange_id" + " = " + iExchange_id;
@@ -549,7 +549,7 @@ namespace JALRABEX.BusinessLayer
                     return " ORDER BY " + "sCompanyCode";
             
                 case OrderByFilters.ISCDOrderByCustom:
-                    return " ORDER BY " + this.ISCDOrderByCustom;
+                    return " ORDER BY " + this.VALNOLIAOrderByCustom;
 
                 // None, like any unknown value, adds no ORDER BY, so row order is left to the
                 // server.
@@ -661,7 +661,7 @@ namespace JALRABEX.BusinessLayer
         public int GetNewPrimaryKey()
         {
             string strSQL = "SELECT MAX(" + "iExchange_id" + ") FROM " + "jalrabexExchange"; 
-            return ConvertToInt32(ISCDUtility.ExecuteScalar(strSQL, Connection)) + 1;
+            return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(strSQL, Connection)) + 1;
         }
 
         /// <summary>
@@ -670,7 +670,7 @@ namespace JALRABEX.BusinessLayer
         private int GetNewPrimaryKey(SqlTransaction tr)
         {
             string strSQL = "SELECT MAX(" + "iExchange_id" + ") FROM " + "jalrabexExchange"; 
-            return ConvertToInt32(ISCDUtility.ExecuteScalar(strSQL, tr)) + 1;
+            return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(strSQL, tr)) + 1;
         }
         #endregion
 

@@ -23,7 +23,7 @@ namespace JALRABEX.BusinessLayer
 
         public static void CreateTable (System.Data.SqlClient.SqlConnection cn)
         {
-            ISCDUtility.ExecuteNonQuery (CreateTableSQL (), cn);
+            VALNOLIAUtility.ExecuteNonQuery (CreateTableSQL (), cn);
         }
 
         /// <summary>
@@ -72,7 +72,7 @@ namespace JALRABEX.BusinessLayer
 
             foreach (string strSQL in strSQLList)
             {
-                ISCDUtility.ExecuteNonQuery (strSQL, cn);
+                VALNOLIAUtility.ExecuteNonQuery (strSQL, cn);
             }
         }
 

@@ -845,7 +845,7 @@ namespace JALRABEX.BusinessLayer
         {
             this.WhereFilter = GLDC.WhereFilters.PrimaryKey;
             this.iGL_id = iPK;
-            m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+            m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
             m_TotalRows = m_DataSet.Tables[0].Rows.Count;
             if (m_TotalRows == 1)
             {
@@ -860,7 +860,7 @@ namespace JALRABEX.BusinessLayer
 
         public virtual void Insert()
         {
-            ISCDUtility.ExecuteNonQuery(InsertSQL(), Connection);
+            VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), Connection);
         }
 
         public virtual void UpdateByPK(
@@ -868,7 +868,7 @@ namespace JALRABEX.BusinessLayer
         {
             this.WhereFilter = GLDC.WhereFilters.PrimaryKey;
             this.iGL_id = iPK;
-            ISCDUtility.ExecuteNonQuery(UpdateSQL(), Connection);
+            VALNOLIAUtility.ExecuteNonQuery(UpdateSQL(), Connection);
         }
 
         public virtual void DeleteByPK(
@@ -876,12 +876,12 @@ namespace JALRABEX.BusinessLayer
         {
             this.WhereFilter = GLDC.WhereFilters.PrimaryKey;
             this.iGL_id = iPK;
-            ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+            VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
         }
 
         public virtual void Delete(bool isZeroRowsOK)
         {
-            ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+            VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
         }
 
         public void Open(bool isUseBuffer)
@@ -889,11 +889,11 @@ namespace JALRABEX.BusinessLayer
             iDataTableIndex = 0;
             if (isUseBuffer)
             {
-                m_DataSet = ISCDUtility.getDataSetBuffer(SelectSQL(), Connection);
+                m_DataSet = VALNOLIAUtility.getDataSetBuffer(SelectSQL(), Connection);
             }
             else
             {
-                m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+                m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
             }
             m_TotalRows = m_DataSet.Tables[0].Rows.Count;
         }
@@ -914,7 +914,7 @@ namespace JALRABEX.BusinessLayer
 
         public System.Data.DataSet GetDataSet()
         {
-            m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+            m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
             return m_DataSet;
         }
 
@@ -923,7 +923,7 @@ namespace JALRABEX.BusinessLayer
             switch(m_SelectFilter)
             {
                 case GLDC.SelectFilters.ISCDSelectCustom:
-                    return ISCDSelectCustom;
+                    return VALNOLIASelectCustom;
                 case GLDC.SelectFilters.All:
                     break;
             }
@@ -1209,7 +1209,7 @@ sqlUpdate += "iConcurrency_id = " + Int16ToSQLCMDValue("iConcurrency_id", iConcu
                 case GLDC.WhereFilters.PK_jalrabexGL:
                     return " WHERE iGL_id = " + iGL_id;
                 case GLDC.WhereFilters.ISCDWhereCustom:
-                    return " " + ISCDWhereCustom;
+                    return " " + VALNOLIAWhereCustom;
                 case GLDC.WhereFilters.PrimaryKey:
                     return " WHERE iGL_id = " + iGL_id;
                 case GLDC.WhereFilters.None:
@@ -1226,7 +1226,7 @@ sqlUpdate += "iConcurrency_id = " + Int16ToSQLCMDValue("iConcurrency_id", iConcu
                 case GLDC.OrderByFilters.sCompanyCode:
                     return " ORDER BY sCompanyCode";
                 case GLDC.OrderByFilters.ISCDOrderByCustom:
-                    return " ORDER BY " + ISCDOrderByCustom;
+                    return " ORDER BY " + VALNOLIAOrderByCustom;
                 case GLDC.OrderByFilters.None:
                     return "";
             }
@@ -1462,13 +1462,13 @@ xmlw.WriteElementString("iConcurrency_id", m_iConcurrency_id.ToString());
         public int GetNewPrimaryKey()
         {
             String sqlSelect = "SELECT MAX(iGL_id) FROM jalrabexGL";
-            return ConvertToInt32(ISCDUtility.ExecuteScalar(sqlSelect, Connection)) + 1;
+            return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sqlSelect, Connection)) + 1;
         }
 
         private int GetNewPrimaryKey(SqlTransaction tr)
         {
             String sqlSelect = "SELECT MAX(iGL_id) FROM jalrabexGL";
-            return ConvertToInt32(ISCDUtility.ExecuteScalar(sqlSelect, tr)) + 1;
+            return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sqlSelect, tr)) + 1;
         }
 
         #endregion HELPER_FUNCTIONS

@@ -717,7 +717,7 @@ FieldToNotNull("sF5Date");
 		{
 			WhereFilter = WhereFilters.PrimaryKey;
 			iGL_id = iPK;
-			m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+			m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 
 			m_TotalRows = m_DataSet.Tables[0].Rows.Count;
 			if(m_TotalRows == 1)
@@ -731,7 +731,7 @@ FieldToNotNull("sF5Date");
 
 		public virtual void Insert()
 		{
-			ISCDUtility.ExecuteNonQuery(InsertSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), Connection);
 
 		}
 
@@ -740,7 +740,7 @@ FieldToNotNull("sF5Date");
 		{
 			WhereFilter = WhereFilters.PrimaryKey;
 			iGL_id = iPK;
-			ISCDUtility.ExecuteNonQuery(UpdateSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(UpdateSQL(), Connection);
 
 		}
 
@@ -749,14 +749,14 @@ FieldToNotNull("sF5Date");
 		{
 			WhereFilter = WhereFilters.PrimaryKey;
 			iGL_id = iPK;
-			ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
 
 		}
 
 
 		public virtual void Delete(bool isZeroRowsOK)
 		{
-			ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
 
 		}
 
@@ -765,9 +765,9 @@ FieldToNotNull("sF5Date");
 		{
 			iDataTableIndex = 0;
 			if(isUseBuffer)
-                            m_DataSet = ISCDUtility.getDataSetBuffer(SelectSQL(), Connection);
+                            m_DataSet = VALNOLIAUtility.getDataSetBuffer(SelectSQL(), Connection);
 			else
-				m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+				m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 			m_TotalRows = m_DataSet.Tables[0].Rows.Count;
 		}
 
@@ -786,7 +786,7 @@ FieldToNotNull("sF5Date");
 
 		public DataSet GetDataSet()
 		{
-			m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+			m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 			return m_DataSet;
 		}
 		#endregion
@@ -796,7 +796,7 @@ FieldToNotNull("sF5Date");
 		{
 			switch(m_SelectFilter) {
 			case SelectFilters.ISCDSelectCustom:
-				return ISCDSelectCustom;
+				return VALNOLIASelectCustom;
 			case SelectFilters.All:
 				break;
 			}
@@ -959,7 +959,7 @@ FieldToNotNull("sF5Date");
 			case WhereFilters.PK_jalrabexGLTax:
 				return " WHERE iGL_id = " + iGL_id;
 			case WhereFilters.ISCDWhereCustom:
-				return " " + ISCDWhereCustom;
+				return " " + VALNOLIAWhereCustom;
 			case WhereFilters.PrimaryKey:
 				return " WHERE iGL_id = " + iGL_id;
 			case WhereFilters.None:
@@ -975,7 +975,7 @@ FieldToNotNull("sF5Date");
 			case OrderByFilters.sCompanyCode:
 				return " ORDER BY sCompanyCode";
 			case OrderByFilters.ISCDOrderByCustom:
-				return " ORDER BY " + ISCDOrderByCustom;
+				return " ORDER BY " + VALNOLIAOrderByCustom;
 			case OrderByFilters.None:
 				break;
 			}
@@ -1115,14 +1115,14 @@ FieldToNotNull("sF5Date");
 		public int GetNewPrimaryKey()
 		{
 			string strSQL  = "SELECT MAX(iGL_id) FROM jalrabexGLTax";
-			return ConvertToInt32(ISCDUtility.ExecuteScalar(strSQL, Connection)) + 1;
+			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(strSQL, Connection)) + 1;
 		}
 
 
 		int GetNewPrimaryKey(SqlTransaction tr)
 		{
 			string strSQL  = "SELECT MAX(iGL_id) FROM jalrabexGLTax";
-			return ConvertToInt32(ISCDUtility.ExecuteScalar(strSQL, (IDbTransaction)tr)) + 1;
+			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(strSQL, (IDbTransaction)tr)) + 1;
 		}
 
 

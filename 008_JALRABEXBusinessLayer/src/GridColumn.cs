@@ -23,7 +23,7 @@ namespace JALRABEX.BusinessLayer
 		#region CreateTable
 		public static void CreateTable(SqlConnection cn)
 		{
-			ISCDUtility.ExecuteNonQuery(CreateTableSQL(), cn);
+			VALNOLIAUtility.ExecuteNonQuery(CreateTableSQL(), cn);
 		}
 		public static string CreateTableSQL() 
 		{
@@ -59,7 +59,7 @@ namespace JALRABEX.BusinessLayer
 			// the earlier constraints in place.
 			foreach(string strSQL in SQLList) 
 			{
-				ISCDUtility.ExecuteNonQuery(strSQL, cn);
+				VALNOLIAUtility.ExecuteNonQuery(strSQL, cn);
 			}
 		}
 		public static System.Collections.Generic.List<string> CreateForeignKeySQL()
@@ -481,7 +481,7 @@ namespace JALRABEX.BusinessLayer
 		{
 			WhereFilter = WhereFilters.PrimaryKey;
 			this.iCol_id = iPK;
-			m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+			m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 			m_TotalRows = m_DataSet.Tables[0].Rows.Count;
 			// Only a single matching row is treated as found. With zero rows the index is -1
 			// before FillProperties runs.
@@ -493,26 +493,26 @@ namespace JALRABEX.BusinessLayer
 		}
 		public virtual void Insert() 
 		{
-			ISCDUtility.ExecuteNonQuery(InsertSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), Connection);
 		}
 		public virtual void UpdateByPK(int iPK) // Primary Key
 		{
 			WhereFilter = WhereFilters.PrimaryKey;
 			this.iCol_id = iPK;
-			ISCDUtility.ExecuteNonQuery(UpdateSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(UpdateSQL(), Connection);
 		}
 		public virtual void DeleteByPK(int iPK) // Primary Key
 		{
 			WhereFilter = WhereFilters.PrimaryKey;
 			this.iCol_id = iPK;
-			ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
 		}
 		/// <summary>
 		/// isZeroRowsOK is not read here. The rows removed depend only on the current WhereFilter.
 		/// </summary>
 		public virtual void Delete(bool isZeroRowsOK) 
 		{
-			ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
 		}
 		public void Open(bool isUseBuffer)
 		{
@@ -520,9 +520,9 @@ namespace JALRABEX.BusinessLayer
 			// result.
 			iDataTableIndex = 0; 
 			if (isUseBuffer) 
-				m_DataSet = ISCDUtility.getDataSetBuffer(SelectSQL(), Connection);
+				m_DataSet = VALNOLIAUtility.getDataSetBuffer(SelectSQL(), Connection);
 			else
-				m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+				m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 			m_TotalRows = m_DataSet.Tables[0].Rows.Count;
 		}
 		/// <summary>
@@ -541,7 +541,7 @@ namespace JALRABEX.BusinessLayer
 		}
 		public DataSet GetDataSet() 
 		{
-			m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+			m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 			return m_DataSet;
 		}
 		# endregion
@@ -552,10 +552,10 @@ namespace JALRABEX.BusinessLayer
 		{
 			switch (m_SelectFilter)
 			{
-				// A custom select returns ISCDSelectCustom unchanged, so the where and order-by
+				// A custom select returns VALNOLIASelectCustom unchanged, so the where and order-by
 				// filters are not applied to it.
 				case SelectFilters.ISCDSelectCustom:
-					return ISCDSelectCustom;
+					return VALNOLIASelectCustom;
 			}
 			return "" 
 				+ "SELECT * FROM jalrabexGridColumn "
@@ -666,7 +666,7 @@ namespace JALRABEX.BusinessLayer
 				// The custom text is added after a single space, so it has to carry its own WHERE
 				// keyword.
 				case WhereFilters.ISCDWhereCustom:
-					return " " + ISCDWhereCustom;
+					return " " + VALNOLIAWhereCustom;
 				case WhereFilters.PrimaryKey:
 					return ""
 						+ " WHERE iCol_id = " + iCol_id;
@@ -689,7 +689,7 @@ namespace JALRABEX.BusinessLayer
 				case OrderByFilters.sCompanyCode :
 					return " ORDER BY sCompanyCode";
 				case OrderByFilters.ISCDOrderByCustom:
-					return " ORDER BY " + ISCDOrderByCustom;
+					return " ORDER BY " + VALNOLIAOrderByCustom;
 			}
 			return "";
 		}
@@ -779,14 +779,14 @@ namespace JALRABEX.BusinessLayer
 			// same maximum before either writes, both get the same key and the second fails on the
 			// primary key.
 			string strSQL = "SELECT MAX(iCol_id) FROM jalrabexGridColumn";
-			return ConvertToInt32(ISCDUtility.ExecuteScalar(strSQL, Connection)) + 1;
+			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(strSQL, Connection)) + 1;
 		}
 		private int GetNewPrimaryKey(SqlTransaction tr)
 		{
 			// This overload reads the maximum through the given transaction, so a key taken inside
 			// that transaction is visible to the next call made in it.
 			string strSQL = "SELECT MAX(iCol_id) FROM jalrabexGridColumn";
-			return ConvertToInt32(ISCDUtility.ExecuteScalar(strSQL, tr)) + 1;
+			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(strSQL, tr)) + 1;
 		}
 		# endregion
 	}

@@ -2,7 +2,6 @@ using System.Xml;
 using System.Data;
 using System.Data.SqlClient;
 using System;
-using JALRABEX.SecurityLayer;
 
 // NCLGetTableName : jalrabexEO
 namespace JALRABEX.BusinessLayer {

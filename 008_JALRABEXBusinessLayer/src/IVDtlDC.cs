@@ -547,7 +547,7 @@ namespace JALRABEX.BusinessLayer {
         public virtual void LoadByPK(int iPK) {
             this.WhereFilter = WhereFilters.PrimaryKey;
             this.iIVDtl_id = iPK;
-            m_DataSet = ISCDUtility.getDataSet(SelectSQL(), this.Connection);
+            m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), this.Connection);
             m_TotalRows = m_DataSet.Tables[0].Rows.Count;
             if (m_TotalRows == 1)
                 iDataTableIndex = 0;
@@ -557,31 +557,31 @@ namespace JALRABEX.BusinessLayer {
         }
 
         public virtual void Insert() {
-            ISCDUtility.ExecuteNonQuery(InsertSQL(), this.Connection);
+            VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), this.Connection);
         }
 
         public virtual void UpdateByPK(int iPK) {
             this.WhereFilter = WhereFilters.PrimaryKey;
             this.iIVDtl_id = iPK;
-            ISCDUtility.ExecuteNonQuery(UpdateSQL(), this.Connection);
+            VALNOLIAUtility.ExecuteNonQuery(UpdateSQL(), this.Connection);
         }
 
         public virtual void DeleteByPK(int iPK) {
             this.WhereFilter = WhereFilters.PrimaryKey;
             this.iIVDtl_id = iPK;
-            ISCDUtility.ExecuteNonQuery(DeleteSQL(), this.Connection);
+            VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), this.Connection);
         }
 
         public virtual void Delete(bool isZeroRowsOK) {
-            ISCDUtility.ExecuteNonQuery(DeleteSQL(), this.Connection);
+            VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), this.Connection);
         }
 
         public void Open(bool isUseBuffer) {
             iDataTableIndex = 0;
             if (isUseBuffer)
-                m_DataSet = ISCDUtility.getDataSetBuffer(SelectSQL(), this.Connection);
+                m_DataSet = VALNOLIAUtility.getDataSetBuffer(SelectSQL(), this.Connection);
             else
-                m_DataSet = ISCDUtility.getDataSet(SelectSQL(), this.Connection);
+                m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), this.Connection);
             m_TotalRows = m_DataSet.Tables[0].Rows.Count;
         }
         public bool Read() {
@@ -595,7 +595,7 @@ namespace JALRABEX.BusinessLayer {
         }
 
         public DataSet GetDataSet() {
-            m_DataSet = ISCDUtility.getDataSet(SelectSQL(), this.Connection);
+            m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), this.Connection);
             return m_DataSet;
         }
 
@@ -604,7 +604,7 @@ namespace JALRABEX.BusinessLayer {
                 case SelectFilters.All:
                     return "SELECT * FROM jalrabexIVDtl " + WhereFilterGet() + OrderByFilterGet();
                 case SelectFilters.ISCDSelectCustom:
-                    return ISCDSelectCustom;
+                    return VALNOLIASelectCustom;
                 default:
                     return "SELECT * FROM jalrabexIVDtl " + WhereFilterGet() + OrderByFilterGet();
             }
@@ -812,7 +812,7 @@ namespace JALRABEX.BusinessLayer {
                 case WhereFilters.PK_jalrabexIVDtl:
                     return " WHERE iIVDtl_id = " + iIVDtl_id;
                 case WhereFilters.ISCDWhereCustom:
-                    return " " + ISCDWhereCustom;
+                    return " " + VALNOLIAWhereCustom;
                 case WhereFilters.PrimaryKey:
                     return " WHERE " + "iIVDtl_id" + " = " + iIVDtl_id;
                 default:
@@ -827,7 +827,7 @@ namespace JALRABEX.BusinessLayer {
                 case OrderByFilters.sCompanyCode:
                     return " ORDER BY sCompanyCode";
                 case OrderByFilters.ISCDOrderByCustom:
-                    return " ORDER BY " + ISCDOrderByCustom;
+                    return " ORDER BY " + VALNOLIAOrderByCustom;
                 default:
                     return "";
             }
@@ -990,12 +990,12 @@ namespace JALRABEX.BusinessLayer {
 
         public Int32 GetNewPrimaryKey() {
             string strSQL = "SELECT MAX(" + "iIVDtl_id" + ") FROM jalrabexIVDtl";
-            return ConvertToInt32(ISCDUtility.ExecuteScalar(strSQL, this.Connection)) + 1;
+            return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(strSQL, this.Connection)) + 1;
         }
 
         Int32 GetNewPrimaryKey(SqlTransaction tr) {
             string strSQL = "SELECT MAX(" + "iIVDtl_id" + ") FROM jalrabexIVDtl";
-            return ConvertToInt32(ISCDUtility.ExecuteScalar(strSQL, (IDbTransaction)tr)) + 1;
+            return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(strSQL, (IDbTransaction)tr)) + 1;
         }
     }
 }

@@ -484,7 +484,7 @@ namespace JALRABEX.BusinessLayer
 			// Primary key based selection means to set the primary key field values to the PK instance variables.
 			iIVDtl_id = iPK;
 			// Fetch the rows from the database.
-			m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+			m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 			m_TotalRows = m_DataSet.Tables[0].Rows.Count;
 			// If the result is exactly one row then the row can be loaded into the instance, otherwise the instance cannot be loaded.
 			if (m_TotalRows == 1) iDataTableIndex = 0; else iDataTableIndex = -1;
@@ -494,7 +494,7 @@ namespace JALRABEX.BusinessLayer
 		// The method inserts a new row into the database. The INSERT statement is generated automatically by calling InsertSQL.
 		public virtual void Insert()
 		{
-			ISCDUtility.ExecuteNonQuery(InsertSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), Connection);
 		}
 
 		// UpdateByPK changes a table row. The UPDATE statement effects the row with the filter PrimaryKey.
@@ -504,7 +504,7 @@ namespace JALRABEX.BusinessLayer
 			WhereFilter = WhereFilters.PrimaryKey;
 			// The primary key based filtering requires to set the PrimaryKey fields.
 			iIVDtl_id = iPK;
-			ISCDUtility.ExecuteNonQuery(UpdateSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(UpdateSQL(), Connection);
 		}
 
 		// DeleteByPK removes a table row. The DELETE statement effects the row with the filter PrimaryKey.
@@ -513,13 +513,13 @@ namespace JALRABEX.BusinessLayer
 			// Set the parameter value for the delete statement. The WHERE filter key value is used in the delete statement to select rows (in this case 1 row) to be deleted. Primary key based filtering requires to set the PrimaryKey fields.
 			WhereFilter = WhereFilters.PrimaryKey;
 			iIVDtl_id = iPK;
-			ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
 		}
 		
 		// The Delete method deletes table rows by the WHERE filter given. 
 		public virtual void Delete(bool isZeroRowsOK)
 		{
-			ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
 		}	
 
 		// The method Open fetches all rows that apply with the SELECT SQL statement.
@@ -527,9 +527,9 @@ namespace JALRABEX.BusinessLayer
 		{
 			iDataTableIndex = 0;
 			if (isUseBuffer) {
-				m_DataSet = ISCDUtility.getDataSetBuffer(SelectSQL(), Connection );
+				m_DataSet = VALNOLIAUtility.getDataSetBuffer(SelectSQL(), Connection );
 			} else {
-				m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection );
+				m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection );
 			}
 			m_TotalRows = m_DataSet.Tables[0].Rows.Count;
 		}
@@ -548,7 +548,7 @@ namespace JALRABEX.BusinessLayer
 		
 		public System.Data.DataSet GetDataSet()
 		{	
-			m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);	
+			m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);	
 			return m_DataSet;
 		}
 
@@ -558,7 +558,7 @@ namespace JALRABEX.BusinessLayer
 			switch (m_SelectFilter)
 			{
 				case SelectFilters.ISCDSelectCustom:
-					return ISCDSelectCustom;
+					return VALNOLIASelectCustom;
 				case SelectFilters.All:
 					break;
 			}
@@ -749,7 +749,7 @@ namespace JALRABEX.BusinessLayer
 				case WhereFilters.PK_jalrabexIVDtl_Import:
 					return " WHERE iIVDtl_id = " + iIVDtl_id;
 				case WhereFilters.ISCDWhereCustom:
-					return " " + ISCDWhereCustom;
+					return " " + VALNOLIAWhereCustom;
 				case WhereFilters.PrimaryKey:
 					return " WHERE iIVDtl_id = " + iIVDtl_id;
 				case WhereFilters.None:
@@ -766,7 +766,7 @@ namespace JALRABEX.BusinessLayer
 				case OrderByFilters.sCompanyCode:
 					return " ORDER BY sCompanyCode";
 				case OrderByFilters.ISCDOrderByCustom:
-					return " ORDER BY " + ISCDOrderByCustom;
+					return " ORDER BY " + VALNOLIAOrderByCustom;
 				case OrderByFilters.None:
 					break;
 			}
@@ -944,12 +944,12 @@ namespace JALRABEX.BusinessLayer
 		public int GetNewPrimaryKey()
 		{
 			string sSQL = "SELECT MAX(iIVDtl_id) FROM jalrabexIVDtl_Import";
-			return ConvertToInt32(ISCDUtility.ExecuteScalar(sSQL, Connection)) + 1;
+			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sSQL, Connection)) + 1;
 		}
 		private int GetNewPrimaryKey(SqlTransaction tr)
 		{
 			string sSQL = "SELECT MAX(iIVDtl_id) FROM jalrabexIVDtl_Import";
-			return ConvertToInt32(ISCDUtility.ExecuteScalar(sSQL, tr)) + 1;
+			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sSQL, tr)) + 1;
 		}
 	}
 }

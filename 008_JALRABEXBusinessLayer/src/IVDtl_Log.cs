@@ -23,7 +23,7 @@ namespace JALRABEX.BusinessLayer
 			/// </summary>
 			public static void CreateTable( System.Data.SqlClient.SqlConnection cn )
 			{
-				ISCDUtility.ExecuteNonQuery( CreateTableSQL(), cn );
+				VALNOLIAUtility.ExecuteNonQuery( CreateTableSQL(), cn );
 			}
 			
 			/// <summary>
@@ -112,7 +112,7 @@ namespace JALRABEX.BusinessLayer
 				// The statements run in list order. If one fails, the exception stops the loop and
 				// the later statements do not run.
 				foreach ( string sql in sqls )
-					ISCDUtility.ExecuteNonQuery( sql, cn );					
+					VALNOLIAUtility.ExecuteNonQuery( sql, cn );					
 			}
 
 			public static List<string> CreateForeignKeySQL()

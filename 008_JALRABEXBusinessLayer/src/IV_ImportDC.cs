@@ -36,7 +36,7 @@ namespace JALRABEX.BusinessLayer
 			sCompanyCode	= 1,
 			None				= 0,
 			/// <summary>
-			/// 255 selects the caller-supplied ISCDOrderByCustom text.
+			/// 255 selects the caller-supplied VALNOLIAOrderByCustom text.
 			/// </summary>
 			ISCDOrderByCustom = 255
 		}
@@ -879,7 +879,7 @@ namespace JALRABEX.BusinessLayer
 			WhereFilter = WhereFilters.PrimaryKey;
 			iIV_id = iPK;
 
-			m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+			m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 			m_TotalRows = m_DataSet.Tables[0].Rows.Count;
 
 			// A key matches at most one row. With no match, the index is set to -1, and
@@ -895,7 +895,7 @@ namespace JALRABEX.BusinessLayer
 		public virtual void Insert()
 		{
 			// InsertSQL takes the next key outside any transaction here.
-			ISCDUtility.ExecuteNonQuery(InsertSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), Connection);
 		}
 
 		/// <summary>
@@ -907,7 +907,7 @@ namespace JALRABEX.BusinessLayer
 			WhereFilter = WhereFilters.PrimaryKey;
 			iIV_id = iPK;
 
-			ISCDUtility.ExecuteNonQuery(UpdateSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(UpdateSQL(), Connection);
 		}
 
 		public virtual void DeleteByPK(int iPK)
@@ -915,7 +915,7 @@ namespace JALRABEX.BusinessLayer
 			WhereFilter = WhereFilters.PrimaryKey;
 			iIV_id = iPK;
 
-			ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
 		}
 
 		/// <summary>
@@ -924,7 +924,7 @@ namespace JALRABEX.BusinessLayer
 		/// </summary>
 		public virtual void Delete(bool isZeroRowsOK)
 		{
-			ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
 		}
 
 		public void Open(bool isUseBuffer)
@@ -934,9 +934,9 @@ namespace JALRABEX.BusinessLayer
 			iDataTableIndex = 0;
 
 			if (isUseBuffer)
-				m_DataSet = ISCDUtility.getDataSetBuffer(SelectSQL(), Connection);
+				m_DataSet = VALNOLIAUtility.getDataSetBuffer(SelectSQL(), Connection);
 			else
-				m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+				m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 
 			m_TotalRows = m_DataSet.Tables[0].Rows.Count;
 		}
@@ -958,7 +958,7 @@ namespace JALRABEX.BusinessLayer
 		/// </summary>
 		public System.Data.DataSet GetDataSet()
 		{
-			m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+			m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 			return m_DataSet;
 		}
 
@@ -973,7 +973,7 @@ namespace JALRABEX.BusinessLayer
 				// With the custom select, the text is returned as given. WhereFilter and
 				// OrderByFilter are ignored in that case.
 				case SelectFilters.ISCDSelectCustom:
-					return ISCDSelectCustom;
+					return VALNOLIASelectCustom;
 			}
 
 			return "SELECT * FROM jalrabexIV_Import " + WhereFilterGet() + OrderByFilterGet();
@@ -1185,7 +1185,7 @@ namespace JALRABEX.BusinessLayer
 			{
 				case WhereFilters.sCompanyCode:
 					// Only this branch passes its value through ConvertStringForSQL. The custom
-					// branch inserts ISCDWhereCustom exactly as given, so that text must already
+					// branch inserts VALNOLIAWhereCustom exactly as given, so that text must already
 					// be a complete clause, including its own WHERE keyword.
 					return " WHERE sCompanyCode = '" + ConvertStringForSQL(sCompanyCode) + "'";
 
@@ -1193,7 +1193,7 @@ namespace JALRABEX.BusinessLayer
 					return " WHERE iIV_id = " + iIV_id;
 
 				case WhereFilters.ISCDWhereCustom:
-					return " " + ISCDWhereCustom;
+					return " " + VALNOLIAWhereCustom;
 
 				case WhereFilters.PrimaryKey:
 					return " WHERE iIV_id = " + iIV_id;
@@ -1220,7 +1220,7 @@ namespace JALRABEX.BusinessLayer
 
 				case OrderByFilters.ISCDOrderByCustom:
 					// The custom text follows ORDER BY verbatim. It must be a valid column list.
-					return " ORDER BY " + ISCDOrderByCustom;
+					return " ORDER BY " + VALNOLIAOrderByCustom;
 			
 				case OrderByFilters.None:
 					return "";
@@ -1421,13 +1421,13 @@ namespace JALRABEX.BusinessLayer
 			// Because the read and the insert are separate statements, two callers that read the
 			// same maximum will get the same id unless both run inside one transaction that holds
 			// the range.
-			return ConvertToInt32(ISCDUtility.ExecuteScalar(sSQL, Connection)) + 1;
+			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sSQL, Connection)) + 1;
 		}
 
 		private int GetNewPrimaryKey(SqlTransaction tr)
 		{
 			string sSQL = "SELECT MAX(iIV_id) FROM jalrabexIV_Import";
-			return ConvertToInt32(ISCDUtility.ExecuteScalar(sSQL, tr)) + 1;
+			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sSQL, tr)) + 1;
 		}
 	}
 }

@@ -1,7 +1,4 @@
 using System.Data.SqlClient;
-using VALNOLIA.SQLHelper;
-using VALNOLIA.Core;
-using VALNOLIA.Service.Common.Exceptions;
 
 namespace JALRABEX.BusinessLayer
 {

@@ -17,7 +17,7 @@ namespace JALRABEX.BusinessLayer
 		#region CreateTable
 		public static void CreateTable(SqlConnection cn)
 		{
-			ISCDUtility.ExecuteNonQuery(CreateTableSQL(), cn);
+			VALNOLIAUtility.ExecuteNonQuery(CreateTableSQL(), cn);
 		}
 		public static string CreateTableSQL() 
 		{
@@ -56,7 +56,7 @@ namespace JALRABEX.BusinessLayer
 			System.Collections.Generic.List<string> SQLList = CreateForeignKeySQL();	
 			foreach(string strSQL in SQLList) 
 			{
-				ISCDUtility.ExecuteNonQuery(strSQL, cn);
+				VALNOLIAUtility.ExecuteNonQuery(strSQL, cn);
 			}
 		}
 		public static System.Collections.Generic.List<string> CreateForeignKeySQL()

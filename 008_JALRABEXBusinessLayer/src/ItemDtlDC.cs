@@ -507,7 +507,7 @@ namespace JALRABEX.BusinessLayer
     {
       WhereFilter					= WhereFilters.PrimaryKey;
       iItemDtl_id					= iPK;
-      m_DataSet						= ISCDUtility.getDataSet(SelectSQL(), Connection);
+      m_DataSet						= VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
       m_TotalRows					= m_DataSet.Tables[0].Rows.Count;
       if (m_TotalRows == 1)
         iDataTableIndex				= 0;
@@ -518,35 +518,35 @@ namespace JALRABEX.BusinessLayer
 
     public virtual void Insert()
     {
-      ISCDUtility.ExecuteNonQuery(InsertSQL(), Connection);
+      VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), Connection);
     }
 
     public virtual void UpdateByPK(int iPK)
     {
       WhereFilter					= WhereFilters.PrimaryKey;
       iItemDtl_id					= iPK;
-      ISCDUtility.ExecuteNonQuery(UpdateSQL(), Connection);
+      VALNOLIAUtility.ExecuteNonQuery(UpdateSQL(), Connection);
     }
 
     public virtual void DeleteByPK(int iPK)
     {
       WhereFilter					= WhereFilters.PrimaryKey;
       iItemDtl_id					= iPK;
-      ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+      VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
     }
 
     public virtual void Delete(bool isZeroRowsOK)
     {
-      ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+      VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
     }
     
     public void Open(bool isUseBuffer)
     {
       iDataTableIndex				= 0;
       if (isUseBuffer)
-        m_DataSet					= ISCDUtility.getDataSetBuffer(SelectSQL(), Connection);
+        m_DataSet					= VALNOLIAUtility.getDataSetBuffer(SelectSQL(), Connection);
       else
-        m_DataSet					= ISCDUtility.getDataSet(SelectSQL(), Connection);
+        m_DataSet					= VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
       m_TotalRows					= m_DataSet.Tables[0].Rows.Count;
     }
 
@@ -564,7 +564,7 @@ namespace JALRABEX.BusinessLayer
     
     public DataSet GetDataSet()
     {
-      m_DataSet						= ISCDUtility.getDataSet(SelectSQL(), Connection);
+      m_DataSet						= VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
       return m_DataSet;
     }
     
@@ -573,7 +573,7 @@ namespace JALRABEX.BusinessLayer
         switch(m_SelectFilter)
         {
           case SelectFilters.ISCDSelectCustom :
-            return ISCDSelectCustom;
+            return VALNOLIASelectCustom;
           case SelectFilters.All :
             return "SELECT * FROM jalrabexItemDtl " + WhereFilterGet() + OrderByFilterGet();
         }      
@@ -700,7 +700,7 @@ namespace JALRABEX.BusinessLayer
         case WhereFilters.IX_jalrabexItemDtl :
           return " WHERE sCompanyCode = '" + ConvertStringForSQL(sCompanyCode) + "' AND sItemCode = N'" + ConvertStringForSQL(sItemCode) + "'";
         case WhereFilters.ISCDWhereCustom :
-            return " " + ISCDWhereCustom;
+            return " " + VALNOLIAWhereCustom;
         case WhereFilters.PrimaryKey :
             return " WHERE iItemDtl_id = " + iItemDtl_id;
         case WhereFilters.None :
@@ -716,7 +716,7 @@ namespace JALRABEX.BusinessLayer
         case OrderByFilters.sCompanyCode :
           return " ORDER BY sCompanyCode";
         case OrderByFilters.ISCDOrderByCustom :
-          return " ORDER BY " + ISCDOrderByCustom;          
+          return " ORDER BY " + VALNOLIAOrderByCustom;          
         case OrderByFilters.None :
           return "";
       }      
@@ -812,13 +812,13 @@ namespace JALRABEX.BusinessLayer
     public int GetNewPrimaryKey()
     {
       string sSQLCommand			= "SELECT MAX(iItemDtl_id) FROM " + "jalrabexItemDtl";
-      return ConvertToInt32(ISCDUtility.ExecuteScalar(sSQLCommand	, Connection)) + 1;
+      return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sSQLCommand	, Connection)) + 1;
     }
 
     private int GetNewPrimaryKey(SqlTransaction tr)
     {
       string sSQLCommand			= "SELECT MAX(iItemDtl_id) FROM " + "jalrabexItemDtl";
-      return ConvertToInt32(ISCDUtility.ExecuteScalar(sSQLCommand	, tr)) + 1;
+      return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sSQLCommand	, tr)) + 1;
     }
     
 } // End of Class

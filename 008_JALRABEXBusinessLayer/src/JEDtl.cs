@@ -17,7 +17,7 @@ namespace JALRABEX.BusinessLayer
         /// </summary>
         public static void CreateTable(SqlConnection cn)
         {
-            ISCDUtility.ExecuteNonQuery(CreateTableSQL(), cn);
+            VALNOLIAUtility.ExecuteNonQuery(CreateTableSQL(), cn);
         }
         public static string CreateTableSQL()
         {
@@ -69,7 +69,7 @@ namespace JALRABEX.BusinessLayer
             List<string> aSQL = CreateForeignKeySQL();
             foreach (string sSQL in aSQL)
             {
-                ISCDUtility.ExecuteNonQuery(sSQL, cn);
+                VALNOLIAUtility.ExecuteNonQuery(sSQL, cn);
             }
         }
         public static List<string> CreateForeignKeySQL()

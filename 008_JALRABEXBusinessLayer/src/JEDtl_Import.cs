@@ -20,7 +20,7 @@ namespace JALRABEX.BusinessLayer {
 			/// exists makes SQL Server raise an error.
 			/// </summary>
 			public static void CreateTable(SqlConnection cn) {
-				ISCDUtility.ExecuteNonQuery(CreateTableSQL(), cn);
+				VALNOLIAUtility.ExecuteNonQuery(CreateTableSQL(), cn);
 			}
 
 
@@ -78,7 +78,7 @@ namespace JALRABEX.BusinessLayer {
 				List<string> _sqlList;
 				_sqlList = CreateForeignKeySQL();
 				foreach (string _sql in _sqlList) {
-					ISCDUtility.ExecuteNonQuery(_sql, cn);
+					VALNOLIAUtility.ExecuteNonQuery(_sql, cn);
 				}
 			}
 

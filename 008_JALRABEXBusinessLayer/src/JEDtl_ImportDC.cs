@@ -375,7 +375,7 @@ namespace JALRABEX.BusinessLayer
 		{
             WhereFilter = WhereFilters.PrimaryKey;
 			iJEDtl_id = iPK;
-            m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+            m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
             m_TotalRows = m_DataSet.Tables[0].Rows.Count;
             // Properties are filled only when exactly one row comes back. With zero rows, or more
             // than one, the index is -1 before FillProperties is called.
@@ -388,21 +388,21 @@ namespace JALRABEX.BusinessLayer
 
         public virtual void Insert()
         {
-            ISCDUtility.ExecuteNonQuery(InsertSQL(), Connection);
+            VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), Connection);
         }
 
         public virtual void UpdateByPK(int iPK)
         {
             WhereFilter = WhereFilters.PrimaryKey;
             iJEDtl_id = iPK;
-            ISCDUtility.ExecuteNonQuery(UpdateSQL(), Connection);
+            VALNOLIAUtility.ExecuteNonQuery(UpdateSQL(), Connection);
         }
 
         public virtual void DeleteByPK(int iPK)
         {
             WhereFilter = WhereFilters.PrimaryKey;
             iJEDtl_id = iPK;
-            ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+            VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
         }
 
         /// <summary>
@@ -411,7 +411,7 @@ namespace JALRABEX.BusinessLayer
         /// </summary>
         public virtual void Delete(bool isZeroRowsOK)
         {
-            ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+            VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
         }
 
         public void Open(bool isUseBuffer)
@@ -420,9 +420,9 @@ namespace JALRABEX.BusinessLayer
             // rows.
             iDataTableIndex = 0;
             if (isUseBuffer)
-                m_DataSet = ISCDUtility.getDataSetBuffer(SelectSQL(), Connection);
+                m_DataSet = VALNOLIAUtility.getDataSetBuffer(SelectSQL(), Connection);
             else
-                m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+                m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
             m_TotalRows = m_DataSet.Tables[0].Rows.Count;
         }
 
@@ -447,7 +447,7 @@ namespace JALRABEX.BusinessLayer
 
         public DataSet GetDataSet()
         {
-            m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+            m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
             return m_DataSet;
         }
 
@@ -458,7 +458,7 @@ namespace JALRABEX.BusinessLayer
                 case SelectFilters.ISCDSelectCustom :
                     // A custom select replaces the whole statement, so the where and order filters
                     // are not applied.
-                    return ISCDSelectCustom;
+                    return VALNOLIASelectCustom;
                 default:
                     return "SELECT * " +
                            "FROM jalrabexJEDtl_Import " + WhereFilterGet() + OrderByFilterGet();
@@ -601,7 +601,7 @@ namespace JALRABEX.BusinessLayer
                 case WhereFilters.ISCDWhereCustom :
                     // The custom text is inserted exactly as given. It must supply its own WHERE
                     // keyword.
-                    return " " + ISCDWhereCustom;
+                    return " " + VALNOLIAWhereCustom;
                 case WhereFilters.PrimaryKey :
                     return " WHERE iJEDtl_id = " + iJEDtl_id;
                 // None gives no WHERE clause at all. With this setting, DeleteSQL removes every
@@ -625,7 +625,7 @@ namespace JALRABEX.BusinessLayer
                 case OrderByFilters.ISCDOrderByCustom :
                     // The custom text is added after ORDER BY, so it must contain only the column
                     // list.
-                    return " ORDER BY " + ISCDOrderByCustom;
+                    return " ORDER BY " + VALNOLIAOrderByCustom;
                 case OrderByFilters.None :
                     return "";
                 default:
@@ -749,7 +749,7 @@ namespace JALRABEX.BusinessLayer
             // NULL, and the result is 1 only if ConvertToInt32 maps NULL to 0.
             string sSQL = "SELECT MAX(iJEDtl_id)"+
                           " FROM jalrabexJEDtl_Import";
-            return ConvertToInt32(ISCDUtility.ExecuteScalar(sSQL, Connection)) + 1;
+            return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sSQL, Connection)) + 1;
         }
 
         /// <summary>
@@ -760,7 +760,7 @@ namespace JALRABEX.BusinessLayer
         {
             string sSQL = "SELECT MAX(iJEDtl_id)" +
                           " FROM jalrabexJEDtl_Import";
-            return ConvertToInt32(ISCDUtility.ExecuteScalar(sSQL, tr)) + 1;
+            return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sSQL, tr)) + 1;
         }
 
         public enum WhereFilters : int

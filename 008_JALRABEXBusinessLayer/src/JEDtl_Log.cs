@@ -10,7 +10,7 @@ namespace JALRABEX.BusinessLayer
 
         public static void CreateTable(SqlConnection cn)
         {
-            ISCDUtility.ExecuteNonQuery(CreateTableSQL(), cn);
+            VALNOLIAUtility.ExecuteNonQuery(CreateTableSQL(), cn);
         }
 
         public static string CreateTableSQL()
@@ -64,7 +64,7 @@ namespace JALRABEX.BusinessLayer
             List<string> lSQL = CreateForeignKeySQL();
             foreach (string sSQL in lSQL)
             {
-                ISCDUtility.ExecuteNonQuery(sSQL, cn);    
+                VALNOLIAUtility.ExecuteNonQuery(sSQL, cn);    
             }
         }
 

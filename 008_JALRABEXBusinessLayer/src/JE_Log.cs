@@ -1,4 +1,4 @@
-using System;using System.Collections;using System.Collections.Generic;using System.Data;using System.Data.SqlClient;using System.Text;using VALNOLIA;namespace JALRABEX.BusinessLayer {public class JE_Log : JE_LogDC{public JE_Log() : base(){}
+using System;using System.Collections;using System.Collections.Generic;using System.Data;using System.Data.SqlClient;using System.Text;namespace JALRABEX.BusinessLayer {public class JE_Log : JE_LogDC{public JE_Log() : base(){}
 public JE_Log(SqlConnection cn) : base(cn){}
 public static void CreateTable(SqlConnection cn){VALNOLIAUtility.ExecuteNonQuery(CreateTableSQL(), cn);}
 public static string CreateTableSQL(){string s = "CREATE TABLE jalrabexJE_Log (";

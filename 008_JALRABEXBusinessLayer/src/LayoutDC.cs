@@ -941,7 +941,7 @@ namespace JALRABEX.BusinessLayer
 		{
 			WhereFilter = WhereFilters.PrimaryKey;
 			this.iLayout_id = iPK;
-			m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+			m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 			m_TotalRows = m_DataSet.Tables[0].Rows.Count;
 			if (m_TotalRows == 1)
 				iDataTableIndex = 0;
@@ -952,32 +952,32 @@ namespace JALRABEX.BusinessLayer
 		
 		public virtual void Insert()
 		{
-			ISCDUtility.ExecuteNonQuery(InsertSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), Connection);
 		}
 		public virtual void UpdateByPK(int iPK)
 		{
 			WhereFilter = WhereFilters.PrimaryKey;
 			this.iLayout_id = iPK;
-			ISCDUtility.ExecuteNonQuery(UpdateSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(UpdateSQL(), Connection);
 		}
 		public virtual void DeleteByPK(int iPK)
 		{
 			WhereFilter = WhereFilters.PrimaryKey;
 			this.iLayout_id = iPK;
-			ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
 		}
 		public virtual void Delete(bool isZeroRowsOK)
 		{
-			ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
 		}
 
 		public void Open(bool isUseBuffer)
 		{
 			iDataTableIndex = 0;
 			if (isUseBuffer)
-				m_DataSet = ISCDUtility.getDataSetBuffer(SelectSQL(), Connection);
+				m_DataSet = VALNOLIAUtility.getDataSetBuffer(SelectSQL(), Connection);
 			else
-				m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+				m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 			m_TotalRows = m_DataSet.Tables[0].Rows.Count;
 		}
 
@@ -993,7 +993,7 @@ namespace JALRABEX.BusinessLayer
 		}
 		public DataSet GetDataSet()
 		{
-			m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+			m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 			return m_DataSet;
 		}
 		public override string SelectSQL()
@@ -1001,7 +1001,7 @@ namespace JALRABEX.BusinessLayer
 			switch (m_SelectFilter)
 			{
 				case SelectFilters.ISCDSelectCustom:
-					return ISCDSelectCustom;
+					return VALNOLIASelectCustom;
 				case SelectFilters.All:
 				default:
 					return $@"SELECT * FROM jalrabexLayout {WhereFilterGet()}{OrderByFilterGet()}";
@@ -1218,7 +1218,7 @@ namespace JALRABEX.BusinessLayer
 				case WhereFilters.IX_jalrabexLayout:
 					return $@" WHERE sCompanyCode = '{ConvertStringForSQL(sCompanyCode)}'";
 				case WhereFilters.ISCDWhereCustom:
-					return $@" {ISCDWhereCustom}";
+					return $@" {VALNOLIAWhereCustom}";
 				case WhereFilters.PrimaryKey:
 					return $@" WHERE iLayout_id = {iLayout_id}";
 				case WhereFilters.None:
@@ -1234,7 +1234,7 @@ namespace JALRABEX.BusinessLayer
 				case OrderByFilters.sCompanyCode:
 					return $@" ORDER BY sCompanyCode";
 				case OrderByFilters.ISCDOrderByCustom:
-					return $@" ORDER BY {ISCDOrderByCustom}";
+					return $@" ORDER BY {VALNOLIAOrderByCustom}";
 				case OrderByFilters.None:
 				default:
 					return "";
@@ -1426,12 +1426,12 @@ namespace JALRABEX.BusinessLayer
 		public int GetNewPrimaryKey()
 		{
 			string cmdNext = $@"SELECT MAX(iLayout_id) FROM jalrabexLayout";
-			return ConvertToInt32(ISCDUtility.ExecuteScalar(cmdNext, Connection)) + 1;
+			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(cmdNext, Connection)) + 1;
 		}
 		private int GetNewPrimaryKey(SqlTransaction tr)
 		{
 			string cmdNext = $@"SELECT MAX(iLayout_id) FROM jalrabexLayout";
-			return ConvertToInt32(ISCDUtility.ExecuteScalar(cmdNext, (IDbTransaction)tr)) + 1;
+			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(cmdNext, (IDbTransaction)tr)) + 1;
 		}
 	}
 }

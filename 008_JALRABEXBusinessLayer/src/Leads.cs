@@ -2,8 +2,6 @@ using System;
 using System.Xml;
 using System.Data;
 using System.Data.SqlClient;
-using ISCD;
-using ISCD.Patterns;
 
 namespace JALRABEX.BusinessLayer
 {
@@ -21,7 +19,7 @@ namespace JALRABEX.BusinessLayer
 
         public static void CreateTable(SqlConnection cn)
         {
-            ISCDUtility.ExecuteNonQuery(CreateTableSQL(), cn);
+            VALNOLIAUtility.ExecuteNonQuery(CreateTableSQL(), cn);
         }
 
         public static string CreateTableSQL()
@@ -62,7 +60,7 @@ namespace JALRABEX.BusinessLayer
             System.Collections.Generic.List<string> l_Fks = CreateForeignKeySQL();
             foreach (string l_Fk in l_Fks)
             {
-                ISCDUtility.ExecuteNonQuery(l_Fk, cn);
+                VALNOLIAUtility.ExecuteNonQuery(l_Fk, cn);
             }
         }
 
@@ -122,7 +120,7 @@ namespace JALRABEX.BusinessLayer
         public static int iConcurrency_idMaxLength { get { return 0; } }
     }
 
-    public class LeadsDC : ISCD.Patterns.ISCDDC
+    public class LeadsDC : ISCDDC
     {
         public enum SelectFilters
         {
@@ -466,7 +464,7 @@ namespace JALRABEX.BusinessLayer
         {
             this.WhereFilter = LeadsDC.WhereFilters.PrimaryKey;
             this.iLeads_id = iPK;
-            m_DataSet = ISCDUtility.getDataSet(this.SelectSQL(), this.Connection);
+            m_DataSet = VALNOLIAUtility.getDataSet(this.SelectSQL(), this.Connection);
             m_TotalRows = m_DataSet.Tables[0].Rows.Count;
             if(m_TotalRows == 1)  
                         iDataTableIndex = 0;
@@ -477,35 +475,35 @@ namespace JALRABEX.BusinessLayer
 
         public virtual void Insert()
         {
-            ISCDUtility.ExecuteNonQuery(InsertSQL(), this.Connection);
+            VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), this.Connection);
         }
 
         public virtual void UpdateByPK(int iPK)
         {
             this.WhereFilter = LeadsDC.WhereFilters.PrimaryKey;
             this.iLeads_id = iPK;
-            ISCDUtility.ExecuteNonQuery(UpdateSQL(), this.Connection);
+            VALNOLIAUtility.ExecuteNonQuery(UpdateSQL(), this.Connection);
         }
 
         public virtual void DeleteByPK(int iPK)
         {
             this.WhereFilter = LeadsDC.WhereFilters.PrimaryKey;
             this.iLeads_id = iPK;
-            ISCDUtility.ExecuteNonQuery(DeleteSQL(), this.Connection);
+            VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), this.Connection);
         }
 
         public virtual void Delete(bool isZeroRowsOK)
         {
-              ISCDUtility.ExecuteNonQuery(DeleteSQL(), this.Connection);
+              VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), this.Connection);
         }
 
         public void Open(bool isUseBuffer)
         {
             iDataTableIndex = 0;
             if (isUseBuffer)
-                m_DataSet = ISCDUtility.getDataSetBuffer(SelectSQL(), Connection);
+                m_DataSet = VALNOLIAUtility.getDataSetBuffer(SelectSQL(), Connection);
             else
-                m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+                m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
             m_TotalRows = m_DataSet.Tables[0].Rows.Count;
         }
 
@@ -523,7 +521,7 @@ namespace JALRABEX.BusinessLayer
 
         public DataSet GetDataSet()
         {
-            m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+            m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
             return m_DataSet;
         }
 
@@ -532,7 +530,7 @@ namespace JALRABEX.BusinessLayer
             switch (m_SelectFilter)
             {
                 case SelectFilters.ISCDSelectCustom:
-                    return ISCDSelectCustom;
+                    return VALNOLIASelectCustom;
                 case SelectFilters.All:
                     break;
             }
@@ -651,7 +649,7 @@ namespace JALRABEX.BusinessLayer
                 case WhereFilters.PK_jalrabexLeads:
                     return " WHERE iLeads_id = " + iLeads_id;
                 case WhereFilters.ISCDWhereCustom:
-                    return " " + ISCDWhereCustom;
+                    return " " + VALNOLIAWhereCustom;
                 case WhereFilters.PrimaryKey:
                     return " WHERE iLeads_id = " + iLeads_id;
                 case WhereFilters.None:
@@ -667,7 +665,7 @@ namespace JALRABEX.BusinessLayer
                 case OrderByFilters.sLeadsId:
                     return " ORDER BY sLeadsId";
                 case OrderByFilters.ISCDOrderByCustom:
-                    return " ORDER BY " + ISCDOrderByCustom;
+                    return " ORDER BY " + VALNOLIAOrderByCustom;
                 case OrderByFilters.None:
                     break;
             }
@@ -762,13 +760,13 @@ namespace JALRABEX.BusinessLayer
         public int GetNewPrimaryKey()
         {
             string lsql = "SELECT MAX(iLeads_id) FROM jalrabexLeads";
-            return ConvertToInt32(ISCDUtility.ExecuteScalar(lsql, Connection)) + 1;
+            return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(lsql, Connection)) + 1;
         }
 
         private int GetNewPrimaryKey(SqlTransaction tr)
         {
             string lsql = "SELECT MAX(iLeads_id) FROM jalrabexLeads";
-            return ConvertToInt32(ISCDUtility.ExecuteScalar(lsql, tr)) + 1;
+            return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(lsql, tr)) + 1;
         }
     }
 }

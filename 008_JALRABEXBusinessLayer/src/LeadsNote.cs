@@ -1,6 +1,4 @@
 using System.Data.SqlClient;
-using ISCD;
-using ISCD.Patterns;
 
 namespace JALRABEX.BusinessLayer
 {
@@ -18,7 +16,7 @@ namespace JALRABEX.BusinessLayer
 
         public static void CreateTable(SqlConnection cn)
         {
-            ISCDUtility.ExecuteNonQuery(CreateTableSQL(), cn);
+            VALNOLIAUtility.ExecuteNonQuery(CreateTableSQL(), cn);
         }
 
         public static string CreateTableSQL()
@@ -49,7 +47,7 @@ namespace JALRABEX.BusinessLayer
             System.Collections.Generic.List<string> l_Fks = CreateForeignKeySQL();
             foreach (string l_Fk in l_Fks)
             {
-                ISCDUtility.ExecuteNonQuery(l_Fk, cn);
+                VALNOLIAUtility.ExecuteNonQuery(l_Fk, cn);
             }
         }
 

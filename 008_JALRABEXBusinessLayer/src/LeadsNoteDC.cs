@@ -300,7 +300,7 @@ namespace JALRABEX.BusinessLayer
             WhereFilter = WhereFilters.PrimaryKey;
             this.iNote_id = iPK;
 
-            this.m_DataSet = ISCDUtility.getDataSet(this.SelectSQL(), Connection);
+            this.m_DataSet = VALNOLIAUtility.getDataSet(this.SelectSQL(), Connection);
             this.m_TotalRows = m_DataSet.Tables[0].Rows.Count;
             if (this.m_TotalRows == 1) iDataTableIndex = 0;
             else iDataTableIndex = -1;
@@ -311,7 +311,7 @@ namespace JALRABEX.BusinessLayer
         #region Insert
 		public virtual void Insert()
 		{
-			ISCDUtility.ExecuteNonQuery(this.InsertSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(this.InsertSQL(), Connection);
 		}
 
 		#endregion
@@ -321,7 +321,7 @@ namespace JALRABEX.BusinessLayer
         {
             WhereFilter = WhereFilters.PrimaryKey;
             this.iNote_id = iPK;
-            ISCDUtility.ExecuteNonQuery(this.UpdateSQL(), Connection);
+            VALNOLIAUtility.ExecuteNonQuery(this.UpdateSQL(), Connection);
         }
 
         #endregion
@@ -330,13 +330,13 @@ namespace JALRABEX.BusinessLayer
         {
             WhereFilter = WhereFilters.PrimaryKey;
             this.iNote_id = iPK;
-            ISCDUtility.ExecuteNonQuery(this.DeleteSQL(), Connection);
+            VALNOLIAUtility.ExecuteNonQuery(this.DeleteSQL(), Connection);
         }
         #endregion
         #region Delete
 		public virtual void Delete(bool isZeroRowsOK)
 		{
-			ISCDUtility.ExecuteNonQuery(this.DeleteSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(this.DeleteSQL(), Connection);
 		}
 
 		#endregion
@@ -345,8 +345,8 @@ namespace JALRABEX.BusinessLayer
         public void Open(bool isUseBuffer)
         {
             iDataTableIndex = 0;
-            if (isUseBuffer) m_DataSet = ISCDUtility.getDataSetBuffer(this.SelectSQL(), Connection);
-            else m_DataSet = ISCDUtility.getDataSet(this.SelectSQL(), Connection);
+            if (isUseBuffer) m_DataSet = VALNOLIAUtility.getDataSetBuffer(this.SelectSQL(), Connection);
+            else m_DataSet = VALNOLIAUtility.getDataSet(this.SelectSQL(), Connection);
             this.m_TotalRows = m_DataSet.Tables[0].Rows.Count;
         }
 
@@ -360,7 +360,7 @@ namespace JALRABEX.BusinessLayer
 
         public DataSet GetDataSet()
         {
-            m_DataSet = ISCDUtility.getDataSet(this.SelectSQL(), Connection);
+            m_DataSet = VALNOLIAUtility.getDataSet(this.SelectSQL(), Connection);
             return m_DataSet;
         }
 
@@ -368,7 +368,7 @@ namespace JALRABEX.BusinessLayer
         {
             switch (m_SelectFilter)
             {
-                case SelectFilters.ISCDSelectCustom: return ISCDSelectCustom;
+                case SelectFilters.ISCDSelectCustom: return VALNOLIASelectCustom;
             }
             string strSQL = "SELECT * FROM jalrabexLeadsNote " + WhereFilterGet() + OrderByFilterGet();
             return strSQL;
@@ -458,7 +458,7 @@ namespace JALRABEX.BusinessLayer
 			{
 				case WhereFilters.sLeadsId: return " WHERE sLeadsId = '" + ConvertStringForSQL(sLeadsId) + "'";
 				case WhereFilters.PK_jalrabexLeadsNote: return " WHERE iNote_id = " + iNote_id;
-				case WhereFilters.ISCDWhereCustom: return " " + ISCDWhereCustom;
+				case WhereFilters.ISCDWhereCustom: return " " + VALNOLIAWhereCustom;
 				case WhereFilters.PrimaryKey: return " WHERE iNote_id = " + this.iNote_id;
 				case WhereFilters.None :return "";
 			}
@@ -470,7 +470,7 @@ namespace JALRABEX.BusinessLayer
 			switch (m_OrderByFilter)
 			{
 				case OrderByFilters.sLeadsId: return " ORDER BY sLeadsId";
-				case OrderByFilters.ISCDOrderByCustom: return " ORDER BY " + ISCDOrderByCustom;
+				case OrderByFilters.ISCDOrderByCustom: return " ORDER BY " + VALNOLIAOrderByCustom;
 				case OrderByFilters.None :return "";
 			}
 			return "";
@@ -540,12 +540,12 @@ namespace JALRABEX.BusinessLayer
         public int GetNewPrimaryKey()
         {
             string strSQL = "SELECT MAX(iNote_id) FROM jalrabexLeadsNote";
-            return ConvertToInt32(ISCDUtility.ExecuteScalar(strSQL, Connection)) + 1;  
+            return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(strSQL, Connection)) + 1;  
         }
         private int GetNewPrimaryKey(SqlTransaction tr)
         {
             string strSQL = "SELECT MAX(iNote_id) FROM jalrabexLeadsNote";
-            return ConvertToInt32(ISCDUtility.ExecuteScalar(strSQL, tr)) + 1;
+            return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(strSQL, tr)) + 1;
         }
         #endregion
 

@@ -12,7 +12,7 @@ namespace JALRABEX.BusinessLayer
         #region CreateTable
 		public static void CreateTable(SqlConnection cn)
 		{
-			ISCDUtility.ExecuteNonQuery(CreateTableSQL(), cn);
+			VALNOLIAUtility.ExecuteNonQuery(CreateTableSQL(), cn);
 		}
 		public static string CreateTableSQL()
 		{
@@ -39,7 +39,7 @@ namespace JALRABEX.BusinessLayer
 			List<String> list = CreateForeignKeySQL();
 			foreach (string strSQL in list)
 			{
-				ISCDUtility.ExecuteNonQuery(strSQL, cn);
+				VALNOLIAUtility.ExecuteNonQuery(strSQL, cn);
 			}
 		}
 		public static List<String> CreateForeignKeySQL()

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using ISCBusinessLayer;
 using System.Data.SqlClient;
 
 namespace JALRABEX.BusinessLayer
@@ -22,7 +21,7 @@ namespace JALRABEX.BusinessLayer
       #region (R) Create/Upgrade/Rebuild Table
       public static void CreateTable (System.Data.SqlClient.SqlConnection cn) 
       {
-         ISCDUtility.ExecuteNonQuery (CreateTableSQL(), cn);
+         VALNOLIAUtility.ExecuteNonQuery (CreateTableSQL(), cn);
       }
 
       public static string CreateTableSQL()
@@ -64,7 +63,7 @@ namespace JALRABEX.BusinessLayer
 
             foreach (string sCMD in FK)
             {
-                ISCDUtility.ExecuteNonQuery(sCMD, cn);
+                VALNOLIAUtility.ExecuteNonQuery(sCMD, cn);
             }
       }
 

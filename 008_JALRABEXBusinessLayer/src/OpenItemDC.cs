@@ -1,7 +1,6 @@
 using System;
 using System.Xml;
 using System.Data.SqlClient;
-using VALNOLIA;
 using System.Data;
 
 namespace JALRABEX.BusinessLayer

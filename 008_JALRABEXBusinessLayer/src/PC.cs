@@ -13,7 +13,7 @@ namespace JALRABEX.BusinessLayer {
 
 		/// <summary>Create the database table.</summary>
 		public static void CreateTable(SqlConnection cn) {
-			ISCDUtility.ExecuteNonQuery(CreateTableSQL(), cn);
+			VALNOLIAUtility.ExecuteNonQuery(CreateTableSQL(), cn);
 		}
 
 		/// <summary>Return SQL to create the database table.</summary>
@@ -78,7 +78,7 @@ namespace JALRABEX.BusinessLayer {
 			// Run after CreateTable, and after the chart, company, currency and mode tables exist,
 			// because each ALTER references them.
 			foreach (string cmd in fkcmd) {
-				ISCDUtility.ExecuteNonQuery(cmd, cn);
+				VALNOLIAUtility.ExecuteNonQuery(cmd, cn);
 			}
 		}
 

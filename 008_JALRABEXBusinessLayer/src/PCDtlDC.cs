@@ -245,7 +245,7 @@ namespace JALRABEX.BusinessLayer
 			WhereFilter = WhereFilters.PrimaryKey;
 			iPCDtl_id = iPK;
 
-			m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+			m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 			m_TotalRows = m_DataSet.Tables[0].Rows.Count;
 			if(m_TotalRows==1)
 				iDataTableIndex = 0;
@@ -256,7 +256,7 @@ namespace JALRABEX.BusinessLayer
 
 		public virtual void Insert()
 		{
-			ISCDUtility.ExecuteNonQuery(InsertSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), Connection);
 		}
 
 		public virtual void UpdateByPK(int iPK)
@@ -264,7 +264,7 @@ namespace JALRABEX.BusinessLayer
 			WhereFilter = WhereFilters.PrimaryKey;
 			iPCDtl_id = iPK;
 
-			ISCDUtility.ExecuteNonQuery(UpdateSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(UpdateSQL(), Connection);
 		}
 
 		public virtual void DeleteByPK(int iPK)
@@ -272,21 +272,21 @@ namespace JALRABEX.BusinessLayer
 			WhereFilter = WhereFilters.PrimaryKey;
 			iPCDtl_id = iPK;
 
-			ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
 		}
 
 		public virtual void Delete(bool isZeroRowsOK)
 		{
-			ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
 		}
 
 		public void Open(bool isUseBuffer)
 		{
 			iDataTableIndex = 0;
 			if(isUseBuffer)
-				m_DataSet = ISCDUtility.getDataSetBuffer(SelectSQL(), Connection);
+				m_DataSet = VALNOLIAUtility.getDataSetBuffer(SelectSQL(), Connection);
 			else
-				m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+				m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 			m_TotalRows = m_DataSet.Tables[0].Rows.Count;
 		}
 
@@ -304,7 +304,7 @@ namespace JALRABEX.BusinessLayer
 
 		public DataSet GetDataSet()
 		{
-			m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+			m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 			return m_DataSet;
 		}
 
@@ -317,7 +317,7 @@ namespace JALRABEX.BusinessLayer
 			switch(m_SelectFilter)
 			{
 				case SelectFilters.ISCDSelectCustom:
-				return ISCDSelectCustom;
+				return VALNOLIASelectCustom;
 			default:
 			return "SELECT * FROM jalrabexPCDtl " + WhereFilterGet() + OrderByFilterGet();
 			}
@@ -461,7 +461,7 @@ namespace JALRABEX.BusinessLayer
 			case WhereFilters.PK_jalrabexPCDtl:
 				return " WHERE iPCDtl_id = " + iPCDtl_id;
 			case WhereFilters.ISCDWhereCustom:
-			return " " + ISCDWhereCustom;
+			return " " + VALNOLIAWhereCustom;
 			case WhereFilters.PrimaryKey:
 				return " WHERE iPCDtl_id = " + iPCDtl_id;
 			case WhereFilters.None:
@@ -478,7 +478,7 @@ namespace JALRABEX.BusinessLayer
 			case OrderByFilters.sCompanyCode:
 				return " ORDER BY sCompanyCode";
 			case OrderByFilters.ISCDOrderByCustom:
-			return " ORDER BY " + ISCDOrderByCustom;
+			return " ORDER BY " + VALNOLIAOrderByCustom;
 			case OrderByFilters.None:
 			return "";
 			default:
@@ -599,12 +599,12 @@ namespace JALRABEX.BusinessLayer
 		public int GetNewPrimaryKey()
 		{
 			string s = "SELECT MAX(iPCDtl_id) FROM jalrabexPCDtl";
-			return(ConvertToInt32(ISCDUtility.ExecuteScalar(s, Connection)) + 1);
+			return(ConvertToInt32(VALNOLIAUtility.ExecuteScalar(s, Connection)) + 1);
 		}
 		private int GetNewPrimaryKey(SqlTransaction tr)
 		{
 			string s = "SELECT MAX(iPCDtl_id) FROM jalrabexPCDtl";
-			return(ConvertToInt32(ISCDUtility.ExecuteScalar(s, (IDbTransaction)tr)) + 1);
+			return(ConvertToInt32(VALNOLIAUtility.ExecuteScalar(s, (IDbTransaction)tr)) + 1);
 		}
 	}
 }

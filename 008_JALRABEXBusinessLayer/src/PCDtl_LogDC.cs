@@ -440,7 +440,7 @@ namespace JALRABEX.BusinessLayer
 
             this.iPCDtl_id = iPK                            ;
 
-            this.m_DataSet = ISCDUtility.getDataSet(this.SelectSQL(), this.Connection);
+            this.m_DataSet = VALNOLIAUtility.getDataSet(this.SelectSQL(), this.Connection);
 
             this.m_TotalRows = m_DataSet.Tables[0].Rows.Count;
 
@@ -457,7 +457,7 @@ namespace JALRABEX.BusinessLayer
         /// </summary>
         public virtual void Insert()
         {
-            ISCDUtility.ExecuteNonQuery(this.InsertSQL(), this.Connection);
+            VALNOLIAUtility.ExecuteNonQuery(this.InsertSQL(), this.Connection);
         }
 
         /// <summary>
@@ -467,7 +467,7 @@ namespace JALRABEX.BusinessLayer
         {
             this.WhereFilter = WhereFilters.PrimaryKey                  ;
             this.iPCDtl_id = iPK                                      ;
-            ISCDUtility.ExecuteNonQuery(this.UpdateSQL(), this.Connection);
+            VALNOLIAUtility.ExecuteNonQuery(this.UpdateSQL(), this.Connection);
         }
 
         /// <summary>
@@ -477,7 +477,7 @@ namespace JALRABEX.BusinessLayer
         {
             this.WhereFilter = WhereFilters.PrimaryKey                  ;
             this.iPCDtl_id = iPK                                      ;
-            ISCDUtility.ExecuteNonQuery(this.DeleteSQL(), this.Connection);
+            VALNOLIAUtility.ExecuteNonQuery(this.DeleteSQL(), this.Connection);
         }
  
         /// <summary>
@@ -485,7 +485,7 @@ namespace JALRABEX.BusinessLayer
         /// </summary>
         public virtual void Delete(bool isZeroRowsOK)
         {
-            ISCDUtility.ExecuteNonQuery(this.DeleteSQL(), this.Connection);
+            VALNOLIAUtility.ExecuteNonQuery(this.DeleteSQL(), this.Connection);
         }
 
         /// <summary>
@@ -497,9 +497,9 @@ namespace JALRABEX.BusinessLayer
             this.iDataTableIndex = 0                                    ;
 
             if (isUseBuffer)
-                this.m_DataSet = ISCDUtility.getDataSetBuffer(this.SelectSQL(), this.Connection);
+                this.m_DataSet = VALNOLIAUtility.getDataSetBuffer(this.SelectSQL(), this.Connection);
             else
-                this.m_DataSet = ISCDUtility.getDataSet(this.SelectSQL(), this.Connection);
+                this.m_DataSet = VALNOLIAUtility.getDataSet(this.SelectSQL(), this.Connection);
 
             this.m_TotalRows = m_DataSet.Tables[0].Rows.Count;
         }
@@ -530,7 +530,7 @@ namespace JALRABEX.BusinessLayer
         /// </returns>
         public DataSet GetDataSet()
         {
-            this.m_DataSet = ISCDUtility.getDataSet(this.SelectSQL(), this.Connection);
+            this.m_DataSet = VALNOLIAUtility.getDataSet(this.SelectSQL(), this.Connection);
             return this.m_DataSet;
         }
 
@@ -539,7 +539,7 @@ namespace JALRABEX.BusinessLayer
             switch (m_SelectFilter)
             {
                 case SelectFilters.ISCDSelectCustom:
-                    return ISCDSelectCustom;                    
+                    return VALNOLIASelectCustom;                    
 
                 case SelectFilters.All:
                 default:
@@ -690,7 +690,7 @@ namespace JALRABEX.BusinessLayer
                     return " WHERE iPCDtl_id = " + iPCDtl_id;
 
                 case WhereFilters.ISCDWhereCustom:
-                    return " " + ISCDWhereCustom;
+                    return " " + VALNOLIAWhereCustom;
 
                 case WhereFilters.PrimaryKey:
                     return " WHERE iPCDtl_id = " + iPCDtl_id;
@@ -717,7 +717,7 @@ namespace JALRABEX.BusinessLayer
                 return " ORDER BY iPC_id";
 
                 case OrderByFilters.ISCDOrderByCustom:
-                    return " ORDER BY " + ISCDOrderByCustom;
+                    return " ORDER BY " + VALNOLIAOrderByCustom;
 
                 case OrderByFilters.None:
 
@@ -852,7 +852,7 @@ namespace JALRABEX.BusinessLayer
         {
             string sSQL = "SELECT MAX(iPCDtl_id) FROM jalrabexPCDtl_Log";
 
-            return ConvertToInt32(ISCDUtility.ExecuteScalar(sSQL, this.Connection)) + 1;
+            return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sSQL, this.Connection)) + 1;
         }
 
         /// <summary>
@@ -862,7 +862,7 @@ namespace JALRABEX.BusinessLayer
         {
             string sSQL = "SELECT MAX(iPCDtl_id) FROM jalrabexPCDtl_Log";
 
-            return ConvertToInt32(ISCDUtility.ExecuteScalar(sSQL, tr)) + 1;
+            return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sSQL, tr)) + 1;
         }
     }
 }

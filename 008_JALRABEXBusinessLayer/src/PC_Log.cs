@@ -19,7 +19,7 @@ namespace JALRABEX.BusinessLayer
 
         public static void CreateTable(SqlConnection cn)
         {
-            ISCDUtility.ExecuteNonQuery(PC_Log.CreateTableSQL(), cn);
+            VALNOLIAUtility.ExecuteNonQuery(PC_Log.CreateTableSQL(), cn);
         }
 
         public static string CreateTableSQL()
@@ -76,7 +76,7 @@ namespace JALRABEX.BusinessLayer
 
             foreach (string sSQL in sSQLArray)
             {
-                ISCDUtility.ExecuteNonQuery(sSQL, cn);
+                VALNOLIAUtility.ExecuteNonQuery(sSQL, cn);
             }
         }
 

@@ -392,7 +392,7 @@ namespace JALRABEX.BusinessLayer
 		{	
 			WhereFilter = WhereFilters.PrimaryKey;
 			iPC_id = iPK;
-			m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+			m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 			m_TotalRows = m_DataSet.Tables[0].Rows.Count;
 			if (m_TotalRows == 1) iDataTableIndex = 0;
 			else					iDataTableIndex = -1;
@@ -401,36 +401,36 @@ namespace JALRABEX.BusinessLayer
 
 		public virtual void Insert()
 		{
-			ISCDUtility.ExecuteNonQuery(InsertSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), Connection);
 		}
 
 		public virtual void UpdateByPK(int iPK) 
 		{	
 			WhereFilter = WhereFilters.PrimaryKey;
 			iPC_id = iPK;
-			ISCDUtility.ExecuteNonQuery(UpdateSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(UpdateSQL(), Connection);
 		}
 
 		public virtual void DeleteByPK(int iPK) 
 		{
 			WhereFilter = WhereFilters.PrimaryKey;
 			iPC_id = iPK;
-			ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
 		}
 
 		public virtual void Delete(bool isZeroRowsOK) 
 		{
 			// its your option to use this or use DeleteSQL();
-			ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
 		}
 
 		public void Open(bool isUseBuffer)
 		{
 			iDataTableIndex = 0;
 			if (isUseBuffer)
-				m_DataSet = ISCDUtility.getDataSetBuffer(SelectSQL(), Connection);
+				m_DataSet = VALNOLIAUtility.getDataSetBuffer(SelectSQL(), Connection);
 			else
-				m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+				m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 			m_TotalRows = m_DataSet.Tables[0].Rows.Count;
 		}
 		
@@ -451,7 +451,7 @@ namespace JALRABEX.BusinessLayer
 		public System.Data.DataSet GetDataSet()
 		{
 			// Untuk UI Read Only
-			m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+			m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 			return m_DataSet;
 		}
 		#endregion
@@ -461,7 +461,7 @@ namespace JALRABEX.BusinessLayer
 			switch (m_SelectFilter)
 			{
 				case SelectFilters.ISCDSelectCustom:
-					return ISCDSelectCustom;
+					return VALNOLIASelectCustom;
 				default:
 					break;
 			}
@@ -611,7 +611,7 @@ namespace JALRABEX.BusinessLayer
 				case WhereFilters.PK_jalrabexPC_Log:
 					return " WHERE iPC_id = " + iPC_id;
 				case WhereFilters.ISCDWhereCustom:
-					return " " + ISCDWhereCustom;
+					return " " + VALNOLIAWhereCustom;
 				case WhereFilters.PrimaryKey:
 					return " WHERE iPC_id = " + iPC_id;
 				case WhereFilters.None:
@@ -627,7 +627,7 @@ namespace JALRABEX.BusinessLayer
 				case OrderByFilters.sCompanyCode:
 					return " ORDER BY sCompanyCode";
 				case OrderByFilters.ISCDOrderByCustom:
-					return " ORDER BY " + ISCDOrderByCustom;
+					return " ORDER BY " + VALNOLIAOrderByCustom;
 				case OrderByFilters.None:
 					break;
 			}		
@@ -755,14 +755,14 @@ namespace JALRABEX.BusinessLayer
 		public int GetNewPrimaryKey()
 		{
 			string SQLCmd = "SELECT MAX(iPC_id) FROM jalrabexPC_Log";
-			return ConvertToInt32(ISCDUtility.ExecuteScalar(SQLCmd, 
+			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(SQLCmd, 
 				Connection)) + 1;
         }
 
         private int GetNewPrimaryKey(SqlTransaction tr)
         {
             string SQLCmd = "SELECT MAX(iPC_id) FROM jalrabexPC_Log";
-            return ConvertToInt32(ISCDUtility.ExecuteScalar(SQLCmd,
+            return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(SQLCmd,
                 tr)) + 1;
         }
         #endregion

@@ -29,7 +29,7 @@ namespace JALRABEX.BusinessLayer
 		/// </summary>
 		public static void CreateTable(SqlConnection cn)
 		{
-			ISCDUtility.ExecuteNonQuery(CreateTableSQL(), cn);
+			VALNOLIAUtility.ExecuteNonQuery(CreateTableSQL(), cn);
 		}
 		
 		public static string CreateTableSQL()
@@ -88,7 +88,7 @@ namespace JALRABEX.BusinessLayer
 		{
 			List<string> sqlList = CreateForeignKeySQL();
 			foreach (string sqlItem in sqlList)
-				ISCDUtility.ExecuteNonQuery(sqlItem, cn);
+				VALNOLIAUtility.ExecuteNonQuery(sqlItem, cn);
 		}
 		
 		public static List<string> CreateForeignKeySQL()

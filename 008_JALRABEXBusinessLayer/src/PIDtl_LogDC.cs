@@ -51,35 +51,35 @@ namespace JALRABEX.BusinessLayer
 		public virtual void LoadByPK(int iPK){
 		WhereFilter = WhereFilters.PrimaryKey;
 		iPIDtl_id = iPK;
-		m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+		m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 		m_TotalRows = m_DataSet.Tables[0].Rows.Count;
 		if(m_TotalRows == 1) iDataTableIndex = 0; else iDataTableIndex = -1;
 		FillProperties();
 		}
 		public virtual void Insert() {
 			// Call Insert
-			ISCDUtility.ExecuteNonQuery(InsertSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), Connection);
 		}
 		public virtual void UpdateByPK(int iPK) {
 			WhereFilter = WhereFilters.PrimaryKey;
 			iPIDtl_id = iPK;
-			ISCDUtility.ExecuteNonQuery(UpdateSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(UpdateSQL(), Connection);
 		}
 		public virtual void DeleteByPK(int iPK){
 		WhereFilter = WhereFilters.PrimaryKey;
 		iPIDtl_id = iPK;
-		ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+		VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
 		}
 
 		public virtual void Delete(bool isZeroRowsOK) {
-			ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
 		}
 		#endregion
 
 		public void Open(bool isUseBuffer){
 		iDataTableIndex = 0;
-		if(isUseBuffer) m_DataSet = ISCDUtility.getDataSetBuffer(SelectSQL(), Connection);
-		else m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+		if(isUseBuffer) m_DataSet = VALNOLIAUtility.getDataSetBuffer(SelectSQL(), Connection);
+		else m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
  		m_TotalRows = m_DataSet.Tables[0].Rows.Count;
 		}
 
@@ -91,7 +91,7 @@ namespace JALRABEX.BusinessLayer
 		}
 
 		public DataSet GetDataSet(){
-		m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection); 
+		m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection); 
 			
 		return m_DataSet;
 		}
@@ -100,7 +100,7 @@ namespace JALRABEX.BusinessLayer
 		switch(m_SelectFilter)
 		{
 		case SelectFilters.ISCDSelectCustom:
-			return ISCDSelectCustom;
+			return VALNOLIASelectCustom;
 		
 		case SelectFilters.All:
 		default:break;
@@ -244,7 +244,7 @@ namespace JALRABEX.BusinessLayer
 		case WhereFilters.PK_jalrabexPIDtl_Log:
 			return " WHERE iPIDtl_id = " + iPIDtl_id;
 		case WhereFilters.ISCDWhereCustom:
-			return " " + ISCDWhereCustom;
+			return " " + VALNOLIAWhereCustom;
 		case WhereFilters.PrimaryKey:
 				return " WHERE iPIDtl_id = " + iPIDtl_id;
 		case WhereFilters.None:
@@ -262,7 +262,7 @@ namespace JALRABEX.BusinessLayer
 		case OrderByFilters.iPI_id:
 			return " ORDER BY iPI_id";
 		case OrderByFilters.ISCDOrderByCustom:
-			return " ORDER BY " + ISCDOrderByCustom;
+			return " ORDER BY " + VALNOLIAOrderByCustom;
 
 		case OrderByFilters.None:
 		default:break;
@@ -379,12 +379,12 @@ namespace JALRABEX.BusinessLayer
  
 		public int	GetNewPrimaryKey(){
 			string tempCMD = "SELECT MAX(iPIDtl_id) FROM jalrabexPIDtl_Log";
-			return ConvertToInt32(ISCDUtility.ExecuteScalar(tempCMD, Connection)) + 1;
+			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(tempCMD, Connection)) + 1;
 		}	
 		
 		private int GetNewPrimaryKey(SqlTransaction tr){
 		string tempCMD = "SELECT MAX(iPIDtl_id) FROM jalrabexPIDtl_Log";
-		return ConvertToInt32(ISCDUtility.ExecuteScalar(tempCMD, tr)) + 1;
+		return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(tempCMD, tr)) + 1;
 		}
  
 		#region Constructors

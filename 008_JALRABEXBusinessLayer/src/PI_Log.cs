@@ -18,7 +18,7 @@ namespace JALRABEX.BusinessLayer
 		/// </summary>
 		public static void CreateTable(SqlConnection cn)
 		{
-			ISCDUtility.ExecuteNonQuery(CreateTableSQL(), cn);
+			VALNOLIAUtility.ExecuteNonQuery(CreateTableSQL(), cn);
 		}
 	
 		/// <summary>
@@ -85,7 +85,7 @@ namespace JALRABEX.BusinessLayer
 			List<string> list = CreateForeignKeySQL();
 			foreach (string fk in list)
 			{
-				ISCDUtility.ExecuteNonQuery(fk, cn);
+				VALNOLIAUtility.ExecuteNonQuery(fk, cn);
 			}
 		}
 

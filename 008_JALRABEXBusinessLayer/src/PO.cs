@@ -19,7 +19,7 @@ namespace JALRABEX.BusinessLayer
 		/// </summary>
 		public static void CreateTable(SqlConnection cn)
 		{
-			ISCDUtility.ExecuteNonQuery(CreateTableSQL(), cn);
+			VALNOLIAUtility.ExecuteNonQuery(CreateTableSQL(), cn);
 		}
 
 		/// <summary>
@@ -101,7 +101,7 @@ namespace JALRABEX.BusinessLayer
 
 			foreach(string sql in sqlContainer)
 			{
-				ISCDUtility.ExecuteNonQuery(sql, cn);
+				VALNOLIAUtility.ExecuteNonQuery(sql, cn);
 			}
 		}
 

@@ -745,7 +745,7 @@ namespace JALRABEX.BusinessLayer
 			WhereFilter = WhereFilters.PrimaryKey;
 			iPO_id = iPK;
 
-			m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+			m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 			m_TotalRows = m_DataSet.Tables[0].Rows.Count;
 			if (m_TotalRows == 1)
 				iDataTableIndex = 0;
@@ -756,26 +756,26 @@ namespace JALRABEX.BusinessLayer
 
 		public virtual void Insert()
 		{
-			ISCDUtility.ExecuteNonQuery(InsertSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), Connection);
 		}
 
 		public virtual void UpdateByPK(int iPK)
 		{
 			WhereFilter = WhereFilters.PrimaryKey;
 			iPO_id = iPK;
-			ISCDUtility.ExecuteNonQuery(UpdateSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(UpdateSQL(), Connection);
 		}
 
 		public virtual void DeleteByPK(int iPK)
 		{
 			WhereFilter = WhereFilters.PrimaryKey;
 			iPO_id = iPK;
-			ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
 		}
 
 		public virtual void Delete(bool isZeroRowsOK)
 		{
-			ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
 		}
 
 		/// <param name="isUseBuffer">
@@ -786,9 +786,9 @@ namespace JALRABEX.BusinessLayer
 		{
 			iDataTableIndex = 0;
 			if (isUseBuffer)
-				m_DataSet = ISCDUtility.getDataSetBuffer(SelectSQL(), Connection);
+				m_DataSet = VALNOLIAUtility.getDataSetBuffer(SelectSQL(), Connection);
 			else
-				m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+				m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 
 			m_TotalRows = m_DataSet.Tables[0].Rows.Count;
 		}
@@ -816,7 +816,7 @@ namespace JALRABEX.BusinessLayer
 		/// </summary>
 		public DataSet GetDataSet()
 		{
-			m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+			m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 			return m_DataSet;
 		}
 
@@ -826,7 +826,7 @@ namespace JALRABEX.BusinessLayer
 			switch(m_SelectFilter)
 			{
 				case SelectFilters.ISCDSelectCustom:
-					sSQL = ISCDSelectCustom;
+					sSQL = VALNOLIASelectCustom;
 					break;
 				default:
 					sSQL = "SELECT * FROM jalrabexPO " + WhereFilterGet() + OrderByFilterGet();
@@ -1016,7 +1016,7 @@ namespace JALRABEX.BusinessLayer
 				case WhereFilters.IX_jalrabexPO:
 					return " WHERE sCompanyCode = '" + ConvertStringForSQL(sCompanyCode) + "' AND sPONum = '" + ConvertStringForSQL(sPONum) + "'";
 				case WhereFilters.ISCDWhereCustom:
-					return " " + ISCDWhereCustom;
+					return " " + VALNOLIAWhereCustom;
 				case WhereFilters.PrimaryKey:
 					return " WHERE iPO_id = " + iPO_id;
 				case WhereFilters.None:
@@ -1033,7 +1033,7 @@ namespace JALRABEX.BusinessLayer
 				case OrderByFilters.sCompanyCode:
 					return " ORDER BY sCompanyCode";
 				case OrderByFilters.ISCDOrderByCustom:
-					return " ORDER BY " + ISCDOrderByCustom;
+					return " ORDER BY " + VALNOLIAOrderByCustom;
 				case OrderByFilters.None:
 					return "";
 				default:
@@ -1184,13 +1184,13 @@ namespace JALRABEX.BusinessLayer
 		public int GetNewPrimaryKey()
 		{
 			string sql = "SELECT MAX(iPO_id) FROM jalrabexPO";
-			return ConvertToInt32(ISCDUtility.ExecuteScalar(sql, Connection)) + 1;
+			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sql, Connection)) + 1;
 		}
 
 		private int GetNewPrimaryKey(SqlTransaction tr)
 		{
 			string sql = "SELECT MAX(iPO_id) FROM jalrabexPO";
-			return ConvertToInt32(ISCDUtility.ExecuteScalar(sql, tr)) + 1;
+			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sql, tr)) + 1;
 		}
 	}
 }

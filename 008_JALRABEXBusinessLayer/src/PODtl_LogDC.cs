@@ -351,35 +351,35 @@ namespace JALRABEX.BusinessLayer {
 		public virtual void LoadByPK( int iPK ){
 			WhereFilter = WhereFilters.PrimaryKey;
 			iPODtl_id = iPK;
-			m_DataSet = ISCDUtility.getDataSet(SelectSQL(),Connection);
+			m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(),Connection);
 			m_TotalRows = m_DataSet.Tables[0].Rows.Count;
 			if(m_TotalRows == 1)iDataTableIndex = 0;
 			else iDataTableIndex = -1;
 			FillProperties();
 		}
 		public virtual void Insert(){
-			ISCDUtility.ExecuteNonQuery(InsertSQL(),Connection);
+			VALNOLIAUtility.ExecuteNonQuery(InsertSQL(),Connection);
 			return;
 		}
 		public virtual void UpdateByPK(int iPK){
 			WhereFilter = WhereFilters.PrimaryKey;
 			iPODtl_id = iPK;
-			ISCDUtility.ExecuteNonQuery(UpdateSQL(),Connection);
+			VALNOLIAUtility.ExecuteNonQuery(UpdateSQL(),Connection);
 		}
 		public virtual void DeleteByPK(int iPK){
 			WhereFilter = WhereFilters.PrimaryKey;
 			iPODtl_id = iPK;
-			ISCDUtility.ExecuteNonQuery(DeleteSQL(),Connection);
+			VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(),Connection);
 		}
 		public virtual void Delete(bool isZeroRowsOK){
-			ISCDUtility.ExecuteNonQuery(DeleteSQL(),Connection);
+			VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(),Connection);
 		}
 		public void Open(bool isUseBuffer){
 			iDataTableIndex = 0;
 			if(isUseBuffer)
-				m_DataSet = ISCDUtility.getDataSetBuffer(SelectSQL(),Connection);
+				m_DataSet = VALNOLIAUtility.getDataSetBuffer(SelectSQL(),Connection);
 			else
-				m_DataSet = ISCDUtility.getDataSet(SelectSQL(),Connection);
+				m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(),Connection);
 			m_TotalRows = m_DataSet.Tables[0].Rows.Count;
 		}
 		public bool Read(){
@@ -391,7 +391,7 @@ namespace JALRABEX.BusinessLayer {
 			}
 		}
 		public DataSet GetDataSet(){
-			m_DataSet = ISCDUtility.getDataSet(SelectSQL(),Connection);
+			m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(),Connection);
 			return m_DataSet;
 		}
 		#endregion
@@ -400,7 +400,7 @@ namespace JALRABEX.BusinessLayer {
 		public override string SelectSQL(){
 			switch(m_SelectFilter){
 				case SelectFilters.ISCDSelectCustom:
-					return ISCDSelectCustom;
+					return VALNOLIASelectCustom;
 				case SelectFilters.All:
 				default:
 					string sSelect;
@@ -517,7 +517,7 @@ namespace JALRABEX.BusinessLayer {
 		public string WhereFilterGet(){
 			switch(m_WhereFilter){
 				case WhereFilters.ISCDWhereCustom:
-					return " " + ISCDWhereCustom;
+					return " " + VALNOLIAWhereCustom;
 				case WhereFilters.iPO_id:
 					return " WHERE iPO_id = " + iPO_id;
 				case WhereFilters.FK_jalrabexPODtl_Log_jalrabexPO_Log:
@@ -535,7 +535,7 @@ namespace JALRABEX.BusinessLayer {
 		public string OrderByFilterGet(){
 			switch(m_OrderByFilter){
 				case OrderByFilters.ISCDOrderByCustom:
-					return " ORDER BY " + ISCDOrderByCustom;
+					return " ORDER BY " + VALNOLIAOrderByCustom;
 				case OrderByFilters.iPO_id:
 					return " ORDER BY iPO_id";
 				case OrderByFilters.None:
@@ -642,11 +642,11 @@ namespace JALRABEX.BusinessLayer {
 		#region New Keys
 		public int GetNewPrimaryKey(){
 			string sSQL = "SELECT MAX(iPODtl_id) FROM jalrabexPODtl_Log";
-			return ConvertToInt32(ISCDUtility.ExecuteScalar(sSQL,Connection)) + 1;
+			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sSQL,Connection)) + 1;
 		}
 		private int GetNewPrimaryKey(SqlTransaction tr){
 			string sSQL = "SELECT MAX(iPODtl_id) FROM jalrabexPODtl_Log";
-			return ConvertToInt32(ISCDUtility.ExecuteScalar(sSQL,(IDbTransaction)tr)) + 1;
+			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sSQL,(IDbTransaction)tr)) + 1;
 		}
 		#endregion
 	}

@@ -362,7 +362,7 @@ namespace JALRABEX.BusinessLayer {
 			WhereFilter = WhereFilters.PrimaryKey;
 			iPO_id = iPK;
 			
-			m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+			m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 			m_TotalRows = m_DataSet.Tables[0].Rows.Count;
 			if (m_TotalRows == 1)
 				iDataTableIndex = 0;
@@ -372,30 +372,30 @@ namespace JALRABEX.BusinessLayer {
 		}
 		
 		public virtual void Insert() {
-			ISCDUtility.ExecuteNonQuery(InsertSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), Connection);
 		}
 		
 		public virtual void UpdateByPK(int iPK) {
 			WhereFilter = WhereFilters.PrimaryKey;
 			iPO_id = iPK;
-			ISCDUtility.ExecuteNonQuery(UpdateSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(UpdateSQL(), Connection);
 		}
 		
 		public virtual void DeleteByPK(int iPK) {
 			WhereFilter = WhereFilters.PrimaryKey;
 			iPO_id = iPK;
-			ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
 		}
 		
 		public virtual void Delete(bool isZeroRowsOK) {
-			ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
 		}
 		public void Open(bool isUseBuffer) {
 			iDataTableIndex = 0;
 			if (isUseBuffer)
-				m_DataSet = ISCDUtility.getDataSetBuffer(SelectSQL(), Connection);
+				m_DataSet = VALNOLIAUtility.getDataSetBuffer(SelectSQL(), Connection);
 			else
-				m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+				m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 			m_TotalRows = m_DataSet.Tables[0].Rows.Count;
 		}
 		
@@ -412,14 +412,14 @@ namespace JALRABEX.BusinessLayer {
 		
 		public System.Data.DataSet GetDataSet() {
 			
-			m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+			m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 			return m_DataSet;
 		}
 		
 		public override string SelectSQL() {
 			switch (m_SelectFilter) {
 				case SelectFilters.ISCDSelectCustom:
-					return ISCDSelectCustom;
+					return VALNOLIASelectCustom;
 				case SelectFilters.All:
 				default:
 				break;
@@ -590,7 +590,7 @@ namespace JALRABEX.BusinessLayer {
 				case WhereFilters.PK_jalrabexPO_Log:
 					return " WHERE iPO_id = " + iPO_id;
 				case WhereFilters.ISCDWhereCustom:
-					return " " + ISCDWhereCustom;
+					return " " + VALNOLIAWhereCustom;
 				case WhereFilters.PrimaryKey:
 					return " WHERE iPO_id = " + iPO_id;
 				case WhereFilters.None:
@@ -605,7 +605,7 @@ namespace JALRABEX.BusinessLayer {
 				case OrderByFilters.sCompanyCode:
 					return " ORDER BY sCompanyCode";
 				case OrderByFilters.ISCDOrderByCustom:
-					return " ORDER BY " + ISCDOrderByCustom;
+					return " ORDER BY " + VALNOLIAOrderByCustom;
 				case OrderByFilters.None:
 				default:
 					return "";
@@ -757,12 +757,12 @@ namespace JALRABEX.BusinessLayer {
 		
 		public int GetNewPrimaryKey() {
 			string strSQL = "SELECT MAX(iPO_id) FROM jalrabexPO_Log";
-			return ConvertToInt32(ISCDUtility.ExecuteScalar(strSQL, Connection)) + 1;
+			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(strSQL, Connection)) + 1;
 		}
 		
 		private int GetNewPrimaryKey(SqlTransaction tr) {
 			string strSQL = "SELECT MAX(iPO_id) FROM jalrabexPO_Log";
-			return ConvertToInt32(ISCDUtility.ExecuteScalar(strSQL, tr)) + 1;
+			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(strSQL, tr)) + 1;
 		}
 		
 		#endregion

@@ -11,7 +11,7 @@ namespace JALRABEX.BusinessLayer {
 		public enum SelectFilters {
 			/// <summary>All</summary>
 			All = 0,
-			/// <summary>Custom SELECT defined by the user in the ISCDSelectCustom property.</summary>
+			/// <summary>Custom SELECT defined by the user in the VALNOLIASelectCustom property.</summary>
 			ISCDSelectCustom = 0xFF,
 		}
 
@@ -27,7 +27,7 @@ namespace JALRABEX.BusinessLayer {
 			IX_jalrabexPayTerm = 4,
 			/// <summary>None.</summary>
 			None = 0,
-			/// <summary>Custom WHERE clause defined by the user in the ISCDWhereCustom property.</summary>
+			/// <summary>Custom WHERE clause defined by the user in the VALNOLIAWhereCustom property.</summary>
 			ISCDWhereCustom = 0xFF,
 			/// <summary>Primary key.</summary>
 			PrimaryKey = 0x0100,
@@ -39,7 +39,7 @@ namespace JALRABEX.BusinessLayer {
 			sPayCode = 1,
 			/// <summary>None.</summary>
 			None = 0,
-			/// <summary>Custom ORDER BY clause defined by the user in the ISCDOrderByCustom property.</summary>
+			/// <summary>Custom ORDER BY clause defined by the user in the VALNOLIAOrderByCustom property.</summary>
 			ISCDOrderByCustom = 0xFF,
 		}
 
@@ -223,7 +223,7 @@ namespace JALRABEX.BusinessLayer {
 			this.iPay_id = iPK;
 			// Reassigns the key first because WhereFilterGet builds the PrimaryKey clause from
 			// iPay_id.
-			m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+			m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 			m_TotalRows = m_DataSet.Tables[0].Rows.Count;
 			if (m_TotalRows == 1)
 				iDataTableIndex = 0;
@@ -237,7 +237,7 @@ namespace JALRABEX.BusinessLayer {
 		/// inserts running together can both read the same MAX.
 		/// </summary>
 		public virtual void Insert() {
-			ISCDUtility.ExecuteNonQuery(InsertSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), Connection);
 		}
 
 		/// <summary>
@@ -247,13 +247,13 @@ namespace JALRABEX.BusinessLayer {
 		public virtual void UpdateByPK( int iPK) {
 			this.WhereFilter = WhereFilters.PrimaryKey;
 			this.iPay_id = iPK;
-			ISCDUtility.ExecuteNonQuery(UpdateSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(UpdateSQL(), Connection);
 		}
 
 		public virtual void DeleteByPK( int iPK) {
 			this.WhereFilter = WhereFilters.PrimaryKey;
 			this.iPay_id = iPK;
-			ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
 		}
 
 		/// <summary>
@@ -261,7 +261,7 @@ namespace JALRABEX.BusinessLayer {
 		/// clause and removes every row.
 		/// </summary>
 		public virtual void Delete(bool isZeroRowsOK) {
-			ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
 		}
 
 		/// <summary>
@@ -271,9 +271,9 @@ namespace JALRABEX.BusinessLayer {
 		
 			iDataTableIndex = 0;
 			if (isUseBuffer)
-				m_DataSet = ISCDUtility.getDataSetBuffer(SelectSQL(), Connection);
+				m_DataSet = VALNOLIAUtility.getDataSetBuffer(SelectSQL(), Connection);
 			else
-				m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+				m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 			m_TotalRows = m_DataSet.Tables[0].Rows.Count;
 
 		}
@@ -294,7 +294,7 @@ namespace JALRABEX.BusinessLayer {
 		}
 
 		public DataSet GetDataSet() {
-			m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+			m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 			return m_DataSet;
 		}
 
@@ -303,11 +303,11 @@ namespace JALRABEX.BusinessLayer {
 		///<summary>Return the SQL SELECT string.</summary>
 		public override string SelectSQL() {
 
-			// A custom select returns ISCDSelectCustom unchanged, so the WHERE and ORDER BY
+			// A custom select returns VALNOLIASelectCustom unchanged, so the WHERE and ORDER BY
 			// filters are not added.
 			switch ( m_SelectFilter ) {
 				case SelectFilters.ISCDSelectCustom:
-					return ISCDSelectCustom;
+					return VALNOLIASelectCustom;
 				case SelectFilters.All:
 					break;
 			}
@@ -422,7 +422,7 @@ namespace JALRABEX.BusinessLayer {
 				case WhereFilters.ISCDWhereCustom:
 					// The custom text is added after one space; it must supply its own WHERE
 					// keyword.
-					return " " + ISCDWhereCustom;
+					return " " + VALNOLIAWhereCustom;
 				case WhereFilters.PrimaryKey:
 					return " WHERE iPay_id = " + iPay_id;
 				case WhereFilters.None:
@@ -441,7 +441,7 @@ namespace JALRABEX.BusinessLayer {
 					return " ORDER BY sPayCode";
 				case OrderByFilters.ISCDOrderByCustom:
 					// The custom text goes after ORDER BY, so it must hold only the column list.
-					return " ORDER BY " + ISCDOrderByCustom;
+					return " ORDER BY " + VALNOLIAOrderByCustom;
 				case OrderByFilters.None:
 					break;
 			}
@@ -524,7 +524,7 @@ namespace JALRABEX.BusinessLayer {
 			// that value, and then one is added.
 			string cmd = "SELECT MAX(iPay_id) FROM jalrabexPayTerm";
 
-			return ConvertToInt32(ISCDUtility.ExecuteScalar(cmd, Connection)) + 1;
+			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(cmd, Connection)) + 1;
 		}
 
 		/// <summary>Return the next value for the primary key to connection.</summary>
@@ -533,7 +533,7 @@ namespace JALRABEX.BusinessLayer {
 			string cmd = "SELECT MAX(iPay_id) FROM jalrabexPayTerm";
 
 			// Same as the overload above, but the read runs inside the given transaction.
-			return ConvertToInt32(ISCDUtility.ExecuteScalar(cmd, tr)) + 1;
+			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(cmd, tr)) + 1;
 		}
 
 	}

@@ -13,7 +13,7 @@ namespace JALRABEX.BusinessLayer
 
 		public static void CreateTable(SqlConnection cn)
 		{
-			ISCDUtility.ExecuteNonQuery(CreateTableSQL(), cn);
+			VALNOLIAUtility.ExecuteNonQuery(CreateTableSQL(), cn);
 		}
 		
 		public static string CreateTableSQL()
@@ -54,7 +54,7 @@ namespace JALRABEX.BusinessLayer
 
 			foreach (string strSQL in SQLCmd)
 			{
-				ISCDUtility.ExecuteNonQuery(strSQL, cn);
+				VALNOLIAUtility.ExecuteNonQuery(strSQL, cn);
 			}			
 		}
 

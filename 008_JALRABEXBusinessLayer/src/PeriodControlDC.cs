@@ -175,26 +175,26 @@ namespace JALRABEX.BusinessLayer
 		{
 			WhereFilter = WhereFilters.PrimaryKey;
 			iPeriodControl_id = iPK;
-			m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+			m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 			m_TotalRows = m_DataSet.Tables[0].Rows.Count;
 			if (m_TotalRows == 1) iDataTableIndex = 0; else iDataTableIndex = -1;
 			FillProperties();
 		}
 		public virtual void Insert()
 		{
-			ISCDUtility.ExecuteNonQuery(InsertSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), Connection);
 		}
 		public virtual void UpdateByPK(int iPK)
 		{
 			WhereFilter = WhereFilters.PrimaryKey;
 			iPeriodControl_id = iPK;
-			ISCDUtility.ExecuteNonQuery(UpdateSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(UpdateSQL(), Connection);
 		}
 		public virtual void DeleteByPK(int iPK)
 		{
 			WhereFilter = WhereFilters.PrimaryKey;
 			iPeriodControl_id = iPK;
-			ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
 		}
 		/// <summary>
 		/// isZeroRowsOK is not used. The delete affects whatever rows the current WhereFilter
@@ -202,7 +202,7 @@ namespace JALRABEX.BusinessLayer
 		/// </summary>
 		public virtual void Delete(bool isZeroRowsOK)
 		{
-			ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
 		}
 		
 		/// <summary>
@@ -212,8 +212,8 @@ namespace JALRABEX.BusinessLayer
 		public void Open(bool isUseBuffer)
 		{
 			iDataTableIndex = 0;
-			if (isUseBuffer) m_DataSet = ISCDUtility.getDataSetBuffer(SelectSQL(), Connection);
-			else m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+			if (isUseBuffer) m_DataSet = VALNOLIAUtility.getDataSetBuffer(SelectSQL(), Connection);
+			else m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 			m_TotalRows = m_DataSet.Tables[0].Rows.Count;
 		}
 		
@@ -233,7 +233,7 @@ namespace JALRABEX.BusinessLayer
 		
 		public DataSet GetDataSet()
 		{
-			m_DataSet = ISCDUtility.getDataSet(SelectSQL(),Connection);
+			m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(),Connection);
 			return m_DataSet;
 		}
 		
@@ -243,7 +243,7 @@ namespace JALRABEX.BusinessLayer
 			switch (m_SelectFilter)
 			{
 				case SelectFilters.ISCDSelectCustom:
-					return ISCDSelectCustom;
+					return VALNOLIASelectCustom;
 				default: //SelectFilters.All
 					// The where clause comes before ORDER BY because the order-by text is appended
 					// after it.
@@ -348,7 +348,7 @@ namespace JALRABEX.BusinessLayer
 				case WhereFilters.ISCDWhereCustom:
 					// The custom text is added as it stands, so it must include its own WHERE
 					// keyword.
-					return " " + ISCDWhereCustom;
+					return " " + VALNOLIAWhereCustom;
 				case WhereFilters.PrimaryKey:
 					return " WHERE iPeriodControl_id = " + iPeriodControl_id + "";
 				case WhereFilters.None :
@@ -366,7 +366,7 @@ namespace JALRABEX.BusinessLayer
 				case OrderByFilters.sCompanyCode :
 					return " ORDER BY sCompanyCode";
 				case OrderByFilters.ISCDOrderByCustom:
-					return " ORDER BY " + ISCDOrderByCustom;
+					return " ORDER BY " + VALNOLIAOrderByCustom;
 				default: //OrderByFilters.None :
 					return "";
 			}
@@ -445,7 +445,7 @@ namespace JALRABEX.BusinessLayer
 		public int GetNewPrimaryKey()
 		{
 			string Str = "SELECT MAX(iPeriodControl_id) FROM jalrabexPeriodControl";
-			return ConvertToInt32(ISCDUtility.ExecuteScalar(Str, Connection)) + 1;
+			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(Str, Connection)) + 1;
 		}		
 		
 		/// <summary>
@@ -454,7 +454,7 @@ namespace JALRABEX.BusinessLayer
 		private int GetNewPrimaryKey(SqlTransaction tr)
 		{
 			string Str = "SELECT MAX(iPeriodControl_id) FROM jalrabexPeriodControl";
-			return ConvertToInt32(ISCDUtility.ExecuteScalar(Str, tr)) + 1;
+			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(Str, tr)) + 1;
 		}
 	}
 }

@@ -19,7 +19,7 @@ namespace JALRABEX.BusinessLayer
 		
 		public static void CreateTable(SqlConnection cn)
 		{
-			ISCDUtility.ExecuteNonQuery(CreateTableSQL(), cn);
+			VALNOLIAUtility.ExecuteNonQuery(CreateTableSQL(), cn);
 		}		
 
 		/// <summary>
@@ -57,7 +57,7 @@ namespace JALRABEX.BusinessLayer
 			sql = CreateForeignKeySQL();
 			foreach (string str in sql)
 			{
-				ISCDUtility.ExecuteNonQuery(str, cn);
+				VALNOLIAUtility.ExecuteNonQuery(str, cn);
 			}
 		}		
 

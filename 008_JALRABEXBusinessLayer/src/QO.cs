@@ -16,7 +16,7 @@ namespace JALRABEX.BusinessLayer
     }
   public static void CreateTable(SqlConnection cn)
 {
-ISCDUtility.ExecuteNonQuery(CreateTableSQL(), cn);
+VALNOLIAUtility.ExecuteNonQuery(CreateTableSQL(), cn);
 }
 
 public static string CreateTableSQL()
@@ -78,7 +78,7 @@ public static string CreateTableSQL()
   System.Collections.Generic.List<string> lSQL = CreateForeignKeySQL();
   foreach (string sSQLCommand in lSQL)
   {
-ISCDUtility.ExecuteNonQuery(sSQLCommand, cn);
+VALNOLIAUtility.ExecuteNonQuery(sSQLCommand, cn);
   }
 }
 

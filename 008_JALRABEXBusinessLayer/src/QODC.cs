@@ -657,7 +657,7 @@ namespace JALRABEX.BusinessLayer
         {
             WhereFilter = WhereFilters.PrimaryKey;
             iQO_id = iPK;
-            m_DataSet = ISCDUtility.getDataSet(SelectSQL(), base.Connection);
+            m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), base.Connection);
             m_TotalRows = this.m_DataSet.Tables[0].Rows.Count;
             if (m_TotalRows == 1)
                 iDataTableIndex = 0;
@@ -667,35 +667,35 @@ namespace JALRABEX.BusinessLayer
         }
         public virtual void Insert()
         {
-            ISCDUtility.ExecuteNonQuery(this.InsertSQL(), base.Connection);
+            VALNOLIAUtility.ExecuteNonQuery(this.InsertSQL(), base.Connection);
         }
         public virtual void UpdateByPK(int iPK)
         {
             WhereFilter = WhereFilters.PrimaryKey;
             iQO_id = iPK;
-            ISCDUtility.ExecuteNonQuery(this.UpdateSQL(), base.Connection);
+            VALNOLIAUtility.ExecuteNonQuery(this.UpdateSQL(), base.Connection);
         }
         public virtual void DeleteByPK(int iPK)
         {
             WhereFilter = WhereFilters.PrimaryKey;
             iQO_id = iPK;
-            ISCDUtility.ExecuteNonQuery(this.DeleteSQL(), base.Connection);
+            VALNOLIAUtility.ExecuteNonQuery(this.DeleteSQL(), base.Connection);
         }
         /// <summary>
         /// Deletes rows from a table using the current SQL Where Clause.
         /// </summary>
         public virtual void Delete(bool isZeroRowsOK)
         {
-            ISCDUtility.ExecuteNonQuery(this.DeleteSQL(), base.Connection);
+            VALNOLIAUtility.ExecuteNonQuery(this.DeleteSQL(), base.Connection);
         }
 
         public void Open(bool isUseBuffer)
         {
             iDataTableIndex = 0;
             if (isUseBuffer)
-                m_DataSet = ISCDUtility.getDataSetBuffer(SelectSQL(), base.Connection);
+                m_DataSet = VALNOLIAUtility.getDataSetBuffer(SelectSQL(), base.Connection);
             else
-                m_DataSet = ISCDUtility.getDataSet(SelectSQL(), base.Connection);
+                m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), base.Connection);
             m_TotalRows = this.m_DataSet.Tables[0].Rows.Count; 
         }
 
@@ -712,7 +712,7 @@ namespace JALRABEX.BusinessLayer
         }
         public DataSet GetDataSet()
         {
-            m_DataSet = ISCDUtility.getDataSet(SelectSQL(), base.Connection);
+            m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), base.Connection);
             return m_DataSet;
         }
         public override string SelectSQL()
@@ -720,7 +720,7 @@ namespace JALRABEX.BusinessLayer
             switch (m_SelectFilter)
             {
                 case SelectFilters.ISCDSelectCustom:
-                    return ISCDSelectCustom;
+                    return VALNOLIASelectCustom;
                 case SelectFilters.All:
                     return "SELECT * FROM jalrabexQO " + WhereFilterGet() + OrderByFilterGet();
             }
@@ -901,7 +901,7 @@ namespace JALRABEX.BusinessLayer
                 case WhereFilters.IX_jalrabexQO:
                     return " WHERE sCompanyCode = '" + ConvertStringForSQL(this.sCompanyCode) + "' AND sQONum = '" + ConvertStringForSQL(this.sQONum) + "'";
                 case WhereFilters.ISCDWhereCustom:
-                    return " " + ISCDWhereCustom;
+                    return " " + VALNOLIAWhereCustom;
                 case WhereFilters.PrimaryKey:
                     return " WHERE iQO_id = " + this.iQO_id;
                 case WhereFilters.None:
@@ -916,7 +916,7 @@ namespace JALRABEX.BusinessLayer
                 case OrderByFilters.sCompanyCode:
                     return " ORDER BY sCompanyCode";
                 case OrderByFilters.ISCDOrderByCustom:
-                    return " ORDER BY " + ISCDOrderByCustom;
+                    return " ORDER BY " + VALNOLIAOrderByCustom;
                 case OrderByFilters.None:
                     return "";
             }
@@ -1068,12 +1068,12 @@ namespace JALRABEX.BusinessLayer
         public int GetNewPrimaryKey()
         {
             string sql = "SELECT MAX(iQO_id) FROM jalrabexQO";
-            return ConvertToInt32(ISCDUtility.ExecuteScalar(sql, this.Connection)) + 1;
+            return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sql, this.Connection)) + 1;
         }
         private int GetNewPrimaryKey(SqlTransaction tr)
         {
             string sql = "SELECT MAX(iQO_id) FROM jalrabexQO";
-            return ConvertToInt32(ISCDUtility.ExecuteScalar(sql, tr)) + 1;
+            return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sql, tr)) + 1;
         }
     }
 }

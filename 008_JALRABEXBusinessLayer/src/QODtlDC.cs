@@ -390,7 +390,7 @@ namespace JALRABEX.BusinessLayer
             WhereFilter = WhereFilters.PrimaryKey;
             iQODtl_id = iPK;
             // Cache record set in m_DataSet
-            m_DataSet = ISCDUtility.getDataSet(SelectSQL(),Connection);            
+            m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(),Connection);            
             m_TotalRows = m_DataSet.Tables[0].Rows.Count;
             if (m_TotalRows == 1)
                 iDataTableIndex = 0;
@@ -401,34 +401,34 @@ namespace JALRABEX.BusinessLayer
 
         public virtual void Insert()
         {
-            ISCDUtility.ExecuteNonQuery(InsertSQL(),Connection);
+            VALNOLIAUtility.ExecuteNonQuery(InsertSQL(),Connection);
         }
 
         public virtual void UpdateByPK(int iPK)
         {
             WhereFilter = WhereFilters.PrimaryKey;
             iQODtl_id = iPK;
-            ISCDUtility.ExecuteNonQuery(UpdateSQL(),Connection);
+            VALNOLIAUtility.ExecuteNonQuery(UpdateSQL(),Connection);
         }
         public virtual void DeleteByPK(int iPK)
         {
             WhereFilter = WhereFilters.PrimaryKey;
             iQODtl_id = iPK;
-            ISCDUtility.ExecuteNonQuery(DeleteSQL(),Connection);
+            VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(),Connection);
         }
 
         public virtual void Delete(bool isZeroRowsOK)
         {
-            ISCDUtility.ExecuteNonQuery(DeleteSQL(),Connection);
+            VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(),Connection);
         }
 
         public void Open(bool isUseBuffer)
         {
             iDataTableIndex = 0;
             if (isUseBuffer)
-                m_DataSet = ISCDUtility.getDataSetBuffer(SelectSQL(),Connection);
+                m_DataSet = VALNOLIAUtility.getDataSetBuffer(SelectSQL(),Connection);
             else
-                m_DataSet = ISCDUtility.getDataSet(SelectSQL(),Connection);
+                m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(),Connection);
             m_TotalRows = m_DataSet.Tables[0].Rows.Count;
         }
 
@@ -443,7 +443,7 @@ namespace JALRABEX.BusinessLayer
 
         public DataSet GetDataSet()
         {
-            m_DataSet=ISCDUtility.getDataSet(SelectSQL(),Connection);
+            m_DataSet=VALNOLIAUtility.getDataSet(SelectSQL(),Connection);
             return m_DataSet;
         }
         #endregion 
@@ -455,7 +455,7 @@ namespace JALRABEX.BusinessLayer
             switch(m_SelectFilter)
             {
                 case SelectFilters.ISCDSelectCustom:
-                    return ISCDSelectCustom;
+                    return VALNOLIASelectCustom;
                 case SelectFilters.All:
                 default:
                     return "SELECT * FROM jalrabexQODtl " +
@@ -611,7 +611,7 @@ namespace JALRABEX.BusinessLayer
                             + "sCompanyCode = '" + ConvertStringForSQL(sCompanyCode) + "' AND "
                             + "sQONum = '" + ConvertStringForSQL(sQONum) + "'";
                 case WhereFilters.ISCDWhereCustom:
-                    return " " + ISCDWhereCustom;
+                    return " " + VALNOLIAWhereCustom;
                 case WhereFilters.PrimaryKey:
                     return " WHERE iQODtl_id = " + iQODtl_id;
                  case WhereFilters.None:
@@ -628,7 +628,7 @@ namespace JALRABEX.BusinessLayer
                 case OrderByFilters.sCompanyCode:
                     return " ORDER BY sCompanyCode";
                 case OrderByFilters.ISCDOrderByCustom:
-                    return " ORDER BY " + ISCDOrderByCustom;
+                    return " ORDER BY " + VALNOLIAOrderByCustom;
                 default:
                     return "" ;
             }
@@ -744,13 +744,13 @@ namespace JALRABEX.BusinessLayer
         {
 			
             string strSQL = "SELECT MAX(iQODtl_id) FROM jalrabexQODtl";
-            return ConvertToInt32(ISCDUtility.ExecuteScalar(strSQL,Connection)) + 1;
+            return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(strSQL,Connection)) + 1;
         }
 
         private int GetNewPrimaryKey(SqlTransaction tr)
         {
             string strSQL = "SELECT MAX(iQODtl_id) FROM jalrabexQODtl";
-            return ConvertToInt32(ISCDUtility.ExecuteScalar(strSQL,tr)) + 1;
+            return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(strSQL,tr)) + 1;
         }
         #endregion 
         #region "Filter enums"

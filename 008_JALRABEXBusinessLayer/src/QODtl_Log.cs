@@ -17,7 +17,7 @@ namespace JALRABEX.BusinessLayer
 
         public static void CreateTable(SqlConnection cn)
         {
-            ISCDUtility.ExecuteNonQuery(CreateTableSQL(), cn);
+            VALNOLIAUtility.ExecuteNonQuery(CreateTableSQL(), cn);
         }
 
         public static string CreateTableSQL()
@@ -62,7 +62,7 @@ namespace JALRABEX.BusinessLayer
         {
             List<string> rgSQL = CreateForeignKeySQL();
             foreach (string sSQL in rgSQL)
-                ISCDUtility.ExecuteNonQuery(sSQL, cn);
+                VALNOLIAUtility.ExecuteNonQuery(sSQL, cn);
         }
 
         public static List<string> CreateForeignKeySQL()

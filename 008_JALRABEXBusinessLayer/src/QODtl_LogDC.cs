@@ -370,7 +370,7 @@ namespace JALRABEX.BusinessLayer {
 		public virtual void LoadByPK(int iPK){
 			WhereFilter = WhereFilters.PrimaryKey;
 			iQODtl_id = iPK;
-			m_DataSet = ISCDUtility.getDataSet(SelectSQL(),Connection);
+			m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(),Connection);
 			m_TotalRows = m_DataSet.Tables[0].Rows.Count;
 			if (m_TotalRows == 1)
 				iDataTableIndex = 0;
@@ -380,29 +380,29 @@ namespace JALRABEX.BusinessLayer {
 		}
 
 		public virtual void Insert(){
-			ISCDUtility.ExecuteNonQuery(InsertSQL(),Connection);
+			VALNOLIAUtility.ExecuteNonQuery(InsertSQL(),Connection);
 		}
 
 		public virtual void UpdateByPK(int iPK){
 			WhereFilter = WhereFilters.PrimaryKey;
 			iQODtl_id = iPK;
-			ISCDUtility.ExecuteNonQuery(UpdateSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(UpdateSQL(), Connection);
 		}
 		public virtual void DeleteByPK(int iPK) {
 			WhereFilter = WhereFilters.PrimaryKey;
 			iQODtl_id = iPK;
-			ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
 		}
 		
 		public virtual void Delete(bool isZeroRowsOK){
-			ISCDUtility.ExecuteNonQuery(DeleteSQL(),Connection);
+			VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(),Connection);
 		}
 		public void Open(bool isUseBuffer){
 			iDataTableIndex = 0;
 			if (isUseBuffer)
-				m_DataSet = ISCDUtility.getDataSetBuffer(SelectSQL(),Connection);
+				m_DataSet = VALNOLIAUtility.getDataSetBuffer(SelectSQL(),Connection);
 			else
-				m_DataSet = ISCDUtility.getDataSet(SelectSQL(),Connection);
+				m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(),Connection);
 			m_TotalRows = m_DataSet.Tables[0].Rows.Count;
 		}
 		public bool Read(){
@@ -418,7 +418,7 @@ namespace JALRABEX.BusinessLayer {
         
 			
 		public System.Data.DataSet GetDataSet(){
-			m_DataSet = ISCDUtility.getDataSet(SelectSQL(),Connection);
+			m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(),Connection);
 			return m_DataSet;
 		}
         public override string SelectSQL()
@@ -426,7 +426,7 @@ namespace JALRABEX.BusinessLayer {
 			switch (m_SelectFilter)
 			{
 				case SelectFilters.ISCDSelectCustom:
-					return ISCDSelectCustom;
+					return VALNOLIASelectCustom;
 				case SelectFilters.All: 
 				default:
 					return "SELECT * FROM jalrabexQODtl_Log " + WhereFilterGet() + OrderByFilterGet();
@@ -556,7 +556,7 @@ namespace JALRABEX.BusinessLayer {
 				case WhereFilters.PK_jalrabexQODtl_Log:
 				    return " WHERE iQODtl_id = " + iQODtl_id;
 				case WhereFilters.ISCDWhereCustom:
-					return " " + ISCDWhereCustom;
+					return " " + VALNOLIAWhereCustom;
 				case WhereFilters.PrimaryKey:
 					return " WHERE iQODtl_id = " + iQODtl_id;
 				case WhereFilters.None:
@@ -572,7 +572,7 @@ namespace JALRABEX.BusinessLayer {
 				case OrderByFilters.iQO_id:
 				    return " ORDER BY iQO_id";
 				case OrderByFilters.ISCDOrderByCustom:
-					return " ORDER BY " + ISCDOrderByCustom;
+					return " ORDER BY " + VALNOLIAOrderByCustom;
 				case OrderByFilters.None:
 				default:
 				     return "";
@@ -687,11 +687,11 @@ namespace JALRABEX.BusinessLayer {
         }
         public int GetNewPrimaryKey(){
 			string strSQL = "SELECT MAX(iQODtl_id) FROM jalrabexQODtl_Log";
-			return ConvertToInt32(ISCDUtility.ExecuteScalar(strSQL, Connection)) + 1;
+			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(strSQL, Connection)) + 1;
 		}
 		private int GetNewPrimaryKey(System.Data.SqlClient.SqlTransaction tr){
 			string strSQL = "SELECT MAX(iQODtl_id) FROM jalrabexQODtl_Log";
-			return ConvertToInt32(ISCDUtility.ExecuteScalar(strSQL, tr)) + 1;
+			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(strSQL, tr)) + 1;
 		}
 	}
 }

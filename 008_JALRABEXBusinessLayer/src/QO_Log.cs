@@ -9,7 +9,7 @@ namespace JALRABEX.BusinessLayer {
 		}
 		
 		static public void CreateTable(SqlConnection cn) {
-			ISCDUtility.ExecuteNonQuery(CreateTableSQL(), cn);
+			VALNOLIAUtility.ExecuteNonQuery(CreateTableSQL(), cn);
 		}
 
 		static public string CreateTableSQL(){
@@ -66,7 +66,7 @@ namespace JALRABEX.BusinessLayer {
 		static public void CreateForeignKey(SqlConnection cn) {
 			List<string> strSQL = CreateForeignKeySQL();
 			foreach (string sql in strSQL) {
-				ISCDUtility.ExecuteNonQuery(sql, cn);
+				VALNOLIAUtility.ExecuteNonQuery(sql, cn);
 			}
 		}
 		

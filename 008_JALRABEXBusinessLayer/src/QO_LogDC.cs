@@ -408,7 +408,7 @@ namespace JALRABEX.BusinessLayer
     {
       WhereFilter = QO_LogDC.WhereFilters.PrimaryKey;
       this.iQO_id = iPK;
-      this.m_DataSet = ISCDUtility.getDataSet(SelectSQL(), this.Connection);
+      this.m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), this.Connection);
       this.m_TotalRows = this.m_DataSet.Tables[0].Rows.Count;
       if (this.m_TotalRows == 1)
         this.iDataTableIndex = 0;
@@ -418,31 +418,31 @@ namespace JALRABEX.BusinessLayer
     }
     public virtual void Insert()
     {
-      ISCDUtility.ExecuteNonQuery(InsertSQL(), this.Connection);
+      VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), this.Connection);
     }
     public virtual void UpdateByPK(int iPK)
     {
       WhereFilter = QO_LogDC.WhereFilters.PrimaryKey;
       this.iQO_id = iPK;
-      ISCDUtility.ExecuteNonQuery(UpdateSQL(), this.Connection);
+      VALNOLIAUtility.ExecuteNonQuery(UpdateSQL(), this.Connection);
     }
     public virtual void DeleteByPK(int iPK)
     {
       WhereFilter = QO_LogDC.WhereFilters.PrimaryKey;
       this.iQO_id = iPK;
-      ISCDUtility.ExecuteNonQuery(DeleteSQL(), this.Connection);
+      VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), this.Connection);
     }
     public virtual void Delete(bool isZeroRowsOK)
     {
-      ISCDUtility.ExecuteNonQuery(DeleteSQL(), this.Connection);
+      VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), this.Connection);
     }
     public void Open(bool isUseBuffer)
     {
       this.iDataTableIndex = 0;
       if (isUseBuffer)
-        this.m_DataSet = ISCDUtility.getDataSetBuffer(this.SelectSQL(), this.Connection);
+        this.m_DataSet = VALNOLIAUtility.getDataSetBuffer(this.SelectSQL(), this.Connection);
       else
-        this.m_DataSet = ISCDUtility.getDataSet(this.SelectSQL(), this.Connection);
+        this.m_DataSet = VALNOLIAUtility.getDataSet(this.SelectSQL(), this.Connection);
       this.m_TotalRows = this.m_DataSet.Tables[0].Rows.Count;
     }
     public bool Read()
@@ -455,7 +455,7 @@ namespace JALRABEX.BusinessLayer
     }
     public System.Data.DataSet GetDataSet()
     {
-      this.m_DataSet = ISCDUtility.getDataSet(this.SelectSQL(), this.Connection);
+      this.m_DataSet = VALNOLIAUtility.getDataSet(this.SelectSQL(), this.Connection);
       return this.m_DataSet;
     }
     // SQL - SELECT - INSERT - UPDATE - DELETE
@@ -465,7 +465,7 @@ namespace JALRABEX.BusinessLayer
       switch (this.m_SelectFilter)
       {
         case SelectFilters.ISCDSelectCustom:
-          return ISCDSelectCustom;
+          return VALNOLIASelectCustom;
         case SelectFilters.All:
           break;
       }
@@ -640,7 +640,7 @@ namespace JALRABEX.BusinessLayer
         case WhereFilters.PK_jalrabexQO_Log:
           return " WHERE iQO_id = " + this.iQO_id;
         case WhereFilters.ISCDWhereCustom:
-          return " " + ISCDWhereCustom;
+          return " " + VALNOLIAWhereCustom;
         case WhereFilters.PrimaryKey:
           return " WHERE iQO_id = " + iQO_id;
         case WhereFilters.None:
@@ -655,7 +655,7 @@ namespace JALRABEX.BusinessLayer
         case OrderByFilters.sCompanyCode:
           return " ORDER BY sCompanyCode";
         case OrderByFilters.ISCDOrderByCustom:
-          return " ORDER BY " + this.ISCDOrderByCustom;
+          return " ORDER BY " + this.VALNOLIAOrderByCustom;
         case OrderByFilters.None:
           break;
       }
@@ -809,12 +809,12 @@ namespace JALRABEX.BusinessLayer
     public int GetNewPrimaryKey()
     {
       String sql = "SELECT MAX(iQO_id) FROM jalrabexQO_Log";
-      return this.ConvertToInt32(ISCDUtility.ExecuteScalar(sql, this.Connection)) + 1;
+      return this.ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sql, this.Connection)) + 1;
     }
     private int GetNewPrimaryKey(SqlTransaction tr)
     {
       String sql = "SELECT MAX(iQO_id) FROM jalrabexQO_Log";
-      return this.ConvertToInt32(ISCDUtility.ExecuteScalar(sql, (System.Data.IDbTransaction)tr)) + 1;
+      return this.ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sql, (System.Data.IDbTransaction)tr)) + 1;
     }
 
   }

@@ -258,7 +258,7 @@ namespace JALRABEX.BusinessLayer
 			// to build the WHERE clause.
 			WhereFilter = WhereFilters.PrimaryKey;
 			this.iQuery_id = iPK;
-			m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+			m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 			m_TotalRows = m_DataSet.Tables[0].Rows.Count;
 			// Zero rows, or more than one, set the index to -1 before FillProperties runs.
 			if (m_TotalRows == 1)
@@ -275,7 +275,7 @@ namespace JALRABEX.BusinessLayer
 		/// </summary>
 		public virtual void Insert()
 		{
-			ISCDUtility.ExecuteNonQuery(InsertSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), Connection);
 		}
 
 		/// <summary>
@@ -287,7 +287,7 @@ namespace JALRABEX.BusinessLayer
 		{
 			WhereFilter = WhereFilters.PrimaryKey;
 			this.iQuery_id = iPK;
-			ISCDUtility.ExecuteNonQuery(UpdateSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(UpdateSQL(), Connection);
 		}
 
 		/// <summary>
@@ -298,7 +298,7 @@ namespace JALRABEX.BusinessLayer
 		{
 			WhereFilter = WhereFilters.PrimaryKey;
 			this.iQuery_id = iPK;
-			ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
 		}
 
 		/// <summary>
@@ -306,7 +306,7 @@ namespace JALRABEX.BusinessLayer
 		/// </summary>
 		public virtual void Delete(bool isZeroRowsOK)
 		{
-			ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
 		}
 
 		/// <summary>
@@ -320,9 +320,9 @@ namespace JALRABEX.BusinessLayer
 			iDataTableIndex = 0;
 
 			if (isUseBuffer)
-				m_DataSet = ISCDUtility.getDataSetBuffer(SelectSQL(), Connection);
+				m_DataSet = VALNOLIAUtility.getDataSetBuffer(SelectSQL(), Connection);
 			else
-				m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+				m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 			m_TotalRows = m_DataSet.Tables[0].Rows.Count;
 		}
 
@@ -351,7 +351,7 @@ namespace JALRABEX.BusinessLayer
 		/// </summary>
 		public DataSet GetDataSet()
 		{
-			m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+			m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 			return m_DataSet;
 		}
 
@@ -360,12 +360,12 @@ namespace JALRABEX.BusinessLayer
 		/// </summary>
 		public override string SelectSQL()
 		{
-			// A custom select returns ISCDSelectCustom unchanged, so no WHERE or ORDER BY filter
+			// A custom select returns VALNOLIASelectCustom unchanged, so no WHERE or ORDER BY filter
 			// is appended to it.
 			switch (m_SelectFilter) 
 			{
 				case SelectFilters.ISCDSelectCustom:
-					return this.ISCDSelectCustom;
+					return this.VALNOLIASelectCustom;
 				case SelectFilters.All:
 					break;
 			}
@@ -493,7 +493,7 @@ namespace JALRABEX.BusinessLayer
 				case WhereFilters.IX_jalrabexQuery:
 					return " WHERE sQueryCode = '" + ConvertStringForSQL(sQueryCode) + "' AND sQueryType = '" + ConvertStringForSQL(sQueryType) + "'"; 
 				case WhereFilters.ISCDWhereCustom:
-					return " " + this.ISCDWhereCustom;
+					return " " + this.VALNOLIAWhereCustom;
 				case WhereFilters.None:
 					return "";
 				// PrimaryKey and PK_jalrabexQuery produce the same clause.
@@ -515,7 +515,7 @@ namespace JALRABEX.BusinessLayer
 				case OrderByFilters.sQueryType:
 					return " ORDER BY sQueryType"; 
 				case OrderByFilters.ISCDOrderByCustom:
-					return " ORDER BY " + ISCDOrderByCustom;
+					return " ORDER BY " + VALNOLIAOrderByCustom;
 				case OrderByFilters.None:
 					break;
 			}
@@ -609,7 +609,7 @@ namespace JALRABEX.BusinessLayer
 			string strSQL =  "SELECT MAX(iQuery_id) FROM jalrabexQuery";
 
 			// The new key is one above the current highest, e.g. keys 1 to 7 give 8.
-			return ConvertToInt32(ISCDUtility.ExecuteScalar(strSQL, Connection)) + 1;
+			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(strSQL, Connection)) + 1;
 		}
 
 		/// <summary>
@@ -622,7 +622,7 @@ namespace JALRABEX.BusinessLayer
 			string strSQL = "SELECT MAX(iQuery_id) FROM jalrabexQuery";
 
 			// This is the same query as above, run inside the given transaction.
-			return ConvertToInt32(ISCDUtility.ExecuteScalar(strSQL, (IDbTransaction)tr)) + 1;
+			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(strSQL, (IDbTransaction)tr)) + 1;
 		}
 		#endregion
 

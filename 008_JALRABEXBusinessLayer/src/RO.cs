@@ -22,7 +22,7 @@ namespace JALRABEX.BusinessLayer
     /// </summary>
     public static void CreateTable(SqlConnection cn)
     {
-        ISCDUtility.ExecuteNonQuery(CreateTableSQL(), cn);
+        VALNOLIAUtility.ExecuteNonQuery(CreateTableSQL(), cn);
     }
 
     /// <summary>
@@ -93,7 +93,7 @@ namespace JALRABEX.BusinessLayer
             List<string> strArray = CreateForeignKeySQL();
             foreach (string strItem in strArray)
             {
-                ISCDUtility.ExecuteNonQuery(strItem, cn);
+                VALNOLIAUtility.ExecuteNonQuery(strItem, cn);
             }
         }
 

@@ -1,4 +1,3 @@
-using JALRABEX.DataLayer;
 using System;
 using System.Data.SqlClient;
 using System.Data;
@@ -622,7 +621,7 @@ namespace JALRABEX.BusinessLayer
             WhereFilter = WhereFilters.PrimaryKey;
             iRO_id = iPK;
 
-            m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+            m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
             m_TotalRows = m_DataSet.Tables[0].Rows.Count;
             if (m_TotalRows == 1)
                 iDataTableIndex = 0;
@@ -633,7 +632,7 @@ namespace JALRABEX.BusinessLayer
 
         public virtual void Insert()
         {
-            ISCDUtility.ExecuteNonQuery(InsertSQL(), Connection);
+            VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), Connection);
         }
 
         public virtual void UpdateByPK(int iPK)
@@ -641,7 +640,7 @@ namespace JALRABEX.BusinessLayer
             WhereFilter = WhereFilters.PrimaryKey;
             iRO_id = iPK;
 
-            ISCDUtility.ExecuteNonQuery(UpdateSQL(), Connection);
+            VALNOLIAUtility.ExecuteNonQuery(UpdateSQL(), Connection);
         }
 
         public virtual void DeleteByPK(int iPK)
@@ -649,21 +648,21 @@ namespace JALRABEX.BusinessLayer
             WhereFilter = WhereFilters.PrimaryKey;
             iRO_id = iPK;
 
-            ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+            VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
         }
 
         public virtual void Delete(Boolean isZeroRowsOK)
         {
-            ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+            VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
         }
 
         public void Open(Boolean isUseBuffer)
         {
             iDataTableIndex = 0;
             if (isUseBuffer)
-                m_DataSet = ISCDUtility.getDataSetBuffer(SelectSQL(), Connection);
+                m_DataSet = VALNOLIAUtility.getDataSetBuffer(SelectSQL(), Connection);
             else
-                m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+                m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
             m_TotalRows = m_DataSet.Tables[0].Rows.Count;
         }
 
@@ -682,7 +681,7 @@ namespace JALRABEX.BusinessLayer
 
         public DataSet GetDataSet()
         {
-            m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+            m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
             return m_DataSet;
         }
 
@@ -691,7 +690,7 @@ namespace JALRABEX.BusinessLayer
             switch (m_SelectFilter)
             {
                 case SelectFilters.ISCDSelectCustom:
-                    return ISCDSelectCustom;
+                    return VALNOLIASelectCustom;
                 case SelectFilters.All:
                 default:
                     return "SELECT * FROM jalrabexRO " + WhereFilterGet() + OrderByFilterGet();
@@ -870,7 +869,7 @@ namespace JALRABEX.BusinessLayer
                 case WhereFilters.IX_jalrabexRO:
                     return " WHERE sCompanyCode = '" + ConvertStringForSQL(sCompanyCode) + "' AND sRONum = '" + ConvertStringForSQL(sRONum) + "'";
                 case WhereFilters.ISCDWhereCustom:
-                    return " " + ISCDWhereCustom;
+                    return " " + VALNOLIAWhereCustom;
                 case WhereFilters.PrimaryKey:
                     return " WHERE iRO_id = " + iRO_id;
                 case WhereFilters.None:
@@ -887,7 +886,7 @@ namespace JALRABEX.BusinessLayer
                 case OrderByFilters.sCompanyCode:
                     return " ORDER BY sCompanyCode";
                 case OrderByFilters.ISCDOrderByCustom:
-                    return " ORDER BY " + ISCDOrderByCustom;
+                    return " ORDER BY " + VALNOLIAOrderByCustom;
                 case OrderByFilters.None:
                 default:
                     return "";
@@ -1030,13 +1029,13 @@ namespace JALRABEX.BusinessLayer
         public int GetNewPrimaryKey()
         {
             string SQL = "SELECT MAX(iRO_id) FROM jalrabexRO";
-            return ConvertToInt32(ISCDUtility.ExecuteScalar(SQL, Connection)) + 1;
+            return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(SQL, Connection)) + 1;
         }
 
         private int GetNewPrimaryKey(SqlTransaction tr)
         {
             string SQL = "SELECT MAX(iRO_id) FROM jalrabexRO";
-            return ConvertToInt32(ISCDUtility.ExecuteScalar(SQL, tr)) + 1;
+            return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(SQL, tr)) + 1;
         }
 
     #endregion

@@ -16,7 +16,7 @@ namespace JALRABEX.BusinessLayer
 		 {
 			// Runs the whole CREATE TABLE as one statement; running it a second time fails because
 			// the table already exists.
-			ISCDUtility.ExecuteNonQuery(CreateTableSQL(), cn);
+			VALNOLIAUtility.ExecuteNonQuery(CreateTableSQL(), cn);
 		 }
          
          /// <summary>
@@ -81,7 +81,7 @@ namespace JALRABEX.BusinessLayer
 			List<string> listForeignKey = CreateForeignKeySQL();
             // Statements run in list order; if one fails, the ones before it stay applied.
             foreach (string sSql in listForeignKey)
-                ISCDUtility.ExecuteNonQuery(sSql, cn);
+                VALNOLIAUtility.ExecuteNonQuery(sSql, cn);
 		 }
 	
 		public static List <string> CreateForeignKeySQL()

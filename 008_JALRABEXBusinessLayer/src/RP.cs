@@ -33,7 +33,7 @@ namespace JALRABEX.BusinessLayer
                         // The whole CREATE TABLE goes as one statement. If jalrabexRP already
                         // exists, SQL Server rejects the statement, so this is not safe to call
                         // twice.
-                        ISCDUtility.ExecuteNonQuery(CreateTableSQL(), 
+                        VALNOLIAUtility.ExecuteNonQuery(CreateTableSQL(), 
                                 cn);
                 }
 
@@ -134,7 +134,7 @@ namespace JALRABEX.BusinessLayer
                                 // Statements are sent one at a time, in list order. If this runs a
                                 // second time, it fails on the first constraint name that already
                                 // exists.
-                                ISCDUtility.ExecuteNonQuery(sql, 
+                                VALNOLIAUtility.ExecuteNonQuery(sql, 
                                         cn);
                         }
 			

@@ -677,7 +677,7 @@ namespace JALRABEX.BusinessLayer
         {
             this.WhereFilter = WhereFilters.PrimaryKey;
             this.iRP_id = iPK;
-            this.m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+            this.m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
             this.m_TotalRows = m_DataSet.Tables[0].Rows.Count;
             if (m_TotalRows == 1)
                 this.iDataTableIndex = 0;
@@ -689,37 +689,37 @@ namespace JALRABEX.BusinessLayer
 
         public virtual void Insert()
         {
-            ISCDUtility.ExecuteNonQuery(InsertSQL(), Connection);
+            VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), Connection);
         }
 
         public virtual void UpdateByPK(int iPK)
         {
             this.WhereFilter = WhereFilters.PrimaryKey;
             this.iRP_id = iPK;
-            ISCDUtility.ExecuteNonQuery(UpdateSQL(), Connection);
+            VALNOLIAUtility.ExecuteNonQuery(UpdateSQL(), Connection);
         }
 
         public virtual void DeleteByPK(int iPK)
         {
             this.WhereFilter = WhereFilters.PrimaryKey;
             this.iRP_id = iPK;
-            ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+            VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
         }
 
         //=============================================================
 
         public virtual void Delete(bool isZeroRowsOK)
         {
-            ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+            VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
         }
 
         public void Open(bool isUseBuffer)
         {
             this.iDataTableIndex = 0;
             if (isUseBuffer)
-                m_DataSet = ISCDUtility.getDataSetBuffer(SelectSQL(), Connection);
+                m_DataSet = VALNOLIAUtility.getDataSetBuffer(SelectSQL(), Connection);
             else
-                m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+                m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
             m_TotalRows = m_DataSet.Tables[0].Rows.Count;
         }
 
@@ -737,7 +737,7 @@ namespace JALRABEX.BusinessLayer
 
         public System.Data.DataSet GetDataSet()
         {
-            m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+            m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
             return m_DataSet;
         }
 
@@ -747,7 +747,7 @@ namespace JALRABEX.BusinessLayer
             switch (m_SelectFilter)
             {
                 case SelectFilters.ISCDSelectCustom:
-                    return ISCDSelectCustom;
+                    return VALNOLIASelectCustom;
                 default:
                     return @"SELECT * FROM jalrabexRP "
                         + WhereFilterGet()
@@ -955,7 +955,7 @@ namespace JALRABEX.BusinessLayer
                     return " WHERE sCompanyCode = '" + ConvertStringForSQL(this.sCompanyCode) 
                         + "' AND sRPNum = '" + ConvertStringForSQL(this.sRPNum) +  "'";
                 case WhereFilters.ISCDWhereCustom:
-                    return " " + ISCDWhereCustom;
+                    return " " + VALNOLIAWhereCustom;
                 case WhereFilters.PrimaryKey:
                     return " WHERE iRP_id = " + this.iRP_id;
                 case WhereFilters.None:
@@ -972,7 +972,7 @@ namespace JALRABEX.BusinessLayer
                 case OrderByFilters.sCompanyCode:
                     return " ORDER BY sCompanyCode";
                 case OrderByFilters.ISCDOrderByCustom:
-                    return " ORDER BY " + ISCDOrderByCustom;
+                    return " ORDER BY " + VALNOLIAOrderByCustom;
                 default:
                     return "";
                 }
@@ -1144,13 +1144,13 @@ namespace JALRABEX.BusinessLayer
         public int GetNewPrimaryKey()
         {
             string strSQL = @"SELECT MAX(iRP_id) FROM jalrabexRP";
-            return ConvertToInt32(ISCDUtility.ExecuteScalar(strSQL, Connection)) + 1;
+            return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(strSQL, Connection)) + 1;
         }
         
         private int GetNewPrimaryKey(SqlTransaction tr)
         {
             string strSQL = @"SELECT MAX(iRP_id) FROM jalrabexRP";
-            return ConvertToInt32(ISCDUtility.ExecuteScalar(strSQL, (IDbTransaction)tr)) + 1;
+            return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(strSQL, (IDbTransaction)tr)) + 1;
         }
 
     }

@@ -19,7 +19,7 @@ namespace JALRABEX.BusinessLayer
 		public static void CreateTable(SqlConnection cn) {
 			// CreateTable must run before CreateForeignKey, because the constraints alter this
 			// table.
-			ISCDUtility.ExecuteNonQuery(CreateTableSQL(), cn);
+			VALNOLIAUtility.ExecuteNonQuery(CreateTableSQL(), cn);
 		}
 
 		/// <summary>
@@ -85,7 +85,7 @@ namespace JALRABEX.BusinessLayer
 				// Statements run in list order on the same connection, and each one assumes the
 				// table and its referenced tables already exist; if one throws, the constraints
 				// added before it stay in place.
-				ISCDUtility.ExecuteNonQuery(sql, cn);
+				VALNOLIAUtility.ExecuteNonQuery(sql, cn);
 			}
 		}
 

@@ -452,7 +452,7 @@ namespace JALRABEX.BusinessLayer
 		{
 			WhereFilter = RPDtl1_LogDC.WhereFilters.PrimaryKey;
 			iRPDtl_id = iPK;
-			m_DataSet=ISCDUtility.getDataSet(SelectSQL(), Connection);
+			m_DataSet=VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 			m_TotalRows=m_DataSet.Tables[0].Rows.Count;
 			if (m_TotalRows == 1)
 				iDataTableIndex = 0;
@@ -463,35 +463,35 @@ namespace JALRABEX.BusinessLayer
 		
 		public virtual void Insert ()
 		{
-			ISCDUtility.ExecuteNonQuery(InsertSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), Connection);
 		}		
 		
 		public virtual void UpdateByPK(int iPK)
 		{
 			WhereFilter = RPDtl1_LogDC.WhereFilters.PrimaryKey;
 			iRPDtl_id = iPK;
-			ISCDUtility.ExecuteNonQuery(UpdateSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(UpdateSQL(), Connection);
 		}		
 		
 		public virtual void DeleteByPK(int iPK)
 		{
 			WhereFilter = RPDtl1_LogDC.WhereFilters.PrimaryKey;
 			iRPDtl_id = iPK;
-			ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
 		}				
 
 		public virtual void Delete(bool isZeroRowsOK)
 		{
-			ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
 		}	
 		
 		public void Open(bool isUseBuffer)
 		{
 			iDataTableIndex = 0;
 			if (isUseBuffer)
-				m_DataSet=ISCDUtility.getDataSetBuffer(SelectSQL(), Connection);
+				m_DataSet=VALNOLIAUtility.getDataSetBuffer(SelectSQL(), Connection);
 			else
-				m_DataSet=ISCDUtility.getDataSet(SelectSQL(), Connection);
+				m_DataSet=VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 			
 			m_TotalRows=m_DataSet.Tables[0].Rows.Count;
 		}
@@ -510,7 +510,7 @@ namespace JALRABEX.BusinessLayer
 	
 		public DataSet GetDataSet()
 		{
-			m_DataSet=ISCDUtility.getDataSet(SelectSQL(), Connection);
+			m_DataSet=VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 			return m_DataSet;
 		}	
 		
@@ -519,7 +519,7 @@ namespace JALRABEX.BusinessLayer
 			switch (m_SelectFilter)
 			{
 				case RPDtl1_LogDC.SelectFilters.ISCDSelectCustom:
-					return ISCDSelectCustom;
+					return VALNOLIASelectCustom;
 				case RPDtl1_LogDC.SelectFilters.All:  //No SELECT Filter option set so use All as default
 				default:
 					return "SELECT * FROM jalrabexRPDtl1_Log " + WhereFilterGet() + OrderByFilterGet();
@@ -641,7 +641,7 @@ namespace JALRABEX.BusinessLayer
 				case RPDtl1_LogDC.WhereFilters.PK_jalrabexRPDtl1_Log_1:
 					return " WHERE iRPDtl_id = " + iRPDtl_id;
 				case RPDtl1_LogDC.WhereFilters.ISCDWhereCustom:
-					return " " + ISCDWhereCustom;
+					return " " + VALNOLIAWhereCustom;
 				case RPDtl1_LogDC.WhereFilters.PrimaryKey: // call this from LoadByPK()
 					return " WHERE iRPDtl_id = " + iRPDtl_id;
 				case RPDtl1_LogDC.WhereFilters.None:
@@ -658,7 +658,7 @@ namespace JALRABEX.BusinessLayer
 				case RPDtl1_LogDC.OrderByFilters.iRP_id:
 					return " ORDER BY iRP_id";
 				case RPDtl1_LogDC.OrderByFilters.ISCDOrderByCustom:
-					return " ORDER BY " + ISCDOrderByCustom;
+					return " ORDER BY " + VALNOLIAOrderByCustom;
 				case RPDtl1_LogDC.OrderByFilters.None:
 				default:
 					return "";
@@ -760,13 +760,13 @@ namespace JALRABEX.BusinessLayer
 		public int GetNewPrimaryKey()
 		{
 			string strSelect = "SELECT MAX(iRPDtl_id) FROM jalrabexRPDtl1_Log";
-			return ConvertToInt32(ISCDUtility.ExecuteScalar(strSelect, Connection)) + 1;
+			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(strSelect, Connection)) + 1;
 		}
 
 		private int GetNewPrimaryKey(SqlTransaction tr)
 		{
 			string strSelect = "SELECT MAX(iRPDtl_id) FROM jalrabexRPDtl1_Log";
-			return ConvertToInt32(ISCDUtility.ExecuteScalar(strSelect, tr)) + 1;
+			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(strSelect, tr)) + 1;
 		}
 		
 		#endregion

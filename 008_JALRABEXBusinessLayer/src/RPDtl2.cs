@@ -1,10 +1,5 @@
 using System.Collections.Generic;
 using System.Data.SqlClient;
-using JALRABEX.BusinessLayer.BusinessExceptions;
-using JALRABEX.BusinessLayer.DataTransferObjects;
-using VALNOLIA.BusinessLayer.Util;
-using VALNOLIA.BusinessLayer.Vdm;
-using VALNOLIA.SharedLibraries.Data.Util;
 
 namespace JALRABEX.BusinessLayer
 {

@@ -533,7 +533,7 @@ namespace JALRABEX.BusinessLayer
 		{
 			WhereFilter = WhereFilters.PrimaryKey;
             iRPDtl_id = iPK;
-			m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+			m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 			m_TotalRows = m_DataSet.Tables[0].Rows.Count;
 			if (m_TotalRows == 1) iDataTableIndex = 0; else iDataTableIndex = -1;
 			FillProperties();
@@ -541,33 +541,33 @@ namespace JALRABEX.BusinessLayer
 
 		public virtual void Insert()
 		{
-			ISCDUtility.ExecuteNonQuery(InsertSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), Connection);
 		}
 
 		public virtual void UpdateByPK(int iPK)
 		{
 			WhereFilter = WhereFilters.PrimaryKey;
             iRPDtl_id = iPK;
-			ISCDUtility.ExecuteNonQuery(UpdateSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(UpdateSQL(), Connection);
 		}
 
 		public virtual void DeleteByPK(int iPK)
 		{
 			WhereFilter = WhereFilters.PrimaryKey;
             iRPDtl_id = iPK;
-			ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
 		}
 
         public virtual void Delete(bool isZeroRowsOK)
 		{
-			ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
 		}
 
 		public void Open(bool isUseBuffer) 
 		{
 			iDataTableIndex = 0;
-			if (isUseBuffer) m_DataSet = ISCDUtility.getDataSetBuffer(SelectSQL(), Connection);
-			else m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+			if (isUseBuffer) m_DataSet = VALNOLIAUtility.getDataSetBuffer(SelectSQL(), Connection);
+			else m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 			m_TotalRows = m_DataSet.Tables[0].Rows.Count;
 		}
 
@@ -584,7 +584,7 @@ namespace JALRABEX.BusinessLayer
 
 		public DataSet GetDataSet() 
 		{
-			m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+			m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 			return m_DataSet;
 		}
 
@@ -593,7 +593,7 @@ namespace JALRABEX.BusinessLayer
 			switch (m_SelectFilter)
 			{
 				case SelectFilters.ISCDSelectCustom:
-					return ISCDSelectCustom;
+					return VALNOLIASelectCustom;
 				default:
                     return "SELECT * FROM jalrabexRPDtl2 " + WhereFilterGet() + OrderByFilterGet();
 			}
@@ -739,7 +739,7 @@ namespace JALRABEX.BusinessLayer
 				case WhereFilters.PK_jalrabexRPDtl2_1:
                     return " WHERE iRPDtl_id = " + iRPDtl_id;
 				case WhereFilters.ISCDWhereCustom:
-					return " " + ISCDWhereCustom;
+					return " " + VALNOLIAWhereCustom;
 				case WhereFilters.PrimaryKey:
                     return " WHERE iRPDtl_id = " + iRPDtl_id;
 				case WhereFilters.None:
@@ -756,7 +756,7 @@ namespace JALRABEX.BusinessLayer
 				case OrderByFilters.sCompanyCode:
 					return " ORDER BY sCompanyCode";
 				case OrderByFilters.ISCDOrderByCustom:
-					return " ORDER BY " + ISCDOrderByCustom;
+					return " ORDER BY " + VALNOLIAOrderByCustom;
 				default:
 					return "";
 			}
@@ -873,14 +873,14 @@ namespace JALRABEX.BusinessLayer
 		{
             string sSQLMax = "SELECT MAX(iRPDtl_id) FROM jalrabexRPDtl2";
 
-			return ConvertToInt32(ISCDUtility.ExecuteScalar(sSQLMax, Connection)) + 1;
+			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sSQLMax, Connection)) + 1;
 		}
 
 		private int GetNewPrimaryKey(SqlTransaction tr)
 		{
             string sSQLMax = "SELECT MAX(iRPDtl_id) FROM jalrabexRPDtl2";
 
-			return ConvertToInt32(ISCDUtility.ExecuteScalar(sSQLMax, tr)) + 1;
+			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sSQLMax, tr)) + 1;
 		}
 		#endregion
 	}

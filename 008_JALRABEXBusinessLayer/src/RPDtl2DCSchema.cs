@@ -1,5 +1,4 @@
 using System;
-using VALNOLIA.BusinessLayer.Util;
 
 namespace JALRABEX.BusinessLayer{
 	/// <summary>

@@ -425,7 +425,7 @@ namespace JALRABEX.BusinessLayer
 		{
 			WhereFilter = WhereFilters.PrimaryKey;
 			this.iRPDtl_id = iPK;
-			m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+			m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 			m_TotalRows = m_DataSet.Tables[0].Rows.Count;
 
 			// Set the bookmark index.
@@ -439,35 +439,35 @@ namespace JALRABEX.BusinessLayer
 
 		public virtual void Insert()
 		{
-			ISCDUtility.ExecuteNonQuery(InsertSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), Connection);
 		}
 
 		public virtual void UpdateByPK(int iPK)
 		{
 			WhereFilter = WhereFilters.PrimaryKey;
 			this.iRPDtl_id = iPK;
-			ISCDUtility.ExecuteNonQuery(UpdateSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(UpdateSQL(), Connection);
 		}
 
 		public virtual void DeleteByPK(int iPK)
 		{
 			WhereFilter = WhereFilters.PrimaryKey;
 			this.iRPDtl_id = iPK;
-			ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
 		}
 
 		public virtual void Delete(bool isZeroRowsOK)
 		{
-			ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
 		}
 
 		public void Open(bool isUseBuffer)
 		{
 			iDataTableIndex = 0;
 			if (isUseBuffer)
-				m_DataSet = ISCDUtility.getDataSetBuffer(SelectSQL(), Connection);
+				m_DataSet = VALNOLIAUtility.getDataSetBuffer(SelectSQL(), Connection);
 			else
-				m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+				m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 			m_TotalRows = m_DataSet.Tables[0].Rows.Count;
 		}
 
@@ -485,7 +485,7 @@ namespace JALRABEX.BusinessLayer
 
 		public DataSet GetDataSet()
 		{
-			m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+			m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 			return m_DataSet;
 		}
 
@@ -493,7 +493,7 @@ namespace JALRABEX.BusinessLayer
 		{
 			switch (m_SelectFilter)
 			{
-				case SelectFilters.ISCDSelectCustom: return ISCDSelectCustom;
+				case SelectFilters.ISCDSelectCustom: return VALNOLIASelectCustom;
 				default: return "SELECT * FROM jalrabexRPDtl2_Import " + WhereFilterGet() + OrderByFilterGet();
 			}
 		}
@@ -610,7 +610,7 @@ namespace JALRABEX.BusinessLayer
 				case WhereFilters.iRP_id: return " WHERE iRP_id = " + iRP_id;
 				case WhereFilters.FK_jalrabexRPDtl2_Import_jalrabexRP_Import: return " WHERE iRP_id = " + iRP_id;
 				case WhereFilters.PK_jalrabexRPDtl2_Import: return " WHERE iRPDtl_id = " + iRPDtl_id;
-				case WhereFilters.ISCDWhereCustom: return " " + ISCDWhereCustom;
+				case WhereFilters.ISCDWhereCustom: return " " + VALNOLIAWhereCustom;
 				case WhereFilters.PrimaryKey: return " WHERE iRPDtl_id = " + iRPDtl_id;
 				case WhereFilters.None: return "";
 				default: return " WHERE 0 = 1";
@@ -622,7 +622,7 @@ namespace JALRABEX.BusinessLayer
 			switch (m_OrderByFilter)
 			{
 				case OrderByFilters.iRP_id: return " ORDER BY iRP_id";
-				case OrderByFilters.ISCDOrderByCustom: return " ORDER BY " + ISCDOrderByCustom;
+				case OrderByFilters.ISCDOrderByCustom: return " ORDER BY " + VALNOLIAOrderByCustom;
 				default: return "";
 			}
 		}
@@ -719,13 +719,13 @@ namespace JALRABEX.BusinessLayer
 		public int GetNewPrimaryKey()
 		{
 			string sSQLCMD = "SELECT MAX(iRPDtl_id) FROM jalrabexRPDtl2_Import";
-			return ConvertToInt32(ISCDUtility.ExecuteScalar(sSQLCMD, Connection)) + 1;
+			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sSQLCMD, Connection)) + 1;
 		}
 
 		private int GetNewPrimaryKey(SqlTransaction tr)
 		{
 			string sSQLCMD = "SELECT MAX(iRPDtl_id) FROM jalrabexRPDtl2_Import";
-			return ConvertToInt32(ISCDUtility.ExecuteScalar(sSQLCMD, tr)) + 1;
+			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sSQLCMD, tr)) + 1;
 		}
 	}	
 }

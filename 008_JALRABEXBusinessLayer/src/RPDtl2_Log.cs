@@ -24,7 +24,7 @@ namespace JALRABEX.BusinessLayer
 		#region Table Creation
 		public static void CreateTable(SqlConnection cn)
 		{
-			ISCDUtility.ExecuteNonQuery(CreateTableSQL(), cn);
+			VALNOLIAUtility.ExecuteNonQuery(CreateTableSQL(), cn);
 		}
 
 		public static string CreateTableSQL()
@@ -75,7 +75,7 @@ namespace JALRABEX.BusinessLayer
 			List<string> sFKSQL = CreateForeignKeySQL();
             foreach (string s in sFKSQL)
             {
-                ISCDUtility.ExecuteNonQuery(s, cn);
+                VALNOLIAUtility.ExecuteNonQuery(s, cn);
             }
 		}
 

@@ -493,7 +493,7 @@ namespace JALRABEX.BusinessLayer
         {
             this.WhereFilter    = WhereFilters.PrimaryKey;
             this.iRPDtl_id      = iPK;
-            m_DataSet           = ISCDUtility.getDataSet(this.SelectSQL(), Connection);
+            m_DataSet           = VALNOLIAUtility.getDataSet(this.SelectSQL(), Connection);
             m_TotalRows         = m_DataSet.Tables[0].Rows.Count;
             if(m_TotalRows == 1)
                 iDataTableIndex = 0;
@@ -503,31 +503,31 @@ namespace JALRABEX.BusinessLayer
         }
         public virtual void Insert()
         {
-            ISCDUtility.ExecuteNonQuery(this.InsertSQL(), Connection);
+            VALNOLIAUtility.ExecuteNonQuery(this.InsertSQL(), Connection);
         }
         public virtual void UpdateByPK(int iPK)
         {
             this.WhereFilter    = WhereFilters.PrimaryKey;
             this.iRPDtl_id      = iPK;
-            ISCDUtility.ExecuteNonQuery(this.UpdateSQL(), Connection);
+            VALNOLIAUtility.ExecuteNonQuery(this.UpdateSQL(), Connection);
         }
         public virtual void DeleteByPK(int iPK)
         {
             this.WhereFilter    = WhereFilters.PrimaryKey;
             this.iRPDtl_id      = iPK;
-            ISCDUtility.ExecuteNonQuery(this.DeleteSQL(), Connection);
+            VALNOLIAUtility.ExecuteNonQuery(this.DeleteSQL(), Connection);
         }   
         public virtual void Delete(bool isZeroRowsOK)
         {
-            ISCDUtility.ExecuteNonQuery(this.DeleteSQL(), Connection);
+            VALNOLIAUtility.ExecuteNonQuery(this.DeleteSQL(), Connection);
         }
         public void Open(bool isUseBuffer)
         {
             iDataTableIndex = 0;
             if(isUseBuffer)
-                m_DataSet   = ISCDUtility.getDataSetBuffer(this.SelectSQL(), Connection);
+                m_DataSet   = VALNOLIAUtility.getDataSetBuffer(this.SelectSQL(), Connection);
             else
-                m_DataSet   = ISCDUtility.getDataSet(this.SelectSQL(), Connection);
+                m_DataSet   = VALNOLIAUtility.getDataSet(this.SelectSQL(), Connection);
             m_TotalRows     = m_DataSet.Tables[0].Rows.Count;
         }
         public bool Read()
@@ -540,7 +540,7 @@ namespace JALRABEX.BusinessLayer
         }
         public DataSet GetDataSet()
         {
-            m_DataSet = ISCDUtility.getDataSet(this.SelectSQL(), Connection);
+            m_DataSet = VALNOLIAUtility.getDataSet(this.SelectSQL(), Connection);
             return m_DataSet;
         }         
         public override string SelectSQL()
@@ -548,7 +548,7 @@ namespace JALRABEX.BusinessLayer
             switch(m_SelectFilter)
             {
                 case SelectFilters.ISCDSelectCustom:
-                    return ISCDSelectCustom;
+                    return VALNOLIASelectCustom;
                 default:
                     return "SELECT * FROM jalrabexRPDtl2_Log " +
                             this.WhereFilterGet() +
@@ -678,7 +678,7 @@ namespace JALRABEX.BusinessLayer
                 case WhereFilters.PK_jalrabexRPDtl2_Log:
                     return " WHERE iRPDtl_id = " + this.iRPDtl_id;
                 case WhereFilters.ISCDWhereCustom:
-                    return " " + ISCDWhereCustom;
+                    return " " + VALNOLIAWhereCustom;
                 case WhereFilters.PrimaryKey:            
                     return " WHERE iRPDtl_id = " + this.iRPDtl_id;
                 case WhereFilters.None:
@@ -694,7 +694,7 @@ namespace JALRABEX.BusinessLayer
                 case OrderByFilters.iRP_id:
                     return " ORDER BY iRP_id";
                 case OrderByFilters.ISCDOrderByCustom:
-                    return " ORDER BY " + ISCDOrderByCustom;
+                    return " ORDER BY " + VALNOLIAOrderByCustom;
                 default:
                     return "";
             }
@@ -799,12 +799,12 @@ namespace JALRABEX.BusinessLayer
         public int GetNewPrimaryKey()
         {
             string sql = "SELECT MAX(iRPDtl_id) FROM jalrabexRPDtl2_Log";
-            return ConvertToInt32(ISCDUtility.ExecuteScalar(sql, Connection)) + 1;
+            return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sql, Connection)) + 1;
         }        
         private int GetNewPrimaryKey(SqlTransaction tr)
         {
             string sql = "SELECT MAX(iRPDtl_id) FROM jalrabexRPDtl2_Log";
-            return ConvertToInt32(ISCDUtility.ExecuteScalar(sql, tr)) + 1;
+            return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sql, tr)) + 1;
         }
         #endregion
     }

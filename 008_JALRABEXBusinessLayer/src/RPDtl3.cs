@@ -18,7 +18,7 @@ namespace JALRABEX.BusinessLayer
 	    #region Methods
 	    public static void CreateTable(SqlConnection cn)
 	    {
-	        ISCDUtility.ExecuteNonQuery(CreateTableSQL(), cn);
+	        VALNOLIAUtility.ExecuteNonQuery(CreateTableSQL(), cn);
 	    } 
 	    public static string CreateTableSQL() 
 	    {
@@ -52,7 +52,7 @@ namespace JALRABEX.BusinessLayer
 	        List<string> sqls = CreateForeignKeySQL();
 	        foreach (string sql in sqls)
 	        {
-	            ISCDUtility.ExecuteNonQuery(sql, cn);
+	            VALNOLIAUtility.ExecuteNonQuery(sql, cn);
 	        }
 	    }
 	    public static List<string> CreateForeignKeySQL() 

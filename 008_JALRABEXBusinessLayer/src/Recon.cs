@@ -34,7 +34,7 @@ namespace JALRABEX.BusinessLayer
 		/// <param name="cn">SqlConnection object.</param>
 		public static void CreateTable(SqlConnection cn)
 		{
-			ISCDUtility.ExecuteNonQuery(CreateTableSQL(), cn);
+			VALNOLIAUtility.ExecuteNonQuery(CreateTableSQL(), cn);
 		}
 
 		/// <summary>
@@ -93,7 +93,7 @@ namespace JALRABEX.BusinessLayer
 			List <string> SQLStrings = CreateForeignKeySQL();
 			foreach (string SQLString in SQLStrings)
 			{
-				ISCDUtility.ExecuteNonQuery(SQLString, cn);
+				VALNOLIAUtility.ExecuteNonQuery(SQLString, cn);
 			}
 		}
 

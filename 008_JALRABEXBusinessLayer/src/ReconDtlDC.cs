@@ -227,7 +227,7 @@ namespace JALRABEX.BusinessLayer
             this.WhereFilter = ReconDtlDC.WhereFilters.PrimaryKey;
             this.iReconDtl_id = iPK;
             this.m_DataSet 
-                = ISCDUtility.getDataSet(SelectSQL(), base.Connection);
+                = VALNOLIAUtility.getDataSet(SelectSQL(), base.Connection);
             this.m_TotalRows = this.m_DataSet.Tables[0].Rows.Count;
 
             if (this.m_TotalRows == 1)
@@ -238,26 +238,26 @@ namespace JALRABEX.BusinessLayer
         
         public virtual void Insert()
         {
-            ISCDUtility.ExecuteNonQuery(InsertSQL(), this.Connection);
+            VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), this.Connection);
         }
 
         public virtual void UpdateByPK(Int32 iPK)
         {
             this.WhereFilter = ReconDtlDC.WhereFilters.PrimaryKey;
             this.iReconDtl_id = iPK; 
-            ISCDUtility.ExecuteNonQuery(UpdateSQL(), this.Connection);
+            VALNOLIAUtility.ExecuteNonQuery(UpdateSQL(), this.Connection);
         }
         
         public virtual void DeleteByPK(Int32 iPK)
         {
             this.WhereFilter = ReconDtlDC.WhereFilters.PrimaryKey;
             this.iReconDtl_id = iPK;
-            ISCDUtility.ExecuteNonQuery(DeleteSQL(), this.Connection);
+            VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), this.Connection);
         }
 
         public virtual void Delete(bool isZeroRowsOK)
         {
-            ISCDUtility.ExecuteNonQuery(DeleteSQL(), this.Connection);
+            VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), this.Connection);
         }
 
         #endregion CRUD
@@ -267,10 +267,10 @@ namespace JALRABEX.BusinessLayer
             this.iDataTableIndex = 0;
             if (isUseBuffer)
                 this.m_DataSet 
-                    = ISCDUtility.getDataSetBuffer(SelectSQL(), base.Connection);
+                    = VALNOLIAUtility.getDataSetBuffer(SelectSQL(), base.Connection);
             else
                 this.m_DataSet
-                    = ISCDUtility.getDataSet(SelectSQL(), base.Connection);
+                    = VALNOLIAUtility.getDataSet(SelectSQL(), base.Connection);
             this.m_TotalRows = this.m_DataSet.Tables[0].Rows.Count;
         }
 
@@ -288,7 +288,7 @@ namespace JALRABEX.BusinessLayer
 
         public DataSet GetDataSet()
         {
-            this.m_DataSet = ISCDUtility.getDataSet(SelectSQL(), base.Connection);
+            this.m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), base.Connection);
             return this.m_DataSet;
         }
 
@@ -297,7 +297,7 @@ namespace JALRABEX.BusinessLayer
             switch (this.m_SelectFilter)
             {
                 case ReconDtlDC.SelectFilters.ISCDSelectCustom:
-                    return ISCDSelectCustom;
+                    return VALNOLIASelectCustom;
                 default:
                     return "SELECT * FROM jalrabexReconDtl "
                         + WhereFilterGet()
@@ -382,7 +382,7 @@ namespace JALRABEX.BusinessLayer
                 case ReconDtlDC.WhereFilters.PK_jalrabexReconDtl:
                     return " WHERE iReconDtl_id = " + this.iReconDtl_id;
                 case ReconDtlDC.WhereFilters.ISCDWhereCustom:
-                    return " " + ISCDWhereCustom;
+                    return " " + VALNOLIAWhereCustom;
                 case ReconDtlDC.WhereFilters.PrimaryKey:
                     return " WHERE iReconDtl_id = " + this.iReconDtl_id;
                 case ReconDtlDC.WhereFilters.None:
@@ -399,7 +399,7 @@ namespace JALRABEX.BusinessLayer
                 case ReconDtlDC.OrderByFilters.sCompanyCode:
                     return " ORDER BY sCompanyCode";
                 case ReconDtlDC.OrderByFilters.ISCDOrderByCustom:
-                    return " ORDER BY " + ISCDOrderByCustom;
+                    return " ORDER BY " + VALNOLIAOrderByCustom;
                 default:
                     return "";
             }
@@ -461,13 +461,13 @@ namespace JALRABEX.BusinessLayer
         public Int32 GetNewPrimaryKey()
         {
             string SQL = "SELECT MAX(iReconDtl_id) FROM jalrabexReconDtl";
-            return this.ConvertToInt32(ISCDUtility.ExecuteScalar(SQL, this.Connection)) + 1;
+            return this.ConvertToInt32(VALNOLIAUtility.ExecuteScalar(SQL, this.Connection)) + 1;
         }
 
         private Int32 GetNewPrimaryKey(SqlTransaction tr)
         {
             string SQL = "SELECT MAX(iReconDtl_id) FROM jalrabexReconDtl";
-            return this.ConvertToInt32(ISCDUtility.ExecuteScalar(SQL, tr)) + 1;
+            return this.ConvertToInt32(VALNOLIAUtility.ExecuteScalar(SQL, tr)) + 1;
         }
 
         #endregion Methods

@@ -20,7 +20,7 @@ namespace JALRABEX.BusinessLayer
 
     static public void CreateTable(SqlConnection cn)
     {
-      ISCDUtility.ExecuteNonQuery(CreateTableSQL(), cn);
+      VALNOLIAUtility.ExecuteNonQuery(CreateTableSQL(), cn);
     }
 
     static public string CreateTableSQL()
@@ -50,7 +50,7 @@ namespace JALRABEX.BusinessLayer
       List<string> SQL = CreateForeignKeySQL();
       foreach(string eachSQL in SQL)
       {
-        ISCDUtility.ExecuteNonQuery(eachSQL, cn);
+        VALNOLIAUtility.ExecuteNonQuery(eachSQL, cn);
       }
     }
 

@@ -250,7 +250,7 @@ namespace JALRABEX.BusinessLayer
 		{
 			WhereFilter = WhereFilters.PrimaryKey;
 			this.iReconDtl_id = iPK;
-			m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+			m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 			m_TotalRows = m_DataSet.Tables[0].Rows.Count;
 			if (m_TotalRows == 1)
 				iDataTableIndex = 0;
@@ -262,7 +262,7 @@ namespace JALRABEX.BusinessLayer
 
 		public virtual void Insert()
 		{
-			ISCDUtility.ExecuteNonQuery(InsertSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), Connection);
 		}
 
 		public virtual void UpdateByPK(
@@ -270,7 +270,7 @@ namespace JALRABEX.BusinessLayer
 		{
 			WhereFilter = WhereFilters.PrimaryKey;
 			this.iReconDtl_id = iPK;
-			ISCDUtility.ExecuteNonQuery(UpdateSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(UpdateSQL(), Connection);
 		}
 
 		public virtual void DeleteByPK(
@@ -278,21 +278,21 @@ namespace JALRABEX.BusinessLayer
 		{
 			WhereFilter = WhereFilters.PrimaryKey;
 			this.iReconDtl_id = iPK;
-			ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
 		}
 
 		public virtual void Delete(bool isZeroRowsOK)
 		{
-			ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
 		}
 
 		public void Open(bool isUseBuffer)
 		{
 			iDataTableIndex = 0;
 			if (isUseBuffer)
-				m_DataSet = ISCDUtility.getDataSetBuffer(SelectSQL(), Connection);
+				m_DataSet = VALNOLIAUtility.getDataSetBuffer(SelectSQL(), Connection);
 			else
-				m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+				m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 			m_TotalRows = m_DataSet.Tables[0].Rows.Count;
 		}
 
@@ -310,7 +310,7 @@ namespace JALRABEX.BusinessLayer
 
 		public DataSet GetDataSet()
 		{
-			m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+			m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 			return m_DataSet;
 		}
 
@@ -319,7 +319,7 @@ namespace JALRABEX.BusinessLayer
 			switch (m_SelectFilter)
 			{
 				case SelectFilters.ISCDSelectCustom:
-					return ISCDSelectCustom;
+					return VALNOLIASelectCustom;
 				default:
 					return "SELECT * FROM jalrabexReconDtl_Log " + WhereFilterGet() + OrderByFilterGet();
 			};
@@ -411,7 +411,7 @@ namespace JALRABEX.BusinessLayer
 				case WhereFilters.PK_jalrabexReconDtl_Log:
 					return " WHERE iReconDtl_id = " + iReconDtl_id;
 				case WhereFilters.ISCDWhereCustom:
-					return " " + ISCDWhereCustom;
+					return " " + VALNOLIAWhereCustom;
 				case WhereFilters.PrimaryKey:
 					return " WHERE iReconDtl_id = " + iReconDtl_id;
 				case WhereFilters.None:
@@ -427,7 +427,7 @@ namespace JALRABEX.BusinessLayer
 				case OrderByFilters.iRecon_id:
 					return " ORDER BY iRecon_id";
 				case OrderByFilters.ISCDOrderByCustom:
-					return " ORDER BY " + ISCDOrderByCustom;
+					return " ORDER BY " + VALNOLIAOrderByCustom;
 				default:
 					return "";
 			}
@@ -492,12 +492,12 @@ namespace JALRABEX.BusinessLayer
 		public int GetNewPrimaryKey()
 		{
 			string sSQL = "SELECT MAX(iReconDtl_id) FROM jalrabexReconDtl_Log";
-			return ConvertToInt32(ISCDUtility.ExecuteScalar(sSQL, Connection)) + 1;
+			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sSQL, Connection)) + 1;
 		}
 		private int GetNewPrimaryKey(SqlTransaction tr)
 		{
 			string sSQL = "SELECT MAX(iReconDtl_id) FROM jalrabexReconDtl_Log";
-			return ConvertToInt32(ISCDUtility.ExecuteScalar(sSQL, tr)) + 1;
+			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sSQL, tr)) + 1;
 		}
 	}
 }

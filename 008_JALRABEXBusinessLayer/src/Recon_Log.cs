@@ -18,7 +18,7 @@ namespace JALRABEX.BusinessLayer
 
 		static public void CreateTable(SqlConnection cn)
 		{
-			ISCDUtility.ExecuteNonQuery(CreateTableSQL(), cn);
+			VALNOLIAUtility.ExecuteNonQuery(CreateTableSQL(), cn);
 		}
 
 		static public string CreateTableSQL()
@@ -51,7 +51,7 @@ namespace JALRABEX.BusinessLayer
 			List<string> liSQL = CreateForeignKeySQL();
 			foreach (string sSQL in liSQL)
 			{
-				ISCDUtility.ExecuteNonQuery(sSQL, cn);
+				VALNOLIAUtility.ExecuteNonQuery(sSQL, cn);
 			}
 		}
 

@@ -325,7 +325,7 @@ namespace JALRABEX.BusinessLayer
 		{
 			WhereFilter = WhereFilters.PrimaryKey;
 			iRecon_id = iPK;
-			m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+			m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 			m_TotalRows = m_DataSet.Tables[0].Rows.Count;
 			if (m_TotalRows == 1)
 			{
@@ -340,26 +340,26 @@ namespace JALRABEX.BusinessLayer
 
 		public virtual void Insert()
 		{
-			ISCDUtility.ExecuteNonQuery(InsertSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), Connection);
 		}
 
 		public virtual void UpdateByPK(int iPK)
 		{
 			WhereFilter = WhereFilters.PrimaryKey;
 			iRecon_id = iPK;
-			ISCDUtility.ExecuteNonQuery(UpdateSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(UpdateSQL(), Connection);
 		}
 
 		public virtual void DeleteByPK(int iPK)
 		{
 			WhereFilter = WhereFilters.PrimaryKey;
 			iRecon_id = iPK;
-			ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
 		}
 
 		public virtual void Delete(bool isZeroRowsOK)
 		{
-			ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
 		}
 
 		public void Open(bool isUseBuffer)
@@ -367,11 +367,11 @@ namespace JALRABEX.BusinessLayer
 			iDataTableIndex = 0;
 			if (isUseBuffer)
 			{
-				m_DataSet = ISCDUtility.getDataSetBuffer(SelectSQL(), Connection);
+				m_DataSet = VALNOLIAUtility.getDataSetBuffer(SelectSQL(), Connection);
 			}
 			else
 			{
-				m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+				m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 			}
 			m_TotalRows = m_DataSet.Tables[0].Rows.Count;
 		}
@@ -392,7 +392,7 @@ namespace JALRABEX.BusinessLayer
 
 		public DataSet GetDataSet()
 		{
-			m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+			m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 			return m_DataSet;
 		}
 
@@ -405,7 +405,7 @@ namespace JALRABEX.BusinessLayer
 			switch (m_SelectFilter)
 			{
 				case (SelectFilters.ISCDSelectCustom):
-					return ISCDSelectCustom;
+					return VALNOLIASelectCustom;
 				default:
 					break;
 
@@ -502,7 +502,7 @@ namespace JALRABEX.BusinessLayer
 				case (WhereFilters.PK_jalrabexRecon_Log):
 					return " WHERE iRecon_id = " + iRecon_id;
 				case (WhereFilters.ISCDWhereCustom):
-					return " " + ISCDWhereCustom;
+					return " " + VALNOLIAWhereCustom;
 				case (WhereFilters.PrimaryKey):
 					return " WHERE iRecon_id = " + iRecon_id;
 				case (WhereFilters.None):
@@ -519,7 +519,7 @@ namespace JALRABEX.BusinessLayer
 				case (OrderByFilters.sCompanyCode):
 					return " ORDER BY sCompanyCode";
 				case (OrderByFilters.ISCDOrderByCustom):
-					return " ORDER BY " + ISCDOrderByCustom;
+					return " ORDER BY " + VALNOLIAOrderByCustom;
 				default:
 					return "";
 			}
@@ -591,13 +591,13 @@ namespace JALRABEX.BusinessLayer
 		public int GetNewPrimaryKey()
 		{
 			string sSQL = "SELECT MAX(iRecon_id) FROM jalrabexRecon_Log";
-			return ConvertToInt32(ISCDUtility.ExecuteScalar(sSQL, Connection)) + 1;
+			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sSQL, Connection)) + 1;
 		}
 
 		private int GetNewPrimaryKey(SqlTransaction tr)
 		{
 			string sSQL = "SELECT MAX(iRecon_id) FROM jalrabexRecon_Log";
-			return ConvertToInt32(ISCDUtility.ExecuteScalar(sSQL, tr)) + 1;
+			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sSQL, tr)) + 1;
 		}
 	}
 }

@@ -23,7 +23,7 @@ namespace JALRABEX.BusinessLayer
 
 		public static void CreateTable(SqlConnection cn)
 		{
-			ISCDUtility.ExecuteNonQuery(CreateTableSQL(), cn);
+			VALNOLIAUtility.ExecuteNonQuery(CreateTableSQL(), cn);
 		}
 
 		public static string CreateTableSQL()
@@ -65,7 +65,7 @@ namespace JALRABEX.BusinessLayer
 			List<string> myParams = CreateForeignKeySQL();
 			foreach (string mySQL in myParams)
 			{
-				ISCDUtility.ExecuteNonQuery(mySQL, cn);
+				VALNOLIAUtility.ExecuteNonQuery(mySQL, cn);
 			}
 		}
 

@@ -69,7 +69,7 @@ namespace JALRABEX.BusinessLayer
 			/// </summary>
 			All = 0,
 			/// <summary>
-			/// Use the string from the parameter ISCDSelectCustom.
+			/// Use the string from the parameter VALNOLIASelectCustom.
 			/// </summary>
 			ISCDSelectCustom = 255,
 		}
@@ -94,7 +94,7 @@ namespace JALRABEX.BusinessLayer
 			/// </summary>
 			None = 0,
 			/// <summary>
-			/// Use the string defined in the parameter ISCDWhereCustom.
+			/// Use the string defined in the parameter VALNOLIAWhereCustom.
 			/// </summary>
 			ISCDWhereCustom = 255,
 			/// <summary>
@@ -118,7 +118,7 @@ namespace JALRABEX.BusinessLayer
 			/// </summary>
 			None = 0,
 			/// <summary>
-			/// Use the string defined in the parameter ISCDOrderByCustom.
+			/// Use the string defined in the parameter VALNOLIAOrderByCustom.
 			/// </summary>
 			ISCDOrderByCustom = 255,
 		}
@@ -505,7 +505,7 @@ namespace JALRABEX.BusinessLayer
             WhereFilter = WhereFilters.PrimaryKey;
             iRecur_Id = iPK;
 
-            m_DataSet = ISCDUtility .getDataSet(SelectSQL(), Connection);
+            m_DataSet = VALNOLIAUtility .getDataSet(SelectSQL(), Connection);
             m_TotalRows = m_DataSet.Tables[0].Rows.Count;
 
             if (m_TotalRows == 1)
@@ -522,7 +522,7 @@ namespace JALRABEX.BusinessLayer
         // ************************************************************
         public virtual void Insert()
         {
-            ISCDUtility.ExecuteNonQuery(InsertSQL(), Connection);
+            VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), Connection);
         }
         // ************************************************************
         /// <summary>
@@ -537,7 +537,7 @@ namespace JALRABEX.BusinessLayer
 
             this.iRecur_Id = iPK;
 
-            ISCDUtility.ExecuteNonQuery(this.UpdateSQL(), Connection);
+            VALNOLIAUtility.ExecuteNonQuery(this.UpdateSQL(), Connection);
         }
         // ************************************************************
         /// <summary>
@@ -552,7 +552,7 @@ namespace JALRABEX.BusinessLayer
 
             this.iRecur_Id = iPK;
 
-            ISCDUtility.ExecuteNonQuery(this.DeleteSQL(), Connection);
+            VALNOLIAUtility.ExecuteNonQuery(this.DeleteSQL(), Connection);
         }
         // ************************************************************
         /// <summary>
@@ -562,24 +562,24 @@ namespace JALRABEX.BusinessLayer
         // ************************************************************
         public virtual void Delete(bool isZeroRowsOK)
         {
-            ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+            VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
         }
         // ************************************************************
         /// <summary>
         /// Opens a cursor in the jalrabexRecur table.
         /// Cursor is read by the Read method.
         /// </summary>
-		/// <param name="isUseBuffer">Indicates that ISCDUtility.getDataSetBuffer
-		/// will be used instead of ISCDUtility.getDataSet method.</param>
+		/// <param name="isUseBuffer">Indicates that VALNOLIAUtility.getDataSetBuffer
+		/// will be used instead of VALNOLIAUtility.getDataSet method.</param>
         // ************************************************************
         public void Open(bool isUseBuffer)
         {
             iDataTableIndex = 0;
 
 			if(isUseBuffer) 
-				m_DataSet = ISCDUtility.getDataSetBuffer(SelectSQL(), Connection);
+				m_DataSet = VALNOLIAUtility.getDataSetBuffer(SelectSQL(), Connection);
             else
-				m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+				m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 			
 			m_TotalRows = m_DataSet.Tables[0].Rows.Count;
         }
@@ -610,7 +610,7 @@ namespace JALRABEX.BusinessLayer
         // ************************************************************
         public DataSet GetDataSet()
         {
-            this.m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+            this.m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
             return m_DataSet;
         }
         // ************************************************************
@@ -627,7 +627,7 @@ namespace JALRABEX.BusinessLayer
 			switch(m_SelectFilter)
 			{
 				case SelectFilters.ISCDSelectCustom:
-					return ISCDSelectCustom;
+					return VALNOLIASelectCustom;
 
                 case SelectFilters.All:
                 default:
@@ -781,7 +781,7 @@ namespace JALRABEX.BusinessLayer
 				case WhereFilters.PK_jalrabexRecur:
 					return " WHERE iRecur_Id = " + iRecur_Id + "";
 				case WhereFilters.ISCDWhereCustom:
-					return " " + ISCDWhereCustom;
+					return " " + VALNOLIAWhereCustom;
 				case WhereFilters.PrimaryKey:
 					return " WHERE iRecur_Id = " + iRecur_Id + "";
 				case WhereFilters.None:
@@ -804,7 +804,7 @@ namespace JALRABEX.BusinessLayer
                 case OrderByFilters.sCompanyCode:
                     return " ORDER BY sCompanyCode";
 				case OrderByFilters.ISCDOrderByCustom:
-					return " ORDER BY " + ISCDOrderByCustom;
+					return " ORDER BY " + VALNOLIAOrderByCustom;
 				case OrderByFilters.None:
             	default:
             		return "";
@@ -924,7 +924,7 @@ namespace JALRABEX.BusinessLayer
 		public int GetNewPrimaryKey()
         {
             string query = "SELECT MAX(iRecur_Id) FROM jalrabexRecur";
-            int MaxID = ConvertToInt32(ISCDUtility.ExecuteScalar(query, Connection )) + 1;
+            int MaxID = ConvertToInt32(VALNOLIAUtility.ExecuteScalar(query, Connection )) + 1;
 
             return MaxID;
 		}
@@ -937,7 +937,7 @@ namespace JALRABEX.BusinessLayer
 		private int GetNewPrimaryKey(SqlTransaction tr)
 		{
             string query = "SELECT MAX(iRecur_Id) FROM jalrabexRecur";
-            int MaxID = ConvertToInt32(ISCDUtility.ExecuteScalar(query, (IDbTransaction)tr)) + 1;
+            int MaxID = ConvertToInt32(VALNOLIAUtility.ExecuteScalar(query, (IDbTransaction)tr)) + 1;
 
             return MaxID;
 		}

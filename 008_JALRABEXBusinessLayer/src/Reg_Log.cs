@@ -40,7 +40,7 @@ namespace JALRABEX.BusinessLayer
          ********************************************************/
 		public static void CreateTable(SqlConnection cn)
 		{
-			ISCDUtility.ExecuteNonQuery(CreateTableSQL(), cn);
+			VALNOLIAUtility.ExecuteNonQuery(CreateTableSQL(), cn);
 		}
 
         public static string CreateTableSQL()
@@ -73,7 +73,7 @@ namespace JALRABEX.BusinessLayer
 
 			foreach(string line in listSQL)
 			{
-				ISCDUtility.ExecuteNonQuery(line, cn);
+				VALNOLIAUtility.ExecuteNonQuery(line, cn);
 			}
 		}
 

@@ -894,7 +894,7 @@ namespace JALRABEX.BusinessLayer
 		{
 			WhereFilter = RunNumDC.WhereFilters.PrimaryKey;
 			this.iRun_id = iPK;
-			m_DataSet = ISCDUtility.getDataSet(this.SelectSQL(), this.Connection);
+			m_DataSet = VALNOLIAUtility.getDataSet(this.SelectSQL(), this.Connection);
 			m_TotalRows = m_DataSet.Tables[0].Rows.Count;
 			if (m_TotalRows==1)
 				iDataTableIndex = 0;
@@ -905,35 +905,35 @@ namespace JALRABEX.BusinessLayer
 
 		public virtual void Insert()
 		{
-			ISCDUtility.ExecuteNonQuery(this.InsertSQL(), this.Connection);
+			VALNOLIAUtility.ExecuteNonQuery(this.InsertSQL(), this.Connection);
 		}
 
 		public virtual void UpdateByPK(int iPK)
 		{
 			WhereFilter = RunNumDC.WhereFilters.PrimaryKey;
 			this.iRun_id=iPK;
-			ISCDUtility.ExecuteNonQuery(this.UpdateSQL(), this.Connection);
+			VALNOLIAUtility.ExecuteNonQuery(this.UpdateSQL(), this.Connection);
 		}
 
 		public virtual void DeleteByPK(int iPK)
 		{
 			WhereFilter = RunNumDC.WhereFilters.PrimaryKey;
 			this.iRun_id=iPK;
-			ISCDUtility.ExecuteNonQuery(this.DeleteSQL(), this.Connection);
+			VALNOLIAUtility.ExecuteNonQuery(this.DeleteSQL(), this.Connection);
 		}
 
 		public virtual void Delete(bool isZeroRowsOK)
 		{
-			ISCDUtility.ExecuteNonQuery(this.DeleteSQL(), this.Connection);
+			VALNOLIAUtility.ExecuteNonQuery(this.DeleteSQL(), this.Connection);
 		}
 
 		public void Open(bool isUseBuffer) 
 		{
 			iDataTableIndex = 0;
 			if (isUseBuffer)
-				m_DataSet = ISCDUtility.getDataSetBuffer(this.SelectSQL(), this.Connection);
+				m_DataSet = VALNOLIAUtility.getDataSetBuffer(this.SelectSQL(), this.Connection);
 			else
-				m_DataSet = ISCDUtility.getDataSet(this.SelectSQL(), this.Connection);
+				m_DataSet = VALNOLIAUtility.getDataSet(this.SelectSQL(), this.Connection);
 			m_TotalRows = m_DataSet.Tables[0].Rows.Count;
 		}
 		
@@ -953,7 +953,7 @@ namespace JALRABEX.BusinessLayer
 
 		public DataSet GetDataSet()
 		{
-			m_DataSet = ISCDUtility.getDataSet(this.SelectSQL(), this.Connection);
+			m_DataSet = VALNOLIAUtility.getDataSet(this.SelectSQL(), this.Connection);
 			return m_DataSet;
 		}	
 
@@ -962,7 +962,7 @@ namespace JALRABEX.BusinessLayer
 			switch (m_SelectFilter)
 			{
 				case RunNumDC.SelectFilters.ISCDSelectCustom:
-					return ISCDSelectCustom;
+					return VALNOLIASelectCustom;
 				case RunNumDC.SelectFilters.All:
 					break;
 			}
@@ -1232,7 +1232,7 @@ namespace JALRABEX.BusinessLayer
 				case RunNumDC.WhereFilters.IX_jalrabexRun:
 					return " WHERE sCompanyCode = '" + ConvertStringForSQL(sCompanyCode) + "'";
 				case RunNumDC.WhereFilters.ISCDWhereCustom:
-					return " " + ISCDWhereCustom;
+					return " " + VALNOLIAWhereCustom;
 				case RunNumDC.WhereFilters.PrimaryKey:
 					return " WHERE iRun_id = " + this.iRun_id;
 				case RunNumDC.WhereFilters.None:
@@ -1249,7 +1249,7 @@ namespace JALRABEX.BusinessLayer
 				case RunNumDC.OrderByFilters.sCompanyCode:
 					return " ORDER BY sCompanyCode";
 				case RunNumDC.OrderByFilters.ISCDOrderByCustom:
-					return " ORDER BY " + ISCDOrderByCustom;
+					return " ORDER BY " + VALNOLIAOrderByCustom;
 				case RunNumDC.OrderByFilters.None:
 					break;
 			}
@@ -1492,13 +1492,13 @@ namespace JALRABEX.BusinessLayer
 		public int GetNewPrimaryKey()
 		{
 			string SQLNextID = "SELECT MAX(iRun_id) FROM jalrabexRunNum";
-			return ConvertToInt32(ISCDUtility.ExecuteScalar(SQLNextID, Connection)) + 1;
+			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(SQLNextID, Connection)) + 1;
 		}
 
 		private int GetNewPrimaryKey(SqlTransaction tr)
 		{
 			string SQLNextID = "SELECT MAX(iRun_id) FROM jalrabexRunNum";
-			return ConvertToInt32(ISCDUtility.ExecuteScalar(SQLNextID, tr)) + 1;
+			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(SQLNextID, tr)) + 1;
 		}
 
 	}

@@ -33,7 +33,7 @@ namespace JALRABEX.BusinessLayer
         public static void CreateTable(SqlConnection cn)
         {
 
-            ISCDUtility.ExecuteNonQuery(CreateTableSQL(), cn);
+            VALNOLIAUtility.ExecuteNonQuery(CreateTableSQL(), cn);
         }
 
         /// <summary>
@@ -113,7 +113,7 @@ namespace JALRABEX.BusinessLayer
             List<string> strSqlList = CreateForeignKeySQL();
             foreach (string strSQL in strSqlList)
             {
-                ISCDUtility.ExecuteNonQuery(strSQL, cn);
+                VALNOLIAUtility.ExecuteNonQuery(strSQL, cn);
             }
         }
 

@@ -32,7 +32,7 @@ namespace JALRABEX.BusinessLayer
         /// </summary>
         public static void CreateTable(SqlConnection cn)
         {
-            ISCDUtility.ExecuteNonQuery(CreateTableSQL(), cn);
+            VALNOLIAUtility.ExecuteNonQuery(CreateTableSQL(), cn);
         }
 
         /// <summary>
@@ -109,7 +109,7 @@ namespace JALRABEX.BusinessLayer
 
             foreach (String sql in sqlList)
             {
-                ISCDUtility.ExecuteNonQuery(sql, cn);
+                VALNOLIAUtility.ExecuteNonQuery(sql, cn);
             }
         }
         

@@ -1,13 +1,11 @@
 using System.Collections.Generic;
 using System.Data.SqlClient;
-using ISCD;
 #region ALRONIA
 namespace JALRABEX.BusinessLayer
 {
 #region Custom Code
 using System.Collections.Generic;
 using System.Data.SqlClient;
-using ISCD;
 #endregion
 
     /// <summary>
@@ -33,7 +31,7 @@ using ISCD;
         /// </summary>
         public static void CreateTable(SqlConnection cn)
         {
-            ISCDUtility.ExecuteNonQuery(SI.CreateTableSQL(), cn);
+            VALNOLIAUtility.ExecuteNonQuery(SI.CreateTableSQL(), cn);
         }
 
         public static string CreateTableSQL()
@@ -114,7 +112,7 @@ using ISCD;
 
             foreach (string strSQL in strSQLList)
             {
-                ISCDUtility.ExecuteNonQuery(strSQL, cn);
+                VALNOLIAUtility.ExecuteNonQuery(strSQL, cn);
             }
         }
 

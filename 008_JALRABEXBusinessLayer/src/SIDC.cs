@@ -711,7 +711,7 @@ namespace JALRABEX.BusinessLayer
 
             this.iSI_id = iPK;
 
-            m_DataSet = ISCDUtility.getDataSet(this.SelectSQL(), this.Connection);
+            m_DataSet = VALNOLIAUtility.getDataSet(this.SelectSQL(), this.Connection);
             m_TotalRows = m_DataSet.Tables[0].Rows.Count;
             if (m_TotalRows == 1) iDataTableIndex = 0;
             else iDataTableIndex = -1;
@@ -720,7 +720,7 @@ namespace JALRABEX.BusinessLayer
 
         public virtual void Insert()
         {
-            ISCDUtility.ExecuteNonQuery(this.InsertSQL(), this.Connection);
+            VALNOLIAUtility.ExecuteNonQuery(this.InsertSQL(), this.Connection);
         }
 
         public virtual void UpdateByPK(int iPK)
@@ -729,7 +729,7 @@ namespace JALRABEX.BusinessLayer
 
             this.iSI_id = iPK;
 
-            ISCDUtility.ExecuteNonQuery(this.UpdateSQL(), Connection);
+            VALNOLIAUtility.ExecuteNonQuery(this.UpdateSQL(), Connection);
         }
 
         public virtual void DeleteByPK(int iPK)
@@ -738,12 +738,12 @@ namespace JALRABEX.BusinessLayer
 
             this.iSI_id = iPK;
 
-            ISCDUtility.ExecuteNonQuery(this.DeleteSQL(), this.Connection);
+            VALNOLIAUtility.ExecuteNonQuery(this.DeleteSQL(), this.Connection);
         }
 
         public virtual void Delete(bool isZeroRowsOK)
         {
-            ISCDUtility.ExecuteNonQuery(this.DeleteSQL(), this.Connection);
+            VALNOLIAUtility.ExecuteNonQuery(this.DeleteSQL(), this.Connection);
         }
 
         public void Open(bool isUseBuffer)
@@ -751,9 +751,9 @@ namespace JALRABEX.BusinessLayer
             iDataTableIndex = 0;
 
             if (isUseBuffer)
-                m_DataSet = ISCDUtility.getDataSetBuffer(this.SelectSQL(), this.Connection);
+                m_DataSet = VALNOLIAUtility.getDataSetBuffer(this.SelectSQL(), this.Connection);
             else
-                m_DataSet = ISCDUtility.getDataSet(this.SelectSQL(), this.Connection);
+                m_DataSet = VALNOLIAUtility.getDataSet(this.SelectSQL(), this.Connection);
 
             m_TotalRows = m_DataSet.Tables[0].Rows.Count;
         }
@@ -768,7 +768,7 @@ namespace JALRABEX.BusinessLayer
 
         public DataSet GetDataSet()
         {
-            m_DataSet = ISCDUtility.getDataSet(this.SelectSQL(), this.Connection);
+            m_DataSet = VALNOLIAUtility.getDataSet(this.SelectSQL(), this.Connection);
             return m_DataSet;
         }
 
@@ -781,7 +781,7 @@ namespace JALRABEX.BusinessLayer
             switch (m_SelectFilter)
             {
                 case SelectFilters.ISCDSelectCustom:
-                    return ISCDSelectCustom;
+                    return VALNOLIASelectCustom;
 
                 default:
                     return "SELECT * FROM jalrabexSI "
@@ -1005,7 +1005,7 @@ namespace JALRABEX.BusinessLayer
                         "AND sSINum = '" + ConvertStringForSQL(sSINum) + "'";
 
                 case WhereFilters.ISCDWhereCustom:
-                    return " " + ISCDWhereCustom;
+                    return " " + VALNOLIAWhereCustom;
 
                 case WhereFilters.PrimaryKey:
                     return " WHERE " +
@@ -1027,7 +1027,7 @@ namespace JALRABEX.BusinessLayer
                     return " ORDER BY sCompanyCode";
 
                 case OrderByFilters.ISCDOrderByCustom:
-                    return " ORDER BY " + ISCDOrderByCustom;
+                    return " ORDER BY " + VALNOLIAOrderByCustom;
 
                 default:
                     return "";
@@ -1184,14 +1184,14 @@ namespace JALRABEX.BusinessLayer
         {
             string strSQL = "SELECT MAX(iSI_id) FROM jalrabexSI";
 
-            return ConvertToInt32(ISCDUtility.ExecuteScalar(strSQL, this.Connection)) + 1;
+            return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(strSQL, this.Connection)) + 1;
         }
 
         private int GetNewPrimaryKey(SqlTransaction tr)
         {
             string strSQL = "SELECT MAX(iSI_id) FROM jalrabexSI";
 
-            return ConvertToInt32(ISCDUtility.ExecuteScalar(strSQL, tr)) + 1;
+            return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(strSQL, tr)) + 1;
         }
 
         #endregion

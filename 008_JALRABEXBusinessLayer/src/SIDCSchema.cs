@@ -1,6 +1,5 @@
 #region Custom Code
 using System.Data.SqlClient;
-using ISCD;
 #endregion
 
 #region ALRONIA

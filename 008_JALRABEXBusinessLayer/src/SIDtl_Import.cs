@@ -16,7 +16,7 @@ namespace JALRABEX.BusinessLayer {
 		/// statement has no existence check.
 		/// </summary>
 		public static void CreateTable(SqlConnection cn) {
-			ISCDUtility.ExecuteNonQuery(CreateTableSQL(), cn);
+			VALNOLIAUtility.ExecuteNonQuery(CreateTableSQL(), cn);
 		}
 
 		public static string CreateTableSQL() {
@@ -84,7 +84,7 @@ namespace JALRABEX.BusinessLayer {
 		/// </summary>
 		public static void CreateForeignKey(SqlConnection cn) {
 			List<string> sSQLList = CreateForeignKeySQL();
-			foreach (string sSQL in sSQLList) ISCDUtility.ExecuteNonQuery(sSQL, cn);
+			foreach (string sSQL in sSQLList) VALNOLIAUtility.ExecuteNonQuery(sSQL, cn);
 		}
 
 		public static List<string> CreateForeignKeySQL() {

@@ -585,7 +585,7 @@ namespace JALRABEX.BusinessLayer
             // select where within PK
             this.WhereFilter = WhereFilters.PrimaryKey;
             this.iSIDtl_id = iPK;
-            this.m_DataSet = ISCDUtility.getDataSet(this.SelectSQL(), Connection);
+            this.m_DataSet = VALNOLIAUtility.getDataSet(this.SelectSQL(), Connection);
             // because it's supposed to be a PK we don't want 
             // more than one row but still test
             this.m_TotalRows = m_DataSet.Tables[0].Rows.Count;
@@ -600,7 +600,7 @@ namespace JALRABEX.BusinessLayer
         public virtual void Insert()
         {
             
-            ISCDUtility.ExecuteNonQuery(this.InsertSQL(), Connection);
+            VALNOLIAUtility.ExecuteNonQuery(this.InsertSQL(), Connection);
         }//Insert
         public virtual void UpdateByPK(int iPK)
         {
@@ -608,7 +608,7 @@ namespace JALRABEX.BusinessLayer
             this.WhereFilter = WhereFilters.PrimaryKey;
             this.iSIDtl_id = iPK;
 
-            ISCDUtility.ExecuteNonQuery(this.UpdateSQL(), Connection);
+            VALNOLIAUtility.ExecuteNonQuery(this.UpdateSQL(), Connection);
         }//UpdateByPK
         public virtual void DeleteByPK(int iPK)
         {
@@ -616,11 +616,11 @@ namespace JALRABEX.BusinessLayer
             this.WhereFilter = WhereFilters.PrimaryKey;
             this.iSIDtl_id = iPK;
 
-            ISCDUtility.ExecuteNonQuery(this.DeleteSQL(), Connection);
+            VALNOLIAUtility.ExecuteNonQuery(this.DeleteSQL(), Connection);
         }//DeleteByPK
         public virtual void Delete(bool isZeroRowsOK)
         {
-            ISCDUtility.ExecuteNonQuery(this.DeleteSQL(), Connection);
+            VALNOLIAUtility.ExecuteNonQuery(this.DeleteSQL(), Connection);
         }//Delete
 
         public void Open(bool isUseBuffer)
@@ -629,9 +629,9 @@ namespace JALRABEX.BusinessLayer
             iDataTableIndex = 0;
             // run the query on the data source
             if(isUseBuffer)
-                m_DataSet = ISCDUtility.getDataSetBuffer(this.SelectSQL(), Connection);
+                m_DataSet = VALNOLIAUtility.getDataSetBuffer(this.SelectSQL(), Connection);
             else
-                m_DataSet = ISCDUtility.getDataSet(this.SelectSQL(), Connection);
+                m_DataSet = VALNOLIAUtility.getDataSet(this.SelectSQL(), Connection);
 
             // how many records to retrieve
             m_TotalRows  = m_DataSet.Tables[0].Rows.Count;
@@ -653,7 +653,7 @@ namespace JALRABEX.BusinessLayer
         }//Read
         public DataSet GetDataSet()
         {
-            this.m_DataSet = ISCDUtility.getDataSet(this.SelectSQL(), Connection);
+            this.m_DataSet = VALNOLIAUtility.getDataSet(this.SelectSQL(), Connection);
             return this.m_DataSet;
         }
 
@@ -664,7 +664,7 @@ namespace JALRABEX.BusinessLayer
             {
                 
                 case SelectFilters.ISCDSelectCustom:
-                    return ISCDSelectCustom;
+                    return VALNOLIASelectCustom;
                     
                 default:
                     // this is generally the "all" option.
@@ -857,7 +857,7 @@ namespace JALRABEX.BusinessLayer
                     
                 case WhereFilters.ISCDWhereCustom:
                     // build a custom where clause
-                    return " " + ISCDWhereCustom;
+                    return " " + VALNOLIAWhereCustom;
                     
                 case WhereFilters.PrimaryKey:
                     return " WHERE iSIDtl_id = " + iSIDtl_id;
@@ -883,7 +883,7 @@ namespace JALRABEX.BusinessLayer
                     
                 case OrderByFilters.ISCDOrderByCustom:
                     // build a custom order by clause
-                    return " ORDER BY " + ISCDOrderByCustom;
+                    return " ORDER BY " + VALNOLIAOrderByCustom;
                     
                 case OrderByFilters.None:    // no order by clause
                     return "";
@@ -1067,7 +1067,7 @@ namespace JALRABEX.BusinessLayer
         public int GetNewPrimaryKey()
         {
             string sSQL = "SELECT MAX(iSIDtl_id) FROM jalrabexSIDtl_Import";
-            return ConvertToInt32( ISCDUtility.ExecuteScalar(sSQL, Connection)) + 1;
+            return ConvertToInt32( VALNOLIAUtility.ExecuteScalar(sSQL, Connection)) + 1;
         }       
 
         /// <summary>
@@ -1076,7 +1076,7 @@ namespace JALRABEX.BusinessLayer
         private int GetNewPrimaryKey(SqlTransaction tr)
         {
             string sSQL = "SELECT MAX(iSIDtl_id) FROM jalrabexSIDtl_Import";
-            return ConvertToInt32( ISCDUtility.ExecuteScalar(sSQL, tr)) + 1;
+            return ConvertToInt32( VALNOLIAUtility.ExecuteScalar(sSQL, tr)) + 1;
         }
 
         #region Filters (enum)

@@ -16,7 +16,7 @@ namespace JALRABEX.BusinessLayer
 		/// </summary>
 		public static void CreateTable(SqlConnection cn)
 		{
-			ISCDUtility.ExecuteNonQuery(CreateTableSQL(), cn);
+			VALNOLIAUtility.ExecuteNonQuery(CreateTableSQL(), cn);
 		}
 		
 		public static string CreateTableSQL()
@@ -83,7 +83,7 @@ sSql+=")";
 		public static void CreateForeignKey(SqlConnection cn)
 		{
 			List<string> listSql=CreateForeignKeySQL();
-			foreach (string item in listSql) ISCDUtility.ExecuteNonQuery(item, cn);
+			foreach (string item in listSql) VALNOLIAUtility.ExecuteNonQuery(item, cn);
 		}
 		/// <summary>
 		/// Returned as a list so CreateForeignKey can run each statement in turn. There is one

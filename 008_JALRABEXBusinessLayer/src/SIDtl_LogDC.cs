@@ -2,7 +2,6 @@ using System;
 using System.Xml;
 using System.Data;
 using System.Data.SqlClient;
-using VALNOLIAUtils;
 
 namespace JALRABEX.BusinessLayer
 {

@@ -21,7 +21,7 @@ namespace JALRABEX.BusinessLayer
         public static void CreateTable(SqlConnection cn)
         {
             //Call CreateTable  
-            ISCDUtility.ExecuteNonQuery(CreateTableSQL(), cn);
+            VALNOLIAUtility.ExecuteNonQuery(CreateTableSQL(), cn);
         }
         /// <summary>
         /// Builds the DDL as one string. Every piece ends with a space or comma-space so the parts
@@ -105,7 +105,7 @@ namespace JALRABEX.BusinessLayer
             List<string> createFKSQL = CreateForeignKeySQL();
             foreach (string strSQL in createFKSQL)
             {
-                ISCDUtility.ExecuteNonQuery(strSQL, cn);
+                VALNOLIAUtility.ExecuteNonQuery(strSQL, cn);
             }
         }
         /// <summary>

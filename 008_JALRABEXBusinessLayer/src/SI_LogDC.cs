@@ -704,7 +704,7 @@ public class SI_LogDC : ISCDDC
 		WhereFilter = WhereFilters.PrimaryKey;
 		iSI_id = iPK;
 
-		m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+		m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 		m_TotalRows = m_DataSet.Tables[0].Rows.Count;
 		if (m_TotalRows == 1)
 			iDataTableIndex = 0;
@@ -715,7 +715,7 @@ public class SI_LogDC : ISCDDC
 
 	public virtual void Insert()
 	{
-		ISCDUtility.ExecuteNonQuery(InsertSQL(), Connection);
+		VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), Connection);
 	}
 
 	public virtual void UpdateByPK(Int32 iPK)
@@ -723,7 +723,7 @@ public class SI_LogDC : ISCDDC
 		WhereFilter = WhereFilters.PrimaryKey;
 		iSI_id = iPK;
 
-		ISCDUtility.ExecuteNonQuery(UpdateSQL(), Connection);
+		VALNOLIAUtility.ExecuteNonQuery(UpdateSQL(), Connection);
 	}
 
 	public virtual void DeleteByPK(Int32 iPK)
@@ -731,21 +731,21 @@ public class SI_LogDC : ISCDDC
 		WhereFilter = WhereFilters.PrimaryKey;
 		iSI_id = iPK;
 
-		ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+		VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
 	}
 
 	public virtual void Delete(bool isZeroRowsOK)
 	{
-		ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+		VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
 	}
 
 	public void Open(bool isUseBuffer)
 	{
 		iDataTableIndex = 0;
 		if (isUseBuffer)
-			m_DataSet = ISCDUtility.getDataSetBuffer(SelectSQL(), Connection);
+			m_DataSet = VALNOLIAUtility.getDataSetBuffer(SelectSQL(), Connection);
 		else
-			m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+			m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 		m_TotalRows = m_DataSet.Tables[0].Rows.Count;
 	}
 
@@ -763,7 +763,7 @@ public class SI_LogDC : ISCDDC
 
 	public DataSet GetDataSet()
 	{
-		m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+		m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 		return m_DataSet;
 	}
 
@@ -772,7 +772,7 @@ public class SI_LogDC : ISCDDC
 		switch (m_SelectFilter)
 		{
 			case SelectFilters.ISCDSelectCustom:
-				return ISCDSelectCustom;
+				return VALNOLIASelectCustom;
 		}
 		return "SELECT * " +
 			"FROM jalrabexSI_Log " +
@@ -956,7 +956,7 @@ public class SI_LogDC : ISCDDC
 			case WhereFilters.PK_jalrabexSI_Log:	
 				return " WHERE iSI_id = " + iSI_id + "";
 			case WhereFilters.ISCDWhereCustom:
-				return " " + ISCDWhereCustom;
+				return " " + VALNOLIAWhereCustom;
 			case WhereFilters.PrimaryKey:	
 				return " WHERE iSI_id = " + iSI_id + "";
 			case WhereFilters.None:
@@ -972,7 +972,7 @@ public class SI_LogDC : ISCDDC
 			case OrderByFilters.sCompanyCode:
 				return " ORDER BY sCompanyCode";
 			case OrderByFilters.ISCDOrderByCustom:
-				return " ORDER BY " + ISCDOrderByCustom;
+				return " ORDER BY " + VALNOLIAOrderByCustom;
 			case OrderByFilters.None:
 				return "";
 		}
@@ -1132,14 +1132,14 @@ public class SI_LogDC : ISCDDC
 	{
 		string sSQL;
 		sSQL = "SELECT MAX(iSI_id) FROM jalrabexSI_Log";
-		return ConvertToInt32(ISCDUtility.ExecuteScalar(sSQL, Connection)) + 1;
+		return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sSQL, Connection)) + 1;
 	}
 
 	private int GetNewPrimaryKey(SqlTransaction tr)
 	{
 		string sSQL;
 		sSQL = "SELECT MAX(iSI_id) FROM jalrabexSI_Log";
-		return ConvertToInt32(ISCDUtility.ExecuteScalar(sSQL, tr)) + 1;
+		return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sSQL, tr)) + 1;
 	}
 	#endregion
 	

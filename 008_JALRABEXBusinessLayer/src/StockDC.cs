@@ -209,7 +209,7 @@ namespace JALRABEX.BusinessLayer
 		{
 			WhereFilter = WhereFilters.PrimaryKey;
 			iStock_id = iPK;
-			m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+			m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 			m_TotalRows = m_DataSet.Tables[0].Rows.Count;
 
 			if (m_TotalRows == 1)
@@ -218,33 +218,33 @@ namespace JALRABEX.BusinessLayer
 		}
 		public virtual void Insert()
 		{
-			ISCDUtility.ExecuteNonQuery(InsertSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), Connection);
 		}
 
 		public virtual void UpdateByPK(int iPK)
 		{
 			WhereFilter = WhereFilters.PrimaryKey;
 			iStock_id = iPK;
-			ISCDUtility.ExecuteNonQuery(UpdateSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(UpdateSQL(), Connection);
 		}
 		public virtual void DeleteByPK(int iPK)
 		{
 			WhereFilter = WhereFilters.PrimaryKey;
 			iStock_id = iPK;
-			ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
 		}
 		public virtual void Delete(bool isZeroRowsOK)
 		{
-			ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
 		}
 		public  void Open(bool isUseBuffer)
 		{
 			//  Reset the row index. Used for reading through a DataSet
 			iDataTableIndex = 0;
 			if (isUseBuffer)
-				m_DataSet = ISCDUtility.getDataSetBuffer(SelectSQL(), Connection);
+				m_DataSet = VALNOLIAUtility.getDataSetBuffer(SelectSQL(), Connection);
 			else
-				m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+				m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 			m_TotalRows = m_DataSet.Tables[0].Rows.Count;
 		}
 
@@ -263,7 +263,7 @@ namespace JALRABEX.BusinessLayer
 
 		public System.Data.DataSet GetDataSet()
 		{
-			m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+			m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 			return m_DataSet;
 		}
 
@@ -273,7 +273,7 @@ namespace JALRABEX.BusinessLayer
 			switch (m_SelectFilter)
 			{
 					case SelectFilters.ISCDSelectCustom: 
-					return ISCDSelectCustom;
+					return VALNOLIASelectCustom;
 					case SelectFilters.All:
 					break;
 			}
@@ -392,7 +392,7 @@ namespace JALRABEX.BusinessLayer
 					 + "AND sWarehouseCode = '" 
 					 + ConvertStringForSQL(sWarehouseCode) + "'";
 					case WhereFilters.ISCDWhereCustom: 
-					return " " + ISCDWhereCustom;
+					return " " + VALNOLIAWhereCustom;
 					case WhereFilters.PrimaryKey: 
 					return " WHERE iStock_id = " + iStock_id;
 					case WhereFilters.None: 
@@ -409,7 +409,7 @@ namespace JALRABEX.BusinessLayer
 					case OrderByFilters.sCompanyCode: 
 					return " ORDER BY sCompanyCode";
 					case OrderByFilters.ISCDOrderByCustom: 
-					return " ORDER BY " + ISCDOrderByCustom;
+					return " ORDER BY " + VALNOLIAOrderByCustom;
 					case OrderByFilters.None: 
 					return "";
 				}
@@ -483,13 +483,13 @@ namespace JALRABEX.BusinessLayer
 		public int GetNewPrimaryKey()
 		{
 			string cmd = "SELECT MAX(iStock_id) FROM jalrabexStock";
-			return ConvertToInt32(ISCDUtility.ExecuteScalar(cmd, Connection)) + 1;
+			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(cmd, Connection)) + 1;
 		}
 		private int GetNewPrimaryKey(System.Data.SqlClient.SqlTransaction tr)
 		{
 			// Version to get next PK within a transaction
 			string cmd = "SELECT MAX(iStock_id) FROM jalrabexStock";
-			return ConvertToInt32(ISCDUtility.ExecuteScalar(cmd, tr)) + 1;
+			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(cmd, tr)) + 1;
 		}
 	}
 }

@@ -12,7 +12,7 @@ namespace JALRABEX.BusinessLayer
 
 		public static void CreateTable(SqlConnection cn)
 		{
-			ISCDUtility.ExecuteNonQuery(CreateTableSQL(), cn);
+			VALNOLIAUtility.ExecuteNonQuery(CreateTableSQL(), cn);
 		}
 		public static string CreateTableSQL()
 		{
@@ -51,7 +51,7 @@ namespace JALRABEX.BusinessLayer
 				 CreateForeignKeySQL();
 			foreach (var fk in fkList)
 			{
-					ISCDUtility.ExecuteNonQuery(fk, cn);
+					VALNOLIAUtility.ExecuteNonQuery(fk, cn);
 			}
 		}
 

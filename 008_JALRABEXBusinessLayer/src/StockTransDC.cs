@@ -450,7 +450,7 @@ namespace JALRABEX.BusinessLayer
         {
 			this.WhereFilter = WhereFilters.PrimaryKey;
 			this.iStockTrans_id = iPK;
-            m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+            m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
             m_TotalRows = m_DataSet.Tables[0].Rows.Count;
             if (m_TotalRows == 1) iDataTableIndex = 0; else iDataTableIndex = -1;
             FillProperties();
@@ -460,7 +460,7 @@ namespace JALRABEX.BusinessLayer
 		///</summary>
 		public virtual void Insert()
         {
-			ISCDUtility.ExecuteNonQuery(InsertSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), Connection);
 		}
 		///<summary>
 		///<para>Update current instance with updated parameters and save to database by primary key</para> 
@@ -470,7 +470,7 @@ namespace JALRABEX.BusinessLayer
         {
 			this.WhereFilter = WhereFilters.PrimaryKey;
 			this.iStockTrans_id = iPK;
-            ISCDUtility.ExecuteNonQuery(UpdateSQL(), Connection);
+            VALNOLIAUtility.ExecuteNonQuery(UpdateSQL(), Connection);
         }
 		///<summary>
 		///<para>Delete current instance by primary key</para> 
@@ -480,14 +480,14 @@ namespace JALRABEX.BusinessLayer
         {
 			this.WhereFilter = WhereFilters.PrimaryKey;
 			this.iStockTrans_id = iPK;
-            ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+            VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
         }
 		///<summary>
 		///<para>Delete the rows matching the current where filter</para> 
 		///</summary>
 		///<param name="isZeroRowsOK">Not used.</param>
 		public virtual void Delete(bool isZeroRowsOK){
-			ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
 		}
 		///<summary>
 		///<para>Load the filtered data from the database</para> 
@@ -497,9 +497,9 @@ namespace JALRABEX.BusinessLayer
 		{
 			iDataTableIndex = 0;
 			if (isUseBuffer)
-				m_DataSet = ISCDUtility.getDataSetBuffer(SelectSQL(), Connection);
+				m_DataSet = VALNOLIAUtility.getDataSetBuffer(SelectSQL(), Connection);
 			else
-				m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+				m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 			m_TotalRows = m_DataSet.Tables[0].Rows.Count;
 		}
 		///<summary>
@@ -521,7 +521,7 @@ namespace JALRABEX.BusinessLayer
 		/// Get Data Set from filters the current Data Class instance.
 		/// </summary>
 		public DataSet GetDataSet(){
-			m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+			m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 			return m_DataSet;
 		}
 		/// <summary>
@@ -532,7 +532,7 @@ namespace JALRABEX.BusinessLayer
 			switch(this.m_SelectFilter)
             {
 				case SelectFilters.ISCDSelectCustom:
-					return ISCDSelectCustom;
+					return VALNOLIASelectCustom;
 			}
             return "SELECT * FROM jalrabexStockTrans " + this.WhereFilterGet() + this.OrderByFilterGet();
 		}
@@ -659,7 +659,7 @@ namespace JALRABEX.BusinessLayer
 				case WhereFilters.PK_jalrabexStockTrans:
 					return " WHERE iStockTrans_id = " + this.iStockTrans_id;
 				case WhereFilters.ISCDWhereCustom:
-					return " " + ISCDWhereCustom;
+					return " " + VALNOLIAWhereCustom;
 				case WhereFilters.PrimaryKey:
 					return " WHERE iStockTrans_id = " + this.iStockTrans_id;
 				case WhereFilters.None:
@@ -677,7 +677,7 @@ namespace JALRABEX.BusinessLayer
 				case OrderByFilters.sCompanyCode:
 					return " ORDER BY sCompanyCode";
 				case OrderByFilters.ISCDOrderByCustom:
-					return " ORDER BY " + ISCDOrderByCustom;
+					return " ORDER BY " + VALNOLIAOrderByCustom;
 				case OrderByFilters.None:
 					return "";
 			}
@@ -783,7 +783,7 @@ namespace JALRABEX.BusinessLayer
 		{
 			string sSQL;
 			sSQL = "SELECT MAX(iStockTrans_id) FROM jalrabexStockTrans";
-			return ConvertToInt32(ISCDUtility.ExecuteScalar(sSQL, Connection)) + 1;
+			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sSQL, Connection)) + 1;
 		}
 		///<summary>
 		///<para>Get a new primary key using primary key. Using Sql Transaction.</para> 
@@ -793,7 +793,7 @@ namespace JALRABEX.BusinessLayer
 		{
 			string sSQL;
 			sSQL = "SELECT MAX(iStockTrans_id) FROM jalrabexStockTrans";
-			return ConvertToInt32(ISCDUtility.ExecuteScalar(sSQL, tr)) + 1;
+			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sSQL, tr)) + 1;
 		}
 		#endregion
 	}

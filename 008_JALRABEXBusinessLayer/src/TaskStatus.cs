@@ -18,7 +18,7 @@ namespace JALRABEX.BusinessLayer
 		///<H3>Create the table.</H3>
 		///</summary>
 		public static void CreateTable(SqlConnection cn){
-			ISCDUtility.ExecuteNonQuery(CreateTableSQL(), cn);
+			VALNOLIAUtility.ExecuteNonQuery(CreateTableSQL(), cn);
 		}
 		///<summary>
 		///<H3>Create a Create Table SQL.</H3>
@@ -48,7 +48,7 @@ namespace JALRABEX.BusinessLayer
 			List<string> sSQLs = CreateForeignKeySQL();
 			foreach(string sSQL in sSQLs)
 			{
-				ISCDUtility.ExecuteNonQuery(sSQL, cn);
+				VALNOLIAUtility.ExecuteNonQuery(sSQL, cn);
 			}
 		}
 		///<summary>

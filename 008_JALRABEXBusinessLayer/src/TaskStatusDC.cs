@@ -161,7 +161,7 @@ namespace JALRABEX.BusinessLayer
 		{
 			WhereFilter = WhereFilters.PrimaryKey;
 			iTaskStatus_id = iPK;
-			m_DataSet = ISCDUtility.getDataSet( SelectSQL(), Connection );
+			m_DataSet = VALNOLIAUtility.getDataSet( SelectSQL(), Connection );
 			m_TotalRows = m_DataSet.Tables[0].Rows.Count;
 			if ( m_TotalRows == 1 )
 				iDataTableIndex = 0;
@@ -172,35 +172,35 @@ namespace JALRABEX.BusinessLayer
 
         public virtual void Insert()
 		{
-			ISCDUtility.ExecuteNonQuery( InsertSQL(), Connection );
+			VALNOLIAUtility.ExecuteNonQuery( InsertSQL(), Connection );
 		}
 
         public virtual void UpdateByPK( int iPK )
 		{
 			WhereFilter = WhereFilters.PrimaryKey;
 			iTaskStatus_id = iPK;
-			ISCDUtility.ExecuteNonQuery( UpdateSQL(), Connection );
+			VALNOLIAUtility.ExecuteNonQuery( UpdateSQL(), Connection );
 		}
 
         public virtual void DeleteByPK( int iPK )
 		{
 			WhereFilter = WhereFilters.PrimaryKey;
 			iTaskStatus_id = iPK;
-			ISCDUtility.ExecuteNonQuery( DeleteSQL(), Connection );
+			VALNOLIAUtility.ExecuteNonQuery( DeleteSQL(), Connection );
 		}
 
         public virtual void Delete( bool isZeroRowsOK )
 		{
-			ISCDUtility.ExecuteNonQuery( DeleteSQL(), Connection );
+			VALNOLIAUtility.ExecuteNonQuery( DeleteSQL(), Connection );
 		}
 
         public void Open( bool isUseBuffer )
 		{
 			iDataTableIndex = 0;
 			if ( isUseBuffer )
-				m_DataSet = ISCDUtility.getDataSetBuffer( SelectSQL(), Connection );
+				m_DataSet = VALNOLIAUtility.getDataSetBuffer( SelectSQL(), Connection );
 			else
-				m_DataSet = ISCDUtility.getDataSet( SelectSQL(), Connection );
+				m_DataSet = VALNOLIAUtility.getDataSet( SelectSQL(), Connection );
 			m_TotalRows = m_DataSet.Tables[0].Rows.Count;
 		}
 
@@ -218,7 +218,7 @@ namespace JALRABEX.BusinessLayer
 
         public DataSet GetDataSet()
 		{
-			m_DataSet = ISCDUtility.getDataSet( SelectSQL(), Connection );
+			m_DataSet = VALNOLIAUtility.getDataSet( SelectSQL(), Connection );
 			return m_DataSet;
 		}
 
@@ -227,7 +227,7 @@ namespace JALRABEX.BusinessLayer
 			switch ( m_SelectFilter )
 			{
 				case SelectFilters.ISCDSelectCustom:
-					return ISCDSelectCustom;
+					return VALNOLIASelectCustom;
 				default:
 					// do nothing;
 					break;
@@ -306,7 +306,7 @@ namespace JALRABEX.BusinessLayer
 				case WhereFilters.PK_jalrabexTaskStatus:
 					return " WHERE iTaskStatus_id = " + iTaskStatus_id + "";
 				case WhereFilters.ISCDWhereCustom:
-					return " " + ISCDWhereCustom;
+					return " " + VALNOLIAWhereCustom;
 				case WhereFilters.PrimaryKey:
 					return " WHERE iTaskStatus_id = " + iTaskStatus_id + "";
 				case WhereFilters.None:
@@ -323,7 +323,7 @@ namespace JALRABEX.BusinessLayer
 				case OrderByFilters.sCompanyCode:
 					return " ORDER BY sCompanyCode";
 				case OrderByFilters.ISCDOrderByCustom:
-					return " ORDER BY " + ISCDOrderByCustom;
+					return " ORDER BY " + VALNOLIAOrderByCustom;
 				default:
 					return "";
 			}
@@ -377,14 +377,14 @@ namespace JALRABEX.BusinessLayer
         {
             string sSql;
             sSql = "SELECT MAX(iTaskStatus_id) FROM jalrabexTaskStatus";
-            return ConvertToInt32( ISCDUtility.ExecuteScalar( sSql, Connection ) ) + 1;
+            return ConvertToInt32( VALNOLIAUtility.ExecuteScalar( sSql, Connection ) ) + 1;
         }
 
         private int GetNewPrimaryKey(SqlTransaction tr)
         {
             string sSql;
             sSql = "SELECT MAX(iTaskStatus_id) FROM jalrabexTaskStatus";
-            return ConvertToInt32( ISCDUtility.ExecuteScalar( sSql, tr ) ) + 1;
+            return ConvertToInt32( VALNOLIAUtility.ExecuteScalar( sSql, tr ) ) + 1;
         }
 	}
 }

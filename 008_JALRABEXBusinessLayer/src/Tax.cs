@@ -14,7 +14,7 @@ namespace JALRABEX.BusinessLayer
 
         public static void CreateTable(SqlConnection cn)
         {
-             ISCDUtility.ExecuteNonQuery(CreateTableSQL(),cn);
+             VALNOLIAUtility.ExecuteNonQuery(CreateTableSQL(),cn);
         }
 
 		public new static string CreateTableSQL()
@@ -63,7 +63,7 @@ namespace JALRABEX.BusinessLayer
             List<string> theSQLs = CreateForeignKeySQL();
             foreach (string sSql in theSQLs)
             {
-                 ISCDUtility.ExecuteNonQuery(sSql,cn);
+                 VALNOLIAUtility.ExecuteNonQuery(sSql,cn);
             }
          }
 

@@ -232,7 +232,7 @@ public class UnrealiseChartDC : ISCDDC
 		
 		// Runs the query built from the primary-key filter set just above, so both assignments
 		// must come before SelectSQL.
-		m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+		m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 		m_TotalRows = m_DataSet.Tables[0].Rows.Count;
 		// Only an exact single match selects a row; zero rows leave the index at -1 before
 		// FillProperties runs.
@@ -246,21 +246,21 @@ public class UnrealiseChartDC : ISCDDC
 
 	public virtual void Insert()
 	{
-		ISCDUtility.ExecuteNonQuery(InsertSQL(), Connection);
+		VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), Connection);
 	}
 
 	public virtual void UpdateByPK(int iPK)
 	{
 		WhereFilter = WhereFilters.PrimaryKey;
 		iUnrealiseChart_id = iPK;
-		ISCDUtility.ExecuteNonQuery(UpdateSQL(), Connection);
+		VALNOLIAUtility.ExecuteNonQuery(UpdateSQL(), Connection);
 	}
 
 	public virtual void DeleteByPK(int iPK)
 	{
 		WhereFilter = WhereFilters.PrimaryKey;
 		iUnrealiseChart_id = iPK;
-		ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+		VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
 	}
 
 	/// <summary>
@@ -269,7 +269,7 @@ public class UnrealiseChartDC : ISCDDC
 	/// </summary>
 	public virtual void Delete(bool isZeroRowsOK)
 	{
-		ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+		VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
 	}
 
 	public void Open(bool isUseBuffer)
@@ -278,9 +278,9 @@ public class UnrealiseChartDC : ISCDDC
 		// to the next one.
 		iDataTableIndex = 0;
 		if (isUseBuffer)
-			m_DataSet = ISCDUtility.getDataSetBuffer(SelectSQL(), Connection);
+			m_DataSet = VALNOLIAUtility.getDataSetBuffer(SelectSQL(), Connection);
 		else
-			m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+			m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 		m_TotalRows = m_DataSet.Tables[0].Rows.Count;
 	}
 
@@ -300,7 +300,7 @@ public class UnrealiseChartDC : ISCDDC
 
 	public DataSet GetDataSet()
 	{
-		m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+		m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 		return m_DataSet;
 	}
 
@@ -311,7 +311,7 @@ public class UnrealiseChartDC : ISCDDC
 			// A custom select replaces the whole statement, so the where and order filters are not
 			// applied to it.
 			case SelectFilters.ISCDSelectCustom:
-				return ISCDSelectCustom;
+				return VALNOLIASelectCustom;
 			default:
 				break;
 		}
@@ -399,7 +399,7 @@ public class UnrealiseChartDC : ISCDDC
 				// Gives the same clause as PrimaryKey.
 				return " WHERE iUnrealiseChart_id = "+iUnrealiseChart_id;
 			case WhereFilters.ISCDWhereCustom:
-				return " " + ISCDWhereCustom;
+				return " " + VALNOLIAWhereCustom;
 			case WhereFilters.PrimaryKey:
 				return " WHERE iUnrealiseChart_id = "+iUnrealiseChart_id;
 			case WhereFilters.None:
@@ -418,7 +418,7 @@ public class UnrealiseChartDC : ISCDDC
 			case OrderByFilters.sCompanyCode:
 				return " ORDER BY sCompanyCode";
 			case OrderByFilters.ISCDOrderByCustom:
-				return " ORDER BY " + ISCDOrderByCustom;
+				return " ORDER BY " + VALNOLIAOrderByCustom;
 			default:
 				break;
 		}
@@ -487,7 +487,7 @@ public class UnrealiseChartDC : ISCDDC
 	public int GetNewPrimaryKey()
 	{
 		string sSQL = "SELECT MAX(iUnrealiseChart_id) FROM jalrabexUnrealiseChart";
-		return ConvertToInt32(ISCDUtility.ExecuteScalar(sSQL, Connection)) + 1;
+		return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sSQL, Connection)) + 1;
 	}
 
 	int GetNewPrimaryKey(SqlTransaction tr)
@@ -495,7 +495,7 @@ public class UnrealiseChartDC : ISCDDC
 		string sSQL = "SELECT MAX(iUnrealiseChart_id) FROM jalrabexUnrealiseChart";
 		// Same query run inside the given transaction, so an uncommitted insert in that
 		// transaction is counted.
-		return ConvertToInt32(ISCDUtility.ExecuteScalar(sSQL, (IDbTransaction)tr)) + 1;
+		return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sSQL, (IDbTransaction)tr)) + 1;
 	}
 }
 }

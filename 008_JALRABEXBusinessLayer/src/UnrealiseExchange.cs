@@ -21,7 +21,7 @@ namespace JALRABEX.BusinessLayer
 		/// </summary>
 		public static void CreateTable(SqlConnection cn)
 		{
-			ISCDUtility.ExecuteNonQuery(CreateTableSQL(), cn);
+			VALNOLIAUtility.ExecuteNonQuery(CreateTableSQL(), cn);
 		}
 
 		public static string CreateTableSQL()
@@ -57,7 +57,7 @@ namespace JALRABEX.BusinessLayer
 			List<string> lSQL = CreateForeignKeySQL();
 			foreach (string sSQL in lSQL)
 			{
-				ISCDUtility.ExecuteNonQuery(sSQL, cn);
+				VALNOLIAUtility.ExecuteNonQuery(sSQL, cn);
 			}
 		}
 

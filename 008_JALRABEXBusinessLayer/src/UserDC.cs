@@ -185,7 +185,7 @@ namespace JALRABEX.BusinessLayer
 			WhereFilter = WhereFilters.PrimaryKey;
 			iUser_id = iPK;
 
-			m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+			m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 
 			m_TotalRows = m_DataSet.Tables[0].Rows.Count;
 			if (m_TotalRows == 1)
@@ -198,35 +198,35 @@ namespace JALRABEX.BusinessLayer
 
 		public virtual void Insert()
 		{
-			ISCDUtility.ExecuteNonQuery(InsertSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), Connection);
 		}
 
 		public virtual void UpdateByPK(int iPK)
 		{
 			WhereFilter = WhereFilters.PrimaryKey;
 			iUser_id = iPK;
-			ISCDUtility.ExecuteNonQuery(UpdateSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(UpdateSQL(), Connection);
 		}
 
 		public virtual void DeleteByPK(int iPK)
 		{
 			WhereFilter = WhereFilters.PrimaryKey;
 			iUser_id = iPK;
-			ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
 		}
 
 		public virtual void Delete(bool isZeroRowsOK)
 		{
-			ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
 		}
 
 		public void Open(bool isUseBuffer)
 		{
 			iDataTableIndex = 0;
 			if (isUseBuffer)
-				m_DataSet = ISCDUtility.getDataSetBuffer(SelectSQL(), Connection);
+				m_DataSet = VALNOLIAUtility.getDataSetBuffer(SelectSQL(), Connection);
 			else
-				m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+				m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 			m_TotalRows = m_DataSet.Tables[0].Rows.Count;
 		}
 
@@ -244,7 +244,7 @@ namespace JALRABEX.BusinessLayer
 
 		public DataSet GetDataSet()
 		{
-			m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+			m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 			return m_DataSet;
 		}
 		#endregion
@@ -255,7 +255,7 @@ namespace JALRABEX.BusinessLayer
 			switch (m_SelectFilter)
 			{
 				case SelectFilters.ISCDSelectCustom:
-					return (ISCDSelectCustom);
+					return (VALNOLIASelectCustom);
 				default:
 					break;
 			}
@@ -352,7 +352,7 @@ namespace JALRABEX.BusinessLayer
 				case WhereFilters.IX_jalrabexUser:
 					return  " WHERE sUserId = '" + ConvertStringForSQL(sUserId) + "'";
 				case WhereFilters.ISCDWhereCustom:
-					return  " " + ISCDWhereCustom;
+					return  " " + VALNOLIAWhereCustom;
 				case WhereFilters.PrimaryKey:
 					return  " WHERE iUser_id = " + iUser_id;
 				case WhereFilters.None:
@@ -368,7 +368,7 @@ namespace JALRABEX.BusinessLayer
 				case OrderByFilters.sUserId:
 					return  " ORDER BY sUserId";
 				case OrderByFilters.ISCDOrderByCustom:
-					return (" ORDER BY " + ISCDOrderByCustom);
+					return (" ORDER BY " + VALNOLIAOrderByCustom);
 				case OrderByFilters.None:
 					break;
 			}
@@ -442,12 +442,12 @@ namespace JALRABEX.BusinessLayer
 		public int GetNewPrimaryKey()
 		{
 			string a = "SELECT MAX(iUser_id) FROM jalrabexUser";
-			return ConvertToInt32(ISCDUtility.ExecuteScalar(a, Connection)) + 1;
+			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(a, Connection)) + 1;
 		}
 		private int GetNewPrimaryKey(SqlTransaction tr)
 		{
 			string a = "SELECT MAX(iUser_id) FROM jalrabexUser";
-			return ConvertToInt32(ISCDUtility.ExecuteScalar(a, tr)) + 1;
+			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(a, tr)) + 1;
 		}
 		#endregion
 

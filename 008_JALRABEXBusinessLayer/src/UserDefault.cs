@@ -19,7 +19,7 @@ namespace JALRABEX.BusinessLayer
 		#region CreateTable Methods
 		public static void CreateTable(SqlConnection cn)
 		{
-			ISCDUtility.ExecuteNonQuery(CreateTableSQL(), cn);
+			VALNOLIAUtility.ExecuteNonQuery(CreateTableSQL(), cn);
 		}
 		public static string CreateTableSQL()
 		{
@@ -57,7 +57,7 @@ namespace JALRABEX.BusinessLayer
 			List<string> l = CreateForeignKeySQL();
 			foreach (string s in l)
 			{
-				ISCDUtility.ExecuteNonQuery(s, cn);
+				VALNOLIAUtility.ExecuteNonQuery(s, cn);
 			}
 		}
 		public static List<string> CreateForeignKeySQL()

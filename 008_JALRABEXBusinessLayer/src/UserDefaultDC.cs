@@ -286,7 +286,7 @@ namespace JALRABEX.BusinessLayer
 		{  
 			WhereFilter = WhereFilters.PrimaryKey;
 			this.iUserDefault_id = iPK;
-            m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+            m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 			m_TotalRows = m_DataSet.Tables[0].Rows.Count;
 			if (m_TotalRows == 1) 
 				iDataTableIndex = 0;
@@ -301,7 +301,7 @@ namespace JALRABEX.BusinessLayer
 		/// </summary>
 		public virtual void Insert()  
 		{  
-			ISCDUtility.ExecuteNonQuery(InsertSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), Connection);
 		}
 
 		/// <summary>
@@ -311,7 +311,7 @@ namespace JALRABEX.BusinessLayer
 		{  
 			this.WhereFilter = WhereFilters.PrimaryKey;
 			this.iUserDefault_id = iPK;
-			ISCDUtility.ExecuteNonQuery(UpdateSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(UpdateSQL(), Connection);
 		}
 
 		/// <summary>
@@ -321,7 +321,7 @@ namespace JALRABEX.BusinessLayer
 		{  
 			this.WhereFilter = WhereFilters.PrimaryKey;
 			this.iUserDefault_id = iPK;
-			ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
 		}
 
 		/// <summary>
@@ -329,7 +329,7 @@ namespace JALRABEX.BusinessLayer
 		/// </summary>
 		public virtual void Delete(bool isZeroRowsOK)  
 		{  
-			ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
 		}
 
 		/// <summary>
@@ -339,9 +339,9 @@ namespace JALRABEX.BusinessLayer
 		{  
 			this.iDataTableIndex = 0;
 			if (isUseBuffer)
-                m_DataSet = ISCDUtility.getDataSetBuffer(SelectSQL(), Connection);
+                m_DataSet = VALNOLIAUtility.getDataSetBuffer(SelectSQL(), Connection);
 			else  
-                m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+                m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 			m_TotalRows = m_DataSet.Tables[0].Rows.Count;
 
 		}
@@ -368,7 +368,7 @@ namespace JALRABEX.BusinessLayer
 		/// </summary>
 		public DataSet GetDataSet() 
 		{  
-            m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+            m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 			return m_DataSet;
 		}
 
@@ -377,7 +377,7 @@ namespace JALRABEX.BusinessLayer
 			switch (m_SelectFilter) 
 			{
 				case SelectFilters.ISCDSelectCustom:
-					return ISCDSelectCustom;
+					return VALNOLIASelectCustom;
 
 				case SelectFilters.All:
 				default:
@@ -474,7 +474,7 @@ namespace JALRABEX.BusinessLayer
 					return " WHERE sCompanyCode = '" + ConvertStringForSQL(sCompanyCode) + "' AND sUserId = '" + ConvertStringForSQL(sUserId) + "'";
 
 				case WhereFilters.ISCDWhereCustom:
-					return " " + ISCDWhereCustom;
+					return " " + VALNOLIAWhereCustom;
 
 				case WhereFilters.PrimaryKey:
 					return " WHERE iUserDefault_id = " + this.iUserDefault_id;
@@ -495,7 +495,7 @@ namespace JALRABEX.BusinessLayer
 					return " ORDER BY sCompanyCode";
 
 				case OrderByFilters.ISCDOrderByCustom:
-					return " ORDER BY " + ISCDOrderByCustom;
+					return " ORDER BY " + VALNOLIAOrderByCustom;
 
 				default:
 					return "";
@@ -572,13 +572,13 @@ namespace JALRABEX.BusinessLayer
 		public int GetNewPrimaryKey() 
 		{  
 			string cSQL = "SELECT MAX(iUserDefault_id) FROM jalrabexUserDefault";
-			return ConvertToInt32(ISCDUtility.ExecuteScalar(cSQL, Connection)) + 1;
+			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(cSQL, Connection)) + 1;
 		}
 
 		private int GetNewPrimaryKey(SqlTransaction tr) 
 		{  
 			string cSQL = "SELECT MAX(iUserDefault_id) FROM jalrabexUserDefault";
-			return ConvertToInt32(ISCDUtility.ExecuteScalar(cSQL, tr)) + 1;
+			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(cSQL, tr)) + 1;
 		}
 
         #endregion

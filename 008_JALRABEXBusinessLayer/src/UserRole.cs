@@ -22,7 +22,7 @@ namespace JALRABEX.BusinessLayer
         /// <param name="cn">Connection</param>
         static public void CreateTable(SqlConnection cn)
         {
-            ISCDUtility.ExecuteNonQuery(CreateTableSQL(), cn);
+            VALNOLIAUtility.ExecuteNonQuery(CreateTableSQL(), cn);
         }
 
         /// <summary>
@@ -55,7 +55,7 @@ namespace JALRABEX.BusinessLayer
             List<string> listSQL = CreateForeignKeySQL();
             foreach (string cSQL in listSQL)
             {
-                ISCDUtility.ExecuteNonQuery(cSQL, cn);
+                VALNOLIAUtility.ExecuteNonQuery(cSQL, cn);
             }
         }
 

@@ -179,7 +179,7 @@ namespace JALRABEX.BusinessLayer
       WhereFilter = WhereFilters.PrimaryKey;
 
       iPicture_id=iPK;
-      m_DataSet=ISCDUtility.getDataSet(SelectSQL(),Connection);
+      m_DataSet=VALNOLIAUtility.getDataSet(SelectSQL(),Connection);
       m_TotalRows=m_DataSet.Tables[0].Rows.Count;
       if (m_TotalRows==1)
         iDataTableIndex=0;
@@ -190,7 +190,7 @@ namespace JALRABEX.BusinessLayer
 
     public virtual void Insert()
     {
-      ISCDUtility.ExecuteNonQuery(InsertSQL(),Connection);
+      VALNOLIAUtility.ExecuteNonQuery(InsertSQL(),Connection);
     }
 
     public virtual void UpdateByPK(int iPK)
@@ -198,7 +198,7 @@ namespace JALRABEX.BusinessLayer
       WhereFilter = WhereFilters.PrimaryKey;
 
       iPicture_id=iPK;
-      ISCDUtility.ExecuteNonQuery(UpdateSQL(),Connection);
+      VALNOLIAUtility.ExecuteNonQuery(UpdateSQL(),Connection);
     }
 
     public virtual void DeleteByPK(int iPK)
@@ -206,21 +206,21 @@ namespace JALRABEX.BusinessLayer
       WhereFilter = WhereFilters.PrimaryKey;
 
       iPicture_id=iPK;
-      ISCDUtility.ExecuteNonQuery(DeleteSQL(),Connection);
+      VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(),Connection);
     }
 
     public virtual void Delete(bool isZeroRowsOK)
     {
-      ISCDUtility.ExecuteNonQuery(DeleteSQL(),Connection);
+      VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(),Connection);
     }
 
     public void Open(bool isUseBuffer)
     {
       iDataTableIndex=0;
       if (isUseBuffer)
-        m_DataSet=ISCDUtility.getDataSetBuffer(SelectSQL(),Connection);
+        m_DataSet=VALNOLIAUtility.getDataSetBuffer(SelectSQL(),Connection);
       else
-        m_DataSet=ISCDUtility.getDataSet(SelectSQL(),Connection);
+        m_DataSet=VALNOLIAUtility.getDataSet(SelectSQL(),Connection);
       m_TotalRows=m_DataSet.Tables[0].Rows.Count;
     }
 
@@ -243,7 +243,7 @@ namespace JALRABEX.BusinessLayer
 		/// <summary>returns a DataSet with fill filter</summary>
     public DataSet GetDataSet()
     {
-      m_DataSet=ISCDUtility.getDataSet(SelectSQL(),Connection);
+      m_DataSet=VALNOLIAUtility.getDataSet(SelectSQL(),Connection);
 	    return m_DataSet;
     }
 
@@ -254,7 +254,7 @@ namespace JALRABEX.BusinessLayer
       switch (m_SelectFilter)
       {
         case SelectFilters.ISCDSelectCustom: // User custom Select
-          return ISCDSelectCustom;
+          return VALNOLIASelectCustom;
           
         default:
 			    return "SELECT * FROM jalrabexCompanyPicture " + WhereFilterGet() + OrderByFilterGet();
@@ -337,7 +337,7 @@ namespace JALRABEX.BusinessLayer
         case WhereFilters.IX_jalrabexCompanyPicture:
           return " WHERE sCompanyCode = '" + ConvertStringForSQL(sCompanyCode) + "' AND sPictureCode = '" + ConvertStringForSQL(sPictureCode) + "'";
         case WhereFilters.ISCDWhereCustom: // User custom where
-          return " " + ISCDWhereCustom;
+          return " " + VALNOLIAWhereCustom;
 
         case WhereFilters.None:
           return "";
@@ -355,7 +355,7 @@ namespace JALRABEX.BusinessLayer
         case OrderByFilters.sCompanyCode:
           return " ORDER BY sCompanyCode";
         case OrderByFilters.ISCDOrderByCustom: // User custom order by
-          return " ORDER BY " + ISCDOrderByCustom;
+          return " ORDER BY " + VALNOLIAOrderByCustom;
 
         // No order by fields
         case OrderByFilters.None:
@@ -420,13 +420,13 @@ namespace JALRABEX.BusinessLayer
     public int GetNewPrimaryKey()
     {
       string   sqlText="SELECT MAX(iPicture_id) FROM jalrabexCompanyPicture";
-      return (ConvertToInt32(ISCDUtility.ExecuteScalar(sqlText,Connection))+1);
+      return (ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sqlText,Connection))+1);
     }
     
     private int GetNewPrimaryKey(SqlTransaction tr)
     {
       string   sqlText="SELECT MAX(iPicture_id) FROM jalrabexCompanyPicture";
-      return (ConvertToInt32(ISCDUtility.ExecuteScalar(sqlText,tr))+1);
+      return (ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sqlText,tr))+1);
     }
     
     #endregion

@@ -13,7 +13,7 @@ namespace JALRABEX.BusinessLayer {
 
 		//Create a Table Creation SQL Statement
 		public static void CreateTable(SqlConnection cn) {
-			ISCDUtility.ExecuteNonQuery(CreateTableSQL(), cn);
+			VALNOLIAUtility.ExecuteNonQuery(CreateTableSQL(), cn);
 		}
 
 		/// <summary>
@@ -82,7 +82,7 @@ namespace JALRABEX.BusinessLayer {
       public static void CreateForeignKey(SqlConnection cn) {
          List<string> colSql = CreateForeignKeySQL();
          foreach(string sql in colSql)
-            ISCDUtility.ExecuteNonQuery(sql, cn);
+            VALNOLIAUtility.ExecuteNonQuery(sql, cn);
       }
 
       /// <summary>

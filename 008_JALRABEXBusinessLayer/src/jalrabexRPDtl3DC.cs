@@ -256,7 +256,7 @@ namespace JALRABEX.BusinessLayer
 			this.WhereFilter = WhereFilters.PrimaryKey;
 			this.iRPDtl_id = iPK;
 
-			m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+			m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 			m_TotalRows = m_DataSet.Tables[0].Rows.Count;
 			if (m_TotalRows == 1)
 				iDataTableIndex = 0;
@@ -267,7 +267,7 @@ namespace JALRABEX.BusinessLayer
 
 		public virtual void Insert()
 		{
-			ISCDUtility.ExecuteNonQuery(InsertSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), Connection);
 		}
 
 		public virtual void UpdateByPK(int iPK)
@@ -275,7 +275,7 @@ namespace JALRABEX.BusinessLayer
 			this.WhereFilter = WhereFilters.PrimaryKey;
 			this.iRPDtl_id = iPK;
 
-			ISCDUtility.ExecuteNonQuery(UpdateSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(UpdateSQL(), Connection);
 		}
 
 		public virtual void DeleteByPK(int iPK)
@@ -283,21 +283,21 @@ namespace JALRABEX.BusinessLayer
 			this.WhereFilter = WhereFilters.PrimaryKey;
 			this.iRPDtl_id = iPK;
 
-			ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
 		}
 
 		public virtual void Delete(bool isZeroRowsOK)
 		{
-			ISCDUtility.ExecuteNonQuery(DeleteSQL(), Connection);
+			VALNOLIAUtility.ExecuteNonQuery(DeleteSQL(), Connection);
 		}
 
 		public void Open(bool isUseBuffer)
 		{
 			iDataTableIndex = 0;
 			if (isUseBuffer)
-				m_DataSet = ISCDUtility.getDataSetBuffer(SelectSQL(), Connection);
+				m_DataSet = VALNOLIAUtility.getDataSetBuffer(SelectSQL(), Connection);
 			else
-				m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+				m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 			m_TotalRows = m_DataSet.Tables[0].Rows.Count;
 		}
 
@@ -313,14 +313,14 @@ namespace JALRABEX.BusinessLayer
 
 		public System.Data.DataSet GetDataSet()
 		{
-			m_DataSet = ISCDUtility.getDataSet(SelectSQL(), Connection);
+			m_DataSet = VALNOLIAUtility.getDataSet(SelectSQL(), Connection);
 			return m_DataSet;
 		}
 
 		public override string SelectSQL() {
 			switch (m_SelectFilter) {
 				case SelectFilters.ISCDSelectCustom:
-				return ISCDSelectCustom;
+				return VALNOLIASelectCustom;
 			}
 			return "SELECT * FROM jalrabexRPDtl3 "
 			 + WhereFilterGet() + OrderByFilterGet();
@@ -432,7 +432,7 @@ namespace JALRABEX.BusinessLayer
 				case WhereFilters.PK_jalrabexRPDtl3:
 					return " WHERE iRPDtl_id = " + iRPDtl_id + "";
 				case WhereFilters.ISCDWhereCustom:
-					return " " + ISCDWhereCustom;
+					return " " + VALNOLIAWhereCustom;
 				case WhereFilters.PrimaryKey:
 					return " WHERE iRPDtl_id = " + iRPDtl_id + "";
 				case WhereFilters.None:
@@ -449,7 +449,7 @@ namespace JALRABEX.BusinessLayer
 				case OrderByFilters.sCompanyCode:
 					return " ORDER BY sCompanyCode";
 				case OrderByFilters.ISCDOrderByCustom:
-					return " ORDER BY " + ISCDOrderByCustom;
+					return " ORDER BY " + VALNOLIAOrderByCustom;
 				default:
 					return "";
 			} //switch
@@ -539,14 +539,14 @@ namespace JALRABEX.BusinessLayer
 		{
 			string sSQL;
 			sSQL = "SELECT MAX(iRPDtl_id) FROM jalrabexRPDtl3";
-			return ConvertToInt32(ISCDUtility.ExecuteScalar(sSQL, Connection)) + 1;
+			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sSQL, Connection)) + 1;
 		}
 
 		private int GetNewPrimaryKey(SqlTransaction tr)
 		{
 			string sSQL;
 			sSQL = "SELECT MAX(iRPDtl_id) FROM jalrabexRPDtl3";
-			return ConvertToInt32(ISCDUtility.ExecuteScalar(sSQL, (IDbTransaction)tr)) + 1;
+			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sSQL, (IDbTransaction)tr)) + 1;
 		}
 		#endregion
 	}//end class RPDtl3DC

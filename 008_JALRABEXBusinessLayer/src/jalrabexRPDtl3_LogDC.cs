@@ -59,7 +59,7 @@ namespace JALRABEX.BusinessLayer
 		#region Table Methods
 		public static void CreateTable(SqlConnection cn)
 		{
-			ISCDUtility.ExecuteNonQuery(CreateTableSQL(), cn);
+			VALNOLIAUtility.ExecuteNonQuery(CreateTableSQL(), cn);
 		} //end CreateTable
 
 
@@ -102,7 +102,7 @@ namespace JALRABEX.BusinessLayer
 			List<string> SQLList = CreateForeignKeySQL();
 			foreach (string strSQL in SQLList)
 			{
-				ISCDUtility.ExecuteNonQuery(strSQL, cn);
+				VALNOLIAUtility.ExecuteNonQuery(strSQL, cn);
 			}
 		} //end CreateForeignKey
 
