@@ -427,7 +427,7 @@ namespace SolleLia
         {
             try
             {
-                SqlConnection gcCONN = new SqlConnection(ISCDAppConfig.ConnectString);
+                SqlConnection gcCONN = new SqlConnection(VALNOLIAAppConfig.ConnectString);
 
                 string sSQL;
 
@@ -449,7 +449,7 @@ namespace SolleLia
         {
             try
             {
-                SqlConnection gcCONN = new SqlConnection(ISCDAppConfig.ConnectString);
+                SqlConnection gcCONN = new SqlConnection(VALNOLIAAppConfig.ConnectString);
                 gcCONN.Open();
                 
                 string sSql = "CREATE TABLE [dbo].[jalrabexTableStatus](";
