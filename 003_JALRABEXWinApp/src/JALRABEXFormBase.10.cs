@@ -1,15 +1,11 @@
 using System;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using DevExpress.XtraEditors;
-using DevExpress.Dashboard.Printing;
 using Microsoft.Reporting.WinForms;
 
 using JALRABEX.Utility;
 using JALRABEX.BusinessLogic;
 using JALRABEX.BusinessLayer;
-using JALRABEX.WinApp.BaseForm;
-using JALRABEX.WinApp.ReportUI;
 using JALRABEX.WinApp.frmUI;
 
 

@@ -9,7 +9,6 @@ using System.Xml;
 using System.IO;
 using Microsoft.Reporting.WinForms;
 using JALRABEX.Utility;
-using JALRABEX.Utility.Library;
 using JALRABEX.WinApp.Library;
 using JALRABEX.BusinessLayer;
 

@@ -73,7 +73,7 @@ namespace JALRABEX.WinApp
         {
             // Requires a "DetailItem" column whose cell is a ccComboBoxCell. Any other cell type
             // makes the cast throw.
-            bool isRemark = JALRABEXUtility.isItemRemark(JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)grdRow.Cells["DetailItem"]));
+            bool isRemark = JALRABEXUtility.isItemRemark(JALRABEXCombobox.GetSelectedValueString((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)grdRow.Cells["DetailItem"]));
 
             setGridRowRemark(grdRow, isRemark);
         }
@@ -144,7 +144,7 @@ namespace JALRABEX.WinApp
                 JALRABEX.BusinessLayer.DocuLayout.WhereFilters.DocuType |
                 JALRABEX.BusinessLayer.DocuLayout.WhereFilters.LayoutCode;
             // Every value put into this WHERE clause goes through SqlText.
-            ldo.ISCDWhereCustom = " WHERE sCompanyCode = '" + SqlText(CurrentAccess.sCompanyCode) + "' AND sDocuType = '" + SqlText(sDocType) + "' AND sLayoutCode = '" + SqlText(sLayoutCode) + "' ";
+            ldo.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + SqlText(CurrentAccess.sCompanyCode) + "' AND sDocuType = '" + SqlText(sDocType) + "' AND sLayoutCode = '" + SqlText(sLayoutCode) + "' ";
             ldo.Open(false);
             if (ldo.Read())
             {

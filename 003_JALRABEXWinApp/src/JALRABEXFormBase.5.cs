@@ -1,4 +1,3 @@
-using DevExpress.XtraEditors;
 using JALRABEX.BusinessLayer;
 using JALRABEX.BusinessLogic;
 using JALRABEX.Utility;

@@ -371,7 +371,7 @@ namespace JALRABEX.WinApp
                         foreach (XmlNode dtlNode in dtl)
                         {
                             SIBL.DtlBO det = new SIBL.DtlBO();
-                            det.TransType = ISCDTransTypeEnum.Insert;
+                            det.TransType = VALNOLIATransTypeEnum.Insert;
 
                             //sSIDtlSN
                             try

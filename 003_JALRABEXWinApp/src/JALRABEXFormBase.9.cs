@@ -131,7 +131,7 @@ namespace JALRABEX.WinApp
                 BOReg.sLastUpdate_id = CurrentAccess.sUserId;
                 
 
-            // BP, info and location are queued in one ISCDTransaction and executed together by
+            // BP, info and location are queued in one VALNOLIATransaction and executed together by
             // BPInsert. An empty return string means success.
             string sResult = BPInsert(BOReg, BOInfo, BOLoc, dr["CustomerGroup"].ToString(), dr["VendorGroup"].ToString());
                 if (sResult != "")
@@ -399,10 +399,10 @@ namespace JALRABEX.WinApp
                 // The token is released on both the success path and the catch path, so every
                 // return leaves it free.
                 JALRABEX.Utility.JALRABEXDataBaseToken.getDataBaseToken();
-                JALRABEX.BusinessLayer.ISCDTransaction t = new JALRABEX.BusinessLayer.ISCDTransaction(JALRABEX.Utility.CurrentAccess.cnPublic, JALRABEX.Utility.CurrentAccess.iCommandTimeout);
+                JALRABEX.BusinessLayer.VALNOLIATransaction t = new JALRABEX.BusinessLayer.VALNOLIATransaction(JALRABEX.Utility.CurrentAccess.cnPublic, JALRABEX.Utility.CurrentAccess.iCommandTimeout);
 
 
-                BOreg.TransType = JALRABEX.BusinessLayer.ISCDTransTypeEnum.Insert;
+                BOreg.TransType = JALRABEX.BusinessLayer.VALNOLIATransTypeEnum.Insert;
                 BOreg.iConcurrency_id = (short)1;
                 t.Add(BOreg);
 
@@ -411,7 +411,7 @@ namespace JALRABEX.WinApp
                 // step with this one.
                 if (cgrp != "" || vgrp != "")
                 {
-                    BOinfo.TransType = JALRABEX.BusinessLayer.ISCDTransTypeEnum.Insert;
+                    BOinfo.TransType = JALRABEX.BusinessLayer.VALNOLIATransTypeEnum.Insert;
                     BOinfo.sBPCode = BOreg.sBPCode;
                     t.Add(BOinfo);
                 }
@@ -420,7 +420,7 @@ namespace JALRABEX.WinApp
                 // columns of the row are ignored.
                 if (loc.sBPLocationCode != "")
                 {
-                    loc.TransType = JALRABEX.BusinessLayer.ISCDTransTypeEnum.Insert;
+                    loc.TransType = JALRABEX.BusinessLayer.VALNOLIATransTypeEnum.Insert;
                     loc.sBPCode = BOreg.sBPCode;
                     t.Add(loc);
                 }
@@ -457,7 +457,7 @@ namespace JALRABEX.WinApp
             BOinfo.WhereFilter = JALRABEX.BusinessLayer.BPInfoDC.WhereFilters.Wf255;
             // Single quotes are doubled so the company and BP codes are valid inside SQL string
             // literals.
-            BOinfo.ISCDWhereCustom = " WHERE sCompanyCode = '" + (JALRABEX.Utility.CurrentAccess.sCompanyCode + "").Replace("'", "''") + "' AND sBPCode = '" + (BO.sBPCode + "").Replace("'", "''") + "' ";
+            BOinfo.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + (JALRABEX.Utility.CurrentAccess.sCompanyCode + "").Replace("'", "''") + "' AND sBPCode = '" + (BO.sBPCode + "").Replace("'", "''") + "' ";
             BOinfo.Open(false);
             // The info log key combines company and BP code. For example, company ABC and code
             // C001 give "(ABC)|C001".

@@ -1,7 +1,6 @@
 #region Using Directives
 using Ionic.Zip;
 using Microsoft.Reporting.WinForms;
-using Microsoft.VisualBasic.PowerPacks.Printing.Compatibility.VB6;
 using JALRABEX.BusinessLayer;
 using JALRABEX.WinApp.Library;
 using System;
@@ -886,73 +885,6 @@ namespace JALRABEX.WinApp
 
         //! Below variable is used to turn on / off the Preview Feature if the grid list is empty.
         private bool bPreview = false;
-
-        protected enum FormReportTypeEnum
-        {
-            Normal = 0,
-            Custom = 1,
-            None = 2
-        }
-
-        protected enum FormReadOnlyEnum
-        {
-            No = 0,
-            Yes = 1
-        }
-
-
-        /// <summary>
-        /// The values start at 1, so a default(ReportPreviewTypeEnum) of 0 is not a named value.
-        /// The field below therefore starts as Print.
-        /// </summary>
-        protected enum ReportPreviewTypeEnum
-        {
-            Disabled = 1,
-            Preview = 2,
-            Print = 3
-        }
-
-        /// <summary>
-        /// The preview timer renders only in Normal or Preview state. Editing and Adding also
-        /// trigger the save prompt on close.
-        /// </summary>
-        protected enum FormStateEnum
-        {
-            Normal = 0,
-            Preview = 1,
-            Editing = 2,
-            Adding = 3
-        }
-
-        protected enum FormValueChangeEnum
-        {
-            No = 0,
-            Yes = 1
-        }
-
-        protected enum FormDisplayEnum
-        {
-            No = 0,
-            Yes = 1
-        }
-
-        protected enum ReportRenderingEnum
-        {
-            No = 0,
-            Yes = 1
-        }
-
-        protected enum ImportingEnum
-        {
-            No = 0,
-            Yes = 1
-        }
-
-        protected enum ImportingAllEnum
-        {
-            No = 0,
-            Yes = 1
-        }
 
         private FormReadOnlyEnum enumFormReadOnlyEnum = FormReadOnlyEnum.No;
 

@@ -7,7 +7,6 @@ using System.Xml;
 using JALRABEX.Utility;
 using JALRABEX.BusinessLayer;
 using JALRABEX.WinApp.Library;
-using JALRABEX.BusinessLogic.ClassFiles;
 using ccComboBoxColumn = JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn;
 
 namespace JALRABEX.WinApp {	
@@ -493,9 +492,9 @@ namespace JALRABEX.WinApp {
 			// The cheque type is matched as "<currency>-<bank>", for example "USD-ABC". This is
 			// the same format that loadCboChequeType stores as an item value. Changing the
 			// separator in one place without the other stops layouts from matching.
-			cl.ISCDWhereCustom = " WHERE sChequeType = '" + sqlText(sCheCur) + "-" + sqlText(sCheBnk) + "' ";
+			cl.VALNOLIAWhereCustom = " WHERE sChequeType = '" + sqlText(sCheCur) + "-" + sqlText(sCheBnk) + "' ";
 			cl.OrderByFilter = ChequeLayout.OrderByFilters.NON;
-			cl.ISCDOrderByCustom = " sChequeCode ";
+			cl.VALNOLIAOrderByCustom = " sChequeCode ";
 			cl.Open();
 			while (cl.Read()) {
 				cc.addItem(new JALRABEXListItemString(cl.sChequeCode, cl.sChequeCode + " - " + cl.sChequeName));
@@ -1492,7 +1491,7 @@ namespace JALRABEX.WinApp {
 				bGrp.sCompanyCode = CurrentAccess.sCompanyCode;
 				bGrp.WhereFilter = BudgetGrp.WhereFilters.Company;
 				bGrp.OrderByFilter = BudgetGrp.OrderByFilters.NON;
-				bGrp.ISCDOrderByCustom = " sBudgetCode ";
+				bGrp.VALNOLIAOrderByCustom = " sBudgetCode ";
 
 				bGrp.Open();
 				while (bGrp.Read()) {
@@ -1649,7 +1648,7 @@ namespace JALRABEX.WinApp {
 				bGrp.sCompanyCode = CurrentAccess.sCompanyCode;
 				bGrp.WhereFilter = BudgetGrp.WhereFilters.Company;
 				bGrp.OrderByFilter = BudgetGrp.OrderByFilters.NON;
-				bGrp.ISCDOrderByCustom = " sBudgetCode ";
+				bGrp.VALNOLIAOrderByCustom = " sBudgetCode ";
 
 				bGrp.Open();
 				while (bGrp.Read()) {
@@ -1884,7 +1883,7 @@ namespace JALRABEX.WinApp {
 				QO qo = new QO(CurrentAccess.cnPublic);
 				qo.sCompanyCode = CurrentAccess.sCompanyCode;
 				qo.WhereFilter = QO.WhereFilters.Company;
-				qo.ISCDOrderByCustom = " sQONum ";
+				qo.VALNOLIAOrderByCustom = " sQONum ";
 				qo.OrderByFilter = QO.OrderByFilters.NON;
 
 				qo.Open();

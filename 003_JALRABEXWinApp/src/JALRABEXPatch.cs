@@ -391,8 +391,8 @@ namespace JALRABEX.WinApp
 
             try
             {
-                tmpTx = ISCDUtility.ExecuteScalar("SELECT sChartCode FROM [jalrabexTax] WHERE sTaxCode = 'TX7'", CurrentAccess.cnPublic).ToString();
-                tmpSv = ISCDUtility.ExecuteScalar("SELECT sChartCode FROM [jalrabexTax] WHERE sTaxCode = 'SR7'", CurrentAccess.cnPublic).ToString();
+                tmpTx = VALNOLIAUtility.ExecuteScalar("SELECT sChartCode FROM [jalrabexTax] WHERE sTaxCode = 'TX7'", CurrentAccess.cnPublic).ToString();
+                tmpSv = VALNOLIAUtility.ExecuteScalar("SELECT sChartCode FROM [jalrabexTax] WHERE sTaxCode = 'SR7'", CurrentAccess.cnPublic).ToString();
             }
             catch
             {

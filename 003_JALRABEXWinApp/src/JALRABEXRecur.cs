@@ -63,7 +63,7 @@ namespace JALRABEX.WinApp
                 IV source = new IVBL(CurrentAccess.cnPublic);
                 source.WhereFilter = IVDC.WhereFilters.Custom;
                 // Single quotes in both values are doubled before they go into the filter.
-                source.ISCDWhereCustom = " WHERE sCompanyCode = '" + ToSQLString(recur.sCompanyCode) + "' AND sIVNum = '" + ToSQLString(recur.sDocuNum) + "' ";
+                source.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + ToSQLString(recur.sCompanyCode) + "' AND sIVNum = '" + ToSQLString(recur.sDocuNum) + "' ";
                 source.Open(false);
 
                 if (source.Read())

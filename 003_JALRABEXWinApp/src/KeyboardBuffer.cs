@@ -243,7 +243,7 @@ namespace JALRABEX.WinApp
                                                                 if (!isExist)
                                                                 {
                                                                     isSave = false;
-                                                                    JALRABEXException.Pubish(string.Format("Excel Row {0} Cell {1} of Sheet " + aExcelSheetNumber + " occur issue!\n Combo value" +
+                                                                    JALRABEXException.Publish(string.Format("Excel Row {0} Cell {1} of Sheet " + aExcelSheetNumber + " occur issue!\n Combo value" +
                                                                         " doesn't show properly", i, j));
                                                                     // This break leaves the column loop, so the
                                                                     // remaining cells of this sheet row are skipped.
@@ -333,7 +333,7 @@ namespace JALRABEX.WinApp
                                                                     if (!isExist)
                                                                     {
                                                                         isSave = false;
-                                                                        JALRABEXException.Pubish(string.Format("Excel Row {0} Cell {1} of Sheet " + aExcelSheetNumber + " occur issue!\n" +
+                                                                        JALRABEXException.Publish(string.Format("Excel Row {0} Cell {1} of Sheet " + aExcelSheetNumber + " occur issue!\n" +
                                                                             "Detail combo value" +
                                                                             " doesn't show properly", i, j));
                                                                         // As with the header combo, the rest of this sheet

@@ -98,8 +98,8 @@ namespace JALRABEX.WinApp
 
                 // Init reads App.config from the path resolved above, so it must come after the
                 // path setup.
-                ISCDAppConfig.XMLConfigFile = CurrentAccess.sAppConfig;
-                ISCDAppConfig.Init();
+                VALNOLIAAppConfig.XMLConfigFile = CurrentAccess.sAppConfig;
+                VALNOLIAAppConfig.Init();
             }
             catch { }
 
@@ -150,14 +150,14 @@ namespace JALRABEX.WinApp
             {
                 // Without App.config, the setup dialog runs and the program then ends, whatever
                 // the dialog result.
-                if (!ISCDAppConfig.ConfigFound)
+                if (!VALNOLIAAppConfig.ConfigFound)
                 {
                     frmDataBaseSetup configFile = new frmDataBaseSetup();
                     configFile.ShowDialog();
                     return;
                 }
 
-                CurrentAccess.ConnectString = ISCDAppConfig.ConnectString;
+                CurrentAccess.ConnectString = VALNOLIAAppConfig.ConnectString;
                 CurrentAccess.ConnectStringTest = JALRABEXDataBaseConnection.getConnectionString(
                     JALRABEXDataBaseConnection.getServerName(),
                     JALRABEXDataBaseConnection.getDataBaseName() + "_Test", 

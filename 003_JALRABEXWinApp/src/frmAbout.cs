@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using JALRABEX.BusinessLayer;
 using JALRABEX.BusinessLogic;
 using JALRABEX.Utility;
-using JALRABEX.Utility.JALRABEXLicenseClient;
+using static JALRABEX.Utility.JALRABEXLicenseClient;
 
 namespace JALRABEX.WinApp
 {

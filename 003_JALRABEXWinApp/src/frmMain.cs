@@ -37,7 +37,7 @@ namespace JALRABEX.WinApp
             this.TopMost = false;
 
             mTestMode.Visible = false;
-            ISCDUtility.sPCID = JALRABEXLicenseClient.PCInfo.ComputerID();
+            VALNOLIAUtility.sPCID = JALRABEXLicenseClient.PCInfo.ComputerID();
 
             string sSQLCompany = "SELECT iCompany_id, sCompanyCode, sCompanyName, sCompanyRegNum,";
             sSQLCompany += System.Environment.NewLine + "sCompanyAddr1, sCompanyAddr2, sCompanyAddr3,";
@@ -277,7 +277,7 @@ namespace JALRABEX.WinApp
         {
             // Skips this tick while an earlier connection check is still running.
             if (!CurrentAccess.isConnectionRunning)
-                ISCDUtility.checkConnection(CurrentAccess.cnPublic);
+                VALNOLIAUtility.checkConnection(CurrentAccess.cnPublic);
         }
         private void LoadSplashScreen()
         {
@@ -605,7 +605,7 @@ namespace JALRABEX.WinApp
             pdtl.sCompanyCode = CurrentAccess.sCompanyCode;
             pdtl.WhereFilter = PeriodControlDtl.WhereFilters.sCompanyCode;
             pdtl.OrderByFilter = PeriodControlDtl.OrderByFilters.Custom;
-            pdtl.ISCDOrderByCustom = PeriodControlDtlDCSchema.dtStartDate;
+            pdtl.VALNOLIAOrderByCustom = PeriodControlDtlDCSchema.dtStartDate;
             pdtl.Open();
             // A company with no financial period rows must set one up before work starts.
             if (!pdtl.Read())
@@ -868,7 +868,7 @@ namespace JALRABEX.WinApp
                 GL gl = new GL(CurrentAccess.cnPublic);
                 gl.WhereFilter = GL.WhereFilters.Custom;
                 // Sample data is recognised by the reference 'TRIAL' in sGLRef_10.
-                gl.ISCDWhereCustom = " WHERE sCompanycode = '" + sqlText(CurrentAccess.sCompanyCode) + "' AND sGLRef_10 = 'TRIAL' ";
+                gl.VALNOLIAWhereCustom = " WHERE sCompanycode = '" + sqlText(CurrentAccess.sCompanyCode) + "' AND sGLRef_10 = 'TRIAL' ";
                 gl.Open();
                 if (gl.Read())
                     JALRABEXMessageBox.Show("Please note that this company setup contains sample transaction data. Before using the system for actual or 'live' transactions, you are required to do a data purge.", "Important");
@@ -1507,7 +1507,7 @@ namespace JALRABEX.WinApp
                     r.WhereFilter = Recur.WhereFilters.Custom;
                     // A recurring entry is identified by company, document type and document
                     // number.
-                    r.ISCDWhereCustom = " WHERE sCompanyCode = '" + sqlText(CurrentAccess.sCompanyCode) + "' AND sDocuType = '" + sqlText(sType) + "' AND sDocuNum = '" + sqlText(sNum) + "' ";
+                    r.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + sqlText(CurrentAccess.sCompanyCode) + "' AND sDocuType = '" + sqlText(sType) + "' AND sDocuNum = '" + sqlText(sNum) + "' ";
                     r.Open();
                     bool isRecorded = true;
                     // When the document is already in the recurring list, a new entry is only

@@ -55,7 +55,7 @@ namespace JALRABEX.WinApp
 			{
 				IV iv=new IV (CurrentAccess.cnPublic );
 				iv.WhereFilter=IV.WhereFilters.All ;
-				iv.ISCDWhereCustom =" WHERE sCompanyCode = '" + sqlText(CurrentAccess.sCompanyCode) + "' AND sIVNum = '" + sqlText(num) + "' ";
+				iv.VALNOLIAWhereCustom =" WHERE sCompanyCode = '" + sqlText(CurrentAccess.sCompanyCode) + "' AND sIVNum = '" + sqlText(num) + "' ";
 				iv.Open(false);
 				if (iv.Read()) return iv.dtIVDate.ToDateTime ();
 			}
@@ -95,15 +95,15 @@ namespace JALRABEX.WinApp
 			cboUser.Items.Add(new JALRABEXListItemString( "","All"));
 			User u = new User(CurrentAccess.cnPublic);
 			u.OrderByFilter = User.OrderByFilters.All;
-			u.ISCDOrderByCustom = "sUserName";
+			u.VALNOLIAOrderByCustom = "sUserName";
 			u.Open(false);
 			while (u.Read()) cboUser.Items.Add(new JALRABEXListItemString(u.sUserId, u.sUserName));
 			
 			DocuNum docunum = new DocuNum(CurrentAccess.cnPublic);
 			docunum.WhereFilter = DocuNum.WhereFilters.All;
-			docunum.ISCDWhereCustom = " WHERE sCompanyCode = '" + sqlText(CurrentAccess.sCompanyCode) + "' AND sNumType = '" + sqlText(recur.sDocuType) + "'";
+			docunum.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + sqlText(CurrentAccess.sCompanyCode) + "' AND sNumType = '" + sqlText(recur.sDocuType) + "'";
 			docunum.OrderByFilter = DocuNum.OrderByFilters.All ;
-			docunum.ISCDOrderByCustom = " sNumName ";
+			docunum.VALNOLIAOrderByCustom = " sNumName ";
 			docunum.Open(false);
 			while (docunum.Read()) cboRun.Items.Add(new JALRABEXListItemString(docunum.sNumName, docunum.sNumName  + " - " + docunum.sNumFormat ));
 
@@ -420,7 +420,7 @@ namespace JALRABEX.WinApp
 			{
 				IVDtl ivdtl = new IVDtl(CurrentAccess.cnPublic);
 				ivdtl.WhereFilter = IVDtl.WhereFilters.All;
-				ivdtl.ISCDWhereCustom = " WHERE sCompanyCode = '" + sqlText(CurrentAccess.sCompanyCode) + "' AND sIVNum = '" + sqlText(txtDocu.Text) + "' ";
+				ivdtl.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + sqlText(CurrentAccess.sCompanyCode) + "' AND sIVNum = '" + sqlText(txtDocu.Text) + "' ";
 				ivdtl.Open(false);
 				while (ivdtl.Read())
 				{

@@ -59,7 +59,7 @@ namespace JALRABEX.WinApp
             LoadFieldsTreeView();
             txtQuery.Text = ReplaceParametersByDisplay(GetQueryWithNoTag(mQueryString));
 
-            DataGridViewCustomColumn.ccComboBoxColumn cbc = (DataGridViewCustomColumn.ccComboBoxColumn)grdSort.Columns["SortOrder"];
+            JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn cbc = (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdSort.Columns["SortOrder"];
             cbc.Items.Add(new JALRABEXListItemString("ASC", "Ascending"));
             cbc.Items.Add(new JALRABEXListItemString("DESC", "Descending"));
         }        
@@ -265,7 +265,7 @@ namespace JALRABEX.WinApp
             DataSet ds = JALRABEXUtility.getCustomSqlDataset(objList);
             //Remove where cause
 
-            DataGridViewCustomColumn.ccComboBoxColumn cbcBy = (DataGridViewCustomColumn.ccComboBoxColumn)grdSort.Columns["SortBy"];
+            JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn cbcBy = (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdSort.Columns["SortBy"];
             List<JALRABEXListItemString> lstDefaultSortOrder = new List<JALRABEXListItemString>();
 
             List<string> lstData = new List<string>();
@@ -400,8 +400,8 @@ namespace JALRABEX.WinApp
             foreach (var item in lstDefaultSortOrder)
             {
                 int i = grdSort.Rows.Add();
-                JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)grdSort.Rows[i].Cells["SortBy"], item.Value);
-                JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)grdSort.Rows[i].Cells["SortOrder"], item.Text);
+                JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)grdSort.Rows[i].Cells["SortBy"], item.Value);
+                JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)grdSort.Rows[i].Cells["SortOrder"], item.Text);
             }
         }
 
@@ -485,11 +485,11 @@ namespace JALRABEX.WinApp
             string sCurrent;
             for (int i = 0; i < dgv.Columns.Count; i++)
             {
-                if (dgv.Columns[i] is DataGridViewCustomColumn.ccComboBoxColumn)
+                if (dgv.Columns[i] is JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)
                 {
-                    sCurrent = JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)dgv[i, iCurrent]);
-                    JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)dgv[i, iCurrent], JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)dgv[i, iSwap]));
-                    JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)dgv[i, iSwap], sCurrent);
+                    sCurrent = JALRABEXCombobox.GetSelectedValueString((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)dgv[i, iCurrent]);
+                    JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)dgv[i, iCurrent], JALRABEXCombobox.GetSelectedValueString((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)dgv[i, iSwap]));
+                    JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)dgv[i, iSwap], sCurrent);
                 }
                 else
                 {
@@ -526,8 +526,8 @@ namespace JALRABEX.WinApp
             foreach (DataGridViewRow row in grdSort.Rows)
             {
                 if (row.IsNewRow) continue;;
-                string sBy = JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)row.Cells["SortBy"]);
-                string sOrder = JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)row.Cells["SortOrder"]);
+                string sBy = JALRABEXCombobox.GetSelectedValueString((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)row.Cells["SortBy"]);
+                string sOrder = JALRABEXCombobox.GetSelectedValueString((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)row.Cells["SortOrder"]);
                 if (sBy == "" || sOrder == "") continue;
                 if (lstDupSortSeq.Contains(sBy)) return;
                 lstDupSortSeq.Add(sBy);

@@ -335,7 +335,7 @@ namespace JALRABEX.WinApp
                         foreach (XmlNode dtlnode in detailnodelist)
                         {
                             CDBL.DtlBO newdtlbo = new CDBL.DtlBO();
-                            newdtlbo.TransType = ISCDTransTypeEnum.Add;
+                            newdtlbo.TransType = VALNOLIATransTypeEnum.Add;
 
                             try
                             {

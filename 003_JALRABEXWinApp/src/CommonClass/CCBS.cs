@@ -664,7 +664,7 @@ namespace JALRABEX.WinApp.CommonClass
 
                 DataTable dtML = JALRABEXUtility.getMLChartDT(ucMLSelection1Code, ucMLSelection1Level, "BS", cboDisplayValue, false);
                 DataSet l_DS = CCBS.getBalanceSheetDS(dtML, false, dtTo, bIncludeClosing, bExcludeUnrealise);
-                Classes.JALRABEXPrint l_JALRABEXPrint = new Classes.JALRABEXPrint(
+                JALRABEXPrint l_JALRABEXPrint = new JALRABEXPrint(
                         CurrentAccess.sBinPath + "\\Reports\\" + l_ReportName + ".rdlc"
                         , "dtBS"
                         , l_DS
@@ -704,7 +704,7 @@ namespace JALRABEX.WinApp.CommonClass
 
                 DataTable dtML = JALRABEXUtility.getMLChartDT(ucMLSelection1Code, ucMLSelection1Level, "BS", cboDisplayValue, false);
                 DataSet l_DS = CCBS.getBalanceSheetDSWithPrviousClosing(dtML, false, dtTo, bIncludeClosing, bExcludeUnrealise);
-                Classes.JALRABEXPrint l_JALRABEXPrint = new Classes.JALRABEXPrint(
+                JALRABEXPrint l_JALRABEXPrint = new JALRABEXPrint(
                         CurrentAccess.sBinPath + "\\Reports\\" + l_ReportName + ".rdlc"
                         , "dtBS"
                         , l_DS
@@ -737,7 +737,7 @@ namespace JALRABEX.WinApp.CommonClass
                 // requested too.
                 DataTable dtML = JALRABEXUtility.getMLChartDT(ucMLSelection1Code, ucMLSelection1Level, "BS", cboDisplayValue, true);
                 DataSet l_DS = CCBS.getBalanceSheetDS(dtML, true, dtTo, bIncludeClosing, bExcludeUnrealise);
-                Classes.JALRABEXPrint l_JALRABEXPrint = new Classes.JALRABEXPrint(
+                JALRABEXPrint l_JALRABEXPrint = new JALRABEXPrint(
                         CurrentAccess.sBinPath + "\\Reports\\" + l_ReportName + ".rdlc"
                         , "dtBS"
                         , l_DS
@@ -769,7 +769,7 @@ namespace JALRABEX.WinApp.CommonClass
                 // This layout uses the equity dataset, bound under the name dtBSEquity instead of
                 // dtBS.
                 DataSet l_DS = CCBS.getBalanceSheetDSEquity(dtTo);
-                Classes.JALRABEXPrint l_JALRABEXPrint = new Classes.JALRABEXPrint(
+                JALRABEXPrint l_JALRABEXPrint = new JALRABEXPrint(
                         CurrentAccess.sBinPath + "\\Reports\\" + l_ReportName + ".rdlc"
                         , "dtBSEquity"
                         , l_DS

@@ -6,7 +6,6 @@ using Microsoft.Reporting.WinForms;
 
 using JALRABEX.Utility;
 using JALRABEX.BusinessLogic;
-using JALRABEX.WinApp.FormReport;
 
 using System.Data;
 

@@ -927,7 +927,7 @@ namespace JALRABEX.WinApp.CommonClass
                 {
                     IV tsql = new IV(CurrentAccess.cnPublic);
                     tsql.WhereFilter = IV.WhereFilters.IVNum;
-                    tsql.ISCDWhereCustom = " WHERE sCompanyCode = '" + CurrentAccess.sCompanyCode + "' AND sIVNum = '" + escapeSql(t_sDocuNum) + "' ";
+                    tsql.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + CurrentAccess.sCompanyCode + "' AND sIVNum = '" + escapeSql(t_sDocuNum) + "' ";
                     tsql.Open();
                     if (tsql.Read())
                         row["sSubject"] = tsql.sIVSubject;
@@ -936,7 +936,7 @@ namespace JALRABEX.WinApp.CommonClass
                 {
                     SI tsql = new SI(CurrentAccess.cnPublic);
                     tsql.WhereFilter = SI.WhereFilters.SINum;
-                    tsql.ISCDWhereCustom = " WHERE sCompanyCode = '" + CurrentAccess.sCompanyCode + "' AND sSINum = '" + escapeSql(t_sDocuNum) + "' ";
+                    tsql.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + CurrentAccess.sCompanyCode + "' AND sSINum = '" + escapeSql(t_sDocuNum) + "' ";
                     tsql.Open();
                     if (tsql.Read())
                         row["sSubject"] = tsql.sSISubject;
@@ -945,7 +945,7 @@ namespace JALRABEX.WinApp.CommonClass
                 {
                     CD t_CD = new CD(CurrentAccess.cnPublic);
                     t_CD.WhereFilter = CD.WhereFilters.CDNum;
-                    t_CD.ISCDWhereCustom = " WHERE sCompanyCode = '" + CurrentAccess.sCompanyCode + "' AND sCDNum = '" + escapeSql(t_sDocuNum) + "' ";
+                    t_CD.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + CurrentAccess.sCompanyCode + "' AND sCDNum = '" + escapeSql(t_sDocuNum) + "' ";
                     t_CD.Open();
                     if (t_CD.Read())
                         row["sSubject"] = t_CD.sCDSubject;
@@ -954,7 +954,7 @@ namespace JALRABEX.WinApp.CommonClass
                 {
                     RP t_CD = new RP(CurrentAccess.cnPublic);
                     t_CD.WhereFilter = RP.WhereFilters.RPNum;
-                    t_CD.ISCDWhereCustom = " WHERE sCompanyCode = '" + CurrentAccess.sCompanyCode + "' AND sRPNum = '" + escapeSql(t_sDocuNum) + "' ";
+                    t_CD.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + CurrentAccess.sCompanyCode + "' AND sRPNum = '" + escapeSql(t_sDocuNum) + "' ";
                     t_CD.Open();
                     if (t_CD.Read())
                     {
@@ -966,7 +966,7 @@ namespace JALRABEX.WinApp.CommonClass
                 {
                     PC t_CD = new PC(CurrentAccess.cnPublic);
                     t_CD.WhereFilter = PC.WhereFilters.PCNum;
-                    t_CD.ISCDWhereCustom = " WHERE sCompanyCode = '" + CurrentAccess.sCompanyCode + "' AND sPCNum = '" + escapeSql(t_sDocuNum) + "' ";
+                    t_CD.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + CurrentAccess.sCompanyCode + "' AND sPCNum = '" + escapeSql(t_sDocuNum) + "' ";
                     t_CD.Open();
                     if (t_CD.Read())
                     {
@@ -978,7 +978,7 @@ namespace JALRABEX.WinApp.CommonClass
                 {
                     JE t_CD = new JE(CurrentAccess.cnPublic);
                     t_CD.WhereFilter = JE.WhereFilters.JENum;
-                    t_CD.ISCDWhereCustom = " WHERE sCompanyCode = '" + CurrentAccess.sCompanyCode + "' AND sJENum = '" + escapeSql(t_sDocuNum) + "' ";
+                    t_CD.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + CurrentAccess.sCompanyCode + "' AND sJENum = '" + escapeSql(t_sDocuNum) + "' ";
                     t_CD.Open();
                     if (t_CD.Read())
                         row["sSubject"] = t_CD.sJESubject;

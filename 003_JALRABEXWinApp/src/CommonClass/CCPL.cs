@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using JALRABEX.Utility;
 using Microsoft.Reporting.WinForms;
-using JALRABEX.WinApp.Control;
 
 namespace JALRABEX.WinApp.CommonClass
 {

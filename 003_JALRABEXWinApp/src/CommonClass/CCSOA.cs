@@ -9,7 +9,6 @@ using JALRABEX.BusinessLayer;
 using System.Data.Sql;
 using Microsoft.SqlServer.Management.Smo;
 using Microsoft.SqlServer.Management.Common;
-using DevExpress.DataAccess.ConnectionParameters;
 using System.Windows.Forms;
 
 namespace JALRABEX.WinApp.CommonClass
@@ -2709,7 +2708,7 @@ namespace JALRABEX.WinApp.CommonClass
             BPInfo bpInfo = new BPInfo(CurrentAccess.cnPublic);
             bpInfo.WhereFilter = BPInfo.WhereFilters.All;
             // Quotes in the BP code are doubled so that the literal stays intact.
-            bpInfo.ISCDWhereCustom = " WHERE sCompanyCode = '" + CurrentAccess.sCompanyCode + "' AND sBPCode = '" + sBPCode.Replace("'", "''") + "' ";
+            bpInfo.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + CurrentAccess.sCompanyCode + "' AND sBPCode = '" + sBPCode.Replace("'", "''") + "' ";
             bpInfo.Open(false);
             if (bpInfo.Read())
             {

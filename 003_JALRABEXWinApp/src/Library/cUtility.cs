@@ -119,7 +119,7 @@ namespace JALRABEX.WinApp.Library
                     qoGet.WhereFilter = QODC.WhereFilters.sCompanyCode | QODC.WhereFilters.sQONum;
                     // Both values went through escapeSql above because they sit inside quoted
                     // literals.
-                    qoGet.ISCDWhereCustom = " WHERE sCompanyCode = '" + sCompany + "' AND sQONum = '" + sNum + "' ";
+                    qoGet.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + sCompany + "' AND sQONum = '" + sNum + "' ";
                     qoGet.Open(false);
                     if (qoGet.Read())
                         return qoGet.iQO_id;
@@ -127,7 +127,7 @@ namespace JALRABEX.WinApp.Library
                 case "DO":
                     DO doGet = new DO(CurrentAccess.cnPublic);
                     doGet.WhereFilter = DODC.WhereFilters.sCompanyCode | DODC.WhereFilters.sDONum;
-                    doGet.ISCDWhereCustom = " WHERE sCompanyCode = '" + sCompany + "' AND sDONum = '" + sNum + "' ";
+                    doGet.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + sCompany + "' AND sDONum = '" + sNum + "' ";
                     doGet.Open(false);
                     if (doGet.Read())
                         return doGet.iDO_id;
@@ -136,7 +136,7 @@ namespace JALRABEX.WinApp.Library
                 case "OI":
                     IV ivGet = new IV(CurrentAccess.cnPublic);
                     ivGet.WhereFilter = IVDC.WhereFilters.sCompanyCode | IVDC.WhereFilters.sIVNum;
-                    ivGet.ISCDWhereCustom = " WHERE sCompanyCode = '" + sCompany + "' AND sIVNum = '" + sNum + "' ";
+                    ivGet.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + sCompany + "' AND sIVNum = '" + sNum + "' ";
                     ivGet.Open(false);
                     if (ivGet.Read())
                         return ivGet.iIV_id;
@@ -144,7 +144,7 @@ namespace JALRABEX.WinApp.Library
                 case "PO":
                     PO poGet = new PO(CurrentAccess.cnPublic);
                     poGet.WhereFilter = PODC.WhereFilters.sCompanyCode | PODC.WhereFilters.sPONum;
-                    poGet.ISCDWhereCustom = " WHERE sCompanyCode = '" + sCompany + "' AND sPONum = '" + sNum + "' ";
+                    poGet.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + sCompany + "' AND sPONum = '" + sNum + "' ";
                     poGet.Open(false);
                     if (poGet.Read())
                         return poGet.iPO_id;
@@ -152,7 +152,7 @@ namespace JALRABEX.WinApp.Library
                 case "RO":
                     RO roGet = new RO(CurrentAccess.cnPublic);
                     roGet.WhereFilter = RODC.WhereFilters.sCompanyCode | RODC.WhereFilters.sRONum;
-                    roGet.ISCDWhereCustom = " WHERE sCompanyCode = '" + sCompany + "' AND sRONum = '" + sNum + "' ";
+                    roGet.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + sCompany + "' AND sRONum = '" + sNum + "' ";
                     roGet.Open(false);
                     if (roGet.Read())
                         return roGet.iRO_id;
@@ -161,7 +161,7 @@ namespace JALRABEX.WinApp.Library
                 case "OS":
                     SI siGet = new SI(CurrentAccess.cnPublic);
                     siGet.WhereFilter = SIDC.WhereFilters.sCompanyCode | SIDC.WhereFilters.sSINum;
-                    siGet.ISCDWhereCustom = " WHERE sCompanyCode = '" + sCompany + "' AND sSINum = '" + sNum + "' ";
+                    siGet.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + sCompany + "' AND sSINum = '" + sNum + "' ";
                     siGet.Open(false);
                     if (siGet.Read())
                         return siGet.iSI_id;
@@ -173,7 +173,7 @@ namespace JALRABEX.WinApp.Library
                 case "SC":
                     CD cdGet = new CD(CurrentAccess.cnPublic);
                     cdGet.WhereFilter = CDDC.WhereFilters.sCompanyCode | CDDC.WhereFilters.sCDNum;
-                    cdGet.ISCDWhereCustom = " WHERE sCompanyCode = '" + sCompany + "' AND sCDNum = '" + sNum + "' ";
+                    cdGet.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + sCompany + "' AND sCDNum = '" + sNum + "' ";
                     cdGet.Open(false);
                     if (cdGet.Read())
                         return cdGet.iCD_id;
@@ -183,7 +183,7 @@ namespace JALRABEX.WinApp.Library
                 case "PV":
                     RP rpGet = new RP(CurrentAccess.cnPublic);
                     rpGet.WhereFilter = RPDC.WhereFilters.sCompanyCode | RPDC.WhereFilters.sRPNum;
-                    rpGet.ISCDWhereCustom = " WHERE sCompanyCode = '" + sCompany + "' AND sRPNum = '" + sNum + "' ";
+                    rpGet.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + sCompany + "' AND sRPNum = '" + sNum + "' ";
                     rpGet.Open(false);
                     if (rpGet.Read())
                         return rpGet.iRP_id;
@@ -191,7 +191,7 @@ namespace JALRABEX.WinApp.Library
                 case "PC":
                     PC pcGet = new PC(CurrentAccess.cnPublic);
                     pcGet.WhereFilter = PCDC.WhereFilters.sCompanyCode | PCDC.WhereFilters.sPCNum;
-                    pcGet.ISCDWhereCustom = " WHERE sCompanyCode = '" + sCompany + "' AND sPCNum = '" + sNum + "' ";
+                    pcGet.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + sCompany + "' AND sPCNum = '" + sNum + "' ";
                     pcGet.Open(false);
                     if (pcGet.Read())
                         return pcGet.iPC_id;
@@ -200,7 +200,7 @@ namespace JALRABEX.WinApp.Library
                 case "OJ":
                     JE jeGet = new JE(CurrentAccess.cnPublic);
                     jeGet.WhereFilter = JEDC.WhereFilters.sCompanyCode | JEDC.WhereFilters.sJENum;
-                    jeGet.ISCDWhereCustom = " WHERE sCompanyCode = '" + sCompany + "' AND sJENum = '" + sNum + "' ";
+                    jeGet.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + sCompany + "' AND sJENum = '" + sNum + "' ";
                     jeGet.Open(false);
                     if (jeGet.Read())
                         return jeGet.iJE_id;

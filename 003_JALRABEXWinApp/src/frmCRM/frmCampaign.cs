@@ -225,7 +225,7 @@ namespace JALRABEX.WinApp.frmCRM
             BO.WhereFilter = JALRABEX.BusinessLayer.Campaign.WhereFilters.WhereFilter_sCampaignCode;
             // If no campaign has this code, the form stays on its current record and true is still
             // returned.
-            BO.ISCDWhereCustom = " WHERE sCampaignCode = '" + SqlText(sCode) + "'";
+            BO.VALNOLIAWhereCustom = " WHERE sCampaignCode = '" + SqlText(sCode) + "'";
             BO.Open(false);
             if (BO.Read())
                 return gotoRecord(BO.iCampaign_id);

@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using System.Data;
 
 using JALRABEX.Utility;
-using JALRABEX.Loader;
-using JALRABEX.Reports;
 using JALRABEX.BusinessLayer;
 
 namespace JALRABEX.WinApp.frmCRM
@@ -133,7 +131,7 @@ namespace JALRABEX.WinApp.frmCRM
             doc.sCampaignType = sCode;
             doc.WhereFilter = CampaignType.WhereFilters.AllFilters;
             // Apostrophes in the name are doubled so the name stays one string literal.
-            doc.ISCDWhereCustom = " WHERE sCampaignType = '" + (sCode ?? "").Replace("'", "''") + "'";
+            doc.VALNOLIAWhereCustom = " WHERE sCampaignType = '" + (sCode ?? "").Replace("'", "''") + "'";
             doc.Open(false);
 
             // The id of the first matching row goes to the id overload. An unknown name still

@@ -9,7 +9,7 @@ using JALRABEX.Utility.DataGridViewCustomColumn;
 
 namespace JALRABEX.WinApp.frmCRM
 {
-    public partial class frmLeads : JALRABEX.Utility.JALRABEXFormBase
+    public partial class frmLeads : JALRABEX.WinApp.JALRABEXFormBase
     {
         LeadsBL BOreg;
 
@@ -150,7 +150,7 @@ namespace JALRABEX.WinApp.frmCRM
             notes.WhereFilter = LeadsNoteDC.WhereFilters.Yes;
             // Notes and tasks are linked to the lead by the string sLeadsId, not by iLeads_id.
             // Single quotes are doubled so the id stays inside the SQL literal.
-            notes.ISCDWhereCustom = " WHERE sLeadsId = '" + (BOreg.sLeadsId + "").Replace("'", "''") + "' ";
+            notes.VALNOLIAWhereCustom = " WHERE sLeadsId = '" + (BOreg.sLeadsId + "").Replace("'", "''") + "' ";
             notes.Open();
 
             while (notes.Read())
@@ -172,7 +172,7 @@ namespace JALRABEX.WinApp.frmCRM
             this.grdTask.Rows.Clear();
             LeadsTask tasks = new LeadsTask(CurrentAccess.cnPublic);
             tasks.WhereFilter = LeadsTaskDC.WhereFilters.Yes;
-            tasks.ISCDWhereCustom = " WHERE sLeadsId = '" + (BOreg.sLeadsId + "").Replace("'", "''") + "' ";
+            tasks.VALNOLIAWhereCustom = " WHERE sLeadsId = '" + (BOreg.sLeadsId + "").Replace("'", "''") + "' ";
             tasks.Open();
 
             while (tasks.Read())

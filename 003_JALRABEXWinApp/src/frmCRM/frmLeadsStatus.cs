@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using System.Data;
 
 using JALRABEX.Utility;
-using JALRABEX.Loader;
-using JALRABEX.Reports;
 using JALRABEX.BusinessLayer;
 
 namespace JALRABEX.WinApp.frmCRM
@@ -136,7 +134,7 @@ namespace JALRABEX.WinApp.frmCRM
             doc.WhereFilter = LeadsStatus.WhereFilters.AllFilters;
             // Apostrophes in the name are doubled so the name stays one string literal, e.g.
             // O'Neil becomes O''Neil.
-            doc.ISCDWhereCustom = " WHERE sLeadsStatus = '" + (sCode ?? "").Replace("'", "''") + "'";
+            doc.VALNOLIAWhereCustom = " WHERE sLeadsStatus = '" + (sCode ?? "").Replace("'", "''") + "'";
             doc.Open(false);
 
             // The id of the first matching row goes to the id overload. An unknown name still

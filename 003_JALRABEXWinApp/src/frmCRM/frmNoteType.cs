@@ -106,7 +106,7 @@ namespace JALRABEX.WinApp.frmCRM
             BOreg.WhereFilter = NoteType.WhereFilters.None;
             // This is an exact match on the name. If nothing is found, true is returned and the
             // form stays where it is.
-            BOreg.ISCDWhereCustom = " WHERE sNoteType = '" + SqlEscape(sCode) + "'";
+            BOreg.VALNOLIAWhereCustom = " WHERE sNoteType = '" + SqlEscape(sCode) + "'";
             BOreg.Open(false);
             if ((BOreg.Read())) return gotoRecord(BOreg.iNoteType_id);
             else return true;

@@ -107,7 +107,7 @@ namespace JALRABEX.WinApp.frmCRM
             BOreg.WhereFilter = TaskStatus.WhereFilters.None;
             // The name must match exactly. When no row is found, the method still returns true
             // without moving.
-            BOreg.ISCDWhereCustom = " WHERE sTaskStatus = '" + SqlEscape(sCode) + "'";
+            BOreg.VALNOLIAWhereCustom = " WHERE sTaskStatus = '" + SqlEscape(sCode) + "'";
             BOreg.Open(false);
             if ((BOreg.Read())) return gotoRecord(BOreg.iTaskStatus_id);
             else return true;

@@ -4,7 +4,6 @@ using System.Resources;
 using JALRABEX.Utility;
 using BusinessLayer = JALRABEX.BusinessLayer;
 using BusinessLogic = JALRABEX.BusinessLogic;
-using DevExpress.XtraEditors;
 
 namespace JALRABEX.WinApp.frmRpt
 {

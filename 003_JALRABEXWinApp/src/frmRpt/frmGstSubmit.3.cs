@@ -10,8 +10,6 @@ using System.Web.Script.Serialization;
 
 using JALRABEX.Utility;
 using JALRABEX.BusinessLogic;
-using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Repository;
 
 namespace JALRABEX.WinApp.frmRpt
 {

@@ -6,10 +6,6 @@ using JALRABEX.Utility;
 namespace JALRABEX.WinApp.frmRpt {
     public partial class frmGstSubmit : ccForm {
         
-        private static string sqlText(string value) {
-            return value == null ? "" : value.Replace("'", "''");
-        }
-
         public bool hasMissingUEN() {
             string sql = "SELECT DISTINCT sBPCode, SupplierName, CASE WHEN sBPCode IS NULL THEN sDocuType ELSE '' END AS sDocuType, CASE WHEN sBPCode IS NULL THEN sDocuNum ELSE '' END AS sDocuNum";
             sql += Environment.NewLine + "FROM (";

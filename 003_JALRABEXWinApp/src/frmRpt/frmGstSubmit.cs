@@ -14,10 +14,9 @@ using Newtonsoft.Json.Linq;
 using System.Web.Script.Serialization;
 using JALRABEX.Utility;
 using static JALRABEX.Utility.JALRABEXUtility;
-using static JALRABEX.Utility.CurrentApp;
+using static JALRABEX.WinApp.CurrentApp;
 using static JALRABEX.Utility.CurrentAccess;
-using static JALRABEX.Utility.ExceptionHandler;
-using static JALRABEX.Utility.JALRABEXConstant;
+using static JALRABEX.WinApp.JALRABEXConstant;
 using static System.Windows.Forms.Control;
 
 namespace JALRABEX.WinApp.frmRpt

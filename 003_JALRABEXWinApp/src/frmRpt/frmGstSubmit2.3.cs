@@ -15,9 +15,6 @@ namespace JALRABEX.WinApp.frmRpt
     using JALRABEX.BusinessLogic;
     using System.Linq;
     using Ionic.Zip;
-    using JALRABEX.Utility.iWebSubmission;
-    using JALRABEX.Utility.iWebSubmission.Data;
-    using JALRABEX.Utility.iWebSubmission.Request;
 
     #endregion
 

@@ -419,14 +419,6 @@ namespace JALRABEX.WinApp.frmRpt
             txtBox17.Tag = dec;
         }
 
-        /// <summary>
-        /// Doubles single quotes so a value can sit inside a SQL string literal. A null stays null,
-        /// and concatenation turns it into an empty literal.
-        /// </summary>
-        private static string sqlText(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
 
         public bool hasMissingUEN()
         {

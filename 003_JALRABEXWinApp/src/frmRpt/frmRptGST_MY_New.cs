@@ -8,7 +8,6 @@ using System.Xml;
 using JALRABEX.WinApp.CommonClass;
 using JALRABEX.Utility;
 using JALRABEX.WinApp.frmRpt;
-using JALRABEX.WinApp.Reports;
 
 namespace JALRABEX.WinApp.frmRpt
 {

@@ -6,14 +6,13 @@ using System.Drawing;
 using System.Diagnostics;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using JALRABEX.WinApp.Controls;
 using JALRABEX.WinApp.CommonClass;
 using JALRABEX.Utility;
 using System.Data.SqlClient;
 
 namespace JALRABEX.WinApp.frmRpt
 {
-	public partial class frmRptGST_New : JALRABEX.Utility.JALRABEXReportBase
+	public partial class frmRptGST_New : JALRABEX.WinApp.JALRABEXReportBase
     {
         private DateTime dtFrom;
         private DateTime dtTo;

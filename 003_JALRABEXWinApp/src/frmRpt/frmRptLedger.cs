@@ -7,7 +7,7 @@ using JALRABEX.WinApp.CommonClass;
 
 namespace JALRABEX.WinApp.frmRpt
 {
-    public class frmRptLedger : JALRABEX.Utility.JALRABEXReportBase
+    public class frmRptLedger : JALRABEX.WinApp.JALRABEXReportBase
     {
         #region "class level objects declaration area"
 

@@ -339,7 +339,7 @@ namespace JALRABEX.WinApp.frmRpt
         private ccComboBox cboType;
         private ccComboBox cboBase;
         private Label lblBase;
-        private ReportControls.StyleOption ucStyleOption;
+        private JALRABEX.Utility.ReportControls.StyleOption ucStyleOption;
         
    }
 }

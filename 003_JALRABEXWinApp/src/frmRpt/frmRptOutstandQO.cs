@@ -5,7 +5,6 @@ using JALRABEX.Utility;
 using JALRABEX.BusinessLayer;
 using JALRABEX.BusinessLogic;
 using Microsoft.Reporting.WinForms;
-using DevExpress.XtraEditors;
 
 namespace JALRABEX.WinApp.frmRpt
 {

@@ -487,18 +487,4 @@ namespace JALRABEX.WinApp.frmRpt {
         }
         #endregion
     }
-    /// <summary>
-    /// Snapshot of the filter controls that is applied by BindOutROFormInfoToControl. The combo
-    /// values are display text, except the employee, which is a selected value.
-    /// </summary>
-    public class OutROFormInfo {
-        public bool radBalanceValue { get; set; }
-        public bool radPeriodValue { get; set; }
-        public System.DateTime dtpFromValue { get; set; }
-        public System.DateTime dtpToValue { get; set; }
-        public string cboCompletedValue { get; set; }
-        public string txtDocumentValue { get; set; }
-        public string cboEmployeeValue { get; set; }
-        public string cboBaseValue { get; set; }
-    }
 }

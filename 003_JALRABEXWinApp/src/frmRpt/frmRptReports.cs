@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using JALRABEX.Utility;
 using JALRABEX.WinApp.Library;
 using JALRABEX.WinApp.CommonClass;
-using DevExpress.XtraEditors;
 using System.Xml;
 
 namespace JALRABEX.WinApp.frmRpt

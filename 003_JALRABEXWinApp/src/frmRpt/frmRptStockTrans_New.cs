@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using JALRABEX.Utility;
-using JALRABEX.Utility.Utilities;
 using JALRABEX.BusinessLogic;
 using System.Xml;
 using JALRABEX.WinApp.CommonClass;

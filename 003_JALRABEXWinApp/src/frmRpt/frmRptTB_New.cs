@@ -9,14 +9,12 @@ using System.Windows.Forms;
 using System.Data;
 
 using JALRABEX.Utility;
-using JALRABEX.Utility.GUI;
 
 using System.IO;
 using System.Xml;
 
 
 using JALRABEX.WinApp.CommonClass;
-using JALRABEX.Utility.ReportControls.GraphicalOption;
 #endregion
 
 

@@ -10,7 +10,7 @@ using JALRABEX.Utility;
 
 namespace JALRABEX.WinApp.frmRpt 
 {
-    public class frmRptWIP_New : JALRABEX.Utility.JALRABEXReportBase
+    public class frmRptWIP_New : JALRABEX.WinApp.JALRABEXReportBase
     {
         private int iSelect;
         private string sJob;

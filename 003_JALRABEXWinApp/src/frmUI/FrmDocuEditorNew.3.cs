@@ -7,9 +7,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
 using Microsoft.Reporting.WinForms;
-using JALRABEX.Business.Entity;
 using JALRABEX.Utility;
-using JALRABEX.Utility.DropDocument;
 
 namespace JALRABEX.WinApp.frmUI
 {

@@ -224,8 +224,8 @@ namespace JALRABEX.WinApp.frmUI
 
                     // Header and detail are written in one transaction; new rows start at
                     // concurrency id 1.
-                    ISCDTransaction SCDTransaction = new ISCDTransaction(CurrentAccess.cnPublic, CurrentAccess.iCommandTimeout);
-                    _Item.TransType = ISCDTransTypeEnum.Add;
+                    VALNOLIATransaction SCDTransaction = new VALNOLIATransaction(CurrentAccess.cnPublic, CurrentAccess.iCommandTimeout);
+                    _Item.TransType = VALNOLIATransTypeEnum.Add;
                     _Item.iConcurrency_id = 1;
                     SCDTransaction.Add(_Item);
 
@@ -233,7 +233,7 @@ namespace JALRABEX.WinApp.frmUI
                     // this point is reached.
                     if (cboGroup.SelectedIndex != -1)
                     {
-                        _ItemDtl.TransType = ISCDTransTypeEnum.Add;
+                        _ItemDtl.TransType = VALNOLIATransTypeEnum.Add;
                         _ItemDtl.iConcurrency_id = 1;
                         SCDTransaction.Add(_ItemDtl);
                     }
@@ -282,7 +282,7 @@ namespace JALRABEX.WinApp.frmUI
             _ItemDtl.WhereFilter = ItemDtl.WhereFilters.sCompanyCode | ItemDtl.WhereFilters.sItemCode;
             // Single quotes are doubled so each value stays one literal; for example O'K becomes
             // O''K.
-            _ItemDtl.ISCDWhereCustom = " WHERE sCompanyCode = '" + (CurrentAccess.sCompanyCode ?? "").Replace("'", "''") + "' AND sItemCode = N'" + (BO.sItemCode ?? "").Replace("'", "''") + "' ";
+            _ItemDtl.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + (CurrentAccess.sCompanyCode ?? "").Replace("'", "''") + "' AND sItemCode = N'" + (BO.sItemCode ?? "").Replace("'", "''") + "' ";
             _ItemDtl.Open(false);
 
             // The detail log key joins company and code; company C1 with item A100 gives

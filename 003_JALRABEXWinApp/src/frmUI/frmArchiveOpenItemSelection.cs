@@ -128,9 +128,9 @@ namespace JALRABEX.WinApp.frmUI
                 ccComboBox cbo = (ccComboBox) mnu.SourceControl;
                 sCode = JALRABEXCombobox.GetSelectedValueString(cbo);
             }
-            else if(mnu.SourceControl is DataGridViewCustomColumn.ccComboBoxEditingControl)
+            else if(mnu.SourceControl is JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxEditingControl)
             {
-                DataGridViewCustomColumn.ccComboBoxEditingControl cbo = (DataGridViewCustomColumn.ccComboBoxEditingControl) mnu.SourceControl;
+                JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxEditingControl cbo = (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxEditingControl) mnu.SourceControl;
                 sCode = JALRABEXCombobox.GetSelectedValueString(cbo);
             }
 

@@ -323,7 +323,7 @@ namespace JALRABEX.WinApp.frmUI
 					BO_Loc.sBPCode = BOreg.sBPCode;
 					BO_Loc.WhereFilter = BPLocationDC.WhereFilters.sBPCode;
 					BO_Loc.OrderByFilter = BPLocationDC.OrderByFilters.All;
-					BO_Loc.ISCDOrderByCustom = BPLocationDCSchema.sBPLocationCode;
+					BO_Loc.VALNOLIAOrderByCustom = BPLocationDCSchema.sBPLocationCode;
 					BO_Loc.Open();
 					while (BO_Loc.Read())
 					{
@@ -348,7 +348,7 @@ namespace JALRABEX.WinApp.frmUI
 					// own customer and vendor settings for the same partner.
 					BOinfo = new BPInfo(CurrentAccess.cnPublic);
 					BOinfo.WhereFilter = BPInfoDC.WhereFilters.All;
-					BOinfo.ISCDWhereCustom = " WHERE sCompanyCode = '" + sqlSafe(CurrentAccess.sCompanyCode) + "' AND sBPCode = '" + sqlSafe(BOreg.sBPCode) + "' ";
+					BOinfo.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + sqlSafe(CurrentAccess.sCompanyCode) + "' AND sBPCode = '" + sqlSafe(BOreg.sBPCode) + "' ";
 					BOinfo.Open();
 					clearCustomerInfo();
 					clearVendoeInfo();
@@ -472,7 +472,7 @@ namespace JALRABEX.WinApp.frmUI
 					BOreg_Import.WhereFilter = BP_ImportDC.WhereFilters.All;
 					// Import loads the first record still marked '0'. ItemImportStatusUpdate marks
 					// it '1' so the next import moves on to the next record.
-					BOreg_Import.ISCDWhereCustom = "WHERE sImportStatus = '0'";
+					BOreg_Import.VALNOLIAWhereCustom = "WHERE sImportStatus = '0'";
 					BOreg_Import.Open();
 					if (BOreg_Import.Read())
 					{
@@ -506,7 +506,7 @@ namespace JALRABEX.WinApp.frmUI
 						BO_Loc.iBP_id = BOreg_Import.iBP_id;
 						BO_Loc.WhereFilter = BPLocation_ImportDC.WhereFilters.iBP_id;
 						BO_Loc.OrderByFilter = BPLocation_ImportDC.OrderByFilters.All;
-						BO_Loc.ISCDOrderByCustom = BPLocation_ImportDCSchema.sBPLocationCode;
+						BO_Loc.VALNOLIAOrderByCustom = BPLocation_ImportDCSchema.sBPLocationCode;
 						BO_Loc.Open();
 						while (BO_Loc.Read())
 						{
@@ -556,7 +556,7 @@ namespace JALRABEX.WinApp.frmUI
 		{
 			BPInfo BO_Info = new BPInfo(CurrentAccess.cnPublic);
 			BO_Info.WhereFilter = BPInfoDC.WhereFilters.All;
-			BO_Info.ISCDWhereCustom = " WHERE sCompanyCode = '" + sqlSafe(CurrentAccess.sCompanyCode) + "' AND sBPCode = '" + sqlSafe(sBP) + "' ";
+			BO_Info.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + sqlSafe(CurrentAccess.sCompanyCode) + "' AND sBPCode = '" + sqlSafe(sBP) + "' ";
 			BO_Info.Open();
 			if (BO_Info.Read())
 				return true;
@@ -884,7 +884,7 @@ namespace JALRABEX.WinApp.frmUI
 				{
 					JALRABEXDataBaseToken.getDataBaseToken();
 
-					ISCDTransaction BOTran = new ISCDTransaction(CurrentAccess.cnPublic, CurrentAccess.iCommandTimeout);
+					VALNOLIATransaction BOTran = new VALNOLIATransaction(CurrentAccess.cnPublic, CurrentAccess.iCommandTimeout);
 
 					// This separate copy is loaded before BOreg is queued for deletion, so the
 					// delete log can still read the row's values afterwards.
@@ -893,9 +893,9 @@ namespace JALRABEX.WinApp.frmUI
 
 					BOreg.LoadByPK(this.CurrentId);
 					BPInfo BO_Info = new BPInfo(CurrentAccess.cnPublic);
-					BO_Info.TransType = ISCDTransTypeEnum.Delete;
+					BO_Info.TransType = VALNOLIATransTypeEnum.Delete;
 					BO_Info.WhereFilter = BPInfoDC.WhereFilters.All;
-					BO_Info.ISCDWhereCustom = " WHERE sCompanyCode = '" + sqlSafe(CurrentAccess.sCompanyCode) + "' AND sBPCode = '" + sqlSafe(BOreg.sBPCode) + "' ";
+					BO_Info.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + sqlSafe(CurrentAccess.sCompanyCode) + "' AND sBPCode = '" + sqlSafe(BOreg.sBPCode) + "' ";
 					BOTran.Add(BO_Info);
 
 					// The info row for the current company is always deleted. The BP row and its
@@ -904,12 +904,12 @@ namespace JALRABEX.WinApp.frmUI
 					if (!ParentContainChildExcludeCurrent())
 					{
 						BPLocation BO_Loc = new BPLocation(CurrentAccess.cnPublic);
-						BO_Loc.TransType = ISCDTransTypeEnum.Delete;
+						BO_Loc.TransType = VALNOLIATransTypeEnum.Delete;
 						BO_Loc.sBPCode = BOreg.sBPCode;
 						BO_Loc.WhereFilter = BPLocationDC.WhereFilters.sBPCode;
 						BOTran.Add(BO_Loc);
 
-						BOreg.TransType = ISCDTransTypeEnum.Delete;
+						BOreg.TransType = VALNOLIATransTypeEnum.Delete;
 						BOreg.WhereFilter = BPDC.WhereFilters.iBP_id;
 						BOTran.Add(BOreg);
 					}
@@ -939,7 +939,7 @@ namespace JALRABEX.WinApp.frmUI
 				// The database token is taken before the transaction and released on both the
 				// success path and the catch.
 				JALRABEXDataBaseToken.getDataBaseToken();
-				ISCDTransaction BOTran = new ISCDTransaction(CurrentAccess.cnPublic, CurrentAccess.iCommandTimeout);
+				VALNOLIATransaction BOTran = new VALNOLIATransaction(CurrentAccess.cnPublic, CurrentAccess.iCommandTimeout);
 
 				// obtain master code document number
 				if (RunName == "")
@@ -951,7 +951,7 @@ namespace JALRABEX.WinApp.frmUI
 					BO_DocNum.updateDocuNum(BOTran);
 				}
 
-				BOreg.TransType = ISCDTransTypeEnum.Insert;
+				BOreg.TransType = VALNOLIATransTypeEnum.Insert;
 				BOreg.iConcurrency_id = 1;
 				BOTran.Add(BOreg);
 
@@ -960,14 +960,14 @@ namespace JALRABEX.WinApp.frmUI
 				// for this company.
 				if (cboCGroup.SelectedIndex != -1 || cboVGroup.SelectedIndex != -1)
 				{
-					BOinfo.TransType = ISCDTransTypeEnum.Insert;
+					BOinfo.TransType = VALNOLIATransTypeEnum.Insert;
 					BOinfo.sBPCode = BOreg.sBPCode;
 					BOTran.Add(BOinfo);
 				} // only combine into company if have data
 
 				foreach (BPLocation Loc in lstLoc)
 				{
-					Loc.TransType = ISCDTransTypeEnum.Insert;
+					Loc.TransType = VALNOLIATransTypeEnum.Insert;
 					Loc.sBPCode = BOreg.sBPCode;
 					BOTran.Add(Loc);
 				}
@@ -1002,21 +1002,21 @@ namespace JALRABEX.WinApp.frmUI
 			try
 			{
 				JALRABEXDataBaseToken.getDataBaseToken();
-				ISCDTransaction BOTran = new ISCDTransaction(CurrentAccess.cnPublic, CurrentAccess.iCommandTimeout);
+				VALNOLIATransaction BOTran = new VALNOLIATransaction(CurrentAccess.cnPublic, CurrentAccess.iCommandTimeout);
 
-				BOreg.TransType = ISCDTransTypeEnum.Update;
+				BOreg.TransType = VALNOLIATransTypeEnum.Update;
 				BOTran.Add(BOreg);
 
 				if (cboCGroup.SelectedIndex != -1 || cboVGroup.SelectedIndex != -1)
 				{
 					if (BOinfo.iBPInfo_id == 0)
 					{
-						BOinfo.TransType = ISCDTransTypeEnum.Insert;
+						BOinfo.TransType = VALNOLIATransTypeEnum.Insert;
 						BOTran.Add(BOinfo);
 					}
 					else
 					{
-						BOinfo.TransType = ISCDTransTypeEnum.Update;
+						BOinfo.TransType = VALNOLIATransTypeEnum.Update;
 						BOTran.Add(BOinfo);
 					}
 				} // only combine into company if have data
@@ -1029,16 +1029,16 @@ namespace JALRABEX.WinApp.frmUI
 					{
 						GL BO_GL = new GL(CurrentAccess.cnPublic);
 						BO_GL.WhereFilter = GLDC.WhereFilters.All;
-						BO_GL.ISCDWhereCustom = " WHERE sCompanyCode = '" + sqlSafe(CurrentAccess.sCompanyCode) + "' AND sBPCode = '" + sqlSafe(BOreg.sBPCode) + "' ";
+						BO_GL.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + sqlSafe(CurrentAccess.sCompanyCode) + "' AND sBPCode = '" + sqlSafe(BOreg.sBPCode) + "' ";
 						BO_GL.Open();
 						if (BO_GL.Read())
 						{
-							BOinfo.TransType = ISCDTransTypeEnum.Update;
+							BOinfo.TransType = VALNOLIATransTypeEnum.Update;
 							BOTran.Add(BOinfo);
 						} // update delete data back
 						else
 						{
-							BOinfo.TransType = ISCDTransTypeEnum.DeleteByPK;
+							BOinfo.TransType = VALNOLIATransTypeEnum.DeleteByPK;
 							BOTran.Add(BOinfo);
 						} // delete this record from company
                     }
@@ -1062,7 +1062,7 @@ namespace JALRABEX.WinApp.frmUI
 				// the same BP code.
 				for (int i = 0; i < BOTran.Count; i++)
 				{
-					if (BOTran[i].TransType == ISCDTransTypeEnum.DeleteByPK || BOTran[i].TransType == ISCDTransTypeEnum.Delete || BOTran[i].TransType == ISCDTransTypeEnum.Update || BOTran[i].TransType == ISCDTransTypeEnum.No)
+					if (BOTran[i].TransType == VALNOLIATransTypeEnum.DeleteByPK || BOTran[i].TransType == VALNOLIATransTypeEnum.Delete || BOTran[i].TransType == VALNOLIATransTypeEnum.Update || BOTran[i].TransType == VALNOLIATransTypeEnum.No)
 					{
 						if (BOTran[i] is BPLocation)
 							((BPLocation)BOTran[i]).WhereFilter = BPLocationDC.WhereFilters.iBPLocation_id;
@@ -1121,7 +1121,7 @@ namespace JALRABEX.WinApp.frmUI
 				return;
 			BPInfo BOnew = new BPInfo(CurrentAccess.cnPublic);
 			BOnew.WhereFilter = BPInfoDC.WhereFilters.All;
-			BOnew.ISCDWhereCustom = " WHERE sCompanyCode = '" + sqlSafe(CurrentAccess.sCompanyCode) + "' AND sBPCode = '" + sqlSafe(BO.sBPCode) + "' ";
+			BOnew.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + sqlSafe(CurrentAccess.sCompanyCode) + "' AND sBPCode = '" + sqlSafe(BO.sBPCode) + "' ";
 			BOnew.Open();
 			// The company info log key has the form "(company)|code". For example, company "C1"
 			// and code "BP001" give "(C1)|BP001".
@@ -1219,7 +1219,7 @@ namespace JALRABEX.WinApp.frmUI
 			BPInfo BO = new BPInfo(CurrentAccess.cnPublic);
 			BO.WhereFilter = BPInfoDC.WhereFilters.All;
 			// This matches info rows for any company other than the current one.
-			BO.ISCDWhereCustom = " WHERE sCompanyCode <> '" + sqlSafe(CurrentAccess.sCompanyCode) + "' AND sBPCode = '" + sqlSafe(BOreg.sBPCode) + "' ";
+			BO.VALNOLIAWhereCustom = " WHERE sCompanyCode <> '" + sqlSafe(CurrentAccess.sCompanyCode) + "' AND sBPCode = '" + sqlSafe(BOreg.sBPCode) + "' ";
 			BO.Open();
 			return BO.Read();
 		}

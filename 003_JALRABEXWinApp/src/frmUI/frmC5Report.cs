@@ -8,15 +8,12 @@ using System.Windows.Forms;
 using JALRABEX.Utility;
 using JALRABEX.BusinessLayer;
 using JALRABEX.BusinessLogic;
-using JALRABEX.Utility.BarCodeForms;
 using System.Reflection;
 using Newtonsoft.Json;
 using System.IO;
 using System.Linq;
 using System.Web.Script.Serialization;
 using System.IO.Compression;
-using JALRABEX.Properties;
-using JALRABEX.BusinessLayer.Semantic;
 using static JALRABEX.Utility.ccForm;
 
 namespace JALRABEX.WinApp.frmUI
@@ -328,7 +325,7 @@ namespace JALRABEX.WinApp.frmUI
             IVBL bl = new IVBL(CurrentAccess.cnPublic);
             bl.WhereFilter = IVDC.WhereFilters.sCompanyCode |
                              IVDC.WhereFilters.sIVNum;
-            bl.ISCDWhereCustom = " WHERE sCompanyCode = '" + SqlEscape(CurrentAccess.sCompanyCode) + "' AND sIVNum = '" + SqlEscape(docnum) + "' ";
+            bl.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + SqlEscape(CurrentAccess.sCompanyCode) + "' AND sIVNum = '" + SqlEscape(docnum) + "' ";
             bl.Open(false);
             if (bl.Read())
             {
@@ -370,7 +367,7 @@ namespace JALRABEX.WinApp.frmUI
             CDBL bl = new CDBL(CurrentAccess.cnPublic);
             bl.WhereFilter = CDDC.WhereFilters.sCompanyCode |
                              CDDC.WhereFilters.sCDNum;
-            bl.ISCDWhereCustom = " WHERE sCompanyCode = '" + SqlEscape(CurrentAccess.sCompanyCode) + "' AND sCDNum = '" + SqlEscape(docnum) + "' ";
+            bl.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + SqlEscape(CurrentAccess.sCompanyCode) + "' AND sCDNum = '" + SqlEscape(docnum) + "' ";
             bl.Open(false);
             if (bl.Read())
             {
@@ -403,7 +400,7 @@ namespace JALRABEX.WinApp.frmUI
                              SIDC.WhereFilters.sSIRef;
             // The supplier invoice is looked up by its reference sSIRef, but its status is saved
             // under sSINum.
-            bl.ISCDWhereCustom = " WHERE sCompanyCode = '" + SqlEscape(CurrentAccess.sCompanyCode) + "' AND sSIRef = '" + SqlEscape(docnum) + "' ";
+            bl.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + SqlEscape(CurrentAccess.sCompanyCode) + "' AND sSIRef = '" + SqlEscape(docnum) + "' ";
             bl.Open(false);
             if (bl.Read())
             {
@@ -434,7 +431,7 @@ namespace JALRABEX.WinApp.frmUI
             CDBL bl = new CDBL(CurrentAccess.cnPublic);
             bl.WhereFilter = CDDC.WhereFilters.sCompanyCode |
                              CDDC.WhereFilters.sCDNum;
-            bl.ISCDWhereCustom = " WHERE sCompanyCode = '" + SqlEscape(CurrentAccess.sCompanyCode) + "' AND sCDNum = '" + SqlEscape(docnum) + "' ";
+            bl.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + SqlEscape(CurrentAccess.sCompanyCode) + "' AND sCDNum = '" + SqlEscape(docnum) + "' ";
             bl.Open(false);
             if (bl.Read())
             {
@@ -467,7 +464,7 @@ namespace JALRABEX.WinApp.frmUI
             PCBL bl = new PCBL(CurrentAccess.cnPublic);
             bl.WhereFilter = PCDC.WhereFilters.sCompanyCode |
                              PCDC.WhereFilters.sPCNum;
-            bl.ISCDWhereCustom = " WHERE sCompanyCode = '" + SqlEscape(CurrentAccess.sCompanyCode) + "' AND sPCNum = '" + SqlEscape(docnum) + "' ";
+            bl.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + SqlEscape(CurrentAccess.sCompanyCode) + "' AND sPCNum = '" + SqlEscape(docnum) + "' ";
             bl.Open(false);
             if (bl.Read())
             {
@@ -500,7 +497,7 @@ namespace JALRABEX.WinApp.frmUI
             RPBL bl = new RPBL(CurrentAccess.cnPublic);
             bl.WhereFilter = RPDC.WhereFilters.sCompanyCode |
                              RPDC.WhereFilters.sRPNum;
-            bl.ISCDWhereCustom = " WHERE sCompanyCode = '" + SqlEscape(CurrentAccess.sCompanyCode) + "' AND sRPNum = '" + SqlEscape(docnum) + "' ";
+            bl.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + SqlEscape(CurrentAccess.sCompanyCode) + "' AND sRPNum = '" + SqlEscape(docnum) + "' ";
             bl.Open(false);
             if (bl.Read())
             {
@@ -540,7 +537,7 @@ namespace JALRABEX.WinApp.frmUI
             idv.WhereFilter = IVDtlDC.WhereFilters.sCompanyCode |
                               IVDtlDC.WhereFilters.sIVNum;
             idv.OrderByFilter = IVDtlDC.OrderByFilters.iUserOrder;
-            idv.ISCDOrderByCustom = nameof(idv.iIVDtl_id);
+            idv.VALNOLIAOrderByCustom = nameof(idv.iIVDtl_id);
             idv.Open(false);
             while (idv.Read())
             {
@@ -677,7 +674,7 @@ namespace JALRABEX.WinApp.frmUI
             idv.WhereFilter = CDDtlDC.WhereFilters.sCompanyCode |
                               CDDtlDC.WhereFilters.sCDNum;
             idv.OrderByFilter = CDDtlDC.OrderByFilters.iUserOrder;
-            idv.ISCDOrderByCustom = nameof(idv.iCDDtl_id);
+            idv.VALNOLIAOrderByCustom = nameof(idv.iCDDtl_id);
             idv.Open(false);
             while (idv.Read())
             {
@@ -798,7 +795,7 @@ namespace JALRABEX.WinApp.frmUI
             idv.WhereFilter = SIDtlDC.WhereFilters.sCompanyCode |
                               SIDtlDC.WhereFilters.sSINum;
             idv.OrderByFilter = SIDtlDC.OrderByFilters.iUserOrder;
-            idv.ISCDOrderByCustom = nameof(idv.iSIDtl_id);
+            idv.VALNOLIAOrderByCustom = nameof(idv.iSIDtl_id);
             idv.Open(false);
             while (idv.Read())
             {
@@ -890,7 +887,7 @@ namespace JALRABEX.WinApp.frmUI
             idv.WhereFilter = CDDtlDC.WhereFilters.sCompanyCode |
                               CDDtlDC.WhereFilters.sCDNum;
             idv.OrderByFilter = CDDtlDC.OrderByFilters.iUserOrder;
-            idv.ISCDOrderByCustom = nameof(idv.iCDDtl_id);
+            idv.VALNOLIAOrderByCustom = nameof(idv.iCDDtl_id);
             idv.Open(false);
             while (idv.Read())
             {
@@ -980,7 +977,7 @@ namespace JALRABEX.WinApp.frmUI
             idv.WhereFilter = PCDtlDC.WhereFilters.sCompanyCode |
                               PCDtlDC.WhereFilters.sPCNum;
             idv.OrderByFilter = PCDtlDC.OrderByFilters.iUserOrder;
-            idv.ISCDOrderByCustom = nameof(idv.iPCDtl_id);
+            idv.VALNOLIAOrderByCustom = nameof(idv.iPCDtl_id);
             idv.Open(false);
             while (idv.Read())
             {
@@ -1067,7 +1064,7 @@ namespace JALRABEX.WinApp.frmUI
             idv.WhereFilter = RPDtl2DC.WhereFilters.sCompanyCode |
                               RPDtl2DC.WhereFilters.sRPNum;
             idv.OrderByFilter = RPDtl2DC.OrderByFilters.iUserOrder;
-            idv.ISCDOrderByCustom = nameof(idv.iRPDtl_id);
+            idv.VALNOLIAOrderByCustom = nameof(idv.iRPDtl_id);
             idv.Open(false);
             while (idv.Read())
             {

@@ -906,7 +906,7 @@ namespace JALRABEX.WinApp.frmUI
             dtl.sCompanyCode = hd.sCompanyCode;
             dtl.WhereFilter = CDDtl.WhereFilters.CDNum | CDDtl.WhereFilters.CompanyCode;
             dtl.OrderByFilter = CDDtl.OrderByFilters.ALL;
-            dtl.ISCDOrderByCustom = "iCDDtl_id";
+            dtl.VALNOLIAOrderByCustom = "iCDDtl_id";
             dtl.Open(false);
             while (dtl.Read())
             {
@@ -1152,7 +1152,7 @@ namespace JALRABEX.WinApp.frmUI
             dtl.sCompanyCode = hd.sCompanyCode;
             dtl.WhereFilter = CDDtl.WhereFilters.CDNum | CDDtl.WhereFilters.CompanyCode;
             dtl.OrderByFilter = CDDtl.OrderByFilters.ALL;
-            dtl.ISCDOrderByCustom = "iCDDtl_id";
+            dtl.VALNOLIAOrderByCustom = "iCDDtl_id";
             dtl.Open(false);
             while (dtl.Read())
             {

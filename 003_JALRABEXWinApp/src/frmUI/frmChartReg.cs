@@ -325,7 +325,7 @@ namespace JALRABEX.WinApp.frmUI
 
                 Chart BO_temp = new Chart(CurrentAccess.cnPublic);
                 BO_temp.WhereFilter = ChartDC.WhereFilters.all_DESC;
-                BO_temp.ISCDWhereCustom = "WHERE sCategoryCode = '11' AND sChartDep = '" +
+                BO_temp.VALNOLIAWhereCustom = "WHERE sCategoryCode = '11' AND sChartDep = '" +
                     SqlText(cboDepreciation.GetSelectedValueString()) + "' AND sChartCode <> '" + SqlText(txtCode.Text) + "'";
                 BO_temp.Open();
                 if (BO_temp.Read())
@@ -437,7 +437,7 @@ namespace JALRABEX.WinApp.frmUI
                     asBO.LoadByPK(CurrentId);
                     BOreg.LoadByPK(CurrentId);
 
-                    ISCDTransaction isTrans = new ISCDTransaction(CurrentAccess.cnPublic, CurrentAccess.iCommandTimeout);
+                    VALNOLIATransaction isTrans = new VALNOLIATransaction(CurrentAccess.cnPublic, CurrentAccess.iCommandTimeout);
 
                     // The cheque row is queued for deletion only if one exists for this chart and
                     // company.
@@ -452,12 +452,12 @@ namespace JALRABEX.WinApp.frmUI
                     if (iKey != 0)
                     {
                         BOchq.WhereFilter = ChequeDC.WhereFilters.pk;
-                        BOchq.TransType = ISCDTransTypeEnum.Delete;
+                        BOchq.TransType = VALNOLIATransTypeEnum.Delete;
                         isTrans.Add(BOchq);
                     }
 
                     BOreg.WhereFilter = ChartDC.WhereFilters.pk;
-                    BOreg.TransType = ISCDTransTypeEnum.Delete;
+                    BOreg.TransType = VALNOLIATransTypeEnum.Delete;
                     isTrans.Add(BOreg);
 
                     #region GST implementation
@@ -496,14 +496,14 @@ namespace JALRABEX.WinApp.frmUI
             {
                 JALRABEXDataBaseToken.getDataBaseToken();
 
-                ISCDTransaction isTrans = new ISCDTransaction(CurrentAccess.cnPublic, CurrentAccess.iCommandTimeout);
+                VALNOLIATransaction isTrans = new VALNOLIATransaction(CurrentAccess.cnPublic, CurrentAccess.iCommandTimeout);
 
-                BOreg.TransType = ISCDTransTypeEnum.Insert;
+                BOreg.TransType = VALNOLIATransTypeEnum.Insert;
                 BOreg.iConcurrency_id = (short)1;
                 isTrans.Add(BOreg);
 
                 // A cheque row is inserted for every new chart, whatever its category.
-                BOchq.TransType = ISCDTransTypeEnum.Insert;
+                BOchq.TransType = VALNOLIATransTypeEnum.Insert;
                 BOchq.iConcurrency_id = (short)1;
                 isTrans.Add(BOchq);
                 #region GST implementation
@@ -550,9 +550,9 @@ namespace JALRABEX.WinApp.frmUI
             {
                 JALRABEXDataBaseToken.getDataBaseToken();
 
-                ISCDTransaction isTrans = new ISCDTransaction(CurrentAccess.cnPublic, CurrentAccess.iCommandTimeout);
+                VALNOLIATransaction isTrans = new VALNOLIATransaction(CurrentAccess.cnPublic, CurrentAccess.iCommandTimeout);
 
-                BOreg.TransType = ISCDTransTypeEnum.Update;
+                BOreg.TransType = VALNOLIATransTypeEnum.Update;
                 isTrans.Add(BOreg);
 
 
@@ -560,7 +560,7 @@ namespace JALRABEX.WinApp.frmUI
                 // saving creates one.
                 if (BOchq.iCheque_id == 0)
                 {
-                    BOchq.TransType = ISCDTransTypeEnum.Insert;
+                    BOchq.TransType = VALNOLIATransTypeEnum.Insert;
                     BOchq.iConcurrency_id = (short)1;
                     isTrans.Add(BOchq);
                 }
@@ -568,7 +568,7 @@ namespace JALRABEX.WinApp.frmUI
                 {
                     // Only the chart update carries a concurrency check; the cheque row is written
                     // over as it stands.
-                    BOchq.TransType = ISCDTransTypeEnum.UpdateNoConcurrency;
+                    BOchq.TransType = VALNOLIATransTypeEnum.UpdateNoConcurrency;
                     isTrans.Add(BOchq);
                 }
                 #region GST implementation

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using DevExpress.Xpo.DB.Helpers;
 using JALRABEX.Utility;
 using System.Xml;
 

@@ -266,7 +266,7 @@ namespace JALRABEX.WinApp.frmUI
         {
             ChequeLayout BO = new ChequeLayout(CurrentAccess.cnPublic);
             BO.WhereFilter = ChequeLayout.WhereFilters.sChequeCode | ChequeLayout.WhereFilters.Custom;
-            BO.ISCDWhereCustom = " WHERE sChequeCode = '" + sqlString(sCode) + "' ";
+            BO.VALNOLIAWhereCustom = " WHERE sChequeCode = '" + sqlString(sCode) + "' ";
             BO.Open();
             // When no layout has this code, the method returns true without moving.
             if (BO.Read()) return gotoRecord(BO.iCheque_id);
@@ -392,7 +392,7 @@ namespace JALRABEX.WinApp.frmUI
                 // returns false without inserting anything.
                 ChequeLayout BOLayout = new ChequeLayout(CurrentAccess.cnPublic);
                 BOLayout.WhereFilter = ChequeLayout.WhereFilters.sChequeCode | ChequeLayout.WhereFilters.Custom;
-                BOLayout.ISCDWhereCustom = " WHERE sChequeCode = '" + sqlString(BOreg.sChequeCode) + "' ";
+                BOLayout.VALNOLIAWhereCustom = " WHERE sChequeCode = '" + sqlString(BOreg.sChequeCode) + "' ";
                 BOLayout.Open();
                 if (BOLayout.Read())
                 {

@@ -37,10 +37,10 @@ namespace JALRABEX.WinApp.frmUI
             btnImport.Enabled = false;
 
             grdImport.InitialiseGrid(this.Name);
-            JALRABEXLoadCombo.loadCboCurrency((DataGridViewCustomColumn.ccComboBoxColumn)grdImport.Columns["cCurrencySelect"]);
-            JALRABEXLoadCombo.loadCboChart((DataGridViewCustomColumn.ccComboBoxColumn)grdImport.Columns["cAccountSelect"], "");
-            JALRABEXLoadCombo.loadCboMode((DataGridViewCustomColumn.ccComboBoxColumn)grdImport.Columns["cModeSelect"], "C");
-            JALRABEXLoadCombo.loadCboTax((DataGridViewCustomColumn.ccComboBoxColumn)grdImport.Columns["cTaxSelect"], "I");
+            JALRABEXLoadCombo.loadCboCurrency((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdImport.Columns["cCurrencySelect"]);
+            JALRABEXLoadCombo.loadCboChart((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdImport.Columns["cAccountSelect"], "");
+            JALRABEXLoadCombo.loadCboMode((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdImport.Columns["cModeSelect"], "C");
+            JALRABEXLoadCombo.loadCboTax((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdImport.Columns["cTaxSelect"], "I");
 
             // These columns are removed when the company is not GST registered. Every later use of
             // cTaxSelect, cAmount or cGst must therefore sit behind the same
@@ -214,7 +214,7 @@ namespace JALRABEX.WinApp.frmUI
                     {
                         sName = dr.Cells["cName"].Value.ToString();
                         sCurrencyCode = dr.Cells["cCurrency"].Value.ToString();
-                        sPCMode = JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)dr.Cells["cModeSelect"]);
+                        sPCMode = JALRABEXCombobox.GetSelectedValueString((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)dr.Cells["cModeSelect"]);
 
                         //Check existing voucher
                         foreach (PCBL lsPCbl in lsPC)
@@ -226,7 +226,7 @@ namespace JALRABEX.WinApp.frmUI
                                 PCBL.DtlBO PCDtl;
                                 PCDtl = new PCBL.DtlBO();
 
-                                PCDtl.sChartCode = JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)dr.Cells["cAccountSelect"]);
+                                PCDtl.sChartCode = JALRABEXCombobox.GetSelectedValueString((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)dr.Cells["cAccountSelect"]);
                                 PCDtl.dtPCDtlDate = dr.Cells["cDate"].Value.ToString();
                                 PCDtl.sPCDtlInvoice = dr.Cells["cDocument"].Value.ToString();
                                 PCDtl.sPCDtlPermit = "";
@@ -234,7 +234,7 @@ namespace JALRABEX.WinApp.frmUI
                                 PCDtl.sJobCode = "";
 
                                 if (CurrentAccess.isCompanyGstRegistered)
-                                    PCDtl.sTaxCode = JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)dr.Cells["cTaxSelect"]);
+                                    PCDtl.sTaxCode = JALRABEXCombobox.GetSelectedValueString((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)dr.Cells["cTaxSelect"]);
 
                                 // Without GST registration the whole total becomes the amount and
                                 // GST is zero. For example, a total of 107 gives amount 107 and
@@ -324,8 +324,8 @@ namespace JALRABEX.WinApp.frmUI
                             pCBL.sPCUEN = "";
                             pCBL.sPCNum = "";
                             pCBL.sPCRef = "";
-                            pCBL.sPCMode = JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)dr.Cells["cModeSelect"]);
-                            pCBL.sCurrencyCode = JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)dr.Cells["cCurrencySelect"]);
+                            pCBL.sPCMode = JALRABEXCombobox.GetSelectedValueString((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)dr.Cells["cModeSelect"]);
+                            pCBL.sCurrencyCode = JALRABEXCombobox.GetSelectedValueString((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)dr.Cells["cCurrencySelect"]);
 
                             // The rate is fetched once per voucher and reused for all of its
                             // lines.
@@ -345,14 +345,14 @@ namespace JALRABEX.WinApp.frmUI
                             PCBL.DtlBO PCDtl;
                             PCDtl = new PCBL.DtlBO();
 
-                            PCDtl.sChartCode = JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)dr.Cells["cAccountSelect"]);
+                            PCDtl.sChartCode = JALRABEXCombobox.GetSelectedValueString((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)dr.Cells["cAccountSelect"]);
                             PCDtl.dtPCDtlDate = dr.Cells["cDate"].Value.ToString();
                             PCDtl.sPCDtlInvoice = dr.Cells["cDocument"].Value.ToString();
                             PCDtl.sPCDtlPermit = "";
                             PCDtl.sPCDtlDescription = dr.Cells["cDescription"].Value.ToString();
                             PCDtl.sJobCode = "";
                             if (CurrentAccess.isCompanyGstRegistered)
-                                PCDtl.sTaxCode = JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)dr.Cells["cTaxSelect"]);
+                                PCDtl.sTaxCode = JALRABEXCombobox.GetSelectedValueString((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)dr.Cells["cTaxSelect"]);
                             if (CurrentAccess.isCompanyGstRegistered)
                             {
                                 PCDtl.nPCDtlTAmt = JALRABEXConvert.ToDecimal(dr.Cells["cAmount"].Value);
@@ -552,20 +552,20 @@ namespace JALRABEX.WinApp.frmUI
         private void ClaimSelection(DataGridViewRow dgvr)
         {
             //Currency
-            DataGridViewCustomColumn.ccComboBoxColumn diCurSelect = (DataGridViewCustomColumn.ccComboBoxColumn)grdImport.Columns["cCurrencySelect"];
+            JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn diCurSelect = (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdImport.Columns["cCurrencySelect"];
             String diCur = dgvr.Cells["cCurrency"].Value.ToString();
-            JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)dgvr.Cells["cCurrencySelect"], diCur);
+            JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)dgvr.Cells["cCurrencySelect"], diCur);
 
             //Chart
-            DataGridViewCustomColumn.ccComboBoxColumn diACSelect = (DataGridViewCustomColumn.ccComboBoxColumn)grdImport.Columns["cAccountSelect"];
+            JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn diACSelect = (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdImport.Columns["cAccountSelect"];
             String diAC = dgvr.Cells["cAccount"].Value.ToString();
-            JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)dgvr.Cells["cAccountSelect"], diAC);
+            JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)dgvr.Cells["cAccountSelect"], diAC);
 
             //Mode
             DataRow drModel = CurrentAccess.drSystemDefault;
             // Appending "" turns a DBNull default into an empty string.
             String si = drModel["sPCMode"] + "";
-            JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)dgvr.Cells["cModeSelect"], si);
+            JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)dgvr.Cells["cModeSelect"], si);
 
             //Tax
             if (CurrentAccess.isCompanyGstRegistered)
@@ -574,9 +574,9 @@ namespace JALRABEX.WinApp.frmUI
                 // Non-zero GST selects TX9 and zero GST selects ZP. Both codes must exist in the
                 // tax list loaded in Load.
                 if (iGST != 0)
-                    JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)dgvr.Cells["cTaxSelect"], "TX9");
+                    JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)dgvr.Cells["cTaxSelect"], "TX9");
                 else
-                    JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)dgvr.Cells["cTaxSelect"], "ZP");
+                    JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)dgvr.Cells["cTaxSelect"], "ZP");
             }
         }
 

@@ -282,7 +282,7 @@ namespace JALRABEX.WinApp.frmUI
             AccountBL objAccount = new AccountBL(CurrentAccess.cnPublic, "YE", 1);
 
             //GL
-            ISCDTransaction Txn = new ISCDTransaction(CurrentAccess.cnPublic, CurrentAccess.iCommandTimeout);
+            VALNOLIATransaction Txn = new VALNOLIATransaction(CurrentAccess.cnPublic, CurrentAccess.iCommandTimeout);
 
             objAccount.updateAccTransYE(dtClosing, sNoSeries, sPostChartCode, sToDate, chkIncludeBefore.Checked);
 

@@ -142,12 +142,12 @@ namespace JALRABEX.WinApp.frmUI {
 
         private void InsertCompany() {
 
-            ISCDTransaction transacll = new ISCDTransaction(CurrentAccess.cnPublic, CurrentAccess.iCommandTimeout);
+            VALNOLIATransaction transacll = new VALNOLIATransaction(CurrentAccess.cnPublic, CurrentAccess.iCommandTimeout);
 
             //***** Company *******************************************
 
             Company companycc = new Company(CurrentAccess.cnPublic);
-            companycc.TransType = ISCDTransTypeEnum.InsertFromObject;
+            companycc.TransType = VALNOLIATransTypeEnum.InsertFromObject;
 
             companycc.dtInsert_dt = JALRABEXDate.NowFormatted();
             companycc.sInsert_id = CurrentAccess.sUserId;

@@ -595,9 +595,9 @@ namespace JALRABEX.WinApp.frmUI
             try
             {
                 JALRABEXDataBaseToken.getDataBaseToken();
-                ISCDTransaction TBO = new ISCDTransaction(CurrentAccess.cnPublic, CurrentAccess.iCommandTimeout);
+                VALNOLIATransaction TBO = new VALNOLIATransaction(CurrentAccess.cnPublic, CurrentAccess.iCommandTimeout);
 
-                BOreg.TransType = ISCDTransTypeEnum.Insert;    // use to determine the Concurrency_id should be update or not
+                BOreg.TransType = VALNOLIATransTypeEnum.Insert;    // use to determine the Concurrency_id should be update or not
                 // A new row starts at concurrency 1. ItemEdit relies on this value to recognise a
                 // C001 row still at its inserted state.
                 BOreg.iConcurrency_id = 1;

@@ -58,12 +58,12 @@ namespace JALRABEX.WinApp.frmUI
             this.grdItem = new JALRABEX.Utility.ccDataGridView();
             this.colCode2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colDocu2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.colType2 = new DataGridViewCustomColumn.ccComboBoxColumn();
+            this.colType2 = new JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn();
             this.label6 = new System.Windows.Forms.Label();
             this.grdGst = new JALRABEX.Utility.ccDataGridView();
             this.colCode = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colDocu = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.colType = new DataGridViewCustomColumn.ccComboBoxColumn();
+            this.colType = new JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn();
             this.label2 = new System.Windows.Forms.Label();
             this.label130 = new System.Windows.Forms.Label();
             this.panel1A = new System.Windows.Forms.Panel();
@@ -1028,10 +1028,10 @@ namespace JALRABEX.WinApp.frmUI
         private JALRABEX.Utility.ccComboBox cboPrice;
         private System.Windows.Forms.DataGridViewTextBoxColumn colCode2;
         private System.Windows.Forms.DataGridViewTextBoxColumn colDocu2;
-        private DataGridViewCustomColumn.ccComboBoxColumn colType2;
+        private JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn colType2;
         private System.Windows.Forms.DataGridViewTextBoxColumn colCode;
         private System.Windows.Forms.DataGridViewTextBoxColumn colDocu;
-        private DataGridViewCustomColumn.ccComboBoxColumn colType;
+        private JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn colType;
         private System.Windows.Forms.Label label8;
         private System.Windows.Forms.Panel panel1F;
         private System.Windows.Forms.Label label12;

@@ -132,9 +132,9 @@ namespace JALRABEX.WinApp.frmUI
             List<JALRABEXListItemString> itemList = new List<JALRABEXListItemString>();
             itemList.Add(new JALRABEXListItemString("No", "No"));
             itemList.Add(new JALRABEXListItemString("Yes", "Yes"));
-            ((DataGridViewCustomColumn.ccComboBoxColumn)grdItem.Columns["colType2"]).Items.AddRange(itemList.ToArray());
+            ((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdItem.Columns["colType2"]).Items.AddRange(itemList.ToArray());
             itemList.Add(new JALRABEXListItemString("Prompt", "Prompt"));
-            ((DataGridViewCustomColumn.ccComboBoxColumn)grdGst.Columns["colType"]).Items.AddRange(itemList.ToArray());
+            ((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdGst.Columns["colType"]).Items.AddRange(itemList.ToArray());
 
             List<JALRABEXListItemString> priceList = new List<JALRABEXListItemString>();
             // The stored values are No, Yes and Prompt, shown as Allow, Disallow and Prompt. A
@@ -290,7 +290,7 @@ namespace JALRABEX.WinApp.frmUI
             {
                 if (sGstCode != "") sGstCode += "|";
                 sGstCode += row.Cells["colCode"].Value.ToString() + "=";
-                string sGstOption = JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)row.Cells["colType"]);
+                string sGstOption = JALRABEXCombobox.GetSelectedValueString((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)row.Cells["colType"]);
                 if (sGstOption != "Prompt" && sGstOption != "Yes") sGstOption = "No";
                 sGstCode += sGstOption;
             }        
@@ -300,7 +300,7 @@ namespace JALRABEX.WinApp.frmUI
             {
                 if (sItemCode != "") sItemCode += "|";
                 sItemCode += row.Cells["colCode2"].Value.ToString() + "=";
-                string sItemOption = JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)row.Cells["colType2"]);
+                string sItemOption = JALRABEXCombobox.GetSelectedValueString((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)row.Cells["colType2"]);
                 if (sItemOption != "Prompt" && sItemOption != "Yes") sItemOption = "No";
                 sItemCode += sItemOption;
             }         
@@ -485,12 +485,12 @@ namespace JALRABEX.WinApp.frmUI
             if (sType == "Yes" || sType == "Prompt" || sType == "No")
             {
                 foreach (DataGridViewRow row in grdGst.Rows)
-                    JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)row.Cells["colType"], sType);
+                    JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)row.Cells["colType"], sType);
             }
             else
             {
                 foreach (DataGridViewRow row in grdGst.Rows)
-                    JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)row.Cells["colType"], "No");
+                    JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)row.Cells["colType"], "No");
                 if (sType.Contains("|"))
                 {
                     string[] types = sType.Split('|');
@@ -504,7 +504,7 @@ namespace JALRABEX.WinApp.frmUI
                         {
                             if (row.Cells["colCode"].Value.ToString() == code)
                             {
-                                JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)row.Cells["colType"], typ2);
+                                JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)row.Cells["colType"], typ2);
                                 break;
                             }
                         }
@@ -514,7 +514,7 @@ namespace JALRABEX.WinApp.frmUI
 
             string sItemType = getOtherProperties("UpdateItemDifference", "");
             foreach (DataGridViewRow row in grdItem.Rows)
-                JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)row.Cells["colType2"], "No");
+                JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)row.Cells["colType2"], "No");
             if (sItemType.Contains("|"))
             {
                 string[] types = sItemType.Split('|');
@@ -528,7 +528,7 @@ namespace JALRABEX.WinApp.frmUI
                     {
                         if (row.Cells["colCode2"].Value.ToString() == code)
                         {
-                            JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)row.Cells["colType2"], typ2);
+                            JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)row.Cells["colType2"], typ2);
                             break;
                         }
                     }
@@ -554,13 +554,13 @@ namespace JALRABEX.WinApp.frmUI
         {
             foreach (DataGridViewRow row in grdGst.Rows)
             {
-                string sType = JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)row.Cells["colType"]);
+                string sType = JALRABEXCombobox.GetSelectedValueString((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)row.Cells["colType"]);
                 if (sType == "")
                     return true;
             }
             foreach (DataGridViewRow row in grdItem.Rows)
             {
-                string sType = JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)row.Cells["colType2"]);
+                string sType = JALRABEXCombobox.GetSelectedValueString((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)row.Cells["colType2"]);
                 if (sType == "")
                     return true;
             }
@@ -577,12 +577,12 @@ namespace JALRABEX.WinApp.frmUI
             if (sType == "Yes" || sType == "Prompt" || sType == "No")
             {
                 foreach (DataGridViewRow row in grdGst.Rows)
-                    JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)row.Cells["colType"], sType);
+                    JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)row.Cells["colType"], sType);
             }
             else
             {
                 foreach (DataGridViewRow row in grdGst.Rows)
-                    JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)row.Cells["colType"], "No");
+                    JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)row.Cells["colType"], "No");
                 if (sType.Contains("|"))
                 {
                     string[] types = sType.Split('|');
@@ -596,7 +596,7 @@ namespace JALRABEX.WinApp.frmUI
                         {
                             if (row.Cells["colCode"].Value.ToString() == code)
                             {
-                                JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)row.Cells["colType"], typ2);
+                                JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)row.Cells["colType"], typ2);
                                 break;
                             }
                         }
@@ -608,7 +608,7 @@ namespace JALRABEX.WinApp.frmUI
             // pipe-separated pairs are applied.
             string sItemType = getOtherProperties("UpdateItemDifference", "");
             foreach (DataGridViewRow row in grdItem.Rows)
-                JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)row.Cells["colType2"], "No");
+                JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)row.Cells["colType2"], "No");
             if (sItemType.Contains("|"))
             {
                 string[] types = sItemType.Split('|');
@@ -622,7 +622,7 @@ namespace JALRABEX.WinApp.frmUI
                     {
                         if (row.Cells["colCode2"].Value.ToString() == code)
                         {
-                            JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)row.Cells["colType2"], typ2);
+                            JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)row.Cells["colType2"], typ2);
                             break;
                         }
                     }

@@ -149,9 +149,9 @@ namespace JALRABEX.WinApp.frmUI
             int iRow;
             Exchange BOexchange = new Exchange(CurrentAccess.cnPublic);
             BOexchange.WhereFilter = ExchangeDC.WhereFilters._255_ALL;
-            BOexchange.ISCDWhereCustom = " WHERE sCompanyCode = '" + sqlText(CurrentAccess.sCompanyCode) + "' AND sCurrencyCode = '" + sqlText(BOreg.sCurrencyCode) + "' ";
+            BOexchange.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + sqlText(CurrentAccess.sCompanyCode) + "' AND sCurrencyCode = '" + sqlText(BOreg.sCurrencyCode) + "' ";
             BOexchange.OrderByFilter = ExchangeDC.OrderByFilters._255_ALL;
-            BOexchange.ISCDOrderByCustom = "dtExchangeFrom";
+            BOexchange.VALNOLIAOrderByCustom = "dtExchangeFrom";
             BOexchange.Open();
             while (BOexchange.Read())
             {
@@ -346,7 +346,7 @@ namespace JALRABEX.WinApp.frmUI
                     // so a failed delete does not keep it.
                     JALRABEXDataBaseToken.getDataBaseToken();
 
-                    ISCDTransaction BOTrans = new ISCDTransaction(CurrentAccess.cnPublic, CurrentAccess.iCommandTimeout);
+                    VALNOLIATransaction BOTrans = new VALNOLIATransaction(CurrentAccess.cnPublic, CurrentAccess.iCommandTimeout);
 
                     // Loaded before the delete runs so the log receives the row as it was.
                     Currency BOBefore = new Currency(CurrentAccess.cnPublic);
@@ -358,19 +358,19 @@ namespace JALRABEX.WinApp.frmUI
 
                     //Delete Exchange
                     Exchange BOExch = new Exchange(CurrentAccess.cnPublic);
-                    BOExch.TransType = ISCDTransTypeEnum.Delete;
+                    BOExch.TransType = VALNOLIATransTypeEnum.Delete;
                     BOExch.WhereFilter = ExchangeDC.WhereFilters._255_ALL;
-                    BOExch.ISCDWhereCustom = " WHERE sCompanyCode = '" + sqlText(CurrentAccess.sCompanyCode) + "' AND sCurrencyCode = '" + sqlText(BOreg.sCurrencyCode) + "' ";
+                    BOExch.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + sqlText(CurrentAccess.sCompanyCode) + "' AND sCurrencyCode = '" + sqlText(BOreg.sCurrencyCode) + "' ";
                     BOTrans.Add(BOExch);
 
                     //Delete Currency Table if not used
                     Exchange BOExch2 = new Exchange(CurrentAccess.cnPublic);
                     BOExch2.WhereFilter = ExchangeDC.WhereFilters._255_ALL;
-                    BOExch2.ISCDWhereCustom = " WHERE sCompanyCode <> '" + sqlText(CurrentAccess.sCompanyCode) + "' AND sCurrencyCode = '" + sqlText(BOreg.sCurrencyCode) + "' ";
+                    BOExch2.VALNOLIAWhereCustom = " WHERE sCompanyCode <> '" + sqlText(CurrentAccess.sCompanyCode) + "' AND sCurrencyCode = '" + sqlText(BOreg.sCurrencyCode) + "' ";
                     BOExch2.Open();
                     if (!BOExch2.Read())
                     {
-                        BOreg.TransType = ISCDTransTypeEnum.Delete;
+                        BOreg.TransType = VALNOLIATransTypeEnum.Delete;
                         BOreg.WhereFilter = CurrencyDC.WhereFilters._256_BY_OWN;
                         BOTrans.Add(BOreg);
                     }
@@ -403,15 +403,15 @@ namespace JALRABEX.WinApp.frmUI
             {
                 JALRABEXDataBaseToken.getDataBaseToken();
 
-                ISCDTransaction BOTrans = new ISCDTransaction(CurrentAccess.cnPublic, CurrentAccess.iCommandTimeout);
+                VALNOLIATransaction BOTrans = new VALNOLIATransaction(CurrentAccess.cnPublic, CurrentAccess.iCommandTimeout);
 
-                BOreg.TransType = ISCDTransTypeEnum.Insert;
+                BOreg.TransType = VALNOLIATransTypeEnum.Insert;
                 BOreg.iConcurrency_id = 1;
                 BOTrans.Add(BOreg);
 
                 foreach (Exchange BOExch in lstExch)
                 {
-                    BOExch.TransType = ISCDTransTypeEnum.Insert;
+                    BOExch.TransType = VALNOLIATransTypeEnum.Insert;
                     BOTrans.Add(BOExch);
                 }
 
@@ -451,22 +451,22 @@ namespace JALRABEX.WinApp.frmUI
             {
                 JALRABEXDataBaseToken.getDataBaseToken();
 
-                ISCDTransaction BOTrans = new ISCDTransaction(CurrentAccess.cnPublic, CurrentAccess.iCommandTimeout);
-                BOreg.TransType = ISCDTransTypeEnum.Update;
+                VALNOLIATransaction BOTrans = new VALNOLIATransaction(CurrentAccess.cnPublic, CurrentAccess.iCommandTimeout);
+                BOreg.TransType = VALNOLIATransTypeEnum.Update;
                 BOTrans.Add(BOreg);
 
                 // Update replaces this company's exchange rows rather than editing them: all are
                 // deleted, then every grid row is inserted again. This is why FormMoveToDataClass
                 // gives each one fresh insert stamps and concurrency 1.
                 Exchange BOExch = new Exchange(CurrentAccess.cnPublic);
-                BOExch.TransType = ISCDTransTypeEnum.Delete;
+                BOExch.TransType = VALNOLIATransTypeEnum.Delete;
                 BOExch.WhereFilter = ExchangeDC.WhereFilters._255_ALL;
-                BOExch.ISCDWhereCustom = " WHERE sCompanyCode = '" + sqlText(CurrentAccess.sCompanyCode) + "' AND sCurrencyCode = '" + sqlText(BOreg.sCurrencyCode) + "' ";
+                BOExch.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + sqlText(CurrentAccess.sCompanyCode) + "' AND sCurrencyCode = '" + sqlText(BOreg.sCurrencyCode) + "' ";
                 BOTrans.Add(BOExch);
 
                 foreach (Exchange BO in lstExch)
                 {
-                    BO.TransType = ISCDTransTypeEnum.Insert;
+                    BO.TransType = VALNOLIATransTypeEnum.Insert;
                     BOTrans.Add(BO);
                 }
 
@@ -513,7 +513,7 @@ namespace JALRABEX.WinApp.frmUI
             //jalrabexExchange:(sCompanyCode)|sCurrencyCode
             Exchange BOExch = new Exchange(CurrentAccess.cnPublic);
             BOExch.WhereFilter = ExchangeDC.WhereFilters._255_ALL;
-            BOExch.ISCDWhereCustom = " WHERE sCompanyCode = '" + sqlText(CurrentAccess.sCompanyCode) + "' AND sCurrencyCode = '" + sqlText(BO.sCurrencyCode) + "' ";
+            BOExch.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + sqlText(CurrentAccess.sCompanyCode) + "' AND sCurrencyCode = '" + sqlText(BO.sCurrencyCode) + "' ";
             BOExch.Open();
 
             JALRABEXRegLog.InsertRegLog(BO.TableName + ";" + BOExch.TableName, "(" + CurrentAccess.sCompanyCode + ")|" + BO.sCurrencyCode, BOExch.DataSet.Tables[0], sStatus);
@@ -540,7 +540,7 @@ namespace JALRABEX.WinApp.frmUI
 
                 Exchange BOExch = new Exchange(CurrentAccess.cnPublic);
                 BOExch.WhereFilter = ExchangeDC.WhereFilters._255_ALL;
-                BOExch.ISCDWhereCustom = " WHERE sCompanyCode = '" + sqlText(CurrentAccess.sCompanyCode) + "' AND sCurrencyCode = '" + sqlText(BOreg.sCurrencyCode) + "' ";
+                BOExch.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + sqlText(CurrentAccess.sCompanyCode) + "' AND sCurrencyCode = '" + sqlText(BOreg.sCurrencyCode) + "' ";
                 BOExch.Open();
 
                 if (BOExch.RowCount() == lstExch.Count)

@@ -1979,7 +1979,7 @@ namespace JALRABEX.WinApp.frmUI {
 			depdt.sCompanyCode = dt.sCompanyCode;
 			depdt.WhereFilter = JALRABEX.BusinessLayer.CDDtl.WhereFilters.sCDNum;
 			depdt.OrderByFilter = JALRABEX.BusinessLayer.CDDtl.OrderByFilters.None;
-			depdt.ISCDOrderByCustom = "iCDDtl_id";
+			depdt.VALNOLIAOrderByCustom = "iCDDtl_id";
 			depdt.Open( false );
 			while( depdt.Read() ) {
 				var rdta = new JALRABEX.BusinessLayer.CDDtl();
@@ -2190,7 +2190,7 @@ namespace JALRABEX.WinApp.frmUI {
 			depdt.sCompanyCode = dt.sCompanyCode;
 			depdt.WhereFilter = JALRABEX.BusinessLayer.CDDtl.WhereFilters.sCDNum;
 			depdt.OrderByFilter = JALRABEX.BusinessLayer.CDDtl.OrderByFilters.None;
-			depdt.ISCDOrderByCustom = "iCDDtl_id";
+			depdt.VALNOLIAOrderByCustom = "iCDDtl_id";
 			depdt.Open( false );
 			while( depdt.Read() ) {
 				var rdta = new JALRABEX.BusinessLayer.CDDtl();

@@ -3,11 +3,10 @@ using System.Drawing;
 using JALRABEX.Utility;
 using JALRABEX.BusinessLayer;
 using JALRABEX.BusinessLogic;
-using JALRABEX.WinApp.frmSubContract;
 
 namespace JALRABEX.WinApp.frmUI
 {
-    public partial class frmDO : JALRABEX.Utility.JALRABEXFormBase, JALRABEX.Utility.IFucDocuImportNew, JALRABEX.Utility.IFupdateDetail, JALRABEX.Utility.IFGridControl
+    public partial class frmDO : JALRABEX.WinApp.JALRABEXFormBase, JALRABEX.Utility.IFucDocuImportNew, JALRABEX.Utility.IFupdateDetail, JALRABEX.Utility.IFGridControl
     {
         /// <summary>
         /// Loads the document for the requested mode, then copies header, detail rows and totals
@@ -77,7 +76,7 @@ namespace JALRABEX.WinApp.frmUI
                 grdDetail.Rows[iNewLine].Cells["DetailLine"].Value = dtoDtl.iDODtlLine;
                 grdDetail.Rows[iNewLine].Cells["DetailSN"].Value = dtoDtl.sDODtlSN;
 
-                JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[iNewLine].Cells["DetailItem"], dtoDtl.sItemCode);
+                JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[iNewLine].Cells["DetailItem"], dtoDtl.sItemCode);
                 grdDetail.Rows[iNewLine].Cells["DetailLot"].Value = dtoDtl.sStockLot;
                 grdDetail.Rows[iNewLine].Cells["DetailDescription"].Value = dtoDtl.sDODtlDescription;
                 grdDetail.Rows[iNewLine].Cells["DetailQty"].Value = dtoDtl.nDODtlQty.ToString("#,##0.######");
@@ -93,7 +92,7 @@ namespace JALRABEX.WinApp.frmUI
                 grdDetail.Rows[iNewLine].Cells["DetailDiscAmt"].Value = JALRABEXUtility.convertAmountToCurrencyFormat(BLdocu.sCurrencyCode,
                     dtoDtl.nDODtlDiscAmt);
 
-                JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[iNewLine].Cells["DetailTax"], dtoDtl.sTaxCode);
+                JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[iNewLine].Cells["DetailTax"], dtoDtl.sTaxCode);
                 grdDetail.Rows[iNewLine].Cells["DetailTAmt"].Value = JALRABEXUtility.convertAmountToCurrencyFormat(BLdocu.sCurrencyCode,
                     dtoDtl.nDODtlTAmt);
                 grdDetail.Rows[iNewLine].Cells["DetailTGst"].Value = JALRABEXUtility.convertAmountToCurrencyFormat(BLdocu.sCurrencyCode,
@@ -110,9 +109,9 @@ namespace JALRABEX.WinApp.frmUI
                 grdDetail.Rows[iNewLine].Cells["DetailATotal"].Value = JALRABEXUtility.convertAmountToCurrencyFormat(CurrentAccess.sCompanyCurrency,
                     dtoDtl.nDODtlATotal);
 
-                JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[iNewLine].Cells["DetailJob"], dtoDtl.sJobCode);
-                JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[iNewLine].Cells["DetailWarehouse"], dtoDtl.sWarehouseCode);
-                JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[iNewLine].Cells["DetailLocation"], dtoDtl.sStockLocation, 
+                JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[iNewLine].Cells["DetailJob"], dtoDtl.sJobCode);
+                JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[iNewLine].Cells["DetailWarehouse"], dtoDtl.sWarehouseCode);
+                JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[iNewLine].Cells["DetailLocation"], dtoDtl.sStockLocation, 
                     JALRABEXLoadCombo.getCboWHLocText(dtoDtl.sWarehouseCode, dtoDtl.sStockLocation));
                 // Cost is read from sCostCode and compared with the company-currency amount AAmt
                 // when working out the margin.
@@ -172,10 +171,10 @@ namespace JALRABEX.WinApp.frmUI
                     JALRABEXLoadCombo.loadCboEmployee(this, cboEmployee);
                     JALRABEXLoadCombo.loadCboCurrency(this, cboCurrency);
                     JALRABEXLoadCombo.loadCboTerms(this, cboTerms);
-                    JALRABEXLoadCombo.loadCboItem(this, (DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailItem"]);
-                    JALRABEXLoadCombo.loadCboTax(this, (DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailTax"], "Output");
-                    JALRABEXLoadCombo.loadCboJob(this, (DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailJob"]);
-                    JALRABEXLoadCombo.loadCboWarehouse(this, (DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailWarehouse"]);
+                    JALRABEXLoadCombo.loadCboItem(this, (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailItem"]);
+                    JALRABEXLoadCombo.loadCboTax(this, (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailTax"], "Output");
+                    JALRABEXLoadCombo.loadCboJob(this, (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailJob"]);
+                    JALRABEXLoadCombo.loadCboWarehouse(this, (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailWarehouse"]);
                     break;
                 case "BP":
                     // The current selection is saved by value and restored after the reload. If
@@ -232,17 +231,17 @@ namespace JALRABEX.WinApp.frmUI
                 // Grid column lists are reloaded without saving a selection, since each cell holds
                 // its own value.
                 case "Item":
-                    JALRABEXLoadCombo.loadCboItem(this, (DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailItem"]);
+                    JALRABEXLoadCombo.loadCboItem(this, (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailItem"]);
                     break;
                 case "Tax":
                     // Only output taxes are listed, the same filter used for the full load.
-                    JALRABEXLoadCombo.loadCboTax(this, (DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailTax"], "Output");
+                    JALRABEXLoadCombo.loadCboTax(this, (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailTax"], "Output");
                     break;
                 case "Job":
-                    JALRABEXLoadCombo.loadCboJob(this, (DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailJob"]);
+                    JALRABEXLoadCombo.loadCboJob(this, (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailJob"]);
                     break;
                 case "Warehouse":
-                    JALRABEXLoadCombo.loadCboWarehouse(this, (DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailWarehouse"]);
+                    JALRABEXLoadCombo.loadCboWarehouse(this, (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailWarehouse"]);
                     break;
             }
         }

@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using JALRABEX.Utility;
 using JALRABEX.BusinessLayer;
 using JALRABEX.BusinessLogic;
-using DevExpress.XtraEditors.ViewInfo;
 
 namespace JALRABEX.WinApp.frmUI
 {
@@ -153,7 +152,7 @@ namespace JALRABEX.WinApp.frmUI
                 case "DetailLocation":
                     // The location column's list is reloaded on entry for this row's warehouse. If
                     // no warehouse is chosen, an empty code is passed.
-                    JALRABEXLoadCombo.loadCboWarehouseLocation(this, (DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailLocation"], JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[e.RowIndex].Cells["DetailWarehouse"]) ?? "");
+                    JALRABEXLoadCombo.loadCboWarehouseLocation(this, (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailLocation"], JALRABEXCombobox.GetSelectedValueString((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[e.RowIndex].Cells["DetailWarehouse"]) ?? "");
                     break;
             }
         }
@@ -181,12 +180,12 @@ namespace JALRABEX.WinApp.frmUI
                 if (sDefaultTax == "")
                 {
                     if (cRow >= 0)
-                        sDefaultTax = JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[cRow].Cells["DetailTax"]);
+                        sDefaultTax = JALRABEXCombobox.GetSelectedValueString((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[cRow].Cells["DetailTax"]);
                     else
                         sDefaultTax = JALRABEXUtility.getBPTax(JALRABEXCombobox.GetSelectedValueString(cboBP), "C");
                 }
 
-                JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[iCell].Cells["DetailTax"], sDefaultTax);
+                JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[iCell].Cells["DetailTax"], sDefaultTax);
             }
 
             // Tax editability is set even when the company is not GST registered.
@@ -224,7 +223,7 @@ namespace JALRABEX.WinApp.frmUI
                 return;
             DataGridViewRow dr = grdDetail.CurrentCell.OwningRow;
 
-            string sItem = JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)dr.Cells["DetailItem"]);
+            string sItem = JALRABEXCombobox.GetSelectedValueString((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)dr.Cells["DetailItem"]);
             // A non-inventory item is not preselected in the dialog.
             if (!JALRABEXUtility.isItemInventory(sItem))
                 sItem = "";
@@ -246,17 +245,17 @@ namespace JALRABEX.WinApp.frmUI
             if (sItem == newItem)
             {
                 dr.Cells["DetailLot"].Value = newLot;
-                JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)dr.Cells["DetailWarehouse"], newWarehouse);
+                JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)dr.Cells["DetailWarehouse"], newWarehouse);
                 // The location's display text is passed along with its code, so the cell can show
                 // it even if the combo list holds other warehouses.
-                JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)dr.Cells["DetailLocation"], newLocation, JALRABEXLoadCombo.getCboWHLocText(newWarehouse, newLocation));
+                JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)dr.Cells["DetailLocation"], newLocation, JALRABEXLoadCombo.getCboWHLocText(newWarehouse, newLocation));
             }
             else
             {
-                JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)dr.Cells["DetailItem"], newItem);
+                JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)dr.Cells["DetailItem"], newItem);
                 dr.Cells["DetailLot"].Value = newLot;
-                JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)dr.Cells["DetailWarehouse"], newWarehouse);
-                JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)dr.Cells["DetailLocation"], newLocation, JALRABEXLoadCombo.getCboWHLocText(newWarehouse, newLocation));
+                JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)dr.Cells["DetailWarehouse"], newWarehouse);
+                JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)dr.Cells["DetailLocation"], newLocation, JALRABEXLoadCombo.getCboWHLocText(newWarehouse, newLocation));
 
                 string sBP = JALRABEXCombobox.GetSelectedValueString(cboBP) ?? "";
                 string sCurrency = JALRABEXCombobox.GetSelectedValueString(cboCurrency);
@@ -283,7 +282,7 @@ namespace JALRABEX.WinApp.frmUI
 
             DataGridViewRow dr = grdDetail.CurrentCell.OwningRow;
 
-            string sItem = JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)dr.Cells["DetailItem"]);
+            string sItem = JALRABEXCombobox.GetSelectedValueString((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)dr.Cells["DetailItem"]);
             if (sItem == "")
                 return;
 
@@ -398,7 +397,7 @@ namespace JALRABEX.WinApp.frmUI
             if (string.Concat(dr.Cells["DetailRefNum"].Value) == "")
                 return;
 
-            string sItem = JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)dr.Cells["DetailItem"]);
+            string sItem = JALRABEXCombobox.GetSelectedValueString((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)dr.Cells["DetailItem"]);
             string sRefNum = string.Concat(dr.Cells["DetailRefNum"].Value);
             int iRefLine = JALRABEXConvert.ToInt32(dr.Cells["DetailRefLine"].Value);
             bool isContract = false;
@@ -406,7 +405,7 @@ namespace JALRABEX.WinApp.frmUI
             QO dcQO = new QO(CurrentAccess.cnPublic);
             dcQO.WhereFilter = QODC.WhereFilters.sCompanyCode | QODC.WhereFilters.sQONum;
             // Single quotes are doubled so the values stay inside their SQL string literals.
-            dcQO.ISCDWhereCustom = " WHERE sCompanyCode = '" + string.Concat(CurrentAccess.sCompanyCode).Replace("'", "''") + "' AND sQONum = '" + sRefNum.Replace("'", "''") + "' ";
+            dcQO.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + string.Concat(CurrentAccess.sCompanyCode).Replace("'", "''") + "' AND sQONum = '" + sRefNum.Replace("'", "''") + "' ";
             dcQO.Open(false);
             // If no matching quotation is found, isContract stays false and no cap applies.
             if (dcQO.Read()) isContract = dcQO.isQOContract;

@@ -396,15 +396,15 @@ namespace JALRABEX.WinApp.frmUI
             if (dr.Cells["ImportNum"].Value + "" != "" && JALRABEXConvert.ToDecimal(dr.Cells["ImportOutstandQty"].Value) <= 0) return;
             int n = grdDetail.Rows.Add();
             grdDetail.Rows[n].Cells["DetailSN"].Value = dr.Cells["ImportSN"].Value;
-            JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[n].Cells["DetailItem"], dr.Cells["ImportItem"].Value + "");
+            JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[n].Cells["DetailItem"], dr.Cells["ImportItem"].Value + "");
             grdDetail.Rows[n].Cells["DetailDescription"].Value = dr.Cells["ImportDescription"].Value;
             grdDetail.Rows[n].Cells["DetailPrice"].Value = dr.Cells["ImportPrice"].Value;
             if (JALRABEXLicenseClient.LicenseData.hasMultiUOM)
                 grdDetail.Rows[n].Cells["DetailUOMCode"].Value = dr.Cells["ImportUOMCode"].Value;
             grdDetail.Rows[n].Cells["DetailUOM"].Value = dr.Cells["ImportUOM"].Value;
             grdDetail.Rows[n].Cells["DetailDiscPct"].Value = dr.Cells["ImportDiscPct"].Value;
-            JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[n].Cells["DetailTax"], dr.Cells["ImportTax"].Value + "");
-            JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[n].Cells["DetailJob"], dr.Cells["ImportJob"].Value + "");
+            JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[n].Cells["DetailTax"], dr.Cells["ImportTax"].Value + "");
+            JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[n].Cells["DetailJob"], dr.Cells["ImportJob"].Value + "");
             grdDetail.Rows[n].Cells["DetailRemark"].Value = dr.Cells["ImportRemark"].Value;
             // Quantity, discount amount and total come from the outstanding values, so a partly
             // delivered line imports only what remains. Price and discount percent keep the source

@@ -59,8 +59,8 @@ namespace JALRABEX.WinApp.frmUI
                         // Each imported column is looked up in the grid by name. Combo cells are
                         // set by value, and appending "" turns null or DBNull into an empty
                         // string.
-                        if (grdDetail.Rows[newIdx].Cells[cn] is DataGridViewCustomColumn.ccComboBoxCell)
-                            JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[newIdx].Cells[cn], im[cn] + "");
+                        if (grdDetail.Rows[newIdx].Cells[cn] is JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)
+                            JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[newIdx].Cells[cn], im[cn] + "");
                         else
                             grdDetail.Rows[newIdx].Cells[cn].Value = im[cn];
                     }
@@ -70,7 +70,7 @@ namespace JALRABEX.WinApp.frmUI
                     // The tax code is set from the customer after the imported cells are copied,
                     // so any DetailTax value in the sheet is always replaced by the customer's
                     // tax.
-                    JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[newIdx].Cells["DetailTax"], bpTax);
+                    JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[newIdx].Cells["DetailTax"], bpTax);
                     // Price, tax and amounts are recalculated in the same sequence as in
                     // setDetailUOM, so an imported row and a row with a changed unit end up in the
                     // same state.
@@ -108,7 +108,7 @@ namespace JALRABEX.WinApp.frmUI
             //----------------
             //Add the Code Logic =>> Cilck to open /Prompt up UOM Form
             if (e.RowIndex < 0) return;
-            string skuCode = JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[e.RowIndex].Cells["DetailItem"]);
+            string skuCode = JALRABEXCombobox.GetSelectedValueString((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[e.RowIndex].Cells["DetailItem"]);
             string column = grdDetail.Columns[e.ColumnIndex].Name;
             // A row with no item has no units to offer, so no selector opens.
             if (skuCode == "") return;
@@ -135,7 +135,7 @@ namespace JALRABEX.WinApp.frmUI
             //Add the Code Logic =>> Delete Key to clear up UOM cell column value
             int col = grdDetail.SelectedCells[0].ColumnIndex;
             int row = grdDetail.SelectedCells[0].RowIndex;
-            string skuCode = JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[row].Cells["DetailItem"]);
+            string skuCode = JALRABEXCombobox.GetSelectedValueString((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[row].Cells["DetailItem"]);
 
             if (skuCode == "") return;
 

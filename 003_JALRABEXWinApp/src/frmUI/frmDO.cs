@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using JALRABEX.Utility;
-using JALRABEX.Utility.BtnToolStrip;
 using JALRABEX.Utility.DataGridViewCustomColumn;
 using JALRABEX.BusinessLogic;
 using JALRABEX.BusinessLayer;

@@ -120,9 +120,9 @@ namespace JALRABEX.WinApp.frmUI
             // The company code is embedded as a SQL literal, so each single quote is doubled:
             // O'Neil becomes O''Neil. Only running numbers of type JE are listed, with the name
             // used as both value and text.
-            objDocuNum.ISCDWhereCustom = " WHERE sCompanyCode = '" + (CurrentAccess.sCompanyCode ?? "").Replace("'", "''") + "' AND sNumType = 'JE' ";
+            objDocuNum.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + (CurrentAccess.sCompanyCode ?? "").Replace("'", "''") + "' AND sNumType = 'JE' ";
             objDocuNum.OrderByFilter = JALRABEX.BusinessLayer.DocuNum.OrderByFilters.All;
-            objDocuNum.ISCDOrderByCustom = "sNumName";
+            objDocuNum.VALNOLIAOrderByCustom = "sNumName";
             objDocuNum.Open(false);
             while (objDocuNum.Read())
                 cboPDRun.Items.Add(new JALRABEXListItemString(objDocuNum.sNumName, objDocuNum.sNumName));
@@ -145,7 +145,7 @@ namespace JALRABEX.WinApp.frmUI
             objPicture.sCompanyCode = CurrentAccess.sCompanyCode;
             objPicture.WhereFilter = CompanyPicture.WhereFilters.CompanyCode;
             objPicture.OrderByFilter = CompanyPicture.OrderByFilters.All;
-            objPicture.ISCDOrderByCustom = " sPictureCode ";
+            objPicture.VALNOLIAOrderByCustom = " sPictureCode ";
             objPicture.Open(false);
 
             // There is one extra slot for "None" at index 0. For example, 3 pictures give an array

@@ -376,7 +376,7 @@ namespace JALRABEX.WinApp.frmUI
                             // record read is posted separately.
                             BusinessLayer.DocuLayout aBOlayout = new BusinessLayer.DocuLayout(CurrentAccess.cnPublic);
                             aBOlayout.WhereFilter = BusinessLayer.DocuLayout.WhereFilters.All;
-                            aBOlayout.ISCDWhereCustom = aWhereFilter;
+                            aBOlayout.VALNOLIAWhereCustom = aWhereFilter;
                             aBOlayout.Open(false);
                             while (aBOlayout.Read())
                             {

@@ -119,7 +119,7 @@ namespace JALRABEX.WinApp.frmUI
             BOPicture.sCompanyCode = CurrentAccess.sCompanyCode;
             BOPicture.WhereFilter = CompanyPictureDC.WhereFilters.WhereCompany;
             BOPicture.OrderByFilter = CompanyPictureDC.OrderByFilters.OrderByPictureCode;
-            BOPicture.ISCDOrderByCustom = " sPictureCode ";
+            BOPicture.VALNOLIAOrderByCustom = " sPictureCode ";
             BOPicture.Open();
 
             // Slot 0 is "None" with an empty value; FormClear selects it, and it saves as no
@@ -630,11 +630,11 @@ namespace JALRABEX.WinApp.frmUI
             BO.WhereFilter = BodyTemplateDC.WhereFilters.PublishWhere;
             // Body templates are limited to the category of this document type. "Customize..." is
             // added last, and only when customizing is allowed.
-            if (sType == "SOA") BO.ISCDWhereCustom = " WHERE sBodyDocu = 'STATEMENT' ";
-            else if (sType == "JE") BO.ISCDWhereCustom = " WHERE sBodyDocu = 'JOURNAL' ";
-            else BO.ISCDWhereCustom = " WHERE sBodyDocu = 'DOCUMENT' ";
+            if (sType == "SOA") BO.VALNOLIAWhereCustom = " WHERE sBodyDocu = 'STATEMENT' ";
+            else if (sType == "JE") BO.VALNOLIAWhereCustom = " WHERE sBodyDocu = 'JOURNAL' ";
+            else BO.VALNOLIAWhereCustom = " WHERE sBodyDocu = 'DOCUMENT' ";
             BO.OrderByFilter = BodyTemplateDC.OrderByFilters.PublishOrderBy;
-            BO.ISCDOrderByCustom = " sBodyName ";
+            BO.VALNOLIAOrderByCustom = " sBodyName ";
             BO.Open();
 
             while (BO.Read())

@@ -11,10 +11,8 @@ using JALRABEX.Utility;
 using System.Drawing.Printing;
 using System.Drawing.Imaging;
 using System.Runtime.InteropServices;
-using DevExpress.Utils;
 using System.Drawing.Drawing2D;
 using System.Security.Policy;
-using JALRABEX.BusinessLayer.BusinessClass;
 
 #endregion "Library Reference"
 

@@ -5,7 +5,6 @@ using JALRABEX.Utility;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
-using DevExpress.XtraEditors.Repository;
 
 namespace JALRABEX.WinApp.frmUI
 {

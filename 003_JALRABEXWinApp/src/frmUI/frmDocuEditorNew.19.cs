@@ -11,19 +11,6 @@ namespace JALRABEX.WinApp.frmUI
 {
     public partial class frmDocuEditorNew : ccForm
     {
-        private String sType;
-        private Unit mUnit;
-        private PaperSize mPaperSize;
-        private List<String> lstValue;
-
-        private Panel pnlPaper;
-        private Panel pnlHeader;
-        private Panel pnlFooter;
-        private PropertyGrid propGrid;
-        private DataGridView dgvView;
-        private Boolean mIsMouseMoveDataGridSize;
-        private int mDGViewColIndex;
-        private int mDGViewRowIndex;
 
         /// <summary>
         /// Scales a section and everything inside it by aRatioFactor. On the first visit a

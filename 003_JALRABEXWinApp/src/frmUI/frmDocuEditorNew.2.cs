@@ -9,7 +9,6 @@ namespace JALRABEX.WinApp.frmUI
     using System.Text.RegularExpressions;
     using System.Windows.Forms;
     using System.Xml;
-    using DevExpress.XtraEditors.Drawing;
 
     using JALRABEX.BusinessLayer;
     using JALRABEX.Utility;
@@ -23,7 +22,7 @@ namespace JALRABEX.WinApp.frmUI
             ocCompanyPicture.sCompanyCode = CurrentAccess.sCompanyCode;
             ocCompanyPicture.WhereFilter = CompanyPicture.WhereFilters.CompanyCode;
             ocCompanyPicture.OrderByFilter = CompanyPicture.OrderByFilters.All;
-            ocCompanyPicture.ISCDOrderByCustom = " sPictureCode ";
+            ocCompanyPicture.VALNOLIAOrderByCustom = " sPictureCode ";
             ocCompanyPicture.Open();
             JALRABEXListItemString[] imgA1 = new JALRABEXListItemString[ocCompanyPicture.RowCount() + 1];
             // The first entry has an empty code so a document image can be cleared. The rest
@@ -172,7 +171,7 @@ namespace JALRABEX.WinApp.frmUI
             DocuLayout ocLayout = new DocuLayout(CurrentAccess.cnPublic);
             ocLayout.sCompanyCode = CurrentAccess.sCompanyCode;
             ocLayout.WhereFilter = DocuLayout.WhereFilters.All;
-            ocLayout.ISCDWhereCustom = " WHERE sDocuType = '" + (aDocuType + "").Replace("'", "''") + "' AND sLayoutCode = '" + (aCode + "").Replace("'", "''") + "'";
+            ocLayout.VALNOLIAWhereCustom = " WHERE sDocuType = '" + (aDocuType + "").Replace("'", "''") + "' AND sLayoutCode = '" + (aCode + "").Replace("'", "''") + "'";
             ocLayout.Open();
             if (ocLayout.RowCount() > 0)
                 return true;

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using Microsoft.Reporting.WinForms;
 using Newtonsoft.Json;
 using JALRABEX.BusinessLogic;
-using JALRABEX.Interface;
 using JALRABEX.Utility;
 
 namespace JALRABEX.WinApp.frmUI

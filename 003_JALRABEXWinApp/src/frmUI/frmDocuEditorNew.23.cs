@@ -11,12 +11,6 @@ using System.Reflection;
 using System.Drawing.Drawing2D;
 using System.ComponentModel;
 
-using JALRABEX.WinApp.frmEntryUI;
-using DevExpress.XtraBars.Docking2010;
-using DevExpress.XtraBars.Docking;
-using DevExpress.XtraDataLayout;
-using DevExpress.XtraEditors;
-using DevExpress.DataAccess.ConnectionParameters;
 
 
 
@@ -37,19 +31,15 @@ namespace JALRABEX.WinApp.frmUI
             private static Point _cursorStartPoint;
 
             #region Access Modifiers
-            public static Control SelectedControl;
             internal static Direction direction;
             internal static Point newLocation;
             internal static Size newSize;
-            internal static int mouseX;
-            internal static int mouseY;
 
             internal static bool MouseIsInLeftEdge { get; set; }
             internal static bool MouseIsInRightEdge { get; set; }
             internal static bool MouseIsInTopEdge { get; set; }
             internal static bool MouseIsInBottomEdge { get; set; }
             internal static MoveOrResize WorkType { get; set; }
-            internal static Unit mUnit;
 
             internal static Rectangle mSelectedRectangle;
             internal static Point mSelectedStartPoint;

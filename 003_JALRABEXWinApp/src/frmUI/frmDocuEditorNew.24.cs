@@ -4,13 +4,7 @@ using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 using JALRABEX.BusinessLayer;
 using System.Collections.Generic;
-using JALRABEX.BusinessEntities;
-using JALRABEX.BusinessLayer.Common;
 using JALRABEX.Utility;
-using AT.Library.Common.Utility;
-using JALRABEX.WinApp.frmReport.DeliveryChallon;
-using frmBarcode;
-using JALRABEX.WinApp.frmReport.Invoice;
 using System.Linq;
 
 namespace JALRABEX.WinApp.frmUI

@@ -1,4 +1,3 @@
-using Microsoft.VisualBasic.PowerPacks.Printing.Compatibility.VB6;
 using JALRABEX.BusinessLayer;
 using JALRABEX.Utility;
 using System;
@@ -54,7 +53,7 @@ namespace JALRABEX.WinApp.frmUI
 
                 XMLTemplate boconfig = new XMLTemplate(CurrentAccess.cnPublic);
                 boconfig.WhereFilter = XMLTemplate.WhereFilters.ALL;
-                boconfig.ISCDWhereCustom = " WHERE sTemplateType <> 'SYSTEM' AND sTemplateType IS NOT NULL AND (sTemplateCode LIKE 'T.S1.H_%') ORDER BY sTemplateName ";
+                boconfig.VALNOLIAWhereCustom = " WHERE sTemplateType <> 'SYSTEM' AND sTemplateType IS NOT NULL AND (sTemplateCode LIKE 'T.S1.H_%') ORDER BY sTemplateName ";
                 boconfig.Open(false);
 
                 while (boconfig.Read())
@@ -70,7 +69,7 @@ namespace JALRABEX.WinApp.frmUI
 
                 XMLTemplate boconfigHeader2 = new XMLTemplate(CurrentAccess.cnPublic);
                 boconfigHeader2.WhereFilter = XMLTemplate.WhereFilters.ALL;
-                boconfigHeader2.ISCDWhereCustom = " WHERE sTemplateType <> 'SYSTEM' AND sTemplateType IS NOT NULL AND (sTemplateCode LIKE 'T.S2.H_%') ORDER BY sTemplateName ";
+                boconfigHeader2.VALNOLIAWhereCustom = " WHERE sTemplateType <> 'SYSTEM' AND sTemplateType IS NOT NULL AND (sTemplateCode LIKE 'T.S2.H_%') ORDER BY sTemplateName ";
                 boconfigHeader2.Open(false);
 
                 while (boconfigHeader2.Read())
@@ -84,7 +83,7 @@ namespace JALRABEX.WinApp.frmUI
 
                 XMLTemplate boconfigFooter = new XMLTemplate(CurrentAccess.cnPublic);
                 boconfigFooter.WhereFilter = XMLTemplate.WhereFilters.ALL;
-                boconfigFooter.ISCDWhereCustom = " WHERE sTemplateType <> 'SYSTEM' AND sTemplateType IS NOT NULL AND (sTemplateCode LIKE 'T.S.F_%') ORDER BY sTemplateName ";
+                boconfigFooter.VALNOLIAWhereCustom = " WHERE sTemplateType <> 'SYSTEM' AND sTemplateType IS NOT NULL AND (sTemplateCode LIKE 'T.S.F_%') ORDER BY sTemplateName ";
                 boconfigFooter.Open(false);
 
                 while (boconfigFooter.Read())
@@ -105,7 +104,7 @@ namespace JALRABEX.WinApp.frmUI
 
                 XMLTemplate boconfig = new XMLTemplate(CurrentAccess.cnPublic);
                 boconfig.WhereFilter = XMLTemplate.WhereFilters.ALL;
-                boconfig.ISCDWhereCustom = " WHERE sTemplateType <> 'SYSTEM' AND sTemplateType IS NOT NULL AND (sTemplateCode LIKE 'T.H_%') ORDER BY sTemplateName ";
+                boconfig.VALNOLIAWhereCustom = " WHERE sTemplateType <> 'SYSTEM' AND sTemplateType IS NOT NULL AND (sTemplateCode LIKE 'T.H_%') ORDER BY sTemplateName ";
                 boconfig.Open(false);
 
                 while (boconfig.Read())
@@ -119,7 +118,7 @@ namespace JALRABEX.WinApp.frmUI
 
                 XMLTemplate boconfigFooter = new XMLTemplate(CurrentAccess.cnPublic);
                 boconfigFooter.WhereFilter = XMLTemplate.WhereFilters.ALL;
-                boconfigFooter.ISCDWhereCustom = " WHERE sTemplateType <> 'SYSTEM' AND sTemplateType IS NOT NULL AND (sTemplateCode LIKE 'T.F_%') ORDER BY sTemplateName ";
+                boconfigFooter.VALNOLIAWhereCustom = " WHERE sTemplateType <> 'SYSTEM' AND sTemplateType IS NOT NULL AND (sTemplateCode LIKE 'T.F_%') ORDER BY sTemplateName ";
                 boconfigFooter.Open(false);
 
                 while (boconfigFooter.Read())
@@ -135,7 +134,7 @@ namespace JALRABEX.WinApp.frmUI
                 boconfigTemplates.WhereFilter = XMLTemplate.WhereFilters.ALL;
                 // This catch-all excludes only the T.H and T.F patterns, so codes such as the SOA
                 // ones also appear here when the type is not SOA.
-                boconfigTemplates.ISCDWhereCustom = " WHERE sTemplateType <> 'SYSTEM' AND sTemplateType IS NOT NULL AND (sTemplateCode NOT LIKE 'T.H_%' AND sTemplateCode NOT LIKE 'T.F_%') ORDER BY sTemplateName ";
+                boconfigTemplates.VALNOLIAWhereCustom = " WHERE sTemplateType <> 'SYSTEM' AND sTemplateType IS NOT NULL AND (sTemplateCode NOT LIKE 'T.H_%' AND sTemplateCode NOT LIKE 'T.F_%') ORDER BY sTemplateName ";
                 boconfigTemplates.Open(false);
 
                 while (boconfigTemplates.Read())

@@ -561,11 +561,11 @@ namespace JALRABEX.WinApp.frmUI
             // The template list is filtered by sType: journal gives MJOURNAL, statement gives
             // STATEMENT, and every other type gives MDOCUMENT.
             if (sType == JALRABEXConstant.sTYPE_BODYTEMPLATE_JOURNALENTRY)
-                myTemplate.ISCDWhereCustom = " WHERE sBodyDocu = 'MJOURNAL' ";
+                myTemplate.VALNOLIAWhereCustom = " WHERE sBodyDocu = 'MJOURNAL' ";
             else if (sType == JALRABEXConstant.sTYPE_BODYTEMPLATE_SOA)
-                myTemplate.ISCDWhereCustom = " WHERE sBodyDocu = 'STATEMENT' ";
+                myTemplate.VALNOLIAWhereCustom = " WHERE sBodyDocu = 'STATEMENT' ";
             else
-                myTemplate.ISCDWhereCustom = " WHERE sBodyDocu = 'MDOCUMENT' ";
+                myTemplate.VALNOLIAWhereCustom = " WHERE sBodyDocu = 'MDOCUMENT' ";
 
             myTemplate.OrderByFilter = BodyTemplateDC.OrderByFilters.OrderByName;
             myTemplate.Open(false);

@@ -151,11 +151,11 @@ namespace JALRABEX.WinApp.frmUI
 
             mParentListString = new List<JALRABEXListItemString>();
             JALRABEX.BusinessLayer.BodyTemplate mBodyTemplate = new JALRABEX.BusinessLayer.BodyTemplate(CurrentAccess.cnPublic);
-            mBodyTemplate.WhereFilter = JALRABEX.BusinessLayer.BodyTemplate.WhereFilters.ISCDWhereCustom;
+            mBodyTemplate.WhereFilter = JALRABEX.BusinessLayer.BodyTemplate.WhereFilters.VALNOLIAWhereCustom;
 
-            if (sType == "JE") mBodyTemplate.ISCDWhereCustom = " WHERE sBodyDocu = 'MJOURNAL' ";
-            else if (sType == "SOA") mBodyTemplate.ISCDWhereCustom = " WHERE sBodyDocu = 'STATEMENT' ";
-            else mBodyTemplate.ISCDWhereCustom = " WHERE sBodyDocu = 'MDOCUMENT' ";
+            if (sType == "JE") mBodyTemplate.VALNOLIAWhereCustom = " WHERE sBodyDocu = 'MJOURNAL' ";
+            else if (sType == "SOA") mBodyTemplate.VALNOLIAWhereCustom = " WHERE sBodyDocu = 'STATEMENT' ";
+            else mBodyTemplate.VALNOLIAWhereCustom = " WHERE sBodyDocu = 'MDOCUMENT' ";
             mBodyTemplate.OrderByFilter = JALRABEX.BusinessLayer.BodyTemplate.OrderByFilters.sBodyName;
             mBodyTemplate.Open(false);
             while (mBodyTemplate.Read()) mParentListString.Add(new JALRABEXListItemString(mBodyTemplate.sBodyCode, mBodyTemplate.sBodyName));

@@ -1,7 +1,6 @@
 using JALRABEX.BusinessLogic;
 using JALRABEX.Utility;
 using JALRABEX.Utility.Properties;
-using JALRABEX.WinStructures;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

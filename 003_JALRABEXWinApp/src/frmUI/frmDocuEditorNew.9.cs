@@ -10,7 +10,6 @@ using JALRABEX.BusinessLayer;
 using System.Drawing.Drawing2D;
 using System.Linq;
 using JALRABEX.BusinessLogic;
-using DevExpress.XtraEditors;
 
 namespace JALRABEX.WinApp.frmUI
 {

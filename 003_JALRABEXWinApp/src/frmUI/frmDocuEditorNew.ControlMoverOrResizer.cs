@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using DevExpress.Utils;
 using JALRABEX.Utility;
 
 namespace JALRABEX.WinApp.frmUI
@@ -12,7 +11,7 @@ namespace JALRABEX.WinApp.frmUI
         /// <summary>
         /// All state is static, so only one drag is tracked at a time for every editor instance.
         /// </summary>
-        internal class ControlMoverOrResizer
+        internal partial class ControlMoverOrResizer
         {
             internal enum Direction
             {

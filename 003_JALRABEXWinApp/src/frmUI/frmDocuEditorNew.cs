@@ -15,7 +15,6 @@ namespace JALRABEX.WinApp.frmUI
 
     using System.Windows.Forms.VisualStyles;
 
-    using JALRABEX.WinApp.frmUI.frmPreview;
 
     public partial class frmDocuEditorNew : ccForm
     {

@@ -207,7 +207,7 @@ namespace JALRABEX.WinApp.frmUI
             data.WhereFilter = DocuLayoutDC.WhereFilters.All;
             // Only SYSTEM and SYSTEM2 layouts of the current company are removed. Quotes are
             // doubled for the SQL literal, so O'Neil becomes O''Neil, and a null code becomes ''.
-            data.ISCDWhereCustom = " WHERE sCompanyCode = '" + (CurrentAccess.sCompanyCode ?? "").Replace("'", "''") + "' AND ( sLayoutType = 'SYSTEM' OR sLayoutType = 'SYSTEM2' )  ";
+            data.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + (CurrentAccess.sCompanyCode ?? "").Replace("'", "''") + "' AND ( sLayoutType = 'SYSTEM' OR sLayoutType = 'SYSTEM2' )  ";
             data.Delete(true);
         }
         private void DeleteExistingXMLTemplate()
@@ -216,7 +216,7 @@ namespace JALRABEX.WinApp.frmUI
             data.WhereFilter = XMLTemplateDC.WhereFilters.All;
             // This filter has no company condition, so SYSTEM and SYSTEM2 templates are removed
             // for every company.
-            data.ISCDWhereCustom = " WHERE sTemplateType = 'SYSTEM' OR sTemplateType = 'SYSTEM2'  ";
+            data.VALNOLIAWhereCustom = " WHERE sTemplateType = 'SYSTEM' OR sTemplateType = 'SYSTEM2'  ";
             data.Delete(true);
         }
         private String UpdateDocumentSetting(DocuInfo docuInfo)

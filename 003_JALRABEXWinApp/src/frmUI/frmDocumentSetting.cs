@@ -703,7 +703,7 @@ namespace JALRABEX.WinApp.frmUI
                 boTemplate.WhereFilter = XMLTemplateDC.WhereFilters.All;
                 // The custom clause is expected to carry its own WHERE keyword, as every filter
                 // built above does.
-                boTemplate.ISCDWhereCustom = TemplateFilter;
+                boTemplate.VALNOLIAWhereCustom = TemplateFilter;
                 boTemplate.Open(false);
 
                 while (boTemplate.Read())
@@ -737,7 +737,7 @@ namespace JALRABEX.WinApp.frmUI
                 DocuLayout boLayout = new DocuLayout(CurrentAccess.cnPublic);
 
                 boLayout.WhereFilter = DocuLayoutDC.WhereFilters.All;
-                boLayout.ISCDWhereCustom = DocuLayoutFilter;
+                boLayout.VALNOLIAWhereCustom = DocuLayoutFilter;
                 boLayout.Open(false);
 
                 while (boLayout.Read())

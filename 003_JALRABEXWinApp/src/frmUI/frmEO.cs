@@ -369,7 +369,7 @@ namespace JALRABEX.WinApp.frmUI
                 }
                 // Every order line gets the same item code from NorsaVexPeppol.getItemCode(), whatever
                 // the line holds; the order's own item name goes into DetailDescription.
-                JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[r].Cells["DetailItem"], NorsaVexPeppol.getItemCode());
+                JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[r].Cells["DetailItem"], NorsaVexPeppol.getItemCode());
                 try {
                     grdDetail.Rows[r].Cells["DetailDescription"].Value = dtlnode.SelectNodes("cac:LineItem/cac:Item/cbc:Name", namespaceManager)[0].InnerText;
                 } catch {
@@ -431,8 +431,8 @@ namespace JALRABEX.WinApp.frmUI
                     JALRABEXLoadCombo.loadCboBP(this, cboBP, "C");
                     JALRABEXLoadCombo.loadCboPayTerm(this, cboTerm);
                     JALRABEXLoadCombo.loadCboCurrency(this, cboCurrency);
-                    JALRABEXLoadCombo.loadCboChart(this, (DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailAccount"], "StdExcludeBank");
-                    JALRABEXLoadCombo.loadCboItem(this, (DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailItem"]);
+                    JALRABEXLoadCombo.loadCboChart(this, (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailAccount"], "StdExcludeBank");
+                    JALRABEXLoadCombo.loadCboItem(this, (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailItem"]);
                     break;
                 case "BP":
                     if (cboBP.SelectedIndex != -1) {
@@ -465,10 +465,10 @@ namespace JALRABEX.WinApp.frmUI
                     }
                     break;
                 case "Chart":
-                    JALRABEXLoadCombo.loadCboChart(this, (DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailAccount"], "StdExcludeBank");
+                    JALRABEXLoadCombo.loadCboChart(this, (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailAccount"], "StdExcludeBank");
                     break;
                 case "Item":
-                    JALRABEXLoadCombo.loadCboItem(this, (DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailItem"]);
+                    JALRABEXLoadCombo.loadCboItem(this, (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailItem"]);
                     break;
             }
         }
@@ -646,8 +646,8 @@ namespace JALRABEX.WinApp.frmUI
 
             switch (gridColumn.Name) {
                 case "DetailLocation":
-                    JALRABEXLoadCombo.loadCboWarehouseLocation(this, (DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailLocation"], 
-                        JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[e.RowIndex].Cells["DetailWarehouse"]) ?? "");
+                    JALRABEXLoadCombo.loadCboWarehouseLocation(this, (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailLocation"], 
+                        JALRABEXCombobox.GetSelectedValueString((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[e.RowIndex].Cells["DetailWarehouse"]) ?? "");
                     break;
                 case "DetailDescription":
                     frmTextEditor rmkForm = new frmTextEditor(grdDetail.Rows[e.RowIndex].Cells[e.ColumnIndex].Value + "");
@@ -681,11 +681,11 @@ namespace JALRABEX.WinApp.frmUI
                 string tax = CurrentAccess.drSystemDefault["DefaultTax"] + "";
                 if (tax == "") {
                     if (RowToCopy >= 0)
-                        tax = JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[RowToCopy].Cells["DetailTax"]);
+                        tax = JALRABEXCombobox.GetSelectedValueString((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[RowToCopy].Cells["DetailTax"]);
                     else
                         tax = JALRABEXUtility.getBPTax(JALRABEXCombobox.GetSelectedValueString(cboBP), "C");
                 }
-                JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[NewRow].Cells["DetailTax"], tax);
+                JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[NewRow].Cells["DetailTax"], tax);
             }
             JALRABEXUtility.setGrdTaxCellReadOnly(grdDetail.Rows[NewRow].Cells["DetailTax"], grdDetail.Rows[NewRow].Cells["DetailTGst"]);
             JALRABEXUtility.setGrdChartCellReadOnly(grdDetail.Rows[NewRow].Cells["DetailItem"], grdDetail.Rows[NewRow].Cells["DetailAccount"], false);
@@ -730,7 +730,7 @@ namespace JALRABEX.WinApp.frmUI
                 return;
             }
 
-            string itemcode = JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)curRow.Cells["DetailItem"]);
+            string itemcode = JALRABEXCombobox.GetSelectedValueString((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)curRow.Cells["DetailItem"]);
             if (!JALRABEXUtility.isItemInventory(itemcode))
                 itemcode = "";
             bool onlyone = true;
@@ -749,14 +749,14 @@ namespace JALRABEX.WinApp.frmUI
 
             if (itemcode == newitem) {
                 curRow.Cells["DetailLot"].Value = lot;
-                JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)curRow.Cells["DetailWarehouse"], warehouse);
-                JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)curRow.Cells["DetailLocation"], location, JALRABEXLoadCombo.getCboWHLocText(warehouse, location));
+                JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)curRow.Cells["DetailWarehouse"], warehouse);
+                JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)curRow.Cells["DetailLocation"], location, JALRABEXLoadCombo.getCboWHLocText(warehouse, location));
             }
             else {
-                JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)curRow.Cells["DetailItem"], newitem);
+                JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)curRow.Cells["DetailItem"], newitem);
                 curRow.Cells["DetailLot"].Value = lot;
-                JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)curRow.Cells["DetailWarehouse"], warehouse);
-                JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)curRow.Cells["DetailLocation"], location, JALRABEXLoadCombo.getCboWHLocText(warehouse, location));
+                JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)curRow.Cells["DetailWarehouse"], warehouse);
+                JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)curRow.Cells["DetailLocation"], location, JALRABEXLoadCombo.getCboWHLocText(warehouse, location));
                 string bpcode = JALRABEXCombobox.GetSelectedValueString(cboBP) ?? "";
                 string currency = JALRABEXCombobox.GetSelectedValueString(cboCurrency);
                 decimal exch = JALRABEXConvert.ToDecimal(txtExchange.Text);
@@ -780,7 +780,7 @@ namespace JALRABEX.WinApp.frmUI
             if (cboBP.SelectedIndex == -1 || cboCurrency.SelectedIndex == -1)
                 return;
             DataGridViewRow curRow = grdDetail.CurrentCell.OwningRow;
-            string itemcode = JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)curRow.Cells["DetailItem"]);
+            string itemcode = JALRABEXCombobox.GetSelectedValueString((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)curRow.Cells["DetailItem"]);
             if (itemcode == "")
                 return;
             if (JALRABEXUtility.isItemRemark(itemcode))
@@ -1322,7 +1322,7 @@ namespace JALRABEX.WinApp.frmUI
             int row = grdDetail.Rows.Add();
 
             grdDetail.Rows[row].Cells["DetailSN"].Value = dr.Cells["ImportSN"].Value;
-            JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[row].Cells["DetailItem"], dr.Cells["ImportItem"].Value + "");
+            JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[row].Cells["DetailItem"], dr.Cells["ImportItem"].Value + "");
             grdDetail.Rows[row].Cells["DetailLot"].Value = dr.Cells["ImportLot"].Value;
             grdDetail.Rows[row].Cells["DetailDescription"].Value = dr.Cells["ImportDescription"].Value;
             grdDetail.Rows[row].Cells["DetailPrice"].Value = dr.Cells["ImportPrice"].Value;
@@ -1330,10 +1330,10 @@ namespace JALRABEX.WinApp.frmUI
                 grdDetail.Rows[row].Cells["DetailUOMCode"].Value = dr.Cells["ImportUOMCode"].Value;
             grdDetail.Rows[row].Cells["DetailUOM"].Value = dr.Cells["ImportUOM"].Value;
             grdDetail.Rows[row].Cells["DetailDiscPct"].Value = dr.Cells["ImportDiscPct"].Value;
-            JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[row].Cells["DetailTax"], dr.Cells["ImportTax"].Value + "");
-            JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[row].Cells["DetailJob"], dr.Cells["ImportJob"].Value + "");
-            JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[row].Cells["DetailWarehouse"], dr.Cells["ImportWarehouse"].Value + "");
-            JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[row].Cells["DetailLocation"], dr.Cells["ImportLocation"].Value + "");
+            JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[row].Cells["DetailTax"], dr.Cells["ImportTax"].Value + "");
+            JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[row].Cells["DetailJob"], dr.Cells["ImportJob"].Value + "");
+            JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[row].Cells["DetailWarehouse"], dr.Cells["ImportWarehouse"].Value + "");
+            JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[row].Cells["DetailLocation"], dr.Cells["ImportLocation"].Value + "");
 
             grdDetail.Rows[row].Cells["DetailRemark"].Value = dr.Cells["ImportRemark"].Value;
             grdDetail.Rows[row].Cells["DetailQty"].Value = dr.Cells["ImportOutstandQty"].Value;
@@ -1610,14 +1610,14 @@ namespace JALRABEX.WinApp.frmUI
 
                     int i = grdDetail.Rows.Add();
                     foreach (string col in columns) {
-                        if (grdDetail.Rows[i].Cells[col] is DataGridViewCustomColumn.ccComboBoxCell)
-                            JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[i].Cells[col], dt[col] + "");
+                        if (grdDetail.Rows[i].Cells[col] is JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)
+                            JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[i].Cells[col], dt[col] + "");
                         else
                             grdDetail.Rows[i].Cells[col].Value = dt[col];
                     }
                     JALRABEXUtility.formatDetailQtyCell(grdDetail.Rows[i]);
                     JALRABEXUtility.formatDetailCell(grdDetail.Rows[i].Cells["DetailPrice"]);
-                    JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[i].Cells["DetailTax"], taxcode);
+                    JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[i].Cells["DetailTax"], taxcode);
                     JALRABEXUtility.calculateDetailPrice(grdDetail.Rows[i], currency);
                     JALRABEXUtility.calculateDetailA(grdDetail.Rows[i], currency, exch, dtpDate.Value);
                     JALRABEXUtility.calculateDetailL(grdDetail.Rows[i], currency, dtpDate.Value);
@@ -1654,7 +1654,7 @@ namespace JALRABEX.WinApp.frmUI
         {
             if (e.RowIndex < 0)
                 return;
-            string itemcode = JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[e.RowIndex].Cells["DetailItem"]);
+            string itemcode = JALRABEXCombobox.GetSelectedValueString((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[e.RowIndex].Cells["DetailItem"]);
             string colname = grdDetail.Columns[e.ColumnIndex].Name;
 
             if (itemcode == "")
@@ -1678,7 +1678,7 @@ namespace JALRABEX.WinApp.frmUI
         {
             int col = grdDetail.SelectedCells[0].ColumnIndex;
             int row = grdDetail.SelectedCells[0].RowIndex;
-            string itemcode = JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[row].Cells["DetailItem"]);
+            string itemcode = JALRABEXCombobox.GetSelectedValueString((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[row].Cells["DetailItem"]);
             if (itemcode == "")
                 return;
             if (grdDetail.Columns[col].Name == "DetailUOMCode") {

@@ -11,7 +11,7 @@ using System.Xml;
 using static System.Linq.Enumerable;
 using static JALRABEX.Utility.JALRABEXConvert;
 using static JALRABEX.Utility.JALRABEXDate;
-using static JALRABEX.Utility.JALRABEXLoadCombo;
+using static JALRABEX.WinApp.JALRABEXLoadCombo;
 using static JALRABEX.Utility.JALRABEXMessageBox;
 using static JALRABEX.Utility.JALRABEXUtility;
 

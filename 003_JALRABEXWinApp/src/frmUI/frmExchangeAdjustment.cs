@@ -89,7 +89,7 @@ namespace JALRABEX.WinApp.frmUI
             {
                 Cursor = Cursors.WaitCursor;
 
-                ISCDTransaction myISCDTransaction = new ISCDTransaction(CurrentAccess.cnPublic, CurrentAccess.iCommandTimeout);
+                VALNOLIATransaction myISCDTransaction = new VALNOLIATransaction(CurrentAccess.cnPublic, CurrentAccess.iCommandTimeout);
                 AccountBL myBL = new AccountBL(CurrentAccess.cnPublic, "XA", 1);
 
                 foreach (DataRow dr in dtDocu.Rows)

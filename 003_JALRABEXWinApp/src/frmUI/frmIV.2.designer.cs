@@ -2,19 +2,16 @@ using System;
 using JALRABEX.BusinessLayer;
 using JALRABEX.WinApp;
 using JALRABEX.Utility;
-using JALRABEX.Utility.Report;
 using System.Collections.Generic;
-using DevExpress.XtraPrinting;
 using System.Web;
 using System.Web.Script.Serialization;
-using DevExpress.XtraReports.UI;
 using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 
 namespace JALRABEX.WinApp.frmUI
 {
-    public partial class frmIV : JALRABEX.Utility.JALRABEXFormBase, JALRABEX.Utility.IFucDocuImportNew , 
+    public partial class frmIV : JALRABEX.WinApp.JALRABEXFormBase, JALRABEX.Utility.IFucDocuImportNew , 
         JALRABEX.Utility.IFupdateDetail , JALRABEX.Utility.IFGridControl
     {
         #region "Docu form Implementation --->>"
@@ -25,7 +22,7 @@ namespace JALRABEX.WinApp.frmUI
             if (cboBP.SelectedIndex == -1 || cboCurrency.SelectedIndex == -1) return;
 
             DataGridViewRow dr = this.grdDetail.CurrentCell.OwningRow;
-            string iD = JALRABEX.Utility.JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)dr.Cells["DetailItem"]);
+            string iD = JALRABEX.Utility.JALRABEXCombobox.GetSelectedValueString((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)dr.Cells["DetailItem"]);
             if (iD == "") return;
             if (JALRABEX.Utility.JALRABEXUtility.isItemRemark(iD)) return;
 
@@ -147,7 +144,7 @@ namespace JALRABEX.WinApp.frmUI
         {
             if (string.Concat(dr.Cells["DetailRefNum"].Value) == "") return;
 
-            string sItem = JALRABEX.Utility.JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)dr.Cells["DetailItem"]);
+            string sItem = JALRABEX.Utility.JALRABEXCombobox.GetSelectedValueString((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)dr.Cells["DetailItem"]);
             string sRefNum = string.Concat(dr.Cells["DetailRefNum"].Value);
             int nRefLine = JALRABEX.Utility.JALRABEXConvert.ToInt32(dr.Cells["DetailRefLine"].Value);
             decimal nQtyMax = 0 ;

@@ -26,11 +26,11 @@ namespace JALRABEX.WinApp.frmUI
 
                     JALRABEXLoadCombo.loadCboTerms(this, cboTerms);
 
-                    JALRABEXLoadCombo.loadCboChart(this, (DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailAccount"], "StdExcludeBank");
-                    JALRABEXLoadCombo.loadCboItem(this, (DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailItem"]);
-                    JALRABEXLoadCombo.loadCboTax(this, (DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailTax"], "Output");
-                    JALRABEXLoadCombo.loadCboJob(this, (DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailJob"]);
-                    JALRABEXLoadCombo.loadCboWarehouse(this, (DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailWarehouse"]);
+                    JALRABEXLoadCombo.loadCboChart(this, (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailAccount"], "StdExcludeBank");
+                    JALRABEXLoadCombo.loadCboItem(this, (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailItem"]);
+                    JALRABEXLoadCombo.loadCboTax(this, (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailTax"], "Output");
+                    JALRABEXLoadCombo.loadCboJob(this, (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailJob"]);
+                    JALRABEXLoadCombo.loadCboWarehouse(this, (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailWarehouse"]);
                     break;
                 case "BP":
                     // Reloading a list loses its selection, so the chosen value is saved first and
@@ -89,19 +89,19 @@ namespace JALRABEX.WinApp.frmUI
                     else { JALRABEXLoadCombo.loadCboTerms(this, cboTerms); }
                     break;
                 case "Chart":
-                    JALRABEXLoadCombo.loadCboChart(this, (DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailAccount"], "StdExcludeBank");
+                    JALRABEXLoadCombo.loadCboChart(this, (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailAccount"], "StdExcludeBank");
                     break;
                 case "Item":
-                    JALRABEXLoadCombo.loadCboItem(this, (DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailItem"]);
+                    JALRABEXLoadCombo.loadCboItem(this, (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailItem"]);
                     break;
                 case "Tax":
-                    JALRABEXLoadCombo.loadCboTax(this, (DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailTax"], "Output");
+                    JALRABEXLoadCombo.loadCboTax(this, (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailTax"], "Output");
                     break;
                 case "Job":
-                    JALRABEXLoadCombo.loadCboJob(this, (DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailJob"]);
+                    JALRABEXLoadCombo.loadCboJob(this, (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailJob"]);
                     break;
                 case "Warehouse":
-                    JALRABEXLoadCombo.loadCboWarehouse(this, (DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailWarehouse"]);
+                    JALRABEXLoadCombo.loadCboWarehouse(this, (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailWarehouse"]);
                     break;
             }
         }
@@ -166,7 +166,7 @@ namespace JALRABEX.WinApp.frmUI
                 {
                     if (row.IsNewRow) continue;
 
-                    string strItemCode = JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)row.Cells["DetailItem"]);
+                    string strItemCode = JALRABEXCombobox.GetSelectedValueString((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)row.Cells["DetailItem"]);
                     // Only inventory items take part in the below-cost check, so other lines are
                     // ignored.
                     if (!JALRABEXUtility.isItemInventory(strItemCode))
@@ -174,8 +174,8 @@ namespace JALRABEX.WinApp.frmUI
                         continue;
                     }
                     string strLot = Convert.ToString(row.Cells["DetailLot"].Value);
-                    string strWhs = JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)row.Cells["DetailWarehouse"]);
-                    string strLoc = JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)row.Cells["DetailLocation"]);
+                    string strWhs = JALRABEXCombobox.GetSelectedValueString((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)row.Cells["DetailWarehouse"]);
+                    string strLoc = JALRABEXCombobox.GetSelectedValueString((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)row.Cells["DetailLocation"]);
                     decimal decSellPrice = JALRABEXConvert.ToDecimal(row.Cells["DetailPrice"].Value);
 
                     decimal decCostPrice = 0;
@@ -282,9 +282,9 @@ namespace JALRABEX.WinApp.frmUI
                 // DtlList is indexed by row.Index. This works only because the skipped new row is
                 // always the last grid row, so list positions match grid rows.
                 BLdocu.DtlList.Add(new IVBL.DtlBO());
-                BLdocu.DtlList[row.Index].sItemChart = JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)row.Cells["DetailAccount"]);
+                BLdocu.DtlList[row.Index].sItemChart = JALRABEXCombobox.GetSelectedValueString((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)row.Cells["DetailAccount"]);
                 BLdocu.DtlList[row.Index].sIVDtlSN = Convert.ToString(row.Cells["DetailSN"].Value);
-                BLdocu.DtlList[row.Index].sItemCode = JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)row.Cells["DetailItem"]);
+                BLdocu.DtlList[row.Index].sItemCode = JALRABEXCombobox.GetSelectedValueString((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)row.Cells["DetailItem"]);
                 BLdocu.DtlList[row.Index].sStockLot = Convert.ToString(row.Cells["DetailLot"].Value);
                 BLdocu.DtlList[row.Index].sIVDtlDescription = Convert.ToString(row.Cells["DetailDescription"].Value);
                 BLdocu.DtlList[row.Index].nIVDtlQty = JALRABEXConvert.ToDecimal(row.Cells["DetailQty"].Value);
@@ -298,7 +298,7 @@ namespace JALRABEX.WinApp.frmUI
                 BLdocu.DtlList[row.Index].nIVDtlDiscPct = JALRABEXConvert.ToDecimal(row.Cells["DetailDiscPct"].Value);
                 BLdocu.DtlList[row.Index].nIVDtlDiscAmt = JALRABEXConvert.ToDecimal(row.Cells["DetailDiscAmt"].Value);
 
-                BLdocu.DtlList[row.Index].sTaxCode = JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)row.Cells["DetailTax"]); ;
+                BLdocu.DtlList[row.Index].sTaxCode = JALRABEXCombobox.GetSelectedValueString((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)row.Cells["DetailTax"]); ;
                 BLdocu.DtlList[row.Index].nIVDtlTAmt = JALRABEXConvert.ToDecimal(row.Cells["DetailTAmt"].Value);
                 BLdocu.DtlList[row.Index].nIVDtlTGst = JALRABEXConvert.ToDecimal(row.Cells["DetailTGst"].Value);
                 BLdocu.DtlList[row.Index].nIVDtlTTotal = JALRABEXConvert.ToDecimal(row.Cells["DetailTTotal"].Value);
@@ -349,10 +349,10 @@ namespace JALRABEX.WinApp.frmUI
                 BLdocu.DtlList[row.Index].sDocuType = Convert.ToString(row.Cells["DetailRefDocu"].Value);
 
 
-                BLdocu.DtlList[row.Index].sJobCode = JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)row.Cells["DetailJob"]);
+                BLdocu.DtlList[row.Index].sJobCode = JALRABEXCombobox.GetSelectedValueString((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)row.Cells["DetailJob"]);
                 // Warehouse and location become empty strings rather than null.
-                BLdocu.DtlList[row.Index].sWarehouseCode = JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)row.Cells["DetailWarehouse"]) ?? "";
-                BLdocu.DtlList[row.Index].sStockLocation = JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)row.Cells["DetailLocation"]) ?? "";
+                BLdocu.DtlList[row.Index].sWarehouseCode = JALRABEXCombobox.GetSelectedValueString((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)row.Cells["DetailWarehouse"]) ?? "";
+                BLdocu.DtlList[row.Index].sStockLocation = JALRABEXCombobox.GetSelectedValueString((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)row.Cells["DetailLocation"]) ?? "";
                 BLdocu.DtlList[row.Index].sIVDtlRemark = Convert.ToString(this.grdDetail.Rows[row.Index].Cells["DetailRemark"].Value);
 
                 // The cost is left as the null marker so that it gets recalculated, whenever

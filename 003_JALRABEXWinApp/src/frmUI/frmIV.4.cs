@@ -233,7 +233,7 @@ namespace JALRABEX.WinApp.frmUI
             instance.sCompanyCode = BLdocu.sCompanyCode;
             instance.WhereFilter = IVDtl.WhereFilters.CompanyCode | IVDtl.WhereFilters.DocNumBetween;
             instance.OrderByFilter = IVDtl.OrderByFilters.Custom;
-            instance.ISCDOrderByCustom = "iIVDtl_id";
+            instance.VALNOLIAOrderByCustom = "iIVDtl_id";
             instance.Open();
             // Each Read refills the same reader object. Every row is therefore copied into a fresh
             // IVDtl, its writable properties and public fields both, before it is added. Rows
@@ -484,7 +484,7 @@ namespace JALRABEX.WinApp.frmUI
             instance.sCompanyCode = BLdocu.sCompanyCode;
             instance.WhereFilter = IVDtl.WhereFilters.CompanyCode | IVDtl.WhereFilters.DocNumBetween;
             instance.OrderByFilter = IVDtl.OrderByFilters.Custom;
-            instance.ISCDOrderByCustom = "iIVDtl_id";
+            instance.VALNOLIAOrderByCustom = "iIVDtl_id";
             instance.Open();
             while (instance.Read())
             {

@@ -8,9 +8,7 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using JALRABEX.BusinessLayer;
 using JALRABEX.BusinessLogic;
-using JALRABEX.BusinessLogic.PeppolComponents;
 using JALRABEX.Utility;
-using JALRABEX.Utility.Base;
 using JALRABEX.Utility.DataGridViewCustomColumn;
 using JALRABEX.Utility.Resources;
 

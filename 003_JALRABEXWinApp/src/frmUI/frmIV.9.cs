@@ -17,7 +17,7 @@ namespace JALRABEX.WinApp.frmUI
     /// </Summary>
     ///--------------------------------------------------------------------------------	
 
-    public partial class frmIV : JALRABEX.Utility.JALRABEXFormBase,
+    public partial class frmIV : JALRABEX.WinApp.JALRABEXFormBase,
         JALRABEX.Utility.IFucDocuImportNew, JALRABEX.Utility.IFupdateDetail, JALRABEX.Utility.IFGridControl
     {
         /// <summary>

@@ -296,7 +296,7 @@ namespace JALRABEX.WinApp.frmUI
             switch (oCol.Name)
             {
                 case "DetailLocation":
-                    JALRABEXLoadCombo.loadCboWarehouseLocation(this, (DataGridViewCustomColumn.ccComboBoxColumn)(this.grdDetail.Columns["DetailLocation"]), JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)this.grdDetail.Rows[e.RowIndex].Cells["DetailWarehouse"]) ?? "");
+                    JALRABEXLoadCombo.loadCboWarehouseLocation(this, (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)(this.grdDetail.Columns["DetailLocation"]), JALRABEXCombobox.GetSelectedValueString((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)this.grdDetail.Rows[e.RowIndex].Cells["DetailWarehouse"]) ?? "");
                     break;
                 case "DetailDescription":
                     frmTextEditor form = new frmTextEditor(Convert.ToString(this.grdDetail.Rows[e.RowIndex].Cells[e.ColumnIndex].Value));
@@ -323,10 +323,10 @@ namespace JALRABEX.WinApp.frmUI
             {
                 string sTax = CurrentAccess.drSystemDefault["DefaultTax"].ToString();
                 if (sTax == "")
-                    if (rr >= 0) sTax = JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)this.grdDetail.Rows[rr].Cells["DetailTax"]);
+                    if (rr >= 0) sTax = JALRABEXCombobox.GetSelectedValueString((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)this.grdDetail.Rows[rr].Cells["DetailTax"]);
                     else sTax = JALRABEXUtility.getBPTax(JALRABEXCombobox.GetSelectedValueString(this.cboBP), "C");
 
-                JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)this.grdDetail.Rows[r].Cells["DetailTax"], sTax);
+                JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)this.grdDetail.Rows[r].Cells["DetailTax"], sTax);
             }
             JALRABEXUtility.setGrdTaxCellReadOnly(this.grdDetail.Rows[r].Cells["DetailTax"], this.grdDetail.Rows[r].Cells["DetailTGst"]);
             JALRABEXUtility.setGrdChartCellReadOnly(this.grdDetail.Rows[r].Cells["DetailItem"], this.grdDetail.Rows[r].Cells["DetailAccount"], false);
@@ -378,7 +378,7 @@ namespace JALRABEX.WinApp.frmUI
                 return;
             }
 
-            string sItemCode = JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)row.Cells["DetailItem"]);
+            string sItemCode = JALRABEXCombobox.GetSelectedValueString((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)row.Cells["DetailItem"]);
             if (JALRABEXUtility.isItemInventory(sItemCode) == false) sItemCode = "";
 
             bool blFIFO = true;
@@ -398,15 +398,15 @@ namespace JALRABEX.WinApp.frmUI
             {
                 row.Cells["DetailLot"].Value = sLot;
 
-                JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)row.Cells["DetailWarehouse"], sWarehouse);
-                JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)row.Cells["DetailLocation"], sLocation, JALRABEXLoadCombo.getCboWHLocText(sWarehouse, sLocation));
+                JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)row.Cells["DetailWarehouse"], sWarehouse);
+                JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)row.Cells["DetailLocation"], sLocation, JALRABEXLoadCombo.getCboWHLocText(sWarehouse, sLocation));
             }
             else
             {
-                JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)row.Cells["DetailItem"], sNewItemCode);
+                JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)row.Cells["DetailItem"], sNewItemCode);
                 row.Cells["DetailLot"].Value = sLot;
-                JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)row.Cells["DetailWarehouse"], sWarehouse);
-                JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)row.Cells["DetailLocation"], sLocation, JALRABEXLoadCombo.getCboWHLocText(sWarehouse, sLocation));
+                JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)row.Cells["DetailWarehouse"], sWarehouse);
+                JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)row.Cells["DetailLocation"], sLocation, JALRABEXLoadCombo.getCboWHLocText(sWarehouse, sLocation));
 
                 string sBPCode = JALRABEXCombobox.GetSelectedValueString(this.cboBP) ?? "";
                 string sCurrency = JALRABEXCombobox.GetSelectedValueString(this.cboCurrency);

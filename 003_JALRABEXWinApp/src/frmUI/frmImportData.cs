@@ -476,7 +476,7 @@ MAXSIZE = 2048GB , FILEGROWTH = 10%)";
                 //----------------
                 IVBL.DtlBO Dtl = new IVBL.DtlBO();
 
-                Dtl.TransType = ISCDTransTypeEnum.Insert;
+                Dtl.TransType = VALNOLIATransTypeEnum.Insert;
                 Dtl.sItemChart = nDetail["sItemChart"].InnerText;
                 Dtl.sIVDtlSN = nDetail["sIVDtlSN"].InnerText;
                 Dtl.sItemCode = nDetail["sItemCode"].InnerText;
@@ -620,7 +620,7 @@ MAXSIZE = 2048GB , FILEGROWTH = 10%)";
                 //----------------
                 CDBL.DtlBO Dtl = new CDBL.DtlBO();
 
-                Dtl.TransType = ISCDTransTypeEnum.Insert;
+                Dtl.TransType = VALNOLIATransTypeEnum.Insert;
                 Dtl.sItemChart = nDetail["sItemChart"].InnerText;
                 Dtl.sCDDtlSN = nDetail["sCDDtlSN"].InnerText;
                 Dtl.sItemCode = nDetail["sItemCode"].InnerText;
@@ -748,7 +748,7 @@ MAXSIZE = 2048GB , FILEGROWTH = 10%)";
                 //----------------
                 CDBL.DtlBO Dtl = new CDBL.DtlBO();
 
-                Dtl.TransType = ISCDTransTypeEnum.Insert;
+                Dtl.TransType = VALNOLIATransTypeEnum.Insert;
                 Dtl.sItemChart = nDetail["sItemChart"].InnerText;
                 Dtl.sCDDtlSN = nDetail["sCDDtlSN"].InnerText;
                 Dtl.sItemCode = nDetail["sItemCode"].InnerText;
@@ -868,7 +868,7 @@ MAXSIZE = 2048GB , FILEGROWTH = 10%)";
                 //----------------
                 POBL.DtlBO Dtl = new POBL.DtlBO();
 
-                Dtl.TransType = ISCDTransTypeEnum.Insert;
+                Dtl.TransType = VALNOLIATransTypeEnum.Insert;
                 Dtl.sPODtlSN = nDetail["sPODtlSN"].InnerText;
                 Dtl.sItemCode = nDetail["sItemCode"].InnerText;
                 Dtl.sPODtlDescription = nDetail["sPODtlDescription"].InnerText;
@@ -978,7 +978,7 @@ MAXSIZE = 2048GB , FILEGROWTH = 10%)";
                 //----------------
                 RPBL.DtlBO2 Dtl = new RPBL.DtlBO2();
 
-                Dtl.TransType = ISCDTransTypeEnum.Insert;
+                Dtl.TransType = VALNOLIATransTypeEnum.Insert;
                 Dtl.sRPDtlDescription = nDetail["sRPDtlDescription"].InnerText;
                 Dtl.dtRPDtlDate = nDetail["dtRPDtlDate"].InnerText;
                 Dtl.sRPDtlInvoice = nDetail["sRPDtlInvoice"].InnerText;

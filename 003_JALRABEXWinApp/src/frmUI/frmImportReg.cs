@@ -119,9 +119,9 @@ namespace JALRABEX.WinApp.frmUI
             {
                 grdField.Rows.Add();
                 JALRABEXCombobox.SetSelectedValue(grdField.Rows[i].Cells["FieldFrom"]
-                    as DataGridViewCustomColumn.ccComboBoxCell, clsDtl.sImportFieldFrom);
+                    as JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell, clsDtl.sImportFieldFrom);
                 JALRABEXCombobox.SetSelectedValue(grdField.Rows[i].Cells["FieldTo"]
-                    as DataGridViewCustomColumn.ccComboBoxCell, clsDtl.sImportFieldTo);
+                    as JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell, clsDtl.sImportFieldTo);
                 i++;
             }
         }
@@ -138,9 +138,9 @@ namespace JALRABEX.WinApp.frmUI
                     continue;
 
                 if (JALRABEXCombobox.GetSelectedValueString(dr.Cells["FieldFrom"]
-                    as DataGridViewCustomColumn.ccComboBoxCell) == "" ||
+                    as JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell) == "" ||
                     JALRABEXCombobox.GetSelectedValueString(dr.Cells["FieldTo"]
-                    as DataGridViewCustomColumn.ccComboBoxCell) == "")
+                    as JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell) == "")
                 {
                     JALRABEXMessageBox.Show("Unable to save setting. Blank field detected");
                     return false;
@@ -154,7 +154,7 @@ namespace JALRABEX.WinApp.frmUI
         {
             try
             {
-                ISCDTransaction tm = new ISCDTransaction(CurrentAccess.cnPublic, CurrentAccess.iCommandTimeout);
+                VALNOLIATransaction tm = new VALNOLIATransaction(CurrentAccess.cnPublic, CurrentAccess.iCommandTimeout);
 
                 Import cls = new Import(CurrentAccess.cnPublic);
                 cls.sCompanyCode = CurrentAccess.sCompanyCode;
@@ -164,10 +164,10 @@ namespace JALRABEX.WinApp.frmUI
                 // An existing header keeps its insert stamp and concurrency id. Only a new header
                 // gets them, starting the concurrency id at 1.
                 if (cls.Read())
-                    cls.TransType = ISCDTransTypeEnum.Update;
+                    cls.TransType = VALNOLIATransTypeEnum.Update;
                 else
                 {
-                    cls.TransType = ISCDTransTypeEnum.Add;
+                    cls.TransType = VALNOLIATransTypeEnum.Add;
                     cls.sCompanyCode = CurrentAccess.sCompanyCode;
                     cls.sDocuType = JALRABEXCombobox.GetSelectedValueString(cboDocu);
                     cls.dtInsert_dt = JALRABEXDate.NowFormatted();
@@ -189,7 +189,7 @@ namespace JALRABEX.WinApp.frmUI
                 // and type is queued ahead of the inserts, so the saved set replaces the old one
                 // instead of adding to it.
                 ImportDtl clsDtl = new ImportDtl(CurrentAccess.cnPublic);
-                clsDtl.TransType = ISCDTransTypeEnum.Delete;
+                clsDtl.TransType = VALNOLIATransTypeEnum.Delete;
                 clsDtl.sCompanyCode = cls.sCompanyCode;
                 clsDtl.sDocuType = cls.sDocuType;
                 clsDtl.WhereFilter = ImportDtl.WhereFilters.CompanyTypeFld;
@@ -201,13 +201,13 @@ namespace JALRABEX.WinApp.frmUI
                         continue;
 
                     clsDtl = new ImportDtl(CurrentAccess.cnPublic);
-                    clsDtl.TransType = ISCDTransTypeEnum.Add;
+                    clsDtl.TransType = VALNOLIATransTypeEnum.Add;
                     clsDtl.sCompanyCode = cls.sCompanyCode;
                     clsDtl.sDocuType = cls.sDocuType;
                     clsDtl.sImportFieldFrom = JALRABEXCombobox.GetSelectedValueString(dr.Cells["FieldFrom"]
-                        as DataGridViewCustomColumn.ccComboBoxCell);
+                        as JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell);
                     clsDtl.sImportFieldTo = JALRABEXCombobox.GetSelectedValueString(dr.Cells["FieldTo"]
-                        as DataGridViewCustomColumn.ccComboBoxCell);
+                        as JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell);
                     clsDtl.dtInsert_dt = JALRABEXDate.NowFormatted();
                     clsDtl.sInsert_id = CurrentAccess.sUserId;
                     clsDtl.dtLastUpdate_dt = JALRABEXDate.NowFormatted();
@@ -264,12 +264,12 @@ namespace JALRABEX.WinApp.frmUI
                     DataSet dsField = new DataSet();
                     dsField.ReadXml(fields);
                     fields.Close();
-                    loadCboField(grdField.Columns["FieldFrom"] as DataGridViewCustomColumn.ccComboBoxColumn, dsField);
+                    loadCboField(grdField.Columns["FieldFrom"] as JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn, dsField);
 
                     fields = new XmlNodeReader(node.ChildNodes[3]);
                     dsField = new DataSet();
                     dsField.ReadXml(fields);
-                    loadCboField(grdField.Columns["FieldTo"] as DataGridViewCustomColumn.ccComboBoxColumn, dsField);
+                    loadCboField(grdField.Columns["FieldTo"] as JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn, dsField);
                     fields.Close();
                     break;
                 }
@@ -283,7 +283,7 @@ namespace JALRABEX.WinApp.frmUI
         /// Expects table 0 with Name (value) and Text (display) columns. Items are cleared first so
         /// that switching documents does not pile up entries.
         /// </summary>
-        public void loadCboField(DataGridViewCustomColumn.ccComboBoxColumn cbo, DataSet ds)
+        public void loadCboField(JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn cbo, DataSet ds)
         {
             cbo.Items.Clear();
             foreach (DataRow dr in ds.Tables[0].Rows)
@@ -552,8 +552,8 @@ namespace JALRABEX.WinApp.frmUI
         private System.Windows.Forms.RadioButton radLast;
         private System.Windows.Forms.RadioButton radManual;
         private JALRABEX.Utility.ccDataGridView grdField;
-        private DataGridViewCustomColumn.ccComboBoxColumn FieldFrom;
-        private DataGridViewCustomColumn.ccComboBoxColumn FieldTo;
+        private JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn FieldFrom;
+        private JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn FieldTo;
         #endregion
     }
 }

@@ -142,7 +142,7 @@ ORDER BY sItemCatCode";
                 // Doubling apostrophes keeps a code that contains one inside the SQL literal, so
                 // O'B is sent as 'O''B'. The code is trimmed here, so a code typed with trailing
                 // spaces still matches the stored code.
-                BOFind.ISCDWhereCustom = " WHERE sItemCatCode = '" + txtCode.Text.Trim().Replace("'", "''") + "'";
+                BOFind.VALNOLIAWhereCustom = " WHERE sItemCatCode = '" + txtCode.Text.Trim().Replace("'", "''") + "'";
                 BOFind.Open(false);
                 if (BOFind.Read())
                     return JALRABEXUtility.ShowMessage("Violation of UNIQUE KEY constraint");

@@ -10,7 +10,7 @@ namespace JALRABEX.WinApp.frmUI
     /// <summary>
     /// Summary description for frmItemCat2Reg.
     /// </summary>
-    public class frmItemCat2Reg : JALRABEX.Utility.JALRABEXFormBase
+    public class frmItemCat2Reg : JALRABEX.WinApp.JALRABEXFormBase
     {
         private JALRABEX.Utility.ccTextBox txtDescription;
         private JALRABEX.Utility.ccTextBox txtCode;
@@ -159,7 +159,7 @@ namespace JALRABEX.WinApp.frmUI
 
                 // Single quotes are doubled so that a code containing an apostrophe stays inside
                 // one SQL string literal.
-                otherBO.ISCDWhereCustom = " WHERE sItemCatCode = '" + txtCode.Text.Trim().Replace("'", "''") + "'";
+                otherBO.VALNOLIAWhereCustom = " WHERE sItemCatCode = '" + txtCode.Text.Trim().Replace("'", "''") + "'";
 
                 otherBO.Open(false);
 

@@ -182,7 +182,7 @@ namespace JALRABEX.WinApp.frmUI
                     reg.WhereFilter = ItemCat3.WhereFilters.CustomFilter;
                     // Single quotes are doubled so a code with an apostrophe stays inside the SQL
                     // literal, e.g. AB'C is searched as 'AB''C'; the code is trimmed first.
-                    reg.ISCDWhereCustom = " WHERE sItemCatCode = '" + txtCode.Text.Trim().Replace("'", "''") + "'";
+                    reg.VALNOLIAWhereCustom = " WHERE sItemCatCode = '" + txtCode.Text.Trim().Replace("'", "''") + "'";
                     reg.Open(false);
 					
 					if (reg.Read())

@@ -25,13 +25,13 @@ namespace JALRABEX.WinApp.frmUI
         private void frmItemPrice_Load(object sender, EventArgs e)
         {
             CurrentApp.fMenu.MenuTextStatus("");
-            JALRABEXLoadCombo.loadCboBP((DataGridViewCustomColumn.ccComboBoxColumn)this.grdPrice.Columns["cBP"]);
-            JALRABEXLoadCombo.loadCboJob((DataGridViewCustomColumn.ccComboBoxColumn)this.grdPrice.Columns["cJob"], false);
-            JALRABEXLoadCombo.loadCboCurrency((DataGridViewCustomColumn.ccComboBoxColumn)this.grdPrice.Columns["cCurrency"]);
+            JALRABEXLoadCombo.loadCboBP((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)this.grdPrice.Columns["cBP"]);
+            JALRABEXLoadCombo.loadCboJob((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)this.grdPrice.Columns["cJob"], false);
+            JALRABEXLoadCombo.loadCboCurrency((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)this.grdPrice.Columns["cCurrency"]);
 
-            ((DataGridViewCustomColumn.ccComboBoxColumn)this.grdPrice.Columns["cBP"]).Items.Add(new JALRABEXListItemString("", "Any"));
-            ((DataGridViewCustomColumn.ccComboBoxColumn)this.grdPrice.Columns["cJob"]).Items.Add(new JALRABEXListItemString("", "Any"));
-            ((DataGridViewCustomColumn.ccComboBoxColumn)this.grdPrice.Columns["cCurrency"]).Items.Add(new JALRABEXListItemString("", "Any"));
+            ((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)this.grdPrice.Columns["cBP"]).Items.Add(new JALRABEXListItemString("", "Any"));
+            ((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)this.grdPrice.Columns["cJob"]).Items.Add(new JALRABEXListItemString("", "Any"));
+            ((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)this.grdPrice.Columns["cCurrency"]).Items.Add(new JALRABEXListItemString("", "Any"));
             lblCurrency1.Text = CurrentAccess.sCompanyCurrency;
             lblCurrency2.Text = CurrentAccess.sCompanyCurrency;
             lblCurrency3.Text = CurrentAccess.sCompanyCurrency;
@@ -120,9 +120,9 @@ namespace JALRABEX.WinApp.frmUI
                 int idx = grdPrice.Rows.Add();
                 // Seq is the row's position, numbered from 1.
                 this.grdPrice.Rows[idx].Cells["cPriority"].Value = idx + 1;
-                JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)this.grdPrice.Rows[idx].Cells["cBP"], drow["sBPCode"] + "");
-                JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)this.grdPrice.Rows[idx].Cells["cJob"], drow["sJobCode"] + "");
-                JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)this.grdPrice.Rows[idx].Cells["cCurrency"], drow["sCurrencyCode"] + "");
+                JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)this.grdPrice.Rows[idx].Cells["cBP"], drow["sBPCode"] + "");
+                JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)this.grdPrice.Rows[idx].Cells["cJob"], drow["sJobCode"] + "");
+                JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)this.grdPrice.Rows[idx].Cells["cCurrency"], drow["sCurrencyCode"] + "");
                 // Quantities load with plain decimal formatting. After a cell edit they are shown
                 // with _Format.
                 this.grdPrice.Rows[idx].Cells["cMin"].Value = JALRABEXConvert.ToDecimal(drow["nMinQty"]).ToString();
@@ -170,9 +170,9 @@ namespace JALRABEX.WinApp.frmUI
                 {
                     if(drow.IsNewRow) continue;
 
-                    string scBPCode = JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)drow.Cells["cBP"]);
-                    string scJobCode = JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)drow.Cells["cJob"]);
-                    string scCurrency = JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)drow.Cells["cCurrency"]);
+                    string scBPCode = JALRABEXCombobox.GetSelectedValueString((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)drow.Cells["cBP"]);
+                    string scJobCode = JALRABEXCombobox.GetSelectedValueString((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)drow.Cells["cJob"]);
+                    string scCurrency = JALRABEXCombobox.GetSelectedValueString((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)drow.Cells["cCurrency"]);
                     decimal icnMin = JALRABEXConvert.ToDecimal(drow.Cells["cMin"].Value);
                     decimal icnMax = JALRABEXConvert.ToDecimal(drow.Cells["cMax"].Value);
                     // A row with "Any" partner, job and currency and zero min and max is dropped,
@@ -254,8 +254,8 @@ namespace JALRABEX.WinApp.frmUI
                 case "cBP":
                 case "cJob":
                 case "cCurrency":
-                    string scValue = JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)drow.Cells[sFieldName]);
-                    JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)drow.Cells[sFieldName], scValue);
+                    string scValue = JALRABEXCombobox.GetSelectedValueString((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)drow.Cells[sFieldName]);
+                    JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)drow.Cells[sFieldName], scValue);
                     break;
                 // Covers the min, max, price, tax and cost columns and reformats the typed value
                 // with _Format.
@@ -270,9 +270,9 @@ namespace JALRABEX.WinApp.frmUI
         {
             // Every added row, including the one from the new-row placeholder, starts on "Any"
             // with zero prices.
-            JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)this.grdPrice.Rows[e.RowIndex].Cells["cBP"], "");
-            JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)this.grdPrice.Rows[e.RowIndex].Cells["cJob"], "");
-            JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)this.grdPrice.Rows[e.RowIndex].Cells["cCurrency"], "");
+            JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)this.grdPrice.Rows[e.RowIndex].Cells["cBP"], "");
+            JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)this.grdPrice.Rows[e.RowIndex].Cells["cJob"], "");
+            JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)this.grdPrice.Rows[e.RowIndex].Cells["cCurrency"], "");
             this.grdPrice.Rows[e.RowIndex].Cells["cUnitPrice"].Value = JALRABEXConvert.ToDecimal(0).ToString(_Format);
             this.grdPrice.Rows[e.RowIndex].Cells["cUnitTax"].Value = JALRABEXConvert.ToDecimal(0).ToString(_Format);
             this.grdPrice.Rows[e.RowIndex].Cells["cUnitCost"].Value = JALRABEXConvert.ToDecimal(0).ToString(_Format);

@@ -156,7 +156,7 @@ namespace JALRABEX.WinApp.frmUI
                     txtDescription.Text = BOreg.sItemDescription;
 
                     BOdtl.WhereFilter = ItemDtl.WhereFilters.AllFields;
-                    BOdtl.ISCDWhereCustom = " WHERE sCompanyCode = '" + CurrentAccess.sCompanyCode + "' AND sItemCode = N'" + ("" + BOreg.sItemCode).Replace("'", "''") + "' ";
+                    BOdtl.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + CurrentAccess.sCompanyCode + "' AND sItemCode = N'" + ("" + BOreg.sItemCode).Replace("'", "''") + "' ";
                     BOdtl.Open(false);
                     if (BOdtl.Read())
                     {
@@ -250,7 +250,7 @@ namespace JALRABEX.WinApp.frmUI
 
                 case FormShowTypeEnum.Import:
                     BOreg_Import.WhereFilter = Item_Import.WhereFilters.AllFields;
-                    BOreg_Import.ISCDWhereCustom = "WHERE sImportStatus = '0'";
+                    BOreg_Import.VALNOLIAWhereCustom = "WHERE sImportStatus = '0'";
                     BOreg_Import.Open(false);
                     if (!BOreg_Import.Read()) return false;
 
@@ -502,7 +502,7 @@ namespace JALRABEX.WinApp.frmUI
                 {
                     JALRABEXDataBaseToken.getDataBaseToken();
 
-                    ISCDTransaction trans = new ISCDTransaction(CurrentAccess.cnPublic, CurrentAccess.iCommandTimeout);
+                    VALNOLIATransaction trans = new VALNOLIATransaction(CurrentAccess.cnPublic, CurrentAccess.iCommandTimeout);
 
                     Item tempReg = new Item(CurrentAccess.cnPublic);
                     tempReg.LoadByPK(CurrentId);
@@ -510,15 +510,15 @@ namespace JALRABEX.WinApp.frmUI
                     BOreg.LoadByPK(CurrentId);
 
                     ItemDtl BOdtl = new ItemDtl(CurrentAccess.cnPublic);
-                    BOdtl.TransType = ISCDTransTypeEnum.ExecuteNonQuery;
+                    BOdtl.TransType = VALNOLIATransTypeEnum.ExecuteNonQuery;
                     BOdtl.WhereFilter = ItemDtl.WhereFilters.AllFields;
-                    BOdtl.ISCDWhereCustom = " WHERE sItemCode = N'" + ("" + BOreg.sItemCode).Replace("'", "''") + "' AND sCompanyCode = '" + CurrentAccess.sCompanyCode + "'";
+                    BOdtl.VALNOLIAWhereCustom = " WHERE sItemCode = N'" + ("" + BOreg.sItemCode).Replace("'", "''") + "' AND sCompanyCode = '" + CurrentAccess.sCompanyCode + "'";
                     trans.Add(BOdtl);
 
                     if (!ParentContainChildExcludeCurrenet())
                     {
                         DeleteImageFromSQL();
-                        BOreg.TransType = ISCDTransTypeEnum.ExecuteNonQuery;
+                        BOreg.TransType = VALNOLIATransTypeEnum.ExecuteNonQuery;
                         BOreg.WhereFilter = Item.WhereFilters.Item_PK;
                         trans.Add(BOreg);
                     }
@@ -553,15 +553,15 @@ namespace JALRABEX.WinApp.frmUI
             {
                 JALRABEXDataBaseToken.getDataBaseToken();
 
-                ISCDTransaction trans = new ISCDTransaction(CurrentAccess.cnPublic, CurrentAccess.iCommandTimeout);
+                VALNOLIATransaction trans = new VALNOLIATransaction(CurrentAccess.cnPublic, CurrentAccess.iCommandTimeout);
 
-                BOreg.TransType = ISCDTransTypeEnum.Insert;
+                BOreg.TransType = VALNOLIATransTypeEnum.Insert;
                 BOreg.iConcurrency_id = 1;
                 trans.Add(BOreg);
 
                 if (cboGroup.SelectedIndex != -1)
                 {
-                    BOdtl.TransType = ISCDTransTypeEnum.Insert;
+                    BOdtl.TransType = VALNOLIATransTypeEnum.Insert;
                     BOdtl.iConcurrency_id = 1;
                     trans.Add(BOdtl);
                 }
@@ -598,17 +598,17 @@ namespace JALRABEX.WinApp.frmUI
             {
                 JALRABEXDataBaseToken.getDataBaseToken();
 
-                ISCDTransaction trans = new ISCDTransaction(CurrentAccess.cnPublic, CurrentAccess.iCommandTimeout);
+                VALNOLIATransaction trans = new VALNOLIATransaction(CurrentAccess.cnPublic, CurrentAccess.iCommandTimeout);
 
-                BOreg.TransType = ISCDTransTypeEnum.Update;
+                BOreg.TransType = VALNOLIATransTypeEnum.Update;
                 trans.Add(BOreg);
 
                 if (BOdtl.iItemDtl_id == 0)
                 {
-                    BOdtl.TransType = ISCDTransTypeEnum.Insert;
+                    BOdtl.TransType = VALNOLIATransTypeEnum.Insert;
                     BOdtl.iConcurrency_id = 1;
                 }
-                else BOdtl.TransType = ISCDTransTypeEnum.Update;
+                else BOdtl.TransType = VALNOLIATransTypeEnum.Update;
                 trans.Add(BOdtl);
 
                 if (JALRABEXLicenseClient.LicenseData.hasMultiUOM)
@@ -638,7 +638,7 @@ namespace JALRABEX.WinApp.frmUI
             }
         }
 
-        private void UpdateMultiUOM(ISCDTransaction tran, string sItemCode, bool bInsert, bool bDelete)
+        private void UpdateMultiUOM(VALNOLIATransaction tran, string sItemCode, bool bInsert, bool bDelete)
         {
             string cmd;
 
@@ -650,7 +650,7 @@ namespace JALRABEX.WinApp.frmUI
             if (bInsert)
             {
                 cmd = "SELECT MAX(iUOM_id) FROM [jalrabexItemUOM]";
-                int id = JALRABEXConvert.ToInt32(ISCDUtility.ExecuteScalar(cmd, CurrentAccess.cnPublic));
+                int id = JALRABEXConvert.ToInt32(VALNOLIAUtility.ExecuteScalar(cmd, CurrentAccess.cnPublic));
 
                 foreach (DataGridViewRow row in grdMultiUOM.Rows)
                 {
@@ -718,7 +718,7 @@ namespace JALRABEX.WinApp.frmUI
             //2nd Table
             ItemDtl BODtl = new ItemDtl(CurrentAccess.cnPublic);
             BODtl.WhereFilter = ItemDtl.WhereFilters.AllFields;
-            BODtl.ISCDWhereCustom = " WHERE sCompanyCode = '" + CurrentAccess.sCompanyCode + "' AND sItemCode = N'" + ("" + BO.sItemCode).Replace("'", "''") + "' ";
+            BODtl.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + CurrentAccess.sCompanyCode + "' AND sItemCode = N'" + ("" + BO.sItemCode).Replace("'", "''") + "' ";
             BODtl.Open(false);
 
             JALRABEXRegLog.InsertRegLog(BO.TableName + ";" + BODtl.TableName, "(" + CurrentAccess.sCompanyCode + ")|" + BO.sItemCode, BODtl.DataSet.Tables[0], sStatus);
@@ -753,7 +753,7 @@ namespace JALRABEX.WinApp.frmUI
         {
             ItemDtl BODtl = new ItemDtl(CurrentAccess.cnPublic);
             BODtl.WhereFilter = ItemDtl.WhereFilters.AllFields;
-            BODtl.ISCDWhereCustom = " WHERE sItemCode = N'" + ("" + BOreg.sItemCode).Replace("'", "''") + "' AND sCompanyCode <> '" + CurrentAccess.sCompanyCode + "'";
+            BODtl.VALNOLIAWhereCustom = " WHERE sItemCode = N'" + ("" + BOreg.sItemCode).Replace("'", "''") + "' AND sCompanyCode <> '" + CurrentAccess.sCompanyCode + "'";
             BODtl.Open(false);
 
             return BODtl.Read();

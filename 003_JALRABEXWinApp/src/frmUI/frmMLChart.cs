@@ -595,7 +595,7 @@ namespace JALRABEX.WinApp.frmUI
             if (whereCustom != "")
             {
                 BO.WhereFilter = MLChartDC.WhereFilters.WhereCustom;
-                BO.ISCDWhereCustom = whereCustom;
+                BO.VALNOLIAWhereCustom = whereCustom;
             }
             BO.Open(false);
 

@@ -76,7 +76,7 @@ namespace JALRABEX.WinApp.frmUI {
 
             if (sTitle != "") {
                 itemMLChart.WhereFilter = MLChartDC.WhereFilters.All;
-                itemMLChart.ISCDWhereCustom = sTitle;
+                itemMLChart.VALNOLIAWhereCustom = sTitle;
             }
             itemMLChart.Open(false);
 

@@ -177,7 +177,7 @@ namespace JALRABEX.WinApp.frmUI
             Mode BO = new Mode(CurrentAccess.cnPublic);
             // Single quotes are doubled so a code containing ' stays one literal, and a null code
             // is searched as an empty one.
-            BO.ISCDWhereCustom = " WHERE sCompanyCode = '" + CurrentAccess.sCompanyCode
+            BO.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + CurrentAccess.sCompanyCode
                                      + "' AND sModeCode = '" + (sCode ?? "").Replace("'", "''") + "' ";
             BO.WhereFilter = Mode.WhereFilters.All;
 

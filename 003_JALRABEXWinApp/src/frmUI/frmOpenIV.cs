@@ -239,7 +239,7 @@ namespace JALRABEX.WinApp.frmUI {
             if (FormShowType == FormShowTypeEnum.Import) {
                 // An imported record with no exchange rate gets the rate for its currency on the
                 // document date. A rate given in the import is kept.
-                if (BLdocu.NullFlagGet(IV_ImportDCSchema.nIVExchange) == ISCDNullFlagsEnum.Yes)
+                if (BLdocu.NullFlagGet(IV_ImportDCSchema.nIVExchange) == VALNOLIANullFlagsEnum.Yes)
                     txtExchange.Text = JALRABEXUtility.getExchangeRate(BLdocu.sCurrencyCode, dtpDate.Value).ToString("#,##0.######");
             }
 
@@ -258,7 +258,7 @@ namespace JALRABEX.WinApp.frmUI {
                 grdDetail.Rows.Add();
 
                 grdDetail.Rows[i].Cells["DetailSN"].Value = ((IVBL.DtlBO)BLdocu.DtlList[i]).sIVDtlSN;
-                JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[i].Cells["DetailItem"], ((IVBL.DtlBO)BLdocu.DtlList[i]).sItemCode);
+                JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[i].Cells["DetailItem"], ((IVBL.DtlBO)BLdocu.DtlList[i]).sItemCode);
                 grdDetail.Rows[i].Cells["DetailDescription"].Value = ((IVBL.DtlBO)BLdocu.DtlList[i]).sIVDtlDescription;
                 grdDetail.Rows[i].Cells["DetailQty"].Value = ((IVBL.DtlBO)BLdocu.DtlList[i]).nIVDtlQty.ToString("#,##0.######");
                 grdDetail.Rows[i].Cells["DetailPrice"].Value = ((IVBL.DtlBO)BLdocu.DtlList[i]).nIVDtlPrice.ToString("#,##0.00####");
@@ -266,7 +266,7 @@ namespace JALRABEX.WinApp.frmUI {
                 grdDetail.Rows[i].Cells["DetailUOM"].Value = ((IVBL.DtlBO)BLdocu.DtlList[i]).sIVDtlUOM;
                 grdDetail.Rows[i].Cells["DetailDiscPct"].Value = ((IVBL.DtlBO)BLdocu.DtlList[i]).nIVDtlDiscPct.ToString("#,##0.00");
                 grdDetail.Rows[i].Cells["DetailDiscAmt"].Value = ((IVBL.DtlBO)BLdocu.DtlList[i]).nIVDtlDiscAmt.ToString(sDigitExchange);
-                JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[i].Cells["DetailTax"], ((IVBL.DtlBO)BLdocu.DtlList[i]).sTaxCode);
+                JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[i].Cells["DetailTax"], ((IVBL.DtlBO)BLdocu.DtlList[i]).sTaxCode);
                 grdDetail.Rows[i].Cells["DetailTAmt"].Value = ((IVBL.DtlBO)BLdocu.DtlList[i]).nIVDtlTAmt.ToString(sDigitExchange);
                 grdDetail.Rows[i].Cells["DetailTGst"].Value = ((IVBL.DtlBO)BLdocu.DtlList[i]).nIVDtlTGst.ToString(sDigitExchange);
                 grdDetail.Rows[i].Cells["DetailTTotal"].Value = ((IVBL.DtlBO)BLdocu.DtlList[i]).nIVDtlTTotal.ToString(sDigitExchange);
@@ -276,7 +276,7 @@ namespace JALRABEX.WinApp.frmUI {
                 grdDetail.Rows[i].Cells["DetailLAmt"].Value = ((IVBL.DtlBO)BLdocu.DtlList[i]).nIVDtlLAmt.ToString(sDigitGst);
                 grdDetail.Rows[i].Cells["DetailLGst"].Value = ((IVBL.DtlBO)BLdocu.DtlList[i]).nIVDtlLGst.ToString(sDigitGst);
                 grdDetail.Rows[i].Cells["DetailLTotal"].Value = ((IVBL.DtlBO)BLdocu.DtlList[i]).nIVDtlLTotal.ToString(sDigitGst);
-                JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[i].Cells["DetailJob"], ((IVBL.DtlBO)BLdocu.DtlList[i]).sJobCode);
+                JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[i].Cells["DetailJob"], ((IVBL.DtlBO)BLdocu.DtlList[i]).sJobCode);
                 grdDetail.Rows[i].Cells["DetailRemark"].Value = ((IVBL.DtlBO)BLdocu.DtlList[i]).sIVDtlRemark;
                 setGridRowRemark(grdDetail.Rows[i], ((IVBL.DtlBO)BLdocu.DtlList[i]).isIVItemRemark);
 
@@ -286,14 +286,14 @@ namespace JALRABEX.WinApp.frmUI {
                     // The null flags of the import record decide which fields
                     // fillDetailWithProductInfo fills from the item (description, UOM, price).
                     // Values supplied in the import file are kept.
-                    JALRABEXUtility.fillDetailWithProductInfo(dgr, chkInclusive.Checked, true, BLdocu.sCurrencyCode, txtExchange.Text.ToDecimal(), dtpDate.Value, ((IVBL.DtlBO)BLdocu.DtlList[i]).NullFlagGet(IVDtl_ImportDCSchema.sIVDtlDescription) == ISCDNullFlagsEnum.Yes, ((IVBL.DtlBO)BLdocu.DtlList[i]).NullFlagGet(IVDtl_ImportDCSchema.sIVDtlUOM) == ISCDNullFlagsEnum.Yes, ((IVBL.DtlBO)BLdocu.DtlList[i]).NullFlagGet(IVDtl_ImportDCSchema.nIVDtlPrice) == ISCDNullFlagsEnum.Yes, BLdocu.sBPCode);
+                    JALRABEXUtility.fillDetailWithProductInfo(dgr, chkInclusive.Checked, true, BLdocu.sCurrencyCode, txtExchange.Text.ToDecimal(), dtpDate.Value, ((IVBL.DtlBO)BLdocu.DtlList[i]).NullFlagGet(IVDtl_ImportDCSchema.sIVDtlDescription) == VALNOLIANullFlagsEnum.Yes, ((IVBL.DtlBO)BLdocu.DtlList[i]).NullFlagGet(IVDtl_ImportDCSchema.sIVDtlUOM) == VALNOLIANullFlagsEnum.Yes, ((IVBL.DtlBO)BLdocu.DtlList[i]).NullFlagGet(IVDtl_ImportDCSchema.nIVDtlPrice) == VALNOLIANullFlagsEnum.Yes, BLdocu.sBPCode);
 
-                    if (((IVBL.DtlBO)BLdocu.DtlList[i]).NullFlagGet(IVDtl_ImportDCSchema.nIVDtlAmount) == ISCDNullFlagsEnum.Yes)
+                    if (((IVBL.DtlBO)BLdocu.DtlList[i]).NullFlagGet(IVDtl_ImportDCSchema.nIVDtlAmount) == VALNOLIANullFlagsEnum.Yes)
                         JALRABEXUtility.calculateDetailPrice(dgr, BLdocu.sCurrencyCode);
 
                     // Line amounts are derived only when the import left the accounting total
                     // empty. The order T, then A, then L matches the edit path.
-                    if (((IVBL.DtlBO)BLdocu.DtlList[i]).NullFlagGet(IVDtl_ImportDCSchema.nIVDtlATotal) == ISCDNullFlagsEnum.Yes) {
+                    if (((IVBL.DtlBO)BLdocu.DtlList[i]).NullFlagGet(IVDtl_ImportDCSchema.nIVDtlATotal) == VALNOLIANullFlagsEnum.Yes) {
                         JALRABEXUtility.calculateDetailT(dgr, BLdocu.sCurrencyCode, chkInclusive.Checked, grdDetail);
                         JALRABEXUtility.calculateDetailA(dgr, BLdocu.sCurrencyCode, txtExchange.Text.ToDecimal(), dtpDate.Value);
                         JALRABEXUtility.calculateDetailL(dgr, BLdocu.sCurrencyCode, dtpDate.Value);
@@ -320,9 +320,9 @@ namespace JALRABEX.WinApp.frmUI {
                     JALRABEXLoadCombo.loadCboEmployee(this, cboEmployee);
                     JALRABEXLoadCombo.loadCboCurrency(this, cboCurrency);
                     JALRABEXLoadCombo.loadCboTerms(this, cboTerms);
-                    JALRABEXLoadCombo.loadCboItem(this, (DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailItem"]);
-                    JALRABEXLoadCombo.loadCboTax(this, (DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailTax"], "Output");
-                    JALRABEXLoadCombo.loadCboJob(this, (DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailJob"]);
+                    JALRABEXLoadCombo.loadCboItem(this, (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailItem"]);
+                    JALRABEXLoadCombo.loadCboTax(this, (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailTax"], "Output");
+                    JALRABEXLoadCombo.loadCboJob(this, (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailJob"]);
                     break;
                 case "BP":
                     if (cboBP.SelectedIndex != -1) {
@@ -365,13 +365,13 @@ namespace JALRABEX.WinApp.frmUI {
                         JALRABEXLoadCombo.loadCboTerms(this, cboTerms);
                     break;
                 case "Item":
-                    JALRABEXLoadCombo.loadCboItem(this, (DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailItem"]);
+                    JALRABEXLoadCombo.loadCboItem(this, (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailItem"]);
                     break;
                 case "Job":
-                    JALRABEXLoadCombo.loadCboJob(this, (DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailJob"]);
+                    JALRABEXLoadCombo.loadCboJob(this, (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailJob"]);
                     break;
                 case "Tax":
-                    JALRABEXLoadCombo.loadCboTax(this, (DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailTax"], "Output");
+                    JALRABEXLoadCombo.loadCboTax(this, (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailTax"], "Output");
                     break;
             }
         }
@@ -433,7 +433,7 @@ namespace JALRABEX.WinApp.frmUI {
                 // writes below rely on that.
                 BLdocu.DtlList.Add(new IVBL.DtlBO());
                 ((IVBL.DtlBO)BLdocu.DtlList[dgvr.Index]).sIVDtlSN = Convert.ToString(dgvr.Cells["DetailSN"].Value);
-                ((IVBL.DtlBO)BLdocu.DtlList[dgvr.Index]).sItemCode = JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)dgvr.Cells["DetailItem"]);
+                ((IVBL.DtlBO)BLdocu.DtlList[dgvr.Index]).sItemCode = JALRABEXCombobox.GetSelectedValueString((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)dgvr.Cells["DetailItem"]);
                 ((IVBL.DtlBO)BLdocu.DtlList[dgvr.Index]).sStockLot = "";
                 ((IVBL.DtlBO)BLdocu.DtlList[dgvr.Index]).sIVDtlDescription = Convert.ToString(dgvr.Cells["DetailDescription"].Value);
                 ((IVBL.DtlBO)BLdocu.DtlList[dgvr.Index]).nIVDtlQty = dgvr.Cells["DetailQty"].Value.ToDecimal();
@@ -442,7 +442,7 @@ namespace JALRABEX.WinApp.frmUI {
                 ((IVBL.DtlBO)BLdocu.DtlList[dgvr.Index]).sIVDtlUOM = Convert.ToString(dgvr.Cells["DetailUOM"].Value);
                 ((IVBL.DtlBO)BLdocu.DtlList[dgvr.Index]).nIVDtlDiscPct = dgvr.Cells["DetailDiscPct"].Value.ToDecimal();
                 ((IVBL.DtlBO)BLdocu.DtlList[dgvr.Index]).nIVDtlDiscAmt = dgvr.Cells["DetailDiscAmt"].Value.ToDecimal();
-                ((IVBL.DtlBO)BLdocu.DtlList[dgvr.Index]).sTaxCode = JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)dgvr.Cells["DetailTax"]);
+                ((IVBL.DtlBO)BLdocu.DtlList[dgvr.Index]).sTaxCode = JALRABEXCombobox.GetSelectedValueString((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)dgvr.Cells["DetailTax"]);
                 ((IVBL.DtlBO)BLdocu.DtlList[dgvr.Index]).nIVDtlTAmt = dgvr.Cells["DetailTAmt"].Value.ToDecimal();
                 ((IVBL.DtlBO)BLdocu.DtlList[dgvr.Index]).nIVDtlTGst = dgvr.Cells["DetailTGst"].Value.ToDecimal();
                 ((IVBL.DtlBO)BLdocu.DtlList[dgvr.Index]).nIVDtlTTotal = dgvr.Cells["DetailTTotal"].Value.ToDecimal();
@@ -454,7 +454,7 @@ namespace JALRABEX.WinApp.frmUI {
                 ((IVBL.DtlBO)BLdocu.DtlList[dgvr.Index]).nIVDtlLTotal = dgvr.Cells["DetailLTotal"].Value.ToDecimal();
                 ((IVBL.DtlBO)BLdocu.DtlList[dgvr.Index]).sIVDtlRefNum = "";
                 ((IVBL.DtlBO)BLdocu.DtlList[dgvr.Index]).FieldToNull(IVDtlDCSchema.iIVDtlRefLine);
-                ((IVBL.DtlBO)BLdocu.DtlList[dgvr.Index]).sJobCode = JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)dgvr.Cells["DetailJob"]);
+                ((IVBL.DtlBO)BLdocu.DtlList[dgvr.Index]).sJobCode = JALRABEXCombobox.GetSelectedValueString((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)dgvr.Cells["DetailJob"]);
                 ((IVBL.DtlBO)BLdocu.DtlList[dgvr.Index]).sWarehouseCode = "";
                 ((IVBL.DtlBO)BLdocu.DtlList[dgvr.Index]).sStockLocation = "";
                 ((IVBL.DtlBO)BLdocu.DtlList[dgvr.Index]).sIVDtlRemark = Convert.ToString(grdDetail.Rows[dgvr.Index].Cells["DetailRemark"].Value);
@@ -686,7 +686,7 @@ namespace JALRABEX.WinApp.frmUI {
             string sColumnName = grdDetail.Columns[e.ColumnIndex].Name;
             switch (sColumnName) {
                 case "DetailLocation":
-                    JALRABEXLoadCombo.loadCboWarehouseLocation(this, (DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailLocation"], JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[e.RowIndex].Cells["DetailWarehouse"]) ?? "");
+                    JALRABEXLoadCombo.loadCboWarehouseLocation(this, (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailLocation"], JALRABEXCombobox.GetSelectedValueString((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[e.RowIndex].Cells["DetailWarehouse"]) ?? "");
                     break;
             }
         }

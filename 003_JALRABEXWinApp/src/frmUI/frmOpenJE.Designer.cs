@@ -409,14 +409,14 @@ namespace JALRABEX.WinApp.frmUI
         private ucGridControl ucGridCtrl;
         private System.Windows.Forms.Label lblSubject;
         private ccTextBox txtSubject;
-        private DataGridViewCustomColumn.ccComboBoxColumn DetailChart;
+        private JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn DetailChart;
         private System.Windows.Forms.DataGridViewTextBoxColumn DetailReference;
         private System.Windows.Forms.DataGridViewTextBoxColumn DetailDescription;
         private System.Windows.Forms.DataGridViewTextBoxColumn DetailDebit;
         private System.Windows.Forms.DataGridViewTextBoxColumn DetailCredit;
-        private DataGridViewCustomColumn.ccComboBoxColumn DetailCurrency;
+        private JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn DetailCurrency;
         private System.Windows.Forms.DataGridViewTextBoxColumn DetailExchange;
-        private DataGridViewCustomColumn.ccComboBoxColumn DetailJob;
+        private JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn DetailJob;
         private System.Windows.Forms.DataGridViewTextBoxColumn DetailADebit;
         private System.Windows.Forms.DataGridViewTextBoxColumn DetailACredit;
     }

@@ -320,18 +320,18 @@ namespace JALRABEX.WinApp.frmUI
                 // An empty type reloads all three grid lists, while a named type reloads only that
                 // list.
                 case "":
-                    JALRABEXLoadCombo.loadCboChart(this, grdDetail.Columns["DetailChart"] as DataGridViewCustomColumn.ccComboBoxColumn, "Std");
-                    JALRABEXLoadCombo.loadCboCurrency(this, grdDetail.Columns["DetailCurrency"] as DataGridViewCustomColumn.ccComboBoxColumn);
-                    JALRABEXLoadCombo.loadCboJob(this, grdDetail.Columns["DetailJob"] as DataGridViewCustomColumn.ccComboBoxColumn);
+                    JALRABEXLoadCombo.loadCboChart(this, grdDetail.Columns["DetailChart"] as JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn, "Std");
+                    JALRABEXLoadCombo.loadCboCurrency(this, grdDetail.Columns["DetailCurrency"] as JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn);
+                    JALRABEXLoadCombo.loadCboJob(this, grdDetail.Columns["DetailJob"] as JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn);
                     break;
                 case "Chart":
-                    JALRABEXLoadCombo.loadCboChart(this, grdDetail.Columns["DetailChart"] as DataGridViewCustomColumn.ccComboBoxColumn, "Std");
+                    JALRABEXLoadCombo.loadCboChart(this, grdDetail.Columns["DetailChart"] as JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn, "Std");
                     break;
                 case "Job":
-                    JALRABEXLoadCombo.loadCboJob(this, grdDetail.Columns["DetailJob"] as DataGridViewCustomColumn.ccComboBoxColumn);
+                    JALRABEXLoadCombo.loadCboJob(this, grdDetail.Columns["DetailJob"] as JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn);
                     break;
                 case "Currency":
-                    JALRABEXLoadCombo.loadCboCurrency(this, grdDetail.Columns["DetailCurrency"] as DataGridViewCustomColumn.ccComboBoxColumn);
+                    JALRABEXLoadCombo.loadCboCurrency(this, grdDetail.Columns["DetailCurrency"] as JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn);
                     break;
             }
         }

@@ -8,7 +8,6 @@ using JALRABEX.BusinessLayer;
 using JALRABEX.BusinessLogic;
 using JALRABEX.Utility;
 using JALRABEX.Utility.DataGridViewCustomColumn;
-using DevExpress.XtraEditors;
 
 namespace JALRABEX.WinApp.frmUI
 {

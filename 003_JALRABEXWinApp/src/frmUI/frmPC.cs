@@ -17,7 +17,7 @@ namespace JALRABEX.WinApp.frmUI
 	/// Petty cash voucher form. It loads, edits, saves, cancels, prints and sends vouchers, and
 	/// keeps each line's transaction, accounting and local amounts in step.
 	/// </summary>
-	public class frmPC : JALRABEX.WinApp.frmUI.JALRABEXFormBase, JALRABEX.Utility.IFGridControl
+	public class frmPC : JALRABEX.WinApp.JALRABEXFormBase, JALRABEX.Utility.IFGridControl
 	{
 		private JALRABEX.BusinessLogic.PCBL BLdocu;
 		private System.Data.DataSet dsSimilarRef = new System.Data.DataSet();
@@ -771,7 +771,7 @@ namespace JALRABEX.WinApp.frmUI
 			doDtl.WhereFilter = PCDtlDC.WhereFilters.WhereCompany_PCNum;
 			// Lines are read in iPCDtl_id order so they keep the order in which they were stored.
 			doDtl.OrderByFilter = PCDtlDC.OrderByFilters.ByISCDOrderByCustom;
-			doDtl.ISCDOrderByCustom = "iPCDtl_id";
+			doDtl.VALNOLIAOrderByCustom = "iPCDtl_id";
 			doDtl.Open();
 			// doDtl is reused for every row read, so each line is copied into a fresh PCDtl
 			// through its public writable properties and public fields. Without the copy, every

@@ -133,7 +133,7 @@ namespace JALRABEX.WinApp.frmUI
             for (int i = 0; i < BLdocu.DtlList2.Count; i++)
             {
                 grdDetail2.Rows.Add();
-                JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)grdDetail2.Rows[i].Cells["DetailAccount"], ((RPDtl2DC)BLdocu.DtlList2[i]).sChartCode);
+                JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)grdDetail2.Rows[i].Cells["DetailAccount"], ((RPDtl2DC)BLdocu.DtlList2[i]).sChartCode);
                 grdDetail2.Rows[i].Cells["DetailDesc"].Value = ((RPDtl2DC)BLdocu.DtlList2[i]).sRPDtlDescription;
                 // A stored null date is shown as an empty cell rather than as the placeholder
                 // date. The comparison is made on the yyyy-MM-dd text.
@@ -141,8 +141,8 @@ namespace JALRABEX.WinApp.frmUI
                 else grdDetail2.Rows[i].Cells["DetailDate"].Value = JALRABEXConvert.ToDateTime(((RPDtl2DC)BLdocu.DtlList2[i]).dtRPDtlDate).ToString("yyyy-MM-dd");
                 grdDetail2.Rows[i].Cells["DetailInvoice"].Value = ((RPDtl2DC)BLdocu.DtlList2[i]).sRPDtlInvoice;
                 grdDetail2.Rows[i].Cells["DetailPermit"].Value = ((RPDtl2DC)BLdocu.DtlList2[i]).sRPDtlPermit;
-                JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)grdDetail2.Rows[i].Cells["DetailJob"], ((RPDtl2DC)BLdocu.DtlList2[i]).sJobCode);
-                JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)grdDetail2.Rows[i].Cells["DetailTax"], ((RPDtl2DC)BLdocu.DtlList2[i]).sTaxCode);
+                JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)grdDetail2.Rows[i].Cells["DetailJob"], ((RPDtl2DC)BLdocu.DtlList2[i]).sJobCode);
+                JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)grdDetail2.Rows[i].Cells["DetailTax"], ((RPDtl2DC)BLdocu.DtlList2[i]).sTaxCode);
                 grdDetail2.Rows[i].Cells["DetailTAmt"].Value = ((RPDtl2DC)BLdocu.DtlList2[i]).nRPDtlTAmt.ToString(docuformat);
                 grdDetail2.Rows[i].Cells["DetailTGst"].Value = ((RPDtl2DC)BLdocu.DtlList2[i]).nRPDtlTGst.ToString(docuformat);
                 grdDetail2.Rows[i].Cells["DetailTTotal"].Value = ((RPDtl2DC)BLdocu.DtlList2[i]).nRPDtlTTotal.ToString(docuformat);
@@ -175,7 +175,7 @@ namespace JALRABEX.WinApp.frmUI
             {
                 string currency = JALRABEXUtility.getDecimalFormat(((RPDtl3DC)BLdocu.DtlList3[i]).sCurrencyCode);
                 grdDetail3.Rows.Add();
-                JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)grdDetail3.Rows[i].Cells["Detail3Account"], ((RPDtl3DC)BLdocu.DtlList3[i]).sChartCode);
+                JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)grdDetail3.Rows[i].Cells["Detail3Account"], ((RPDtl3DC)BLdocu.DtlList3[i]).sChartCode);
                 grdDetail3.Rows[i].Cells["Detail3Desc"].Value = ((RPDtl3DC)BLdocu.DtlList3[i]).sRPDtlDescription;
                 grdDetail3.Rows[i].Cells["Detail3Currency"].Value = ((RPDtl3DC)BLdocu.DtlList3[i]).sCurrencyCode;
                 grdDetail3.Rows[i].Cells["Detail3Exchange"].Value = ((RPDtl3DC)BLdocu.DtlList3[i]).nRPDtlExchange;
@@ -222,11 +222,11 @@ namespace JALRABEX.WinApp.frmUI
 
                         // Expense lines exclude bank accounts, and the bank grid lists only bank
                         // accounts.
-                        JALRABEXLoadCombo.loadCboChart(this, ((DataGridViewCustomColumn.ccComboBoxColumn)grdDetail2.Columns["DetailAccount"]), "StdExcludeBank");
-                        JALRABEXLoadCombo.loadCboTax(this, ((DataGridViewCustomColumn.ccComboBoxColumn)grdDetail2.Columns["DetailTax"]), "Input");
-                        JALRABEXLoadCombo.loadCboJob(this, ((DataGridViewCustomColumn.ccComboBoxColumn)grdDetail2.Columns["DetailJob"]));
+                        JALRABEXLoadCombo.loadCboChart(this, ((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdDetail2.Columns["DetailAccount"]), "StdExcludeBank");
+                        JALRABEXLoadCombo.loadCboTax(this, ((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdDetail2.Columns["DetailTax"]), "Input");
+                        JALRABEXLoadCombo.loadCboJob(this, ((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdDetail2.Columns["DetailJob"]));
 
-                        JALRABEXLoadCombo.loadCboChart(this, ((DataGridViewCustomColumn.ccComboBoxColumn)grdDetail3.Columns["Detail3Account"]), "Bank");
+                        JALRABEXLoadCombo.loadCboChart(this, ((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdDetail3.Columns["Detail3Account"]), "Bank");
                     }
                     break;
 
@@ -307,8 +307,8 @@ namespace JALRABEX.WinApp.frmUI
 
                 case "Chart":
                     {
-                        JALRABEXLoadCombo.loadCboChart(this, ((DataGridViewCustomColumn.ccComboBoxColumn)grdDetail2.Columns["DetailAccount"]), "StdExcludeBank");
-                        JALRABEXLoadCombo.loadCboChart(this, ((DataGridViewCustomColumn.ccComboBoxColumn)grdDetail3.Columns["Detail3Account"]), "Bank");
+                        JALRABEXLoadCombo.loadCboChart(this, ((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdDetail2.Columns["DetailAccount"]), "StdExcludeBank");
+                        JALRABEXLoadCombo.loadCboChart(this, ((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdDetail3.Columns["Detail3Account"]), "Bank");
                     }
                     break;
 
@@ -322,13 +322,13 @@ namespace JALRABEX.WinApp.frmUI
                         }
                         else JALRABEXLoadCombo.loadCboTax(this, cboTax, "Exempt");
 
-                        JALRABEXLoadCombo.loadCboTax(this, ((DataGridViewCustomColumn.ccComboBoxColumn)grdDetail2.Columns["DetailTax"]), "Input");
+                        JALRABEXLoadCombo.loadCboTax(this, ((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdDetail2.Columns["DetailTax"]), "Input");
                     }
                     break;
 
                 case "Job":
                     {
-                        JALRABEXLoadCombo.loadCboJob(this, ((DataGridViewCustomColumn.ccComboBoxColumn)grdDetail2.Columns["DetailJob"]));
+                        JALRABEXLoadCombo.loadCboJob(this, ((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdDetail2.Columns["DetailJob"]));
                     }
                     break;
             }
@@ -365,7 +365,7 @@ namespace JALRABEX.WinApp.frmUI
                     {
                         // Skips the grid's empty placeholder row for new entries.
                         if (dr.IsNewRow) continue;
-                        sAccount = JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)dr.Cells["DetailAccount"]);
+                        sAccount = JALRABEXCombobox.GetSelectedValueString((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)dr.Cells["DetailAccount"]);
                         if (JALRABEXUtility.isChartBank(sAccount))
                         {
                             if (JALRABEXUtility.getChartCurrency(sAccount) != JALRABEXCombobox.GetSelectedValueString(cboCurrency))

@@ -10,7 +10,7 @@ using System.Data.SqlClient;
 
 namespace JALRABEX.WinApp.frmUI
 {
-    public partial class frmPV : JALRABEX.Utility.JALRABEXFormBase , IFucDocuImportNew
+    public partial class frmPV : JALRABEX.WinApp.JALRABEXFormBase , IFucDocuImportNew
     {
         private bool CreatePeppolXml(bool isC5,string uuid)
         {
@@ -32,7 +32,7 @@ namespace JALRABEX.WinApp.frmUI
             oRPDt2.WhereFilter = RPDtl2.WhereFilters.RPNumber;
             oRPDt2.OrderByFilter = RPDtl2.OrderByFilters.None;
             // Detail rows are read in iRPDtl_id order, so the list keeps that order.
-            oRPDt2.ISCDOrderByCustom = "iRPDtl_id";
+            oRPDt2.VALNOLIAOrderByCustom = "iRPDtl_id";
             oRPDt2.Open();
 
             while (oRPDt2.Read())
@@ -269,7 +269,7 @@ namespace JALRABEX.WinApp.frmUI
             switch (sColumn)
             {
                 case "DetailAccount":
-                    string sAccount = ((DataGridViewCustomColumn.ccComboBoxCell)oRow.Cells["DetailAccount"]).GetSelectedValueString();
+                    string sAccount = ((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)oRow.Cells["DetailAccount"]).GetSelectedValueString();
                     // The tax code comes from the first matching row of jalrabexTaxChart for this
                     // company and account. Single quotes in both values are doubled inside the
                     // literals.
@@ -280,7 +280,7 @@ namespace JALRABEX.WinApp.frmUI
                     // cell is unlocked for a manual choice.
                     if (_dt.Rows.Count > 0)
                     {
-                        ((DataGridViewCustomColumn.ccComboBoxCell)oRow.Cells["DetailTax"]).SetSelectedValue(_dt.Rows[0][0] + "");
+                        ((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)oRow.Cells["DetailTax"]).SetSelectedValue(_dt.Rows[0][0] + "");
                         // Order matters: T amounts first, then A converted from them with the
                         // header rate, then the GST-currency L amounts from A.
                         JALRABEXUtility.calculateDetail2T(oRow, sAccountCurrency);
@@ -390,7 +390,7 @@ namespace JALRABEX.WinApp.frmUI
             //check Account Changed fist
             if (sColumn == "Detail3Account")
             {
-                oRow.Cells["Detail3Currency"].Value = JALRABEXUtility.getChartCurrency(((DataGridViewCustomColumn.ccComboBoxCell)oRow.Cells["Detail3Account"]).GetSelectedValueString());
+                oRow.Cells["Detail3Currency"].Value = JALRABEXUtility.getChartCurrency(((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)oRow.Cells["Detail3Account"]).GetSelectedValueString());
             }
 
             string sCurrency = cboCurrency.GetSelectedValueString();

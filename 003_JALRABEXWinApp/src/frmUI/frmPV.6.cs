@@ -9,12 +9,8 @@ using JALRABEX.WinApp.frmUI;
 
 namespace JALRABEX.WinApp.frmUI
 {
-    public partial class frmPV : JALRABEX.WinApp.frmUI.JALRABEXFormBase, JALRABEX.Utility.IFucDocuImportNew
+    public partial class frmPV : JALRABEX.WinApp.JALRABEXFormBase, JALRABEX.Utility.IFucDocuImportNew
     {
-        #region#-- Designer code --#
-        private JALRABEX.Utility.ccTextBox txtExchange;
-        private JALRABEX.Utility.ccTextBox txtChqName;
-        #endregion
 
         private void printOldChequeLayout(JALRABEX.BusinessLayer.ChequeLayout BOchq)
         {

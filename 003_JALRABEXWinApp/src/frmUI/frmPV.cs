@@ -116,7 +116,6 @@ namespace JALRABEX.WinApp.frmUI {
         private DataGridViewTextBoxColumn DetailLTotal;
         private ccReportViewer reportViewer;
         private ucPeppol ucPeppol1;
-        private IContainer components = null;
 
         public frmPV() {
             InitializeComponent();

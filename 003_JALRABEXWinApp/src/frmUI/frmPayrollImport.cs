@@ -474,9 +474,9 @@ namespace JALRABEX.WinApp.frmUI
             // to the one built for bl1.sJESubject below. Only entries with isJEOpen = 0 and
             // isJEVoid = 0 count, so a voided import can be posted again.
             if (sType == "Deskera" || sType == "Default")
-                jeser.ISCDWhereCustom = "WHERE sCompanyCode = '" + escapeSql(CurrentAccess.sCompanyCode) + "' AND sJESubject = '" + escapeSql(sSubject + " - " + sFilename) + "' AND isJEOpen = 0 AND isJEVoid = 0";
+                jeser.VALNOLIAWhereCustom = "WHERE sCompanyCode = '" + escapeSql(CurrentAccess.sCompanyCode) + "' AND sJESubject = '" + escapeSql(sSubject + " - " + sFilename) + "' AND isJEOpen = 0 AND isJEVoid = 0";
             else
-                jeser.ISCDWhereCustom = "WHERE sCompanyCode = '" + escapeSql(CurrentAccess.sCompanyCode) + "' AND sJESubject = '" + escapeSql(sSubject + " - " + grdImport.Tag.ToString()) + "' AND isJEOpen = 0 AND isJEVoid = 0";
+                jeser.VALNOLIAWhereCustom = "WHERE sCompanyCode = '" + escapeSql(CurrentAccess.sCompanyCode) + "' AND sJESubject = '" + escapeSql(sSubject + " - " + grdImport.Tag.ToString()) + "' AND isJEOpen = 0 AND isJEVoid = 0";
             jeser.Open(false);
             if (jeser.Read())
             {

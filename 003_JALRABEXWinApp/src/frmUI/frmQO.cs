@@ -328,7 +328,7 @@ namespace JALRABEX.WinApp.frmUI
                 grdDetail.Rows.Add();
                 grdDetail.Rows[i].Cells["DetailLine"].Value = BLdocu.DtlList[i].iQODtlLine;
                 grdDetail.Rows[i].Cells["DetailSN"].Value = BLdocu.DtlList[i].sQODtlSN;
-                JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[i].Cells["DetailItem"], BLdocu.DtlList[i].sItemCode);
+                JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[i].Cells["DetailItem"], BLdocu.DtlList[i].sItemCode);
                 grdDetail.Rows[i].Cells["DetailDescription"].Value = BLdocu.DtlList[i].sQODtlDescription;
                 grdDetail.Rows[i].Cells["DetailQty"].Value = BLdocu.DtlList[i].nQODtlQty.ToString("#,##0.######");
                 // The unit price shows at least two and up to six decimals; for example, 12.5
@@ -342,11 +342,11 @@ namespace JALRABEX.WinApp.frmUI
                 grdDetail.Rows[i].Cells["DetailUOM"].Value = BLdocu.DtlList[i].sQODtlUOM;
                 grdDetail.Rows[i].Cells["DetailDiscPct"].Value = BLdocu.DtlList[i].nQODtlDiscPct.ToString("#,##0.00");
                 grdDetail.Rows[i].Cells["DetailDiscAmt"].Value = BLdocu.DtlList[i].nQODtlDiscAmt.ToString(DG);
-                JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[i].Cells["DetailTax"], BLdocu.DtlList[i].sTaxCode);
+                JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[i].Cells["DetailTax"], BLdocu.DtlList[i].sTaxCode);
                 grdDetail.Rows[i].Cells["DetailTAmt"].Value = BLdocu.DtlList[i].nQODtlTAmt.ToString(DG);
                 grdDetail.Rows[i].Cells["DetailTGst"].Value = BLdocu.DtlList[i].nQODtlTGst.ToString(DG);
                 grdDetail.Rows[i].Cells["DetailTTotal"].Value = BLdocu.DtlList[i].nQODtlTTotal.ToString(DG);
-                JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[i].Cells["DetailJob"], BLdocu.DtlList[i].sJobCode);
+                JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[i].Cells["DetailJob"], BLdocu.DtlList[i].sJobCode);
                 grdDetail.Rows[i].Cells["DetailRemark"].Value = BLdocu.DtlList[i].sQODtlRemark;
                 setGridRowRemark(grdDetail.Rows[i], BLdocu.DtlList[i].isQOItemRemark);
                 JALRABEXUtility.setGrdTaxCellReadOnly(grdDetail.Rows[i].Cells["DetailTax"], grdDetail.Rows[i].Cells["DetailTGst"]);
@@ -371,9 +371,9 @@ namespace JALRABEX.WinApp.frmUI
                     JALRABEXLoadCombo.loadCboEmployee(this, cboEmployee);
                     JALRABEXLoadCombo.loadCboCurrency(this, cboCurrency);
                     JALRABEXLoadCombo.loadCboTerms(this, cboTerms);
-                    JALRABEXLoadCombo.loadCboItem(this, (DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailItem"]);
-                    JALRABEXLoadCombo.loadCboTax(this, (DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailTax"], "Output");
-                    JALRABEXLoadCombo.loadCboJob(this, (DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailJob"]);
+                    JALRABEXLoadCombo.loadCboItem(this, (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailItem"]);
+                    JALRABEXLoadCombo.loadCboTax(this, (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailTax"], "Output");
+                    JALRABEXLoadCombo.loadCboJob(this, (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailJob"]);
                     break;
 
                 case "BP":
@@ -429,13 +429,13 @@ namespace JALRABEX.WinApp.frmUI
                         JALRABEXLoadCombo.loadCboTerms(this, cboTerms);
                     break;
                 case "Item":
-                    JALRABEXLoadCombo.loadCboItem(this, (DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailItem"]);
+                    JALRABEXLoadCombo.loadCboItem(this, (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailItem"]);
                     break;
                 case "Tax":
-                    JALRABEXLoadCombo.loadCboTax(this, (DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailTax"], "Output");
+                    JALRABEXLoadCombo.loadCboTax(this, (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailTax"], "Output");
                     break;
                 case "Job":
-                    JALRABEXLoadCombo.loadCboJob(this, (DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailJob"]);
+                    JALRABEXLoadCombo.loadCboJob(this, (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailJob"]);
                     break;
             }
         }
@@ -534,7 +534,7 @@ namespace JALRABEX.WinApp.frmUI
 
                 BLdocu.DtlList[dr.Index].iQODtlLine = JALRABEXConvert.ToInt32(dr.Cells["DetailLine"].Value);
                 BLdocu.DtlList[dr.Index].sQODtlSN = dr.Cells["DetailSN"].Value + "";
-                BLdocu.DtlList[dr.Index].sItemCode = JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)dr.Cells["DetailItem"]);
+                BLdocu.DtlList[dr.Index].sItemCode = JALRABEXCombobox.GetSelectedValueString((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)dr.Cells["DetailItem"]);
                 BLdocu.DtlList[dr.Index].sQODtlDescription = dr.Cells["DetailDescription"].Value + "";
                 BLdocu.DtlList[dr.Index].nQODtlQty = JALRABEXConvert.ToDecimal( dr.Cells["DetailQty"].Value);
                 BLdocu.DtlList[dr.Index].nQODtlPrice = JALRABEXConvert.ToDecimal(dr.Cells["DetailPrice"].Value);
@@ -544,11 +544,11 @@ namespace JALRABEX.WinApp.frmUI
                 BLdocu.DtlList[dr.Index].sQODtlUOM = dr.Cells["DetailUOM"].Value + "";
                 BLdocu.DtlList[dr.Index].nQODtlDiscPct = JALRABEXConvert.ToDecimal(dr.Cells["DetailDiscPct"].Value);
                 BLdocu.DtlList[dr.Index].nQODtlDiscAmt = JALRABEXConvert.ToDecimal(dr.Cells["DetailDiscAmt"].Value);
-                BLdocu.DtlList[dr.Index].sTaxCode = JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)dr.Cells["DetailTax"]);
+                BLdocu.DtlList[dr.Index].sTaxCode = JALRABEXCombobox.GetSelectedValueString((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)dr.Cells["DetailTax"]);
                 BLdocu.DtlList[dr.Index].nQODtlTAmt = JALRABEXConvert.ToDecimal(dr.Cells["DetailTAmt"].Value);
                 BLdocu.DtlList[dr.Index].nQODtlTGst = JALRABEXConvert.ToDecimal(dr.Cells["DetailTGst"].Value);
                 BLdocu.DtlList[dr.Index].nQODtlTTotal = JALRABEXConvert.ToDecimal(dr.Cells["DetailTTotal"].Value);
-                BLdocu.DtlList[dr.Index].sJobCode = JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)dr.Cells["DetailJob"]);
+                BLdocu.DtlList[dr.Index].sJobCode = JALRABEXCombobox.GetSelectedValueString((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)dr.Cells["DetailJob"]);
                 BLdocu.DtlList[dr.Index].sQODtlRemark = grdDetail.Rows[dr.Index].Cells["DetailRemark"].Value + "";
             }
 
@@ -893,11 +893,11 @@ namespace JALRABEX.WinApp.frmUI
                 if (taxCode == "")
                 {
                     if (rowFrom >= 0)
-                        taxCode = JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[rowFrom].Cells["DetailTax"]);
+                        taxCode = JALRABEXCombobox.GetSelectedValueString((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[rowFrom].Cells["DetailTax"]);
                     else
                         taxCode = JALRABEXUtility.getBPTax(JALRABEXCombobox.GetSelectedValueString(cboBP), "C");
                 }
-                JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[rowTo].Cells["DetailTax"], taxCode);
+                JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[rowTo].Cells["DetailTax"], taxCode);
             }
             JALRABEXUtility.setGrdTaxCellReadOnly(grdDetail.Rows[rowTo].Cells["DetailTax"], grdDetail.Rows[rowTo].Cells["DetailTGst"]);
             // The remark is copied as well when the copy-remark option is set in the quotation's
@@ -939,7 +939,7 @@ namespace JALRABEX.WinApp.frmUI
             if (grdDetail.CurrentCell == null) return;
             DataGridViewRow dcRow = grdDetail.CurrentCell.OwningRow;
 
-            string sItem = JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)dcRow.Cells["DetailItem"]);
+            string sItem = JALRABEXCombobox.GetSelectedValueString((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)dcRow.Cells["DetailItem"]);
             // A non-inventory item is not passed to the selector, so the selector opens with
             // nothing preselected.
             if (!JALRABEXUtility.isItemInventory(sItem)) sItem = "";
@@ -957,7 +957,7 @@ namespace JALRABEX.WinApp.frmUI
             // Picking the same item again changes nothing.
             if (sItem == sItem_New) return;
 
-            JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)dcRow.Cells["DetailItem"], sItem_New);
+            JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)dcRow.Cells["DetailItem"], sItem_New);
 
             string sBP = JALRABEXCombobox.GetSelectedValueString(cboBP) ?? "";
             string sCurrency = JALRABEXCombobox.GetSelectedValueString(cboCurrency);
@@ -978,7 +978,7 @@ namespace JALRABEX.WinApp.frmUI
             // carry no price.
             if (cboBP.SelectedIndex == -1 || cboCurrency.SelectedIndex == -1) return;
             DataGridViewRow dcRow = grdDetail.CurrentCell.OwningRow;
-            string sItem = JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)dcRow.Cells["DetailItem"]);
+            string sItem = JALRABEXCombobox.GetSelectedValueString((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)dcRow.Cells["DetailItem"]);
             if (sItem == "") return;
             if (JALRABEXUtility.isItemRemark(sItem)) return;
 
@@ -1252,8 +1252,8 @@ namespace JALRABEX.WinApp.frmUI
                     {
                         // Combo cells are set through their code value. Other cells take the raw
                         // value and are formatted below.
-                        if (grdDetail.Rows[index].Cells[col] is DataGridViewCustomColumn.ccComboBoxCell)
-                            JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[index].Cells[col], dr[col] + "");
+                        if (grdDetail.Rows[index].Cells[col] is JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)
+                            JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[index].Cells[col], dr[col] + "");
                         else
                             grdDetail.Rows[index].Cells[col].Value = dr[col];
                     }
@@ -1261,7 +1261,7 @@ namespace JALRABEX.WinApp.frmUI
                     JALRABEXUtility.formatDetailCell(grdDetail.Rows[index].Cells["DetailPrice"]);
                     // This is set after the imported columns are written, so the customer's
                     // default tax replaces any tax value coming from the file.
-                    JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[index].Cells["DetailTax"], sDefaultTax);
+                    JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[index].Cells["DetailTax"], sDefaultTax);
 
                     JALRABEXUtility.calculateDetailPrice(grdDetail.Rows[index], sCurrency);
                     JALRABEXUtility.calculateDetailT(grdDetail.Rows[index], sCurrency, chkInclusive.Checked, grdDetail);
@@ -1287,7 +1287,7 @@ namespace JALRABEX.WinApp.frmUI
         {
             // RowIndex is -1 for a double-click on the header.
             if (e.RowIndex < 0) return;
-            string sItem = JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[e.RowIndex].Cells["DetailItem"]);
+            string sItem = JALRABEXCombobox.GetSelectedValueString((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[e.RowIndex].Cells["DetailItem"]);
             string sColumn = grdDetail.Columns[e.ColumnIndex].Name;
             if (sItem == "") return;
 
@@ -1308,7 +1308,7 @@ namespace JALRABEX.WinApp.frmUI
             int cellIndex = grdDetail.SelectedCells[0].ColumnIndex;
             int rowIndex = grdDetail.SelectedCells[0].RowIndex;
 
-            string sItem = JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[rowIndex].Cells["DetailItem"]);
+            string sItem = JALRABEXCombobox.GetSelectedValueString((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[rowIndex].Cells["DetailItem"]);
             if (sItem == "") return;
 
             if (grdDetail.Columns[cellIndex].Name == "DetailUOMCode")

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using JALRABEX.Utility;
-using JALRABEX.Settings;
-using JALRABEX.Transaction;
 using JALRABEX.BusinessLayer;
 
 namespace JALRABEX.WinApp.frmUI
@@ -63,13 +61,13 @@ namespace JALRABEX.WinApp.frmUI
             Query BOreg1 = new Query(CurrentAccess.cnPublic);
 
             BOreg1.OrderByFilter = Query.OrderByFilters.All;
-            BOreg1.ISCDOrderByCustom = " sQueryCode ";
+            BOreg1.VALNOLIAOrderByCustom = " sQueryCode ";
 
             strWhere = getSearchWhere(strWhere);
             if (strWhere != "")
             {
                 BOreg1.WhereFilter = Query.WhereFilters.All;
-                BOreg1.ISCDWhereCustom = strWhere;
+                BOreg1.VALNOLIAWhereCustom = strWhere;
             }
 
             BOreg1.Open(false);

@@ -1799,7 +1799,7 @@ namespace JALRABEX.WinApp.frmUI
             bool isContract = false;
             PO p = new PO(CurrentAccess.cnPublic);
             p.WhereFilter = PODCSchema.AllFilter;
-            p.ISCDWhereCustom = " WHERE sCompanyCode = '" + sqlText(CurrentAccess.sCompanyCode) +
+            p.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + sqlText(CurrentAccess.sCompanyCode) +
                 "' AND sPONum = '" + sqlText(sPONum) + "' ";
             p.Open();
             if (p.Read())

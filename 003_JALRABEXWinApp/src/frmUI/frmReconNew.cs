@@ -356,8 +356,8 @@ namespace JALRABEX.WinApp.frmUI
                 // save. When sReconNum is set, the recon's own iRecon_id is excluded so it does
                 // not match itself. Quotes are doubled because the values are spliced into SQL
                 // text.
-                if (BLdocu.sReconNum == "") docCheck.ISCDWhereCustom = " WHERE sCompanyCode = '" + (CurrentAccess.sCompanyCode + "").Replace("'", "''") + "' AND sReconBank = '" + (cboBank.GetSelectedValueString() + "").Replace("'", "''") + "' AND dtReconDate = '" + JALRABEXDate.MonthEnd(checkDate).ToString("yyyy-MM-dd") + "' AND isReconVoid = 0 ";
-                else docCheck.ISCDWhereCustom = " WHERE sCompanyCode = '" + (CurrentAccess.sCompanyCode + "").Replace("'", "''") + "' AND sReconBank = '" + (cboBank.GetSelectedValueString() + "").Replace("'", "''") + "' AND dtReconDate = '" + JALRABEXDate.MonthEnd(checkDate).ToString("yyyy-MM-dd") + "' AND iRecon_id <> " + BLdocu.iRecon_id + " AND isReconVoid = 0 ";
+                if (BLdocu.sReconNum == "") docCheck.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + (CurrentAccess.sCompanyCode + "").Replace("'", "''") + "' AND sReconBank = '" + (cboBank.GetSelectedValueString() + "").Replace("'", "''") + "' AND dtReconDate = '" + JALRABEXDate.MonthEnd(checkDate).ToString("yyyy-MM-dd") + "' AND isReconVoid = 0 ";
+                else docCheck.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + (CurrentAccess.sCompanyCode + "").Replace("'", "''") + "' AND sReconBank = '" + (cboBank.GetSelectedValueString() + "").Replace("'", "''") + "' AND dtReconDate = '" + JALRABEXDate.MonthEnd(checkDate).ToString("yyyy-MM-dd") + "' AND iRecon_id <> " + BLdocu.iRecon_id + " AND isReconVoid = 0 ";
                 docCheck.Open(false);
 
                 if (docCheck.Read())

@@ -11,7 +11,7 @@ using System.IO;
 using System.Xml.Serialization;
 namespace JALRABEX.WinApp.frmUI
 {
-    public class frmRoleReg : JALRABEX.Utility.JALRABEXFormBase
+    public class frmRoleReg : JALRABEX.WinApp.JALRABEXFormBase
     {
         #region references class and property
 
@@ -669,7 +669,7 @@ namespace JALRABEX.WinApp.frmUI
                 if (JALRABEXMessageBox.MsgboxYesNo2("Delete this " + DisplayString + "?", "Delete"))
                 {
                     JALRABEXDataBaseToken.getDataBaseToken();
-                    JALRABEX.BusinessLayer.ISCDTransaction ISCDTrans = new JALRABEX.BusinessLayer.ISCDTransaction(CurrentAccess.cnPublic, CurrentAccess.iCommandTimeout);
+                    JALRABEX.BusinessLayer.VALNOLIATransaction ISCDTrans = new JALRABEX.BusinessLayer.VALNOLIATransaction(CurrentAccess.cnPublic, CurrentAccess.iCommandTimeout);
                     // The role is read before deletion, because after Execute it can no longer be
                     // loaded for the log.
                     JALRABEX.BusinessLayer.Role BODelLog = new JALRABEX.BusinessLayer.Role(CurrentAccess.cnPublic);
@@ -679,12 +679,12 @@ namespace JALRABEX.WinApp.frmUI
 
                     // Rights rows are removed before the role row, in the same transaction.
                     JALRABEX.BusinessLayer.Module BOMod = new JALRABEX.BusinessLayer.Module(CurrentAccess.cnPublic);
-                    BOMod.TransType = JALRABEX.BusinessLayer.ISCDTransTypeEnum.Delete;
+                    BOMod.TransType = JALRABEX.BusinessLayer.VALNOLIATransTypeEnum.Delete;
                     BOMod.sRoleId = BOreg.sRoleId;
                     BOMod.WhereFilter = JALRABEX.BusinessLayer.ModuleDC.WhereFilters.iRoleId;
                     ISCDTrans.Add(BOMod);
 
-                    BOreg.TransType = JALRABEX.BusinessLayer.ISCDTransTypeEnum.Delete;
+                    BOreg.TransType = JALRABEX.BusinessLayer.VALNOLIATransTypeEnum.Delete;
                     BOreg.WhereFilter = JALRABEX.BusinessLayer.RoleDC.WhereFilters.iRole_id;
                     ISCDTrans.Add(BOreg);
 
@@ -708,15 +708,15 @@ namespace JALRABEX.WinApp.frmUI
             try
             {
                 JALRABEX.Utility.JALRABEXDataBaseToken.getDataBaseToken();
-                JALRABEX.BusinessLayer.ISCDTransaction ISCDTrans = new JALRABEX.BusinessLayer.ISCDTransaction(CurrentAccess.cnPublic, CurrentAccess.iCommandTimeout);
+                JALRABEX.BusinessLayer.VALNOLIATransaction ISCDTrans = new JALRABEX.BusinessLayer.VALNOLIATransaction(CurrentAccess.cnPublic, CurrentAccess.iCommandTimeout);
 
-                BOreg.TransType = JALRABEX.BusinessLayer.ISCDTransTypeEnum.Insert;
+                BOreg.TransType = JALRABEX.BusinessLayer.VALNOLIATransTypeEnum.Insert;
                 BOreg.iConcurrency_id = 1;
                 ISCDTrans.Add(BOreg);
 
                 foreach (JALRABEX.BusinessLayer.Module BOMod in lstMod)
                 {
-                    BOMod.TransType = JALRABEX.BusinessLayer.ISCDTransTypeEnum.Insert;
+                    BOMod.TransType = JALRABEX.BusinessLayer.VALNOLIATransTypeEnum.Insert;
                     ISCDTrans.Add(BOMod);
                 }
                 ISCDTrans.Execute();
@@ -739,13 +739,13 @@ namespace JALRABEX.WinApp.frmUI
             try
             {
                 JALRABEX.Utility.JALRABEXDataBaseToken.getDataBaseToken();
-                JALRABEX.BusinessLayer.ISCDTransaction ISCDTrans = new JALRABEX.BusinessLayer.ISCDTransaction(CurrentAccess.cnPublic, CurrentAccess.iCommandTimeout);
+                JALRABEX.BusinessLayer.VALNOLIATransaction ISCDTrans = new JALRABEX.BusinessLayer.VALNOLIATransaction(CurrentAccess.cnPublic, CurrentAccess.iCommandTimeout);
 
-                BOreg.TransType = JALRABEX.BusinessLayer.ISCDTransTypeEnum.Update;
+                BOreg.TransType = JALRABEX.BusinessLayer.VALNOLIATransTypeEnum.Update;
                 ISCDTrans.Add(BOreg);
 
                 JALRABEX.BusinessLayer.Module BOMod = new JALRABEX.BusinessLayer.Module(CurrentAccess.cnPublic);
-                BOMod.TransType = JALRABEX.BusinessLayer.ISCDTransTypeEnum.Delete;
+                BOMod.TransType = JALRABEX.BusinessLayer.VALNOLIATransTypeEnum.Delete;
                 // Each save deletes every rights row of the role and reinserts the grid's rows in
                 // the same transaction. Only rights shown in the grid survive a save. Rights for
                 // menu entries filtered out in InitialiseRightsGrid, or for companies missing from
@@ -757,7 +757,7 @@ namespace JALRABEX.WinApp.frmUI
 
                 foreach (JALRABEX.BusinessLayer.Module _BOMod in lstMod)
                 {
-                    _BOMod.TransType = JALRABEX.BusinessLayer.ISCDTransTypeEnum.Insert;
+                    _BOMod.TransType = JALRABEX.BusinessLayer.VALNOLIATransTypeEnum.Insert;
                     ISCDTrans.Add(_BOMod);
                 }
 

@@ -14,7 +14,7 @@ using System.Xml;
 
 namespace JALRABEX.WinApp.frmUI
 {
-    public class frmRptSys : JALRABEX.WinApp.frmUI.JALRABEXFormBase
+    public class frmRptSys : JALRABEX.WinApp.JALRABEXFormBase
     {
         #region Declaration
         private JALRABEX.BusinessLogic.CustomReportBL BLreg;
@@ -80,7 +80,7 @@ namespace JALRABEX.WinApp.frmUI
             UpdateString = "";
             // The list items are cast to JALRABEXListItemString throughout, so this loader has to
             // supply that type.
-            JALRABEX.Utility.JALRABEXLoadListbox.loadListFormBase(lstShowOnForm);
+            JALRABEX.WinApp.JALRABEXLoadListbox.loadListFormBase(lstShowOnForm);
         }
 
         protected override void LoadTransationGridList()

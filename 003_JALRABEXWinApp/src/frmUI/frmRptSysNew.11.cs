@@ -1,11 +1,7 @@
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using JALRABEX.BL;
 using JALRABEX.BusinessLayer;
-using JALRABEX.Data;
 using JALRABEX.Utility;
-using JALRABEX.WinApp.frmUserControl;
-using JALRABEX.WinApp.frmUtil;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;

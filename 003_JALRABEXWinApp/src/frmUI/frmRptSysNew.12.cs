@@ -13,7 +13,6 @@ using iTextSharp.text;
 using iTextSharp.text.pdf;
 using Microsoft.VisualBasic.PowerPacks;
 
-using DevExpress.XtraEditors;
 
 namespace JALRABEX.WinApp.frmUI
 {

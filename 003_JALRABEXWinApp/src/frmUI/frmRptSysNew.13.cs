@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using JALRABEX.BusinessLogic;
-using JALRABEX.BusinessLogic.SecurityAndUtility;
 using JALRABEX.Utility;
 
 namespace JALRABEX.WinApp.frmUI

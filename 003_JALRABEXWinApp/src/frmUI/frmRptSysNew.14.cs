@@ -1,5 +1,4 @@
 using JALRABEX.BusinessLayer;
-using JALRABEX.BusinessLayer.Utility;
 using JALRABEX.BusinessLogic;
 using JALRABEX.Utility;
 using System;

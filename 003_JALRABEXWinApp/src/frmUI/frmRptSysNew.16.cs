@@ -13,7 +13,7 @@ using JALRABEX.Utility;
 #endregion
 namespace JALRABEX.WinApp.frmUI
 {
-    public partial class frmRptSysNew : JALRABEX.Utility.JALRABEXFormBase
+    public partial class frmRptSysNew : JALRABEX.WinApp.JALRABEXFormBase
     {
         #region DataGridView
 

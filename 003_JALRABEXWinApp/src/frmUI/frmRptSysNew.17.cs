@@ -6,18 +6,11 @@ using System.Globalization;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
 using System.Reflection;
-using JALRABEX.WinApp.frmHandlers;
 using JALRABEX.Utility;
 using JALRABEX.BusinessLayer;
-using JALRABEX.BusinessLayer.admin;
-using JALRABEX.BusinessLayer.Doc;
 using System.Drawing.Design;
 using System.Linq;
-using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors;
-using JALRABEX.BusinessLogic.Admin;
 using Ionic.Zip;
-using JALRABEX.WinApp.DataUI;
 
 namespace JALRABEX.WinApp.frmUI
 {

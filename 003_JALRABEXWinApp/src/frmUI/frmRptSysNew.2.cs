@@ -3,12 +3,8 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Xml;
-using DevExpress.XtraBars;
 using JALRABEX.BusinessLayer;
 using JALRABEX.Utility;
-using DevExpress.XtraBars.Ribbon;
-using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Controls;
 
 namespace JALRABEX.WinApp.frmUI
 {

@@ -67,7 +67,7 @@ namespace JALRABEX.WinApp.frmUI
 				CustomReport customReportDC = new CustomReport(CurrentAccess.cnPublic);
 				customReportDC.WhereFilter = (CustomReportDC.WhereFilters)255;
 				// Single quotes are doubled so the code stays inside the SQL string literal.
-				customReportDC.ISCDWhereCustom = " WHERE sReportCode = '" + (aCode ?? "").Replace("'", "''") + "'";
+				customReportDC.VALNOLIAWhereCustom = " WHERE sReportCode = '" + (aCode ?? "").Replace("'", "''") + "'";
 				customReportDC.Open(false);
 				bool result;
 				if (customReportDC.RowCount() > 0)

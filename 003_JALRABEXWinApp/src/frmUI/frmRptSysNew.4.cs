@@ -10,7 +10,6 @@ using System.Windows.Forms;
 using System.Xml;
 using Microsoft.Reporting.WinForms;
 using JALRABEX.BusinessLayer;
-using JALRABEX.SqlDBHelper;
 using JALRABEX.Utility;
 using System.Drawing.Imaging;
 using iTextSharp.text;
@@ -573,7 +572,7 @@ namespace JALRABEX.WinApp.frmUI
             // In SQL LIKE, "_" matches any single character, so 'T.H_%' matches any code starting
             // with "T.H" plus at least one more character, not only codes with a literal
             // underscore.
-            aHeaderTemplate.ISCDWhereCustom = " WHERE sTemplateType <> 'SYSTEM' AND sTemplateType IS NOT NULL AND (sTemplateCode LIKE 'T.H_%') ORDER BY sTemplateName ";
+            aHeaderTemplate.VALNOLIAWhereCustom = " WHERE sTemplateType <> 'SYSTEM' AND sTemplateType IS NOT NULL AND (sTemplateCode LIKE 'T.H_%') ORDER BY sTemplateName ";
             aHeaderTemplate.Open(false);
             while (aHeaderTemplate.Read())
             {
@@ -588,7 +587,7 @@ namespace JALRABEX.WinApp.frmUI
             n_FooterTemplate.ImageKey = "RightArrow.jpg";
             XMLTemplate aFooterTemplate = new XMLTemplate(CurrentAccess.cnPublic);
             aFooterTemplate.WhereFilter = XMLTemplateDC.WhereFilters.None;
-            aFooterTemplate.ISCDWhereCustom = " WHERE sTemplateType <> 'SYSTEM' AND sTemplateType IS NOT NULL AND (sTemplateCode LIKE 'T.F_%') ORDER BY sTemplateName ";
+            aFooterTemplate.VALNOLIAWhereCustom = " WHERE sTemplateType <> 'SYSTEM' AND sTemplateType IS NOT NULL AND (sTemplateCode LIKE 'T.F_%') ORDER BY sTemplateName ";
             aFooterTemplate.Open(false);
             while (aFooterTemplate.Read())
             {
@@ -603,7 +602,7 @@ namespace JALRABEX.WinApp.frmUI
             aTemplate.WhereFilter = XMLTemplateDC.WhereFilters.None;
             // Everything that matched neither the header nor the footer pattern falls here, so the
             // three template groups never share a code.
-            aTemplate.ISCDWhereCustom = " WHERE sTemplateType <> 'SYSTEM' AND sTemplateType IS NOT NULL AND (sTemplateCode NOT LIKE 'T.H_%' AND sTemplateCode NOT LIKE 'T.F_%') ORDER BY sTemplateName ";
+            aTemplate.VALNOLIAWhereCustom = " WHERE sTemplateType <> 'SYSTEM' AND sTemplateType IS NOT NULL AND (sTemplateCode NOT LIKE 'T.H_%' AND sTemplateCode NOT LIKE 'T.F_%') ORDER BY sTemplateName ";
             aTemplate.Open(false);
             while (aTemplate.Read())
             {

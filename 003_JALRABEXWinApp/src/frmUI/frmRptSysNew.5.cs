@@ -1,5 +1,4 @@
 using JALRABEX.BusinessLayer;
-using JALRABEX.BusinessLogic.BL;
 using JALRABEX.Utility;
 using System;
 using System.Collections.Generic;

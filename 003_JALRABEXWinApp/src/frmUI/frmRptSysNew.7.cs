@@ -4,12 +4,9 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Xml;
-using DevExpress.XtraEditors;
 using JALRABEX.BusinessLogic;
-using JALRABEX.BusinessLogic.Base;
 using JALRABEX.Utility;
 using JALRABEX.BusinessLayer;
-using JALRABEX.WinApp.frmPrints;
 
 namespace JALRABEX.WinApp.frmUI
 {

@@ -107,10 +107,6 @@ namespace JALRABEX.WinApp.frmUI
         private PropertyGrid propGrid;
         private ImageList imgContextList;
         private ComboBox cboZoom;
-        /// <summary>
-        /// Static, so FormInit of any instance replaces the undo history seen by all instances.
-        /// </summary>
-        public static UnDoRedo UnDoObject;
         private ImageList imgList;
         private SplitContainer splPropertyList;
         private SplitContainer splitContainer2;

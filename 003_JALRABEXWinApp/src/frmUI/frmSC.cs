@@ -1120,7 +1120,7 @@ namespace JALRABEX.WinApp.frmUI
             docuDtl.OrderByFilter = CDDtl.OrderByFilters.OrderByCustom;
             // Lines are read in iCDDtl_id order, so the generated file lists them in the order
             // they were stored.
-            docuDtl.ISCDOrderByCustom = "iCDDtl_id";
+            docuDtl.VALNOLIAOrderByCustom = "iCDDtl_id";
             docuDtl.Open(false);
             while (docuDtl.Read())
             {

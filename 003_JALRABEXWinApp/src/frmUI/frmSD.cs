@@ -921,7 +921,7 @@ namespace JALRABEX.WinApp.frmUI
             // Lines are read in iCDDtl_id order, so the generated file lists them in the order
             // they were stored.
             dtlctrl.OrderByFilter = CDDtlDC.OrderByFilters.Custom;
-            dtlctrl.ISCDOrderByCustom = "iCDDtl_id";
+            dtlctrl.VALNOLIAOrderByCustom = "iCDDtl_id";
             dtlctrl.Open(false);
             while (dtlctrl.Read())
             {

@@ -84,7 +84,7 @@ namespace JALRABEX.WinApp.frmUI {
             // For an import whose exchange rate is flagged notNull, the rate shown is looked up
             // for the currency on the invoice date. This relies on dtpDate having been set above.
             if(FormShowType == FormShowTypeEnum.Import) {
-                if(BLdocu.NullFlagGet(SI_ImportDCSchema.nSIExchange) == ISCDNullFlagsEnum.notNull) {
+                if(BLdocu.NullFlagGet(SI_ImportDCSchema.nSIExchange) == VALNOLIANullFlagsEnum.notNull) {
                     txtExchange.Text = JALRABEXUtility.getExchangeRate(BLdocu.sCurrencyCode, dtpDate.Value).ToString("#,##0.######");
                 }
             }
@@ -101,9 +101,9 @@ namespace JALRABEX.WinApp.frmUI {
             // per detail.
             for(int i = 0; i < BLdocu.DtlList.Count; i++) {
                 grdDetail.Rows.Add();
-                JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[i].Cells["DetailAccount"], BLdocu.DtlList[i].sItemChart);
+                JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[i].Cells["DetailAccount"], BLdocu.DtlList[i].sItemChart);
                 grdDetail.Rows[i].Cells["DetailSN"].Value = BLdocu.DtlList[i].sSIDtlSN;
-                JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[i].Cells["DetailItem"], BLdocu.DtlList[i].sItemCode);
+                JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[i].Cells["DetailItem"], BLdocu.DtlList[i].sItemCode);
                 grdDetail.Rows[i].Cells["DetailLot"].Value = BLdocu.DtlList[i].sStockLot;
                 grdDetail.Rows[i].Cells["DetailDescription"].Value = BLdocu.DtlList[i].sSIDtlDescription;
                 grdDetail.Rows[i].Cells["DetailQty"].Value = BLdocu.DtlList[i].nSIDtlQty.ToString("#,##0.######");
@@ -113,7 +113,7 @@ namespace JALRABEX.WinApp.frmUI {
                 grdDetail.Rows[i].Cells["DetailTPrice"].Value = BLdocu.DtlList[i].nSIDtlAmount.ToString(format);
                 if(JALRABEXLicenseClient.LicenseData.hasMultiUOM) grdDetail.Rows[i].Cells["DetailUOMcode"].Value = BLdocu.DtlList[i].sUOMCode;
                     grdDetail.Rows[i].Cells["DetailUOM"].Value = BLdocu.DtlList[i].sSIDtlUOM;
-                JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[i].Cells["DetailTax"], BLdocu.DtlList[i].sTaxCode);
+                JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[i].Cells["DetailTax"], BLdocu.DtlList[i].sTaxCode);
                 grdDetail.Rows[i].Cells["DetailTAmt"].Value = BLdocu.DtlList[i].nSIDtlTAmt.ToString(format);
                 grdDetail.Rows[i].Cells["DetailTGst"].Value = BLdocu.DtlList[i].nSIDtlTGst.ToString(format);
                 grdDetail.Rows[i].Cells["DetailTTotal"].Value = BLdocu.DtlList[i].nSIDtlTTotal.ToString(format);
@@ -126,9 +126,9 @@ namespace JALRABEX.WinApp.frmUI {
                 grdDetail.Rows[i].Cells["DetailRefNum"].Value = BLdocu.DtlList[i].sSIDtlRefNum;
                 grdDetail.Rows[i].Cells["DetailRefLine"].Value = BLdocu.DtlList[i].iSIDtlRefLine;
                 grdDetail.Rows[i].Cells["DetailRefDocu"].Value = BLdocu.DtlList[i].sDocuType;
-                JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[i].Cells["DetailJob"], BLdocu.DtlList[i].sJobCode);
-                JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[i].Cells["DetailWarehouse"], BLdocu.DtlList[i].sWarehouseCode);
-                JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[i].Cells["DetailLocation"], BLdocu.DtlList[i].sStockLocation, JALRABEXLoadCombo.getCboWHLocText(BLdocu.DtlList[i].sWarehouseCode, BLdocu.DtlList[i].sStockLocation));
+                JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[i].Cells["DetailJob"], BLdocu.DtlList[i].sJobCode);
+                JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[i].Cells["DetailWarehouse"], BLdocu.DtlList[i].sWarehouseCode);
+                JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[i].Cells["DetailLocation"], BLdocu.DtlList[i].sStockLocation, JALRABEXLoadCombo.getCboWHLocText(BLdocu.DtlList[i].sWarehouseCode, BLdocu.DtlList[i].sStockLocation));
                 grdDetail.Rows[i].Cells["DetailRemark"].Value = BLdocu.DtlList[i].sSIDtlRemark;
                 grdDetail.Rows[i].Cells["DetailPermit"].Value = BLdocu.DtlList[i].sSIDtlPermit;
                 // A line that refers to another document always keeps its item fixed. RO lines
@@ -161,16 +161,16 @@ namespace JALRABEX.WinApp.frmUI {
                 if(FormShowType == FormShowTypeEnum.Import) {
                     JALRABEXUtility.fillDetailWithProductInfo(grdDetail.Rows[i]
                         , chkInclusive.Checked, true, BLdocu.sCurrencyCode, JALRABEXConvert.ToDecimal(txtExchange.Text), dtpDate.Value
-                        , BLdocu.DtlList[i].NullFlagGet(SIDtl_ImportDCSchema.sSIDtlDescription) == ISCDNullFlagsEnum.notNull
-                        , BLdocu.DtlList[i].NullFlagGet(SIDtl_ImportDCSchema.sSIDtlUOM) == ISCDNullFlagsEnum.notNull
-                        , BLdocu.DtlList[i].NullFlagGet(SIDtl_ImportDCSchema.nSIDtlPrice) == ISCDNullFlagsEnum.notNull
+                        , BLdocu.DtlList[i].NullFlagGet(SIDtl_ImportDCSchema.sSIDtlDescription) == VALNOLIANullFlagsEnum.notNull
+                        , BLdocu.DtlList[i].NullFlagGet(SIDtl_ImportDCSchema.sSIDtlUOM) == VALNOLIANullFlagsEnum.notNull
+                        , BLdocu.DtlList[i].NullFlagGet(SIDtl_ImportDCSchema.nSIDtlPrice) == VALNOLIANullFlagsEnum.notNull
                         , BLdocu.sBPCode);
-                    if(BLdocu.DtlList[i].NullFlagGet(IVDtl_ImportDCSchema.nIVDtlAmount) == ISCDNullFlagsEnum.notNull)
+                    if(BLdocu.DtlList[i].NullFlagGet(IVDtl_ImportDCSchema.nIVDtlAmount) == VALNOLIANullFlagsEnum.notNull)
                         JALRABEXUtility.calculateDetailPrice(grdDetail.Rows[i], BLdocu.sCurrencyCode);
                     // When the imported ATotal is flagged notNull, the T, A and L amounts are
                     // recalculated in that order. A uses the exchange rate from the box, and L
                     // uses the invoice date.
-                    if(BLdocu.DtlList[i].NullFlagGet(SIDtl_ImportDCSchema.nSIDtlATotal) == ISCDNullFlagsEnum.notNull) {
+                    if(BLdocu.DtlList[i].NullFlagGet(SIDtl_ImportDCSchema.nSIDtlATotal) == VALNOLIANullFlagsEnum.notNull) {
                         JALRABEXUtility.calculateDetailT(grdDetail.Rows[i], BLdocu.sCurrencyCode, chkInclusive.Checked, grdDetail);
                         JALRABEXUtility.calculateDetailA(grdDetail.Rows[i], BLdocu.sCurrencyCode, JALRABEXConvert.ToDecimal(txtExchange.Text), dtpDate.Value);
                         JALRABEXUtility.calculateDetailL(grdDetail.Rows[i], BLdocu.sCurrencyCode, dtpDate.Value);
@@ -201,11 +201,11 @@ namespace JALRABEX.WinApp.frmUI {
                     JALRABEXLoadCombo.loadCboCurrency(this, cboCurrency);
                     JALRABEXLoadCombo.loadCboTerms(this, cboTerms);
                     // Grid column lists reload without restoring any row's value.
-                    JALRABEXLoadCombo.loadCboChart(this, (DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailAccount"], "StdExcludeBank");
-                    JALRABEXLoadCombo.loadCboItem(this, (DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailItem"]);
-                    JALRABEXLoadCombo.loadCboTax(this, (DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailTax"], "Input");
-                    JALRABEXLoadCombo.loadCboJob(this, (DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailJob"]);
-                    JALRABEXLoadCombo.loadCboWarehouse(this, (DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailWarehouse"]);
+                    JALRABEXLoadCombo.loadCboChart(this, (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailAccount"], "StdExcludeBank");
+                    JALRABEXLoadCombo.loadCboItem(this, (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailItem"]);
+                    JALRABEXLoadCombo.loadCboTax(this, (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailTax"], "Input");
+                    JALRABEXLoadCombo.loadCboJob(this, (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailJob"]);
+                    JALRABEXLoadCombo.loadCboWarehouse(this, (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailWarehouse"]);
                     break;
                 case "BP":
                     if(cboBP.SelectedIndex != -1) {
@@ -253,19 +253,19 @@ namespace JALRABEX.WinApp.frmUI {
                         JALRABEXLoadCombo.loadCboTerms(this, cboTerms);
                     break;
                 case "Chart":
-                    JALRABEXLoadCombo.loadCboChart(this, (DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailAccount"], "StdExcludeBank");
+                    JALRABEXLoadCombo.loadCboChart(this, (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailAccount"], "StdExcludeBank");
                     break;
                 case "Item":
-                    JALRABEXLoadCombo.loadCboItem(this, (DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailItem"]);
+                    JALRABEXLoadCombo.loadCboItem(this, (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailItem"]);
                     break;
                 case "Tax":
-                    JALRABEXLoadCombo.loadCboTax(this, (DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailTax"], "Input");
+                    JALRABEXLoadCombo.loadCboTax(this, (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailTax"], "Input");
                     break;
                 case "Job":
-                    JALRABEXLoadCombo.loadCboJob(this, (DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailJob"]);
+                    JALRABEXLoadCombo.loadCboJob(this, (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailJob"]);
                     break;
                 case "Warehouse":
-                    JALRABEXLoadCombo.loadCboWarehouse(this, (DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailWarehouse"]);
+                    JALRABEXLoadCombo.loadCboWarehouse(this, (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailWarehouse"]);
                     break;
             }
         }

@@ -1,4 +1,3 @@
-using Microsoft.VisualBasic.PowerPacks.Printing.Compatibility.VB6;
 using JALRABEX.BusinessLayer;
 using JALRABEX.BusinessLogic;
 using JALRABEX.Utility;

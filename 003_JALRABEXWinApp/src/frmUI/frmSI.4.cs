@@ -79,9 +79,9 @@ namespace JALRABEX.WinApp.frmUI
                 // After Clear, the i-th added row sits at index i, so grid rows line up with
                 // Details.
                 grdDetail.Rows.Add();
-                JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[i].Cells["DetailAccount"], Details[i].sItemChart);
+                JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[i].Cells["DetailAccount"], Details[i].sItemChart);
                 grdDetail.Rows[i].Cells["DetailSN"].Value = Details[i].sSIDtlSN;
-                JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[i].Cells["DetailItem"], Details[i].sItemCode);
+                JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[i].Cells["DetailItem"], Details[i].sItemCode);
                 grdDetail.Rows[i].Cells["DetailLot"].Value = Details[i].sStockLot;
                 grdDetail.Rows[i].Cells["DetailDescription"].Value = Details[i].sSIDtlDescription;
                 grdDetail.Rows[i].Cells["DetailQty"].Value = Details[i].nSIDtlQty.ToString("#,##0.######");
@@ -90,7 +90,7 @@ namespace JALRABEX.WinApp.frmUI
                 grdDetail.Rows[i].Cells["DetailPrice"].Value = Details[i].nSIDtlPrice.ToString("#,##0.00####"); 
                 grdDetail.Rows[i].Cells["DetailTPrice"].Value = Details[i].nSIDtlAmount.ToString(sFormatC);
                 grdDetail.Rows[i].Cells["DetailUOM"].Value = Details[i].sSIDtlUOM;
-                JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[i].Cells["DetailTax"], Details[i].sTaxCode);
+                JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[i].Cells["DetailTax"], Details[i].sTaxCode);
                 grdDetail.Rows[i].Cells["DetailTAmt"].Value = Details[i].nSIDtlTAmt.ToString(sFormatC);
                 grdDetail.Rows[i].Cells["DetailTGst"].Value = Details[i].nSIDtlTGst.ToString(sFormatC);
                 grdDetail.Rows[i].Cells["DetailTTotal"].Value = Details[i].nSIDtlTTotal.ToString(sFormatC);
@@ -174,7 +174,7 @@ namespace JALRABEX.WinApp.frmUI
             dtl.sCompanyCode = docu.sCompanyCode;
             dtl.WhereFilter = SIDtlDC.WhereFilters.FK_Company_And_SINum;
             dtl.OrderByFilter = SIDtlDC.OrderByFilters.CustomOrderBy;
-            dtl.ISCDOrderByCustom = "iSIDtl_id";
+            dtl.VALNOLIAOrderByCustom = "iSIDtl_id";
             dtl.Open(false);
             // dtl is the same instance on every pass of Read, so adding it directly would put one
             // object in the list for every row. Each row is copied into a new SIDtl instead.
@@ -319,14 +319,14 @@ namespace JALRABEX.WinApp.frmUI
             switch (name)
             {
                 case "DetailAccount":
-                    string sAccount = JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)row.Cells["DetailAccount"]);
+                    string sAccount = JALRABEXCombobox.GetSelectedValueString((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)row.Cells["DetailAccount"]);
                     string sqlAccount = "SELECT TOP 1 [sTaxCode] FROM [jalrabexTaxChart] WHERE sCompanyCode = '" + SqlText(CurrentAccess.sCompanyCode) + "' AND sChartCode = '" + SqlText(sAccount) + "'";
                     DataTable dtAccount = JALRABEXUtility.getDataTable(sqlAccount, false);
                     // When the chart maps to a tax code, that code is filled in and locked. With
                     // no mapping the tax cell stays editable.
                     if (dtAccount.Rows.Count != 0)
                     {
-                        JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)row.Cells["DetailTax"], Convert.ToString(dtAccount.Rows[0][0]));
+                        JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)row.Cells["DetailTax"], Convert.ToString(dtAccount.Rows[0][0]));
                         // The amounts are derived in column order: document currency first, then
                         // company currency using the exchange rate, then GST currency.
                         JALRABEXUtility.calculateDetail2T(row, ccurrency);
@@ -442,7 +442,7 @@ namespace JALRABEX.WinApp.frmUI
             {
                 // The location list is rebuilt for this row's warehouse each time the cell is
                 // entered; with no warehouse, "" is passed.
-                JALRABEXLoadCombo.loadCboWarehouseLocation(this, (DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailLocation"], JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[e.RowIndex].Cells["DetailWarehouse"]) ?? "");
+                JALRABEXLoadCombo.loadCboWarehouseLocation(this, (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailLocation"], JALRABEXCombobox.GetSelectedValueString((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[e.RowIndex].Cells["DetailWarehouse"]) ?? "");
             }
         }
 

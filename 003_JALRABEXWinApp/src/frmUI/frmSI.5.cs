@@ -30,14 +30,14 @@ namespace JALRABEX.WinApp.frmUI
                 if (sTax == "")
                 {
                     if (nDestination >= 0)
-                        sTax = JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)this.grdDetail.Rows[nDestination].Cells["DetailTax"]);
+                        sTax = JALRABEXCombobox.GetSelectedValueString((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)this.grdDetail.Rows[nDestination].Cells["DetailTax"]);
                     else
                         sTax = JALRABEXUtility.getBPTax(
                                    JALRABEXCombobox.GetSelectedValueString(this.cboBP),
                                    "V"
                                );
                 }
-                JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)this.grdDetail.Rows[nSource].Cells["DetailTax"], sTax);
+                JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)this.grdDetail.Rows[nSource].Cells["DetailTax"], sTax);
             }
             JALRABEXUtility.setGrdTaxCellReadOnly(this.grdDetail.Rows[nSource].Cells["DetailTax"], this.grdDetail.Rows[nSource].Cells["DetailTGst"]);
             JALRABEXUtility.setGrdChartCellReadOnly(this.grdDetail.Rows[nSource].Cells["DetailItem"], this.grdDetail.Rows[nSource].Cells["DetailAccount"], true);
@@ -100,7 +100,7 @@ namespace JALRABEX.WinApp.frmUI
                 return;
             }
 
-            string sItem = JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)dr.Cells["DetailItem"]);
+            string sItem = JALRABEXCombobox.GetSelectedValueString((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)dr.Cells["DetailItem"]);
             if (!JALRABEXUtility.isItemInventory(sItem))
                 sItem = "";
 
@@ -125,17 +125,17 @@ namespace JALRABEX.WinApp.frmUI
             {
                 dr.Cells["DetailLot"].Value = sLotClosing;
 
-                JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)dr.Cells["DetailWarehouse"], sWarehouseClosing);
-                JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)dr.Cells["DetailLocation"], sLocationClosing, JALRABEXLoadCombo.getCboWHLocText(sWarehouseClosing, sLocationClosing));
+                JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)dr.Cells["DetailWarehouse"], sWarehouseClosing);
+                JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)dr.Cells["DetailLocation"], sLocationClosing, JALRABEXLoadCombo.getCboWHLocText(sWarehouseClosing, sLocationClosing));
             }
             else
             {
-                JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)dr.Cells["DetailItem"], sItemClosing);
+                JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)dr.Cells["DetailItem"], sItemClosing);
 
                 dr.Cells["DetailLot"].Value = sLotClosing;
 
-                JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)dr.Cells["DetailWarehouse"], sWarehouseClosing);
-                JALRABEXCombobox.SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)dr.Cells["DetailLocation"], sLocationClosing, JALRABEXLoadCombo.getCboWHLocText(sWarehouseClosing, sLocationClosing));
+                JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)dr.Cells["DetailWarehouse"], sWarehouseClosing);
+                JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)dr.Cells["DetailLocation"], sLocationClosing, JALRABEXLoadCombo.getCboWHLocText(sWarehouseClosing, sLocationClosing));
 
                 string sBPCode = JALRABEXCombobox.GetSelectedValueString(this.cboBP) + "";
                 string sCurrency = JALRABEXCombobox.GetSelectedValueString(this.cboCurrency);
@@ -164,7 +164,7 @@ namespace JALRABEX.WinApp.frmUI
                 return;
 
             DataGridViewRow dr = this.grdDetail.CurrentCell.OwningRow;
-            string sItem = JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)dr.Cells["DetailItem"]);
+            string sItem = JALRABEXCombobox.GetSelectedValueString((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)dr.Cells["DetailItem"]);
             if (sItem == "")
                 return;
             if (JALRABEXUtility.isItemRemark(sItem))
@@ -297,7 +297,7 @@ namespace JALRABEX.WinApp.frmUI
             if (dr.Cells["DetailRefNum"].Value + "" == "")
                 return;
 
-            string sItem = JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)dr.Cells["DetailItem"]);
+            string sItem = JALRABEXCombobox.GetSelectedValueString((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)dr.Cells["DetailItem"]);
             string sRefNum = dr.Cells["DetailRefNum"].Value + "";
             int nRefLine = JALRABEXConvert.ToInt32(dr.Cells["DetailRefLine"].Value);
             decimal nRefOutstandQty = 0;
@@ -450,11 +450,6 @@ namespace JALRABEX.WinApp.frmUI
             }
             else
                 JALRABEXUtility.ShowMessage("IMPORT_NO_VENDOR");
-        }
-
-        private static string SqlText(string sValue)
-        {
-            return (sValue ?? "").Replace("'", "''");
         }
 
         public JALRABEXListItem[] lstType1_Click(string sType, string sSearch)

@@ -8,7 +8,6 @@ namespace JALRABEX.WinApp.frmUI
 {
     public partial class frmSI : JALRABEXFormBase, IFucDocuImportNew, IFupdateDetail, IFGridControl
     {
-        private SIBL BLdocu;
 
         #region [ IMPORT ]
         private void btnImportDocu_Click(object sender, EventArgs e)
@@ -30,7 +29,7 @@ namespace JALRABEX.WinApp.frmUI
             // Double-clicks on header cells have a negative row or column index.
             if (e.RowIndex < 0 || e.ColumnIndex < 0)
                 return;
-            string selected_item = JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[e.RowIndex].Cells["DetailItem"]);
+            string selected_item = JALRABEXCombobox.GetSelectedValueString((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[e.RowIndex].Cells["DetailItem"]);
             string sColumnName = grdDetail.Columns[e.ColumnIndex].Name;
             // A unit can only be chosen once the row has an item, because the selector is opened
             // for that item.
@@ -54,7 +53,7 @@ namespace JALRABEX.WinApp.frmUI
                 return;
             int iColumn = grdDetail.SelectedCells[0].ColumnIndex;
             int iRow = grdDetail.SelectedCells[0].RowIndex;
-            string itemcode = JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[iRow].Cells["DetailItem"]);
+            string itemcode = JALRABEXCombobox.GetSelectedValueString((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[iRow].Cells["DetailItem"]);
             if (itemcode == "")
                 return;
             if (grdDetail.Columns[iColumn].Name == "DetailUOMcode")

@@ -11,7 +11,7 @@ using JALRABEX.Utility.Resources;
 
 namespace JALRABEX.WinApp.frmUI
 {
-    public partial class frmSI : JALRABEX.Utility.JALRABEXFormBase, JALRABEX.Utility.IFucDocuImportNew, JALRABEX.Utility.IFupdateDetail, JALRABEX.Utility.IFGridControl
+    public partial class frmSI : JALRABEX.WinApp.JALRABEXFormBase, JALRABEX.Utility.IFucDocuImportNew, JALRABEX.Utility.IFupdateDetail, JALRABEX.Utility.IFGridControl
     {
 
         #region Variables declaration

@@ -135,7 +135,7 @@ namespace JALRABEX.WinApp.frmUI
             string sCtrlAcc = JALRABEXCombobox.GetSelectedValueString(cboChart);
 
             AccountBL accBL = new AccountBL(CurrentAccess.cnPublic, "UB", 1);
-            ISCDTransaction cnScript = new ISCDTransaction(CurrentAccess.cnPublic, CurrentAccess.iCommandTimeout);
+            VALNOLIATransaction cnScript = new VALNOLIATransaction(CurrentAccess.cnPublic, CurrentAccess.iCommandTimeout);
 
             decimal amt, ttlAmt = 0;
             int iVoid;

@@ -104,7 +104,7 @@ namespace JALRABEX.WinApp.frmUI {
             int iRow;
             foreach (DataRow dr in dt.Rows) {
                 iRow = grdChart.Rows.Add();
-                ((DataGridViewCustomColumn.ccComboBoxCell)grdChart.Rows[iRow].Cells["ChartCode"]).SetSelectedValue(string.Concat(dr["sChartCode"]));
+                ((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)grdChart.Rows[iRow].Cells["ChartCode"]).SetSelectedValue(string.Concat(dr["sChartCode"]));
             }
 
             grdRate.Rows.Clear();
@@ -151,7 +151,7 @@ namespace JALRABEX.WinApp.frmUI {
             int iRow;
             while (BO.Read()) {
                 iRow = grdChart.Rows.Add();
-                ((DataGridViewCustomColumn.ccComboBoxCell)grdChart.Rows[iRow].Cells["ChartCode"]).SetSelectedValue(BO.sUnrealiseChart);
+                ((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)grdChart.Rows[iRow].Cells["ChartCode"]).SetSelectedValue(BO.sUnrealiseChart);
             }
 
             grdRate.Rows.Clear();
@@ -186,7 +186,7 @@ namespace JALRABEX.WinApp.frmUI {
             switch (sType) {
                 case "":
                     JALRABEXLoadCombo.loadCboChart(this, cboChart, "Unrealise");
-                    JALRABEXLoadCombo.loadCboChart(this, (DataGridViewCustomColumn.ccComboBoxColumn)grdChart.Columns["ChartCode"], "");
+                    JALRABEXLoadCombo.loadCboChart(this, (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdChart.Columns["ChartCode"], "");
                     break;
                 case "Chart": {
                     // Reloading the chart list keeps the previously selected account when there
@@ -197,7 +197,7 @@ namespace JALRABEX.WinApp.frmUI {
                         JALRABEXLoadCombo.loadCboChart(this, cboChart, "Unrealise");
                         cboChart.SetSelectedValue(sSelect);
                     }
-                    JALRABEXLoadCombo.loadCboChart(this, (DataGridViewCustomColumn.ccComboBoxColumn)grdChart.Columns["ChartCode"], "");
+                    JALRABEXLoadCombo.loadCboChart(this, (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdChart.Columns["ChartCode"], "");
                     break;
                 }
             }
@@ -397,7 +397,7 @@ namespace JALRABEX.WinApp.frmUI {
                 BOC.TransType = VALNOLIATransTypeEnum.Insert;
                 BOC.sCompanyCode = BOreg.sCompanyCode;
                 BOC.sUnrealiseNum = BOreg.sUnrealiseNum;
-                BOC.sUnrealiseChart = ((DataGridViewCustomColumn.ccComboBoxCell)dgvr.Cells["ChartCode"]).GetSelectedValueString();
+                BOC.sUnrealiseChart = ((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)dgvr.Cells["ChartCode"]).GetSelectedValueString();
                 BOC.dtLastUpdate_dt = BOreg.dtLastUpdate_dt;
                 BOC.sLastUpdate_id = BOreg.sLastUpdate_id;
                 BOC.dtLastUpdate_dt = BOreg.dtLastUpdate_dt;
@@ -487,7 +487,7 @@ namespace JALRABEX.WinApp.frmUI {
                 string sSql;
                 foreach (DataGridViewRow dgvr in grdChart.Rows) {
                     if (dgvr.IsNewRow) continue; // Last Line
-                    string sCode = ((DataGridViewCustomColumn.ccComboBoxCell)dgvr.Cells["ChartCode"]).GetSelectedValueString();
+                    string sCode = ((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)dgvr.Cells["ChartCode"]).GetSelectedValueString();
                     if (sCode != "") {
                         // Codes already in the grid become a "('A', 'B')" list so the query skips
                         // them. With none, the NOT IN clause is left out.
@@ -503,7 +503,7 @@ namespace JALRABEX.WinApp.frmUI {
                 var dt = JALRABEXUtility.getDataTable(sSql, false);
                 foreach (DataRow dr in dt.Rows) {
                     int iRow = grdChart.Rows.Add();
-                    ((DataGridViewCustomColumn.ccComboBoxCell)grdChart.Rows[iRow].Cells["ChartCode"]).SetSelectedValue(string.Concat(dr["sChartCode"]));
+                    ((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)grdChart.Rows[iRow].Cells["ChartCode"]).SetSelectedValue(string.Concat(dr["sChartCode"]));
                 }
             }
         }
@@ -663,8 +663,8 @@ namespace JALRABEX.WinApp.frmUI {
             sChartCode = "";
             foreach (DataGridViewRow dgvr in grdChart.Rows) {
                 if (dgvr.IsNewRow) continue; // Last Line
-                if (sChartCode == "") sChartCode = "'" + sqlText(((DataGridViewCustomColumn.ccComboBoxCell)dgvr.Cells["ChartCode"]).GetSelectedValueString()) + "'";
-                else sChartCode += ", '" + sqlText(((DataGridViewCustomColumn.ccComboBoxCell)dgvr.Cells["ChartCode"]).GetSelectedValueString()) + "'";
+                if (sChartCode == "") sChartCode = "'" + sqlText(((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)dgvr.Cells["ChartCode"]).GetSelectedValueString()) + "'";
+                else sChartCode += ", '" + sqlText(((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)dgvr.Cells["ChartCode"]).GetSelectedValueString()) + "'";
             }
         }
 

@@ -56,11 +56,11 @@ namespace JALRABEX.WinApp.frmUI
             BOopt.WhereFilter = Role.WhereFilters.None;
             //Check if got license to access SAM and F5SUBMIT Module
             if(!JALRABEXLicenseClient.LicenseData.hasF5SubmitModule && !CurrentAccess.isSAM)
-                BOopt.ISCDWhereCustom = " WHERE sRoleId NOT IN ('MGTDASH', 'SALEDASH', 'F5SUBMIT') ";
+                BOopt.VALNOLIAWhereCustom = " WHERE sRoleId NOT IN ('MGTDASH', 'SALEDASH', 'F5SUBMIT') ";
             else if(JALRABEXLicenseClient.LicenseData.hasF5SubmitModule && !CurrentAccess.isSAM)
-                BOopt.ISCDWhereCustom = " WHERE sRoleId NOT IN ('MGTDASH', 'SALEDASH') ";
+                BOopt.VALNOLIAWhereCustom = " WHERE sRoleId NOT IN ('MGTDASH', 'SALEDASH') ";
             else if (!JALRABEXLicenseClient.LicenseData.hasF5SubmitModule && CurrentAccess.isSAM)  {
-                BOopt.ISCDWhereCustom = " WHERE sRoleId NOT IN ('F5SUBMIT') ";
+                BOopt.VALNOLIAWhereCustom = " WHERE sRoleId NOT IN ('F5SUBMIT') ";
             }
             BOopt.OrderByFilter = Role.OrderByFilters.sRoleName;
             BOopt.Open();
@@ -188,9 +188,9 @@ namespace JALRABEX.WinApp.frmUI
 
             User BOopt = new User(CurrentAccess.cnPublic);
             BOopt.WhereFilter = User.WhereFilters.None;
-            BOopt.ISCDWhereCustom = " WHERE isUserTemplate = 1 ";
+            BOopt.VALNOLIAWhereCustom = " WHERE isUserTemplate = 1 ";
             BOopt.OrderByFilter = User.OrderByFilters.None;
-            BOopt.ISCDOrderByCustom = "sUserId";
+            BOopt.VALNOLIAOrderByCustom = "sUserId";
             BOopt.Open();
             while (BOopt.Read()) cboTemplate.Items.Add(new JALRABEXListItemString(BOopt.sUserId, BOopt.sUserId + " - " + BOopt.sUserName));
         }
@@ -309,30 +309,30 @@ namespace JALRABEX.WinApp.frmUI
                 {
                     JALRABEXDataBaseToken.getDataBaseToken();
 
-                    ISCDTransaction BOTran = new ISCDTransaction(CurrentAccess.cnPublic, CurrentAccess.iCommandTimeout);
+                    VALNOLIATransaction BOTran = new VALNOLIATransaction(CurrentAccess.cnPublic, CurrentAccess.iCommandTimeout);
 
                     User BO = new User(CurrentAccess.cnPublic);
                     BO.LoadByPK(CurrentId);
 
                     Favourite BOfav = new Favourite(CurrentAccess.cnPublic);
-                    BOfav.TransType = ISCDTransTypeEnum.Delete;
+                    BOfav.TransType = VALNOLIATransTypeEnum.Delete;
                     BOfav.sUserId = BOreg.sUserId;
                     BOfav.WhereFilter = Favourite.WhereFilters.sUserId;
                     BOTran.Add(BOfav);
 
                     GridColumn BOgtf = new GridColumn(CurrentAccess.cnPublic);
-                    BOgtf.TransType = ISCDTransTypeEnum.Delete;
+                    BOgtf.TransType = VALNOLIATransTypeEnum.Delete;
                     BOgtf.sUserId = BOreg.sUserId;
                     BOgtf.WhereFilter = GridColumn.WhereFilters.sUserId;
                     BOTran.Add(BOgtf);
 
                     UserRole BOopt = new UserRole(CurrentAccess.cnPublic);
-                    BOopt.TransType = ISCDTransTypeEnum.Delete;
+                    BOopt.TransType = VALNOLIATransTypeEnum.Delete;
                     BOopt.sUserId = BOreg.sUserId;
                     BOopt.WhereFilter = UserRole.WhereFilters.sUserId;
                     BOTran.Add(BOopt);
 
-                    BOreg.TransType = ISCDTransTypeEnum.Delete;
+                    BOreg.TransType = VALNOLIATransTypeEnum.Delete;
                     BOreg.iUser_id = CurrentId;
                     BOreg.WhereFilter = User.WhereFilters.iUser_id;
                     BOTran.Add(BOreg);
@@ -359,8 +359,8 @@ namespace JALRABEX.WinApp.frmUI
             {
                 JALRABEXDataBaseToken.getDataBaseToken();
 
-                ISCDTransaction BOTran = new ISCDTransaction(CurrentAccess.cnPublic, CurrentAccess.iCommandTimeout);
-                BOreg.TransType = ISCDTransTypeEnum.Insert;
+                VALNOLIATransaction BOTran = new VALNOLIATransaction(CurrentAccess.cnPublic, CurrentAccess.iCommandTimeout);
+                BOreg.TransType = VALNOLIATransTypeEnum.Insert;
 
                 BOreg.iConcurrency_id = 1;
                 
@@ -368,7 +368,7 @@ namespace JALRABEX.WinApp.frmUI
 
                 foreach (UserRole BOopt in lstRole)
                 {
-                    BOopt.TransType = ISCDTransTypeEnum.Insert;
+                    BOopt.TransType = VALNOLIATransTypeEnum.Insert;
 
                     BOTran.Add(BOopt);
                 }
@@ -406,20 +406,20 @@ namespace JALRABEX.WinApp.frmUI
 
                 JALRABEXDataBaseToken.getDataBaseToken();
 
-                ISCDTransaction BOTran = new ISCDTransaction(CurrentAccess.cnPublic, CurrentAccess.iCommandTimeout);
+                VALNOLIATransaction BOTran = new VALNOLIATransaction(CurrentAccess.cnPublic, CurrentAccess.iCommandTimeout);
 
-                BOreg.TransType = ISCDTransTypeEnum.Update;
+                BOreg.TransType = VALNOLIATransTypeEnum.Update;
                 BOTran.Add(BOreg);
 
                 UserRole BOtrp = new UserRole(CurrentAccess.cnPublic);
-                BOtrp.TransType = ISCDTransTypeEnum.Delete;
+                BOtrp.TransType = VALNOLIATransTypeEnum.Delete;
                 BOtrp.sUserId = this.LastCode;
                 BOtrp.WhereFilter = UserRole.WhereFilters.sUserId;
                 BOTran.Add(BOtrp);
 
                 foreach (UserRole BOopt in lstRole)
                 {
-                    BOopt.TransType = ISCDTransTypeEnum.Insert;
+                    BOopt.TransType = VALNOLIATransTypeEnum.Insert;
                     BOTran.Add(BOopt);
                 }
 

@@ -114,7 +114,7 @@ namespace JALRABEX.WinApp.frmUI
             BOlocation.WhereFilter = Location.WhereFilters.filterWarehouseCode;
             // The default order is cleared so the custom order by location code applies.
             BOlocation.OrderByFilter = Location.OrderByFilters.none; // clear default Order By
-            BOlocation.ISCDOrderByCustom = " sLocationCode ";
+            BOlocation.VALNOLIAOrderByCustom = " sLocationCode ";
             BOlocation.Open();
             while (BOlocation.Read())
             {
@@ -236,7 +236,7 @@ namespace JALRABEX.WinApp.frmUI
                     // The database token is taken before the transaction and released on both the
                     // success path and the catch path.
                     JALRABEXDataBaseToken.getDataBaseToken(); 
-                    ISCDTransaction BOCol = new ISCDTransaction(CurrentAccess.cnPublic, CurrentAccess.iCommandTimeout);
+                    VALNOLIATransaction BOCol = new VALNOLIATransaction(CurrentAccess.cnPublic, CurrentAccess.iCommandTimeout);
 
                     // BOB is loaded before the delete runs so the log still has the record's
                     // values.
@@ -247,14 +247,14 @@ namespace JALRABEX.WinApp.frmUI
                     // the stored row, not the form.
                     BOreg.LoadByPK(CurrentId);
                     Location BOD1 = new Location(CurrentAccess.cnPublic);
-                    BOD1.TransType = ISCDTransTypeEnum.DELETE;
+                    BOD1.TransType = VALNOLIATransTypeEnum.DELETE;
                     BOD1.sWarehouseCode = BOreg.sWarehouseCode;
                     BOD1.WhereFilter = Location.WhereFilters.filterWarehouseCode;
                     // Locations are queued ahead of the warehouse, so they are removed first
                     // within the same transaction.
                     BOCol.Add(BOD1);
 
-                    BOreg.TransType = ISCDTransTypeEnum.DELETE;
+                    BOreg.TransType = VALNOLIATransTypeEnum.DELETE;
                     BOreg.WhereFilter = Warehouse.WhereFilters.filterPK;
                     BOCol.Add(BOreg);
 
@@ -282,16 +282,16 @@ namespace JALRABEX.WinApp.frmUI
             try
             {
                 JALRABEXDataBaseToken.getDataBaseToken();
-                ISCDTransaction BOCol = new ISCDTransaction(CurrentAccess.cnPublic , CurrentAccess.iCommandTimeout);
+                VALNOLIATransaction BOCol = new VALNOLIATransaction(CurrentAccess.cnPublic , CurrentAccess.iCommandTimeout);
 
-                BOreg.TransType = ISCDTransTypeEnum.INSERT;
+                BOreg.TransType = VALNOLIATransTypeEnum.INSERT;
                 BOreg.iConcurrency_id = 1;
                 // The master is queued before its locations and starts with concurrency id 1.
                 BOCol.Add(BOreg);
 
                 foreach (Location BOlocation in lstLoc)
                 {
-                    BOlocation.TransType = ISCDTransTypeEnum.INSERT;
+                    BOlocation.TransType = VALNOLIATransTypeEnum.INSERT;
                     BOCol.Add(BOlocation);
                 }
 
@@ -322,10 +322,10 @@ namespace JALRABEX.WinApp.frmUI
             {
                 JALRABEXDataBaseToken.getDataBaseToken();
 
-                ISCDTransaction BOCol = new ISCDTransaction(CurrentAccess.cnPublic , CurrentAccess.iCommandTimeout);
+                VALNOLIATransaction BOCol = new VALNOLIATransaction(CurrentAccess.cnPublic , CurrentAccess.iCommandTimeout);
                 JALRABEXDataBase<Location> objDB = new JALRABEXDataBase<Location>();
 
-                BOreg.TransType = ISCDTransTypeEnum.UPDATE;
+                BOreg.TransType = VALNOLIATransTypeEnum.UPDATE;
                 BOCol.Add(BOreg);
 
                 Location BOLocation = new Location(CurrentAccess.cnPublic);
@@ -345,10 +345,10 @@ namespace JALRABEX.WinApp.frmUI
                 // none get the primary-key filter. The reader at 306 used the warehouse-code
                 // filter, which matches every location of the warehouse.
                 for (int idx = 0; idx < BOCol.Count; idx++)
-                    if (BOCol[idx].TransType == ISCDTransTypeEnum.DELETEINSERT
-                        || BOCol[idx].TransType == ISCDTransTypeEnum.DELETE
-                        || BOCol[idx].TransType == ISCDTransTypeEnum.UPDATE
-                        || BOCol[idx].TransType == ISCDTransTypeEnum.NONE)
+                    if (BOCol[idx].TransType == VALNOLIATransTypeEnum.DELETEINSERT
+                        || BOCol[idx].TransType == VALNOLIATransTypeEnum.DELETE
+                        || BOCol[idx].TransType == VALNOLIATransTypeEnum.UPDATE
+                        || BOCol[idx].TransType == VALNOLIATransTypeEnum.NONE)
                     {
                         if (BOCol[idx] is Location)
                             ((Location)BOCol[idx]).WhereFilter = Location.WhereFilters.filterPK;
