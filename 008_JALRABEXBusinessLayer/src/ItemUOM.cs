@@ -299,9 +299,9 @@ namespace JALRABEX.BusinessLayer
 			{ 
             	m_sUOMRefText1 = value;
                 if (value == null || value.Trim() == "") 
-                    FieldToNull("m_sUOMRefText1"); 
+                    FieldToNull("sUOMRefText1"); 
                 else 
-                    FieldToNotNull("m_sUOMRefText1");
+                    FieldToNotNull("sUOMRefText1");
 			}
 		}
 		public string sUOMRefText2
@@ -311,9 +311,9 @@ namespace JALRABEX.BusinessLayer
 			{ 
             	m_sUOMRefText2 = value;
                 if (value == null || value.Trim() == "") 
-                    FieldToNull("m_sUOMRefText2"); 
+                    FieldToNull("sUOMRefText2"); 
                 else 
-                    FieldToNotNull("m_sUOMRefText2");
+                    FieldToNotNull("sUOMRefText2");
 			}
 		}
 		public string sUOMRefText3
@@ -323,9 +323,9 @@ namespace JALRABEX.BusinessLayer
 			{ 
             	m_sUOMRefText3 = value;
                 if (value == null || value.Trim() == "") 
-                    FieldToNull("m_sUOMRefText3"); 
+                    FieldToNull("sUOMRefText3"); 
                 else 
-                    FieldToNotNull("m_sUOMRefText3");
+                    FieldToNotNull("sUOMRefText3");
 			}
 		}
 		public string sUOMRefText4
@@ -335,9 +335,9 @@ namespace JALRABEX.BusinessLayer
 			{ 
             	m_sUOMRefText4 = value;
                 if (value == null || value.Trim() == "") 
-                    FieldToNull("m_sUOMRefText4"); 
+                    FieldToNull("sUOMRefText4"); 
                 else 
-                    FieldToNotNull("m_sUOMRefText4");
+                    FieldToNotNull("sUOMRefText4");
 			}
 		}
 		public decimal nUOMRefValue1
@@ -346,7 +346,7 @@ namespace JALRABEX.BusinessLayer
 			set 
 			{ 
 		        m_nUOMRefValue1 = value; 
-		        FieldToNotNull("m_nUOMRefValue1");
+		        FieldToNotNull("nUOMRefValue1");
 			}
 		}
 		public decimal nUOMRefValue2
@@ -355,7 +355,7 @@ namespace JALRABEX.BusinessLayer
 			set 
 			{ 
 		        m_nUOMRefValue2 = value; 
-		        FieldToNotNull("m_nUOMRefValue2");
+		        FieldToNotNull("nUOMRefValue2");
 			}
 		}			
 
