@@ -38,9 +38,9 @@ namespace JALRABEX.WinApp.frmRpt
             this.radF8 = new System.Windows.Forms.RadioButton();
             this.label1 = new System.Windows.Forms.Label();
             this.pForm5 = new System.Windows.Forms.Panel();
-            this.ucForm5 = new JALRABEX.Utility.ucFormF5v2();
+            this.ucForm5 = new JALRABEX.Utility.ucFormF5();
             this.pForm8 = new System.Windows.Forms.Panel();
-            this.ucForm8 = new JALRABEX.Utility.ucFormF8v2();
+            this.ucForm8 = new JALRABEX.Utility.ucFormF8();
             this.radTest = new System.Windows.Forms.RadioButton();
             this.cboTest = new JALRABEX.Utility.ccComboBox();
             this.radF7 = new System.Windows.Forms.RadioButton();
@@ -409,8 +409,8 @@ namespace JALRABEX.WinApp.frmRpt
         private JALRABEX.Utility.ccButton btnLogin;
         private System.Windows.Forms.RadioButton radTaxAgent;
         private System.Windows.Forms.RadioButton radBusiness;
-        private Utility.ucFormF5v2 ucForm5;
-        private Utility.ucFormF8v2 ucForm8;
+        private Utility.ucFormF5 ucForm5;
+        private Utility.ucFormF8 ucForm8;
         private Utility.ucFormF7 ucForm7;
         private System.Windows.Forms.Label label8;
         private JALRABEX.Utility.ccComboBox cboFromDay;
