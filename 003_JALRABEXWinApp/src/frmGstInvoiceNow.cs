@@ -294,7 +294,7 @@ namespace JALRABEX.WinApp
             this.txtEmail.Name = "txtEmail";
             this.txtEmail.Size = new System.Drawing.Size(400, 23);
             this.txtEmail.TabIndex = 1;
-            this.txtEmail.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.String;
+            this.txtEmail.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtEmail.TextForeColor = System.Drawing.Color.Empty;
             this.txtEmail.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtEmail.WaterMarkText = "";
@@ -319,7 +319,7 @@ namespace JALRABEX.WinApp
             this.txtCompany.Name = "txtCompany";
             this.txtCompany.Size = new System.Drawing.Size(400, 23);
             this.txtCompany.TabIndex = 27;
-            this.txtCompany.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.String;
+            this.txtCompany.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtCompany.TextForeColor = System.Drawing.Color.Empty;
             this.txtCompany.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtCompany.WaterMarkText = "";
@@ -334,7 +334,7 @@ namespace JALRABEX.WinApp
             this.txtUen.Name = "txtUen";
             this.txtUen.Size = new System.Drawing.Size(400, 23);
             this.txtUen.TabIndex = 28;
-            this.txtUen.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.String;
+            this.txtUen.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtUen.TextForeColor = System.Drawing.Color.Empty;
             this.txtUen.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtUen.WaterMarkText = "";
@@ -349,7 +349,7 @@ namespace JALRABEX.WinApp
             this.txtPeppol.Name = "txtPeppol";
             this.txtPeppol.Size = new System.Drawing.Size(400, 23);
             this.txtPeppol.TabIndex = 29;
-            this.txtPeppol.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.String;
+            this.txtPeppol.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtPeppol.TextForeColor = System.Drawing.Color.Empty;
             this.txtPeppol.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtPeppol.WaterMarkText = "";
@@ -364,7 +364,7 @@ namespace JALRABEX.WinApp
             this.txtSerial.Name = "txtSerial";
             this.txtSerial.Size = new System.Drawing.Size(400, 23);
             this.txtSerial.TabIndex = 30;
-            this.txtSerial.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.String;
+            this.txtSerial.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtSerial.TextForeColor = System.Drawing.Color.Empty;
             this.txtSerial.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtSerial.WaterMarkText = "";
@@ -389,7 +389,7 @@ namespace JALRABEX.WinApp
             this.txtCName.Name = "txtCName";
             this.txtCName.Size = new System.Drawing.Size(400, 23);
             this.txtCName.TabIndex = 32;
-            this.txtCName.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.String;
+            this.txtCName.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtCName.TextForeColor = System.Drawing.Color.Empty;
             this.txtCName.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtCName.WaterMarkText = "";
@@ -414,7 +414,7 @@ namespace JALRABEX.WinApp
             this.txtCNumber.Name = "txtCNumber";
             this.txtCNumber.Size = new System.Drawing.Size(400, 23);
             this.txtCNumber.TabIndex = 34;
-            this.txtCNumber.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.String;
+            this.txtCNumber.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtCNumber.TextForeColor = System.Drawing.Color.Empty;
             this.txtCNumber.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtCNumber.WaterMarkText = "";

@@ -40,7 +40,7 @@ namespace JALRABEX.WinApp
             RenderCategory();
             // The start category matches AddCategoryItem, which hides FF from non-Normal accounts
             // and CF from Normal ones.
-            if (CurrentAccess.norsavexAccType != CurrentAccess.NorsaVexAccountType.Normal)
+            if (CurrentAccess.norsavexAccType != CurrentAccess.NorsaVexAccountType.Customer)
                 RenderMenu("CF");
             else
                 RenderMenu("FF");
@@ -94,8 +94,8 @@ namespace JALRABEX.WinApp
 
             // Category visibility depends on account type and licence; hidden categories get no
             // button.
-            if (CurrentAccess.norsavexAccType != CurrentAccess.NorsaVexAccountType.Normal && sCode == "FF") return;
-            if (CurrentAccess.norsavexAccType == CurrentAccess.NorsaVexAccountType.Normal && sCode == "CF") return;
+            if (CurrentAccess.norsavexAccType != CurrentAccess.NorsaVexAccountType.Customer && sCode == "FF") return;
+            if (CurrentAccess.norsavexAccType == CurrentAccess.NorsaVexAccountType.Customer && sCode == "CF") return;
             if (isLimitedAccount && sCode == "AR") return;
             if (isLimitedAccount && sCode == "AP") return;
             if (isLimitedAccount && sCode == "AJ") return;
@@ -237,16 +237,16 @@ namespace JALRABEX.WinApp
                     // Rows that belong to a group are hidden until that group is expanded. For a
                     // Normal account on an unregistered PC this collapse is skipped, but the
                     // registration filters below still apply.
-                    if ((CurrentApp.isPCRegistered || CurrentAccess.norsavexAccType != CurrentAccess.NorsaVexAccountType.Normal) && subSubMenu != "" && sShowSubSubMenu.IndexOf(subSubMenu) < 0)
+                    if ((CurrentApp.isPCRegistered || CurrentAccess.norsavexAccType != CurrentAccess.NorsaVexAccountType.Customer) && subSubMenu != "" && sShowSubSubMenu.IndexOf(subSubMenu) < 0)
                         continue;
                     // Without system registration, only the licence entry is shown.
                     if (!CurrentApp.isSystemRegistered && code != "UALIC")
                         continue;
                     // With the system registered but not this PC, a Normal account sees only the
                     // PC registration and licence entries.
-                    if (CurrentApp.isSystemRegistered && !CurrentApp.isPCRegistered && CurrentAccess.norsavexAccType == CurrentAccess.NorsaVexAccountType.Normal && code != "UAPCR" && code != "UAPCA" && code != "UALIC" && code != "CFLIP")
+                    if (CurrentApp.isSystemRegistered && !CurrentApp.isPCRegistered && CurrentAccess.norsavexAccType == CurrentAccess.NorsaVexAccountType.Customer && code != "UAPCR" && code != "UAPCA" && code != "UALIC" && code != "CFLIP")
                         continue;
-                    if (CurrentAccess.norsavexAccType != CurrentAccess.NorsaVexAccountType.Normal && code == "UAPWD")
+                    if (CurrentAccess.norsavexAccType != CurrentAccess.NorsaVexAccountType.Customer && code == "UAPWD")
                         continue;
                     if (CurrentAccess.isHosting && (code == "UARST" || code == "UAABS"))
                         continue;
@@ -564,7 +564,7 @@ namespace JALRABEX.WinApp
             {
                 // Favourites can be edited only by Normal accounts. Under FF the menu offers
                 // removal, elsewhere it offers adding. Group headers get no menu.
-                if (CurrentAccess.norsavexAccType != CurrentAccess.NorsaVexAccountType.Normal) return;
+                if (CurrentAccess.norsavexAccType != CurrentAccess.NorsaVexAccountType.Customer) return;
                 Point point = new Point(e.X, e.Y);
                 if (toolStripMenu.GetItemAt(point) is ToolStripLabel)
                 {

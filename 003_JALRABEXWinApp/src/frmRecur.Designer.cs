@@ -99,7 +99,7 @@ namespace JALRABEX.WinApp
 			this.txtDocu.ReadOnly = true;
 			this.txtDocu.Size = new System.Drawing.Size(210, 23);
 			this.txtDocu.TabIndex = 3;
-			this.txtDocu.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Text;
+			this.txtDocu.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
 			this.txtDocu.TextForeColor = System.Drawing.Color.Empty;
 			this.txtDocu.WaterMarkForeColor = System.Drawing.Color.LightGray;
 			this.txtDocu.WaterMarkText = "";
@@ -309,7 +309,7 @@ namespace JALRABEX.WinApp
 			this.txtName.Name = "txtName";
 			this.txtName.Size = new System.Drawing.Size(210, 23);
 			this.txtName.TabIndex = 1;
-			this.txtName.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Text;
+			this.txtName.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
 			this.txtName.TextForeColor = System.Drawing.Color.Empty;
 			this.txtName.WaterMarkForeColor = System.Drawing.Color.LightGray;
 			this.txtName.WaterMarkText = "";
@@ -386,7 +386,7 @@ namespace JALRABEX.WinApp
 			this.cFind,
 			this.cFormat,
 			this.cMonthEnd});
-			this.dgvReplace.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Normal;
+			this.dgvReplace.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
 			this.dgvReplace.Location = new System.Drawing.Point(125, 335);
 			this.dgvReplace.Name = "dgvReplace";
 			this.dgvReplace.RowHeadersVisible = false;

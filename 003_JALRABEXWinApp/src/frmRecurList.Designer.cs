@@ -209,7 +209,7 @@ namespace JALRABEX.WinApp
             this.txtSearch.Name = "txtSearch";
             this.txtSearch.Size = new System.Drawing.Size(300, 23);
             this.txtSearch.TabIndex = 2;
-            this.txtSearch.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.NORMAL;
+            this.txtSearch.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtSearch.TextForeColor = System.Drawing.Color.Empty;
             this.txtSearch.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtSearch.WaterMarkText = "";

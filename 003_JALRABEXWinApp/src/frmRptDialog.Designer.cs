@@ -60,7 +60,7 @@ namespace JALRABEX.WinApp
             this.grdSort.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.SortBy,
             this.SortOrder});
-            this.grdSort.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Normal;
+            this.grdSort.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
             this.grdSort.Location = new System.Drawing.Point(508, 12);
             this.grdSort.Name = "grdSort";
             this.grdSort.RowHeadersWidth = 30;

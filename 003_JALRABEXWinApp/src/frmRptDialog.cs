@@ -207,7 +207,7 @@ namespace JALRABEX.WinApp
                         if (sDatatype.ToUpper() == "NUMBER")
                             txt.TextBoxType = ccTextBox.TextBoxTypeEnum.Numeric;
                         else
-                            txt.TextBoxType = ccTextBox.TextBoxTypeEnum.String;
+                            txt.TextBoxType = ccTextBox.TextBoxTypeEnum.Normal;
                         
                         txt.Name = "txt" + sFilterName;
                         txt.Tag = lstPara;
@@ -603,14 +603,14 @@ namespace JALRABEX.WinApp
                                     xmlNodeLineItem.InnerText = "0cm";
                                     break;
                                 case "Height":
-                                    float titleHeight_New = (float)Math.Round(objLayoutV0_unit.UnitConvertTo((decimal)titleHeight, UnitTypes.Centimeter, UnitTypes.Inch).Value, 5);
-                                    float footerHeight_New = (float)Math.Round(objLayoutV0_unit.UnitConvertTo((decimal)footerHeight, UnitTypes.Centimeter, UnitTypes.Inch).Value, 5);
-                                    float margin_Top_New = (float)Math.Round(objLayoutV0_unit.UnitConvertTo((decimal)margin_Top, UnitTypes.Centimeter, UnitTypes.Inch).Value, 5);
-                                    float margin_Bottom_New = (float)Math.Round(objLayoutV0_unit.UnitConvertTo((decimal)margin_Bottom, UnitTypes.Centimeter, UnitTypes.Inch).Value, 5);
+                                    float titleHeight_New = (float)Math.Round(objLayoutV0_unit.UnitConvertTo((decimal)titleHeight, UnitTypes.Cm, UnitTypes.In).Value, 5);
+                                    float footerHeight_New = (float)Math.Round(objLayoutV0_unit.UnitConvertTo((decimal)footerHeight, UnitTypes.Cm, UnitTypes.In).Value, 5);
+                                    float margin_Top_New = (float)Math.Round(objLayoutV0_unit.UnitConvertTo((decimal)margin_Top, UnitTypes.Cm, UnitTypes.In).Value, 5);
+                                    float margin_Bottom_New = (float)Math.Round(objLayoutV0_unit.UnitConvertTo((decimal)margin_Bottom, UnitTypes.Cm, UnitTypes.In).Value, 5);
                                     float fTotalByInch = titleHeight_New + footerHeight_New + margin_Top_New + margin_Bottom_New;
-                                    float fLastLineHeightByInchBeforeFix = (float)Math.Round(objLayoutV0_unit.UnitConvertTo((decimal)A4_height, UnitTypes.Centimeter, UnitTypes.Inch).Value, 5);
+                                    float fLastLineHeightByInchBeforeFix = (float)Math.Round(objLayoutV0_unit.UnitConvertTo((decimal)A4_height, UnitTypes.Cm, UnitTypes.In).Value, 5);
                                     float fLastLineHeightByInchAfterFix = fLastLineHeightByInchBeforeFix - fTotalByInch;
-                                    float fLastLineHeightCmAfterFix = (float)Math.Round(objLayoutV0_unit.UnitConvertTo((decimal)fLastLineHeightByInchAfterFix, UnitTypes.Inch, UnitTypes.Centimeter).Value, 5) * aTotalPages;
+                                    float fLastLineHeightCmAfterFix = (float)Math.Round(objLayoutV0_unit.UnitConvertTo((decimal)fLastLineHeightByInchAfterFix, UnitTypes.In, UnitTypes.Cm).Value, 5) * aTotalPages;
                                     
                                     // Line height can't be -ve :
                                     if (fLastLineHeightCmAfterFix < 0)

@@ -71,7 +71,7 @@ namespace JALRABEX.WinApp
             this.txtQuery.ScrollBars = System.Windows.Forms.ScrollBars.Both;
             this.txtQuery.Size = new System.Drawing.Size(757, 517);
             this.txtQuery.TabIndex = 0;
-            this.txtQuery.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Text;
+            this.txtQuery.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtQuery.TextForeColor = System.Drawing.Color.Empty;
             this.txtQuery.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtQuery.WaterMarkText = "";
@@ -231,7 +231,7 @@ namespace JALRABEX.WinApp
             this.grdSort.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.SortBy,
             this.SortOrder});
-            this.grdSort.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Normal;
+            this.grdSort.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
             this.grdSort.Location = new System.Drawing.Point(31, 346);
             this.grdSort.Name = "grdSort";
             this.grdSort.RowHeadersWidth = 30;

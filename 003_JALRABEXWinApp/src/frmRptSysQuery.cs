@@ -324,7 +324,7 @@ namespace JALRABEX.WinApp
                     case "NUMBER":
                         ccTextBox txtTemp = new ccTextBox();
                         if (sDataType.ToUpper() == "NUMBER") txtTemp.TextBoxType = ccTextBox.TextBoxTypeEnum.Number;
-                        else txtTemp.TextBoxType = ccTextBox.TextBoxTypeEnum.Text;
+                        else txtTemp.TextBoxType = ccTextBox.TextBoxTypeEnum.Normal;
                         txtTemp.Name = @"txt" + sFilterName;
                         txtTemp.Tag = lstData;
                         txtTemp.Width = 150;

@@ -163,7 +163,7 @@ namespace JALRABEX.WinApp.frmCRM
             this.txtName.Name = "txtName";
             this.txtName.Size = new System.Drawing.Size(319, 23);
             this.txtName.TabIndex = 37;
-            this.txtName.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Text;
+            this.txtName.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtName.TextForeColor = System.Drawing.Color.Empty;
             this.txtName.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtName.WaterMarkText = "";
@@ -225,7 +225,7 @@ namespace JALRABEX.WinApp.frmCRM
             this.txtRemark.Name = "txtRemark";
             this.txtRemark.Size = new System.Drawing.Size(319, 23);
             this.txtRemark.TabIndex = 1028;
-            this.txtRemark.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Text;
+            this.txtRemark.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtRemark.TextForeColor = System.Drawing.Color.Empty;
             this.txtRemark.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtRemark.WaterMarkText = "";
@@ -249,7 +249,7 @@ namespace JALRABEX.WinApp.frmCRM
             this.txtNote.Name = "txtNote";
             this.txtNote.Size = new System.Drawing.Size(319, 23);
             this.txtNote.TabIndex = 1030;
-            this.txtNote.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Text;
+            this.txtNote.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtNote.TextForeColor = System.Drawing.Color.Empty;
             this.txtNote.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtNote.WaterMarkText = "";
@@ -273,7 +273,7 @@ namespace JALRABEX.WinApp.frmCRM
             this.txtTask.Name = "txtTask";
             this.txtTask.Size = new System.Drawing.Size(319, 23);
             this.txtTask.TabIndex = 1032;
-            this.txtTask.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Text;
+            this.txtTask.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtTask.TextForeColor = System.Drawing.Color.Empty;
             this.txtTask.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtTask.WaterMarkText = "";

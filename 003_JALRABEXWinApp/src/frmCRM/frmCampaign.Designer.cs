@@ -126,7 +126,7 @@ namespace JALRABEX.WinApp.frmCRM
             this.txtSales.Size = new System.Drawing.Size(150, 23);
             this.txtSales.TabIndex = 19;
             this.txtSales.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtSales.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Double;
+            this.txtSales.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             this.txtSales.TextForeColor = System.Drawing.Color.Empty;
             this.txtSales.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtSales.WaterMarkText = "";
@@ -150,7 +150,7 @@ namespace JALRABEX.WinApp.frmCRM
             this.txtTarget.Size = new System.Drawing.Size(150, 23);
             this.txtTarget.TabIndex = 17;
             this.txtTarget.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtTarget.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Double;
+            this.txtTarget.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             this.txtTarget.TextForeColor = System.Drawing.Color.Empty;
             this.txtTarget.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtTarget.WaterMarkText = "";
@@ -197,7 +197,7 @@ namespace JALRABEX.WinApp.frmCRM
             this.txtResponse.Size = new System.Drawing.Size(150, 23);
             this.txtResponse.TabIndex = 23;
             this.txtResponse.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtResponse.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.NumbersOnly;
+            this.txtResponse.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Number;
             this.txtResponse.TextForeColor = System.Drawing.Color.Empty;
             this.txtResponse.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtResponse.WaterMarkText = "";
@@ -221,7 +221,7 @@ namespace JALRABEX.WinApp.frmCRM
             this.txtOut.Size = new System.Drawing.Size(150, 23);
             this.txtOut.TabIndex = 21;
             this.txtOut.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtOut.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.NumbersOnly;
+            this.txtOut.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Number;
             this.txtOut.TextForeColor = System.Drawing.Color.Empty;
             this.txtOut.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtOut.WaterMarkText = "";
@@ -245,7 +245,7 @@ namespace JALRABEX.WinApp.frmCRM
             this.txtActual.Size = new System.Drawing.Size(150, 23);
             this.txtActual.TabIndex = 15;
             this.txtActual.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtActual.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Double;
+            this.txtActual.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             this.txtActual.TextForeColor = System.Drawing.Color.Empty;
             this.txtActual.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtActual.WaterMarkText = "";
@@ -269,7 +269,7 @@ namespace JALRABEX.WinApp.frmCRM
             this.txtBudget.Size = new System.Drawing.Size(150, 23);
             this.txtBudget.TabIndex = 13;
             this.txtBudget.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtBudget.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Double;
+            this.txtBudget.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             this.txtBudget.TextForeColor = System.Drawing.Color.Empty;
             this.txtBudget.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtBudget.WaterMarkText = "";

@@ -96,7 +96,7 @@ namespace JALRABEX.WinApp.frmCRM
             this.txtName.Name = "txtName";
             this.txtName.Size = new System.Drawing.Size(540, 23);
             this.txtName.TabIndex = 1;
-            this.txtName.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.None;
+            this.txtName.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtName.TextForeColor = System.Drawing.Color.Empty;
             this.txtName.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtName.WaterMarkText = "";
@@ -209,7 +209,7 @@ namespace JALRABEX.WinApp.frmCRM
             this.txtPercent.Name = "txtPercent";
             this.txtPercent.Size = new System.Drawing.Size(120, 23);
             this.txtPercent.TabIndex = 23;
-            this.txtPercent.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Int;
+            this.txtPercent.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Number;
             this.txtPercent.TextForeColor = System.Drawing.Color.Empty;
             this.txtPercent.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtPercent.WaterMarkText = "";
@@ -224,7 +224,7 @@ namespace JALRABEX.WinApp.frmCRM
             this.txtAmount.Name = "txtAmount";
             this.txtAmount.Size = new System.Drawing.Size(120, 23);
             this.txtAmount.TabIndex = 21;
-            this.txtAmount.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Int;
+            this.txtAmount.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Number;
             this.txtAmount.TextForeColor = System.Drawing.Color.Empty;
             this.txtAmount.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtAmount.WaterMarkText = "";
@@ -317,7 +317,7 @@ namespace JALRABEX.WinApp.frmCRM
             this.cTaskEmp,
             this.cTaskClosed,
             this.cTaskUser});
-            this.grdTask.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.NORMAL;
+            this.grdTask.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
             this.grdTask.Location = new System.Drawing.Point(10, 418);
             this.grdTask.Name = "grdTask";
             this.grdTask.RowHeadersWidth = 30;
@@ -347,7 +347,7 @@ namespace JALRABEX.WinApp.frmCRM
             this.cNoteDescription,
             this.cNoteUser,
             this.cNoteCDate});
-            this.grdNotes.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.NORMAL;
+            this.grdNotes.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
             this.grdNotes.Location = new System.Drawing.Point(10, 245);
             this.grdNotes.Name = "grdNotes";
             this.grdNotes.RowHeadersWidth = 30;
@@ -393,7 +393,7 @@ namespace JALRABEX.WinApp.frmCRM
             this.txtRemark.Name = "txtRemark";
             this.txtRemark.Size = new System.Drawing.Size(540, 53);
             this.txtRemark.TabIndex = 15;
-            this.txtRemark.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.None;
+            this.txtRemark.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtRemark.TextForeColor = System.Drawing.Color.Empty;
             this.txtRemark.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtRemark.WaterMarkText = "";

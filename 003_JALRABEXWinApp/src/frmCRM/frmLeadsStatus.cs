@@ -398,7 +398,7 @@ namespace JALRABEX.WinApp.frmCRM
             this.txtOrder.Name = "txtOrder";
             this.txtOrder.Size = new System.Drawing.Size(60, 23);
             this.txtOrder.TabIndex = 5;
-            this.txtOrder.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.IntegerNumber;
+            this.txtOrder.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Number;
             this.txtOrder.TextForeColor = System.Drawing.Color.Empty;
             this.txtOrder.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtOrder.WaterMarkText = "";
@@ -422,7 +422,7 @@ namespace JALRABEX.WinApp.frmCRM
             this.txtName.Name = "txtName";
             this.txtName.Size = new System.Drawing.Size(380, 23);
             this.txtName.TabIndex = 3;
-            this.txtName.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.TextBox;
+            this.txtName.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtName.TextForeColor = System.Drawing.Color.Empty;
             this.txtName.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtName.WaterMarkText = "";

@@ -318,7 +318,7 @@ namespace JALRABEX.WinApp.frmCRM
             this.txtName.Name = "txtName";
             this.txtName.Size = new System.Drawing.Size(380, 23);
             this.txtName.TabIndex = 3;
-            this.txtName.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.ALL_CHARACTER;
+            this.txtName.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtName.TextForeColor = System.Drawing.Color.Empty;
             this.txtName.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtName.WaterMarkText = "";

@@ -53,7 +53,7 @@ namespace JALRABEX.WinApp.frmCRM
             this.cTaskDescription,
             this.cTaskDue,
             this.cTaskEmp});
-            this.grdTask.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Normal;
+            this.grdTask.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
             this.grdTask.Location = new System.Drawing.Point(10, 35);
             this.grdTask.Name = "grdTask";
             this.grdTask.RowHeadersVisible = false;

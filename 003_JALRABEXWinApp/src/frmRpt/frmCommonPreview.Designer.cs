@@ -74,7 +74,7 @@ namespace JALRABEX.WinApp.frmRpt
                         | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right)));
             this.dgvView.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.dgvView.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.CommonForms;
+            this.dgvView.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
             this.dgvView.Location = new System.Drawing.Point(0, 0);
             this.dgvView.Name = "dgvView";
             this.dgvView.ReadOnly = true;
@@ -109,7 +109,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtTBDebit.Size = new System.Drawing.Size(150, 23);
             this.txtTBDebit.TabIndex = 1039;
             this.txtTBDebit.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtTBDebit.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Money;
+            this.txtTBDebit.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             this.txtTBDebit.TextForeColor = System.Drawing.Color.Empty;
             this.txtTBDebit.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtTBDebit.WaterMarkText = "";
@@ -125,7 +125,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtTBCredit.Size = new System.Drawing.Size(150, 23);
             this.txtTBCredit.TabIndex = 1040;
             this.txtTBCredit.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtTBCredit.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Money;
+            this.txtTBCredit.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             this.txtTBCredit.TextForeColor = System.Drawing.Color.Empty;
             this.txtTBCredit.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtTBCredit.WaterMarkText = "";
@@ -153,7 +153,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtTBTotal.Size = new System.Drawing.Size(300, 23);
             this.txtTBTotal.TabIndex = 1041;
             this.txtTBTotal.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.txtTBTotal.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Money;
+            this.txtTBTotal.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             this.txtTBTotal.TextForeColor = System.Drawing.Color.Empty;
             this.txtTBTotal.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtTBTotal.WaterMarkText = "";
@@ -181,7 +181,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtBADebit.Size = new System.Drawing.Size(120, 23);
             this.txtBADebit.TabIndex = 1049;
             this.txtBADebit.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtBADebit.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Money;
+            this.txtBADebit.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             this.txtBADebit.TextForeColor = System.Drawing.Color.Empty;
             this.txtBADebit.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtBADebit.WaterMarkText = "";
@@ -197,7 +197,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtBACredit.Size = new System.Drawing.Size(120, 23);
             this.txtBACredit.TabIndex = 1050;
             this.txtBACredit.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtBACredit.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Money;
+            this.txtBACredit.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             this.txtBACredit.TextForeColor = System.Drawing.Color.Empty;
             this.txtBACredit.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtBACredit.WaterMarkText = "";
@@ -225,7 +225,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtBATotal.Size = new System.Drawing.Size(240, 23);
             this.txtBATotal.TabIndex = 1051;
             this.txtBATotal.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.txtBATotal.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Money;
+            this.txtBATotal.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             this.txtBATotal.TextForeColor = System.Drawing.Color.Empty;
             this.txtBATotal.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtBATotal.WaterMarkText = "";
@@ -253,7 +253,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtBDebit.Size = new System.Drawing.Size(120, 23);
             this.txtBDebit.TabIndex = 1044;
             this.txtBDebit.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtBDebit.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Money;
+            this.txtBDebit.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             this.txtBDebit.TextForeColor = System.Drawing.Color.Empty;
             this.txtBDebit.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtBDebit.WaterMarkText = "";
@@ -269,7 +269,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtBCredit.Size = new System.Drawing.Size(120, 23);
             this.txtBCredit.TabIndex = 1045;
             this.txtBCredit.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtBCredit.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Money;
+            this.txtBCredit.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             this.txtBCredit.TextForeColor = System.Drawing.Color.Empty;
             this.txtBCredit.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtBCredit.WaterMarkText = "";
@@ -297,7 +297,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtBTotal.Size = new System.Drawing.Size(240, 23);
             this.txtBTotal.TabIndex = 1046;
             this.txtBTotal.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.txtBTotal.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Money;
+            this.txtBTotal.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             this.txtBTotal.TextForeColor = System.Drawing.Color.Empty;
             this.txtBTotal.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtBTotal.WaterMarkText = "";

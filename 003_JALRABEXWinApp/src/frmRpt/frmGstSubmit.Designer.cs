@@ -264,7 +264,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtTaxNo.ReadOnly = true;
             this.txtTaxNo.Size = new System.Drawing.Size(200, 27);
             this.txtTaxNo.TabIndex = 10;
-            this.txtTaxNo.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.STRING;
+            this.txtTaxNo.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtTaxNo.TextForeColor = System.Drawing.Color.Empty;
             this.txtTaxNo.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtTaxNo.WaterMarkText = "";
@@ -281,7 +281,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtGstNo.ReadOnly = true;
             this.txtGstNo.Size = new System.Drawing.Size(200, 27);
             this.txtGstNo.TabIndex = 13;
-            this.txtGstNo.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.STRING;
+            this.txtGstNo.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtGstNo.TextForeColor = System.Drawing.Color.Empty;
             this.txtGstNo.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtGstNo.WaterMarkText = "";
@@ -298,7 +298,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtPeriod.ReadOnly = true;
             this.txtPeriod.Size = new System.Drawing.Size(200, 27);
             this.txtPeriod.TabIndex = 16;
-            this.txtPeriod.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.STRING;
+            this.txtPeriod.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtPeriod.TextForeColor = System.Drawing.Color.Empty;
             this.txtPeriod.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtPeriod.WaterMarkText = "";
@@ -315,7 +315,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtName.ReadOnly = true;
             this.txtName.Size = new System.Drawing.Size(610, 27);
             this.txtName.TabIndex = 7;
-            this.txtName.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.STRING;
+            this.txtName.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtName.TextForeColor = System.Drawing.Color.Empty;
             this.txtName.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtName.WaterMarkText = "";
@@ -422,7 +422,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtBox04.Size = new System.Drawing.Size(200, 27);
             this.txtBox04.TabIndex = 10;
             this.txtBox04.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtBox04.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.STRING;
+            this.txtBox04.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtBox04.TextForeColor = System.Drawing.Color.Empty;
             this.txtBox04.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtBox04.WaterMarkText = "";
@@ -450,7 +450,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtBox03.Size = new System.Drawing.Size(200, 27);
             this.txtBox03.TabIndex = 7;
             this.txtBox03.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtBox03.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.STRING;
+            this.txtBox03.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtBox03.TextForeColor = System.Drawing.Color.Empty;
             this.txtBox03.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtBox03.WaterMarkText = "";
@@ -478,7 +478,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtBox02.Size = new System.Drawing.Size(200, 27);
             this.txtBox02.TabIndex = 4;
             this.txtBox02.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtBox02.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.STRING;
+            this.txtBox02.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtBox02.TextForeColor = System.Drawing.Color.Empty;
             this.txtBox02.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtBox02.WaterMarkText = "";
@@ -506,7 +506,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtBox01.Size = new System.Drawing.Size(200, 27);
             this.txtBox01.TabIndex = 1;
             this.txtBox01.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtBox01.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.STRING;
+            this.txtBox01.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtBox01.TextForeColor = System.Drawing.Color.Empty;
             this.txtBox01.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtBox01.WaterMarkText = "";
@@ -557,7 +557,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtBox05.Size = new System.Drawing.Size(200, 27);
             this.txtBox05.TabIndex = 1;
             this.txtBox05.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtBox05.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.STRING;
+            this.txtBox05.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtBox05.TextForeColor = System.Drawing.Color.Empty;
             this.txtBox05.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtBox05.WaterMarkText = "";
@@ -616,7 +616,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtBox08.Size = new System.Drawing.Size(200, 27);
             this.txtBox08.TabIndex = 9;
             this.txtBox08.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtBox08.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.STRING;
+            this.txtBox08.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtBox08.TextForeColor = System.Drawing.Color.Empty;
             this.txtBox08.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtBox08.WaterMarkText = "";
@@ -664,7 +664,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtBox07.Size = new System.Drawing.Size(200, 27);
             this.txtBox07.TabIndex = 5;
             this.txtBox07.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtBox07.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.STRING;
+            this.txtBox07.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtBox07.TextForeColor = System.Drawing.Color.Empty;
             this.txtBox07.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtBox07.WaterMarkText = "";
@@ -712,7 +712,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtBox06.Size = new System.Drawing.Size(200, 27);
             this.txtBox06.TabIndex = 1;
             this.txtBox06.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtBox06.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.STRING;
+            this.txtBox06.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtBox06.TextForeColor = System.Drawing.Color.Empty;
             this.txtBox06.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtBox06.WaterMarkText = "";
@@ -763,7 +763,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtBox09.Size = new System.Drawing.Size(200, 27);
             this.txtBox09.TabIndex = 2;
             this.txtBox09.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtBox09.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.INTEGER;
+            this.txtBox09.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Number;
             this.txtBox09.TextForeColor = System.Drawing.Color.Empty;
             this.txtBox09.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtBox09.WaterMarkText = "";
@@ -829,7 +829,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtReason03.Name = "txtReason03";
             this.txtReason03.Size = new System.Drawing.Size(670, 27);
             this.txtReason03.TabIndex = 17;
-            this.txtReason03.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.MULTILINE;
+            this.txtReason03.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtReason03.TextForeColor = System.Drawing.Color.Empty;
             this.txtReason03.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtReason03.WaterMarkText = "";
@@ -855,7 +855,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtReason02.Name = "txtReason02";
             this.txtReason02.Size = new System.Drawing.Size(670, 27);
             this.txtReason02.TabIndex = 12;
-            this.txtReason02.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.MULTILINE;
+            this.txtReason02.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtReason02.TextForeColor = System.Drawing.Color.Empty;
             this.txtReason02.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtReason02.WaterMarkText = "";
@@ -891,7 +891,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtReason01.Name = "txtReason01";
             this.txtReason01.Size = new System.Drawing.Size(670, 27);
             this.txtReason01.TabIndex = 5;
-            this.txtReason01.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.MULTILINE;
+            this.txtReason01.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtReason01.TextForeColor = System.Drawing.Color.Empty;
             this.txtReason01.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtReason01.WaterMarkText = "";
@@ -1081,7 +1081,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtBox12.Size = new System.Drawing.Size(200, 27);
             this.txtBox12.TabIndex = 11;
             this.txtBox12.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtBox12.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.DECIMAL;
+            this.txtBox12.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             this.txtBox12.TextForeColor = System.Drawing.Color.Empty;
             this.txtBox12.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtBox12.WaterMarkText = "";
@@ -1158,7 +1158,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtBox11.Size = new System.Drawing.Size(200, 27);
             this.txtBox11.TabIndex = 7;
             this.txtBox11.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtBox11.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.DECIMAL;
+            this.txtBox11.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             this.txtBox11.TextForeColor = System.Drawing.Color.Empty;
             this.txtBox11.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtBox11.WaterMarkText = "";
@@ -1235,7 +1235,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtBox10.Size = new System.Drawing.Size(200, 27);
             this.txtBox10.TabIndex = 3;
             this.txtBox10.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtBox10.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.DECIMAL;
+            this.txtBox10.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             this.txtBox10.TextForeColor = System.Drawing.Color.Empty;
             this.txtBox10.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtBox10.WaterMarkText = "";
@@ -1336,7 +1336,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtBox13.Size = new System.Drawing.Size(200, 27);
             this.txtBox13.TabIndex = 1;
             this.txtBox13.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtBox13.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.STRING;
+            this.txtBox13.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtBox13.TextForeColor = System.Drawing.Color.Empty;
             this.txtBox13.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtBox13.WaterMarkText = "";
@@ -1388,7 +1388,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtBox17.Size = new System.Drawing.Size(200, 27);
             this.txtBox17.TabIndex = 15;
             this.txtBox17.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtBox17.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.INTEGER;
+            this.txtBox17.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Number;
             this.txtBox17.TextForeColor = System.Drawing.Color.Empty;
             this.txtBox17.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtBox17.WaterMarkText = "";
@@ -1497,7 +1497,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtBox16.Size = new System.Drawing.Size(200, 27);
             this.txtBox16.TabIndex = 9;
             this.txtBox16.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtBox16.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.DECIMAL;
+            this.txtBox16.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             this.txtBox16.TextForeColor = System.Drawing.Color.Empty;
             this.txtBox16.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtBox16.WaterMarkText = "";
@@ -1544,7 +1544,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtBox15.Size = new System.Drawing.Size(200, 27);
             this.txtBox15.TabIndex = 6;
             this.txtBox15.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtBox15.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.DECIMAL;
+            this.txtBox15.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             this.txtBox15.TextForeColor = System.Drawing.Color.Empty;
             this.txtBox15.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtBox15.WaterMarkText = "";
@@ -1573,7 +1573,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtBox14.Size = new System.Drawing.Size(200, 27);
             this.txtBox14.TabIndex = 3;
             this.txtBox14.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtBox14.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.DECIMAL;
+            this.txtBox14.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             this.txtBox14.TextForeColor = System.Drawing.Color.Empty;
             this.txtBox14.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtBox14.WaterMarkText = "";
@@ -1621,7 +1621,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtContactEmail.Name = "txtContactEmail";
             this.txtContactEmail.Size = new System.Drawing.Size(445, 27);
             this.txtContactEmail.TabIndex = 11;
-            this.txtContactEmail.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.MULTILINE;
+            this.txtContactEmail.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtContactEmail.TextForeColor = System.Drawing.Color.Empty;
             this.txtContactEmail.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtContactEmail.WaterMarkText = "";
@@ -1657,7 +1657,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtContactNum.Name = "txtContactNum";
             this.txtContactNum.Size = new System.Drawing.Size(445, 27);
             this.txtContactNum.TabIndex = 8;
-            this.txtContactNum.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.MULTILINE;
+            this.txtContactNum.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtContactNum.TextForeColor = System.Drawing.Color.Empty;
             this.txtContactNum.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtContactNum.WaterMarkText = "";
@@ -1673,7 +1673,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtContactPerson.Name = "txtContactPerson";
             this.txtContactPerson.Size = new System.Drawing.Size(445, 27);
             this.txtContactPerson.TabIndex = 5;
-            this.txtContactPerson.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.MULTILINE;
+            this.txtContactPerson.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtContactPerson.TextForeColor = System.Drawing.Color.Empty;
             this.txtContactPerson.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtContactPerson.WaterMarkText = "";
@@ -1689,7 +1689,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtDesignation.Name = "txtDesignation";
             this.txtDesignation.Size = new System.Drawing.Size(445, 27);
             this.txtDesignation.TabIndex = 2;
-            this.txtDesignation.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.MULTILINE;
+            this.txtDesignation.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtDesignation.TextForeColor = System.Drawing.Color.Empty;
             this.txtDesignation.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtDesignation.WaterMarkText = "";

@@ -843,7 +843,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtReason03.Name = "txtReason03";
             this.txtReason03.Size = new System.Drawing.Size(670, 27);
             this.txtReason03.TabIndex = 17;
-            this.txtReason03.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Custome;
+            this.txtReason03.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtReason03.TextForeColor = System.Drawing.Color.Empty;
             this.txtReason03.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtReason03.WaterMarkText = "";
@@ -869,7 +869,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtReason02.Name = "txtReason02";
             this.txtReason02.Size = new System.Drawing.Size(670, 27);
             this.txtReason02.TabIndex = 12;
-            this.txtReason02.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Custome;
+            this.txtReason02.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtReason02.TextForeColor = System.Drawing.Color.Empty;
             this.txtReason02.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtReason02.WaterMarkText = "";
@@ -905,7 +905,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtReason01.Name = "txtReason01";
             this.txtReason01.Size = new System.Drawing.Size(670, 27);
             this.txtReason01.TabIndex = 5;
-            this.txtReason01.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Custome;
+            this.txtReason01.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtReason01.TextForeColor = System.Drawing.Color.Empty;
             this.txtReason01.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtReason01.WaterMarkText = "";
@@ -1095,7 +1095,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtBox12.Size = new System.Drawing.Size(200, 27);
             this.txtBox12.TabIndex = 11;
             this.txtBox12.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtBox12.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Decimal;
+            this.txtBox12.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             this.txtBox12.TextForeColor = System.Drawing.Color.Empty;
             this.txtBox12.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtBox12.WaterMarkText = "";
@@ -1172,7 +1172,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtBox11.Size = new System.Drawing.Size(200, 27);
             this.txtBox11.TabIndex = 7;
             this.txtBox11.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtBox11.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Decimal;
+            this.txtBox11.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             this.txtBox11.TextForeColor = System.Drawing.Color.Empty;
             this.txtBox11.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtBox11.WaterMarkText = "";
@@ -1249,7 +1249,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtBox10.Size = new System.Drawing.Size(200, 27);
             this.txtBox10.TabIndex = 3;
             this.txtBox10.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtBox10.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Decimal;
+            this.txtBox10.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             this.txtBox10.TextForeColor = System.Drawing.Color.Empty;
             this.txtBox10.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtBox10.WaterMarkText = "";
@@ -1511,7 +1511,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtBox16.Size = new System.Drawing.Size(200, 27);
             this.txtBox16.TabIndex = 9;
             this.txtBox16.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtBox16.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Decimal;
+            this.txtBox16.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             this.txtBox16.TextForeColor = System.Drawing.Color.Empty;
             this.txtBox16.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtBox16.WaterMarkText = "";
@@ -1558,7 +1558,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtBox15.Size = new System.Drawing.Size(200, 27);
             this.txtBox15.TabIndex = 6;
             this.txtBox15.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtBox15.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Decimal;
+            this.txtBox15.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             this.txtBox15.TextForeColor = System.Drawing.Color.Empty;
             this.txtBox15.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtBox15.WaterMarkText = "";
@@ -1587,7 +1587,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtBox14.Size = new System.Drawing.Size(200, 27);
             this.txtBox14.TabIndex = 3;
             this.txtBox14.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtBox14.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Decimal;
+            this.txtBox14.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             this.txtBox14.TextForeColor = System.Drawing.Color.Empty;
             this.txtBox14.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtBox14.WaterMarkText = "";
@@ -1635,7 +1635,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtContactEmail.Name = "txtContactEmail";
             this.txtContactEmail.Size = new System.Drawing.Size(445, 27);
             this.txtContactEmail.TabIndex = 11;
-            this.txtContactEmail.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Custome;
+            this.txtContactEmail.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtContactEmail.TextForeColor = System.Drawing.Color.Empty;
             this.txtContactEmail.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtContactEmail.WaterMarkText = "";
@@ -1671,7 +1671,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtContactNum.Name = "txtContactNum";
             this.txtContactNum.Size = new System.Drawing.Size(445, 27);
             this.txtContactNum.TabIndex = 8;
-            this.txtContactNum.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Custome;
+            this.txtContactNum.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtContactNum.TextForeColor = System.Drawing.Color.Empty;
             this.txtContactNum.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtContactNum.WaterMarkText = "";
@@ -1687,7 +1687,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtContactPerson.Name = "txtContactPerson";
             this.txtContactPerson.Size = new System.Drawing.Size(445, 27);
             this.txtContactPerson.TabIndex = 5;
-            this.txtContactPerson.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Custome;
+            this.txtContactPerson.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtContactPerson.TextForeColor = System.Drawing.Color.Empty;
             this.txtContactPerson.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtContactPerson.WaterMarkText = "";
@@ -1703,7 +1703,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtDesignation.Name = "txtDesignation";
             this.txtDesignation.Size = new System.Drawing.Size(445, 27);
             this.txtDesignation.TabIndex = 2;
-            this.txtDesignation.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Custome;
+            this.txtDesignation.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtDesignation.TextForeColor = System.Drawing.Color.Empty;
             this.txtDesignation.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtDesignation.WaterMarkText = "";

@@ -362,7 +362,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.dtlCat9,
             this.dtlCat10,
             this.dtlCat11});
-            this.grdAgeing.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Normal;
+            this.grdAgeing.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
             this.grdAgeing.Location = new System.Drawing.Point(10, 154);
             this.grdAgeing.Name = "grdAgeing";
             this.grdAgeing.ReadOnly = true;
@@ -561,7 +561,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtAgeRange.Name = "txtAgeRange";
             this.txtAgeRange.Size = new System.Drawing.Size(90, 23);
             this.txtAgeRange.TabIndex = 12;
-            this.txtAgeRange.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.NumberOnly;
+            this.txtAgeRange.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Number;
             this.txtAgeRange.TextForeColor = System.Drawing.Color.Empty;
             this.txtAgeRange.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtAgeRange.WaterMarkText = "";

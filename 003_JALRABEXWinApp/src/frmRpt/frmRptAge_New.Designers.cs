@@ -335,7 +335,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtAgeRange.Name = "txtAgeRange";
             this.txtAgeRange.Size = new System.Drawing.Size(90, 23);
             this.txtAgeRange.TabIndex = 1012;
-            this.txtAgeRange.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Integer;
+            this.txtAgeRange.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Number;
             this.txtAgeRange.TextForeColor = System.Drawing.Color.Empty;
             this.txtAgeRange.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtAgeRange.WaterMarkText = "";

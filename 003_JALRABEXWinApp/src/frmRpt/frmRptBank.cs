@@ -472,7 +472,7 @@ namespace JALRABEX.WinApp.frmRpt
             txtTotal.Size = new System.Drawing.Size(300, 23);
             txtTotal.TabIndex = 4;
             txtTotal.TextAlign = HorizontalAlignment.Center;
-            txtTotal.TextBoxType = ccTextBox.TextBoxTypeEnum.TextType;
+            txtTotal.TextBoxType = ccTextBox.TextBoxTypeEnum.Normal;
             // 
             // label2
             // 
@@ -497,7 +497,7 @@ namespace JALRABEX.WinApp.frmRpt
             txtCredit.Size = new System.Drawing.Size(150, 23);
             txtCredit.TabIndex = 3;
             txtCredit.TextAlign = HorizontalAlignment.Right;
-            txtCredit.TextBoxType = ccTextBox.TextBoxTypeEnum.TextType;
+            txtCredit.TextBoxType = ccTextBox.TextBoxTypeEnum.Normal;
             // 
             // txtDebit
             // 
@@ -510,7 +510,7 @@ namespace JALRABEX.WinApp.frmRpt
             txtDebit.Size = new System.Drawing.Size(150, 23);
             txtDebit.TabIndex = 2;
             txtDebit.TextAlign = HorizontalAlignment.Right;
-            txtDebit.TextBoxType = ccTextBox.TextBoxTypeEnum.TextType;
+            txtDebit.TextBoxType = ccTextBox.TextBoxTypeEnum.Normal;
             // 
             // label1
             // 
@@ -533,7 +533,7 @@ namespace JALRABEX.WinApp.frmRpt
             grdBank.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.AllCellsExceptHeaders;
             grdBank.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             grdBank.Columns.AddRange(new DataGridViewColumn[] { BankDocuType, BankPostDate, BankDate, BankDocument, BankRef, BankBP, BankDtlDoc, BankDtlRef, BankDebit, BankDebitAcc, BankCredit, BankCreditAcc });
-            grdBank.DataGridViewMode = ccDataGridView.DataGridViewModeEnum.Normal;
+            grdBank.DataGridViewMode = ccDataGridView.DataGridViewModeEnum.Lock;
             grdBank.Location = new System.Drawing.Point(10, 140);
             grdBank.Margin = new Padding(3, 4, 3, 4);
             grdBank.Name = "grdBank";
@@ -803,7 +803,7 @@ namespace JALRABEX.WinApp.frmRpt
             txtADebit.Size = new System.Drawing.Size(150, 23);
             txtADebit.TabIndex = 1029;
             txtADebit.TextAlign = HorizontalAlignment.Right;
-            txtADebit.TextBoxType = ccTextBox.TextBoxTypeEnum.TextType;
+            txtADebit.TextBoxType = ccTextBox.TextBoxTypeEnum.Normal;
             // 
             // txtACredit
             // 
@@ -816,7 +816,7 @@ namespace JALRABEX.WinApp.frmRpt
             txtACredit.Size = new System.Drawing.Size(150, 23);
             txtACredit.TabIndex = 1030;
             txtACredit.TextAlign = HorizontalAlignment.Right;
-            txtACredit.TextBoxType = ccTextBox.TextBoxTypeEnum.TextType;
+            txtACredit.TextBoxType = ccTextBox.TextBoxTypeEnum.Normal;
             // 
             // label4
             // 
@@ -841,7 +841,7 @@ namespace JALRABEX.WinApp.frmRpt
             txtATotal.Size = new System.Drawing.Size(300, 23);
             txtATotal.TabIndex = 1031;
             txtATotal.TextAlign = HorizontalAlignment.Center;
-            txtATotal.TextBoxType = ccTextBox.TextBoxTypeEnum.TextType;
+            txtATotal.TextBoxType = ccTextBox.TextBoxTypeEnum.Normal;
             // 
             // label5
             // 

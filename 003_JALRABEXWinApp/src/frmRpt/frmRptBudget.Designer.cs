@@ -76,7 +76,7 @@ namespace JALRABEX.WinApp.frmRpt
             | System.Windows.Forms.AnchorStyles.Right)));
             this.grdBudget.AutoSizeRowsMode = System.Windows.Forms.DataGridViewAutoSizeRowsMode.AllCellsExceptHeaders;
             this.grdBudget.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
-            this.grdBudget.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Normal;
+            this.grdBudget.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
             this.grdBudget.Location = new System.Drawing.Point(12, 79);
             this.grdBudget.Name = "grdBudget";
             this.grdBudget.ReadOnly = true;

@@ -486,7 +486,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.GLDebit,
             this.GLCreditF,
             this.GLCredit});
-            this.grdGL.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Normal;
+            this.grdGL.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
             this.grdGL.Location = new System.Drawing.Point(213, 595);
             this.grdGL.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.grdGL.Name = "grdGL";
@@ -618,7 +618,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtDebit.Size = new System.Drawing.Size(200, 23);
             this.txtDebit.TabIndex = 2;
             this.txtDebit.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtDebit.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Text;
+            this.txtDebit.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtDebit.TextForeColor = System.Drawing.Color.Empty;
             this.txtDebit.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtDebit.WaterMarkText = "";
@@ -634,7 +634,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtCredit.Size = new System.Drawing.Size(200, 23);
             this.txtCredit.TabIndex = 3;
             this.txtCredit.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtCredit.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Text;
+            this.txtCredit.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtCredit.TextForeColor = System.Drawing.Color.Empty;
             this.txtCredit.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtCredit.WaterMarkText = "";
@@ -650,7 +650,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtTotal.Size = new System.Drawing.Size(400, 23);
             this.txtTotal.TabIndex = 4;
             this.txtTotal.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.txtTotal.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Text;
+            this.txtTotal.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtTotal.TextForeColor = System.Drawing.Color.Empty;
             this.txtTotal.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtTotal.WaterMarkText = "";

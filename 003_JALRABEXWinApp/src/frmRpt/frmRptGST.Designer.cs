@@ -263,7 +263,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.DisallowedAmt,
             this.DisallowedGst,
             this.DisallowedTotal});
-            this.grdDisallowed.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Normal;
+            this.grdDisallowed.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
             this.grdDisallowed.Location = new System.Drawing.Point(3, 324);
             this.grdDisallowed.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.grdDisallowed.Name = "grdDisallowed";
@@ -362,7 +362,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.InputAmt,
             this.InputGst,
             this.InputTotal});
-            this.grdInput.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Normal;
+            this.grdInput.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
             this.grdInput.Location = new System.Drawing.Point(3, 172);
             this.grdInput.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.grdInput.Name = "grdInput";
@@ -461,7 +461,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.OutputAmt,
             this.OutputGst,
             this.OutputTotal});
-            this.grdOutput.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Normal;
+            this.grdOutput.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
             this.grdOutput.Location = new System.Drawing.Point(3, 20);
             this.grdOutput.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.grdOutput.Name = "grdOutput";
@@ -722,7 +722,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.Disallowed2Amt,
             this.Disallowed2Gst,
             this.Disallowed2Total});
-            this.grdDisallowed2.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Normal;
+            this.grdDisallowed2.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
             this.grdDisallowed2.Location = new System.Drawing.Point(3, 324);
             this.grdDisallowed2.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.grdDisallowed2.Name = "grdDisallowed2";
@@ -821,7 +821,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.Input2Amt,
             this.Input2Gst,
             this.Input2Total});
-            this.grdInput2.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Normal;
+            this.grdInput2.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
             this.grdInput2.Location = new System.Drawing.Point(3, 172);
             this.grdInput2.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.grdInput2.Name = "grdInput2";
@@ -920,7 +920,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.Output2Amt,
             this.Output2Gst,
             this.Output2Total});
-            this.grdOutput2.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Normal;
+            this.grdOutput2.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
             this.grdOutput2.Location = new System.Drawing.Point(3, 20);
             this.grdOutput2.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.grdOutput2.Name = "grdOutput2";

@@ -940,7 +940,7 @@ namespace JALRABEX.WinApp.frmRpt
 			this.txtTotal.Size = new System.Drawing.Size(258, 23);
 			this.txtTotal.TabIndex = 11;
 			this.txtTotal.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-			this.txtTotal.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.NORMAL;
+			this.txtTotal.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
 			this.txtTotal.TextForeColor = System.Drawing.Color.Empty;
 			this.txtTotal.WaterMarkForeColor = System.Drawing.Color.LightGray;
 			this.txtTotal.WaterMarkText = "";
@@ -955,7 +955,7 @@ namespace JALRABEX.WinApp.frmRpt
 			this.txtDisallowed.Size = new System.Drawing.Size(187, 23);
 			this.txtDisallowed.TabIndex = 9;
 			this.txtDisallowed.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.txtDisallowed.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.NORMAL;
+			this.txtDisallowed.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
 			this.txtDisallowed.TextForeColor = System.Drawing.Color.Empty;
 			this.txtDisallowed.WaterMarkForeColor = System.Drawing.Color.LightGray;
 			this.txtDisallowed.WaterMarkText = "";
@@ -986,7 +986,7 @@ namespace JALRABEX.WinApp.frmRpt
 			this.DisallowedAmt,
 			this.DisallowedGst,
 			this.DisallowedTotal});
-			this.grdDisallowed.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.NORMAL;
+			this.grdDisallowed.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
 			this.grdDisallowed.Location = new System.Drawing.Point(3, 324);
 			this.grdDisallowed.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
 			this.grdDisallowed.Name = "grdDisallowed";
@@ -1074,7 +1074,7 @@ namespace JALRABEX.WinApp.frmRpt
 			this.txtInput.Size = new System.Drawing.Size(187, 23);
 			this.txtInput.TabIndex = 7;
 			this.txtInput.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.txtInput.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.NORMAL;
+			this.txtInput.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
 			this.txtInput.TextForeColor = System.Drawing.Color.Empty;
 			this.txtInput.WaterMarkForeColor = System.Drawing.Color.LightGray;
 			this.txtInput.WaterMarkText = "";
@@ -1094,7 +1094,7 @@ namespace JALRABEX.WinApp.frmRpt
 			this.InputAmt,
 			this.InputGst,
 			this.InputTotal});
-			this.grdInput.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.NORMAL;
+			this.grdInput.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
 			this.grdInput.Location = new System.Drawing.Point(3, 172);
 			this.grdInput.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
 			this.grdInput.Name = "grdInput";
@@ -1182,7 +1182,7 @@ namespace JALRABEX.WinApp.frmRpt
 			this.txtOutput.Size = new System.Drawing.Size(187, 23);
 			this.txtOutput.TabIndex = 5;
 			this.txtOutput.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.txtOutput.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.NORMAL;
+			this.txtOutput.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
 			this.txtOutput.TextForeColor = System.Drawing.Color.Empty;
 			this.txtOutput.WaterMarkForeColor = System.Drawing.Color.LightGray;
 			this.txtOutput.WaterMarkText = "";
@@ -1202,7 +1202,7 @@ namespace JALRABEX.WinApp.frmRpt
 			this.OutputAmt,
 			this.OutputGst,
 			this.OutputTotal});
-			this.grdOutput.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.NORMAL;
+			this.grdOutput.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
 			this.grdOutput.Location = new System.Drawing.Point(3, 20);
 			this.grdOutput.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
 			this.grdOutput.Name = "grdOutput";
@@ -1494,7 +1494,7 @@ namespace JALRABEX.WinApp.frmRpt
 			this.txtDisallowed2.Size = new System.Drawing.Size(187, 23);
 			this.txtDisallowed2.TabIndex = 1018;
 			this.txtDisallowed2.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.txtDisallowed2.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.NORMAL;
+			this.txtDisallowed2.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
 			this.txtDisallowed2.TextForeColor = System.Drawing.Color.Empty;
 			this.txtDisallowed2.WaterMarkForeColor = System.Drawing.Color.LightGray;
 			this.txtDisallowed2.WaterMarkText = "";
@@ -1514,7 +1514,7 @@ namespace JALRABEX.WinApp.frmRpt
 			this.Disallowed2Amt,
 			this.Disallowed2Gst,
 			this.Disallowed2Total});
-			this.grdDisallowed2.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.NORMAL;
+			this.grdDisallowed2.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
 			this.grdDisallowed2.Location = new System.Drawing.Point(3, 324);
 			this.grdDisallowed2.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
 			this.grdDisallowed2.Name = "grdDisallowed2";
@@ -1602,7 +1602,7 @@ namespace JALRABEX.WinApp.frmRpt
 			this.txtInput2.Size = new System.Drawing.Size(187, 23);
 			this.txtInput2.TabIndex = 1016;
 			this.txtInput2.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.txtInput2.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.NORMAL;
+			this.txtInput2.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
 			this.txtInput2.TextForeColor = System.Drawing.Color.Empty;
 			this.txtInput2.WaterMarkForeColor = System.Drawing.Color.LightGray;
 			this.txtInput2.WaterMarkText = "";
@@ -1622,7 +1622,7 @@ namespace JALRABEX.WinApp.frmRpt
 			this.Input2Amt,
 			this.Input2Gst,
 			this.Input2Total});
-			this.grdInput2.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.NORMAL;
+			this.grdInput2.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
 			this.grdInput2.Location = new System.Drawing.Point(3, 172);
 			this.grdInput2.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
 			this.grdInput2.Name = "grdInput2";
@@ -1710,7 +1710,7 @@ namespace JALRABEX.WinApp.frmRpt
 			this.txtOutput2.Size = new System.Drawing.Size(187, 23);
 			this.txtOutput2.TabIndex = 1014;
 			this.txtOutput2.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.txtOutput2.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.NORMAL;
+			this.txtOutput2.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
 			this.txtOutput2.TextForeColor = System.Drawing.Color.Empty;
 			this.txtOutput2.WaterMarkForeColor = System.Drawing.Color.LightGray;
 			this.txtOutput2.WaterMarkText = "";
@@ -1730,7 +1730,7 @@ namespace JALRABEX.WinApp.frmRpt
 			this.Output2Amt,
 			this.Output2Gst,
 			this.Output2Total});
-			this.grdOutput2.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.NORMAL;
+			this.grdOutput2.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
 			this.grdOutput2.Location = new System.Drawing.Point(3, 20);
 			this.grdOutput2.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
 			this.grdOutput2.Name = "grdOutput2";

@@ -150,7 +150,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.DtlExch,
             this.DtlConvert,
             this.DtlF5Amt});
-            this.grdAnalysis.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Detail;
+            this.grdAnalysis.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
             this.grdAnalysis.Location = new System.Drawing.Point(10, 40);
             this.grdAnalysis.Name = "grdAnalysis";
             this.grdAnalysis.ReadOnly = true;
@@ -263,7 +263,7 @@ namespace JALRABEX.WinApp.frmRpt
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.grdInfo.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
-            this.grdInfo.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Detail;
+            this.grdInfo.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
             this.grdInfo.Location = new System.Drawing.Point(646, 40);
             this.grdInfo.Name = "grdInfo";
             this.grdInfo.ReadOnly = true;

@@ -611,7 +611,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtDisallowed.Size = new System.Drawing.Size(187, 23);
             this.txtDisallowed.TabIndex = 9;
             this.txtDisallowed.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtDisallowed.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Decimal;
+            this.txtDisallowed.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             // 
             // grdDisallowed
             // 
@@ -628,7 +628,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.DisallowedAmt,
             this.DisallowedGst,
             this.DisallowedTotal});
-            this.grdDisallowed.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Read;
+            this.grdDisallowed.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.ReadOnly;
             this.grdDisallowed.Location = new System.Drawing.Point(3, 324);
             this.grdDisallowed.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.grdDisallowed.Name = "grdDisallowed";
@@ -716,7 +716,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtInput.Size = new System.Drawing.Size(187, 23);
             this.txtInput.TabIndex = 7;
             this.txtInput.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtInput.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Decimal;
+            this.txtInput.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             // 
             // grdInput
             // 
@@ -733,7 +733,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.InputAmt,
             this.InputGst,
             this.InputTotal});
-            this.grdInput.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Read;
+            this.grdInput.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.ReadOnly;
             this.grdInput.Location = new System.Drawing.Point(3, 172);
             this.grdInput.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.grdInput.Name = "grdInput";
@@ -821,7 +821,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtOutput.Size = new System.Drawing.Size(187, 23);
             this.txtOutput.TabIndex = 5;
             this.txtOutput.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtOutput.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Decimal;
+            this.txtOutput.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             // 
             // grdOutput
             // 
@@ -838,7 +838,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.OutputAmt,
             this.OutputGst,
             this.OutputTotal});
-            this.grdOutput.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Read;
+            this.grdOutput.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.ReadOnly;
             this.grdOutput.Location = new System.Drawing.Point(3, 20);
             this.grdOutput.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.grdOutput.Name = "grdOutput";
@@ -978,7 +978,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtDisallowed2.Size = new System.Drawing.Size(187, 23);
             this.txtDisallowed2.TabIndex = 1018;
             this.txtDisallowed2.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtDisallowed2.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Decimal;
+            this.txtDisallowed2.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             // 
             // grdDisallowed2
             // 
@@ -995,7 +995,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.Disallowed2Amt,
             this.Disallowed2Gst,
             this.Disallowed2Total});
-            this.grdDisallowed2.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Read;
+            this.grdDisallowed2.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.ReadOnly;
             this.grdDisallowed2.Location = new System.Drawing.Point(3, 324);
             this.grdDisallowed2.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.grdDisallowed2.Name = "grdDisallowed2";
@@ -1083,7 +1083,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtInput2.Size = new System.Drawing.Size(187, 23);
             this.txtInput2.TabIndex = 1016;
             this.txtInput2.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtInput2.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Decimal;
+            this.txtInput2.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             // 
             // grdInput2
             // 
@@ -1100,7 +1100,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.Input2Amt,
             this.Input2Gst,
             this.Input2Total});
-            this.grdInput2.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Read;
+            this.grdInput2.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.ReadOnly;
             this.grdInput2.Location = new System.Drawing.Point(3, 172);
             this.grdInput2.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.grdInput2.Name = "grdInput2";
@@ -1188,7 +1188,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtOutput2.Size = new System.Drawing.Size(187, 23);
             this.txtOutput2.TabIndex = 1014;
             this.txtOutput2.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtOutput2.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Decimal;
+            this.txtOutput2.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             // 
             // grdOutput2
             // 
@@ -1205,7 +1205,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.Output2Amt,
             this.Output2Gst,
             this.Output2Total});
-            this.grdOutput2.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Read;
+            this.grdOutput2.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.ReadOnly;
             this.grdOutput2.Location = new System.Drawing.Point(3, 20);
             this.grdOutput2.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.grdOutput2.Name = "grdOutput2";
@@ -1315,7 +1315,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtTotal.Size = new System.Drawing.Size(258, 23);
             this.txtTotal.TabIndex = 1031;
             this.txtTotal.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.txtTotal.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Decimal;
+            this.txtTotal.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             // 
             // label14
             // 

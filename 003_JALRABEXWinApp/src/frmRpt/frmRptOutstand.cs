@@ -306,7 +306,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.OutstandQty2,
             this.OutstandAmt2,
             this.OutstandRef});
-            this.grdOutstand.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Normal;
+            this.grdOutstand.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
             this.grdOutstand.Location = new System.Drawing.Point(10, 140);
             this.grdOutstand.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.grdOutstand.Name = "grdOutstand";

@@ -125,7 +125,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtAmtB.Size = new System.Drawing.Size(200, 23);
             this.txtAmtB.TabIndex = 4;
             this.txtAmtB.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.txtAmtB.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Text;
+            this.txtAmtB.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             // 
             // label2
             // 
@@ -150,7 +150,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtAmtU.Size = new System.Drawing.Size(100, 23);
             this.txtAmtU.TabIndex = 3;
             this.txtAmtU.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtAmtU.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Text;
+            this.txtAmtU.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             // 
             // txtAmt
             // 
@@ -163,7 +163,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtAmt.Size = new System.Drawing.Size(100, 23);
             this.txtAmt.TabIndex = 2;
             this.txtAmt.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtAmt.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Text;
+            this.txtAmt.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             // 
             // label1
             // 
@@ -197,7 +197,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.OutstandQty2,
             this.OutstandAmt2,
             this.OutstandRef});
-            this.grdOutstand.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Progress;
+            this.grdOutstand.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
             this.grdOutstand.Location = new System.Drawing.Point(10, 140);
             this.grdOutstand.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.grdOutstand.Name = "grdOutstand";
@@ -343,7 +343,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtDocument.Name = "txtDocument";
             this.txtDocument.Size = new System.Drawing.Size(258, 23);
             this.txtDocument.TabIndex = 5;
-            this.txtDocument.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Text;
+            this.txtDocument.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             // 
             // lblDocument
             // 
@@ -484,7 +484,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtQty.Size = new System.Drawing.Size(100, 23);
             this.txtQty.TabIndex = 1012;
             this.txtQty.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtQty.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Text;
+            this.txtQty.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             // 
             // txtQtyU
             // 
@@ -497,7 +497,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtQtyU.Size = new System.Drawing.Size(100, 23);
             this.txtQtyU.TabIndex = 1013;
             this.txtQtyU.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtQtyU.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Text;
+            this.txtQtyU.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             // 
             // label4
             // 
@@ -522,7 +522,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtQtyB.Size = new System.Drawing.Size(200, 23);
             this.txtQtyB.TabIndex = 1014;
             this.txtQtyB.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.txtQtyB.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Text;
+            this.txtQtyB.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             // 
             // frmRptOutstandDO
             // 

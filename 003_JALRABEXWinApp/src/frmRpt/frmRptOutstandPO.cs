@@ -508,7 +508,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.OutstandAmt2,
             this.OutstandRef,
             this.OutstandType});
-            this.grdOutstand.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Normal;
+            this.grdOutstand.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
             this.grdOutstand.Location = new System.Drawing.Point(10, 140);
             this.grdOutstand.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.grdOutstand.Name = "grdOutstand";
@@ -706,7 +706,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtDocument.Name = "txtDocument";
             this.txtDocument.Size = new System.Drawing.Size(258, 23);
             this.txtDocument.TabIndex = 7;
-            this.txtDocument.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Text;
+            this.txtDocument.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             // 
             // lblDocument
             // 
@@ -847,7 +847,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtQty.Size = new System.Drawing.Size(100, 23);
             this.txtQty.TabIndex = 1022;
             this.txtQty.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtQty.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Text;
+            this.txtQty.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             // 
             // txtQtyU
             // 
@@ -860,7 +860,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtQtyU.Size = new System.Drawing.Size(100, 23);
             this.txtQtyU.TabIndex = 1023;
             this.txtQtyU.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtQtyU.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Text;
+            this.txtQtyU.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             // 
             // label4
             // 
@@ -885,7 +885,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtQtyB.Size = new System.Drawing.Size(200, 23);
             this.txtQtyB.TabIndex = 1024;
             this.txtQtyB.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.txtQtyB.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Text;
+            this.txtQtyB.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             // 
             // label1
             // 
@@ -910,7 +910,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtAmt.Size = new System.Drawing.Size(100, 23);
             this.txtAmt.TabIndex = 1017;
             this.txtAmt.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtAmt.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Text;
+            this.txtAmt.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             // 
             // txtAmtU
             // 
@@ -923,7 +923,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtAmtU.Size = new System.Drawing.Size(100, 23);
             this.txtAmtU.TabIndex = 1018;
             this.txtAmtU.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtAmtU.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Text;
+            this.txtAmtU.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             // 
             // label2
             // 
@@ -948,7 +948,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtAmtB.Size = new System.Drawing.Size(200, 23);
             this.txtAmtB.TabIndex = 1019;
             this.txtAmtB.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.txtAmtB.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Text;
+            this.txtAmtB.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             // 
             // frmRptOutstandPO
             // 

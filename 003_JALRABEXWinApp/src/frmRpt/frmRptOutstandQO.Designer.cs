@@ -140,7 +140,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.OutstandAmt2,
             this.OutstandRef,
             this.OutstandType});
-            this.grdOutstand.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Normal;
+            this.grdOutstand.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
             this.grdOutstand.Location = new System.Drawing.Point(10, 140);
             this.grdOutstand.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.grdOutstand.Name = "grdOutstand";

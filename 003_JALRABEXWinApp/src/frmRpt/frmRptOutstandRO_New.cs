@@ -338,7 +338,7 @@ namespace JALRABEX.WinApp.frmRpt {
             this.txtDocument.Name = "txtDocument";
             this.txtDocument.Size = new System.Drawing.Size(258, 23);
             this.txtDocument.TabIndex = 5;
-            this.txtDocument.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum._String;
+            this.txtDocument.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             // 
             // lblDocument
             // 

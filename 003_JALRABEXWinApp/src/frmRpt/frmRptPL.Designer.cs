@@ -146,7 +146,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtTotalYTD.Size = new System.Drawing.Size(175, 23);
             this.txtTotalYTD.TabIndex = 2;
             this.txtTotalYTD.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtTotalYTD.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.JALRABEXDecimal;
+            this.txtTotalYTD.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             this.txtTotalYTD.TextForeColor = System.Drawing.Color.Empty;
             this.txtTotalYTD.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtTotalYTD.WaterMarkText = "";
@@ -161,7 +161,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtTotal.Size = new System.Drawing.Size(175, 23);
             this.txtTotal.TabIndex = 1;
             this.txtTotal.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtTotal.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.JALRABEXDecimal;
+            this.txtTotal.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             this.txtTotal.TextForeColor = System.Drawing.Color.Empty;
             this.txtTotal.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtTotal.WaterMarkText = "";
@@ -177,7 +177,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtExpenseYTD.Size = new System.Drawing.Size(175, 23);
             this.txtExpenseYTD.TabIndex = 4;
             this.txtExpenseYTD.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtExpenseYTD.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.JALRABEXDecimal;
+            this.txtExpenseYTD.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             this.txtExpenseYTD.TextForeColor = System.Drawing.Color.Empty;
             this.txtExpenseYTD.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtExpenseYTD.WaterMarkText = "";
@@ -193,7 +193,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtExpense.Size = new System.Drawing.Size(175, 23);
             this.txtExpense.TabIndex = 3;
             this.txtExpense.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtExpense.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.JALRABEXDecimal;
+            this.txtExpense.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             this.txtExpense.TextForeColor = System.Drawing.Color.Empty;
             this.txtExpense.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtExpense.WaterMarkText = "";
@@ -212,7 +212,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.ExpenseName,
             this.ExpenseAmount,
             this.ExpenseAmountYTD});
-            this.grdExpense.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.JALRABEX;
+            this.grdExpense.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
             this.grdExpense.Location = new System.Drawing.Point(5, 23);
             this.grdExpense.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.grdExpense.Name = "grdExpense";
@@ -268,7 +268,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtCostYTD.Size = new System.Drawing.Size(175, 23);
             this.txtCostYTD.TabIndex = 4;
             this.txtCostYTD.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtCostYTD.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.JALRABEXDecimal;
+            this.txtCostYTD.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             this.txtCostYTD.TextForeColor = System.Drawing.Color.Empty;
             this.txtCostYTD.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtCostYTD.WaterMarkText = "";
@@ -284,7 +284,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtCost.Size = new System.Drawing.Size(175, 23);
             this.txtCost.TabIndex = 3;
             this.txtCost.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtCost.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.JALRABEXDecimal;
+            this.txtCost.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             this.txtCost.TextForeColor = System.Drawing.Color.Empty;
             this.txtCost.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtCost.WaterMarkText = "";
@@ -303,7 +303,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.CostName,
             this.CostAmount,
             this.CostAmountYTD});
-            this.grdCost.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.JALRABEX;
+            this.grdCost.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
             this.grdCost.Location = new System.Drawing.Point(5, 23);
             this.grdCost.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.grdCost.Name = "grdCost";
@@ -359,7 +359,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtIncomeYTD.Size = new System.Drawing.Size(175, 23);
             this.txtIncomeYTD.TabIndex = 4;
             this.txtIncomeYTD.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtIncomeYTD.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.JALRABEXDecimal;
+            this.txtIncomeYTD.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             this.txtIncomeYTD.TextForeColor = System.Drawing.Color.Empty;
             this.txtIncomeYTD.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtIncomeYTD.WaterMarkText = "";
@@ -375,7 +375,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtIncome.Size = new System.Drawing.Size(175, 23);
             this.txtIncome.TabIndex = 3;
             this.txtIncome.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtIncome.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.JALRABEXDecimal;
+            this.txtIncome.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             this.txtIncome.TextForeColor = System.Drawing.Color.Empty;
             this.txtIncome.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtIncome.WaterMarkText = "";
@@ -394,7 +394,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.IncomeName,
             this.IncomeAmount,
             this.IncomeAmountYTD});
-            this.grdIncome.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.JALRABEX;
+            this.grdIncome.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
             this.grdIncome.Location = new System.Drawing.Point(5, 23);
             this.grdIncome.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.grdIncome.Name = "grdIncome";

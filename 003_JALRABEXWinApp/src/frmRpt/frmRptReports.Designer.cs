@@ -57,7 +57,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtSearch.Name = "txtSearch";
             this.txtSearch.Size = new System.Drawing.Size(300, 22);
             this.txtSearch.TabIndex = 9;
-            this.txtSearch.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.General;
+            this.txtSearch.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtSearch.TextForeColor = System.Drawing.Color.Empty;
             this.txtSearch.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtSearch.WaterMarkText = "[Quick Search]";

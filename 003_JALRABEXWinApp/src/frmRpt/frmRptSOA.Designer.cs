@@ -127,7 +127,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.SOAInvoice,
             this.SOAPaid,
             this.SOAOutstand});
-            this.grdSOA.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.NoInitialindex;
+            this.grdSOA.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
             this.grdSOA.Location = new System.Drawing.Point(12, 148);
             this.grdSOA.Name = "grdSOA";
             this.grdSOA.ReadOnly = true;

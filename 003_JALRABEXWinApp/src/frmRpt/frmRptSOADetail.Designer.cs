@@ -135,7 +135,7 @@ namespace JALRABEX.WinApp.frmRpt
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.dgvResult.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.dgvResult.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.ViewOnly;
+            this.dgvResult.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.ReadOnly;
             this.dgvResult.Location = new System.Drawing.Point(3, 108);
             this.dgvResult.Name = "dgvResult";
             this.dgvResult.ReadOnly = true;

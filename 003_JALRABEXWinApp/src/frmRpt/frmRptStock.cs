@@ -438,7 +438,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.StockCat1,
             this.StockCat2,
             this.StockCat3});
-            this.grdStock.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.browse;
+            this.grdStock.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.ReadOnly;
             this.grdStock.Location = new System.Drawing.Point(10, 141);
             this.grdStock.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.grdStock.Name = "grdStock";

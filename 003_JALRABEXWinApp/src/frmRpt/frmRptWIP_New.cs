@@ -420,7 +420,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.txtJob.ReadOnly = true;
             this.txtJob.Size = new System.Drawing.Size(363, 23);
             this.txtJob.TabIndex = 1042;
-            this.txtJob.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.None;
+            this.txtJob.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             // 
             // btnBJob
             // 

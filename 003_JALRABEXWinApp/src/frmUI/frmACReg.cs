@@ -386,12 +386,12 @@ namespace JALRABEX.WinApp.frmUI
                 // full audit fields.
                 if (BOreg.iPeriodControl_id != 0)
                 {
-                    BOreg.TransType = VALNOLIATransTypeEnum.UPDATE;
+                    BOreg.TransType = VALNOLIATransTypeEnum.Update;
                     sStatus = "Update";
                 }
                 else
                 {
-                    BOreg.TransType = VALNOLIATransTypeEnum.INSERT;
+                    BOreg.TransType = VALNOLIATransTypeEnum.Insert;
                     BOreg.dtInsert_dt = JALRABEXDate.NowFormatted();
                     BOreg.sInsert_id = CurrentAccess.sUserId;
                     BOreg.sCompanyCode = CurrentAccess.sCompanyCode;
@@ -413,7 +413,7 @@ namespace JALRABEX.WinApp.frmUI
 
                 foreach (PeriodControlDtl data in lstDtl)
                 {
-                    data.TransType = VALNOLIATransTypeEnum.INSERT;
+                    data.TransType = VALNOLIATransTypeEnum.Insert;
                     ISCDt.Add(data);
                 }
 

@@ -583,7 +583,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtMin.Name = "txtMin";
             this.txtMin.Size = new System.Drawing.Size(90, 20);
             this.txtMin.TabIndex = 22;
-            this.txtMin.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Double;
+            this.txtMin.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             this.txtMin.TextForeColor = System.Drawing.Color.Empty;
             this.txtMin.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtMin.WaterMarkText = "";
@@ -638,7 +638,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtDecimal.Name = "txtDecimal";
             this.txtDecimal.Size = new System.Drawing.Size(210, 20);
             this.txtDecimal.TabIndex = 10;
-            this.txtDecimal.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Integer;
+            this.txtDecimal.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Number;
             this.txtDecimal.TextForeColor = System.Drawing.Color.Empty;
             this.txtDecimal.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtDecimal.WaterMarkText = "";
@@ -746,7 +746,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtTax.Name = "txtTax";
             this.txtTax.Size = new System.Drawing.Size(160, 20);
             this.txtTax.TabIndex = 18;
-            this.txtTax.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.General;
+            this.txtTax.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtTax.TextForeColor = System.Drawing.Color.Empty;
             this.txtTax.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtTax.WaterMarkText = "";
@@ -791,7 +791,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtPrice.Name = "txtPrice";
             this.txtPrice.Size = new System.Drawing.Size(160, 20);
             this.txtPrice.TabIndex = 15;
-            this.txtPrice.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.General;
+            this.txtPrice.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtPrice.TextForeColor = System.Drawing.Color.Empty;
             this.txtPrice.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtPrice.WaterMarkText = "";
@@ -813,7 +813,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtCost.Name = "txtCost";
             this.txtCost.Size = new System.Drawing.Size(160, 20);
             this.txtCost.TabIndex = 12;
-            this.txtCost.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.General;
+            this.txtCost.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtCost.TextForeColor = System.Drawing.Color.Empty;
             this.txtCost.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtCost.WaterMarkText = "";
@@ -846,7 +846,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtUOM.Name = "txtUOM";
             this.txtUOM.Size = new System.Drawing.Size(210, 20);
             this.txtUOM.TabIndex = 8;
-            this.txtUOM.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.General;
+            this.txtUOM.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtUOM.TextForeColor = System.Drawing.Color.Empty;
             this.txtUOM.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtUOM.WaterMarkText = "";
@@ -870,7 +870,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtDescription.ScrollBars = System.Windows.Forms.ScrollBars.Both;
             this.txtDescription.Size = new System.Drawing.Size(420, 119);
             this.txtDescription.TabIndex = 6;
-            this.txtDescription.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.General;
+            this.txtDescription.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtDescription.TextForeColor = System.Drawing.Color.Empty;
             this.txtDescription.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtDescription.WaterMarkText = "";
@@ -902,7 +902,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtCode.Name = "txtCode";
             this.txtCode.Size = new System.Drawing.Size(210, 20);
             this.txtCode.TabIndex = 1;
-            this.txtCode.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.NoSpace;
+            this.txtCode.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Code;
             this.txtCode.TextForeColor = System.Drawing.Color.Empty;
             this.txtCode.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtCode.WaterMarkText = "";

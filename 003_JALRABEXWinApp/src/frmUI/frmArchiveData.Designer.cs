@@ -54,7 +54,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtFY.ReadOnly = true;
             this.txtFY.Size = new System.Drawing.Size(279, 23);
             this.txtFY.TabIndex = 8;
-            this.txtFY.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Text;
+            this.txtFY.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtFY.TextForeColor = System.Drawing.Color.Empty;
             this.txtFY.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtFY.WaterMarkText = "";

@@ -108,7 +108,7 @@ namespace JALRABEX.WinApp.frmUI
             this.AuditDate,
             this.AuditUser,
             this.AuditDescription});
-            this.grdAudit.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Normal;
+            this.grdAudit.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
             this.grdAudit.Location = new System.Drawing.Point(12, 12);
             this.grdAudit.Name = "grdAudit";
             this.grdAudit.ReadOnly = true;

@@ -1038,7 +1038,7 @@ namespace JALRABEX.WinApp.frmUI
 						} // update delete data back
 						else
 						{
-							BOinfo.TransType = VALNOLIATransTypeEnum.DeleteByPK;
+							BOinfo.TransType = VALNOLIATransTypeEnum.Delete;
 							BOTran.Add(BOinfo);
 						} // delete this record from company
                     }
@@ -1062,7 +1062,7 @@ namespace JALRABEX.WinApp.frmUI
 				// the same BP code.
 				for (int i = 0; i < BOTran.Count; i++)
 				{
-					if (BOTran[i].TransType == VALNOLIATransTypeEnum.DeleteByPK || BOTran[i].TransType == VALNOLIATransTypeEnum.Delete || BOTran[i].TransType == VALNOLIATransTypeEnum.Update || BOTran[i].TransType == VALNOLIATransTypeEnum.No)
+					if (BOTran[i].TransType == VALNOLIATransTypeEnum.Delete || BOTran[i].TransType == VALNOLIATransTypeEnum.Delete || BOTran[i].TransType == VALNOLIATransTypeEnum.Update || BOTran[i].TransType == VALNOLIATransTypeEnum.No)
 					{
 						if (BOTran[i] is BPLocation)
 							((BPLocation)BOTran[i]).WhereFilter = BPLocationDC.WhereFilters.iBPLocation_id;
@@ -1787,7 +1787,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtUEN.Name = "txtUEN";
             this.txtUEN.Size = new System.Drawing.Size(200, 23);
             this.txtUEN.TabIndex = 2;
-            this.txtUEN.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.smallString;
+            this.txtUEN.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtUEN.TextForeColor = System.Drawing.Color.Empty;
             this.txtUEN.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtUEN.WaterMarkText = "";
@@ -1833,7 +1833,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtName.Name = "txtName";
             this.txtName.Size = new System.Drawing.Size(510, 23);
             this.txtName.TabIndex = 1;
-            this.txtName.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.smallString;
+            this.txtName.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtName.TextForeColor = System.Drawing.Color.Empty;
             this.txtName.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtName.WaterMarkText = "";
@@ -1856,7 +1856,7 @@ namespace JALRABEX.WinApp.frmUI
             this.DetailFax,
             this.DetailEmail,
             this.DetailWebsite});
-            this.grdLocation.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Editable;
+            this.grdLocation.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
             this.grdLocation.Location = new System.Drawing.Point(5, 131);
             this.grdLocation.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.grdLocation.Name = "grdLocation";
@@ -2065,7 +2065,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtCreditLimit.Name = "txtCreditLimit";
             this.txtCreditLimit.Size = new System.Drawing.Size(156, 23);
             this.txtCreditLimit.TabIndex = 19;
-            this.txtCreditLimit.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.amount;
+            this.txtCreditLimit.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             this.txtCreditLimit.TextForeColor = System.Drawing.Color.Empty;
             this.txtCreditLimit.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtCreditLimit.WaterMarkText = "";
@@ -2108,7 +2108,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtCRef.Name = "txtCRef";
             this.txtCRef.Size = new System.Drawing.Size(271, 23);
             this.txtCRef.TabIndex = 13;
-            this.txtCRef.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.smallString;
+            this.txtCRef.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtCRef.TextForeColor = System.Drawing.Color.Empty;
             this.txtCRef.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtCRef.WaterMarkText = "";
@@ -2224,7 +2224,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtCRemark.Name = "txtCRemark";
             this.txtCRemark.Size = new System.Drawing.Size(271, 72);
             this.txtCRemark.TabIndex = 8;
-            this.txtCRemark.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.smallString;
+            this.txtCRemark.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtCRemark.TextForeColor = System.Drawing.Color.Empty;
             this.txtCRemark.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtCRemark.WaterMarkText = "";
@@ -2284,7 +2284,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtVGst.Name = "txtVGst";
             this.txtVGst.Size = new System.Drawing.Size(101, 23);
             this.txtVGst.TabIndex = 16;
-            this.txtVGst.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.smallString;
+            this.txtVGst.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtVGst.TextForeColor = System.Drawing.Color.Empty;
             this.txtVGst.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtVGst.WaterMarkText = "";
@@ -2326,7 +2326,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtVRef.Name = "txtVRef";
             this.txtVRef.Size = new System.Drawing.Size(271, 23);
             this.txtVRef.TabIndex = 12;
-            this.txtVRef.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.smallString;
+            this.txtVRef.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtVRef.TextForeColor = System.Drawing.Color.Empty;
             this.txtVRef.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtVRef.WaterMarkText = "";
@@ -2442,7 +2442,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtVRemark.Name = "txtVRemark";
             this.txtVRemark.Size = new System.Drawing.Size(271, 72);
             this.txtVRemark.TabIndex = 8;
-            this.txtVRemark.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.smallString;
+            this.txtVRemark.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtVRemark.TextForeColor = System.Drawing.Color.Empty;
             this.txtVRemark.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtVRemark.WaterMarkText = "";
@@ -2524,7 +2524,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtPeppolID.ReadOnly = true;
             this.txtPeppolID.Size = new System.Drawing.Size(210, 23);
             this.txtPeppolID.TabIndex = 22;
-            this.txtPeppolID.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.smallString;
+            this.txtPeppolID.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtPeppolID.TextForeColor = System.Drawing.Color.Empty;
             this.txtPeppolID.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtPeppolID.WaterMarkText = "";

@@ -268,7 +268,7 @@ public class frmBackupStatus : ccForm
         this.grdStatus.AllowUserToDeleteRows = false;
         this.grdStatus.AllowUserToResizeColumns = false;
         this.grdStatus.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-        this.grdStatus.DataGridViewMode = ccDataGridView.DataGridViewModeEnum.Normal;
+        this.grdStatus.DataGridViewMode = ccDataGridView.DataGridViewModeEnum.Lock;
         this.grdStatus.Dock = System.Windows.Forms.DockStyle.Fill;
         this.grdStatus.Location = new System.Drawing.Point(0, 0);
         this.grdStatus.Name = "grdStatus";

@@ -447,7 +447,7 @@ namespace JALRABEX.WinApp.frmUI
                 this.DtlVoucher,
                 this.DtlName,
                 this.DtlAmount});
-            this.grdCheque.DataGridViewMode = ccDataGridView.DataGridViewModeEnum.Normal;
+            this.grdCheque.DataGridViewMode = ccDataGridView.DataGridViewModeEnum.Lock;
             this.grdCheque.Location = new Point(10, 40);
             this.grdCheque.Margin = new Padding(3, 4, 3, 4);
             this.grdCheque.Name = "grdCheque";

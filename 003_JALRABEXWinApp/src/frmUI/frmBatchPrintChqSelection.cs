@@ -249,7 +249,7 @@ namespace JALRABEX.WinApp.frmUI
                 this.DtlVoucher,
                 this.DtlName,
                 this.DtlAmount});
-            this.grdCheque.DataGridViewMode = ccDataGridView.DataGridViewModeEnum.Normal;
+            this.grdCheque.DataGridViewMode = ccDataGridView.DataGridViewModeEnum.Lock;
             this.grdCheque.Location = new Point(12, 125);
             this.grdCheque.Margin = new Padding(3, 4, 3, 4);
             this.grdCheque.Name = "grdCheque";

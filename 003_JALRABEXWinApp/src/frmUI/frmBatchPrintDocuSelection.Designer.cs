@@ -69,7 +69,7 @@ namespace JALRABEX.WinApp.frmUI {
             this.txtRef.Name = "txtRef";
             this.txtRef.Size = new System.Drawing.Size(200, 23);
             this.txtRef.TabIndex = 10;
-            this.txtRef.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.sString;
+            this.txtRef.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtRef.TextForeColor = System.Drawing.Color.Empty;
             this.txtRef.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtRef.WaterMarkText = "";
@@ -81,7 +81,7 @@ namespace JALRABEX.WinApp.frmUI {
             this.txtBP.Name = "txtBP";
             this.txtBP.Size = new System.Drawing.Size(200, 23);
             this.txtBP.TabIndex = 8;
-            this.txtBP.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.sString;
+            this.txtBP.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtBP.TextForeColor = System.Drawing.Color.Empty;
             this.txtBP.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtBP.WaterMarkText = "";
@@ -93,7 +93,7 @@ namespace JALRABEX.WinApp.frmUI {
             this.txtDocu.Name = "txtDocu";
             this.txtDocu.Size = new System.Drawing.Size(200, 23);
             this.txtDocu.TabIndex = 6;
-            this.txtDocu.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.sString;
+            this.txtDocu.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtDocu.TextForeColor = System.Drawing.Color.Empty;
             this.txtDocu.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtDocu.WaterMarkText = "";
@@ -215,7 +215,7 @@ namespace JALRABEX.WinApp.frmUI {
             this.cBP,
             this.cRef,
             this.cAmount});
-            this.grdDocu.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Selection;
+            this.grdDocu.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.ReadOnly;
             this.grdDocu.Location = new System.Drawing.Point(13, 126);
             this.grdDocu.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.grdDocu.Name = "grdDocu";

@@ -257,7 +257,7 @@ namespace JALRABEX.WinApp.frmUI
 				this.DtlAddr1,
 				this.DtlAddr2,
 				this.DtlAddr3});
-			this.grdContact.DataGridViewMode = ccDataGridView.DataGridViewModeEnum.Normal;
+			this.grdContact.DataGridViewMode = ccDataGridView.DataGridViewModeEnum.Lock;
 			this.grdContact.Location = new Point(12, 125);
 			this.grdContact.Margin = new Padding(3, 4, 3, 4);
 			this.grdContact.Name = "grdContact";
@@ -410,7 +410,7 @@ namespace JALRABEX.WinApp.frmUI
 			this.txtAddr.Name = "txtAddr";
 			this.txtAddr.Size = new Size(112, 23);
 			this.txtAddr.TabIndex = 14;
-			this.txtAddr.TextBoxType = ccTextBox.TextBoxTypeEnum.Text;
+			this.txtAddr.TextBoxType = ccTextBox.TextBoxTypeEnum.Normal;
 			// 
 			// txtLname
 			// 
@@ -419,7 +419,7 @@ namespace JALRABEX.WinApp.frmUI
 			this.txtLname.Name = "txtLname";
 			this.txtLname.Size = new Size(112, 23);
 			this.txtLname.TabIndex = 12;
-			this.txtLname.TextBoxType = ccTextBox.TextBoxTypeEnum.Text;
+			this.txtLname.TextBoxType = ccTextBox.TextBoxTypeEnum.Normal;
 			// 
 			// txtLcode
 			// 
@@ -428,7 +428,7 @@ namespace JALRABEX.WinApp.frmUI
 			this.txtLcode.Name = "txtLcode";
 			this.txtLcode.Size = new Size(112, 23);
 			this.txtLcode.TabIndex = 10;
-			this.txtLcode.TextBoxType = ccTextBox.TextBoxTypeEnum.Text;
+			this.txtLcode.TextBoxType = ccTextBox.TextBoxTypeEnum.Normal;
 			// 
 			// radCustomer
 			// 
@@ -478,7 +478,7 @@ namespace JALRABEX.WinApp.frmUI
 			this.txtAttn.Name = "txtAttn";
 			this.txtAttn.Size = new Size(112, 23);
 			this.txtAttn.TabIndex = 8;
-			this.txtAttn.TextBoxType = ccTextBox.TextBoxTypeEnum.Text;
+			this.txtAttn.TextBoxType = ccTextBox.TextBoxTypeEnum.Normal;
 			// 
 			// txtName
 			// 
@@ -487,7 +487,7 @@ namespace JALRABEX.WinApp.frmUI
 			this.txtName.Name = "txtName";
 			this.txtName.Size = new Size(112, 23);
 			this.txtName.TabIndex = 6;
-			this.txtName.TextBoxType = ccTextBox.TextBoxTypeEnum.Text;
+			this.txtName.TextBoxType = ccTextBox.TextBoxTypeEnum.Normal;
 			// 
 			// txtCode
 			// 
@@ -496,7 +496,7 @@ namespace JALRABEX.WinApp.frmUI
 			this.txtCode.Name = "txtCode";
 			this.txtCode.Size = new Size(112, 23);
 			this.txtCode.TabIndex = 4;
-			this.txtCode.TextBoxType = ccTextBox.TextBoxTypeEnum.Text;
+			this.txtCode.TextBoxType = ccTextBox.TextBoxTypeEnum.Normal;
 			// 
 			// lblAttn
 			// 

@@ -192,7 +192,7 @@ namespace JALRABEX.WinApp.frmUI {
             this.DetailMonth10,
             this.DetailMonth11,
             this.DetailMonth12});
-            this.grdDetail.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.PartialSameRow;
+            this.grdDetail.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
             this.grdDetail.Location = new System.Drawing.Point(8, 153);
             this.grdDetail.Name = "grdDetail";
             this.grdDetail.Size = new System.Drawing.Size(960, 408);

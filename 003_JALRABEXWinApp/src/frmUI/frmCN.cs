@@ -25,7 +25,7 @@ namespace JALRABEX.WinApp.frmUI
         public frmCN()
         {
             InitializeComponent();
-            txtExchange.TextBoxType = ccTextBox.TextBoxTypeEnum.Float;
+            txtExchange.TextBoxType = ccTextBox.TextBoxTypeEnum.Numeric;
         }
 
         #region Form Event
@@ -42,7 +42,7 @@ namespace JALRABEX.WinApp.frmUI
 
             FormInit();
 
-            txtExchange.TextBoxType = ccTextBox.TextBoxTypeEnum.Float;
+            txtExchange.TextBoxType = ccTextBox.TextBoxTypeEnum.Numeric;
             grdDetail.Columns["DetailTax"].Visible = CurrentAccess.isCompanyGstRegistered;
             grdDetail.Columns["DetailTGst"].Visible = CurrentAccess.isCompanyGstRegistered;
             chkInclusive.Visible = CurrentAccess.isCompanyGstRegistered;
@@ -2233,7 +2233,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtSubject.Name = "txtSubject";
             this.txtSubject.Size = new System.Drawing.Size(450, 27);
             this.txtSubject.TabIndex = 4;
-            this.txtSubject.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.TextBox;
+            this.txtSubject.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtSubject.TextForeColor = System.Drawing.Color.Empty;
             this.txtSubject.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtSubject.WaterMarkText = "";
@@ -2257,7 +2257,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtExchange.Name = "txtExchange";
             this.txtExchange.Size = new System.Drawing.Size(104, 27);
             this.txtExchange.TabIndex = 11;
-            this.txtExchange.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.TextBox;
+            this.txtExchange.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtExchange.TextForeColor = System.Drawing.Color.Empty;
             this.txtExchange.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtExchange.WaterMarkText = "";
@@ -2284,7 +2284,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtRef.Name = "txtRef";
             this.txtRef.Size = new System.Drawing.Size(210, 27);
             this.txtRef.TabIndex = 5;
-            this.txtRef.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.TextBox;
+            this.txtRef.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtRef.TextForeColor = System.Drawing.Color.Empty;
             this.txtRef.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtRef.WaterMarkText = "";
@@ -2347,7 +2347,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtNum.ReadOnly = true;
             this.txtNum.Size = new System.Drawing.Size(210, 27);
             this.txtNum.TabIndex = 1;
-            this.txtNum.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.TextBox;
+            this.txtNum.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtNum.TextForeColor = System.Drawing.Color.Empty;
             this.txtNum.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtNum.WaterMarkText = "";
@@ -2657,7 +2657,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtTerms.Name = "txtTerms";
             this.txtTerms.Size = new System.Drawing.Size(175, 27);
             this.txtTerms.TabIndex = 7;
-            this.txtTerms.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.TextBox;
+            this.txtTerms.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtTerms.TextForeColor = System.Drawing.Color.Empty;
             this.txtTerms.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtTerms.WaterMarkText = "";
@@ -2697,7 +2697,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtRemark.Name = "txtRemark";
             this.txtRemark.Size = new System.Drawing.Size(400, 95);
             this.txtRemark.TabIndex = 16;
-            this.txtRemark.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.TextBox;
+            this.txtRemark.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtRemark.TextForeColor = System.Drawing.Color.Empty;
             this.txtRemark.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtRemark.WaterMarkText = "";
@@ -2736,7 +2736,7 @@ namespace JALRABEX.WinApp.frmUI
             this.DetailWarehouse,
             this.DetailLocation,
             this.DetailRemark});
-            this.grdDetail.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Normal;
+            this.grdDetail.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
             this.grdDetail.Location = new System.Drawing.Point(30, 230);
             this.grdDetail.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.grdDetail.Name = "grdDetail";

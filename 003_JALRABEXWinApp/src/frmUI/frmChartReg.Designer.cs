@@ -156,7 +156,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtDescription2.Name = "txtDescription2";
             this.txtDescription2.Size = new System.Drawing.Size(250, 23);
             this.txtDescription2.TabIndex = 13;
-            this.txtDescription2.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.String;
+            this.txtDescription2.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtDescription2.TextForeColor = System.Drawing.Color.Empty;
             this.txtDescription2.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtDescription2.WaterMarkText = "";
@@ -189,7 +189,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtBank.Name = "txtBank";
             this.txtBank.Size = new System.Drawing.Size(250, 23);
             this.txtBank.TabIndex = 11;
-            this.txtBank.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.String;
+            this.txtBank.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtBank.TextForeColor = System.Drawing.Color.Empty;
             this.txtBank.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtBank.WaterMarkText = "";
@@ -271,7 +271,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtDescription.Name = "txtDescription";
             this.txtDescription.Size = new System.Drawing.Size(250, 23);
             this.txtDescription.TabIndex = 5;
-            this.txtDescription.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.String;
+            this.txtDescription.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtDescription.TextForeColor = System.Drawing.Color.Empty;
             this.txtDescription.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtDescription.WaterMarkText = "";
@@ -302,7 +302,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtCode.Name = "txtCode";
             this.txtCode.Size = new System.Drawing.Size(250, 23);
             this.txtCode.TabIndex = 1;
-            this.txtCode.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.AlphaNumeric;
+            this.txtCode.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Code;
             this.txtCode.TextForeColor = System.Drawing.Color.Empty;
             this.txtCode.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtCode.WaterMarkText = "";
@@ -348,7 +348,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtPrefix.Name = "txtPrefix";
             this.txtPrefix.Size = new System.Drawing.Size(250, 23);
             this.txtPrefix.TabIndex = 0;
-            this.txtPrefix.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.String;
+            this.txtPrefix.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtPrefix.TextForeColor = System.Drawing.Color.Empty;
             this.txtPrefix.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtPrefix.WaterMarkText = "";

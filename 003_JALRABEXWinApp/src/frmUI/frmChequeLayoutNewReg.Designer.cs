@@ -256,7 +256,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtRemarkTop.Size = new System.Drawing.Size(75, 21);
             this.txtRemarkTop.TabIndex = 1039;
             this.txtRemarkTop.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.txtRemarkTop.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.PositiveInteger;
+            this.txtRemarkTop.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Number;
             this.txtRemarkTop.TextForeColor = System.Drawing.Color.Empty;
             this.txtRemarkTop.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtRemarkTop.WaterMarkText = "";
@@ -272,7 +272,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtRemarkLeft.Size = new System.Drawing.Size(75, 21);
             this.txtRemarkLeft.TabIndex = 1038;
             this.txtRemarkLeft.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.txtRemarkLeft.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.PositiveInteger;
+            this.txtRemarkLeft.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Number;
             this.txtRemarkLeft.TextForeColor = System.Drawing.Color.Empty;
             this.txtRemarkLeft.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtRemarkLeft.WaterMarkText = "";
@@ -762,7 +762,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtY.Size = new System.Drawing.Size(50, 21);
             this.txtY.TabIndex = 12;
             this.txtY.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.txtY.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.PositiveInteger;
+            this.txtY.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Number;
             this.txtY.TextForeColor = System.Drawing.Color.Empty;
             this.txtY.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtY.WaterMarkText = "";
@@ -881,7 +881,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtX.Size = new System.Drawing.Size(50, 21);
             this.txtX.TabIndex = 8;
             this.txtX.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.txtX.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.PositiveInteger;
+            this.txtX.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Number;
             this.txtX.TextForeColor = System.Drawing.Color.Empty;
             this.txtX.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtX.WaterMarkText = "";

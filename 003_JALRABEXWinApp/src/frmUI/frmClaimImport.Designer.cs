@@ -107,7 +107,7 @@ namespace JALRABEX.WinApp.frmUI
             this.cTaxSelect,
             this.cCreditCard,
             this.cModeSelect});
-            this.grdImport.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Normal;
+            this.grdImport.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
             this.grdImport.Location = new System.Drawing.Point(12, 42);
             this.grdImport.Name = "grdImport";
             this.grdImport.RowHeadersVisible = false;

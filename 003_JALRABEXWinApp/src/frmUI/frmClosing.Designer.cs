@@ -87,7 +87,7 @@ namespace JALRABEX.WinApp.frmUI
             this.ChartDescription,
             this.Amount,
             this.Amount2});
-            this.grdClosing.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Normal;
+            this.grdClosing.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
             this.grdClosing.Location = new System.Drawing.Point(12, 55);
             this.grdClosing.Name = "grdClosing";
             this.grdClosing.ReadOnly = true;
@@ -146,7 +146,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtTotal.Size = new System.Drawing.Size(200, 23);
             this.txtTotal.TabIndex = 9;
             this.txtTotal.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtTotal.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Text;
+            this.txtTotal.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtTotal.TextForeColor = System.Drawing.Color.Empty;
             this.txtTotal.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtTotal.WaterMarkText = "";
@@ -186,7 +186,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtChart.ReadOnly = true;
             this.txtChart.Size = new System.Drawing.Size(304, 23);
             this.txtChart.TabIndex = 3;
-            this.txtChart.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Text;
+            this.txtChart.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtChart.TextForeColor = System.Drawing.Color.Empty;
             this.txtChart.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtChart.WaterMarkText = "";
@@ -227,7 +227,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtTotal2.Size = new System.Drawing.Size(200, 23);
             this.txtTotal2.TabIndex = 12;
             this.txtTotal2.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtTotal2.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Text;
+            this.txtTotal2.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtTotal2.TextForeColor = System.Drawing.Color.Empty;
             this.txtTotal2.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtTotal2.WaterMarkText = "";

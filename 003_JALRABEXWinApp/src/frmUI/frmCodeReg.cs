@@ -295,7 +295,7 @@ namespace JALRABEX.WinApp.frmUI
 			this.txtName.Name = "txtName";
 			this.txtName.Size = new System.Drawing.Size(500, 23);
 			this.txtName.TabIndex = 0;
-			this.txtName.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum._StringNotEmpty;
+			this.txtName.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
 			// 
 			// lblCode
 			// 
@@ -316,7 +316,7 @@ namespace JALRABEX.WinApp.frmUI
 			this.txtCode.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
 			this.txtCode.Size = new System.Drawing.Size(500, 525);
 			this.txtCode.TabIndex = 1;
-			this.txtCode.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum._Default;
+			this.txtCode.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
 			// 
 			// ucAuditInfo
 			// 

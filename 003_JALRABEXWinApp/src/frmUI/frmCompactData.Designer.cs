@@ -85,7 +85,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtSearch.Size = new System.Drawing.Size(160, 21);
             this.txtSearch.TabIndex = 10;
             this.txtSearch.Tag = "";
-            this.txtSearch.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.String;
+            this.txtSearch.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtSearch.TextForeColor = System.Drawing.Color.Empty;
             this.txtSearch.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtSearch.WaterMarkText = "[Quick Search]";

@@ -204,7 +204,7 @@ namespace JALRABEX.WinApp.frmUI {
             this.txtCode.Name = "txtCode";
             this.txtCode.Size = new System.Drawing.Size(86, 20);
             this.txtCode.TabIndex = 0;
-            this.txtCode.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.UpperCase;
+            this.txtCode.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Code;
             this.txtCode.TextForeColor = System.Drawing.Color.Empty;
             this.txtCode.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtCode.WaterMarkText = "";

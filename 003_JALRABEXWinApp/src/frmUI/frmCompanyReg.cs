@@ -971,7 +971,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtCode.Name = "txtCode";
             this.txtCode.Size = new System.Drawing.Size(100, 23);
             this.txtCode.TabIndex = 1;
-            this.txtCode.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.AlphaNum;
+            this.txtCode.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Code;
             this.txtCode.TextForeColor = System.Drawing.Color.Empty;
             this.txtCode.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtCode.WaterMarkText = "";

@@ -484,7 +484,7 @@ namespace JALRABEX.WinApp.frmUI
             this.colCode2,
             this.colDocu2,
             this.colType2});
-            this.grdItem.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Normal;
+            this.grdItem.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
             this.grdItem.Location = new System.Drawing.Point(6, 314);
             this.grdItem.Name = "grdItem";
             this.grdItem.RowHeadersVisible = false;
@@ -537,7 +537,7 @@ namespace JALRABEX.WinApp.frmUI
             this.colCode,
             this.colDocu,
             this.colType});
-            this.grdGst.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Normal;
+            this.grdGst.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
             this.grdGst.Location = new System.Drawing.Point(6, 50);
             this.grdGst.Name = "grdGst";
             this.grdGst.RowHeadersVisible = false;
@@ -669,7 +669,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtFontSize.Name = "txtFontSize";
             this.txtFontSize.Size = new System.Drawing.Size(120, 27);
             this.txtFontSize.TabIndex = 2;
-            this.txtFontSize.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Decimal;
+            this.txtFontSize.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             this.txtFontSize.TextForeColor = System.Drawing.Color.Empty;
             this.txtFontSize.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtFontSize.WaterMarkText = "";
@@ -705,7 +705,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtRecord.Name = "txtRecord";
             this.txtRecord.Size = new System.Drawing.Size(120, 27);
             this.txtRecord.TabIndex = 5;
-            this.txtRecord.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Integer;
+            this.txtRecord.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Number;
             this.txtRecord.TextForeColor = System.Drawing.Color.Empty;
             this.txtRecord.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtRecord.WaterMarkText = "";

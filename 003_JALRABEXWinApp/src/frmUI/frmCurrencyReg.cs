@@ -785,7 +785,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtISO.Name = "txtISO";
             this.txtISO.Size = new System.Drawing.Size(100, 23);
             this.txtISO.TabIndex = 1;
-            this.txtISO.TextBoxType = ccTextBox.TextBoxTypeEnum.DataBaseField;
+            this.txtISO.TextBoxType = ccTextBox.TextBoxTypeEnum.Normal;
             this.txtISO.TextForeColor = System.Drawing.Color.Empty;
             this.txtISO.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtISO.WaterMarkText = "";
@@ -806,7 +806,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtSymbol.Name = "txtSymbol";
             this.txtSymbol.Size = new System.Drawing.Size(50, 23);
             this.txtSymbol.TabIndex = 3;
-            this.txtSymbol.TextBoxType = ccTextBox.TextBoxTypeEnum.DataBaseField;
+            this.txtSymbol.TextBoxType = ccTextBox.TextBoxTypeEnum.Normal;
             this.txtSymbol.TextForeColor = System.Drawing.Color.Empty;
             this.txtSymbol.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtSymbol.WaterMarkText = "";
@@ -827,7 +827,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtDecimal.Name = "txtDecimal";
             this.txtDecimal.Size = new System.Drawing.Size(50, 23);
             this.txtDecimal.TabIndex = 4;
-            this.txtDecimal.TextBoxType = ccTextBox.TextBoxTypeEnum.DataBaseField;
+            this.txtDecimal.TextBoxType = ccTextBox.TextBoxTypeEnum.Normal;
             this.txtDecimal.TextForeColor = System.Drawing.Color.Empty;
             this.txtDecimal.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtDecimal.WaterMarkText = "";
@@ -849,7 +849,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtCents.Name = "txtCents";
             this.txtCents.Size = new System.Drawing.Size(100, 23);
             this.txtCents.TabIndex = 6;
-            this.txtCents.TextBoxType = ccTextBox.TextBoxTypeEnum.DataBaseField;
+            this.txtCents.TextBoxType = ccTextBox.TextBoxTypeEnum.Normal;
             this.txtCents.TextForeColor = System.Drawing.Color.Empty;
             this.txtCents.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtCents.WaterMarkText = "";
@@ -870,7 +870,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtCent.Name = "txtCent";
             this.txtCent.Size = new System.Drawing.Size(100, 23);
             this.txtCent.TabIndex = 5;
-            this.txtCent.TextBoxType = ccTextBox.TextBoxTypeEnum.DataBaseField;
+            this.txtCent.TextBoxType = ccTextBox.TextBoxTypeEnum.Normal;
             this.txtCent.TextForeColor = System.Drawing.Color.Empty;
             this.txtCent.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtCent.WaterMarkText = "";
@@ -891,7 +891,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtName.Name = "txtName";
             this.txtName.Size = new System.Drawing.Size(280, 23);
             this.txtName.TabIndex = 2;
-            this.txtName.TextBoxType = ccTextBox.TextBoxTypeEnum.DataBaseField;
+            this.txtName.TextBoxType = ccTextBox.TextBoxTypeEnum.Normal;
             this.txtName.TextForeColor = System.Drawing.Color.Empty;
             this.txtName.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtName.WaterMarkText = "";
@@ -928,7 +928,7 @@ namespace JALRABEX.WinApp.frmUI
             this.ExchangeRate,
             this.ExchangeMultiply,
             this.ExchangeDivision});
-            this.grdExchange.DataGridViewMode = ccDataGridView.DataGridViewModeEnum.Mode01;
+            this.grdExchange.DataGridViewMode = ccDataGridView.DataGridViewModeEnum.Lock;
             this.grdExchange.Location = new System.Drawing.Point(5, 195);
             this.grdExchange.Margin = new Padding(3, 4, 3, 4);
             this.grdExchange.Name = "grdExchange";

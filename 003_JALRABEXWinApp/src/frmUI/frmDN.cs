@@ -685,7 +685,7 @@ namespace JALRABEX.WinApp.frmUI {
 			this.DetailWarehouse,
 			this.DetailLocation,
 			this.DetailRemark} );
-			this.grdDetail.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Normal;
+			this.grdDetail.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
 			this.grdDetail.Location = new System.Drawing.Point( 30, 230 );
 			this.grdDetail.Margin = new System.Windows.Forms.Padding( 3, 4, 3, 4 );
 			this.grdDetail.Name = "grdDetail";
@@ -1082,7 +1082,7 @@ namespace JALRABEX.WinApp.frmUI {
 		public frmDN() {
 			InitializeComponent();
 
-			txtExchange.TextBoxType = ccTextBox.TextBoxTypeEnum.Exchange;
+			txtExchange.TextBoxType = ccTextBox.TextBoxTypeEnum.Numeric;
 		}
 		#endregion
 
@@ -1092,7 +1092,7 @@ namespace JALRABEX.WinApp.frmUI {
 
 			FormInit();
 
-			txtExchange.TextBoxType = ccTextBox.TextBoxTypeEnum.Exchange;
+			txtExchange.TextBoxType = ccTextBox.TextBoxTypeEnum.Numeric;
 
 			// GST columns and the inclusive box appear only for GST-registered companies.
 			grdDetail.Columns["DetailTax"].Visible = CurrentAccess.isCompanyGstRegistered;

@@ -43,7 +43,7 @@ namespace JALRABEX.WinApp.frmUI
             this.grdSample.AllowUserToDeleteRows = false;
             this.grdSample.AllowUserToResizeColumns = false;
             this.grdSample.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.grdSample.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.NormalRowMode;
+            this.grdSample.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
             this.grdSample.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.grdSample.Location = new System.Drawing.Point(0, 141);
             this.grdSample.Name = "grdSample";
@@ -79,7 +79,7 @@ namespace JALRABEX.WinApp.frmUI
             this.ccTextBox1.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.ccTextBox1.Size = new System.Drawing.Size(975, 75);
             this.ccTextBox1.TabIndex = 3;
-            this.ccTextBox1.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.GeneralText;
+            this.ccTextBox1.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.ccTextBox1.TextForeColor = System.Drawing.Color.Empty;
             this.ccTextBox1.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.ccTextBox1.WaterMarkText = "";

@@ -79,7 +79,7 @@ namespace JALRABEX.WinApp.frmUI
             | System.Windows.Forms.AnchorStyles.Right)));
             this.dgvView.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgvView.ContextMenuStrip = this.cmsGridView;
-            this.dgvView.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Standard;
+            this.dgvView.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
             this.dgvView.Location = new System.Drawing.Point(2, 27);
             this.dgvView.Name = "dgvView";
             this.dgvView.RowHeadersVisible = false;
@@ -184,7 +184,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtSearch.Name = "txtSearch";
             this.txtSearch.Size = new System.Drawing.Size(779, 20);
             this.txtSearch.TabIndex = 2;
-            this.txtSearch.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.TEXT;
+            this.txtSearch.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtSearch.TextForeColor = System.Drawing.Color.Empty;
             this.txtSearch.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtSearch.WaterMarkText = "[Quick Search]";
@@ -225,7 +225,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtFilePath.Name = "txtFilePath";
             this.txtFilePath.Size = new System.Drawing.Size(543, 22);
             this.txtFilePath.TabIndex = 3;
-            this.txtFilePath.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.TEXT;
+            this.txtFilePath.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtFilePath.TextForeColor = System.Drawing.Color.Empty;
             this.txtFilePath.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtFilePath.WaterMarkText = "";
@@ -262,7 +262,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtProductKey.Name = "txtProductKey";
             this.txtProductKey.Size = new System.Drawing.Size(400, 22);
             this.txtProductKey.TabIndex = 3;
-            this.txtProductKey.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.TEXT;
+            this.txtProductKey.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtProductKey.TextForeColor = System.Drawing.Color.Empty;
             this.txtProductKey.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtProductKey.WaterMarkText = "";

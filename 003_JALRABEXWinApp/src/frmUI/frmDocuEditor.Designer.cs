@@ -241,7 +241,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtName.Name = "txtName";
             this.txtName.Size = new System.Drawing.Size(249, 23);
             this.txtName.TabIndex = 1;
-            this.txtName.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Text;
+            this.txtName.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtName.TextForeColor = System.Drawing.Color.Empty;
             this.txtName.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtName.WaterMarkText = "";
@@ -312,7 +312,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtHeaderHeight.Name = "txtHeaderHeight";
             this.txtHeaderHeight.Size = new System.Drawing.Size(70, 23);
             this.txtHeaderHeight.TabIndex = 5;
-            this.txtHeaderHeight.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Decimal;
+            this.txtHeaderHeight.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             this.txtHeaderHeight.TextForeColor = System.Drawing.Color.Empty;
             this.txtHeaderHeight.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtHeaderHeight.WaterMarkText = "";
@@ -326,7 +326,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtFooterHeight.Name = "txtFooterHeight";
             this.txtFooterHeight.Size = new System.Drawing.Size(70, 23);
             this.txtFooterHeight.TabIndex = 7;
-            this.txtFooterHeight.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Decimal;
+            this.txtFooterHeight.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             this.txtFooterHeight.TextForeColor = System.Drawing.Color.Empty;
             this.txtFooterHeight.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtFooterHeight.WaterMarkText = "";
@@ -455,7 +455,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtHeaderHeightAdj.Name = "txtHeaderHeightAdj";
             this.txtHeaderHeightAdj.Size = new System.Drawing.Size(70, 23);
             this.txtHeaderHeightAdj.TabIndex = 6;
-            this.txtHeaderHeightAdj.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Decimal;
+            this.txtHeaderHeightAdj.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             this.txtHeaderHeightAdj.TextForeColor = System.Drawing.Color.Empty;
             this.txtHeaderHeightAdj.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtHeaderHeightAdj.WaterMarkText = "";
@@ -478,7 +478,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtFooterHeightAdj.Name = "txtFooterHeightAdj";
             this.txtFooterHeightAdj.Size = new System.Drawing.Size(70, 23);
             this.txtFooterHeightAdj.TabIndex = 8;
-            this.txtFooterHeightAdj.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Decimal;
+            this.txtFooterHeightAdj.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             this.txtFooterHeightAdj.TextForeColor = System.Drawing.Color.Empty;
             this.txtFooterHeightAdj.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtFooterHeightAdj.WaterMarkText = "";
@@ -502,7 +502,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtType.Name = "txtType";
             this.txtType.Size = new System.Drawing.Size(174, 23);
             this.txtType.TabIndex = 1023;
-            this.txtType.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Text;
+            this.txtType.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtType.TextForeColor = System.Drawing.Color.Empty;
             this.txtType.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtType.WaterMarkText = "";

@@ -367,15 +367,15 @@ namespace JALRABEX.WinApp.frmUI
                             // zoom without flooring.
                             txtBox.Size = new SizeClass(mUnit.UnitConvertTo(
                             (Math.Floor(dgvView.Columns[(dgc.Index)].Width + extraHeight) / mPaperSize.ZoomFactor),
-                            UnitTypes.Pixel, UnitTypes.Inch).Value, mUnit.UnitConvertTo(dgvr.Height / mPaperSize.ZoomFactor, UnitTypes.Pixel,
-                            UnitTypes.Inch).Value);
+                            UnitTypes.Px, UnitTypes.In).Value, mUnit.UnitConvertTo(dgvr.Height / mPaperSize.ZoomFactor, UnitTypes.Px,
+                            UnitTypes.In).Value);
                         }
                         else
                         {
                             txtBox.Size = new SizeClass(mUnit.UnitConvertTo(
-                            (Math.Floor(dgvView.Columns[(dgc.Index)].Width.ToDecimal()) / mPaperSize.ZoomFactor), UnitTypes.Pixel,
-                            UnitTypes.Inch).Value, mUnit.UnitConvertTo(dgvr.Height / mPaperSize.ZoomFactor, UnitTypes.Pixel,
-                            UnitTypes.Inch).Value);
+                            (Math.Floor(dgvView.Columns[(dgc.Index)].Width.ToDecimal()) / mPaperSize.ZoomFactor), UnitTypes.Px,
+                            UnitTypes.In).Value, mUnit.UnitConvertTo(dgvr.Height / mPaperSize.ZoomFactor, UnitTypes.Px,
+                            UnitTypes.In).Value);
                         }
                         WrapDataGrid(dgc.Index, dgvr.Index);
 
@@ -411,15 +411,15 @@ namespace JALRABEX.WinApp.frmUI
                             {
                                 txtBox.Size = new SizeClass(mUnit.UnitConvertTo(
                                 (Math.Floor(dgvView.Columns[(dgc.Index)].Width + extraHeight) / mPaperSize.ZoomFactor),
-                                UnitTypes.Pixel, UnitTypes.Inch).Value, mUnit.UnitConvertTo(dgvr.Height / mPaperSize.ZoomFactor, UnitTypes.Pixel,
-                                UnitTypes.Inch).Value);
+                                UnitTypes.Px, UnitTypes.In).Value, mUnit.UnitConvertTo(dgvr.Height / mPaperSize.ZoomFactor, UnitTypes.Px,
+                                UnitTypes.In).Value);
                             }
                             else
                             {
                                 txtBox.Size = new SizeClass(mUnit.UnitConvertTo(
-                                (Math.Floor(dgvView.Columns[(dgc.Index)].Width.ToDecimal()) / mPaperSize.ZoomFactor), UnitTypes.Pixel,
-                                UnitTypes.Inch).Value, mUnit.UnitConvertTo(dgvr.Height / mPaperSize.ZoomFactor, UnitTypes.Pixel,
-                                UnitTypes.Inch).Value);
+                                (Math.Floor(dgvView.Columns[(dgc.Index)].Width.ToDecimal()) / mPaperSize.ZoomFactor), UnitTypes.Px,
+                                UnitTypes.In).Value, mUnit.UnitConvertTo(dgvr.Height / mPaperSize.ZoomFactor, UnitTypes.Px,
+                                UnitTypes.In).Value);
                              }
 
                             WrapDataGrid(dgc.Index, dgvr.Index);
@@ -454,15 +454,15 @@ namespace JALRABEX.WinApp.frmUI
                             if (dgc.DisplayIndex == 0)
                             {
                                 txtBox.Size = new SizeClass(mUnit.UnitConvertTo((Math.Floor(dgvView.Columns[(dgc.Index)].Width + extraHeight) / mPaperSize.ZoomFactor),
-                                UnitTypes.Pixel, UnitTypes.Inch).Value, mUnit.UnitConvertTo(dgvr.Height / mPaperSize.ZoomFactor, UnitTypes.Pixel,
-                                UnitTypes.Inch).Value);
+                                UnitTypes.Px, UnitTypes.In).Value, mUnit.UnitConvertTo(dgvr.Height / mPaperSize.ZoomFactor, UnitTypes.Px,
+                                UnitTypes.In).Value);
                             }
                             else
                             {
                                 txtBox.Size = new SizeClass(mUnit.UnitConvertTo(
-                                (Math.Floor(dgvView.Columns[(dgc.Index)].Width.ToDecimal()) / mPaperSize.ZoomFactor), UnitTypes.Pixel,
-                                UnitTypes.Inch).Value, mUnit.UnitConvertTo(dgvr.Height / mPaperSize.ZoomFactor, UnitTypes.Pixel,
-                                UnitTypes.Inch).Value);
+                                (Math.Floor(dgvView.Columns[(dgc.Index)].Width.ToDecimal()) / mPaperSize.ZoomFactor), UnitTypes.Px,
+                                UnitTypes.In).Value, mUnit.UnitConvertTo(dgvr.Height / mPaperSize.ZoomFactor, UnitTypes.Px,
+                                UnitTypes.In).Value);
 
                             }
 

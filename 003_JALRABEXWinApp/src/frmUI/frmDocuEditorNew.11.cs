@@ -33,7 +33,7 @@ namespace JALRABEX.WinApp.frmUI
             string sMeta = "";
             // Running x position in millimetres. It grows by each emitted box's width, including
             // the widths of the empty cells merged into it, so the boxes sit edge to edge.
-            decimal y = this.mUnit.UnitConvertTo((decimal)2 / 100, UnitTypes.CentiMeter, UnitTypes.Millimeter).Value;
+            decimal y = this.mUnit.UnitConvertTo((decimal)2 / 100, UnitTypes.Cm, UnitTypes.Mm).Value;
             // The outer loop walks display positions and the inner loop finds the column at each
             // one. Boxes therefore follow the on-screen column order, not the Columns index order.
             for (int g = 0; g <= this.dgvView.Columns.Count - 1; g++)
@@ -161,13 +161,13 @@ namespace JALRABEX.WinApp.frmUI
                     foreach (XmlNode mXmlNode in xnPages.ChildNodes)
                     {
                         if (mXmlNode.Name == "LeftMargin")
-                            mXmlNode.InnerText = this.mUnit.UnitConvertTo(tSize.Left, UnitTypes.Millimeter, UnitTypes.CentiMeter) + "cm";
+                            mXmlNode.InnerText = this.mUnit.UnitConvertTo(tSize.Left, UnitTypes.Mm, UnitTypes.Cm) + "cm";
                         else if (mXmlNode.Name == "RightMargin")
-                            mXmlNode.InnerText = this.mUnit.UnitConvertTo(tSize.Right, UnitTypes.Millimeter, UnitTypes.CentiMeter) + "cm";
+                            mXmlNode.InnerText = this.mUnit.UnitConvertTo(tSize.Right, UnitTypes.Mm, UnitTypes.Cm) + "cm";
                         else if (mXmlNode.Name == "TopMargin")
-                            mXmlNode.InnerText = this.mUnit.UnitConvertTo(tSize.Top, UnitTypes.Millimeter, UnitTypes.CentiMeter) + "cm";
+                            mXmlNode.InnerText = this.mUnit.UnitConvertTo(tSize.Top, UnitTypes.Mm, UnitTypes.Cm) + "cm";
                         else if (mXmlNode.Name == "BottomMargin")
-                            mXmlNode.InnerText = this.mUnit.UnitConvertTo(tSize.Bottom, UnitTypes.Millimeter, UnitTypes.CentiMeter) + "cm";
+                            mXmlNode.InnerText = this.mUnit.UnitConvertTo(tSize.Bottom, UnitTypes.Mm, UnitTypes.Cm) + "cm";
                     }
                 }
             }
@@ -232,11 +232,11 @@ namespace JALRABEX.WinApp.frmUI
 
                                         if (this.sType != "SOA")
                                         {
-                                            decimal t1 = this.mUnit.UnitConvertTo(this.mPaperSize.Height, UnitTypes.Millimeter, UnitTypes.CentiMeter).Value;
-                                            decimal t2 = Math.Round(this.mUnit.UnitConvertTo(this.l_ReportHeaderHeight + this.mPaperSize.HeaderAdjHeight, UnitTypes.Millimeter, UnitTypes.CentiMeter).Value, 5);
-                                            decimal t3 = Math.Round(this.mUnit.UnitConvertTo(this.l_ReportFooterHeight + this.mPaperSize.FooterAdjHeight, UnitTypes.Millimeter, UnitTypes.CentiMeter).Value, 5);
-                                            decimal t4 = this.mUnit.UnitConvertTo(this.mPaperSize.Top, UnitTypes.Millimeter, UnitTypes.CentiMeter).Value;
-                                            decimal t5 = this.mUnit.UnitConvertTo(this.mPaperSize.Bottom, UnitTypes.Millimeter, UnitTypes.CentiMeter).Value;
+                                            decimal t1 = this.mUnit.UnitConvertTo(this.mPaperSize.Height, UnitTypes.Mm, UnitTypes.Cm).Value;
+                                            decimal t2 = Math.Round(this.mUnit.UnitConvertTo(this.l_ReportHeaderHeight + this.mPaperSize.HeaderAdjHeight, UnitTypes.Mm, UnitTypes.Cm).Value, 5);
+                                            decimal t3 = Math.Round(this.mUnit.UnitConvertTo(this.l_ReportFooterHeight + this.mPaperSize.FooterAdjHeight, UnitTypes.Mm, UnitTypes.Cm).Value, 5);
+                                            decimal t4 = this.mUnit.UnitConvertTo(this.mPaperSize.Top, UnitTypes.Mm, UnitTypes.Cm).Value;
+                                            decimal t5 = this.mUnit.UnitConvertTo(this.mPaperSize.Bottom, UnitTypes.Mm, UnitTypes.Cm).Value;
                                             // Body height in cm, meaning page height minus header,
                                             // footer and both margins, plus 0.012. Example: page
                                             // 29.7, header 3, footer 2, margins 1 and 1 give
@@ -286,11 +286,11 @@ namespace JALRABEX.WinApp.frmUI
                                     switch (mXmlNode.Name)
                                     {
                                         case "Top":
-                                            decimal t1 = this.mUnit.UnitConvertTo(this.mPaperSize.Height, UnitTypes.Millimeter, UnitTypes.CentiMeter).Value;
-                                            decimal t2 = Math.Round(this.mUnit.UnitConvertTo(this.l_ReportHeaderHeight + this.mPaperSize.HeaderAdjHeight, UnitTypes.Millimeter, UnitTypes.CentiMeter).Value, 5);
-                                            decimal t3 = Math.Round(this.mUnit.UnitConvertTo(this.l_ReportFooterHeight + this.mPaperSize.FooterAdjHeight, UnitTypes.Millimeter, UnitTypes.CentiMeter).Value, 5);
-                                            decimal t4 = this.mUnit.UnitConvertTo(this.mPaperSize.Top, UnitTypes.Millimeter, UnitTypes.CentiMeter).Value;
-                                            decimal t5 = this.mUnit.UnitConvertTo(this.mPaperSize.Bottom, UnitTypes.Millimeter, UnitTypes.CentiMeter).Value;
+                                            decimal t1 = this.mUnit.UnitConvertTo(this.mPaperSize.Height, UnitTypes.Mm, UnitTypes.Cm).Value;
+                                            decimal t2 = Math.Round(this.mUnit.UnitConvertTo(this.l_ReportHeaderHeight + this.mPaperSize.HeaderAdjHeight, UnitTypes.Mm, UnitTypes.Cm).Value, 5);
+                                            decimal t3 = Math.Round(this.mUnit.UnitConvertTo(this.l_ReportFooterHeight + this.mPaperSize.FooterAdjHeight, UnitTypes.Mm, UnitTypes.Cm).Value, 5);
+                                            decimal t4 = this.mUnit.UnitConvertTo(this.mPaperSize.Top, UnitTypes.Mm, UnitTypes.Cm).Value;
+                                            decimal t5 = this.mUnit.UnitConvertTo(this.mPaperSize.Bottom, UnitTypes.Mm, UnitTypes.Cm).Value;
                                             // The same body height as for SysLine, but minus
                                             // 0.07325 and with no clamp, so the result can be
                                             // negative. Example: a body of 22.7 gives
@@ -694,7 +694,7 @@ namespace JALRABEX.WinApp.frmUI
                 decimal ChildMaxYPos = 0;
                 // Heights are recomputed only while the section plus the footer fits the page
                 // height. A section never becomes shorter than the bottom of its lowest child.
-                if (Math.Round(this.mUnit.UnitConvertTo(SectionHeight, UnitTypes.Pixel, UnitTypes.Millimeter).Value, 2) + tSize.FooterHeight < tSize.Height)
+                if (Math.Round(this.mUnit.UnitConvertTo(SectionHeight, UnitTypes.Px, UnitTypes.Mm).Value, 2) + tSize.FooterHeight < tSize.Height)
                 {
                     foreach (Control c in this.pnlSOAHeader.Controls)
                     {
@@ -703,9 +703,9 @@ namespace JALRABEX.WinApp.frmUI
                     }
 
                     if (SectionHeight < ChildMaxYPos)
-                        tSize.SOAHeaderHeight = Math.Round(this.mUnit.UnitConvertTo(ChildMaxYPos, UnitTypes.Pixel, UnitTypes.Millimeter).Value, 5);
+                        tSize.SOAHeaderHeight = Math.Round(this.mUnit.UnitConvertTo(ChildMaxYPos, UnitTypes.Px, UnitTypes.Mm).Value, 5);
                     else
-                        tSize.SOAHeaderHeight = Math.Round(this.mUnit.UnitConvertTo(SectionHeight, UnitTypes.Pixel, UnitTypes.Millimeter).Value, 5);
+                        tSize.SOAHeaderHeight = Math.Round(this.mUnit.UnitConvertTo(SectionHeight, UnitTypes.Px, UnitTypes.Mm).Value, 5);
                 }
 
                 this.propGrid.SelectedObject = pnlPaper.Tag;
@@ -723,7 +723,7 @@ namespace JALRABEX.WinApp.frmUI
                 decimal ChildMaxYPos = 0;
                 // In this branch, panel pixels are zoomed, so they are divided by ZoomFactor
                 // before conversion. Example: 400 px at zoom 2 converts as 200 px.
-                if (Math.Round(this.mUnit.UnitConvertTo(SectionHeight, UnitTypes.Pixel, UnitTypes.Millimeter).Value, 2) + (tSize.FooterHeight * this.mPaperSize.ZoomFactor) < (tSize.Height * this.mPaperSize.ZoomFactor))
+                if (Math.Round(this.mUnit.UnitConvertTo(SectionHeight, UnitTypes.Px, UnitTypes.Mm).Value, 2) + (tSize.FooterHeight * this.mPaperSize.ZoomFactor) < (tSize.Height * this.mPaperSize.ZoomFactor))
                 {
                     Type ctltype;
                     foreach (Control c in this.pnlHeader.Controls)
@@ -743,9 +743,9 @@ namespace JALRABEX.WinApp.frmUI
                     }
 
                     if (SectionHeight < ChildMaxYPos)
-                        tSize.HeaderHeight = Math.Round(this.mUnit.UnitConvertTo((ChildMaxYPos / this.mPaperSize.ZoomFactor), UnitTypes.Pixel, UnitTypes.Millimeter).Value - 0.2M, 5);
+                        tSize.HeaderHeight = Math.Round(this.mUnit.UnitConvertTo((ChildMaxYPos / this.mPaperSize.ZoomFactor), UnitTypes.Px, UnitTypes.Mm).Value - 0.2M, 5);
                     else
-                        tSize.HeaderHeight = Math.Round(this.mUnit.UnitConvertTo((SectionHeight / this.mPaperSize.ZoomFactor), UnitTypes.Pixel, UnitTypes.Millimeter).Value, 5);
+                        tSize.HeaderHeight = Math.Round(this.mUnit.UnitConvertTo((SectionHeight / this.mPaperSize.ZoomFactor), UnitTypes.Px, UnitTypes.Mm).Value, 5);
                 }
 
                 // A layout with no body gives the footer all remaining height. Example: 297 - (50

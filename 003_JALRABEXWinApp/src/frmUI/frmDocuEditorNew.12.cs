@@ -32,7 +32,7 @@ namespace JALRABEX.WinApp.frmUI
 
                 // The footer height is only recalculated while footer plus header fits inside the
                 // scaled paper height. Otherwise the stored FooterHeight is left unchanged.
-                if (Math.Round(mUnit.UnitConvertTo(mDesignDefaultFooterHeight, UnitTypes.Pixel, UnitTypes.Inch).Value, 2) + pPaper.HeaderHeight * mPaperSize.ZoomFactor < pPaper.Height * mPaperSize.ZoomFactor)
+                if (Math.Round(mUnit.UnitConvertTo(mDesignDefaultFooterHeight, UnitTypes.Px, UnitTypes.In).Value, 2) + pPaper.HeaderHeight * mPaperSize.ZoomFactor < pPaper.Height * mPaperSize.ZoomFactor)
                 {
 
 
@@ -50,9 +50,9 @@ namespace JALRABEX.WinApp.frmUI
                     // zoom-independent. With controls ending at 150 px, a panel of 120 px and zoom
                     // 1.5, the 150 px wins and 100 px is converted.
                     if (mDesignDefaultFooterHeight < mMaxControlLocation)
-                        pPaper.SOAFooterHeight = Math.Round(mUnit.UnitConvertTo(mMaxControlLocation / mPaperSize.ZoomFactor, UnitTypes.Pixel, UnitTypes.Inch).Value, 5);
+                        pPaper.SOAFooterHeight = Math.Round(mUnit.UnitConvertTo(mMaxControlLocation / mPaperSize.ZoomFactor, UnitTypes.Px, UnitTypes.In).Value, 5);
                     else
-                        pPaper.SOAFooterHeight = Math.Round(mUnit.UnitConvertTo(mDesignDefaultFooterHeight / mPaperSize.ZoomFactor, UnitTypes.Pixel, UnitTypes.Inch).Value, 5);
+                        pPaper.SOAFooterHeight = Math.Round(mUnit.UnitConvertTo(mDesignDefaultFooterHeight / mPaperSize.ZoomFactor, UnitTypes.Px, UnitTypes.In).Value, 5);
                 }
 
             }
@@ -64,7 +64,7 @@ namespace JALRABEX.WinApp.frmUI
 
                 decimal mMaxControlLocation = 0;
 
-                if (Math.Round(mUnit.UnitConvertTo(mDesignDefaultFooterHeight, UnitTypes.Pixel, UnitTypes.Inch).Value, 2) + pPaper.HeaderHeight * mPaperSize.ZoomFactor < pPaper.Height * mPaperSize.ZoomFactor)
+                if (Math.Round(mUnit.UnitConvertTo(mDesignDefaultFooterHeight, UnitTypes.Px, UnitTypes.In).Value, 2) + pPaper.HeaderHeight * mPaperSize.ZoomFactor < pPaper.Height * mPaperSize.ZoomFactor)
                 {
 
 
@@ -78,9 +78,9 @@ namespace JALRABEX.WinApp.frmUI
                     }
 
                     if (mDesignDefaultFooterHeight < mMaxControlLocation)
-                        pPaper.FooterHeight = Math.Round(mUnit.UnitConvertTo(mMaxControlLocation / mPaperSize.ZoomFactor, UnitTypes.Pixel, UnitTypes.Inch).Value, 5);
+                        pPaper.FooterHeight = Math.Round(mUnit.UnitConvertTo(mMaxControlLocation / mPaperSize.ZoomFactor, UnitTypes.Px, UnitTypes.In).Value, 5);
                     else
-                        pPaper.FooterHeight = Math.Round(mUnit.UnitConvertTo(mDesignDefaultFooterHeight / mPaperSize.ZoomFactor, UnitTypes.Pixel, UnitTypes.Inch).Value, 5);
+                        pPaper.FooterHeight = Math.Round(mUnit.UnitConvertTo(mDesignDefaultFooterHeight / mPaperSize.ZoomFactor, UnitTypes.Px, UnitTypes.In).Value, 5);
 
                     // With no body section the header takes all remaining height. A paper of 11
                     // with footer 2 and adjustments 0.5 and 0.5 gives a header of 8.
@@ -192,7 +192,7 @@ namespace JALRABEX.WinApp.frmUI
 
             decimal mMaxControlLocation = 0;
 
-            if (Math.Round(mUnit.UnitConvertTo(mDesignFooterHeight, UnitTypes.Pixel, UnitTypes.Inch).Value, 2) + pPaper.HeaderHeight * mPaperSize.ZoomFactor < pPaper.Height * mPaperSize.ZoomFactor)
+            if (Math.Round(mUnit.UnitConvertTo(mDesignFooterHeight, UnitTypes.Px, UnitTypes.In).Value, 2) + pPaper.HeaderHeight * mPaperSize.ZoomFactor < pPaper.Height * mPaperSize.ZoomFactor)
             {
                 foreach (Control rControl in this.pnlFooter.Controls)
                 {
@@ -205,7 +205,7 @@ namespace JALRABEX.WinApp.frmUI
                 }
 
                 decimal mNewFooterHeight = mDesignFooterHeight < mMaxControlLocation ? mMaxControlLocation : mDesignFooterHeight;
-                pPaper.FooterHeight = Math.Round(mUnit.UnitConvertTo(mNewFooterHeight / mPaperSize.ZoomFactor, UnitTypes.Pixel, UnitTypes.Inch).Value, 5);
+                pPaper.FooterHeight = Math.Round(mUnit.UnitConvertTo(mNewFooterHeight / mPaperSize.ZoomFactor, UnitTypes.Px, UnitTypes.In).Value, 5);
             }
 
             propGrid.SelectedObject = this.pnlPaper.Tag;
@@ -231,7 +231,7 @@ namespace JALRABEX.WinApp.frmUI
             decimal mDesignHeaderHeight = (decimal)this.splSOAHeader.Panel1.Height;
 
             // The fit check here adds the footer height, because this splitter resizes the header.
-            if (Math.Round(mUnit.UnitConvertTo(mDesignHeaderHeight, UnitTypes.Pixel, UnitTypes.Inch).Value, 2) + pPaper.FooterHeight * mPaperSize.ZoomFactor < pPaper.Height * mPaperSize.ZoomFactor)
+            if (Math.Round(mUnit.UnitConvertTo(mDesignHeaderHeight, UnitTypes.Px, UnitTypes.In).Value, 2) + pPaper.FooterHeight * mPaperSize.ZoomFactor < pPaper.Height * mPaperSize.ZoomFactor)
             {
                 foreach (Control rControl in this.pnlHeader.Controls)
                 {
@@ -246,7 +246,7 @@ namespace JALRABEX.WinApp.frmUI
                 // The header grows to the lowest report control when that lies below the splitter.
                 // The result is divided by the zoom and stored in inches to 5 decimals.
                 decimal mNewHeaderHeight = mDesignHeaderHeight < mMaxControlLocation ? mMaxControlLocation : mDesignHeaderHeight;
-                pPaper.HeaderHeight = Math.Round(mUnit.UnitConvertTo(mNewHeaderHeight / mPaperSize.ZoomFactor, UnitTypes.Pixel, UnitTypes.Inch).Value, 5);
+                pPaper.HeaderHeight = Math.Round(mUnit.UnitConvertTo(mNewHeaderHeight / mPaperSize.ZoomFactor, UnitTypes.Px, UnitTypes.In).Value, 5);
             }
 
             propGrid.SelectedObject = this.pnlPaper.Tag;

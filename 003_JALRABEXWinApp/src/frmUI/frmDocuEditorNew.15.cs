@@ -52,9 +52,9 @@ namespace JALRABEX.WinApp.frmUI
                 // box size, in pixels, converted to centimetres without the zoom divide used by
                 // the drop path.
                 if (aIsDoubleClick)
-                    l_NewTextBox.Location = new LocationClass(mUnit.UnitConvertTo(apnlHeader.Width / 2 - l_NewTextBox.Width / 2, UnitTypes.PIXEL, UnitTypes.CM).Value, mUnit.UnitConvertTo(apnlHeader.Height / 2 - l_NewTextBox.Height / 2, UnitTypes.PIXEL, UnitTypes.CM).Value);
+                    l_NewTextBox.Location = new LocationClass(mUnit.UnitConvertTo(apnlHeader.Width / 2 - l_NewTextBox.Width / 2, UnitTypes.Px, UnitTypes.Cm).Value, mUnit.UnitConvertTo(apnlHeader.Height / 2 - l_NewTextBox.Height / 2, UnitTypes.Px, UnitTypes.Cm).Value);
                 else
-                    l_NewTextBox.Location = new LocationClass(mUnit.UnitConvertTo(Convert.ToDecimal(aPanelPointOnScrren.X.ToString()), UnitTypes.PIXEL, UnitTypes.CM).Value / mPaperSize.ZoomFactor, mUnit.UnitConvertTo(Convert.ToDecimal(aPanelPointOnScrren.Y.ToString()), UnitTypes.PIXEL, UnitTypes.CM).Value / mPaperSize.ZoomFactor);
+                    l_NewTextBox.Location = new LocationClass(mUnit.UnitConvertTo(Convert.ToDecimal(aPanelPointOnScrren.X.ToString()), UnitTypes.Px, UnitTypes.Cm).Value / mPaperSize.ZoomFactor, mUnit.UnitConvertTo(Convert.ToDecimal(aPanelPointOnScrren.Y.ToString()), UnitTypes.Px, UnitTypes.Cm).Value / mPaperSize.ZoomFactor);
                 l_NewTextBox.Click += new EventHandler(l_NewTextBox_Click);
                 l_NewTextBox.SizeChanged += new EventHandler(l_NewTextBox_SizeChanged);
                 l_NewTextBox.TextChanged += new EventHandler(l_NewTextBox_TextChanged);
@@ -98,9 +98,9 @@ namespace JALRABEX.WinApp.frmUI
                 Point aPanelPointOnScrren = apnlHeader.PointToClient(new Point(MousePosition.X, MousePosition.Y));
 
                 if (aIsDoubleClick)
-                    l_NewLabel.Location = new LocationClass(mUnit.UnitConvertTo(apnlHeader.Width / 2 - l_NewLabel.Width / 2, UnitTypes.PIXEL, UnitTypes.CM).Value, mUnit.UnitConvertTo(apnlHeader.Height / 2 - l_NewLabel.Height / 2, UnitTypes.PIXEL, UnitTypes.CM).Value);
+                    l_NewLabel.Location = new LocationClass(mUnit.UnitConvertTo(apnlHeader.Width / 2 - l_NewLabel.Width / 2, UnitTypes.Px, UnitTypes.Cm).Value, mUnit.UnitConvertTo(apnlHeader.Height / 2 - l_NewLabel.Height / 2, UnitTypes.Px, UnitTypes.Cm).Value);
                 else
-                    l_NewLabel.Location = new LocationClass(mUnit.UnitConvertTo(Convert.ToDecimal(aPanelPointOnScrren.X.ToString()), UnitTypes.PIXEL, UnitTypes.CM).Value / mPaperSize.ZoomFactor, mUnit.UnitConvertTo(Convert.ToDecimal(aPanelPointOnScrren.Y.ToString()), UnitTypes.PIXEL, UnitTypes.CM).Value / mPaperSize.ZoomFactor);
+                    l_NewLabel.Location = new LocationClass(mUnit.UnitConvertTo(Convert.ToDecimal(aPanelPointOnScrren.X.ToString()), UnitTypes.Px, UnitTypes.Cm).Value / mPaperSize.ZoomFactor, mUnit.UnitConvertTo(Convert.ToDecimal(aPanelPointOnScrren.Y.ToString()), UnitTypes.Px, UnitTypes.Cm).Value / mPaperSize.ZoomFactor);
                 l_NewLabel.BackColor = System.Drawing.SystemColors.Control;
                 // Overrides the black set above, so a new label ends up dark blue.
                 l_NewLabel.Color = System.Drawing.Color.DarkBlue;
@@ -135,7 +135,7 @@ namespace JALRABEX.WinApp.frmUI
                 l_NewPicture.BackColor = System.Drawing.Color.LightYellow;
                 apnlHeader.Controls.Add(l_NewPicture);
                 if (aIsDoubleClick)
-                    l_NewPicture.Location = new LocationClass(mUnit.UnitConvertTo(apnlHeader.Width / 2 - l_NewPicture.Width / 2, UnitTypes.PIXEL, UnitTypes.CM).Value, mUnit.UnitConvertTo(apnlHeader.Height / 2 - l_NewPicture.Height / 2, UnitTypes.PIXEL, UnitTypes.CM).Value);
+                    l_NewPicture.Location = new LocationClass(mUnit.UnitConvertTo(apnlHeader.Width / 2 - l_NewPicture.Width / 2, UnitTypes.Px, UnitTypes.Cm).Value, mUnit.UnitConvertTo(apnlHeader.Height / 2 - l_NewPicture.Height / 2, UnitTypes.Px, UnitTypes.Cm).Value);
 
 
 
@@ -148,7 +148,7 @@ namespace JALRABEX.WinApp.frmUI
                     l_NewPicture.Width = pnlHeader.Width - 3;
                     Point aPanelPointOnScrren = apnlHeader.PointToClient(new Point(MousePosition.X, MousePosition.Y));
                     // Drop positions for images and lines are rounded to two decimal places.
-                    l_NewPicture.Location = new LocationClass(Math.Round(mUnit.UnitConvertTo(Convert.ToDecimal(aPanelPointOnScrren.X.ToString()), UnitTypes.PIXEL, UnitTypes.CM).Value / mPaperSize.ZoomFactor, 2), Math.Round(mUnit.UnitConvertTo(Convert.ToDecimal(aPanelPointOnScrren.Y.ToString()), UnitTypes.PIXEL, UnitTypes.CM).Value / mPaperSize.ZoomFactor, 2));
+                    l_NewPicture.Location = new LocationClass(Math.Round(mUnit.UnitConvertTo(Convert.ToDecimal(aPanelPointOnScrren.X.ToString()), UnitTypes.Px, UnitTypes.Cm).Value / mPaperSize.ZoomFactor, 2), Math.Round(mUnit.UnitConvertTo(Convert.ToDecimal(aPanelPointOnScrren.Y.ToString()), UnitTypes.Px, UnitTypes.Cm).Value / mPaperSize.ZoomFactor, 2));
                 }
                 ControlMoverOrResizer.Init(l_NewPicture);
 
@@ -213,12 +213,12 @@ namespace JALRABEX.WinApp.frmUI
                 // This placement uses the default end point. The one after the end point is set
                 // below replaces it.
                 if (aIsDoubleClick)
-                    l_NewLine.Location = new LocationClass(mUnit.UnitConvertTo(apnlHeader.Width / 2 - l_NewLine.EndPoint.Horizontal / 2, UnitTypes.PIXEL, UnitTypes.CM).Value, mUnit.UnitConvertTo(apnlHeader.Height / 2 - l_NewLine.EndPoint.Vertical / 2, UnitTypes.PIXEL, UnitTypes.CM).Value);
+                    l_NewLine.Location = new LocationClass(mUnit.UnitConvertTo(apnlHeader.Width / 2 - l_NewLine.EndPoint.Horizontal / 2, UnitTypes.Px, UnitTypes.Cm).Value, mUnit.UnitConvertTo(apnlHeader.Height / 2 - l_NewLine.EndPoint.Vertical / 2, UnitTypes.Px, UnitTypes.Cm).Value);
                 else
                 {
                     Point aPanelPointOnScrren = apnlHeader.PointToClient(new Point(MousePosition.X, MousePosition.Y));
-                    decimal l_left = Math.Round(mUnit.UnitConvertTo(Convert.ToDecimal(aPanelPointOnScrren.X.ToString()), UnitTypes.PIXEL, UnitTypes.CM).Value / mPaperSize.ZoomFactor, 2);
-                    decimal l_top = Math.Round(mUnit.UnitConvertTo(Convert.ToDecimal(aPanelPointOnScrren.Y.ToString()), UnitTypes.PIXEL, UnitTypes.CM).Value / mPaperSize.ZoomFactor, 2);
+                    decimal l_left = Math.Round(mUnit.UnitConvertTo(Convert.ToDecimal(aPanelPointOnScrren.X.ToString()), UnitTypes.Px, UnitTypes.Cm).Value / mPaperSize.ZoomFactor, 2);
+                    decimal l_top = Math.Round(mUnit.UnitConvertTo(Convert.ToDecimal(aPanelPointOnScrren.Y.ToString()), UnitTypes.Px, UnitTypes.Cm).Value / mPaperSize.ZoomFactor, 2);
                     l_NewLine.Location = new LocationClass(l_left, l_top);
 
                 }
@@ -239,13 +239,13 @@ namespace JALRABEX.WinApp.frmUI
                 // Here the half length is taken off after the centre is converted to centimetres,
                 // not before as above.
                 if (aIsDoubleClick)
-                    l_NewLine.Location = new LocationClass(mUnit.UnitConvertTo(apnlHeader.Width / 2, UnitTypes.PIXEL, UnitTypes.CM).Value - l_NewLine.EndPoint.Horizontal / 2, mUnit.UnitConvertTo(apnlHeader.Height / 2, UnitTypes.PIXEL, UnitTypes.CM).Value - l_NewLine.EndPoint.Vertical / 2);
+                    l_NewLine.Location = new LocationClass(mUnit.UnitConvertTo(apnlHeader.Width / 2, UnitTypes.Px, UnitTypes.Cm).Value - l_NewLine.EndPoint.Horizontal / 2, mUnit.UnitConvertTo(apnlHeader.Height / 2, UnitTypes.Px, UnitTypes.Cm).Value - l_NewLine.EndPoint.Vertical / 2);
                 else
 
                 {
                     Point aPanelPointOnScrren = apnlHeader.PointToClient(new Point(MousePosition.X, MousePosition.Y));
-                    l_NewLine.Location.Left = Math.Round(mUnit.UnitConvertTo(Convert.ToDecimal(aPanelPointOnScrren.X.ToString()), UnitTypes.PIXEL, UnitTypes.CM).Value / mPaperSize.ZoomFactor, 2);
-                    l_NewLine.Location.Top = Math.Round(mUnit.UnitConvertTo(Convert.ToDecimal(aPanelPointOnScrren.Y.ToString()), UnitTypes.PIXEL, UnitTypes.CM).Value / mPaperSize.ZoomFactor, 2);
+                    l_NewLine.Location.Left = Math.Round(mUnit.UnitConvertTo(Convert.ToDecimal(aPanelPointOnScrren.X.ToString()), UnitTypes.Px, UnitTypes.Cm).Value / mPaperSize.ZoomFactor, 2);
+                    l_NewLine.Location.Top = Math.Round(mUnit.UnitConvertTo(Convert.ToDecimal(aPanelPointOnScrren.Y.ToString()), UnitTypes.Px, UnitTypes.Cm).Value / mPaperSize.ZoomFactor, 2);
                 }
 
                 ControlMoverOrResizer.Init(l_NewLine);

@@ -520,8 +520,8 @@ namespace JALRABEX.WinApp.frmUI
                                 // Pixel first and then to DXPixel, the unit used for grid column
                                 // widths. Only Row nodes reach here, so iColumn is the position of
                                 // this Row node among its Row siblings.
-                                decimal convertedWidth = mUnit.UnitConvertTo(Convert.ToDecimal(xa.Value), UnitTypes.ThousandthOfAnInch, UnitTypes.Pixel).Value;
-                                dgvView.Columns[iColumn].Width = JALRABEXConvert.ToInt32(Math.Round(mUnit.UnitConvertTo(convertedWidth, UnitTypes.Pixel, UnitTypes.DXPixel).Value));
+                                decimal convertedWidth = mUnit.UnitConvertTo(Convert.ToDecimal(xa.Value), UnitTypes.ThousandthOfAnInch, UnitTypes.Px).Value;
+                                dgvView.Columns[iColumn].Width = JALRABEXConvert.ToInt32(Math.Round(mUnit.UnitConvertTo(convertedWidth, UnitTypes.Px, UnitTypes.Px).Value));
                             }
                         }
 
@@ -621,7 +621,7 @@ namespace JALRABEX.WinApp.frmUI
                             if (row.Cells[iIndex].Tag != null)
                             {
                                 ReportDataGridViewTextBox aControl = (ReportDataGridViewTextBox)row.Cells[iIndex].Tag;
-                                decimal dWidthInInch = mUnit.UnitConvertTo(JALRABEXConvert.ToDecimal(JALRABEXXml.GetAttributes(xn, "Width")), UnitTypes.ThousandthOfAnInch, UnitTypes.Pixel).Value;
+                                decimal dWidthInInch = mUnit.UnitConvertTo(JALRABEXConvert.ToDecimal(JALRABEXXml.GetAttributes(xn, "Width")), UnitTypes.ThousandthOfAnInch, UnitTypes.Px).Value;
                                 aControl.Size = new SizeClass(dWidthInInch, aControl.Size.Height);
                             }
                         }
@@ -644,7 +644,7 @@ namespace JALRABEX.WinApp.frmUI
                         if ((ReportDataGridViewTextBox)row.Cells[i].Tag != null)
                         {
                             ReportDataGridViewTextBox aControl = (ReportDataGridViewTextBox)row.Cells[i].Tag;
-                            int iHeight = mUnit.UnitConvertTo(aControl.Size.Height, UnitTypes.Pixel, UnitTypes.DXPixel).ToInt32();
+                            int iHeight = mUnit.UnitConvertTo(aControl.Size.Height, UnitTypes.Px, UnitTypes.Px).ToInt32();
                             //Change Row Height
                             if (iHeight > row.Height)
                             {
@@ -653,7 +653,7 @@ namespace JALRABEX.WinApp.frmUI
                         }
                         else
                         {
-                            int iHeight = mUnit.UnitConvertTo(6.61m, UnitTypes.Pixel, UnitTypes.DXPixel).ToInt32();
+                            int iHeight = mUnit.UnitConvertTo(6.61m, UnitTypes.Px, UnitTypes.Px).ToInt32();
                             //Change Row Height
                             if (iHeight > row.Height)
                             {
@@ -677,7 +677,7 @@ namespace JALRABEX.WinApp.frmUI
                     if ((ReportDataGridViewTextBox)dgvView.Rows[dgvView.Rows.Count - 1].Cells[i].Tag != null)
                     {
                         ReportDataGridViewTextBox aControl = (ReportDataGridViewTextBox)dgvView.Rows[dgvView.Rows.Count - 1].Cells[i].Tag;
-                        aControl.Size = new SizeClass(aControl.Size.Width, mUnit.UnitConvertTo(JALRABEXConvert.ToDecimal(Convert.ToInt32(dgvView.Height - (decTotalHeight - dgvView.Rows[dgvView.Rows.Count - 1].Height + 4))), UnitTypes.DXPixel, UnitTypes.Pixel).Value);
+                        aControl.Size = new SizeClass(aControl.Size.Width, mUnit.UnitConvertTo(JALRABEXConvert.ToDecimal(Convert.ToInt32(dgvView.Height - (decTotalHeight - dgvView.Rows[dgvView.Rows.Count - 1].Height + 4))), UnitTypes.Px, UnitTypes.Px).Value);
                     }
                 }
 
@@ -722,8 +722,8 @@ namespace JALRABEX.WinApp.frmUI
                                 aControl.Font.FontFamily = rw.Cells[cl.Index].Style.Font.FontFamily.Name;
                                 aControl.Font.FontSize = (decimal)rw.Cells[cl.Index].Style.Font.Size;
 
-                                aControl.Size = new SizeClass(mUnit.UnitConvertTo(dgvView.Columns[cl.Index].Width, UnitTypes.DXPixel, UnitTypes.Pixel).Value,
-                                    Math.Round(mUnit.UnitConvertTo(rw.Height, UnitTypes.DXPixel, UnitTypes.Pixel).Value, 2));
+                                aControl.Size = new SizeClass(mUnit.UnitConvertTo(dgvView.Columns[cl.Index].Width, UnitTypes.Px, UnitTypes.Px).Value,
+                                    Math.Round(mUnit.UnitConvertTo(rw.Height, UnitTypes.Px, UnitTypes.Px).Value, 2));
                                 aControl.Text = rw.Cells[cl.Index].Value.ToString();
                                 // Only controls generated for rows tagged Header get a solid
                                 // border.

@@ -417,7 +417,7 @@ namespace JALRABEX.WinApp.frmUI
                             if (lDGVTextbox.RowIndex != -1 && lDGVTextbox.ColumnIndex != -1)
                             {
                                 //save size
-                                dgvView.Rows[lDGVTextbox.RowIndex].Height = (int)mUnit.UnitConvertTo(lDGVTextbox.Size.Height * mPaperSize.ZoomFactor, UnitTypes.Pixel, UnitTypes.CentiMeter).Value;
+                                dgvView.Rows[lDGVTextbox.RowIndex].Height = (int)mUnit.UnitConvertTo(lDGVTextbox.Size.Height * mPaperSize.ZoomFactor, UnitTypes.Px, UnitTypes.Cm).Value;
 
                                 if (lDGVTextbox.ColumnIndex == 0)
                                 {
@@ -425,19 +425,19 @@ namespace JALRABEX.WinApp.frmUI
                                     // and it is rounded before the subtraction. A converted 80.4
                                     // becomes 80 and then 78. Row heights above are truncated by
                                     // the cast rather than rounded, so 24.9 becomes 24.
-                                    dgvView.Columns[lDGVTextbox.ColumnIndex].Width = (int)(Math.Round(mUnit.UnitConvertTo(lDGVTextbox.Size.Width * mPaperSize.ZoomFactor, UnitTypes.Pixel, UnitTypes.CentiMeter).Value) - sizeFactor);
+                                    dgvView.Columns[lDGVTextbox.ColumnIndex].Width = (int)(Math.Round(mUnit.UnitConvertTo(lDGVTextbox.Size.Width * mPaperSize.ZoomFactor, UnitTypes.Px, UnitTypes.Cm).Value) - sizeFactor);
                                 }
                                 else
                                 {
-                                    dgvView.Columns[lDGVTextbox.ColumnIndex].Width = (int)Math.Round(mUnit.UnitConvertTo(lDGVTextbox.Size.Width * mPaperSize.ZoomFactor, UnitTypes.Pixel, UnitTypes.CentiMeter).Value);
+                                    dgvView.Columns[lDGVTextbox.ColumnIndex].Width = (int)Math.Round(mUnit.UnitConvertTo(lDGVTextbox.Size.Width * mPaperSize.ZoomFactor, UnitTypes.Px, UnitTypes.Cm).Value);
                                 }
                                 //save value
                                 dgvView[lDGVTextbox.ColumnIndex, lDGVTextbox.RowIndex].Value = lDGVTextbox.Text;
                             }
                             else
                             {
-                                dgvView.Rows[mDGViewRowIndex].Height = (int)mUnit.UnitConvertTo(lDGVTextbox.Size.Height * mPaperSize.ZoomFactor, UnitTypes.Pixel, UnitTypes.CentiMeter).Value;
-                                dgvView.Columns[mDGViewColIndex].Width = (int)mUnit.UnitConvertTo(lDGVTextbox.Size.Width * mPaperSize.ZoomFactor, UnitTypes.Pixel, UnitTypes.CentiMeter).Value;
+                                dgvView.Rows[mDGViewRowIndex].Height = (int)mUnit.UnitConvertTo(lDGVTextbox.Size.Height * mPaperSize.ZoomFactor, UnitTypes.Px, UnitTypes.Cm).Value;
+                                dgvView.Columns[mDGViewColIndex].Width = (int)mUnit.UnitConvertTo(lDGVTextbox.Size.Width * mPaperSize.ZoomFactor, UnitTypes.Px, UnitTypes.Cm).Value;
                                 dgvView[mDGViewColIndex, mDGViewRowIndex].Value = lDGVTextbox.Text;
                             }
 
@@ -615,13 +615,13 @@ namespace JALRABEX.WinApp.frmUI
                     {
                         int kv = 0;
                         if (column.Index == 0)
-                            kv = JALRABEXConvert.ToInt32(Math.Round(mUnit.UnitConvertTo(ssps.Size.Width * mPaperSize.ZoomFactor, UnitTypes.Pixel, UnitTypes.CentiMeter).Value - sizeFactor));
+                            kv = JALRABEXConvert.ToInt32(Math.Round(mUnit.UnitConvertTo(ssps.Size.Width * mPaperSize.ZoomFactor, UnitTypes.Px, UnitTypes.Cm).Value - sizeFactor));
                         else
-                            kv = JALRABEXConvert.ToInt32(Math.Round(mUnit.UnitConvertTo(ssps.Size.Width * mPaperSize.ZoomFactor, UnitTypes.Pixel, UnitTypes.CentiMeter).Value));
+                            kv = JALRABEXConvert.ToInt32(Math.Round(mUnit.UnitConvertTo(ssps.Size.Width * mPaperSize.ZoomFactor, UnitTypes.Px, UnitTypes.Cm).Value));
                         column.Width = kv;
 
                         // Height is rounded here, so a converted 24.6 gives 25.
-                        int c = JALRABEXConvert.ToInt32(Math.Round(mUnit.UnitConvertTo(ssps.Size.Height * mPaperSize.ZoomFactor, UnitTypes.Pixel, UnitTypes.CentiMeter).Value));
+                        int c = JALRABEXConvert.ToInt32(Math.Round(mUnit.UnitConvertTo(ssps.Size.Height * mPaperSize.ZoomFactor, UnitTypes.Px, UnitTypes.Cm).Value));
                         row.Height = c;
                     }
                 }

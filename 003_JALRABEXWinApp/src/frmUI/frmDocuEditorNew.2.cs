@@ -482,18 +482,18 @@ namespace JALRABEX.WinApp.frmUI
 
         private string GetMargin()
         {
-            Decimal Left = this.mUnit.UnitConvertTo(this.mPaperSize.Left, UnitTypes.Centimeter, UnitTypes.Inch).Value;
-            Decimal Right = this.mUnit.UnitConvertTo(this.mPaperSize.Right, UnitTypes.Centimeter, UnitTypes.Inch).Value;
+            Decimal Left = this.mUnit.UnitConvertTo(this.mPaperSize.Left, UnitTypes.Cm, UnitTypes.In).Value;
+            Decimal Right = this.mUnit.UnitConvertTo(this.mPaperSize.Right, UnitTypes.Cm, UnitTypes.In).Value;
 
             string sMaring = string.Empty;
             sMaring += " LeftMargin=\"" + Left.ToString() + "\"";
             sMaring += " RightMargin=\"" + Right.ToString() + "\"";
-            sMaring += " TopMargin=\"" + (this.mUnit.UnitConvertTo(this.mPaperSize.Top, UnitTypes.Centimeter, UnitTypes.Inch).Value).ToString() + "\"";
-            sMaring += " BottomMargin=\"" + (this.mUnit.UnitConvertTo(this.mPaperSize.Bottom, UnitTypes.Centimeter, UnitTypes.Inch).Value).ToString() + "\"";
+            sMaring += " TopMargin=\"" + (this.mUnit.UnitConvertTo(this.mPaperSize.Top, UnitTypes.Cm, UnitTypes.In).Value).ToString() + "\"";
+            sMaring += " BottomMargin=\"" + (this.mUnit.UnitConvertTo(this.mPaperSize.Bottom, UnitTypes.Cm, UnitTypes.In).Value).ToString() + "\"";
             sMaring += " IsNoBody=\"" + this.mPaperSize.IsNoBody.ToString() + "\"";
             // PreviewPageWidth is the page width minus both margins, all in inches. For example,
             // 8.5 in with 0.5 in margins gives 7.5.
-            sMaring += " PreviewPageWidth=\"" + Convert.ToString((this.mUnit.UnitConvertTo(this.mPaperSize.Width, UnitTypes.Centimeter, UnitTypes.Inch).Value) - Left - Right) + "\"";
+            sMaring += " PreviewPageWidth=\"" + Convert.ToString((this.mUnit.UnitConvertTo(this.mPaperSize.Width, UnitTypes.Cm, UnitTypes.In).Value) - Left - Right) + "\"";
             return sMaring;
         }
 
@@ -503,10 +503,10 @@ namespace JALRABEX.WinApp.frmUI
 
             // Header height is l_ReportHeaderHeight plus HeaderAdjHeight, converted from
             // centimetres to inches and rounded to 5 places. The footer follows the same rule.
-            sHeightList += " HeaderHeight=\"" + Math.Round((this.mUnit.UnitConvertTo((l_ReportHeaderHeight + this.mPaperSize.HeaderAdjHeight), UnitTypes.Centimeter, UnitTypes.Inch).Value), 5) + "\"";
-            sHeightList += " FooterHeight=\"" + Math.Round((this.mUnit.UnitConvertTo((l_ReportFooterHeight + this.mPaperSize.FooterAdjHeight), UnitTypes.Centimeter, UnitTypes.Inch).Value), 5) + "\"";
-            sHeightList += " SOAHeaderHeight=\"" + Math.Round((this.mUnit.UnitConvertTo(this.mPaperSize.SOAHeaderHeight, UnitTypes.Centimeter, UnitTypes.Inch).Value), 5) + "\"";
-            sHeightList += " SOAFooterHeight=\"" + Math.Round((this.mUnit.UnitConvertTo(this.mPaperSize.SOAFooterHeight, UnitTypes.Centimeter, UnitTypes.Inch).Value), 5) + "\"";
+            sHeightList += " HeaderHeight=\"" + Math.Round((this.mUnit.UnitConvertTo((l_ReportHeaderHeight + this.mPaperSize.HeaderAdjHeight), UnitTypes.Cm, UnitTypes.In).Value), 5) + "\"";
+            sHeightList += " FooterHeight=\"" + Math.Round((this.mUnit.UnitConvertTo((l_ReportFooterHeight + this.mPaperSize.FooterAdjHeight), UnitTypes.Cm, UnitTypes.In).Value), 5) + "\"";
+            sHeightList += " SOAHeaderHeight=\"" + Math.Round((this.mUnit.UnitConvertTo(this.mPaperSize.SOAHeaderHeight, UnitTypes.Cm, UnitTypes.In).Value), 5) + "\"";
+            sHeightList += " SOAFooterHeight=\"" + Math.Round((this.mUnit.UnitConvertTo(this.mPaperSize.SOAFooterHeight, UnitTypes.Cm, UnitTypes.In).Value), 5) + "\"";
 
             return sHeightList;
         }

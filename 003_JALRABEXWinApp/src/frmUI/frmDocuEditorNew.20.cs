@@ -38,25 +38,25 @@ namespace JALRABEX.WinApp.frmUI
                 if (obj.Paper.Contains("|"))
                 {
                     string[] spliter = obj.Paper.Split('|');
-                    obj.Paper = spliter[0] + "|" + mUnit.UnitConvertTo((decimal)obj.Width, UnitTypes.Inches, UnitTypes.Millimeter).Value.ToString() + "|" + mUnit.UnitConvertTo((decimal)obj.Height, UnitTypes.Inches, UnitTypes.Millimeter).Value.ToString();
+                    obj.Paper = spliter[0] + "|" + mUnit.UnitConvertTo((decimal)obj.Width, UnitTypes.In, UnitTypes.Mm).Value.ToString() + "|" + mUnit.UnitConvertTo((decimal)obj.Height, UnitTypes.In, UnitTypes.Mm).Value.ToString();
                 }
                 else
                 {
                     // This is the first refresh of a custom paper. The size is appended in
                     // millimetres, so 8.5 by 11 inches becomes roughly "Custom|215.9|279.4".
-                    obj.Paper += "|" + mUnit.UnitConvertTo((decimal)obj.Width, UnitTypes.Inches, UnitTypes.Millimeter).Value.ToString() + "|" + mUnit.UnitConvertTo((decimal)obj.Height, UnitTypes.Inches, UnitTypes.Millimeter).Value.ToString();
+                    obj.Paper += "|" + mUnit.UnitConvertTo((decimal)obj.Width, UnitTypes.In, UnitTypes.Mm).Value.ToString() + "|" + mUnit.UnitConvertTo((decimal)obj.Height, UnitTypes.In, UnitTypes.Mm).Value.ToString();
                 }
 
-                pnlPaper.Width = Convert.ToInt32(mUnit.UnitConvertTo((decimal)obj.Width, UnitTypes.Inches, UnitTypes.Pixel).Value * mPaperSize.ZoomFactor);
-                pnlPaper.Height = Convert.ToInt32(mUnit.UnitConvertTo((decimal)obj.Height, UnitTypes.Inches, UnitTypes.Pixel).Value * mPaperSize.ZoomFactor);
+                pnlPaper.Width = Convert.ToInt32(mUnit.UnitConvertTo((decimal)obj.Width, UnitTypes.In, UnitTypes.Px).Value * mPaperSize.ZoomFactor);
+                pnlPaper.Height = Convert.ToInt32(mUnit.UnitConvertTo((decimal)obj.Height, UnitTypes.In, UnitTypes.Px).Value * mPaperSize.ZoomFactor);
             }
             else
             {
                 // Named papers take their size from the paper list, in whole inches. An unknown
                 // name gives 0 by 0 and collapses the panel.
                 Point cpPaper = getPaperSize(obj.Paper, mPaperSizeNodeList);
-                pnlPaper.Width = Convert.ToInt32(mUnit.UnitConvertTo((decimal)cpPaper.X, UnitTypes.Inches, UnitTypes.Pixel).Value * mPaperSize.ZoomFactor);
-                pnlPaper.Height = Convert.ToInt32(mUnit.UnitConvertTo((decimal)cpPaper.Y, UnitTypes.Inches, UnitTypes.Pixel).Value * mPaperSize.ZoomFactor);
+                pnlPaper.Width = Convert.ToInt32(mUnit.UnitConvertTo((decimal)cpPaper.X, UnitTypes.In, UnitTypes.Px).Value * mPaperSize.ZoomFactor);
+                pnlPaper.Height = Convert.ToInt32(mUnit.UnitConvertTo((decimal)cpPaper.Y, UnitTypes.In, UnitTypes.Px).Value * mPaperSize.ZoomFactor);
 
                 // The list size overwrites the stored size, so the margin and section maths below
                 // use the catalogue dimensions.
@@ -74,38 +74,38 @@ namespace JALRABEX.WinApp.frmUI
             {
                 // Statement layouts also subtract the statement header and footer from the body.
                 mBodyHeight = (obj.Height * mPaperSize.ZoomFactor) - (obj.HeaderHeight * mPaperSize.ZoomFactor) - (obj.FooterHeight * mPaperSize.ZoomFactor) - (obj.SOAHeaderHeight * mPaperSize.ZoomFactor) - (obj.SOAFooterHeight * mPaperSize.ZoomFactor) - (dblBottom + dblTop);
-                splInnerCotainer.Location = new Point(mUnit.UnitConvertTo(dblLeft * mPaperSize.ZoomFactor, UnitTypes.Inches, UnitTypes.Pixel).ToInt32(), mUnit.UnitConvertTo(dblTop * mPaperSize.ZoomFactor, UnitTypes.Inches, UnitTypes.Pixel).ToInt32());
+                splInnerCotainer.Location = new Point(mUnit.UnitConvertTo(dblLeft * mPaperSize.ZoomFactor, UnitTypes.In, UnitTypes.Px).ToInt32(), mUnit.UnitConvertTo(dblTop * mPaperSize.ZoomFactor, UnitTypes.In, UnitTypes.Px).ToInt32());
 
                 splInnerCotainer.Height = mUnit.UnitConvertTo((obj.HeaderHeight * mPaperSize.ZoomFactor) +
                         mBodyHeight +
-                        (obj.FooterHeight * mPaperSize.ZoomFactor) + (obj.SOAHeaderHeight * mPaperSize.ZoomFactor) + (obj.SOAFooterHeight * mPaperSize.ZoomFactor), UnitTypes.Inches, UnitTypes.Pixel).ToInt32();
+                        (obj.FooterHeight * mPaperSize.ZoomFactor) + (obj.SOAHeaderHeight * mPaperSize.ZoomFactor) + (obj.SOAFooterHeight * mPaperSize.ZoomFactor), UnitTypes.In, UnitTypes.Px).ToInt32();
 
                 // The first splitter sits below both the page header and the statement header,
                 // plus 4 pixels. A negative sum gives 0 instead, without the 4. For example, 96
                 // and 48 pixels give 148.
                 splInnerCotainer.SplitterDistance =
-                      Convert.ToInt32(Math.Round(mUnit.UnitConvertTo(obj.HeaderHeight * mPaperSize.ZoomFactor, UnitTypes.Inches, UnitTypes.Pixel).Value + mUnit.UnitConvertTo(obj.SOAHeaderHeight * mPaperSize.ZoomFactor, UnitTypes.Inches, UnitTypes.Pixel).Value, 2)) < 0 ? 0 : JALRABEXConvert.ToInt32(Math.Round(mUnit.UnitConvertTo(obj.HeaderHeight * mPaperSize.ZoomFactor, UnitTypes.Inches, UnitTypes.Pixel).Value + mUnit.UnitConvertTo(obj.SOAHeaderHeight * mPaperSize.ZoomFactor, UnitTypes.Inches, UnitTypes.Pixel).Value, 2)) + 4;
+                      Convert.ToInt32(Math.Round(mUnit.UnitConvertTo(obj.HeaderHeight * mPaperSize.ZoomFactor, UnitTypes.In, UnitTypes.Px).Value + mUnit.UnitConvertTo(obj.SOAHeaderHeight * mPaperSize.ZoomFactor, UnitTypes.In, UnitTypes.Px).Value, 2)) < 0 ? 0 : JALRABEXConvert.ToInt32(Math.Round(mUnit.UnitConvertTo(obj.HeaderHeight * mPaperSize.ZoomFactor, UnitTypes.In, UnitTypes.Px).Value + mUnit.UnitConvertTo(obj.SOAHeaderHeight * mPaperSize.ZoomFactor, UnitTypes.In, UnitTypes.Px).Value, 2)) + 4;
 
                 // The nested header split takes the whole first panel. It then divides that space
                 // between the page header and the statement header.
                 splSOAHeader.Height= splInnerCotainer.SplitterDistance;
-                splSOAHeader.SplitterDistance = Convert.ToInt32(mUnit.UnitConvertTo(obj.HeaderHeight * mPaperSize.ZoomFactor, UnitTypes.Inches, UnitTypes.Pixel).Value) < 0 ? 0 : Convert.ToInt32(mUnit.UnitConvertTo(obj.HeaderHeight * mPaperSize.ZoomFactor, UnitTypes.Inches, UnitTypes.Pixel).Value);
+                splSOAHeader.SplitterDistance = Convert.ToInt32(mUnit.UnitConvertTo(obj.HeaderHeight * mPaperSize.ZoomFactor, UnitTypes.In, UnitTypes.Px).Value) < 0 ? 0 : Convert.ToInt32(mUnit.UnitConvertTo(obj.HeaderHeight * mPaperSize.ZoomFactor, UnitTypes.In, UnitTypes.Px).Value);
 
                 // Each Height is set before its SplitterDistance. WinForms rejects a splitter
                 // distance that falls outside the container's current size.
                 splInnerContainer2.Height = splInnerCotainer.Height - splInnerCotainer.SplitterDistance;
-                splInnerContainer2.SplitterDistance = mUnit.UnitConvertTo(mBodyHeight, UnitTypes.Inches, UnitTypes.Pixel).ToInt32() < 0 ? 0 : mUnit.UnitConvertTo(mBodyHeight, UnitTypes.Inches, UnitTypes.Pixel).ToInt32();
+                splInnerContainer2.SplitterDistance = mUnit.UnitConvertTo(mBodyHeight, UnitTypes.In, UnitTypes.Px).ToInt32() < 0 ? 0 : mUnit.UnitConvertTo(mBodyHeight, UnitTypes.In, UnitTypes.Px).ToInt32();
 
                 splSOAFooter.Height = splInnerContainer2.Height - splInnerContainer2.SplitterDistance;
-                splSOAFooter.SplitterDistance = Convert.ToInt32(mUnit.UnitConvertTo(obj.SOAFooterHeight * mPaperSize.ZoomFactor, UnitTypes.Inches, UnitTypes.Pixel).Value) < 0 ? 0 : Convert.ToInt32(mUnit.UnitConvertTo(obj.SOAFooterHeight * mPaperSize.ZoomFactor, UnitTypes.Inches, UnitTypes.Pixel).Value);
+                splSOAFooter.SplitterDistance = Convert.ToInt32(mUnit.UnitConvertTo(obj.SOAFooterHeight * mPaperSize.ZoomFactor, UnitTypes.In, UnitTypes.Px).Value) < 0 ? 0 : Convert.ToInt32(mUnit.UnitConvertTo(obj.SOAFooterHeight * mPaperSize.ZoomFactor, UnitTypes.In, UnitTypes.Px).Value);
 
                 //Width of the inner container
-                splInnerCotainer.Width = JALRABEXConvert.ToInt32(mUnit.UnitConvertTo(((obj.Width * mPaperSize.ZoomFactor) - (dblRight + dblLeft)), UnitTypes.Inches, UnitTypes.Pixel).Value);
-                splInnerContainer2.Width = JALRABEXConvert.ToInt32(mUnit.UnitConvertTo(((obj.Width * mPaperSize.ZoomFactor) - (dblRight + dblLeft)), UnitTypes.Inches, UnitTypes.Pixel).Value);
+                splInnerCotainer.Width = JALRABEXConvert.ToInt32(mUnit.UnitConvertTo(((obj.Width * mPaperSize.ZoomFactor) - (dblRight + dblLeft)), UnitTypes.In, UnitTypes.Px).Value);
+                splInnerContainer2.Width = JALRABEXConvert.ToInt32(mUnit.UnitConvertTo(((obj.Width * mPaperSize.ZoomFactor) - (dblRight + dblLeft)), UnitTypes.In, UnitTypes.Px).Value);
 
                 if(this.MdiParent!=null)
                 {
-                    Size sNewEditorSize = new Size(mUnit.UnitConvertTo(obj.Width, UnitTypes.Inches, UnitTypes.Pixel).ToInt32() + propGrid.Width + 42, mUnit.UnitConvertTo(obj.Height, UnitTypes.Inches, UnitTypes.Pixel).ToInt32() + 250);
+                    Size sNewEditorSize = new Size(mUnit.UnitConvertTo(obj.Width, UnitTypes.In, UnitTypes.Px).ToInt32() + propGrid.Width + 42, mUnit.UnitConvertTo(obj.Height, UnitTypes.In, UnitTypes.Px).ToInt32() + 250);
                     if (sNewEditorSize.Height > this.MdiParent.Size.Height && this.Size.Width > this.MdiParent.Width)
                     {
                         this.Size = this.MdiParent.Size;
@@ -113,11 +113,11 @@ namespace JALRABEX.WinApp.frmUI
 
                     if (sNewEditorSize.Height > this.MdiParent.Height - 50)
                     {
-                        this.Size = new Size(mUnit.UnitConvertTo(obj.Width, UnitTypes.Inches, UnitTypes.Pixel).ToInt32() + propGrid.Width + 42, this.MdiParent.Height - 80);
+                        this.Size = new Size(mUnit.UnitConvertTo(obj.Width, UnitTypes.In, UnitTypes.Px).ToInt32() + propGrid.Width + 42, this.MdiParent.Height - 80);
                     }
                     else if (sNewEditorSize.Width > this.MdiParent.Width)
                     {
-                        this.Size = new Size(this.MdiParent.Width, mUnit.UnitConvertTo(obj.Height, UnitTypes.Inches, UnitTypes.Pixel).ToInt32() + 50);
+                        this.Size = new Size(this.MdiParent.Width, mUnit.UnitConvertTo(obj.Height, UnitTypes.In, UnitTypes.Px).ToInt32() + 50);
                     }
                     else
                     {
@@ -134,33 +134,33 @@ namespace JALRABEX.WinApp.frmUI
                 // scaled by zoom and still in inches. For example, 11 − 1.5 − 1 − 0.5 − 0.5 = 7.5
                 // at zoom 1.
                 mBodyHeight = (obj.Height * mPaperSize.ZoomFactor) - (obj.HeaderHeight * mPaperSize.ZoomFactor) - (obj.FooterHeight * mPaperSize.ZoomFactor) - (dblBottom + dblTop);
-                splInnerCotainer.Location = new Point(mUnit.UnitConvertTo(dblLeft, UnitTypes.Inches, UnitTypes.Pixel).ToInt32(), mUnit.UnitConvertTo(dblTop, UnitTypes.Inches, UnitTypes.Pixel).ToInt32());
+                splInnerCotainer.Location = new Point(mUnit.UnitConvertTo(dblLeft, UnitTypes.In, UnitTypes.Px).ToInt32(), mUnit.UnitConvertTo(dblTop, UnitTypes.In, UnitTypes.Px).ToInt32());
 
                 splInnerCotainer.Height = mUnit.UnitConvertTo((obj.HeaderHeight * mPaperSize.ZoomFactor) +
                         mBodyHeight +
-                        (obj.FooterHeight * mPaperSize.ZoomFactor), UnitTypes.Inches, UnitTypes.Pixel).ToInt32();
+                        (obj.FooterHeight * mPaperSize.ZoomFactor), UnitTypes.In, UnitTypes.Px).ToInt32();
 
                 // A negative header height would be rejected as a splitter distance, so it is
                 // clamped to 0.
-                splInnerCotainer.SplitterDistance = Convert.ToInt32(mUnit.UnitConvertTo(obj.HeaderHeight * mPaperSize.ZoomFactor, UnitTypes.Inches, UnitTypes.Pixel).Value) < 0 ? 0 : Convert.ToInt32(mUnit.UnitConvertTo(obj.HeaderHeight * mPaperSize.ZoomFactor, UnitTypes.Inches, UnitTypes.Pixel).Value);
+                splInnerCotainer.SplitterDistance = Convert.ToInt32(mUnit.UnitConvertTo(obj.HeaderHeight * mPaperSize.ZoomFactor, UnitTypes.In, UnitTypes.Px).Value) < 0 ? 0 : Convert.ToInt32(mUnit.UnitConvertTo(obj.HeaderHeight * mPaperSize.ZoomFactor, UnitTypes.In, UnitTypes.Px).Value);
 
                 splInnerContainer2.Height = splInnerCotainer.Height - splInnerCotainer.SplitterDistance;
                 // The body splitter is the body height in pixels minus 4. If the rounded body
                 // height is zero or less, it is 0. For example, 720 pixels gives 716.
-                splInnerContainer2.SplitterDistance = JALRABEXConvert.ToInt32(Math.Round(mUnit.UnitConvertTo(Math.Round(mBodyHeight), UnitTypes.Inches, UnitTypes.Pixel).Value)) <= 0 ? 0 : mUnit.UnitConvertTo(mBodyHeight, UnitTypes.Inches, UnitTypes.Pixel).ToInt32() - 4;
+                splInnerContainer2.SplitterDistance = JALRABEXConvert.ToInt32(Math.Round(mUnit.UnitConvertTo(Math.Round(mBodyHeight), UnitTypes.In, UnitTypes.Px).Value)) <= 0 ? 0 : mUnit.UnitConvertTo(mBodyHeight, UnitTypes.In, UnitTypes.Px).ToInt32() - 4;
 
                 //Width of the inner container
-                splInnerCotainer.Width = JALRABEXConvert.ToInt32(mUnit.UnitConvertTo(((obj.Width * mPaperSize.ZoomFactor) - (dblRight + dblLeft)), UnitTypes.Inches, UnitTypes.Pixel).Value);
+                splInnerCotainer.Width = JALRABEXConvert.ToInt32(mUnit.UnitConvertTo(((obj.Width * mPaperSize.ZoomFactor) - (dblRight + dblLeft)), UnitTypes.In, UnitTypes.Px).Value);
                 // Both containers share one width: the paper width minus the left and right
                 // margins. For example, 8.5 − 0.75 − 0.75 = 7 inches.
-                splInnerContainer2.Width = JALRABEXConvert.ToInt32(mUnit.UnitConvertTo(((obj.Width * mPaperSize.ZoomFactor) - (dblRight + dblLeft)), UnitTypes.Inches, UnitTypes.Pixel).Value);
+                splInnerContainer2.Width = JALRABEXConvert.ToInt32(mUnit.UnitConvertTo(((obj.Width * mPaperSize.ZoomFactor) - (dblRight + dblLeft)), UnitTypes.In, UnitTypes.Px).Value);
 
                 // Only a form inside an MDI parent is resized. A stand-alone form keeps its size.
                 if (this.MdiParent != null)
                 {
                     // The editor asks for the paper in pixels plus the property grid and 42 pixels
                     // in width, and the paper plus 250 pixels in height.
-                    Size sNewEditorSize = new Size(mUnit.UnitConvertTo(obj.Width, UnitTypes.Inches, UnitTypes.Pixel).ToInt32() + propGrid.Width + 42, mUnit.UnitConvertTo(obj.Height, UnitTypes.Inches, UnitTypes.Pixel).ToInt32() + 250);
+                    Size sNewEditorSize = new Size(mUnit.UnitConvertTo(obj.Width, UnitTypes.In, UnitTypes.Px).ToInt32() + propGrid.Width + 42, mUnit.UnitConvertTo(obj.Height, UnitTypes.In, UnitTypes.Px).ToInt32() + 250);
                     if (sNewEditorSize.Height > this.MdiParent.Size.Height && this.Size.Width > this.MdiParent.Width)
                     {
                         this.Size = this.MdiParent.Size;
@@ -170,11 +170,11 @@ namespace JALRABEX.WinApp.frmUI
                     // the width stays as requested.
                     if (sNewEditorSize.Height > this.MdiParent.Height - 50)
                     {
-                        this.Size = new Size(mUnit.UnitConvertTo(obj.Width, UnitTypes.Inches, UnitTypes.Pixel).ToInt32() + propGrid.Width + 42, this.MdiParent.Height - 80);
+                        this.Size = new Size(mUnit.UnitConvertTo(obj.Width, UnitTypes.In, UnitTypes.Px).ToInt32() + propGrid.Width + 42, this.MdiParent.Height - 80);
                     }
                     else if (sNewEditorSize.Width > this.MdiParent.Width)
                     {
-                        this.Size = new Size(this.MdiParent.Width, mUnit.UnitConvertTo(obj.Height, UnitTypes.Inches, UnitTypes.Pixel).ToInt32() + 50);
+                        this.Size = new Size(this.MdiParent.Width, mUnit.UnitConvertTo(obj.Height, UnitTypes.In, UnitTypes.Px).ToInt32() + 50);
                     }
                     else
                     {
@@ -344,7 +344,7 @@ namespace JALRABEX.WinApp.frmUI
                         ReportDataGridViewTextBox TB = (ReportDataGridViewTextBox)dgvView.Rows[dgvView.Rows.Count - 1].Cells[X].Tag;
                         // The same height is divided by ZoomFactor and stored in inches. This
                         // keeps the text box size independent of the current zoom.
-                        TB.Size = new SizeClass(TB.Size.Width, mUnit.UnitConvertTo(JALRABEXConvert.ToDecimal((decimal)Convert.ToInt32(dgvView.Height - (dblRRH - dgvView.Rows[dgvView.Rows.Count - 1].Height + 4)) / mPaperSize.ZoomFactor), UnitTypes.Pixel, UnitTypes.Inches).Value);
+                        TB.Size = new SizeClass(TB.Size.Width, mUnit.UnitConvertTo(JALRABEXConvert.ToDecimal((decimal)Convert.ToInt32(dgvView.Height - (dblRRH - dgvView.Rows[dgvView.Rows.Count - 1].Height + 4)) / mPaperSize.ZoomFactor), UnitTypes.Px, UnitTypes.In).Value);
                     }
                 }
             }
@@ -447,7 +447,7 @@ namespace JALRABEX.WinApp.frmUI
                 mSelectedControl.Select();
                 if (e.Node.Text != "Header" && e.Node.Text != "Footer" && e.Node.Text != "SOAHeader" && isAllowEdit)
                 {
-                    float t = (float)mUnit.UnitConvertTo(mPaperSize.Top, UnitTypes.Inches, UnitTypes.Pixel).Value;
+                    float t = (float)mUnit.UnitConvertTo(mPaperSize.Top, UnitTypes.In, UnitTypes.Px).Value;
                     if (e.Node.Parent.Text == "Header")
                     {
                         rptPanel.AutoScrollPosition = new Point(mSelectedControl.Location.X, 5);

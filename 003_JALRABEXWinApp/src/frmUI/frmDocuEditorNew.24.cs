@@ -210,7 +210,7 @@ namespace JALRABEX.WinApp.frmUI
                     foreach (Control ctrls in SelectedControls)
                     {
                         prevLocation = new LocationClass(((IReportControl)ctrls).Location.Left, ((IReportControl)ctrls).Location.Top);
-                        ((IReportControl)ctrls).Location = new LocationClass(mUnit.UnitConvertTo(x / ((IReportControl)ctrls).RatioFactor, UnitTypes.Pixels, UnitTypes.Inches).Value, ((IReportControl)ctrls).Location.Top);
+                        ((IReportControl)ctrls).Location = new LocationClass(mUnit.UnitConvertTo(x / ((IReportControl)ctrls).RatioFactor, UnitTypes.Px, UnitTypes.In).Value, ((IReportControl)ctrls).Location.Top);
                         moveWidth = ((IReportControl)ctrls).Location.Left - prevLocation.Left;
                         moveHeight = ((IReportControl)ctrls).Location.Top - prevLocation.Top;
                         cnt++;
@@ -304,7 +304,7 @@ namespace JALRABEX.WinApp.frmUI
                     foreach (Control ctrls in SelectedControls)
                     {
                         prevLocation = new LocationClass(((IReportControl)ctrls).Location.Left, ((IReportControl)ctrls).Location.Top);
-                        ((IReportControl)ctrls).Location = new LocationClass(mUnit.UnitConvertTo(((ctrls.Parent.Width) - 1) / ((IReportControl)ctrls).RatioFactor, UnitTypes.Pixels, UnitTypes.Inches).Value - ((IReportControl)ctrls).Size.Width, ((IReportControl)ctrls).Location.Top);
+                        ((IReportControl)ctrls).Location = new LocationClass(mUnit.UnitConvertTo(((ctrls.Parent.Width) - 1) / ((IReportControl)ctrls).RatioFactor, UnitTypes.Px, UnitTypes.In).Value - ((IReportControl)ctrls).Size.Width, ((IReportControl)ctrls).Location.Top);
                         moveWidth = ((IReportControl)ctrls).Location.Left - prevLocation.Left;
                         moveHeight = ((IReportControl)ctrls).Location.Top - prevLocation.Top;
                         cnt++;
@@ -512,7 +512,7 @@ namespace JALRABEX.WinApp.frmUI
                     foreach (Control ctrls in SelectedControls)
                     {
                         prevLocation = new LocationClass(((IReportControl)ctrls).Location.Left, ((IReportControl)ctrls).Location.Top);
-                        ((IReportControl)ctrls).Location = new LocationClass(mUnit.UnitConvertTo(x / ((IReportControl)ctrls).RatioFactor, UnitTypes.Pixels, UnitTypes.Inches).Value, ((IReportControl)ctrls).Location.Top);
+                        ((IReportControl)ctrls).Location = new LocationClass(mUnit.UnitConvertTo(x / ((IReportControl)ctrls).RatioFactor, UnitTypes.Px, UnitTypes.In).Value, ((IReportControl)ctrls).Location.Top);
                         moveWidth = ((IReportControl)ctrls).Location.Left - prevLocation.Left;
                         moveHeight = ((IReportControl)ctrls).Location.Top - prevLocation.Top;
                         cnt++;

@@ -253,8 +253,8 @@ namespace JALRABEX.WinApp.frmUI
                                     // RDLC sizes are inch strings such as 0.25in; the suffix is
                                     // stripped before parsing, then mUnit converts the value to
                                     // centimetres.
-                                    xmlBody.SetAttribute("Height", mUnit.UnitConvertTo(Convert.ToDecimal(TablixRow["Height"].InnerText.Replace(JALRABEXConstant.sUnitTypeCompare_Inch, "")), UnitTypes.Inch, UnitTypes.Centimeter).Value.ToString());
-                                    xmlBody.SetAttribute("Width", mUnit.UnitConvertTo(Convert.ToDecimal(TablixCols.InnerText.Replace(JALRABEXConstant.sUnitTypeCompare_Inch, "")), UnitTypes.Inch, UnitTypes.Centimeter).Value.ToString());
+                                    xmlBody.SetAttribute("Height", mUnit.UnitConvertTo(Convert.ToDecimal(TablixRow["Height"].InnerText.Replace(JALRABEXConstant.sUnitTypeCompare_Inch, "")), UnitTypes.In, UnitTypes.Cm).Value.ToString());
+                                    xmlBody.SetAttribute("Width", mUnit.UnitConvertTo(Convert.ToDecimal(TablixCols.InnerText.Replace(JALRABEXConstant.sUnitTypeCompare_Inch, "")), UnitTypes.In, UnitTypes.Cm).Value.ToString());
 
                                     XmlNodeList xlsTxtBoxStyle = xntxtbxMain.GetElementsByTagName(JALRABEXConstant.sXmlTAG_STYLE);
                                     // GetElementsByTagName is recursive, so styles of nested
@@ -274,8 +274,8 @@ namespace JALRABEX.WinApp.frmUI
                                     // column Row, and exist only in xdBody, not in the
                                     // mSOAMetaBody copy.
                                     XmlNode ChildNode = xelBody.AppendChild(xmlBody);
-                                    decLefElmntTxtBox = mUnit.UnitConvertTo(Convert.ToDecimal(TablixCols.InnerText.Replace(JALRABEXConstant.sUnitTypeCompare_Inch, "")), UnitTypes.Inch, UnitTypes.Centimeter).Value;
-                                    decTopElmntTxtBox = mUnit.UnitConvertTo(Convert.ToDecimal(TablixRow["Height"].InnerText.Replace(JALRABEXConstant.sUnitTypeCompare_Inch, "")), UnitTypes.Inch, UnitTypes.Centimeter).Value;
+                                    decLefElmntTxtBox = mUnit.UnitConvertTo(Convert.ToDecimal(TablixCols.InnerText.Replace(JALRABEXConstant.sUnitTypeCompare_Inch, "")), UnitTypes.In, UnitTypes.Cm).Value;
+                                    decTopElmntTxtBox = mUnit.UnitConvertTo(Convert.ToDecimal(TablixRow["Height"].InnerText.Replace(JALRABEXConstant.sUnitTypeCompare_Inch, "")), UnitTypes.In, UnitTypes.Cm).Value;
                                 }
 
                                 if (i1 + 1 == iHeadRowCount)
@@ -295,7 +295,7 @@ namespace JALRABEX.WinApp.frmUI
                                     xmlWidthRow.SetAttribute(JALRABEXConstant.sXmlATTRIBUTE_TITLE, sString);
                                     xmlWidthRow2.SetAttribute(JALRABEXConstant.sXmlATTRIBUTE_TITLE, sString);
 
-                                    decColWidthCm = mUnit.UnitConvertTo(Convert.ToDecimal(TablixCols.InnerText.Replace(JALRABEXConstant.sUnitTypeCompare_Inch, "")), UnitTypes.Inch, UnitTypes.Centimeter).Value;
+                                    decColWidthCm = mUnit.UnitConvertTo(Convert.ToDecimal(TablixCols.InnerText.Replace(JALRABEXConstant.sUnitTypeCompare_Inch, "")), UnitTypes.In, UnitTypes.Cm).Value;
                                 }
                                 else if (i1 + 1 <= iHeadRowCount + iDataRowCount && i1 + 1 > iHeadRowCount)
                                 {
@@ -312,10 +312,10 @@ namespace JALRABEX.WinApp.frmUI
                                         sString = (xntxtbxMain.GetElementsByTagName("Value")[0].InnerText
                                             .Replace("=", "").Replace("Parameters!ValueFormat.Value", "[ValueFormat]").Replace("Fields!", "[").Replace(".Value", "]"));
 
-                                    decColWidthCm = mUnit.UnitConvertTo(Convert.ToDecimal(TablixCols.InnerText.Replace(JALRABEXConstant.sUnitTypeCompare_Inch, "")), UnitTypes.Inch, UnitTypes.Centimeter).Value;
+                                    decColWidthCm = mUnit.UnitConvertTo(Convert.ToDecimal(TablixCols.InnerText.Replace(JALRABEXConstant.sUnitTypeCompare_Inch, "")), UnitTypes.In, UnitTypes.Cm).Value;
 
-                                    string sHeight = mUnit.UnitConvertTo(decimal.Parse(TablixRow["Height"].InnerText.Replace(JALRABEXConstant.sUnitTypeCompare_Inch, "")), UnitTypes.Inch, UnitTypes.Centimeter).Value.ToString();
-                                    string sWidth = mUnit.UnitConvertTo(decimal.Parse(TablixCols.InnerText.Replace(JALRABEXConstant.sUnitTypeCompare_Inch, "")), UnitTypes.Inch, UnitTypes.Centimeter).Value.ToString();
+                                    string sHeight = mUnit.UnitConvertTo(decimal.Parse(TablixRow["Height"].InnerText.Replace(JALRABEXConstant.sUnitTypeCompare_Inch, "")), UnitTypes.In, UnitTypes.Cm).Value.ToString();
+                                    string sWidth = mUnit.UnitConvertTo(decimal.Parse(TablixCols.InnerText.Replace(JALRABEXConstant.sUnitTypeCompare_Inch, "")), UnitTypes.In, UnitTypes.Cm).Value.ToString();
 
                                     string sTextBoxElement = String.Empty;
 
@@ -343,10 +343,10 @@ namespace JALRABEX.WinApp.frmUI
                                         sString = (xntxtbxMain.GetElementsByTagName("Value")[0].InnerText
                                             .Replace("=", "").Replace("Parameters!ValueFormat.Value", "[ValueFormat]").Replace("Fields!", "[").Replace(".Value", "]"));
 
-                                    decColWidthCm = mUnit.UnitConvertTo(Convert.ToDecimal(TablixCols.InnerText.Replace(JALRABEXConstant.sUnitTypeCompare_Inch, "")), UnitTypes.Inch, UnitTypes.Centimeter).Value;
+                                    decColWidthCm = mUnit.UnitConvertTo(Convert.ToDecimal(TablixCols.InnerText.Replace(JALRABEXConstant.sUnitTypeCompare_Inch, "")), UnitTypes.In, UnitTypes.Cm).Value;
 
-                                    string sHeight = mUnit.UnitConvertTo(decimal.Parse(TablixRow["Height"].InnerText.Replace(JALRABEXConstant.sUnitTypeCompare_Inch, "")), UnitTypes.Inch, UnitTypes.Centimeter).Value.ToString();
-                                    string sWidth = mUnit.UnitConvertTo(decimal.Parse(TablixCols.InnerText.Replace(JALRABEXConstant.sUnitTypeCompare_Inch, "")), UnitTypes.Inch, UnitTypes.Centimeter).Value.ToString();
+                                    string sHeight = mUnit.UnitConvertTo(decimal.Parse(TablixRow["Height"].InnerText.Replace(JALRABEXConstant.sUnitTypeCompare_Inch, "")), UnitTypes.In, UnitTypes.Cm).Value.ToString();
+                                    string sWidth = mUnit.UnitConvertTo(decimal.Parse(TablixCols.InnerText.Replace(JALRABEXConstant.sUnitTypeCompare_Inch, "")), UnitTypes.In, UnitTypes.Cm).Value.ToString();
 
                                     string sTextBoxElement = TextBoxConvertRdlcToXml(xntxtbxMain, sHeight, sWidth);
 
@@ -365,8 +365,8 @@ namespace JALRABEX.WinApp.frmUI
                             // still add to the offsets.
                             if (i1 + 1 < iHeadRowCount)
                             {
-                                decLefElmntTxtBox = mUnit.UnitConvertTo(Convert.ToDecimal(TablixCols.InnerText.Replace(JALRABEXConstant.sUnitTypeCompare_Inch, "")), UnitTypes.Inch, UnitTypes.Centimeter).Value;
-                                decTopElmntTxtBox = mUnit.UnitConvertTo(Convert.ToDecimal(TablixRow["Height"].InnerText.Replace(JALRABEXConstant.sUnitTypeCompare_Inch, "")), UnitTypes.Inch, UnitTypes.Centimeter).Value;
+                                decLefElmntTxtBox = mUnit.UnitConvertTo(Convert.ToDecimal(TablixCols.InnerText.Replace(JALRABEXConstant.sUnitTypeCompare_Inch, "")), UnitTypes.In, UnitTypes.Cm).Value;
+                                decTopElmntTxtBox = mUnit.UnitConvertTo(Convert.ToDecimal(TablixRow["Height"].InnerText.Replace(JALRABEXConstant.sUnitTypeCompare_Inch, "")), UnitTypes.In, UnitTypes.Cm).Value;
                             }
                             if (i1 + 1 == iHeadRowCount)
                             {
@@ -374,14 +374,14 @@ namespace JALRABEX.WinApp.frmUI
 
                                 xmlWidthRow.SetAttribute(JALRABEXConstant.sXmlATTRIBUTE_TITLE, sString);
                                 xmlWidthRow2.SetAttribute(JALRABEXConstant.sXmlATTRIBUTE_TITLE, sString);
-                                decColWidthCm = mUnit.UnitConvertTo(Convert.ToDecimal(TablixCols.InnerText.Replace(JALRABEXConstant.sUnitTypeCompare_Inch, "")), UnitTypes.Inch, UnitTypes.Centimeter).Value;
+                                decColWidthCm = mUnit.UnitConvertTo(Convert.ToDecimal(TablixCols.InnerText.Replace(JALRABEXConstant.sUnitTypeCompare_Inch, "")), UnitTypes.In, UnitTypes.Cm).Value;
                             }
                             else if (i1 + 1 <= iHeadRowCount + iDataRowCount && i1 + 1 > iHeadRowCount)
                             {
                                 iRepeatColCnt = iRepeatColCnt + 1;
                                 string sString = "";
 
-                                decColWidthCm = mUnit.UnitConvertTo(Convert.ToDecimal(TablixCols.InnerText.Replace(JALRABEXConstant.sUnitTypeCompare_Inch, "")), UnitTypes.Inch, UnitTypes.Centimeter).Value;
+                                decColWidthCm = mUnit.UnitConvertTo(Convert.ToDecimal(TablixCols.InnerText.Replace(JALRABEXConstant.sUnitTypeCompare_Inch, "")), UnitTypes.In, UnitTypes.Cm).Value;
 
                                 string sTextBoxElement = "";
 
@@ -390,14 +390,14 @@ namespace JALRABEX.WinApp.frmUI
 
                                 xmlWidthRow2.SetAttribute("Cell_" + System.Convert.ToString(iRepeatColCnt), sString);
                                 xmlWidthRow2.SetAttribute("Cell_" + System.Convert.ToString(iRepeatColCnt) + "_Format", sTextBoxElement);
-                                decColWidthCm = mUnit.UnitConvertTo(Convert.ToDecimal(TablixCols.InnerText.Replace(JALRABEXConstant.sUnitTypeCompare_Inch, "")), UnitTypes.Inch, UnitTypes.Centimeter).Value;
+                                decColWidthCm = mUnit.UnitConvertTo(Convert.ToDecimal(TablixCols.InnerText.Replace(JALRABEXConstant.sUnitTypeCompare_Inch, "")), UnitTypes.In, UnitTypes.Cm).Value;
                             }
                             else if (i1 + 1 <= iHeadRowCount + iDataRowCount + iDataGrpRowCount && i1 + 1 > iHeadRowCount + iDataRowCount)
                             {
                                 iSumColCnt = iSumColCnt + 1;
                                 string sString = "";
 
-                                decColWidthCm = mUnit.UnitConvertTo(Convert.ToDecimal(TablixCols.InnerText.Replace(JALRABEXConstant.sUnitTypeCompare_Inch, "")), UnitTypes.Inch, UnitTypes.Centimeter).Value;
+                                decColWidthCm = mUnit.UnitConvertTo(Convert.ToDecimal(TablixCols.InnerText.Replace(JALRABEXConstant.sUnitTypeCompare_Inch, "")), UnitTypes.In, UnitTypes.Cm).Value;
 
                                 string sTextBoxElement = "";
 
@@ -406,7 +406,7 @@ namespace JALRABEX.WinApp.frmUI
 
                                 xmlWidthRow2.SetAttribute("Sum_" + System.Convert.ToString(iSumColCnt), sString);
                                 xmlWidthRow2.SetAttribute("Sum_" + System.Convert.ToString(iSumColCnt) + "_Format", sTextBoxElement);
-                                decColWidthCm = mUnit.UnitConvertTo(Convert.ToDecimal(TablixCols.InnerText.Replace(JALRABEXConstant.sUnitTypeCompare_Inch, "")), UnitTypes.Inch, UnitTypes.Centimeter).Value;
+                                decColWidthCm = mUnit.UnitConvertTo(Convert.ToDecimal(TablixCols.InnerText.Replace(JALRABEXConstant.sUnitTypeCompare_Inch, "")), UnitTypes.In, UnitTypes.Cm).Value;
                             }
                         }
                         // Reset so that a row not above the heading adds no height.
@@ -423,12 +423,12 @@ namespace JALRABEX.WinApp.frmUI
                         xmlWidthRow.SetAttribute(JALRABEXConstant.sXmlATTRIBUTE_WIDTH, Math.Round(decColWidthCm, 2).ToString());
                         // Width is rounded to two decimals in centimetres; Pixel is converted from
                         // the unrounded width.
-                        xmlWidthRow.SetAttribute(JALRABEXConstant.sXmlATTRIBUTE_PIXEL, (Math.Round(mUnit.UnitConvertTo(decColWidthCm, UnitTypes.Centimeter, UnitTypes.Pixel).Value, 2)).ToString());
+                        xmlWidthRow.SetAttribute(JALRABEXConstant.sXmlATTRIBUTE_PIXEL, (Math.Round(mUnit.UnitConvertTo(decColWidthCm, UnitTypes.Cm, UnitTypes.Px).Value, 2)).ToString());
 
                         xmlBodyRow.AppendChild(xmlWidthRow);
 
                         xmlWidthRow2.SetAttribute(JALRABEXConstant.sXmlATTRIBUTE_WIDTH, Math.Round(decColWidthCm, 2).ToString());
-                        xmlWidthRow2.SetAttribute(JALRABEXConstant.sXmlATTRIBUTE_PIXEL, (Math.Round(mUnit.UnitConvertTo(decColWidthCm, UnitTypes.Centimeter, UnitTypes.Pixel).Value, 2)).ToString());
+                        xmlWidthRow2.SetAttribute(JALRABEXConstant.sXmlATTRIBUTE_PIXEL, (Math.Round(mUnit.UnitConvertTo(decColWidthCm, UnitTypes.Cm, UnitTypes.Px).Value, 2)).ToString());
                         xmlBodyRow2.AppendChild(xmlWidthRow2);
                     }
                 }

@@ -46,7 +46,7 @@ namespace JALRABEX.WinApp.frmUI
                     }
                     // In this branch the size comes from the clicked column's cell and is
                     // converted from pixels to centimetres.
-                    myNewTextBox.Size = new SizeClass(mUnit.UnitConvertTo(lObjRow.Cells[mDGViewColIndex].Size.Width, UnitTypes.Pixel, UnitTypes.Centimeter).Value, mUnit.UnitConvertTo(lObjRow.Cells[mDGViewColIndex].Size.Height, UnitTypes.Pixel, UnitTypes.Centimeter).Value);
+                    myNewTextBox.Size = new SizeClass(mUnit.UnitConvertTo(lObjRow.Cells[mDGViewColIndex].Size.Width, UnitTypes.Px, UnitTypes.Cm).Value, mUnit.UnitConvertTo(lObjRow.Cells[mDGViewColIndex].Size.Height, UnitTypes.Px, UnitTypes.Cm).Value);
                     myNewTextBox.Font.FontFamily = lObjRow.Cells[mDGViewColIndex + 1].Style.Font.FontFamily.Name;
                     myNewTextBox.Font.FontSize = (decimal)lObjRow.Cells[mDGViewColIndex + 1].Style.Font.Size;
                     // Builds a new BorderStyleClass from the previous box's values instead of
@@ -169,7 +169,7 @@ namespace JALRABEX.WinApp.frmUI
                     if (lObjRow.Cells[lPrevColIndex].Tag != null)
                         prevTextBox = (ReportDataGridViewTextBox)lObjRow.Cells[lPrevColIndex].Tag;
                     // In this branch the size comes from the new column's own cell.
-                    myNewTextBox.Size = new SizeClass(mUnit.UnitConvertTo(lObjRow.Cells[mDGViewColIndex + 1].Size.Width, UnitTypes.Pixel, UnitTypes.Centimeter).Value, mUnit.UnitConvertTo(lObjRow.Cells[mDGViewColIndex + 1].Size.Height, UnitTypes.Pixel, UnitTypes.Centimeter).Value);
+                    myNewTextBox.Size = new SizeClass(mUnit.UnitConvertTo(lObjRow.Cells[mDGViewColIndex + 1].Size.Width, UnitTypes.Px, UnitTypes.Cm).Value, mUnit.UnitConvertTo(lObjRow.Cells[mDGViewColIndex + 1].Size.Height, UnitTypes.Px, UnitTypes.Cm).Value);
                     myNewTextBox.Font.FontFamily = lObjRow.Cells[mDGViewColIndex + 1].Style.Font.FontFamily.Name;
                     myNewTextBox.Font.FontSize = (decimal)lObjRow.Cells[mDGViewColIndex + 1].Style.Font.Size;
                     // The previous box's BorderStyle is assigned directly here, not rebuilt as it

@@ -397,8 +397,8 @@ namespace JALRABEX.WinApp.frmUI
                                     // column width. Across this form, grid widths and heights are
                                     // millimetre numbers, and they are converted back to pixels
                                     // wherever a textbox size is set.
-                                    decimal dWidthPixel = mUnit.UnitConvertTo(Convert.ToDecimal(att.Value), UnitTypes.Centimeter, UnitTypes.Pixel).Value;
-                                    dgvView.Columns[columnIndex].Width = JALRABEXConvert.ToInt32(Math.Round(mUnit.UnitConvertTo(dWidthPixel, UnitTypes.Pixel, UnitTypes.Millimeter).Value));
+                                    decimal dWidthPixel = mUnit.UnitConvertTo(Convert.ToDecimal(att.Value), UnitTypes.Cm, UnitTypes.Px).Value;
+                                    dgvView.Columns[columnIndex].Width = JALRABEXConvert.ToInt32(Math.Round(mUnit.UnitConvertTo(dWidthPixel, UnitTypes.Px, UnitTypes.Mm).Value));
                                 }
                             }
 
@@ -523,7 +523,7 @@ namespace JALRABEX.WinApp.frmUI
                                 if (item.Cells[iHeightOfAllRow].Tag != null)
                                 {
                                     ReportDataGridViewTextBox textBox = (ReportDataGridViewTextBox)item.Cells[iHeightOfAllRow].Tag;
-                                    decimal dWidth = mUnit.UnitConvertTo(JALRABEXConvert.ToDecimal(JALRABEXXml.GetAttributes(node, "Width")), UnitTypes.Centimeter, UnitTypes.Pixel).Value;
+                                    decimal dWidth = mUnit.UnitConvertTo(JALRABEXConvert.ToDecimal(JALRABEXXml.GetAttributes(node, "Width")), UnitTypes.Cm, UnitTypes.Px).Value;
                                     textBox.Size = new SizeClass(dWidth, textBox.Size.Height);
                                 }
                             }
@@ -557,13 +557,13 @@ namespace JALRABEX.WinApp.frmUI
                         if ((ReportDataGridViewTextBox)row.Cells[i].Tag != null)
                         {
                             var tag = (ReportDataGridViewTextBox)row.Cells[i].Tag;
-                            int iHeight = mUnit.UnitConvertTo(tag.Size.Height, UnitTypes.Pixel, UnitTypes.Millimeter).ToInt32();
+                            int iHeight = mUnit.UnitConvertTo(tag.Size.Height, UnitTypes.Px, UnitTypes.Mm).ToInt32();
                             if (iHeight > row.Height)
                                 row.Height = iHeight;
                         }
                         else
                         {
-                            int iHeight = mUnit.UnitConvertTo(6.61M, UnitTypes.Pixel, UnitTypes.Millimeter).ToInt32();
+                            int iHeight = mUnit.UnitConvertTo(6.61M, UnitTypes.Px, UnitTypes.Mm).ToInt32();
                             if (iHeight > row.Height)
                                 row.Height = iHeight;
                         }
@@ -584,7 +584,7 @@ namespace JALRABEX.WinApp.frmUI
                         ReportDataGridViewTextBox textBox = (ReportDataGridViewTextBox)dgvView.Rows[dgvView.Rows.Count - 1].Cells[i].Tag;
                         // Textboxes in the last row are given the same stretched height, converted
                         // back from millimetres to pixels.
-                        textBox.Size = new SizeClass(textBox.Size.Width, mUnit.UnitConvertTo(Convert.ToInt32(dgvView.Height - (dHeightRowRemainSize - dgvView.Rows[dgvView.Rows.Count - 1].Height + 4)), UnitTypes.Millimeter, UnitTypes.Pixel).Value);
+                        textBox.Size = new SizeClass(textBox.Size.Width, mUnit.UnitConvertTo(Convert.ToInt32(dgvView.Height - (dHeightRowRemainSize - dgvView.Rows[dgvView.Rows.Count - 1].Height + 4)), UnitTypes.Mm, UnitTypes.Px).Value);
                     }
                 }
 
@@ -627,7 +627,7 @@ namespace JALRABEX.WinApp.frmUI
                                 WrapDataGrid(col.Index, row.Index);
                                 cell.Font.FontFamily = row.Cells[col.Index].Style.Font.FontFamily.Name;
                                 cell.Font.FontSize = (decimal)row.Cells[col.Index].Style.Font.Size;
-                                cell.Size = new SizeClass(mUnit.UnitConvertTo(dgvView.Columns[col.Index].Width, UnitTypes.Millimeter, UnitTypes.Pixel).Value, Math.Round(mUnit.UnitConvertTo(row.Height, UnitTypes.Millimeter, UnitTypes.Pixel).Value, 2));
+                                cell.Size = new SizeClass(mUnit.UnitConvertTo(dgvView.Columns[col.Index].Width, UnitTypes.Mm, UnitTypes.Px).Value, Math.Round(mUnit.UnitConvertTo(row.Height, UnitTypes.Mm, UnitTypes.Px).Value, 2));
                                 cell.Text = row.Cells[col.Index].Value.ToString();
                                 // Only header cells built without a stored textbox get a solid
                                 // border.
@@ -709,9 +709,9 @@ namespace JALRABEX.WinApp.frmUI
             // Column 0 is measured as its width plus 2, and the 2 is taken off again when the
             // clamped width is written back, so both directions use the same adjustment.
             if (e.Column.Index == 0)
-                dColumnWidthPixel = mUnit.UnitConvertTo(e.Column.Width + 2, UnitTypes.Millimeter, UnitTypes.Pixel).Value;
+                dColumnWidthPixel = mUnit.UnitConvertTo(e.Column.Width + 2, UnitTypes.Mm, UnitTypes.Px).Value;
             else
-                dColumnWidthPixel = mUnit.UnitConvertTo(e.Column.Width, UnitTypes.Millimeter, UnitTypes.Pixel).Value;
+                dColumnWidthPixel = mUnit.UnitConvertTo(e.Column.Width, UnitTypes.Mm, UnitTypes.Px).Value;
             // The printable width is the paper width less the left and right margins. It is
             // compared with pixel textbox widths, so mPaperSize uses pixels here. With 700
             // printable, 500 used by the other columns and a new width of 250, the column is cut
@@ -722,9 +722,9 @@ namespace JALRABEX.WinApp.frmUI
                 // Setting Width here raises ColumnWidthChanged again. On that second pass the
                 // width fits, so the clamp does not repeat.
                 if (e.Column.Index == 0)
-                    e.Column.Width = JALRABEXConvert.ToInt32(mUnit.UnitConvertTo(dColumnWidthPixel, UnitTypes.Pixel, UnitTypes.Millimeter).Value) - 2;
+                    e.Column.Width = JALRABEXConvert.ToInt32(mUnit.UnitConvertTo(dColumnWidthPixel, UnitTypes.Px, UnitTypes.Mm).Value) - 2;
                 else
-                    e.Column.Width = JALRABEXConvert.ToInt32(mUnit.UnitConvertTo(dColumnWidthPixel, UnitTypes.Pixel, UnitTypes.Millimeter).Value);
+                    e.Column.Width = JALRABEXConvert.ToInt32(mUnit.UnitConvertTo(dColumnWidthPixel, UnitTypes.Px, UnitTypes.Mm).Value);
             }
 
             // During the first bind this flag is false, so only the clamp above applies.

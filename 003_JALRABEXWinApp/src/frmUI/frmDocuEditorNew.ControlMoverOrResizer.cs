@@ -457,7 +457,7 @@ namespace JALRABEX.WinApp.frmUI
                         // The right edge is rebuilt from the pixel X converted to InchOne, divided
                         // by RatioFactor and rounded to 2 places, plus Size.Width in control
                         // units.
-                        decimal _CurLeftInUnit = Math.Round(mUnit.UnitConvertTo(aControl.Location.X + 1, UnitTypes.Pixel, UnitTypes.InchOne).Value / aRatioFactor, 2);
+                        decimal _CurLeftInUnit = Math.Round(mUnit.UnitConvertTo(aControl.Location.X + 1, UnitTypes.Px, UnitTypes.In).Value / aRatioFactor, 2);
                         decimal _CurWidth;
                         _CurWidth = ((IReportControl)aControl).Size.Width;
                         decimal _CurRight = _CurLeftInUnit + _CurWidth;

@@ -237,7 +237,7 @@ namespace JALRABEX.WinApp.frmUI
             this.DocuJob,
             this.DocuCurrency,
             this.DocOutstanding});
-            this.grdDcou.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Normal;
+            this.grdDcou.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
             this.grdDcou.Location = new System.Drawing.Point(10, 10);
             this.grdDcou.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.grdDcou.Name = "grdDcou";

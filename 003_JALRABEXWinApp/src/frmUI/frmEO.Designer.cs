@@ -136,7 +136,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtNote.Name = "txtNote";
             this.txtNote.Size = new System.Drawing.Size(400, 95);
             this.txtNote.TabIndex = 89;
-            this.txtNote.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Text;
+            this.txtNote.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtNote.TextForeColor = System.Drawing.Color.Empty;
             this.txtNote.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtNote.WaterMarkText = "";
@@ -163,7 +163,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtCellDesc.Name = "txtCellDesc";
             this.txtCellDesc.Size = new System.Drawing.Size(42, 33);
             this.txtCellDesc.TabIndex = 87;
-            this.txtCellDesc.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Text;
+            this.txtCellDesc.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtCellDesc.TextForeColor = System.Drawing.Color.Empty;
             this.txtCellDesc.Visible = false;
             this.txtCellDesc.WaterMarkForeColor = System.Drawing.Color.LightGray;
@@ -225,7 +225,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtContact.Name = "txtContact";
             this.txtContact.Size = new System.Drawing.Size(210, 27);
             this.txtContact.TabIndex = 76;
-            this.txtContact.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Text;
+            this.txtContact.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtContact.TextForeColor = System.Drawing.Color.Empty;
             this.txtContact.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtContact.WaterMarkText = "";
@@ -250,7 +250,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtEmail.Name = "txtEmail";
             this.txtEmail.Size = new System.Drawing.Size(210, 27);
             this.txtEmail.TabIndex = 74;
-            this.txtEmail.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Text;
+            this.txtEmail.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtEmail.TextForeColor = System.Drawing.Color.Empty;
             this.txtEmail.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtEmail.WaterMarkText = "";
@@ -265,7 +265,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtOrderRef.Name = "txtOrderRef";
             this.txtOrderRef.Size = new System.Drawing.Size(210, 27);
             this.txtOrderRef.TabIndex = 73;
-            this.txtOrderRef.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Text;
+            this.txtOrderRef.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtOrderRef.TextForeColor = System.Drawing.Color.Empty;
             this.txtOrderRef.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtOrderRef.WaterMarkText = "";
@@ -290,7 +290,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtCustRef.Name = "txtCustRef";
             this.txtCustRef.Size = new System.Drawing.Size(210, 27);
             this.txtCustRef.TabIndex = 71;
-            this.txtCustRef.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Text;
+            this.txtCustRef.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtCustRef.TextForeColor = System.Drawing.Color.Empty;
             this.txtCustRef.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtCustRef.WaterMarkText = "";
@@ -364,7 +364,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtRef.Name = "txtRef";
             this.txtRef.Size = new System.Drawing.Size(210, 27);
             this.txtRef.TabIndex = 5;
-            this.txtRef.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Text;
+            this.txtRef.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtRef.TextForeColor = System.Drawing.Color.Empty;
             this.txtRef.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtRef.WaterMarkText = "";
@@ -425,7 +425,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtTerms.Name = "txtTerms";
             this.txtTerms.Size = new System.Drawing.Size(175, 27);
             this.txtTerms.TabIndex = 7;
-            this.txtTerms.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Text;
+            this.txtTerms.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtTerms.TextForeColor = System.Drawing.Color.Empty;
             this.txtTerms.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtTerms.WaterMarkText = "";
@@ -449,7 +449,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtExchange.Name = "txtExchange";
             this.txtExchange.Size = new System.Drawing.Size(104, 27);
             this.txtExchange.TabIndex = 11;
-            this.txtExchange.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Decimal;
+            this.txtExchange.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             this.txtExchange.TextForeColor = System.Drawing.Color.Empty;
             this.txtExchange.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtExchange.WaterMarkText = "";
@@ -506,7 +506,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtSubject.Name = "txtSubject";
             this.txtSubject.Size = new System.Drawing.Size(450, 27);
             this.txtSubject.TabIndex = 4;
-            this.txtSubject.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Text;
+            this.txtSubject.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtSubject.TextForeColor = System.Drawing.Color.Empty;
             this.txtSubject.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtSubject.WaterMarkText = "";
@@ -546,7 +546,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtNum.ReadOnly = true;
             this.txtNum.Size = new System.Drawing.Size(210, 27);
             this.txtNum.TabIndex = 1;
-            this.txtNum.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Text;
+            this.txtNum.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtNum.TextForeColor = System.Drawing.Color.Empty;
             this.txtNum.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtNum.WaterMarkText = "";
@@ -597,7 +597,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtRemark.Name = "txtRemark";
             this.txtRemark.Size = new System.Drawing.Size(400, 95);
             this.txtRemark.TabIndex = 6;
-            this.txtRemark.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Text;
+            this.txtRemark.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtRemark.TextForeColor = System.Drawing.Color.Empty;
             this.txtRemark.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtRemark.WaterMarkText = "";
@@ -618,7 +618,7 @@ namespace JALRABEX.WinApp.frmUI
             this.DetailUOM,
             this.DetailDelivery,
             this.DetailRemark});
-            this.grdDetail.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Normal;
+            this.grdDetail.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
             this.grdDetail.Location = new System.Drawing.Point(30, 230);
             this.grdDetail.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.grdDetail.Name = "grdDetail";
@@ -675,7 +675,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtResponse.ReadOnly = true;
             this.txtResponse.Size = new System.Drawing.Size(149, 27);
             this.txtResponse.TabIndex = 72;
-            this.txtResponse.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Text;
+            this.txtResponse.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtResponse.TextForeColor = System.Drawing.Color.Empty;
             this.txtResponse.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtResponse.WaterMarkText = "";

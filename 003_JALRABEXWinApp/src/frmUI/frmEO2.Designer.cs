@@ -471,7 +471,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtExchange.Name = "txtExchange";
             this.txtExchange.Size = new System.Drawing.Size(104, 27);
             this.txtExchange.TabIndex = 11;
-            this.txtExchange.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.QuantityReal;
+            this.txtExchange.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             this.txtExchange.TextForeColor = System.Drawing.Color.Empty;
             this.txtExchange.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtExchange.WaterMarkText = "";
@@ -676,7 +676,7 @@ namespace JALRABEX.WinApp.frmUI
             this.DetailWarehouse,
             this.DetailLocation,
             this.DetailRemark});
-            this.grdDetail.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Normal;
+            this.grdDetail.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
             this.grdDetail.Location = new System.Drawing.Point(30, 230);
             this.grdDetail.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.grdDetail.Name = "grdDetail";

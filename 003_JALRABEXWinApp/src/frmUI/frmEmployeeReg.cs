@@ -328,7 +328,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtName.Name = "txtName";
             this.txtName.Size = new System.Drawing.Size(210, 23);
             this.txtName.TabIndex = 1;
-            this.txtName.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.iTEXT;
+            this.txtName.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             // 
             // lblEmployeeCode
             // 
@@ -348,7 +348,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtCode.Name = "txtCode";
             this.txtCode.Size = new System.Drawing.Size(210, 23);
             this.txtCode.TabIndex = 0;
-            this.txtCode.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.CODE;
+            this.txtCode.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Code;
             // 
             // ucAuditInfo
             // 

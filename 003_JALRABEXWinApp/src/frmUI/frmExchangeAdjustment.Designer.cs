@@ -108,7 +108,7 @@ namespace JALRABEX.WinApp.frmUI
             this.DtlDocuAamt,
             this.DtlDocuPost});
             this.grdDocument.ContextMenuStrip = this.cmsCheck;
-            this.grdDocument.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Normal;
+            this.grdDocument.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
             this.grdDocument.Location = new System.Drawing.Point(10, 10);
             this.grdDocument.MultiSelect = false;
             this.grdDocument.Name = "grdDocument";
@@ -210,7 +210,7 @@ namespace JALRABEX.WinApp.frmUI
             this.DtlGLRef,
             this.DtlGLTAmt,
             this.DtlGLAamt});
-            this.grdGL.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Normal;
+            this.grdGL.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
             this.grdGL.Location = new System.Drawing.Point(587, 10);
             this.grdGL.Name = "grdGL";
             this.grdGL.RowHeadersVisible = false;

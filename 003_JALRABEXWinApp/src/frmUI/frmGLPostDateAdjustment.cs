@@ -370,7 +370,7 @@ namespace JALRABEX.WinApp.frmUI
             this.GLCurrentDocu,
             this.GLPostDate2,
             this.GLDate});
-            this.grdGL.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Default;
+            this.grdGL.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
             this.grdGL.Location = new System.Drawing.Point(10, 10);
             this.grdGL.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.grdGL.Name = "grdGL";

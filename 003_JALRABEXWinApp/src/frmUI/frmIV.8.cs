@@ -269,7 +269,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtCellDesc.Name = "txtCellDesc";
             this.txtCellDesc.Size = new System.Drawing.Size(42, 33);
             this.txtCellDesc.TabIndex = 87;
-            this.txtCellDesc.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.dAlphaNumeric;
+            this.txtCellDesc.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Code;
             this.txtCellDesc.TextForeColor = System.Drawing.Color.Empty;
             this.txtCellDesc.Visible = false;
             this.txtCellDesc.WaterMarkForeColor = System.Drawing.Color.LightGray;
@@ -469,7 +469,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtRef.Name = "txtRef";
             this.txtRef.Size = new System.Drawing.Size(210, 27);
             this.txtRef.TabIndex = 5;
-            this.txtRef.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.dAlphaNumeric;
+            this.txtRef.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Code;
             this.txtRef.TextForeColor = System.Drawing.Color.Empty;
             this.txtRef.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtRef.WaterMarkText = "";
@@ -530,7 +530,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtTerms.Name = "txtTerms";
             this.txtTerms.Size = new System.Drawing.Size(175, 27);
             this.txtTerms.TabIndex = 7;
-            this.txtTerms.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.dAlphaNumeric;
+            this.txtTerms.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Code;
             this.txtTerms.TextForeColor = System.Drawing.Color.Empty;
             this.txtTerms.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtTerms.WaterMarkText = "";
@@ -554,7 +554,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtExchange.Name = "txtExchange";
             this.txtExchange.Size = new System.Drawing.Size(104, 27);
             this.txtExchange.TabIndex = 11;
-            this.txtExchange.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.dNumericLeft;
+            this.txtExchange.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             this.txtExchange.TextForeColor = System.Drawing.Color.Empty;
             this.txtExchange.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtExchange.WaterMarkText = "";
@@ -623,7 +623,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtSubject.Name = "txtSubject";
             this.txtSubject.Size = new System.Drawing.Size(450, 27);
             this.txtSubject.TabIndex = 4;
-            this.txtSubject.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.dAlphaNumeric;
+            this.txtSubject.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Code;
             this.txtSubject.TextForeColor = System.Drawing.Color.Empty;
             this.txtSubject.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtSubject.WaterMarkText = "";
@@ -663,7 +663,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtNum.ReadOnly = true;
             this.txtNum.Size = new System.Drawing.Size(210, 27);
             this.txtNum.TabIndex = 1;
-            this.txtNum.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.dAlphaNumeric;
+            this.txtNum.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Code;
             this.txtNum.TextForeColor = System.Drawing.Color.Empty;
             this.txtNum.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtNum.WaterMarkText = "";
@@ -739,7 +739,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtRemark.Name = "txtRemark";
             this.txtRemark.Size = new System.Drawing.Size(400, 95);
             this.txtRemark.TabIndex = 6;
-            this.txtRemark.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.dAlphaNumeric;
+            this.txtRemark.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Code;
             this.txtRemark.TextForeColor = System.Drawing.Color.Empty;
             this.txtRemark.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtRemark.WaterMarkText = "";
@@ -785,7 +785,7 @@ namespace JALRABEX.WinApp.frmUI
             this.DetailRefLine,
             this.DetailRefDocu,
             this.DetailRemark});
-            this.grdDetail.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.fAP;
+            this.grdDetail.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
             this.grdDetail.Location = new System.Drawing.Point(30, 230);
             this.grdDetail.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.grdDetail.Name = "grdDetail";

@@ -488,7 +488,7 @@ namespace JALRABEX.WinApp.frmUI
             this.grdField.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.FieldFrom,
             this.FieldTo});
-            this.grdField.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Master;
+            this.grdField.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
             this.grdField.Location = new System.Drawing.Point(23, 105);
             this.grdField.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.grdField.Name = "grdField";

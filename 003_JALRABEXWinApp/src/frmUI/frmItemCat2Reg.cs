@@ -429,7 +429,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtDescription.Name = "txtDescription";
             this.txtDescription.Size = new System.Drawing.Size(458, 23);
             this.txtDescription.TabIndex = 1;
-            this.txtDescription.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.General;
+            this.txtDescription.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             // 
             // lblCode
             // 

@@ -218,7 +218,7 @@ namespace JALRABEX.WinApp.frmUI
             this.cStockCost,
             this.StockWarehouse,
             this.StockLocation});
-            this.grdStock.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Normal;
+            this.grdStock.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
             this.grdStock.Location = new System.Drawing.Point(0, 109);
             this.grdStock.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.grdStock.Name = "grdStock";

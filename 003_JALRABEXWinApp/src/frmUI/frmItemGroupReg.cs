@@ -1096,7 +1096,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtDescription.Name = "txtDescription";
             this.txtDescription.Size = new System.Drawing.Size(418, 23);
             this.txtDescription.TabIndex = 1;
-            this.txtDescription.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.ALLOW_ANY_CHAR;
+            this.txtDescription.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtDescription.TextForeColor = System.Drawing.Color.Empty;
             this.txtDescription.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtDescription.WaterMarkText = "";
@@ -1126,7 +1126,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtCode.Name = "txtCode";
             this.txtCode.Size = new System.Drawing.Size(250, 23);
             this.txtCode.TabIndex = 0;
-            this.txtCode.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.ALLOW_ONLY_NUMBERS_AND_CHAR;
+            this.txtCode.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Code;
             this.txtCode.TextForeColor = System.Drawing.Color.Empty;
             this.txtCode.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtCode.WaterMarkText = "";
@@ -1148,7 +1148,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtInfo.ReadOnly = true;
             this.txtInfo.Size = new System.Drawing.Size(320, 428);
             this.txtInfo.TabIndex = 1002;
-            this.txtInfo.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.ALLOW_ANY_CHAR;
+            this.txtInfo.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtInfo.TextForeColor = System.Drawing.Color.Empty;
             this.txtInfo.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtInfo.WaterMarkText = "";

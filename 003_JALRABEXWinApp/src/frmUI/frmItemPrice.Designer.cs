@@ -84,7 +84,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtCode.ReadOnly = true;
             this.txtCode.Size = new System.Drawing.Size(244, 23);
             this.txtCode.TabIndex = 3;
-            this.txtCode.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.String;
+            this.txtCode.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtCode.TextForeColor = System.Drawing.Color.Empty;
             this.txtCode.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtCode.WaterMarkText = "";
@@ -108,7 +108,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtDescription.ReadOnly = true;
             this.txtDescription.Size = new System.Drawing.Size(540, 95);
             this.txtDescription.TabIndex = 8;
-            this.txtDescription.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Free;
+            this.txtDescription.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtDescription.TextForeColor = System.Drawing.Color.Empty;
             this.txtDescription.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtDescription.WaterMarkText = "";
@@ -130,7 +130,7 @@ namespace JALRABEX.WinApp.frmUI
             this.cUnitPrice,
             this.cUnitTax,
             this.cUnitCost});
-            this.grdPrice.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.General;
+            this.grdPrice.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
             this.grdPrice.Location = new System.Drawing.Point(45, 225);
             this.grdPrice.Name = "grdPrice";
             this.grdPrice.RowHeadersWidth = 20;
@@ -292,7 +292,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtTax.ReadOnly = true;
             this.txtTax.Size = new System.Drawing.Size(120, 23);
             this.txtTax.TabIndex = 39;
-            this.txtTax.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Free;
+            this.txtTax.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtTax.TextForeColor = System.Drawing.Color.Empty;
             this.txtTax.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtTax.WaterMarkText = "";
@@ -306,7 +306,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtPrice.ReadOnly = true;
             this.txtPrice.Size = new System.Drawing.Size(120, 23);
             this.txtPrice.TabIndex = 37;
-            this.txtPrice.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Free;
+            this.txtPrice.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtPrice.TextForeColor = System.Drawing.Color.Empty;
             this.txtPrice.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtPrice.WaterMarkText = "";
@@ -320,7 +320,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtCost.ReadOnly = true;
             this.txtCost.Size = new System.Drawing.Size(120, 23);
             this.txtCost.TabIndex = 35;
-            this.txtCost.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Free;
+            this.txtCost.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtCost.TextForeColor = System.Drawing.Color.Empty;
             this.txtCost.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtCost.WaterMarkText = "";

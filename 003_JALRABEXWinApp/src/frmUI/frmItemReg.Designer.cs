@@ -222,7 +222,7 @@ namespace JALRABEX.WinApp.frmUI
             this.cRef4,
             this.cValue1,
             this.cValue2});
-            this.grdMultiUOM.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.EXT;
+            this.grdMultiUOM.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
             this.grdMultiUOM.Location = new System.Drawing.Point(18, 414);
             this.grdMultiUOM.Name = "grdMultiUOM";
             this.grdMultiUOM.RowHeadersVisible = false;
@@ -308,7 +308,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtMin.Name = "txtMin";
             this.txtMin.Size = new System.Drawing.Size(90, 23);
             this.txtMin.TabIndex = 55;
-            this.txtMin.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.FLOAT;
+            this.txtMin.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             this.txtMin.TextForeColor = System.Drawing.Color.Empty;
             this.txtMin.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtMin.WaterMarkText = "";
@@ -363,7 +363,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtDecimal.Name = "txtDecimal";
             this.txtDecimal.Size = new System.Drawing.Size(210, 23);
             this.txtDecimal.TabIndex = 42;
-            this.txtDecimal.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.INT;
+            this.txtDecimal.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Number;
             this.txtDecimal.TextForeColor = System.Drawing.Color.Empty;
             this.txtDecimal.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtDecimal.WaterMarkText = "";
@@ -469,7 +469,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtTax.Name = "txtTax";
             this.txtTax.Size = new System.Drawing.Size(160, 23);
             this.txtTax.TabIndex = 51;
-            this.txtTax.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.NUMBER;
+            this.txtTax.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Number;
             this.txtTax.TextForeColor = System.Drawing.Color.Empty;
             this.txtTax.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtTax.WaterMarkText = "";
@@ -514,7 +514,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtPrice.Name = "txtPrice";
             this.txtPrice.Size = new System.Drawing.Size(160, 23);
             this.txtPrice.TabIndex = 48;
-            this.txtPrice.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.NUMBER;
+            this.txtPrice.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Number;
             this.txtPrice.TextForeColor = System.Drawing.Color.Empty;
             this.txtPrice.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtPrice.WaterMarkText = "";
@@ -536,7 +536,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtCost.Name = "txtCost";
             this.txtCost.Size = new System.Drawing.Size(160, 23);
             this.txtCost.TabIndex = 44;
-            this.txtCost.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.NUMBER;
+            this.txtCost.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Number;
             this.txtCost.TextForeColor = System.Drawing.Color.Empty;
             this.txtCost.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtCost.WaterMarkText = "";
@@ -569,7 +569,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtUOM.Name = "txtUOM";
             this.txtUOM.Size = new System.Drawing.Size(210, 23);
             this.txtUOM.TabIndex = 40;
-            this.txtUOM.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.NUMBER;
+            this.txtUOM.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Number;
             this.txtUOM.TextForeColor = System.Drawing.Color.Empty;
             this.txtUOM.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtUOM.WaterMarkText = "";
@@ -593,7 +593,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtDescription.ScrollBars = System.Windows.Forms.ScrollBars.Both;
             this.txtDescription.Size = new System.Drawing.Size(410, 119);
             this.txtDescription.TabIndex = 38;
-            this.txtDescription.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.NUMBER;
+            this.txtDescription.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Number;
             this.txtDescription.TextForeColor = System.Drawing.Color.Empty;
             this.txtDescription.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtDescription.WaterMarkText = "";
@@ -625,7 +625,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtCode.Name = "txtCode";
             this.txtCode.Size = new System.Drawing.Size(210, 23);
             this.txtCode.TabIndex = 33;
-            this.txtCode.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.CODE;
+            this.txtCode.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Code;
             this.txtCode.TextForeColor = System.Drawing.Color.Empty;
             this.txtCode.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtCode.WaterMarkText = "";

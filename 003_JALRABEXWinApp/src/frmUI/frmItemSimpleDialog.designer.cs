@@ -87,7 +87,7 @@ namespace JALRABEX.WinApp.frmUI
             this.grdStock.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.StockItem,
             this.StockDescription});
-            this.grdStock.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Default;
+            this.grdStock.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
             this.grdStock.Dock = System.Windows.Forms.DockStyle.Top;
             this.grdStock.Location = new System.Drawing.Point(0, 23);
             this.grdStock.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);

@@ -1729,7 +1729,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtSubject.Name = "txtSubject";
             this.txtSubject.Size = new System.Drawing.Size(450, 27);
             this.txtSubject.TabIndex = 2;
-            this.txtSubject.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.General;
+            this.txtSubject.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             // 
             // ucGridCtrl
             // 
@@ -1764,7 +1764,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtRemark.Name = "txtRemark";
             this.txtRemark.Size = new System.Drawing.Size(400, 95);
             this.txtRemark.TabIndex = 4;
-            this.txtRemark.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.General;
+            this.txtRemark.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             // 
             // lblTotal
             // 
@@ -1788,7 +1788,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtTotal.ReadOnly = true;
             this.txtTotal.Size = new System.Drawing.Size(180, 27);
             this.txtTotal.TabIndex = 10;
-            this.txtTotal.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.General;
+            this.txtTotal.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             // 
             // grdDetail
             // 
@@ -1818,7 +1818,7 @@ namespace JALRABEX.WinApp.frmUI
             this.DetailTTaxAmt,
             this.DetailATaxAmt,
             this.DetailLTaxAmt});
-            this.grdDetail.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Default;
+            this.grdDetail.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
             this.grdDetail.Location = new System.Drawing.Point(30, 83);
             this.grdDetail.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.grdDetail.Name = "grdDetail";
@@ -2038,7 +2038,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtNum.ReadOnly = true;
             this.txtNum.Size = new System.Drawing.Size(210, 27);
             this.txtNum.TabIndex = 1;
-            this.txtNum.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.General;
+            this.txtNum.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             // 
             // lblNum
             // 

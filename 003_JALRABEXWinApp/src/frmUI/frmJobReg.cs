@@ -166,7 +166,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtPercent.Size = new System.Drawing.Size(124, 23);
             this.txtPercent.TabIndex = 10;
             this.txtPercent.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtPercent.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.NUMERIC;
+            this.txtPercent.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             // 
             // lblJobCost
             // 
@@ -185,7 +185,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtCost.Size = new System.Drawing.Size(150, 23);
             this.txtCost.TabIndex = 9;
             this.txtCost.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtCost.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.NUMERIC;
+            this.txtCost.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             // 
             // dtpStart
             // 
@@ -231,7 +231,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtPerson.Name = "txtPerson";
             this.txtPerson.Size = new System.Drawing.Size(250, 23);
             this.txtPerson.TabIndex = 5;
-            this.txtPerson.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.STRING;
+            this.txtPerson.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             // 
             // lblJobLocation
             // 
@@ -249,7 +249,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtLocation.Name = "txtLocation";
             this.txtLocation.Size = new System.Drawing.Size(250, 23);
             this.txtLocation.TabIndex = 4;
-            this.txtLocation.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.STRING;
+            this.txtLocation.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             // 
             // lblJobType
             // 
@@ -268,7 +268,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtType.Name = "txtType";
             this.txtType.Size = new System.Drawing.Size(250, 23);
             this.txtType.TabIndex = 3;
-            this.txtType.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.STRING;
+            this.txtType.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             // 
             // chkCompleted
             // 
@@ -298,7 +298,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtAmount.Size = new System.Drawing.Size(150, 23);
             this.txtAmount.TabIndex = 8;
             this.txtAmount.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtAmount.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.NUMERIC;
+            this.txtAmount.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             // 
             // lblJobEnd
             // 
@@ -324,7 +324,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtRemark.Name = "txtRemark";
             this.txtRemark.Size = new System.Drawing.Size(250, 23);
             this.txtRemark.TabIndex = 2;
-            this.txtRemark.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.STRING;
+            this.txtRemark.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             // 
             // lblJobDescription
             // 
@@ -342,7 +342,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtDescription.Name = "txtDescription";
             this.txtDescription.Size = new System.Drawing.Size(250, 23);
             this.txtDescription.TabIndex = 1;
-            this.txtDescription.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.STRING;
+            this.txtDescription.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             // 
             // lblJobCode
             // 
@@ -362,7 +362,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtCode.Name = "txtCode";
             this.txtCode.Size = new System.Drawing.Size(150, 23);
             this.txtCode.TabIndex = 0;
-            this.txtCode.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.CODETYPE;
+            this.txtCode.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Code;
             // 
             // ucAuditInfo
             // 

@@ -51,7 +51,7 @@ namespace JALRABEX.WinApp.frmUI
             this.sPCID,
             this.dtLastLogin,
             this.dtLastLogout});
-            this.grdLoginUsers.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Normal;
+            this.grdLoginUsers.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
             this.grdLoginUsers.Location = new System.Drawing.Point(12, 12);
             this.grdLoginUsers.Name = "grdLoginUsers";
             this.grdLoginUsers.ReadOnly = true;

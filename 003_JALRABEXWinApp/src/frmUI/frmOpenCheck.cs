@@ -726,7 +726,7 @@ namespace JALRABEX.WinApp.frmUI
             this.GLDebit,
             this.GLCreditF,
             this.GLCredit});
-            this.grdGL.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.General;
+            this.grdGL.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
             this.grdGL.Dock = System.Windows.Forms.DockStyle.Fill;
             this.grdGL.Location = new System.Drawing.Point(3, 3);
             this.grdGL.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
@@ -859,7 +859,7 @@ namespace JALRABEX.WinApp.frmUI
             this.IVDebit,
             this.IVCreditF,
             this.IVCredit});
-            this.grdIV.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.General;
+            this.grdIV.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
             this.grdIV.Dock = System.Windows.Forms.DockStyle.Fill;
             this.grdIV.Location = new System.Drawing.Point(3, 3);
             this.grdIV.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
@@ -992,7 +992,7 @@ namespace JALRABEX.WinApp.frmUI
             this.SIDebit,
             this.SICreditF,
             this.SICredit});
-            this.grdSI.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.General;
+            this.grdSI.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
             this.grdSI.Dock = System.Windows.Forms.DockStyle.Fill;
             this.grdSI.Location = new System.Drawing.Point(3, 3);
             this.grdSI.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
@@ -1125,7 +1125,7 @@ namespace JALRABEX.WinApp.frmUI
             this.SADebit,
             this.SACreditF,
             this.SACredit});
-            this.grdSA.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.General;
+            this.grdSA.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
             this.grdSA.Dock = System.Windows.Forms.DockStyle.Fill;
             this.grdSA.Location = new System.Drawing.Point(3, 3);
             this.grdSA.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
@@ -1258,7 +1258,7 @@ namespace JALRABEX.WinApp.frmUI
             this.ADJDebit,
             this.ADJCreditF,
             this.ADJCredit});
-            this.grdADJ.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.General;
+            this.grdADJ.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
             this.grdADJ.Dock = System.Windows.Forms.DockStyle.Fill;
             this.grdADJ.Location = new System.Drawing.Point(3, 3);
             this.grdADJ.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
@@ -1370,7 +1370,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtGL.Size = new System.Drawing.Size(200, 23);
             this.txtGL.TabIndex = 10;
             this.txtGL.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtGL.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.General;
+            this.txtGL.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtGL.TextForeColor = System.Drawing.Color.Empty;
             this.txtGL.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtGL.WaterMarkText = "";
@@ -1384,7 +1384,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtIV.Size = new System.Drawing.Size(200, 23);
             this.txtIV.TabIndex = 11;
             this.txtIV.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtIV.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.General;
+            this.txtIV.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtIV.TextForeColor = System.Drawing.Color.Empty;
             this.txtIV.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtIV.WaterMarkText = "";
@@ -1398,7 +1398,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtSI.Size = new System.Drawing.Size(200, 23);
             this.txtSI.TabIndex = 12;
             this.txtSI.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtSI.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.General;
+            this.txtSI.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtSI.TextForeColor = System.Drawing.Color.Empty;
             this.txtSI.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtSI.WaterMarkText = "";
@@ -1412,7 +1412,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtSA.Size = new System.Drawing.Size(200, 23);
             this.txtSA.TabIndex = 13;
             this.txtSA.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtSA.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.General;
+            this.txtSA.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtSA.TextForeColor = System.Drawing.Color.Empty;
             this.txtSA.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtSA.WaterMarkText = "";
@@ -1426,7 +1426,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtADJ.Size = new System.Drawing.Size(200, 23);
             this.txtADJ.TabIndex = 14;
             this.txtADJ.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtADJ.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.General;
+            this.txtADJ.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtADJ.TextForeColor = System.Drawing.Color.Empty;
             this.txtADJ.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtADJ.WaterMarkText = "";
@@ -1440,7 +1440,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtTotal.Size = new System.Drawing.Size(200, 23);
             this.txtTotal.TabIndex = 15;
             this.txtTotal.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtTotal.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.General;
+            this.txtTotal.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtTotal.TextForeColor = System.Drawing.Color.Empty;
             this.txtTotal.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtTotal.WaterMarkText = "";

@@ -340,7 +340,7 @@ namespace JALRABEX.WinApp.frmUI {
             this.txtExchange.Name = "txtExchange";
             this.txtExchange.Size = new System.Drawing.Size(104, 27);
             this.txtExchange.TabIndex = 11;
-            this.txtExchange.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Amount4DP;
+            this.txtExchange.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             this.txtExchange.Enter += new System.EventHandler(this.txtExchange_Enter);
             this.txtExchange.Leave += new System.EventHandler(this.txtExchange_Leave);
             // 
@@ -495,7 +495,7 @@ namespace JALRABEX.WinApp.frmUI {
             this.DetailLTotal,
             this.DetailJob,
             this.DetailRemark});
-            this.grdDetail.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.TableMode;
+            this.grdDetail.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.ReadOnly;
             this.grdDetail.Location = new System.Drawing.Point(30, 230);
             this.grdDetail.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.grdDetail.Name = "grdDetail";

@@ -20,7 +20,7 @@ namespace JALRABEX.WinApp.frmUI {
         private void Form_Load(object sender, EventArgs e) {
             this.Cursor = Cursors.WaitCursor;
             FormInit();
-            txtExchange.TextBoxType = ccTextBox.TextBoxTypeEnum.Amount4DP;
+            txtExchange.TextBoxType = ccTextBox.TextBoxTypeEnum.Numeric;
             ucDocuTAmt.ShowGSTAmt(CurrentAccess.isCompanyGstRegistered);
             // The GST columns and the inclusive option are shown only for companies registered for
             // GST.

@@ -202,7 +202,7 @@ namespace JALRABEX.WinApp.frmUI
             this.DetailDate,
             this.DetailDocument,
             this.DetailAmount});
-            this.grdOpenItem.DataGridViewMode = ccDataGridView.DataGridViewModeEnum.Normal;
+            this.grdOpenItem.DataGridViewMode = ccDataGridView.DataGridViewModeEnum.Lock;
             this.grdOpenItem.Dock = DockStyle.Top;
             this.grdOpenItem.Location = new System.Drawing.Point(0, 0);
             this.grdOpenItem.Name = "grdOpenItem";

@@ -266,7 +266,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtUnit.Name = "txtUnit";
             this.txtUnit.Size = new System.Drawing.Size(180, 27);
             this.txtUnit.TabIndex = 11;
-            this.txtUnit.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Decimal;
+            this.txtUnit.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             this.txtUnit.TextForeColor = System.Drawing.Color.Empty;
             this.txtUnit.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtUnit.Enter += new System.EventHandler(this.txtUnit_Enter);
@@ -281,7 +281,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtQty.Name = "txtQty";
             this.txtQty.Size = new System.Drawing.Size(180, 27);
             this.txtQty.TabIndex = 9;
-            this.txtQty.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Decimal;
+            this.txtQty.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             this.txtQty.TextForeColor = System.Drawing.Color.Empty;
             this.txtQty.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtQty.Enter += new System.EventHandler(this.txtQty_Enter);
@@ -329,7 +329,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtCost.Name = "txtCost";
             this.txtCost.Size = new System.Drawing.Size(180, 27);
             this.txtCost.TabIndex = 13;
-            this.txtCost.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Decimal;
+            this.txtCost.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             this.txtCost.TextForeColor = System.Drawing.Color.Empty;
             this.txtCost.WaterMarkForeColor = System.Drawing.Color.LightGray;
             // 
@@ -479,7 +479,7 @@ namespace JALRABEX.WinApp.frmUI
             this.DetailWarehouse,
             this.DetailLocation,
             this.DetailJob});
-            this.grdDetail.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Normal;
+            this.grdDetail.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
             this.grdDetail.Location = new System.Drawing.Point(30, 0);
             this.grdDetail.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.grdDetail.Name = "grdDetail";

@@ -77,7 +77,7 @@ namespace JALRABEX.WinApp.frmUI
 			InitializeComponent();
 			// The designer sets this box to String. This changes it to signed with six decimals so
 			// the stored rate keeps its precision.
-			this.txtExchange.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Decimal6Sign;
+			this.txtExchange.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
 		}
 		
 		private static string sqlEscape(string sValue)
@@ -93,7 +93,7 @@ namespace JALRABEX.WinApp.frmUI
 			
 			FormInit();
 			
-			this.txtExchange.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Decimal6Sign;
+			this.txtExchange.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
 			sImportType = "PC";
 			InitialiseFormBase("PC", "PC", JALRABEXFormBase.FormReportTypeEnum.Custom, true, true, true, true, false, "PC");
 			ucDocuProperties.InitialiseControl(CurrentAccess.cnPublic, "PC", false);
@@ -1285,7 +1285,7 @@ namespace JALRABEX.WinApp.frmUI
 			this.txtBP.Name = "txtBP";
 			this.txtBP.Size = new System.Drawing.Size(450, 27);
 			this.txtBP.TabIndex = 2;
-			this.txtBP.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.String;
+			this.txtBP.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
 			this.txtBP.TextForeColor = System.Drawing.Color.Empty;
 			this.txtBP.WaterMarkForeColor = System.Drawing.Color.LightGray;
 			this.txtBP.WaterMarkText = "";
@@ -1346,7 +1346,7 @@ namespace JALRABEX.WinApp.frmUI
 			this.txtRef.Name = "txtRef";
 			this.txtRef.Size = new System.Drawing.Size(210, 27);
 			this.txtRef.TabIndex = 4;
-			this.txtRef.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.String;
+			this.txtRef.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
 			this.txtRef.TextForeColor = System.Drawing.Color.Empty;
 			this.txtRef.WaterMarkForeColor = System.Drawing.Color.LightGray;
 			this.txtRef.WaterMarkText = "";
@@ -1393,7 +1393,7 @@ namespace JALRABEX.WinApp.frmUI
 			this.txtTotal.ReadOnly = true;
 			this.txtTotal.Size = new System.Drawing.Size(180, 27);
 			this.txtTotal.TabIndex = 21;
-			this.txtTotal.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.String;
+			this.txtTotal.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
 			this.txtTotal.TextForeColor = System.Drawing.Color.Empty;
 			this.txtTotal.WaterMarkForeColor = System.Drawing.Color.LightGray;
 			this.txtTotal.WaterMarkText = "";
@@ -1424,7 +1424,7 @@ namespace JALRABEX.WinApp.frmUI
 			this.txtNum.ReadOnly = true;
 			this.txtNum.Size = new System.Drawing.Size(210, 27);
 			this.txtNum.TabIndex = 1;
-			this.txtNum.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.String;
+			this.txtNum.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
 			this.txtNum.TextForeColor = System.Drawing.Color.Empty;
 			this.txtNum.WaterMarkForeColor = System.Drawing.Color.LightGray;
 			this.txtNum.WaterMarkText = "";
@@ -1462,7 +1462,7 @@ namespace JALRABEX.WinApp.frmUI
 			this.txtRemark.Name = "txtRemark";
 			this.txtRemark.Size = new System.Drawing.Size(400, 95);
 			this.txtRemark.TabIndex = 9;
-			this.txtRemark.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.String;
+			this.txtRemark.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
 			this.txtRemark.TextForeColor = System.Drawing.Color.Empty;
 			this.txtRemark.WaterMarkForeColor = System.Drawing.Color.LightGray;
 			this.txtRemark.WaterMarkText = "";
@@ -1505,7 +1505,7 @@ namespace JALRABEX.WinApp.frmUI
             this.DetailLGst,
             this.DetailLTotal,
             this.DetailClaimId});
-			this.grdDetail.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.ListView;
+			this.grdDetail.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.ReadOnly;
 			this.grdDetail.Location = new System.Drawing.Point(30, 200);
 			this.grdDetail.Name = "grdDetail";
 			this.grdDetail.RowHeadersWidth = 30;
@@ -1692,7 +1692,7 @@ namespace JALRABEX.WinApp.frmUI
 			this.txtExchange.Name = "txtExchange";
 			this.txtExchange.Size = new System.Drawing.Size(100, 27);
 			this.txtExchange.TabIndex = 6;
-			this.txtExchange.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.String;
+			this.txtExchange.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
 			this.txtExchange.TextForeColor = System.Drawing.Color.Empty;
 			this.txtExchange.WaterMarkForeColor = System.Drawing.Color.LightGray;
 			this.txtExchange.WaterMarkText = "";

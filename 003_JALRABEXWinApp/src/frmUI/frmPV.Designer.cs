@@ -383,7 +383,7 @@ namespace JALRABEX.WinApp.frmUI
             this.DetailBExch,
             this.DetailPayTAmt,
             this.DetailPayAAmt});
-            this.grdDetail.DataGridViewMode = ccDataGridView.DataGridViewModeEnum.Normal;
+            this.grdDetail.DataGridViewMode = ccDataGridView.DataGridViewModeEnum.Lock;
             this.grdDetail.Dock = DockStyle.Fill;
             this.grdDetail.Location = new System.Drawing.Point(3, 3);
             this.grdDetail.Name = "grdDetail";
@@ -528,7 +528,7 @@ namespace JALRABEX.WinApp.frmUI
             this.DetailLAmt,
             this.DetailLGst,
             this.DetailLTotal});
-            this.grdDetail2.DataGridViewMode = ccDataGridView.DataGridViewModeEnum.Normal;
+            this.grdDetail2.DataGridViewMode = ccDataGridView.DataGridViewModeEnum.Lock;
             this.grdDetail2.Dock = DockStyle.Fill;
             this.grdDetail2.Location = new System.Drawing.Point(3, 3);
             this.grdDetail2.Name = "grdDetail2";
@@ -725,7 +725,7 @@ namespace JALRABEX.WinApp.frmUI
             this.Detail3AAmt,
             this.Detail3PayTAmt,
             this.Detail3PayAAmt});
-            this.grdDetail3.DataGridViewMode = ccDataGridView.DataGridViewModeEnum.Normal;
+            this.grdDetail3.DataGridViewMode = ccDataGridView.DataGridViewModeEnum.Lock;
             this.grdDetail3.Dock = DockStyle.Fill;
             this.grdDetail3.Location = new System.Drawing.Point(3, 3);
             this.grdDetail3.Name = "grdDetail3";

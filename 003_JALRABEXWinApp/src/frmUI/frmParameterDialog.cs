@@ -84,7 +84,7 @@ namespace JALRABEX.WinApp.frmUI
                 {
                     case "TEXT":
                         ccTextBox txtFilter = new ccTextBox();
-                        txtFilter.TextBoxType = ccTextBox.TextBoxTypeEnum.String;
+                        txtFilter.TextBoxType = ccTextBox.TextBoxTypeEnum.Normal;
                         txtFilter.Name = "txt" + sFilterName;
                         txtFilter.Tag = lstFilterParams;
                         pFilter.Controls.Add(txtFilter);

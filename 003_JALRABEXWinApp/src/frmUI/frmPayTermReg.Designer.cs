@@ -79,7 +79,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtDay.Name = "txtDay";
             this.txtDay.Size = new System.Drawing.Size(100, 23);
             this.txtDay.TabIndex = 6;
-            this.txtDay.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Integer;
+            this.txtDay.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Number;
             // 
             // lblMonth
             // 
@@ -98,7 +98,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtMonth.Name = "txtMonth";
             this.txtMonth.Size = new System.Drawing.Size(100, 23);
             this.txtMonth.TabIndex = 5;
-            this.txtMonth.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Integer;
+            this.txtMonth.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Number;
             // 
             // cboMethod
             // 
@@ -173,7 +173,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtCode.Name = "txtCode";
             this.txtCode.Size = new System.Drawing.Size(100, 23);
             this.txtCode.TabIndex = 0;
-            this.txtCode.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.UpperCase;
+            this.txtCode.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Code;
             // 
             // ucAuditInfo
             // 

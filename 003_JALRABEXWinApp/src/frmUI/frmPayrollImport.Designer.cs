@@ -104,7 +104,7 @@ namespace JALRABEX.WinApp.frmUI
             this.grdImport.AllowUserToDeleteRows = false;
             this.grdImport.AllowUserToResizeColumns = false;
             this.grdImport.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.grdImport.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.SELECT_GRID;
+            this.grdImport.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.ReadOnly;
             this.grdImport.Location = new System.Drawing.Point(12, 92);
             this.grdImport.Name = "grdImport";
             this.grdImport.ReadOnly = true;
@@ -118,7 +118,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtLocation.Name = "txtLocation";
             this.txtLocation.Size = new System.Drawing.Size(936, 23);
             this.txtLocation.TabIndex = 3;
-            this.txtLocation.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.TEXTBOX;
+            this.txtLocation.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtLocation.TextForeColor = System.Drawing.Color.Empty;
             this.txtLocation.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtLocation.WaterMarkText = "";
@@ -199,7 +199,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtOutstandingAcc.ReadOnly = true;
             this.txtOutstandingAcc.Size = new System.Drawing.Size(115, 23);
             this.txtOutstandingAcc.TabIndex = 8;
-            this.txtOutstandingAcc.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.TEXTBOX;
+            this.txtOutstandingAcc.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtOutstandingAcc.TextForeColor = System.Drawing.Color.Empty;
             this.txtOutstandingAcc.Visible = false;
             this.txtOutstandingAcc.WaterMarkForeColor = System.Drawing.Color.LightGray;
@@ -215,7 +215,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtOutstandingAmt.TabIndex = 9;
             this.txtOutstandingAmt.Text = "0.00";
             this.txtOutstandingAmt.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtOutstandingAmt.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.TEXTBOX;
+            this.txtOutstandingAmt.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtOutstandingAmt.TextForeColor = System.Drawing.Color.Empty;
             this.txtOutstandingAmt.Visible = false;
             this.txtOutstandingAmt.WaterMarkForeColor = System.Drawing.Color.LightGray;

@@ -389,7 +389,7 @@ namespace JALRABEX.WinApp.frmUI
             this.cMessage,
             this.cUpload,
             this.cDownload});
-            this.grdInvoice.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Normal;
+            this.grdInvoice.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
             this.grdInvoice.Location = new System.Drawing.Point(10, 10);
             this.grdInvoice.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.grdInvoice.Name = "grdInvoice";

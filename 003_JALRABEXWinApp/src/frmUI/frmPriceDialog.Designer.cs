@@ -170,7 +170,7 @@ namespace JALRABEX.WinApp.frmUI
             this.PriceCurrency,
             this.PriceExchange,
             this.PriceCost});
-            this.grdPrice.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Normal;
+            this.grdPrice.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
             this.grdPrice.Location = new System.Drawing.Point(12, 107);
             this.grdPrice.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.grdPrice.Name = "grdPrice";
@@ -237,7 +237,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtAmt.Size = new System.Drawing.Size(104, 23);
             this.txtAmt.TabIndex = 70;
             this.txtAmt.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtAmt.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Text;
+            this.txtAmt.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             // 
             // txtPercent
             // 
@@ -248,7 +248,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtPercent.Size = new System.Drawing.Size(77, 23);
             this.txtPercent.TabIndex = 71;
             this.txtPercent.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtPercent.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Text;
+            this.txtPercent.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             // 
             // label1
             // 

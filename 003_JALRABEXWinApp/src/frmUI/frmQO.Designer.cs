@@ -184,7 +184,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtRevise.Size = new System.Drawing.Size(54, 27);
             this.txtRevise.TabIndex = 2;
             this.txtRevise.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.txtRevise.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Integer;
+            this.txtRevise.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Number;
             this.txtRevise.TextForeColor = System.Drawing.Color.Empty;
             this.txtRevise.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtRevise.WaterMarkText = "";
@@ -226,7 +226,7 @@ namespace JALRABEX.WinApp.frmUI
             this.DetailTTotal,
             this.DetailJob,
             this.DetailRemark});
-            this.grdDetail.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Normal;
+            this.grdDetail.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
             this.grdDetail.Location = new System.Drawing.Point(30, 230);
             this.grdDetail.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.grdDetail.Name = "grdDetail";
@@ -796,7 +796,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtExchange.Name = "txtExchange";
             this.txtExchange.Size = new System.Drawing.Size(104, 27);
             this.txtExchange.TabIndex = 12;
-            this.txtExchange.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Decimal;
+            this.txtExchange.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             this.txtExchange.TextForeColor = System.Drawing.Color.Empty;
             this.txtExchange.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtExchange.WaterMarkText = "";

@@ -2481,7 +2481,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtExchange.Name = "txtExchange";
             this.txtExchange.Size = new System.Drawing.Size(104, 27);
             this.txtExchange.TabIndex = 45;
-            this.txtExchange.TextBoxType = ccTextBox.TextBoxTypeEnum.Decimal;
+            this.txtExchange.TextBoxType = ccTextBox.TextBoxTypeEnum.Numeric;
             this.txtExchange.TextForeColor = System.Drawing.Color.Empty;
             this.txtExchange.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtExchange.WaterMarkText = "";
@@ -2634,7 +2634,7 @@ namespace JALRABEX.WinApp.frmUI
             this.DetailRefNum,
             this.DetailRefLine,
             this.DetailRemark});
-            this.grdDetail.DataGridViewMode = ccDataGridView.DataGridViewModeEnum.Normal;
+            this.grdDetail.DataGridViewMode = ccDataGridView.DataGridViewModeEnum.Lock;
             this.grdDetail.Location = new System.Drawing.Point(30, 230);
             this.grdDetail.Margin = new Padding(3, 4, 3, 4);
             this.grdDetail.Name = "grdDetail";

@@ -242,7 +242,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtSub2.ReadOnly = true;
             this.txtSub2.Size = new System.Drawing.Size(180, 27);
             this.txtSub2.TabIndex = 34;
-            this.txtSub2.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Text;
+            this.txtSub2.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtSub2.TextForeColor = System.Drawing.Color.Empty;
             this.txtSub2.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtSub2.WaterMarkText = "";
@@ -291,7 +291,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtSub1.ReadOnly = true;
             this.txtSub1.Size = new System.Drawing.Size(180, 27);
             this.txtSub1.TabIndex = 32;
-            this.txtSub1.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Text;
+            this.txtSub1.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtSub1.TextForeColor = System.Drawing.Color.Empty;
             this.txtSub1.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtSub1.WaterMarkText = "";
@@ -340,7 +340,7 @@ namespace JALRABEX.WinApp.frmUI
             this.DetailPayTAmt,
             this.DetailPayAAmt,
             this.DetailDeposit});
-            this.grdDetail.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Normal;
+            this.grdDetail.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
             this.grdDetail.Dock = System.Windows.Forms.DockStyle.Fill;
             this.grdDetail.Location = new System.Drawing.Point(3, 3);
             this.grdDetail.Name = "grdDetail";
@@ -510,7 +510,7 @@ namespace JALRABEX.WinApp.frmUI
             this.DetailLAmt,
             this.DetailLGst,
             this.DetailLTotal});
-            this.grdDetail2.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Normal;
+            this.grdDetail2.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
             this.grdDetail2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.grdDetail2.Location = new System.Drawing.Point(3, 3);
             this.grdDetail2.Name = "grdDetail2";
@@ -772,7 +772,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtUEN.Name = "txtUEN";
             this.txtUEN.Size = new System.Drawing.Size(210, 27);
             this.txtUEN.TabIndex = 8;
-            this.txtUEN.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Text;
+            this.txtUEN.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtUEN.TextForeColor = System.Drawing.Color.Empty;
             this.txtUEN.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtUEN.WaterMarkText = "";
@@ -824,7 +824,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtBP.Name = "txtBP";
             this.txtBP.Size = new System.Drawing.Size(450, 27);
             this.txtBP.TabIndex = 2;
-            this.txtBP.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Text;
+            this.txtBP.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtBP.TextForeColor = System.Drawing.Color.Empty;
             this.txtBP.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtBP.WaterMarkText = "";
@@ -848,7 +848,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtBAmt.Name = "txtBAmt";
             this.txtBAmt.Size = new System.Drawing.Size(168, 27);
             this.txtBAmt.TabIndex = 12;
-            this.txtBAmt.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Decimal;
+            this.txtBAmt.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             this.txtBAmt.TextForeColor = System.Drawing.Color.Empty;
             this.txtBAmt.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtBAmt.WaterMarkText = "";
@@ -862,7 +862,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtPExch.Name = "txtPExch";
             this.txtPExch.Size = new System.Drawing.Size(131, 27);
             this.txtPExch.TabIndex = 11;
-            this.txtPExch.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Decimal;
+            this.txtPExch.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             this.txtPExch.TextForeColor = System.Drawing.Color.Empty;
             this.txtPExch.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtPExch.WaterMarkText = "";
@@ -911,7 +911,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtPAmt.Name = "txtPAmt";
             this.txtPAmt.Size = new System.Drawing.Size(168, 27);
             this.txtPAmt.TabIndex = 9;
-            this.txtPAmt.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Decimal;
+            this.txtPAmt.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             this.txtPAmt.TextForeColor = System.Drawing.Color.Empty;
             this.txtPAmt.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtPAmt.WaterMarkText = "";
@@ -943,7 +943,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtNum.ReadOnly = true;
             this.txtNum.Size = new System.Drawing.Size(210, 27);
             this.txtNum.TabIndex = 1;
-            this.txtNum.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Text;
+            this.txtNum.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtNum.TextForeColor = System.Drawing.Color.Empty;
             this.txtNum.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtNum.WaterMarkText = "";
@@ -990,7 +990,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtExchange.Name = "txtExchange";
             this.txtExchange.Size = new System.Drawing.Size(131, 27);
             this.txtExchange.TabIndex = 7;
-            this.txtExchange.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Decimal;
+            this.txtExchange.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             this.txtExchange.TextForeColor = System.Drawing.Color.Empty;
             this.txtExchange.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtExchange.WaterMarkText = "";
@@ -1050,7 +1050,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtRef.Name = "txtRef";
             this.txtRef.Size = new System.Drawing.Size(210, 27);
             this.txtRef.TabIndex = 4;
-            this.txtRef.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Text;
+            this.txtRef.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtRef.TextForeColor = System.Drawing.Color.Empty;
             this.txtRef.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtRef.WaterMarkText = "";
@@ -1146,7 +1146,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtCharges.Name = "txtCharges";
             this.txtCharges.Size = new System.Drawing.Size(180, 27);
             this.txtCharges.TabIndex = 7;
-            this.txtCharges.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Decimal;
+            this.txtCharges.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             this.txtCharges.TextForeColor = System.Drawing.Color.Empty;
             this.txtCharges.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtCharges.WaterMarkText = "";
@@ -1163,7 +1163,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtTotal.ReadOnly = true;
             this.txtTotal.Size = new System.Drawing.Size(180, 27);
             this.txtTotal.TabIndex = 10;
-            this.txtTotal.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Text;
+            this.txtTotal.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtTotal.TextForeColor = System.Drawing.Color.Empty;
             this.txtTotal.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtTotal.WaterMarkText = "";
@@ -1191,7 +1191,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtRemark.Name = "txtRemark";
             this.txtRemark.Size = new System.Drawing.Size(400, 95);
             this.txtRemark.TabIndex = 6;
-            this.txtRemark.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Text;
+            this.txtRemark.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtRemark.TextForeColor = System.Drawing.Color.Empty;
             this.txtRemark.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtRemark.WaterMarkText = "";

@@ -208,7 +208,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtBank.Size = new System.Drawing.Size(175, 27);
             this.txtBank.TabIndex = 24;
             this.txtBank.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtBank.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Number2DecimalAuto;
+            this.txtBank.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             this.txtBank.TextForeColor = System.Drawing.Color.Empty;
             this.txtBank.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtBank.WaterMarkText = "";
@@ -234,7 +234,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtUnpresent.Size = new System.Drawing.Size(175, 27);
             this.txtUnpresent.TabIndex = 19;
             this.txtUnpresent.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtUnpresent.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Number2DecimalAuto;
+            this.txtUnpresent.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             this.txtUnpresent.TextForeColor = System.Drawing.Color.Empty;
             this.txtUnpresent.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtUnpresent.WaterMarkText = "";
@@ -260,7 +260,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtCurrent.Size = new System.Drawing.Size(175, 27);
             this.txtCurrent.TabIndex = 13;
             this.txtCurrent.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtCurrent.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Number2DecimalAuto;
+            this.txtCurrent.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             this.txtCurrent.TextForeColor = System.Drawing.Color.Empty;
             this.txtCurrent.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtCurrent.WaterMarkText = "";
@@ -340,7 +340,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtSearchUnpresented.Name = "txtSearchUnpresented";
             this.txtSearchUnpresented.Size = new System.Drawing.Size(576, 21);
             this.txtSearchUnpresented.TabIndex = 1;
-            this.txtSearchUnpresented.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.String;
+            this.txtSearchUnpresented.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtSearchUnpresented.TextForeColor = System.Drawing.Color.Empty;
             this.txtSearchUnpresented.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtSearchUnpresented.WaterMarkText = "[Quick Search]";
@@ -368,7 +368,7 @@ namespace JALRABEX.WinApp.frmUI
             this.UnpresentRDate,
             this.UnpresentType,
             this.UnpresentStatus});
-            this.grdUnpresent.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Transaction;
+            this.grdUnpresent.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
             this.grdUnpresent.Location = new System.Drawing.Point(3, 29);
             this.grdUnpresent.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.grdUnpresent.Name = "grdUnpresent";
@@ -477,7 +477,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtSearchPresented.Name = "txtSearchPresented";
             this.txtSearchPresented.Size = new System.Drawing.Size(576, 21);
             this.txtSearchPresented.TabIndex = 18;
-            this.txtSearchPresented.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.String;
+            this.txtSearchPresented.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtSearchPresented.TextForeColor = System.Drawing.Color.Empty;
             this.txtSearchPresented.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtSearchPresented.WaterMarkText = "[Quick Search]";
@@ -504,7 +504,7 @@ namespace JALRABEX.WinApp.frmUI
             this.PresentWithdrawal,
             this.PresentType,
             this.PresentStatus});
-            this.grdPresent.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Transaction;
+            this.grdPresent.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
             this.grdPresent.Location = new System.Drawing.Point(3, 29);
             this.grdPresent.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.grdPresent.Name = "grdPresent";
@@ -597,7 +597,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtYear.Size = new System.Drawing.Size(80, 27);
             this.txtYear.TabIndex = 4;
             this.txtYear.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.txtYear.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Integer;
+            this.txtYear.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Number;
             this.txtYear.TextForeColor = System.Drawing.Color.Empty;
             this.txtYear.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtYear.WaterMarkText = "";
@@ -629,7 +629,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtWithdrawal.Size = new System.Drawing.Size(175, 27);
             this.txtWithdrawal.TabIndex = 11;
             this.txtWithdrawal.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtWithdrawal.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Number2DecimalAuto;
+            this.txtWithdrawal.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             this.txtWithdrawal.TextForeColor = System.Drawing.Color.Empty;
             this.txtWithdrawal.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtWithdrawal.WaterMarkText = "";
@@ -645,7 +645,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtDeposit.Size = new System.Drawing.Size(175, 27);
             this.txtDeposit.TabIndex = 9;
             this.txtDeposit.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtDeposit.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Number2DecimalAuto;
+            this.txtDeposit.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             this.txtDeposit.TextForeColor = System.Drawing.Color.Empty;
             this.txtDeposit.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtDeposit.WaterMarkText = "";
@@ -681,7 +681,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtDifference.Size = new System.Drawing.Size(175, 27);
             this.txtDifference.TabIndex = 17;
             this.txtDifference.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtDifference.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Number2DecimalAuto;
+            this.txtDifference.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             this.txtDifference.TextForeColor = System.Drawing.Color.Empty;
             this.txtDifference.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtDifference.WaterMarkText = "";
@@ -706,7 +706,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtExact.Size = new System.Drawing.Size(175, 27);
             this.txtExact.TabIndex = 15;
             this.txtExact.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtExact.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Number2DecimalAuto;
+            this.txtExact.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             this.txtExact.TextForeColor = System.Drawing.Color.Empty;
             this.txtExact.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtExact.WaterMarkText = "";
@@ -733,7 +733,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtPrevious.Size = new System.Drawing.Size(175, 27);
             this.txtPrevious.TabIndex = 7;
             this.txtPrevious.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtPrevious.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Number2DecimalAuto;
+            this.txtPrevious.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             this.txtPrevious.TextForeColor = System.Drawing.Color.Empty;
             this.txtPrevious.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtPrevious.WaterMarkText = "";
@@ -792,7 +792,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtRemark.Name = "txtRemark";
             this.txtRemark.Size = new System.Drawing.Size(327, 95);
             this.txtRemark.TabIndex = 21;
-            this.txtRemark.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.String;
+            this.txtRemark.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtRemark.TextForeColor = System.Drawing.Color.Empty;
             this.txtRemark.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtRemark.WaterMarkText = "";

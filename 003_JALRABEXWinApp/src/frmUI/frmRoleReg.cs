@@ -140,7 +140,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtCode.Name = "txtCode";
             this.txtCode.Size = new System.Drawing.Size(200, 23);
             this.txtCode.TabIndex = 0;
-            this.txtCode.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.AlphaNumeric;
+            this.txtCode.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Code;
             this.txtCode.TextForeColor = System.Drawing.Color.Empty;
             this.txtCode.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtCode.WaterMarkText = "";
@@ -162,7 +162,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtName.Name = "txtName";
             this.txtName.Size = new System.Drawing.Size(200, 23);
             this.txtName.TabIndex = 1;
-            this.txtName.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.DefaultSingleLine;
+            this.txtName.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtName.TextForeColor = System.Drawing.Color.Empty;
             this.txtName.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtName.WaterMarkText = "";
@@ -176,7 +176,7 @@ namespace JALRABEX.WinApp.frmUI
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.grdRights.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.grdRights.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Manual;
+            this.grdRights.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
             this.grdRights.Location = new System.Drawing.Point(5, 110);
             this.grdRights.Name = "grdRights";
             this.grdRights.RowHeadersWidth = 30;
@@ -343,7 +343,7 @@ namespace JALRABEX.WinApp.frmUI
             Cursor = Cursors.WaitCursor;
             FormInit();
             InitialiseFormBase("SetupRegName", "rptRoleReg", FormReportTypeEnum.Normal, false, false, true, false, true, "");
-            grdRights.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Select;
+            grdRights.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.ReadOnly;
             Cursor = Cursors.Default;
         }
 

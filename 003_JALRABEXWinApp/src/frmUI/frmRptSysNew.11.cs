@@ -614,7 +614,7 @@ namespace JALRABEX.WinApp.frmUI
 
                     aLocationClass = new LocationClass(((IReportControl)aControl).Location.Left, ((IReportControl)aControl).Location.Top);
 
-                    ((IReportControl)aControl).Location = new LocationClass(mUnit.UnitConvertTo((decimal)leftPosition / ((IReportControl)aControl).RatioFactor, UnitTypes.Pixel, UnitTypes.Inch).Value,
+                    ((IReportControl)aControl).Location = new LocationClass(mUnit.UnitConvertTo((decimal)leftPosition / ((IReportControl)aControl).RatioFactor, UnitTypes.Px, UnitTypes.In).Value,
                                                                                                 ((IReportControl)aControl).Location.Top);
 
                     xDist = ((IReportControl)aControl).Location.Left - aLocationClass.Left;

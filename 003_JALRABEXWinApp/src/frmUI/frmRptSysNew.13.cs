@@ -355,11 +355,11 @@ namespace JALRABEX.WinApp.frmUI
                     {
                         if (l_dgvCol.DisplayIndex == 0)
                         {
-                            l_grdTextBox.Size = new SizeClass(mUnit.UnitConvertTo((Math.Floor(Convert.ToDecimal(dgvView.Columns[l_dgvCol.Index].Width) + l_intLeftSpace) / p_Paper.ZoomFactor), UnitTypes.Pixel, UnitTypes.mm).Value, mUnit.UnitConvertTo((decimal)l_dgvRow.Height / p_Paper.ZoomFactor, UnitTypes.Pixel, UnitTypes.mm).Value);
+                            l_grdTextBox.Size = new SizeClass(mUnit.UnitConvertTo((Math.Floor(Convert.ToDecimal(dgvView.Columns[l_dgvCol.Index].Width) + l_intLeftSpace) / p_Paper.ZoomFactor), UnitTypes.Px, UnitTypes.Mm).Value, mUnit.UnitConvertTo((decimal)l_dgvRow.Height / p_Paper.ZoomFactor, UnitTypes.Px, UnitTypes.Mm).Value);
                         }
                         else
                         {
-                            l_grdTextBox.Size = new SizeClass(mUnit.UnitConvertTo((Math.Floor(JALRABEXConvert.ToDecimal(dgvView.Columns[l_dgvCol.Index].Width)) / p_Paper.ZoomFactor), UnitTypes.Pixel, UnitTypes.mm).Value, mUnit.UnitConvertTo((decimal)l_dgvRow.Height / p_Paper.ZoomFactor, UnitTypes.Pixel, UnitTypes.mm).Value);
+                            l_grdTextBox.Size = new SizeClass(mUnit.UnitConvertTo((Math.Floor(JALRABEXConvert.ToDecimal(dgvView.Columns[l_dgvCol.Index].Width)) / p_Paper.ZoomFactor), UnitTypes.Px, UnitTypes.Mm).Value, mUnit.UnitConvertTo((decimal)l_dgvRow.Height / p_Paper.ZoomFactor, UnitTypes.Px, UnitTypes.Mm).Value);
                         }
                         // Each cell is re-wrapped because its column width may have changed.
                         WrapDataGrid(l_dgvCol.Index, l_dgvRow.Index);
@@ -561,7 +561,7 @@ namespace JALRABEX.WinApp.frmUI
                         l_grdLastTextBox = (ReportDataGridViewTextBox)dgvRow.Cells[l_intChangeIndex].Tag;
                     // Here the size comes from the clicked column. The other branch takes it from
                     // the new column.
-                    l_grdTextBox.Size = new SizeClass(mUnit.UnitConvertTo((decimal)dgvRow.Cells[mDGViewColIndex].Size.Width, UnitTypes.Pixel, UnitTypes.mm).Value, mUnit.UnitConvertTo((decimal)dgvRow.Cells[mDGViewColIndex].Size.Height, UnitTypes.Pixel, UnitTypes.mm).Value);
+                    l_grdTextBox.Size = new SizeClass(mUnit.UnitConvertTo((decimal)dgvRow.Cells[mDGViewColIndex].Size.Width, UnitTypes.Px, UnitTypes.Mm).Value, mUnit.UnitConvertTo((decimal)dgvRow.Cells[mDGViewColIndex].Size.Height, UnitTypes.Px, UnitTypes.Mm).Value);
                     l_grdTextBox.Font.FontFamily = dgvRow.Cells[mDGViewColIndex + 1].Style.Font.FontFamily.Name;
                     l_grdTextBox.Font.FontSize = (decimal)dgvRow.Cells[mDGViewColIndex + 1].Style.Font.Size;
                     l_grdTextBox.BorderStyle = new BorderStyleClass(l_grdLastTextBox.BorderStyle.Default, l_grdLastTextBox.BorderStyle.Left, l_grdLastTextBox.BorderStyle.Right, l_grdLastTextBox.BorderStyle.Top, l_grdLastTextBox.BorderStyle.Bottom);
@@ -592,7 +592,7 @@ namespace JALRABEX.WinApp.frmUI
                     ReportDataGridViewTextBox l_grdLastTextBox = new ReportDataGridViewTextBox();
                     if (dgvRow.Cells[l_intChangeIndex].Tag != null)
                         l_grdLastTextBox = (ReportDataGridViewTextBox)dgvRow.Cells[l_intChangeIndex].Tag;
-                    l_grdTextBox.Size = new SizeClass(mUnit.UnitConvertTo((decimal)dgvRow.Cells[mDGViewColIndex + 1].Size.Width, UnitTypes.Pixel, UnitTypes.mm).Value, mUnit.UnitConvertTo((decimal)dgvRow.Cells[mDGViewColIndex + 1].Size.Height, UnitTypes.Pixel, UnitTypes.mm).Value);
+                    l_grdTextBox.Size = new SizeClass(mUnit.UnitConvertTo((decimal)dgvRow.Cells[mDGViewColIndex + 1].Size.Width, UnitTypes.Px, UnitTypes.Mm).Value, mUnit.UnitConvertTo((decimal)dgvRow.Cells[mDGViewColIndex + 1].Size.Height, UnitTypes.Px, UnitTypes.Mm).Value);
                     l_grdTextBox.Font.FontFamily = dgvRow.Cells[mDGViewColIndex + 1].Style.Font.FontFamily.Name;
                     l_grdTextBox.Font.FontSize = (decimal)dgvRow.Cells[mDGViewColIndex + 1].Style.Font.Size;
                     l_grdTextBox.BorderStyle = l_grdLastTextBox.BorderStyle;
@@ -626,7 +626,7 @@ namespace JALRABEX.WinApp.frmUI
                 ReportDataGridViewTextBox l_grdNextTextBox = new ReportDataGridViewTextBox();
                 if (dgvRow.Cells[l_intChangeIndex].Tag != null)
                     l_grdNextTextBox = (ReportDataGridViewTextBox)dgvRow.Cells[l_intChangeIndex].Tag;
-                l_grdTextBox.Size = new SizeClass(mUnit.UnitConvertTo((decimal)dgvRow.Cells[mDGViewColIndex].Size.Width, UnitTypes.Pixel, UnitTypes.mm).Value, mUnit.UnitConvertTo((decimal)dgvRow.Cells[mDGViewColIndex].Size.Height, UnitTypes.Pixel, UnitTypes.mm).Value);
+                l_grdTextBox.Size = new SizeClass(mUnit.UnitConvertTo((decimal)dgvRow.Cells[mDGViewColIndex].Size.Width, UnitTypes.Px, UnitTypes.Mm).Value, mUnit.UnitConvertTo((decimal)dgvRow.Cells[mDGViewColIndex].Size.Height, UnitTypes.Px, UnitTypes.Mm).Value);
                 l_grdTextBox.Font.FontFamily = dgvRow.Cells[mDGViewColIndex].Style.Font.FontFamily.Name;
                 l_grdTextBox.Font.FontSize = (decimal)dgvRow.Cells[mDGViewColIndex].Style.Font.Size;
                 l_grdTextBox.BorderStyle = l_grdNextTextBox.BorderStyle;

@@ -634,8 +634,8 @@ namespace JALRABEX.WinApp.frmUI
                                 // Width is stored in centimetres and parsed with the current
                                 // culture. The result of the two conversions is rounded to a whole
                                 // number for the column width.
-                                decimal aDataGridViewWidth = mUnit.UnitConvertTo(Convert.ToDecimal(aRowAttribute.Value), UnitTypes.CM, UnitTypes.PIXEL).Value;
-                                dgvView.Columns[aRowCount].Width = JALRABEXConvert.ToInt32(Math.Round(mUnit.UnitConvertTo(aDataGridViewWidth, UnitTypes.PIXEL, UnitTypes.INCH).Value));
+                                decimal aDataGridViewWidth = mUnit.UnitConvertTo(Convert.ToDecimal(aRowAttribute.Value), UnitTypes.Cm, UnitTypes.Px).Value;
+                                dgvView.Columns[aRowCount].Width = JALRABEXConvert.ToInt32(Math.Round(mUnit.UnitConvertTo(aDataGridViewWidth, UnitTypes.Px, UnitTypes.In).Value));
                             }
                         }
                         // This block sits inside the Row loop. The header XML is parsed and every
@@ -708,7 +708,7 @@ namespace JALRABEX.WinApp.frmUI
                                 // The row height comes from the text box height. When several text
                                 // boxes match the same row, the last one in the header list sets
                                 // it.
-                                dgvView.Rows[aIndex.Key].Height = JALRABEXConvert.ToInt32(Math.Round(mUnit.UnitConvertTo(aReportDataGridViewTextBox.Size.Height, UnitTypes.PIXEL, UnitTypes.INCH).Value));
+                                dgvView.Rows[aIndex.Key].Height = JALRABEXConvert.ToInt32(Math.Round(mUnit.UnitConvertTo(aReportDataGridViewTextBox.Size.Height, UnitTypes.Px, UnitTypes.In).Value));
                             }
                         }
 

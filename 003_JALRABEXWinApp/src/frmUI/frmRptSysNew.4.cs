@@ -152,13 +152,13 @@ namespace JALRABEX.WinApp.frmUI
                                 // Dividing by the zoom first gives the unzoomed pixel width, e.g.
                                 // 150 px at zoom 1.5 is 100 px, and then it is rounded to 2
                                 // decimal cm.
-                                iWidth = Math.Round(mUnit.UnitConvertTo((decimal)cCol.Width / aPaperSize.ZoomFactor, UnitTypes.Pixel, UnitTypes.Cm).Value, 2);
+                                iWidth = Math.Round(mUnit.UnitConvertTo((decimal)cCol.Width / aPaperSize.ZoomFactor, UnitTypes.Px, UnitTypes.Cm).Value, 2);
                                 dgvWidth = dgvWidth + iWidth;
                             }
                             // Width is written in inches and Pixel in pixels, both from the same
                             // cm value.
-                            result += "Width=\"" + JALRABEXUtility.convertStringtoXML(mUnit.UnitConvertTo(iWidth, UnitTypes.Cm, UnitTypes.Inch).Value + "") + "\" ";
-                            result += "Pixel=\"" + JALRABEXUtility.convertStringtoXML(mUnit.UnitConvertTo(iWidth, UnitTypes.Cm, UnitTypes.Pixel).Value + "") + "\" ";
+                            result += "Width=\"" + JALRABEXUtility.convertStringtoXML(mUnit.UnitConvertTo(iWidth, UnitTypes.Cm, UnitTypes.In).Value + "") + "\" ";
+                            result += "Pixel=\"" + JALRABEXUtility.convertStringtoXML(mUnit.UnitConvertTo(iWidth, UnitTypes.Cm, UnitTypes.Px).Value + "") + "\" ";
                             result += "/>" + Environment.NewLine;
                         }
                 }
@@ -173,7 +173,7 @@ namespace JALRABEX.WinApp.frmUI
             string result = "";
             // The first title starts 0.02 inch in, held in cm because all sizes and locations here
             // are in cm.
-            decimal dgvWidth = mUnit.UnitConvertTo((decimal)0.02, UnitTypes.Inch, UnitTypes.Cm).Value;
+            decimal dgvWidth = mUnit.UnitConvertTo((decimal)0.02, UnitTypes.In, UnitTypes.Cm).Value;
             for (int j = 0; j < dgvView.Columns.Count; j++)
             {
                 foreach (DataGridViewColumn cCol in dgvView.Columns)

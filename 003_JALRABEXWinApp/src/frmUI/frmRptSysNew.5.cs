@@ -52,11 +52,11 @@ namespace JALRABEX.WinApp.frmUI
 
                 // A double-click ignores the mouse and centres the control in the section.
                 if (aIsDoubleClick)
-                    newControl.Location = new LocationClass(mUnit.UnitConvertTo(apnlHeader.Width / 2 - newControl.Width / 2, UnitTypes.Pixels, UnitTypes.Inches).Value,
-                                                            mUnit.UnitConvertTo(apnlHeader.Height / 2 - newControl.Height / 2, UnitTypes.Pixels, UnitTypes.Inches).Value);
+                    newControl.Location = new LocationClass(mUnit.UnitConvertTo(apnlHeader.Width / 2 - newControl.Width / 2, UnitTypes.Px, UnitTypes.In).Value,
+                                                            mUnit.UnitConvertTo(apnlHeader.Height / 2 - newControl.Height / 2, UnitTypes.Px, UnitTypes.In).Value);
                 else
-                    newControl.Location = new LocationClass(mUnit.UnitConvertTo(Convert.ToDecimal(pt.X.ToString()), UnitTypes.Pixels, UnitTypes.Inches).Value / aPaperSize.ZoomFactor,
-                                                            mUnit.UnitConvertTo(Convert.ToDecimal(pt.Y.ToString()), UnitTypes.Pixels, UnitTypes.Inches).Value / aPaperSize.ZoomFactor);
+                    newControl.Location = new LocationClass(mUnit.UnitConvertTo(Convert.ToDecimal(pt.X.ToString()), UnitTypes.Px, UnitTypes.In).Value / aPaperSize.ZoomFactor,
+                                                            mUnit.UnitConvertTo(Convert.ToDecimal(pt.Y.ToString()), UnitTypes.Px, UnitTypes.In).Value / aPaperSize.ZoomFactor);
 
                 // Handlers are attached after the location is set, so placement does not fire
                 // LocationChanged.
@@ -104,11 +104,11 @@ namespace JALRABEX.WinApp.frmUI
                 apnlHeader.Controls.Add(newControl);
                 Point pt = apnlHeader.PointToClient(new Point(Control.MousePosition.X, Control.MousePosition.Y));
                 if (aIsDoubleClick)
-                    newControl.Location = new LocationClass(mUnit.UnitConvertTo(apnlHeader.Width/2 - newControl.Width/2, UnitTypes.Pixels, UnitTypes.Inches).Value,
-                                                           mUnit.UnitConvertTo(apnlHeader.Height/2 - newControl.Height/2, UnitTypes.Pixels, UnitTypes.Inches).Value);
+                    newControl.Location = new LocationClass(mUnit.UnitConvertTo(apnlHeader.Width/2 - newControl.Width/2, UnitTypes.Px, UnitTypes.In).Value,
+                                                           mUnit.UnitConvertTo(apnlHeader.Height/2 - newControl.Height/2, UnitTypes.Px, UnitTypes.In).Value);
                 else
-                    newControl.Location = new LocationClass(mUnit.UnitConvertTo(Convert.ToDecimal(pt.X.ToString()), UnitTypes.Pixels, UnitTypes.Inches).Value / aPaperSize.ZoomFactor,
-                                                           mUnit.UnitConvertTo(Convert.ToDecimal(pt.Y.ToString()), UnitTypes.Pixels, UnitTypes.Inches).Value / aPaperSize.ZoomFactor );
+                    newControl.Location = new LocationClass(mUnit.UnitConvertTo(Convert.ToDecimal(pt.X.ToString()), UnitTypes.Px, UnitTypes.In).Value / aPaperSize.ZoomFactor,
+                                                           mUnit.UnitConvertTo(Convert.ToDecimal(pt.Y.ToString()), UnitTypes.Px, UnitTypes.In).Value / aPaperSize.ZoomFactor );
 
                 newControl.BackColor = System.Drawing.SystemColors.Control;
                 newControl.Color = Color.DarkBlue;
@@ -139,8 +139,8 @@ namespace JALRABEX.WinApp.frmUI
 
                 apnlHeader.Controls.Add(newControl);
                 if (aIsDoubleClick)
-                    newControl.Location = new LocationClass(mUnit.UnitConvertTo(apnlHeader.Width / 2 - newControl.Width / 2, UnitTypes.Pixels, UnitTypes.Inches).Value,
-                                                            mUnit.UnitConvertTo(apnlHeader.Height / 2 - newControl.Height / 2, UnitTypes.Pixels, UnitTypes.Inches).Value);
+                    newControl.Location = new LocationClass(mUnit.UnitConvertTo(apnlHeader.Width / 2 - newControl.Width / 2, UnitTypes.Px, UnitTypes.In).Value,
+                                                            mUnit.UnitConvertTo(apnlHeader.Height / 2 - newControl.Height / 2, UnitTypes.Px, UnitTypes.In).Value);
                 else
                 {
 
@@ -150,8 +150,8 @@ namespace JALRABEX.WinApp.frmUI
                     Point pt = apnlHeader.PointToClient(new Point(Control.MousePosition.X, Control.MousePosition.Y));
                     // Image and line positions are rounded to 2 decimals, unlike text boxes and
                     // labels.
-                    newControl.Location = new LocationClass(Math.Round(mUnit.UnitConvertTo(Convert.ToDecimal(pt.X.ToString()), UnitTypes.Pixels, UnitTypes.Inches).Value / aPaperSize.ZoomFactor, 2),
-                                                           Math.Round(mUnit.UnitConvertTo(Convert.ToDecimal(pt.Y.ToString()), UnitTypes.Pixels, UnitTypes.Inches).Value / aPaperSize.ZoomFactor, 2));
+                    newControl.Location = new LocationClass(Math.Round(mUnit.UnitConvertTo(Convert.ToDecimal(pt.X.ToString()), UnitTypes.Px, UnitTypes.In).Value / aPaperSize.ZoomFactor, 2),
+                                                           Math.Round(mUnit.UnitConvertTo(Convert.ToDecimal(pt.Y.ToString()), UnitTypes.Px, UnitTypes.In).Value / aPaperSize.ZoomFactor, 2));
                 }
 
                 newControl.Click += new EventHandler(l_PictureBox_Click);
@@ -200,13 +200,13 @@ namespace JALRABEX.WinApp.frmUI
                 newControl.RatioFactor = aPaperSize.ZoomFactor;
 
                 if (aIsDoubleClick)
-                    newControl.Location = new LocationClass(mUnit.UnitConvertTo(apnlHeader.Width / 2 - newControl.EndPoint.Horizontal / 2, UnitTypes.Pixels, UnitTypes.Inches).Value,
-                                                           mUnit.UnitConvertTo(apnlHeader.Height / 2 - newControl.EndPoint.Vertical / 2, UnitTypes.Pixels, UnitTypes.Inches).Value);
+                    newControl.Location = new LocationClass(mUnit.UnitConvertTo(apnlHeader.Width / 2 - newControl.EndPoint.Horizontal / 2, UnitTypes.Px, UnitTypes.In).Value,
+                                                           mUnit.UnitConvertTo(apnlHeader.Height / 2 - newControl.EndPoint.Vertical / 2, UnitTypes.Px, UnitTypes.In).Value);
                 else
                 {
                     Point pt = apnlHeader.PointToClient(new Point(Control.MousePosition.X, Control.MousePosition.Y));
-                    decimal left = Math.Round(mUnit.UnitConvertTo(Convert.ToDecimal(pt.X.ToString()), UnitTypes.Pixels, UnitTypes.Inches).Value / aPaperSize.ZoomFactor, 2);
-                    decimal top = Math.Round(mUnit.UnitConvertTo(Convert.ToDecimal(pt.Y.ToString()), UnitTypes.Pixels, UnitTypes.Inches).Value / aPaperSize.ZoomFactor, 2);
+                    decimal left = Math.Round(mUnit.UnitConvertTo(Convert.ToDecimal(pt.X.ToString()), UnitTypes.Px, UnitTypes.In).Value / aPaperSize.ZoomFactor, 2);
+                    decimal top = Math.Round(mUnit.UnitConvertTo(Convert.ToDecimal(pt.Y.ToString()), UnitTypes.Px, UnitTypes.In).Value / aPaperSize.ZoomFactor, 2);
                     newControl.Location = new LocationClass(left, top);
                 }
                 // Only the exact texts HorizontalLine and VerticalLine set an end point. Any other
@@ -227,13 +227,13 @@ namespace JALRABEX.WinApp.frmUI
                 // the final length. Example: a horizontal line of 10 is shifted left by 5 from the
                 // section centre.
                 if (aIsDoubleClick)
-                    newControl.Location = new LocationClass(mUnit.UnitConvertTo(apnlHeader.Width / 2, UnitTypes.Pixels, UnitTypes.Inches).Value - newControl.EndPoint.Horizontal / 2,
-                                                    mUnit.UnitConvertTo(apnlHeader.Height / 2, UnitTypes.Pixels, UnitTypes.Inches).Value - newControl.EndPoint.Vertical / 2);
+                    newControl.Location = new LocationClass(mUnit.UnitConvertTo(apnlHeader.Width / 2, UnitTypes.Px, UnitTypes.In).Value - newControl.EndPoint.Horizontal / 2,
+                                                    mUnit.UnitConvertTo(apnlHeader.Height / 2, UnitTypes.Px, UnitTypes.In).Value - newControl.EndPoint.Vertical / 2);
                 else
                 {
                     Point pt = apnlHeader.PointToClient(new Point(Control.MousePosition.X, Control.MousePosition.Y));
-                    newControl.Location.Left = Math.Round(mUnit.UnitConvertTo(Convert.ToDecimal(pt.X.ToString()), UnitTypes.Pixels, UnitTypes.Inches).Value / aPaperSize.ZoomFactor, 2);
-                    newControl.Location.Top = Math.Round(mUnit.UnitConvertTo(Convert.ToDecimal(pt.Y.ToString()), UnitTypes.Pixels, UnitTypes.Inches).Value / aPaperSize.ZoomFactor, 2);
+                    newControl.Location.Left = Math.Round(mUnit.UnitConvertTo(Convert.ToDecimal(pt.X.ToString()), UnitTypes.Px, UnitTypes.In).Value / aPaperSize.ZoomFactor, 2);
+                    newControl.Location.Top = Math.Round(mUnit.UnitConvertTo(Convert.ToDecimal(pt.Y.ToString()), UnitTypes.Px, UnitTypes.In).Value / aPaperSize.ZoomFactor, 2);
                 }
 
                 newControl.Click += new EventHandler(l_ReportLine_Click);

@@ -352,7 +352,7 @@ namespace JALRABEX.WinApp.frmUI
                     // is then added to get the right edge.
                     decimal l_ControlLocation =
                         Math.Round(
-                            mUnit.UnitConvertTo(aControl.Location.X + 1, UnitTypes.Pixel, UnitTypes.Inch).Value /
+                            mUnit.UnitConvertTo(aControl.Location.X + 1, UnitTypes.Px, UnitTypes.In).Value /
                             aRatioFactor, 2);
 
                     decimal l_ControlWidth = default(decimal);

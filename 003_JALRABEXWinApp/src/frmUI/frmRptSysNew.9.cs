@@ -324,7 +324,7 @@ namespace JALRABEX.WinApp.frmUI
                             // Width is entered in cm and converted to whole pixels for the column.
                             // Every tagged cell in the column gets the same width, so the column
                             // stays uniform. Untagged cells are skipped.
-                            dgvView.Columns[mDGViewColIndex].Width = JALRABEXConvert.ToInt32(Math.Round(mUnit.UnitConvertTo(JALRABEXConvert.ToDecimal(e.ChangedItem.Value), UnitTypes.CM, UnitTypes.PX).Value));
+                            dgvView.Columns[mDGViewColIndex].Width = JALRABEXConvert.ToInt32(Math.Round(mUnit.UnitConvertTo(JALRABEXConvert.ToDecimal(e.ChangedItem.Value), UnitTypes.Cm, UnitTypes.Px).Value));
                             foreach (DataGridViewRow r in dgvView.Rows)
                             {
                                 if (r.Cells[mDGViewColIndex].Tag != null)
@@ -339,7 +339,7 @@ namespace JALRABEX.WinApp.frmUI
                         {
                             // Height is entered in cm and converted to whole pixels for the row.
                             // Every tagged cell in the row gets the same height.
-                            dgvView.Rows[mDGViewRowIndex].Height = JALRABEXConvert.ToInt32(Math.Round(mUnit.UnitConvertTo(JALRABEXConvert.ToDecimal(e.ChangedItem.Value), UnitTypes.CM, UnitTypes.PX).Value));
+                            dgvView.Rows[mDGViewRowIndex].Height = JALRABEXConvert.ToInt32(Math.Round(mUnit.UnitConvertTo(JALRABEXConvert.ToDecimal(e.ChangedItem.Value), UnitTypes.Cm, UnitTypes.Px).Value));
                             foreach (DataGridViewColumn col in dgvView.Columns)
                             {
                                 if (dgvView[col.Index, mDGViewRowIndex].Tag != null)
@@ -536,48 +536,48 @@ namespace JALRABEX.WinApp.frmUI
         private void ChangeDisaplyByPaperSize()
         {
             PaperSize p = (PaperSize)(pnlPaper.Tag);
-            pnlPaper.Height = JALRABEXConvert.ToInt32(Math.Round(mUnit.UnitConvertTo(p.Height * p.ZoomFactor, UnitTypes.CM, UnitTypes.PX).Value));
-            pnlPaper.Width = JALRABEXConvert.ToInt32(Math.Round(mUnit.UnitConvertTo(p.Width * p.ZoomFactor, UnitTypes.CM, UnitTypes.PX).Value));
+            pnlPaper.Height = JALRABEXConvert.ToInt32(Math.Round(mUnit.UnitConvertTo(p.Height * p.ZoomFactor, UnitTypes.Cm, UnitTypes.Px).Value));
+            pnlPaper.Width = JALRABEXConvert.ToInt32(Math.Round(mUnit.UnitConvertTo(p.Width * p.ZoomFactor, UnitTypes.Cm, UnitTypes.Px).Value));
             if (MdiParent != null)
             {
                 // The form is sized to the unzoomed page, plus the property grid and 42 px across,
                 // and plus 250 px down.
-                Size mNewSize = new Size(mUnit.UnitConvertTo(p.Width, UnitTypes.CM, UnitTypes.PX).ToInt32() + propGrid.Width + 42, mUnit.UnitConvertTo(p.Height, UnitTypes.CM, UnitTypes.PX).ToInt32() + 250);
+                Size mNewSize = new Size(mUnit.UnitConvertTo(p.Width, UnitTypes.Cm, UnitTypes.Px).ToInt32() + propGrid.Width + 42, mUnit.UnitConvertTo(p.Height, UnitTypes.Cm, UnitTypes.Px).ToInt32() + 250);
                 if (mNewSize.Height > MdiParent.Size.Height && this.Size.Width > MdiParent.Width)
                     this.Size = MdiParent.Size;
                 // Too tall for the MDI parent: the height is capped at the parent height minus 80,
                 // and the width stays page plus grid.
                 if (mNewSize.Height > MdiParent.Height - 50)
-                    this.Size = new Size(mUnit.UnitConvertTo(p.Width, UnitTypes.CM, UnitTypes.PX).ToInt32() + propGrid.Width + 42, MdiParent.Height - 80);
+                    this.Size = new Size(mUnit.UnitConvertTo(p.Width, UnitTypes.Cm, UnitTypes.Px).ToInt32() + propGrid.Width + 42, MdiParent.Height - 80);
                 else if (mNewSize.Width > MdiParent.Width)
-                    this.Size = new Size(MdiParent.Width, mUnit.UnitConvertTo(p.Height, UnitTypes.CM, UnitTypes.PX).ToInt32() + 50);
+                    this.Size = new Size(MdiParent.Width, mUnit.UnitConvertTo(p.Height, UnitTypes.Cm, UnitTypes.Px).ToInt32() + 50);
                 else
                     this.Size = mNewSize;
             }
-            int mY = JALRABEXConvert.ToInt32(Math.Round(mUnit.UnitConvertTo(p.Top * p.ZoomFactor, UnitTypes.CM, UnitTypes.PX).Value));
-            int mBottom = JALRABEXConvert.ToInt32(Math.Round(mUnit.UnitConvertTo(p.Bottom * p.ZoomFactor, UnitTypes.CM, UnitTypes.PX).Value));
+            int mY = JALRABEXConvert.ToInt32(Math.Round(mUnit.UnitConvertTo(p.Top * p.ZoomFactor, UnitTypes.Cm, UnitTypes.Px).Value));
+            int mBottom = JALRABEXConvert.ToInt32(Math.Round(mUnit.UnitConvertTo(p.Bottom * p.ZoomFactor, UnitTypes.Cm, UnitTypes.Px).Value));
             // Inner area is the page minus its margins. Example: page 600 px tall with 40 px top
             // and 40 px bottom margins gives 520 px.
             splInnerCotainer.Height = (pnlPaper.Height - (mY + mBottom));
-            int mX = JALRABEXConvert.ToInt32(Math.Round(mUnit.UnitConvertTo(p.Left * p.ZoomFactor, UnitTypes.CM, UnitTypes.PX).Value));
-            int mRight = JALRABEXConvert.ToInt32(Math.Round(mUnit.UnitConvertTo(p.Right * p.ZoomFactor, UnitTypes.CM, UnitTypes.PX).Value));
+            int mX = JALRABEXConvert.ToInt32(Math.Round(mUnit.UnitConvertTo(p.Left * p.ZoomFactor, UnitTypes.Cm, UnitTypes.Px).Value));
+            int mRight = JALRABEXConvert.ToInt32(Math.Round(mUnit.UnitConvertTo(p.Right * p.ZoomFactor, UnitTypes.Cm, UnitTypes.Px).Value));
             splInnerCotainer.Width = (pnlPaper.Width - (mX + mRight));
             splInnerCotainer.Location = new Point(mX, mY);
             // The second container sits inside the first, so it takes the same width.
             splInnerContainer2.Width = splInnerCotainer.Width;
-            int mHeaderHeight = JALRABEXConvert.ToInt32(Math.Round(mUnit.UnitConvertTo(p.HeaderHeight * p.ZoomFactor, UnitTypes.CM, UnitTypes.PX).Value));
+            int mHeaderHeight = JALRABEXConvert.ToInt32(Math.Round(mUnit.UnitConvertTo(p.HeaderHeight * p.ZoomFactor, UnitTypes.Cm, UnitTypes.Px).Value));
             // Separator heights are fixed at 0 but kept in the sums.
             int mHeaderSepHeight = 0;
-            int mHeaderAdjHeight = JALRABEXConvert.ToInt32(Math.Round(mUnit.UnitConvertTo(p.HeaderAdjHeight * p.ZoomFactor, UnitTypes.CM, UnitTypes.PX).Value));
+            int mHeaderAdjHeight = JALRABEXConvert.ToInt32(Math.Round(mUnit.UnitConvertTo(p.HeaderAdjHeight * p.ZoomFactor, UnitTypes.Cm, UnitTypes.Px).Value));
             // The splitter is reset to 0 first, then set to the header height.
             splInnerCotainer.SplitterDistance = 0;
             // SplitContainer throws InvalidOperationException when SplitterDistance falls outside
             // its allowed range. The header height plus its adjustment must therefore fit inside
             // the inner container height.
             splInnerCotainer.SplitterDistance = (mHeaderHeight + mHeaderSepHeight + mHeaderAdjHeight);
-            int mFooterHeight = JALRABEXConvert.ToInt32(Math.Round(mUnit.UnitConvertTo(p.FooterHeight * p.ZoomFactor, UnitTypes.CM, UnitTypes.PX).Value));
+            int mFooterHeight = JALRABEXConvert.ToInt32(Math.Round(mUnit.UnitConvertTo(p.FooterHeight * p.ZoomFactor, UnitTypes.Cm, UnitTypes.Px).Value));
             int mFooterSepHeight = 0;
-            int mFooterAdjHeight = JALRABEXConvert.ToInt32(Math.Round(mUnit.UnitConvertTo(p.FooterAdjHeight * p.ZoomFactor, UnitTypes.CM, UnitTypes.PX).Value));
+            int mFooterAdjHeight = JALRABEXConvert.ToInt32(Math.Round(mUnit.UnitConvertTo(p.FooterAdjHeight * p.ZoomFactor, UnitTypes.Cm, UnitTypes.Px).Value));
             // The second container fills the space under the header split.
             splInnerContainer2.Height = splInnerCotainer.Height - splInnerCotainer.SplitterDistance;
             splInnerContainer2.SplitterDistance = 0;

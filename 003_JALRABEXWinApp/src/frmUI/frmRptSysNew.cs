@@ -345,7 +345,7 @@ namespace JALRABEX.WinApp.frmUI
                     // Every blank cell starts 5.82 cm high. Its width is the column's pixel width
                     // converted to centimetres and rounded to 5 decimals.
                     decimal Height = 5.82M;
-                    decimal Width = Math.Round(mUnit.UnitConvertTo(dgvcol.Width, UnitTypes.Pixel, UnitTypes.Centimeter).Value, 5);
+                    decimal Width = Math.Round(mUnit.UnitConvertTo(dgvcol.Width, UnitTypes.Px, UnitTypes.Cm).Value, 5);
                     datagridviewTextbox.Size = new SizeClass(Width, Height);
                     dgvviewrow.Cells[dgvcol.Index].Tag = datagridviewTextbox;                    
                     ChangeDisplayByDataGridViewText(datagridviewTextbox);
@@ -596,10 +596,10 @@ namespace JALRABEX.WinApp.frmUI
             string sNodeFooter = doc.ChildNodes[0]["Footer"].OuterXml;
             mCodeString = doc.ChildNodes[0]["Code"].InnerXml;
             XmlNode node = doc.ChildNodes[0]["Body"];
-            mPaperSize.Left = mUnit.UnitConvertTo(JALRABEXConvert.ToDecimal(JALRABEXXml.GetAttributes(node["Rows"], "LeftMargin")), UnitTypes.Ansi, UnitTypes.Centimeter).Value;
-            mPaperSize.Right = mUnit.UnitConvertTo(JALRABEXConvert.ToDecimal(JALRABEXXml.GetAttributes(node["Rows"], "RightMargin")), UnitTypes.Ansi, UnitTypes.Centimeter).Value;
-            mPaperSize.Top = mUnit.UnitConvertTo(JALRABEXConvert.ToDecimal(JALRABEXXml.GetAttributes(node["Rows"], "TopMargin")), UnitTypes.Ansi, UnitTypes.Centimeter).Value;
-            mPaperSize.Bottom = mUnit.UnitConvertTo(JALRABEXConvert.ToDecimal(JALRABEXXml.GetAttributes(node["Rows"], "BottomMargin")), UnitTypes.Ansi, UnitTypes.Centimeter).Value;
+            mPaperSize.Left = mUnit.UnitConvertTo(JALRABEXConvert.ToDecimal(JALRABEXXml.GetAttributes(node["Rows"], "LeftMargin")), UnitTypes.Ansi, UnitTypes.Cm).Value;
+            mPaperSize.Right = mUnit.UnitConvertTo(JALRABEXConvert.ToDecimal(JALRABEXXml.GetAttributes(node["Rows"], "RightMargin")), UnitTypes.Ansi, UnitTypes.Cm).Value;
+            mPaperSize.Top = mUnit.UnitConvertTo(JALRABEXConvert.ToDecimal(JALRABEXXml.GetAttributes(node["Rows"], "TopMargin")), UnitTypes.Ansi, UnitTypes.Cm).Value;
+            mPaperSize.Bottom = mUnit.UnitConvertTo(JALRABEXConvert.ToDecimal(JALRABEXXml.GetAttributes(node["Rows"], "BottomMargin")), UnitTypes.Ansi, UnitTypes.Cm).Value;
             mPaperSize.BodyColumns = JALRABEXXml.GetAttributes(node["Rows"], "Master");
 
             ReportDataGridView mDGView = new ReportDataGridView();
@@ -607,15 +607,15 @@ namespace JALRABEX.WinApp.frmUI
             dgvView.Tag = mDGView;
 
             XmlNode nodeheader = doc.ChildNodes[0]["Header"];
-            mPaperSize.HeaderHeight = mUnit.UnitConvertTo(JALRABEXConvert.ToDecimal(JALRABEXXml.GetAttributes(nodeheader["Page"], "Height")), UnitTypes.Ansi, UnitTypes.Centimeter).Value;
-            mPaperSize.HeaderAdjHeight = mUnit.UnitConvertTo(JALRABEXConvert.ToDecimal(JALRABEXXml.GetAttributes(nodeheader["Page"], "HeightAdj")), UnitTypes.Ansi, UnitTypes.Centimeter).Value;
+            mPaperSize.HeaderHeight = mUnit.UnitConvertTo(JALRABEXConvert.ToDecimal(JALRABEXXml.GetAttributes(nodeheader["Page"], "Height")), UnitTypes.Ansi, UnitTypes.Cm).Value;
+            mPaperSize.HeaderAdjHeight = mUnit.UnitConvertTo(JALRABEXConvert.ToDecimal(JALRABEXXml.GetAttributes(nodeheader["Page"], "HeightAdj")), UnitTypes.Ansi, UnitTypes.Cm).Value;
             // Paper height and width are read as stored, with no unit conversion.
             mPaperSize.Height = JALRABEXConvert.ToDecimal(JALRABEXXml.GetAttributes(nodeheader["Page"], "PaperHeight"));
             mPaperSize.Width = JALRABEXConvert.ToDecimal(JALRABEXXml.GetAttributes(nodeheader["Page"], "PaperWidth"));
             mPaperSize.Paper = JALRABEXXml.GetAttributes(nodeheader["Page"], "Paper");
             XmlNode nodefooter = doc.ChildNodes[0]["Footer"];
-            mPaperSize.FooterHeight = mUnit.UnitConvertTo(JALRABEXConvert.ToDecimal(JALRABEXXml.GetAttributes(nodefooter["Page"], "Height")), UnitTypes.Ansi, UnitTypes.Centimeter).Value;
-            mPaperSize.FooterAdjHeight = mUnit.UnitConvertTo(JALRABEXConvert.ToDecimal(JALRABEXXml.GetAttributes(nodefooter["Page"], "HeightAdj")), UnitTypes.Ansi, UnitTypes.Centimeter).Value;
+            mPaperSize.FooterHeight = mUnit.UnitConvertTo(JALRABEXConvert.ToDecimal(JALRABEXXml.GetAttributes(nodefooter["Page"], "Height")), UnitTypes.Ansi, UnitTypes.Cm).Value;
+            mPaperSize.FooterAdjHeight = mUnit.UnitConvertTo(JALRABEXConvert.ToDecimal(JALRABEXXml.GetAttributes(nodefooter["Page"], "HeightAdj")), UnitTypes.Ansi, UnitTypes.Cm).Value;
 
             // Panels are resized to the new paper before controls are loaded into them.
             ChangeDisaplyByPaperSize();
@@ -624,7 +624,7 @@ namespace JALRABEX.WinApp.frmUI
             LoadControlList(pnlHeader.Name);
             // LoadControl reports an amount in Ansi units through mHeaderHeight. It is converted
             // to centimetres and subtracted from the header height.
-            mPaperSize.HeaderHeight = mPaperSize.HeaderHeight  - mUnit.UnitConvertTo(mHeaderHeight, UnitTypes.Ansi, UnitTypes.Centimeter).Value;
+            mPaperSize.HeaderHeight = mPaperSize.HeaderHeight  - mUnit.UnitConvertTo(mHeaderHeight, UnitTypes.Ansi, UnitTypes.Cm).Value;
 
             LoadControl(sNodeFooter, pnlFooter, ref mHeaderHeight, 0, false);
             LoadControlList(pnlFooter.Name);

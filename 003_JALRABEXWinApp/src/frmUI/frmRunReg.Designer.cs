@@ -158,7 +158,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtNum.Name = "txtNum";
             this.txtNum.Size = new System.Drawing.Size(180, 24);
             this.txtNum.TabIndex = 3;
-            this.txtNum.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Integer;
+            this.txtNum.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Number;
             this.txtNum.Validated += new System.EventHandler(this.txtNum_Validated);
             // 
             // lblFormat
@@ -180,7 +180,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtFormat.Name = "txtFormat";
             this.txtFormat.Size = new System.Drawing.Size(180, 24);
             this.txtFormat.TabIndex = 2;
-            this.txtFormat.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Lock;
+            this.txtFormat.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtFormat.TextChanged += new System.EventHandler(this.txtFormat_TextChanged);
             // 
             // lblName
@@ -202,7 +202,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtName.Name = "txtName";
             this.txtName.Size = new System.Drawing.Size(180, 24);
             this.txtName.TabIndex = 1;
-            this.txtName.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Lock;
+            this.txtName.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             // 
             // lblType
             // 

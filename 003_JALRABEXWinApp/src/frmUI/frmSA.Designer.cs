@@ -393,7 +393,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtUnitNew.Name = "txtUnitNew";
             this.txtUnitNew.Size = new System.Drawing.Size(130, 27);
             this.txtUnitNew.TabIndex = 3;
-            this.txtUnitNew.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Decimal;
+            this.txtUnitNew.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             this.txtUnitNew.Enter += new System.EventHandler(this.txtUnitNew_Enter);
             this.txtUnitNew.Leave += new System.EventHandler(this.txtUnitNew_Leave);
             // 
@@ -442,7 +442,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtQtyNew.Name = "txtQtyNew";
             this.txtQtyNew.Size = new System.Drawing.Size(100, 27);
             this.txtQtyNew.TabIndex = 2;
-            this.txtQtyNew.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Decimal;
+            this.txtQtyNew.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             this.txtQtyNew.Enter += new System.EventHandler(this.txtQtyNew_Enter);
             this.txtQtyNew.Leave += new System.EventHandler(this.txtQtyNew_Leave);
             // 
@@ -455,7 +455,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtCostNew.Name = "txtCostNew";
             this.txtCostNew.Size = new System.Drawing.Size(130, 27);
             this.txtCostNew.TabIndex = 4;
-            this.txtCostNew.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Decimal;
+            this.txtCostNew.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             // 
             // lblCost
             // 
@@ -536,7 +536,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtUnitOld.Name = "txtUnitOld";
             this.txtUnitOld.Size = new System.Drawing.Size(130, 27);
             this.txtUnitOld.TabIndex = 3;
-            this.txtUnitOld.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Decimal;
+            this.txtUnitOld.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             // 
             // txtLocationOld
             // 
@@ -580,7 +580,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtQtyOld.Name = "txtQtyOld";
             this.txtQtyOld.Size = new System.Drawing.Size(100, 27);
             this.txtQtyOld.TabIndex = 2;
-            this.txtQtyOld.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Decimal;
+            this.txtQtyOld.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             this.txtQtyOld.Enter += new System.EventHandler(this.txtQtyOld_Enter);
             this.txtQtyOld.Leave += new System.EventHandler(this.txtQtyOld_Leave);
             // 
@@ -593,7 +593,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtCostOld.Name = "txtCostOld";
             this.txtCostOld.Size = new System.Drawing.Size(130, 27);
             this.txtCostOld.TabIndex = 4;
-            this.txtCostOld.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Decimal;
+            this.txtCostOld.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             // 
             // lblLot
             // 
@@ -655,7 +655,7 @@ namespace JALRABEX.WinApp.frmUI
             this.DetailWarehouse,
             this.DetailLocation,
             this.DetailJob});
-            this.grdDetail.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Normal;
+            this.grdDetail.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
             this.grdDetail.Location = new System.Drawing.Point(30, 0);
             this.grdDetail.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.grdDetail.Name = "grdDetail";

@@ -356,7 +356,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtTerms.Name = "txtTerms";
             this.txtTerms.Size = new System.Drawing.Size(175, 27);
             this.txtTerms.TabIndex = 65;
-            this.txtTerms.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Text;
+            this.txtTerms.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtTerms.TextForeColor = System.Drawing.Color.Empty;
             this.txtTerms.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtTerms.WaterMarkText = "";
@@ -409,7 +409,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtNum.ReadOnly = true;
             this.txtNum.Size = new System.Drawing.Size(210, 27);
             this.txtNum.TabIndex = 59;
-            this.txtNum.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Text;
+            this.txtNum.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtNum.TextForeColor = System.Drawing.Color.Empty;
             this.txtNum.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtNum.WaterMarkText = "";
@@ -446,7 +446,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtExchange.Name = "txtExchange";
             this.txtExchange.Size = new System.Drawing.Size(104, 27);
             this.txtExchange.TabIndex = 69;
-            this.txtExchange.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Text;
+            this.txtExchange.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtExchange.TextForeColor = System.Drawing.Color.Empty;
             this.txtExchange.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtExchange.WaterMarkText = "";
@@ -540,7 +540,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtSubject.Name = "txtSubject";
             this.txtSubject.Size = new System.Drawing.Size(450, 27);
             this.txtSubject.TabIndex = 62;
-            this.txtSubject.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Text;
+            this.txtSubject.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtSubject.TextForeColor = System.Drawing.Color.Empty;
             this.txtSubject.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtSubject.WaterMarkText = "";
@@ -555,7 +555,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtRef.Name = "txtRef";
             this.txtRef.Size = new System.Drawing.Size(210, 27);
             this.txtRef.TabIndex = 63;
-            this.txtRef.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Text;
+            this.txtRef.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtRef.TextForeColor = System.Drawing.Color.Empty;
             this.txtRef.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtRef.WaterMarkText = "";
@@ -615,7 +615,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtRemark.Name = "txtRemark";
             this.txtRemark.Size = new System.Drawing.Size(400, 95);
             this.txtRemark.TabIndex = 14;
-            this.txtRemark.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Text;
+            this.txtRemark.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtRemark.TextForeColor = System.Drawing.Color.Empty;
             this.txtRemark.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtRemark.WaterMarkText = "";
@@ -651,7 +651,7 @@ namespace JALRABEX.WinApp.frmUI
             this.DetailLocation,
             this.DetailRemark,
             this.DetailPermit});
-            this.grdDetail.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Normal;
+            this.grdDetail.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
             this.grdDetail.Location = new System.Drawing.Point(30, 230);
             this.grdDetail.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.grdDetail.Name = "grdDetail";

@@ -20,7 +20,7 @@ namespace JALRABEX.WinApp.frmUI
             InitializeComponent();
             // This follows InitializeComponent, which sets the box to Text, so the amount type
             // overrides the designer value.
-            txtExchange.TextBoxType = ccTextBox.TextBoxTypeEnum.Amt;
+            txtExchange.TextBoxType = ccTextBox.TextBoxTypeEnum.Numeric;
         }
 
         private void Form_Load(object sender, EventArgs e)
@@ -29,7 +29,7 @@ namespace JALRABEX.WinApp.frmUI
 
             FormInit();
 
-            txtExchange.TextBoxType = ccTextBox.TextBoxTypeEnum.Amt;
+            txtExchange.TextBoxType = ccTextBox.TextBoxTypeEnum.Numeric;
 
             //GST Setting
             grdDetail.Columns["DetailTax"].Visible = CurrentAccess.isCompanyGstRegistered;

@@ -651,7 +651,7 @@ namespace JALRABEX.WinApp.frmUI
             this.DetailLocation,
             this.DetailRemark,
             this.DetailPermit});
-            this.grdDetail.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Normal;
+            this.grdDetail.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
             this.grdDetail.Location = new System.Drawing.Point(30, 230);
             this.grdDetail.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.grdDetail.Name = "grdDetail";

@@ -23,7 +23,7 @@ namespace JALRABEX.WinApp.frmUI
             InitializeComponent();
             // The designer sets this box to Normal, so it is switched to Decimal after
             // InitializeComponent.
-            txtExchange.TextBoxType = ccTextBox.TextBoxTypeEnum.Decimal;
+            txtExchange.TextBoxType = ccTextBox.TextBoxTypeEnum.Numeric;
         }
 
         /// <summary>
@@ -41,7 +41,7 @@ namespace JALRABEX.WinApp.frmUI
         {
             this.Cursor = Cursors.WaitCursor;
             FormInit();
-            txtExchange.TextBoxType = ccTextBox.TextBoxTypeEnum.Decimal;
+            txtExchange.TextBoxType = ccTextBox.TextBoxTypeEnum.Numeric;
             grdDetail.Columns["DetailTax"].Visible = CurrentAccess.isCompanyGstRegistered;
             grdDetail.Columns["DetailTGst"].Visible = CurrentAccess.isCompanyGstRegistered;
             chkInclusive.Visible = CurrentAccess.isCompanyGstRegistered;

@@ -84,7 +84,7 @@ namespace JALRABEX.WinApp.frmUI {
             // For an import whose exchange rate is flagged notNull, the rate shown is looked up
             // for the currency on the invoice date. This relies on dtpDate having been set above.
             if(FormShowType == FormShowTypeEnum.Import) {
-                if(BLdocu.NullFlagGet(SI_ImportDCSchema.nSIExchange) == VALNOLIANullFlagsEnum.notNull) {
+                if(BLdocu.NullFlagGet(SI_ImportDCSchema.nSIExchange) == VALNOLIANullFlagsEnum.IsNotNull) {
                     txtExchange.Text = JALRABEXUtility.getExchangeRate(BLdocu.sCurrencyCode, dtpDate.Value).ToString("#,##0.######");
                 }
             }
@@ -161,16 +161,16 @@ namespace JALRABEX.WinApp.frmUI {
                 if(FormShowType == FormShowTypeEnum.Import) {
                     JALRABEXUtility.fillDetailWithProductInfo(grdDetail.Rows[i]
                         , chkInclusive.Checked, true, BLdocu.sCurrencyCode, JALRABEXConvert.ToDecimal(txtExchange.Text), dtpDate.Value
-                        , BLdocu.DtlList[i].NullFlagGet(SIDtl_ImportDCSchema.sSIDtlDescription) == VALNOLIANullFlagsEnum.notNull
-                        , BLdocu.DtlList[i].NullFlagGet(SIDtl_ImportDCSchema.sSIDtlUOM) == VALNOLIANullFlagsEnum.notNull
-                        , BLdocu.DtlList[i].NullFlagGet(SIDtl_ImportDCSchema.nSIDtlPrice) == VALNOLIANullFlagsEnum.notNull
+                        , BLdocu.DtlList[i].NullFlagGet(SIDtl_ImportDCSchema.sSIDtlDescription) == VALNOLIANullFlagsEnum.IsNotNull
+                        , BLdocu.DtlList[i].NullFlagGet(SIDtl_ImportDCSchema.sSIDtlUOM) == VALNOLIANullFlagsEnum.IsNotNull
+                        , BLdocu.DtlList[i].NullFlagGet(SIDtl_ImportDCSchema.nSIDtlPrice) == VALNOLIANullFlagsEnum.IsNotNull
                         , BLdocu.sBPCode);
-                    if(BLdocu.DtlList[i].NullFlagGet(IVDtl_ImportDCSchema.nIVDtlAmount) == VALNOLIANullFlagsEnum.notNull)
+                    if(BLdocu.DtlList[i].NullFlagGet(IVDtl_ImportDCSchema.nIVDtlAmount) == VALNOLIANullFlagsEnum.IsNotNull)
                         JALRABEXUtility.calculateDetailPrice(grdDetail.Rows[i], BLdocu.sCurrencyCode);
                     // When the imported ATotal is flagged notNull, the T, A and L amounts are
                     // recalculated in that order. A uses the exchange rate from the box, and L
                     // uses the invoice date.
-                    if(BLdocu.DtlList[i].NullFlagGet(SIDtl_ImportDCSchema.nSIDtlATotal) == VALNOLIANullFlagsEnum.notNull) {
+                    if(BLdocu.DtlList[i].NullFlagGet(SIDtl_ImportDCSchema.nSIDtlATotal) == VALNOLIANullFlagsEnum.IsNotNull) {
                         JALRABEXUtility.calculateDetailT(grdDetail.Rows[i], BLdocu.sCurrencyCode, chkInclusive.Checked, grdDetail);
                         JALRABEXUtility.calculateDetailA(grdDetail.Rows[i], BLdocu.sCurrencyCode, JALRABEXConvert.ToDecimal(txtExchange.Text), dtpDate.Value);
                         JALRABEXUtility.calculateDetailL(grdDetail.Rows[i], BLdocu.sCurrencyCode, dtpDate.Value);

@@ -49,7 +49,7 @@ namespace JALRABEX.WinApp.frmUI
             this.grdStatus.AllowUserToDeleteRows = false;
             this.grdStatus.AllowUserToResizeColumns = false;
             this.grdStatus.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.grdStatus.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Default;
+            this.grdStatus.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
             this.grdStatus.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.grdStatus.Location = new System.Drawing.Point(0, 131);
             this.grdStatus.Name = "grdStatus";

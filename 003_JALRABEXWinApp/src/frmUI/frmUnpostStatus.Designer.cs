@@ -36,7 +36,7 @@ namespace JALRABEX.WinApp.frmUI
             this.cType,
             this.cDate,
             this.cDocu});
-            this.grdStatus.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Normal;
+            this.grdStatus.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
             this.grdStatus.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.grdStatus.Location = new System.Drawing.Point(0, 31);
             this.grdStatus.Name = "grdStatus";

@@ -148,7 +148,7 @@ namespace JALRABEX.WinApp.frmUI {
             this.RateMutiply,
             this.RateDivision,
             this.RateExclude});
-            this.grdRate.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Normal;
+            this.grdRate.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
             this.grdRate.Location = new System.Drawing.Point(278, 121);
             this.grdRate.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.grdRate.Name = "grdRate";
@@ -166,7 +166,7 @@ namespace JALRABEX.WinApp.frmUI {
             this.grdChart.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.grdChart.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.ChartCode});
-            this.grdChart.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Normal;
+            this.grdChart.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
             this.grdChart.Location = new System.Drawing.Point(34, 100);
             this.grdChart.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.grdChart.Name = "grdChart";

@@ -146,7 +146,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtSymbol.Name = "txtSymbol";
             this.txtSymbol.Size = new System.Drawing.Size(200, 23);
             this.txtSymbol.TabIndex = 5;
-            this.txtSymbol.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.xINTEGER_ONLY;
+            this.txtSymbol.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Number;
             // 
             // lblPassword
             // 
@@ -167,7 +167,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtPassword.PasswordChar = '*';
             this.txtPassword.Size = new System.Drawing.Size(200, 23);
             this.txtPassword.TabIndex = 7;
-            this.txtPassword.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.xALPHA_NUMERIC;
+            this.txtPassword.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Code;
             this.txtPassword.Validated += new System.EventHandler(this.txtPassword_Validated);
             // 
             // lblRole
@@ -207,7 +207,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtCode.Name = "txtCode";
             this.txtCode.Size = new System.Drawing.Size(200, 23);
             this.txtCode.TabIndex = 1;
-            this.txtCode.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.xINTEGER_ONLY;
+            this.txtCode.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Number;
             // 
             // lblName
             // 
@@ -227,7 +227,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtName.Name = "txtName";
             this.txtName.Size = new System.Drawing.Size(200, 23);
             this.txtName.TabIndex = 3;
-            this.txtName.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.xALPHA_NUMERIC;
+            this.txtName.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Code;
             // 
             // ucAuditInfo
             // 

@@ -247,14 +247,14 @@ namespace JALRABEX.WinApp.frmUI
                     // the stored row, not the form.
                     BOreg.LoadByPK(CurrentId);
                     Location BOD1 = new Location(CurrentAccess.cnPublic);
-                    BOD1.TransType = VALNOLIATransTypeEnum.DELETE;
+                    BOD1.TransType = VALNOLIATransTypeEnum.Delete;
                     BOD1.sWarehouseCode = BOreg.sWarehouseCode;
                     BOD1.WhereFilter = Location.WhereFilters.filterWarehouseCode;
                     // Locations are queued ahead of the warehouse, so they are removed first
                     // within the same transaction.
                     BOCol.Add(BOD1);
 
-                    BOreg.TransType = VALNOLIATransTypeEnum.DELETE;
+                    BOreg.TransType = VALNOLIATransTypeEnum.Delete;
                     BOreg.WhereFilter = Warehouse.WhereFilters.filterPK;
                     BOCol.Add(BOreg);
 
@@ -284,14 +284,14 @@ namespace JALRABEX.WinApp.frmUI
                 JALRABEXDataBaseToken.getDataBaseToken();
                 VALNOLIATransaction BOCol = new VALNOLIATransaction(CurrentAccess.cnPublic , CurrentAccess.iCommandTimeout);
 
-                BOreg.TransType = VALNOLIATransTypeEnum.INSERT;
+                BOreg.TransType = VALNOLIATransTypeEnum.Insert;
                 BOreg.iConcurrency_id = 1;
                 // The master is queued before its locations and starts with concurrency id 1.
                 BOCol.Add(BOreg);
 
                 foreach (Location BOlocation in lstLoc)
                 {
-                    BOlocation.TransType = VALNOLIATransTypeEnum.INSERT;
+                    BOlocation.TransType = VALNOLIATransTypeEnum.Insert;
                     BOCol.Add(BOlocation);
                 }
 
@@ -325,7 +325,7 @@ namespace JALRABEX.WinApp.frmUI
                 VALNOLIATransaction BOCol = new VALNOLIATransaction(CurrentAccess.cnPublic , CurrentAccess.iCommandTimeout);
                 JALRABEXDataBase<Location> objDB = new JALRABEXDataBase<Location>();
 
-                BOreg.TransType = VALNOLIATransTypeEnum.UPDATE;
+                BOreg.TransType = VALNOLIATransTypeEnum.Update;
                 BOCol.Add(BOreg);
 
                 Location BOLocation = new Location(CurrentAccess.cnPublic);
@@ -346,8 +346,8 @@ namespace JALRABEX.WinApp.frmUI
                 // filter, which matches every location of the warehouse.
                 for (int idx = 0; idx < BOCol.Count; idx++)
                     if (BOCol[idx].TransType == VALNOLIATransTypeEnum.DELETEINSERT
-                        || BOCol[idx].TransType == VALNOLIATransTypeEnum.DELETE
-                        || BOCol[idx].TransType == VALNOLIATransTypeEnum.UPDATE
+                        || BOCol[idx].TransType == VALNOLIATransTypeEnum.Delete
+                        || BOCol[idx].TransType == VALNOLIATransTypeEnum.Update
                         || BOCol[idx].TransType == VALNOLIATransTypeEnum.NONE)
                     {
                         if (BOCol[idx] is Location)
@@ -551,7 +551,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtCode.Name = "txtCode";
             this.txtCode.Size = new System.Drawing.Size(218, 23);
             this.txtCode.TabIndex = 0;
-            this.txtCode.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.ItemNoTextBox;
+            this.txtCode.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Code;
             // 
             // ucAuditInfo
             // 
@@ -569,7 +569,7 @@ namespace JALRABEX.WinApp.frmUI
             this.grdLocation.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.LocationCode,
             this.LocationDescription});
-            this.grdLocation.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.AllowEditing;
+            this.grdLocation.DataGridViewMode = JALRABEX.Utility.ccDataGridView.DataGridViewModeEnum.Lock;
             this.grdLocation.Location = new System.Drawing.Point(5, 130);
             this.grdLocation.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.grdLocation.Name = "grdLocation";
