@@ -276,7 +276,7 @@ namespace JALRABEX.WinApp {
 			// The list is sorted by description only when bSort is true and the user chose
 			// description sort. The ccComboBox overloads pass false, so their lists are always in
 			// code order.
-			if (bSort && CurrentAccess.eChartSort == JALRABEXCombobox.ComboSortTypeEnum.Description) dv.Sort = "sChartDescription";
+			if (bSort && CurrentAccess.eChartSort == JALRABEXCombobox.ComboSortTypeEnum.Name) dv.Sort = "sChartDescription";
 			else dv.Sort = "sChartCode";
 			DataTable dt = dv.ToTable();
 
@@ -284,7 +284,7 @@ namespace JALRABEX.WinApp {
 				// The text starts with whichever column the list is sorted on, for example "Cash -
 				// 1000" in description order or "1000 - Cash" in code order. The value is always
 				// the chart code.
-				if (bSort && CurrentAccess.eChartSort == JALRABEXCombobox.ComboSortTypeEnum.Description) cc.addItem(new JALRABEXListItemString(dr["sChartCode"] + "", dr["sChartDescription"] + " - " + dr["sChartCode"]));
+				if (bSort && CurrentAccess.eChartSort == JALRABEXCombobox.ComboSortTypeEnum.Name) cc.addItem(new JALRABEXListItemString(dr["sChartCode"] + "", dr["sChartDescription"] + " - " + dr["sChartCode"]));
 				else cc.addItem(new JALRABEXListItemString(dr["sChartCode"] + "", dr["sChartCode"] + " - " + dr["sChartDescription"]));
 			}
 		}
@@ -315,12 +315,12 @@ namespace JALRABEX.WinApp {
 			sSQL += Environment.NewLine + "WHERE ISNULL(a.isInactive, 0) = 0";
 			if (sWhere == "") sSQL += Environment.NewLine + "AND sCategoryCode = '0'";
 			else sSQL += Environment.NewLine + "AND sCategoryCode IN (" + sWhere + ")";
-			if (bSort && CurrentAccess.eChartSort == JALRABEXCombobox.ComboSortTypeEnum.Description) sSQL += Environment.NewLine + "ORDER BY RTRIM(jalrabexChart.sChartDescription + ' ' + ISNULL(a.sDescription, ''))";
+			if (bSort && CurrentAccess.eChartSort == JALRABEXCombobox.ComboSortTypeEnum.Name) sSQL += Environment.NewLine + "ORDER BY RTRIM(jalrabexChart.sChartDescription + ' ' + ISNULL(a.sDescription, ''))";
 			else sSQL += Environment.NewLine + "ORDER BY jalrabexChart.sChartCode";
 			DataTable dt = JALRABEXUtility.getDataTable(sSQL, false);
 
 			foreach (DataRow dr in dt.Rows) {
-				if (bSort && CurrentAccess.eChartSort == JALRABEXCombobox.ComboSortTypeEnum.Description) cc.addItem(new JALRABEXListItemString(dr["sChartCode"] + "", dr["sChartDescription"] + " - " + dr["sChartCode"]));
+				if (bSort && CurrentAccess.eChartSort == JALRABEXCombobox.ComboSortTypeEnum.Name) cc.addItem(new JALRABEXListItemString(dr["sChartCode"] + "", dr["sChartDescription"] + " - " + dr["sChartCode"]));
 				else cc.addItem(new JALRABEXListItemString(dr["sChartCode"] + "", dr["sChartCode"] + " - " + dr["sChartDescription"]));
 			}
 		}
@@ -753,7 +753,7 @@ namespace JALRABEX.WinApp {
 				addContextMenu(fBase, cbo, "frmItemReg", "Item");
 				cbo.Items.Clear();
 				if (CurrentAccess.bAutoItemRefresh) JALRABEXPublicList.getItemList(CurrentAccess.sCompanyCode);
-				if (CurrentAccess.eItemSort == JALRABEXCombobox.ComboSortTypeEnum.Description) {
+				if (CurrentAccess.eItemSort == JALRABEXCombobox.ComboSortTypeEnum.Name) {
 					cbo.Items.AddRange(CurrentAccess.ccItemListName.items.ToArray());
 					cbo.resizeDropDownWidth(CurrentAccess.ccItemListName.sLongestString);
 				}
@@ -777,7 +777,7 @@ namespace JALRABEX.WinApp {
 				// would remove it. The item overload for ccComboBox gets Sort through the sSort
 				// argument instead.
 				cbo.AddContextMenuStrip("Sort", "Item", fBase.ehSort);
-				if (CurrentAccess.eItemSort == JALRABEXCombobox.ComboSortTypeEnum.Description) {
+				if (CurrentAccess.eItemSort == JALRABEXCombobox.ComboSortTypeEnum.Name) {
 					// Item columns take their list through ListItemString rather than
 					// Items.AddRange. The array is copied from whichever shared list matches the
 					// item sort setting.
@@ -799,7 +799,7 @@ namespace JALRABEX.WinApp {
 				DataTable dt = CurrentAccess.buffer.bfItem.Data;
 				cbo.Items.Clear();
 				if (CurrentAccess.bAutoItemRefresh) JALRABEXPublicList.getItemList(CurrentAccess.sCompanyCode);
-				if (CurrentAccess.eItemSort == JALRABEXCombobox.ComboSortTypeEnum.Description) {
+				if (CurrentAccess.eItemSort == JALRABEXCombobox.ComboSortTypeEnum.Name) {
 					cbo.ListItemString = CurrentAccess.ccItemListName.items.ToArray();
 					cbo.resizeDropDownWidth(CurrentAccess.ccItemListName.sLongestString);
 				}
@@ -820,12 +820,12 @@ namespace JALRABEX.WinApp {
 			// The inner joins keep only items that have a detail row for the current company and
 			// belong to an inventory item group. Items with no detail or group row are left out.
 			sSQL += "WHERE jalrabexItemDtl.sCompanyCode = '" + sqlText(CurrentAccess.sCompanyCode) + "' AND jalrabexItemGroup.isItemGroupInventory = 1 ";
-			if (CurrentAccess.eItemSort == JALRABEXCombobox.ComboSortTypeEnum.Description) sSQL += "ORDER BY jalrabexItem.sItemDescription ";
+			if (CurrentAccess.eItemSort == JALRABEXCombobox.ComboSortTypeEnum.Name) sSQL += "ORDER BY jalrabexItem.sItemDescription ";
 			else sSQL += "ORDER BY jalrabexItem.sItemCode ";
 			DataSet ds = JALRABEXUtility.getDataSet(sSQL, false);
 			foreach (DataRow dr in ds.Tables[0].Rows) {
 				// The display text leads with the sort column, matching the ORDER BY chosen above.
-				if (CurrentAccess.eItemSort == JALRABEXCombobox.ComboSortTypeEnum.Description) cc.addItem(new JALRABEXListItemString(dr["sItemCode"] + "", dr["sItemDescription"] + " - " + dr["sItemCode"]));
+				if (CurrentAccess.eItemSort == JALRABEXCombobox.ComboSortTypeEnum.Name) cc.addItem(new JALRABEXListItemString(dr["sItemCode"] + "", dr["sItemDescription"] + " - " + dr["sItemCode"]));
 				else cc.addItem(new JALRABEXListItemString(dr["sItemCode"] + "", dr["sItemCode"] + " - " + dr["sItemDescription"]));
 			}
 		}

@@ -293,7 +293,7 @@ namespace JALRABEX.WinApp
                         mfv.Height = 120;
                         mfv.Name = "ucMFV" + sFilterName;
                         mfv.Display = sDisplayName;
-                        mfv.Type = MultiFilterType.COA;
+                        mfv.Type = MultiFilterType.Account;
                         mfv.Tag = lstPara;
                         ctrl = mfv;
                         break;

@@ -177,7 +177,7 @@ namespace JALRABEX.WinApp.frmCRM
             this.ucmfBP.Name = "ucmfBP";
             this.ucmfBP.Size = new System.Drawing.Size(239, 127);
             this.ucmfBP.TabIndex = 1023;
-            this.ucmfBP.Type = JALRABEX.Utility.MultiFilterType.BusinessPartner;
+            this.ucmfBP.Type = JALRABEX.Utility.MultiFilterType.BP;
             this.ucmfBP.WhereString = "'All'";
             // 
             // ucmfEmp

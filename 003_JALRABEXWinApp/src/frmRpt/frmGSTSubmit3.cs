@@ -164,9 +164,9 @@ namespace JALRABEX.WinApp.frmRpt {
             string jsonStr = ucForm5.GetJson();
 
             // Test mode always requests the F5 scope, whatever scenario is chosen later.
-            if (radTest.Checked) cp = new NorsaVexCorppass(NorsaVexCorppassScope.F5, true);
+            if (radTest.Checked) cp = new NorsaVexCorppass(NorsaVexCorppassScope.GSTF5F8SubCP, true);
             else if (radF7.Checked) cp = new NorsaVexCorppass(NorsaVexCorppassScope.F7);
-            else cp = new NorsaVexCorppass(NorsaVexCorppassScope.F5);
+            else cp = new NorsaVexCorppass(NorsaVexCorppassScope.GSTF5F8SubCP);
             // Checking Tax Agent passes true; Business Tax is the designer default.
             cp.CorpPassAuth(radTaxAgent.Checked);
 

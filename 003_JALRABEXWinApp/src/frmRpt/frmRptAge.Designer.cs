@@ -586,7 +586,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.ucmfBP.Name = "ucmfBP";
             this.ucmfBP.Size = new System.Drawing.Size(274, 145);
             this.ucmfBP.TabIndex = 13;
-            this.ucmfBP.Type = JALRABEX.Utility.MultiFilterType.BusinessPartner;
+            this.ucmfBP.Type = JALRABEX.Utility.MultiFilterType.BP;
             this.ucmfBP.WhereString = "\'All\'";
             // 
             // ucmfEmp

@@ -206,7 +206,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.ucmfAccount.Name = "ucmfAccount";
             this.ucmfAccount.Size = new System.Drawing.Size(247, 123);
             this.ucmfAccount.TabIndex = 1035;
-            this.ucmfAccount.Type = JALRABEX.Utility.MultiFilterType.Chart;
+            this.ucmfAccount.Type = JALRABEX.Utility.MultiFilterType.Account;
             this.ucmfAccount.WhereString = "\'All\'";
             // 
             // chkShowJob

@@ -379,7 +379,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.ucmfEP.Name = "ucmfEP";
             this.ucmfEP.Size = new System.Drawing.Size(239, 127);
             this.ucmfEP.TabIndex = 1023;
-            this.ucmfEP.Type = JALRABEX.Utility.MultiFilterType.EMPLOYEE;
+            this.ucmfEP.Type = JALRABEX.Utility.MultiFilterType.Employee;
             this.ucmfEP.WhereString = "\'All\'";
             // 
             // btnEmail

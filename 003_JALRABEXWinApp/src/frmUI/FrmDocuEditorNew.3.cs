@@ -167,7 +167,7 @@ namespace JALRABEX.WinApp.frmUI
         {
             string sBody;
             // Heights are stored in cm and written in Nm units for the template writer.
-            sBody = "<Page Height=\""+ mUnit.UnitConvertTo(l_ReportFooterHeight,UnitTypes.Cm,UnitTypes.Nm).ToString()+"\" HeightAdj=\"" + mUnit.UnitConvertTo(mPaperSize.FooterAdjHeight, UnitTypes.Cm, UnitTypes.Nm).ToString() + "\"/>" +
+            sBody = "<Page Height=\""+ mUnit.UnitConvertTo(l_ReportFooterHeight,UnitTypes.Cm,UnitTypes.Cm).ToString()+"\" HeightAdj=\"" + mUnit.UnitConvertTo(mPaperSize.FooterAdjHeight, UnitTypes.Cm, UnitTypes.Cm).ToString() + "\"/>" +
                   getXml(pnlFooter);
 
             return sBody;
@@ -192,10 +192,10 @@ namespace JALRABEX.WinApp.frmUI
                     }
                 }
                 if(bIsLargerThanZero)
-                l_ReportHeaderHeight = Math.Round(mPaperSize.HeaderHeight + mUnit.UnitConvertTo((decimal)dgvView.Rows[0].Height / mPaperSize.ZoomFactor, UnitTypes.Point, UnitTypes.Cm).Value, 2);
+                l_ReportHeaderHeight = Math.Round(mPaperSize.HeaderHeight + mUnit.UnitConvertTo((decimal)dgvView.Rows[0].Height / mPaperSize.ZoomFactor, UnitTypes.Px, UnitTypes.Cm).Value, 2);
                 else l_ReportHeaderHeight = mPaperSize.HeaderHeight;
             }
-            sBody = "<Page Height=\"" + mUnit.UnitConvertTo(l_ReportHeaderHeight, UnitTypes.Cm, UnitTypes.Nm).Value.ToString() + "\" HeightAdj=\"" + mUnit.UnitConvertTo(mPaperSize.HeaderAdjHeight, UnitTypes.Cm, UnitTypes.Nm) + "\"" + GetPapoerSizeString() + "/>" +
+            sBody = "<Page Height=\"" + mUnit.UnitConvertTo(l_ReportHeaderHeight, UnitTypes.Cm, UnitTypes.Cm).Value.ToString() + "\" HeightAdj=\"" + mUnit.UnitConvertTo(mPaperSize.HeaderAdjHeight, UnitTypes.Cm, UnitTypes.Cm) + "\"" + GetPapoerSizeString() + "/>" +
                     getXml(pnlHeader);
             // Non-SOA types append the report header, sized to the height just computed.
             if (sType != "SOA") sBody += getReportHeader(l_ReportHeaderHeight);
@@ -446,14 +446,14 @@ namespace JALRABEX.WinApp.frmUI
                         else
                         {
                             w3 = Math.Round(
-                                mUnit.UnitConvertTo((decimal) dgvcol.Width / mPaperSize.ZoomFactor, UnitTypes.Point, UnitTypes.Cm)
+                                mUnit.UnitConvertTo((decimal) dgvcol.Width / mPaperSize.ZoomFactor, UnitTypes.Px, UnitTypes.Cm)
                                     .Value, 2);
                             w1 = w1 + w3;
                         }
 
-                        sBody += "Width=\"" + JALRABEXUtility.convertStringtoXML((mUnit.UnitConvertTo(w3, UnitTypes.Cm, UnitTypes.Nm).Value.ToString())??"") + "\" ";
+                        sBody += "Width=\"" + JALRABEXUtility.convertStringtoXML((mUnit.UnitConvertTo(w3, UnitTypes.Cm, UnitTypes.Cm).Value.ToString())??"") + "\" ";
 
-                        sBody += "Pixel=\"" + JALRABEXUtility.convertStringtoXML(mUnit.UnitConvertTo(w3, UnitTypes.Cm, UnitTypes.Point).Value.ToString()) + "\" ";
+                        sBody += "Pixel=\"" + JALRABEXUtility.convertStringtoXML(mUnit.UnitConvertTo(w3, UnitTypes.Cm, UnitTypes.Px).Value.ToString()) + "\" ";
 
                         sBody += "/>" + System.Environment.NewLine;
                     }
@@ -564,9 +564,9 @@ namespace JALRABEX.WinApp.frmUI
                 }
             }
 
-            sBody += " Width=\"" + JALRABEXUtility.convertStringtoXML((mUnit.UnitConvertTo(aWidth, UnitTypes.Cm, UnitTypes.Nm).Value.ToString()) ?? "") + "\" ";
+            sBody += " Width=\"" + JALRABEXUtility.convertStringtoXML((mUnit.UnitConvertTo(aWidth, UnitTypes.Cm, UnitTypes.Cm).Value.ToString()) ?? "") + "\" ";
 
-            sBody += " Pixel=\"" + JALRABEXUtility.convertStringtoXML(mUnit.UnitConvertTo(aWidth, UnitTypes.Cm, UnitTypes.Point).Value.ToString()) + "\" ";
+            sBody += " Pixel=\"" + JALRABEXUtility.convertStringtoXML(mUnit.UnitConvertTo(aWidth, UnitTypes.Cm, UnitTypes.Px).Value.ToString()) + "\" ";
 
             sBody += "/>" + System.Environment.NewLine;
 
@@ -596,8 +596,8 @@ namespace JALRABEX.WinApp.frmUI
                 if (pnlPaper.Paper.Contains("|"))
                 {
                     string[] arrPage = pnlPaper.Paper.Split('|');
-                    pnlPaper.Width = mUnit.UnitConvertTo(JALRABEXConvert.ToDecimal(arrPage[1]), UnitTypes.Nm, UnitTypes.Cm).Value;
-                    pnlPaper.Height = mUnit.UnitConvertTo(JALRABEXConvert.ToDecimal(arrPage[2]), UnitTypes.Nm, UnitTypes.Cm).Value;
+                    pnlPaper.Width = mUnit.UnitConvertTo(JALRABEXConvert.ToDecimal(arrPage[1]), UnitTypes.Cm, UnitTypes.Cm).Value;
+                    pnlPaper.Height = mUnit.UnitConvertTo(JALRABEXConvert.ToDecimal(arrPage[2]), UnitTypes.Cm, UnitTypes.Cm).Value;
                 }
             }
 

@@ -421,7 +421,7 @@ namespace JALRABEX.WinApp.frmUI
             JALRABEXPeppolSetting ps = new JALRABEXPeppolSetting();
             ps.Load();
             NorsaVexDatapost post = new NorsaVexDatapost(ps.ApiKey, ps.ApiSecret);
-            string result = post.SentDocument(NorsaVexDatapostDocumentType.SupplierInvoice, sUUID, CurrentAccess.sPeppolInvoice);
+            string result = post.SentDocument(NorsaVexDatapostDocumentType.peppolpurchaseinvoice, sUUID, CurrentAccess.sPeppolInvoice);
             JALRABEXPeppolDocu.SaveStatus("SI", bl.sSINum, "Invoice", sUUID, DateTime.UtcNow.AddHours(8).ToString("yyyy-MM-dd HH:mm:ss"), result);
         }
         private void SendC5_SCreit(string docnum)
@@ -454,7 +454,7 @@ namespace JALRABEX.WinApp.frmUI
             JALRABEXPeppolSetting ps = new JALRABEXPeppolSetting();
             ps.Load();
             NorsaVexDatapost post = new NorsaVexDatapost(ps.ApiKey, ps.ApiSecret);
-            string result = post.SentDocument(NorsaVexDatapostDocumentType.SupplierCreditNote, sUUID, CurrentAccess.sPeppolCredit);
+            string result = post.SentDocument(NorsaVexDatapostDocumentType.peppolpurchasecreditnote, sUUID, CurrentAccess.sPeppolCredit);
             JALRABEXPeppolDocu.SaveStatus("SC", bl.sCDNum, "CreditNote", sUUID, DateTime.UtcNow.AddHours(8).ToString("yyyy-MM-dd HH:mm:ss"), result);
         }
         private void SendC5_PettyCash(string docnum)
@@ -486,7 +486,7 @@ namespace JALRABEX.WinApp.frmUI
             NorsaVexDatapost post = new NorsaVexDatapost(ps.ApiKey, ps.ApiSecret);
             // Petty cash and payment vouchers are sent as supplier invoices and saved with the
             // "Invoice" label.
-            string result = post.SentDocument(NorsaVexDatapostDocumentType.SupplierInvoice, sUUID, CurrentAccess.sPeppolInvoice);
+            string result = post.SentDocument(NorsaVexDatapostDocumentType.peppolpurchaseinvoice, sUUID, CurrentAccess.sPeppolInvoice);
             JALRABEXPeppolDocu.SaveStatus("PC", bl.sPCNum, "Invoice", sUUID, DateTime.UtcNow.AddHours(8).ToString("yyyy-MM-dd HH:mm:ss"), result);
         }
 
@@ -515,7 +515,7 @@ namespace JALRABEX.WinApp.frmUI
             JALRABEXPeppolSetting ps = new JALRABEXPeppolSetting();
             ps.Load();
             NorsaVexDatapost post = new NorsaVexDatapost(ps.ApiKey, ps.ApiSecret);
-            string result = post.SentDocument(NorsaVexDatapostDocumentType.SupplierInvoice, sUUID, CurrentAccess.sPeppolInvoice);
+            string result = post.SentDocument(NorsaVexDatapostDocumentType.peppolpurchaseinvoice, sUUID, CurrentAccess.sPeppolInvoice);
             JALRABEXPeppolDocu.SaveStatus("PV", bl.sRPNum, "Invoice", sUUID, DateTime.UtcNow.AddHours(8).ToString("yyyy-MM-dd HH:mm:ss"), result);
             // Payment vouchers also get a C5 log entry in addition to the saved status.
             JALRABEXUtility.insertC5Log("PV", bl.sRPNum, result);

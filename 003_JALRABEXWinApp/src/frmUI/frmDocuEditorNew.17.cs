@@ -98,18 +98,18 @@ namespace JALRABEX.WinApp.frmUI
                         MyCell.RowIndex = Row.Index;
                         if (Row.Index == 0)
                         {
-                            MyCell.Font = new FontClass("Tahoma", new decimal(9.75), FontStyleEnum.Regular, FontWeightEnum.Normal, TextDecorationEnum.None);
+                            MyCell.Font = new FontClass("Tahoma", new decimal(9.75), FontStyleEnum.Normal, FontWeightEnum.Normal, TextDecorationEnum.None);
                             MyCell.BorderStyle = new BorderStyleClass("Solid", "", "", "", "");
                             MyCell.Padding = new PaddingClass(5, 0, 0, 0);
                         }
                         else if (Row.Index == 1)
                         {
-                            MyCell.Font = new FontClass("Tahoma", 8, FontStyleEnum.Regular, FontWeightEnum.Normal, TextDecorationEnum.None);
+                            MyCell.Font = new FontClass("Tahoma", 8, FontStyleEnum.Normal, FontWeightEnum.Normal, TextDecorationEnum.None);
                             MyCell.Padding = new PaddingClass(5, 0, 2, 0);
                         }
                         else if (Row.Index == 2)
                         {
-                            MyCell.Font = new FontClass("Tahoma", 8, FontStyleEnum.Regular, FontWeightEnum.Bold, TextDecorationEnum.None);
+                            MyCell.Font = new FontClass("Tahoma", 8, FontStyleEnum.Normal, FontWeightEnum.Bold, TextDecorationEnum.None);
                             MyCell.Padding = new PaddingClass(5, 0, 2, 0);
                         }
                         Row.Cells[Column.Index].Tag = MyCell;
@@ -187,18 +187,18 @@ namespace JALRABEX.WinApp.frmUI
                         MyCell.RowIndex = Row.Index;
                         if (Row.Index == 0)
                         {
-                            MyCell.Font = new FontClass("Tahoma", new decimal(9.75), FontStyleEnum.Regular, FontWeightEnum.Normal, TextDecorationEnum.None);
+                            MyCell.Font = new FontClass("Tahoma", new decimal(9.75), FontStyleEnum.Normal, FontWeightEnum.Normal, TextDecorationEnum.None);
                             MyCell.BorderStyle = new BorderStyleClass("Solid", "", "", "", "");
                             MyCell.Padding = new PaddingClass(5, 0, 0, 0);
                         }
                         else if (Row.Index == 1)
                         {
-                            MyCell.Font = new FontClass("Tahoma", 8, FontStyleEnum.Regular, FontWeightEnum.Normal, TextDecorationEnum.None);
+                            MyCell.Font = new FontClass("Tahoma", 8, FontStyleEnum.Normal, FontWeightEnum.Normal, TextDecorationEnum.None);
                             MyCell.Padding = new PaddingClass(5, 0, 2, 0);
                         }
                         else if (Row.Index == 2)
                         {
-                            MyCell.Font = new FontClass("Tahoma", 8, FontStyleEnum.Regular, FontWeightEnum.Bold, TextDecorationEnum.None);
+                            MyCell.Font = new FontClass("Tahoma", 8, FontStyleEnum.Normal, FontWeightEnum.Bold, TextDecorationEnum.None);
                             MyCell.Padding = new PaddingClass(5, 0, 2, 0);
                         }
                         Row.Cells[Column.Index].Tag = MyCell;

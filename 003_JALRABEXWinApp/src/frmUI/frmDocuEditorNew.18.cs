@@ -520,7 +520,7 @@ namespace JALRABEX.WinApp.frmUI
                                 // Pixel first and then to DXPixel, the unit used for grid column
                                 // widths. Only Row nodes reach here, so iColumn is the position of
                                 // this Row node among its Row siblings.
-                                decimal convertedWidth = mUnit.UnitConvertTo(Convert.ToDecimal(xa.Value), UnitTypes.ThousandthOfAnInch, UnitTypes.Px).Value;
+                                decimal convertedWidth = mUnit.UnitConvertTo(Convert.ToDecimal(xa.Value), UnitTypes.Cm, UnitTypes.Px).Value;
                                 dgvView.Columns[iColumn].Width = JALRABEXConvert.ToInt32(Math.Round(mUnit.UnitConvertTo(convertedWidth, UnitTypes.Px, UnitTypes.Px).Value));
                             }
                         }
@@ -621,7 +621,7 @@ namespace JALRABEX.WinApp.frmUI
                             if (row.Cells[iIndex].Tag != null)
                             {
                                 ReportDataGridViewTextBox aControl = (ReportDataGridViewTextBox)row.Cells[iIndex].Tag;
-                                decimal dWidthInInch = mUnit.UnitConvertTo(JALRABEXConvert.ToDecimal(JALRABEXXml.GetAttributes(xn, "Width")), UnitTypes.ThousandthOfAnInch, UnitTypes.Px).Value;
+                                decimal dWidthInInch = mUnit.UnitConvertTo(JALRABEXConvert.ToDecimal(JALRABEXXml.GetAttributes(xn, "Width")), UnitTypes.Cm, UnitTypes.Px).Value;
                                 aControl.Size = new SizeClass(dWidthInInch, aControl.Size.Height);
                             }
                         }

@@ -357,15 +357,15 @@ namespace JALRABEX.WinApp.frmUI
                             ReportDataGridViewTextBox rdc = (ReportDataGridViewTextBox)dc.Tag;
                             // The undo entry is written before the assignment so it still holds
                             // the previous alignment.
-                            UnDoObject.InsertInUnDoRedoForDataGridTextBoxProperty(rdc, "TextAlign", string.Empty, rdc.TextAlign, ReportTextAlign.RIGHT.ToString());
-                            rdc.TextAlign = ReportTextAlign.RIGHT.ToString();
+                            UnDoObject.InsertInUnDoRedoForDataGridTextBoxProperty(rdc, "TextAlign", string.Empty, rdc.TextAlign, ReportTextAlign.Right.ToString());
+                            rdc.TextAlign = ReportTextAlign.Right.ToString();
                             // The grid cell style mirrors the stored alignment so the designer
                             // shows it. Both are set together to keep them in step.
                             dc.Style.Alignment = DataGridViewContentAlignment.TopRight;
                             if (propGrid.SelectedObject.GetType() == typeof(ReportMultiDataGridViewTextBox))
                             {
                                 ReportMultiDataGridViewTextBox dt = (ReportMultiDataGridViewTextBox)propGrid.SelectedObject;
-                                dt.TextAlign = ReportTextAlign.RIGHT.ToString();
+                                dt.TextAlign = ReportTextAlign.Right.ToString();
                                 // Reassigning SelectedObject makes the property grid read the
                                 // values again and show the new alignment.
                                 propGrid.SelectedObject = dt;
@@ -373,7 +373,7 @@ namespace JALRABEX.WinApp.frmUI
                             else if (propGrid.SelectedObject.GetType() == typeof(ReportDataGridViewTextBox))
                             {
                                 ReportDataGridViewTextBox dt = (ReportDataGridViewTextBox)propGrid.SelectedObject;
-                                dt.TextAlign = ReportTextAlign.RIGHT.ToString();
+                                dt.TextAlign = ReportTextAlign.Right.ToString();
                                 propGrid.SelectedObject = dt;
                             }
                         }
@@ -388,19 +388,19 @@ namespace JALRABEX.WinApp.frmUI
                         if (dc.Tag != null)
                         {
                             ReportDataGridViewTextBox rdc = (ReportDataGridViewTextBox)dc.Tag;
-                            UnDoObject.InsertInUnDoRedoForDataGridTextBoxProperty(rdc, "TextAlign", string.Empty, rdc.TextAlign, ReportTextAlign.LEFT.ToString());
-                            rdc.TextAlign = ReportTextAlign.LEFT.ToString();
+                            UnDoObject.InsertInUnDoRedoForDataGridTextBoxProperty(rdc, "TextAlign", string.Empty, rdc.TextAlign, ReportTextAlign.Left.ToString());
+                            rdc.TextAlign = ReportTextAlign.Left.ToString();
                             dc.Style.Alignment = DataGridViewContentAlignment.TopLeft;
                             if (propGrid.SelectedObject.GetType() == typeof(ReportMultiDataGridViewTextBox))
                             {
                                 ReportMultiDataGridViewTextBox dt = (ReportMultiDataGridViewTextBox)propGrid.SelectedObject;
-                                dt.TextAlign = ReportTextAlign.LEFT.ToString();
+                                dt.TextAlign = ReportTextAlign.Left.ToString();
                                 propGrid.SelectedObject = dt;
                             }
                             else if (propGrid.SelectedObject.GetType() == typeof(ReportDataGridViewTextBox))
                             {
                                 ReportDataGridViewTextBox dt = (ReportDataGridViewTextBox)propGrid.SelectedObject;
-                                dt.TextAlign = ReportTextAlign.LEFT.ToString();
+                                dt.TextAlign = ReportTextAlign.Left.ToString();
                                 propGrid.SelectedObject = dt;
                             }
                         }
@@ -415,19 +415,19 @@ namespace JALRABEX.WinApp.frmUI
                         if (dc.Tag != null)
                         {
                             ReportDataGridViewTextBox rdc = (ReportDataGridViewTextBox)dc.Tag;
-                            UnDoObject.InsertInUnDoRedoForDataGridTextBoxProperty(rdc, "TextAlign", string.Empty, rdc.TextAlign, ReportTextAlign.CENTER.ToString());
-                            rdc.TextAlign = ReportTextAlign.CENTER.ToString();
+                            UnDoObject.InsertInUnDoRedoForDataGridTextBoxProperty(rdc, "TextAlign", string.Empty, rdc.TextAlign, ReportTextAlign.Center.ToString());
+                            rdc.TextAlign = ReportTextAlign.Center.ToString();
                             dc.Style.Alignment = DataGridViewContentAlignment.TopCenter;
                             if (propGrid.SelectedObject.GetType() == typeof(ReportMultiDataGridViewTextBox))
                             {
                                 ReportMultiDataGridViewTextBox dt = (ReportMultiDataGridViewTextBox)propGrid.SelectedObject;
-                                dt.TextAlign = ReportTextAlign.CENTER.ToString();
+                                dt.TextAlign = ReportTextAlign.Center.ToString();
                                 propGrid.SelectedObject = dt;
                             }
                             else if (propGrid.SelectedObject.GetType() == typeof(ReportDataGridViewTextBox))
                             {
                                 ReportDataGridViewTextBox dt = (ReportDataGridViewTextBox)propGrid.SelectedObject;
-                                dt.TextAlign = ReportTextAlign.CENTER.ToString();
+                                dt.TextAlign = ReportTextAlign.Center.ToString();
                                 propGrid.SelectedObject = dt;
                             }
                         }

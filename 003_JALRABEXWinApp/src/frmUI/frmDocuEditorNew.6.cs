@@ -223,8 +223,8 @@ namespace JALRABEX.WinApp.frmUI
                     mTempDataGridViewTextBox = (ReportDataGridViewTextBox)row.Cells[nIndex].Tag;
 
                 // Cell size is converted from points to centimetres; 72 points give 2.54 cm.
-                mDataGridViewTextBox.Size = new SizeClass(mUnit.UnitConvertTo(row.Cells[mDGViewColIndex].Size.Width, UnitTypes.Point, UnitTypes.Cm).Value,
-                    mUnit.UnitConvertTo(row.Cells[mDGViewColIndex].Size.Height, UnitTypes.Point, UnitTypes.Cm).Value);
+                mDataGridViewTextBox.Size = new SizeClass(mUnit.UnitConvertTo(row.Cells[mDGViewColIndex].Size.Width, UnitTypes.Px, UnitTypes.Cm).Value,
+                    mUnit.UnitConvertTo(row.Cells[mDGViewColIndex].Size.Height, UnitTypes.Px, UnitTypes.Cm).Value);
 
                 mDataGridViewTextBox.Font.FontFamily = row.Cells[mDGViewColIndex].Style.Font.FontFamily.Name;
                 mDataGridViewTextBox.Font.FontSize = (decimal)row.Cells[mDGViewColIndex].Style.Font.Size;
@@ -382,7 +382,7 @@ namespace JALRABEX.WinApp.frmUI
                 }
 
                 ReportDataGridViewTextBox mDataGridViewTextBox = new ReportDataGridViewTextBox();
-                mDataGridViewTextBox.Size = new SizeClass(mUnit.UnitConvertTo(dgvView.Rows[mDGViewRowIndex].Cells[dgvColumn.Index].Size.Width, UnitTypes.Point, UnitTypes.Cm).Value, mUnit.UnitConvertTo(dgvView.Rows[mDGViewRowIndex].Cells[dgvColumn.Index].Size.Height, UnitTypes.Point, UnitTypes.Cm).Value);
+                mDataGridViewTextBox.Size = new SizeClass(mUnit.UnitConvertTo(dgvView.Rows[mDGViewRowIndex].Cells[dgvColumn.Index].Size.Width, UnitTypes.Px, UnitTypes.Cm).Value, mUnit.UnitConvertTo(dgvView.Rows[mDGViewRowIndex].Cells[dgvColumn.Index].Size.Height, UnitTypes.Px, UnitTypes.Cm).Value);
                 mDataGridViewTextBox.Font.FontFamily = dgvView.Rows[mDGViewRowIndex].Cells[dgvColumn.Index].Style.Font.FontFamily.Name;
                 mDataGridViewTextBox.Font.FontSize = (decimal)dgvView.Rows[mDGViewRowIndex].Cells[dgvColumn.Index].Style.Font.Size;
                 mDataGridViewTextBox.ColumnIndex = dgvColumn.Index;
@@ -435,7 +435,7 @@ namespace JALRABEX.WinApp.frmUI
                         }
 
                         ReportDataGridViewTextBox mDataGridViewTextBox = new ReportDataGridViewTextBox();
-                        mDataGridViewTextBox.Size = new SizeClass(mUnit.UnitConvertTo(dgvView.Rows[mDGViewRowIndex + 1].Cells[dgvColumn.Index].Size.Width, UnitTypes.Point, UnitTypes.Cm).Value, mUnit.UnitConvertTo(dgvView.Rows[mDGViewRowIndex + 1].Cells[dgvColumn.Index].Size.Height, UnitTypes.Point, UnitTypes.Cm).Value);
+                        mDataGridViewTextBox.Size = new SizeClass(mUnit.UnitConvertTo(dgvView.Rows[mDGViewRowIndex + 1].Cells[dgvColumn.Index].Size.Width, UnitTypes.Px, UnitTypes.Cm).Value, mUnit.UnitConvertTo(dgvView.Rows[mDGViewRowIndex + 1].Cells[dgvColumn.Index].Size.Height, UnitTypes.Px, UnitTypes.Cm).Value);
                         mDataGridViewTextBox.Font.FontFamily = dgvView.Rows[mDGViewRowIndex + 1].Cells[dgvColumn.Index].Style.Font.FontFamily.Name;
                         mDataGridViewTextBox.Font.FontSize = (decimal)dgvView.Rows[mDGViewRowIndex + 1].Cells[dgvColumn.Index].Style.Font.Size;
                         mDataGridViewTextBox.ColumnIndex = dgvColumn.Index;

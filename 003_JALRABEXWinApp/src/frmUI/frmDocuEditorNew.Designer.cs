@@ -118,7 +118,7 @@ namespace JALRABEX.WinApp.frmUI
                     foreach (Control item in frmDocuEditorNew.SelectedControls)
                     {
                         a = new LocationClass(((IReportControl)item).Location.Left, ((IReportControl)item).Location.Top);
-                        ((IReportControl)item).Location = new LocationClass(((IReportControl)item).Location.Left, mUnit.UnitConvertTo(mLocation / ((IReportControl)item).RatioFactor, UnitTypes.Ratio, UnitTypes.Point).Value);
+                        ((IReportControl)item).Location = new LocationClass(((IReportControl)item).Location.Left, mUnit.UnitConvertTo(mLocation / ((IReportControl)item).RatioFactor, UnitTypes.Px, UnitTypes.Px).Value);
                         left = ((IReportControl)item).Location.Left - a.Left;
                         top = ((IReportControl)item).Location.Top - a.Top;
                         val = val + 1;
@@ -233,7 +233,7 @@ namespace JALRABEX.WinApp.frmUI
                     foreach (Control item in frmDocuEditorNew.SelectedControls)
                     {
                         a = new LocationClass(((IReportControl)item).Location.Left, ((ReportTextBox)item).Location.Top);
-                        ((IReportControl)item).Location = new LocationClass(((IReportControl)item).Location.Left, mUnit.UnitConvertTo((frmDocuEditorNew.mSelectedControl.Location.Y - (item.Height - frmDocuEditorNew.mSelectedControl.Height)) / ((IReportControl)item).RatioFactor, UnitTypes.Ratio, UnitTypes.Point).Value);
+                        ((IReportControl)item).Location = new LocationClass(((IReportControl)item).Location.Left, mUnit.UnitConvertTo((frmDocuEditorNew.mSelectedControl.Location.Y - (item.Height - frmDocuEditorNew.mSelectedControl.Height)) / ((IReportControl)item).RatioFactor, UnitTypes.Px, UnitTypes.Px).Value);
                         left = ((IReportControl)item).Location.Left - a.Left;
                         top = ((IReportControl)item).Location.Top - a.Top;
                         val = val + 1;
@@ -276,7 +276,7 @@ namespace JALRABEX.WinApp.frmUI
                 for (int i = 1; i < frmDocuEditorNew.SelectedControls.Count; i++)
                 {
                     a = new LocationClass(((IReportControl)frmDocuEditorNew.SelectedControls[i]).Location.Left, ((IReportControl)frmDocuEditorNew.SelectedControls[i]).Location.Top);
-                    ((IReportControl)frmDocuEditorNew.SelectedControls[i]).Location = new LocationClass(((IReportControl)frmDocuEditorNew.SelectedControls[i]).Location.Left, mUnit.UnitConvertTo((frmDocuEditorNew.SelectedControls[i - 1].Location.Y + frmDocuEditorNew.SelectedControls[i - 1].Height + eachSpace) / ((IReportControl)frmDocuEditorNew.SelectedControls[i]).RatioFactor, UnitTypes.Ratio, UnitTypes.Point).Value);
+                    ((IReportControl)frmDocuEditorNew.SelectedControls[i]).Location = new LocationClass(((IReportControl)frmDocuEditorNew.SelectedControls[i]).Location.Left, mUnit.UnitConvertTo((frmDocuEditorNew.SelectedControls[i - 1].Location.Y + frmDocuEditorNew.SelectedControls[i - 1].Height + eachSpace) / ((IReportControl)frmDocuEditorNew.SelectedControls[i]).RatioFactor, UnitTypes.Px, UnitTypes.Px).Value);
                     b = ((IReportControl)frmDocuEditorNew.SelectedControls[i]).Location.Left - a.Left;
                     rtop = ((IReportControl)frmDocuEditorNew.SelectedControls[i]).Location.Top - a.Top;
                     counter++;

@@ -305,11 +305,11 @@ namespace JALRABEX.WinApp.frmUI
                         // growth happens only while header plus footer stays below the paper
                         // height. For example, header 30, overflow 4.5 mm, footer 20 and height
                         // 297: 34.5 + 20 < 297, so the header becomes 34.3.
-                        if (Math.Round(pnl.HeaderHeight + mUnit.UnitConvertTo(iValue, UnitTypes.TwoHundredForthOfMillimeters, UnitTypes.Mm).Value, 5) + pnl.FooterHeight < pnl.Height)
+                        if (Math.Round(pnl.HeaderHeight + mUnit.UnitConvertTo(iValue, UnitTypes.Px, UnitTypes.Mm).Value, 5) + pnl.FooterHeight < pnl.Height)
                         {
                             // The stored height is 0.2 mm less than the value the guard tested,
                             // rounded to 5 places.
-                            pnl.HeaderHeight = Math.Round(pnl.HeaderHeight + mUnit.UnitConvertTo(iValue, UnitTypes.TwoHundredForthOfMillimeters, UnitTypes.Mm).Value - ((decimal)0.2), 5);
+                            pnl.HeaderHeight = Math.Round(pnl.HeaderHeight + mUnit.UnitConvertTo(iValue, UnitTypes.Px, UnitTypes.Mm).Value - ((decimal)0.2), 5);
                         }
                         // This runs for every overflowing item, whether or not the header was
                         // allowed to grow.
@@ -326,9 +326,9 @@ namespace JALRABEX.WinApp.frmUI
                        
                         // The footer uses the same guard, but it rounds to 2 places and takes no
                         // 0.2 mm off.
-                        if (Math.Round(pnl.FooterHeight + mUnit.UnitConvertTo(iValue, UnitTypes.TwoHundredForthOfMillimeters, UnitTypes.Mm).Value, 2) + pnl.HeaderHeight < pnl.Height)
+                        if (Math.Round(pnl.FooterHeight + mUnit.UnitConvertTo(iValue, UnitTypes.Px, UnitTypes.Mm).Value, 2) + pnl.HeaderHeight < pnl.Height)
                         {
-                            pnl.FooterHeight = Math.Round(pnl.FooterHeight + mUnit.UnitConvertTo(iValue, UnitTypes.TwoHundredForthOfMillimeters, UnitTypes.Mm).Value, 2);
+                            pnl.FooterHeight = Math.Round(pnl.FooterHeight + mUnit.UnitConvertTo(iValue, UnitTypes.Px, UnitTypes.Mm).Value, 2);
                         }
                         RefreshLayout("pnlPaper");
                     }

@@ -2200,12 +2200,12 @@ namespace JALRABEX.WinApp.frmUI
                 // The response XML is written to the file first, and the file is then sent by its
                 // path.
                 BLu.CreateXML(CurrentAccess.sPeppolResponse, bl, code);
-                string buyerDummyResOrd = oc.SentDocument(NorsaVexDatapostDocumentType.OrderResponse, uuid, CurrentAccess.sPeppolResponse);
+                string buyerDummyResOrd = oc.SentDocument(NorsaVexDatapostDocumentType.peppolorderresponse, uuid, CurrentAccess.sPeppolResponse);
                 // The status is saved under OP with the send time taken as UTC moved by a fixed
                 // eight hours, written as yyyy-MM-dd HH:mm:ss.
                 JALRABEXPeppolDocu.SaveStatus("OP", bl.sEONum, "OrderResponse", uuid, System.DateTime.UtcNow.AddHours(8).ToString("yyyy-MM-dd HH:mm:ss"), buyerDummyResOrd);
 
-                string sBuy = oc.DownloadDocument(NorsaVexDatapostDocumentType.OrderResponse, bl.sEONum, "", true, NorsaVexDatapostNonPeppolState.Delete);
+                string sBuy = oc.DownloadDocument(NorsaVexDatapostDocumentType.peppolorderresponse, bl.sEONum, "", true, NorsaVexDatapostNonPeppolState.Delete);
 
                 //display the status message
                 if (code == "AB") txtResponse.Text = "Message acknowledgement";
@@ -2232,7 +2232,7 @@ namespace JALRABEX.WinApp.frmUI
             JALRABEXPeppolSetting ps = new JALRABEXPeppolSetting();
             ps.Load();
             NorsaVexDatapost oc = new NorsaVexDatapost(ps.ApiKey, ps.ApiSecret);
-            string str = oc.QueryDocument(NorsaVexDatapostQueryType.Last, NorsaVexDatapostResponseType.Metadata, NorsaVexDatapostDocumentType.OrderResponse, "type=1");
+            string str = oc.QueryDocument(NorsaVexDatapostQueryType.Last, NorsaVexDatapostResponseType.Metadata, NorsaVexDatapostDocumentType.peppolorderresponse, "type=1");
 
             try
             {

@@ -454,7 +454,7 @@ namespace JALRABEX.WinApp.frmUI
             JALRABEXPeppolSetting PS = new JALRABEXPeppolSetting();
             PS.Load();
             NorsaVexDatapost datapost = new NorsaVexDatapost(PS.ApiKey, PS.ApiSecret);
-            String peppolId = datapost.SentDocument(NorsaVexDatapostDocumentType.InvoiceNow, sUUID, CurrentAccess.sPeppolInvoice);
+            String peppolId = datapost.SentDocument(NorsaVexDatapostDocumentType.Invoice, sUUID, CurrentAccess.sPeppolInvoice);
 
             String transactionType = "IV";
             String referTable = BLdocu.sIVNum;

@@ -269,7 +269,7 @@ namespace JALRABEX.WinApp.frmUI
 
             NorsaVexDatapost ocd = new NorsaVexDatapost(ps.ApiKey, ps.ApiSecret);
 
-            string qryresult = ocd.QueryDocument(NorsaVexDatapostQueryType.Receiver, NorsaVexDatapostResponseType.JSON, NorsaVexDatapostDocumentType.PurchaseOrder, "type=2");
+            string qryresult = ocd.QueryDocument(NorsaVexDatapostQueryType.Receiver, NorsaVexDatapostResponseType.JSON, NorsaVexDatapostDocumentType.peppolorder, "type=2");
 
             try
             {
@@ -329,7 +329,7 @@ namespace JALRABEX.WinApp.frmUI
                     string sPeppolId = grdInvoice.Rows[e.RowIndex].Cells["cId"].Value.ToString();
                     if(sType == "IR") sContent = ocd.DownloadDocument(NorsaVexDatapostDocumentType.Invoice, sDocNo, sPeppolId, true, NorsaVexDatapostNonPeppolState.Exclude);
                     else if (sType == "CR") sContent = ocd.DownloadDocument(NorsaVexDatapostDocumentType.CreditNote, sDocNo, sPeppolId, true, NorsaVexDatapostNonPeppolState.Exclude);
-                    else if (sType == "OR") sContent = ocd.DownloadDocument(NorsaVexDatapostDocumentType.PurchaseOrder, sDocNo, sPeppolId, true, NorsaVexDatapostNonPeppolState.Exclude);
+                    else if (sType == "OR") sContent = ocd.DownloadDocument(NorsaVexDatapostDocumentType.peppolorder, sDocNo, sPeppolId, true, NorsaVexDatapostNonPeppolState.Exclude);
 
                     // Closing right after the download is how the content reaches the caller,
                     // which reads sContent after the window closes. This line is only reached for

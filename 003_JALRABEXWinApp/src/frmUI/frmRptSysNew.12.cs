@@ -151,7 +151,7 @@ namespace JALRABEX.WinApp.frmUI
                                         ((IReportControl)item).Location.Top);
 
                     ((IReportControl)item).Location = new LocationClass(((IReportControl)item).Location.Left,
-                             mUnit.UnitConvertTo((decimal)Distance / ((IReportControl)item).RatioFactor, UnitTypes.In, UnitTypes.Point).Value);
+                             mUnit.UnitConvertTo((decimal)Distance / ((IReportControl)item).RatioFactor, UnitTypes.In, UnitTypes.Px).Value);
 
                     width = ((IReportControl)item).Location.Left - DataToInsert.Left;
                     height = ((IReportControl)item).Location.Top - DataToInsert.Top;
@@ -301,7 +301,7 @@ namespace JALRABEX.WinApp.frmUI
                                         ((IReportControl)item).Location.Top);
 
                     ((IReportControl)item).Location = new LocationClass(((IReportControl)item).Location.Left,
-                        mUnit.UnitConvertTo((decimal)(mSelectedControl.Location.Y - (item.Height - mSelectedControl.Height)) / ((IReportControl)item).RatioFactor, UnitTypes.In, UnitTypes.Point).Value);
+                        mUnit.UnitConvertTo((decimal)(mSelectedControl.Location.Y - (item.Height - mSelectedControl.Height)) / ((IReportControl)item).RatioFactor, UnitTypes.In, UnitTypes.Px).Value);
 
                     width = ((IReportControl)item).Location.Left - DataToInsert.Left;
                     height = ((IReportControl)item).Location.Top - DataToInsert.Top;
@@ -374,7 +374,7 @@ namespace JALRABEX.WinApp.frmUI
                 ((IReportControl)mSelectedControls[i]).Location.Top);
 
                 ((IReportControl)mSelectedControls[i]).Location = new LocationClass(((IReportControl)mSelectedControls[i]).Location.Left,
-                               mUnit.UnitConvertTo(((decimal)(mSelectedControls[i - 1].Location.Y + mSelectedControls[i - 1].Height) + space) / ((IReportControl)mSelectedControls[i]).RatioFactor, UnitTypes.In, UnitTypes.Point).Value);
+                               mUnit.UnitConvertTo(((decimal)(mSelectedControls[i - 1].Location.Y + mSelectedControls[i - 1].Height) + space) / ((IReportControl)mSelectedControls[i]).RatioFactor, UnitTypes.In, UnitTypes.Px).Value);
 
                 width = ((IReportControl)mSelectedControls[i]).Location.Left - DataToInsert.Left;
                 height = ((IReportControl)mSelectedControls[i]).Location.Top - DataToInsert.Top;
@@ -603,7 +603,7 @@ namespace JALRABEX.WinApp.frmUI
                                         ((IReportControl)item).Location.Top);
 
                     ((IReportControl)item).Location = new LocationClass(
-                             mUnit.UnitConvertTo((decimal)(Distance) / ((IReportControl)item).RatioFactor, UnitTypes.In, UnitTypes.Point).Value, ((IReportControl)item).Location.Top);
+                             mUnit.UnitConvertTo((decimal)(Distance) / ((IReportControl)item).RatioFactor, UnitTypes.In, UnitTypes.Px).Value, ((IReportControl)item).Location.Top);
 
                     width = ((IReportControl)item).Location.Left - DataToInsert.Left;
                     height = ((IReportControl)item).Location.Top - DataToInsert.Top;
@@ -715,7 +715,7 @@ namespace JALRABEX.WinApp.frmUI
                                         ((IReportControl)item).Location.Top);
 
                     ((IReportControl)item).Location = new LocationClass(
-                        mUnit.UnitConvertTo((decimal)(item.Parent.Width - 1) / ((IReportControl)item).RatioFactor, UnitTypes.In, UnitTypes.Point).Value - ((IReportControl)item).Size.Width, ((IReportControl)item).Location.Top);
+                        mUnit.UnitConvertTo((decimal)(item.Parent.Width - 1) / ((IReportControl)item).RatioFactor, UnitTypes.In, UnitTypes.Px).Value - ((IReportControl)item).Size.Width, ((IReportControl)item).Location.Top);
 
                     width = ((IReportControl)item).Location.Left - DataToInsert.Left;
                     height = ((IReportControl)item).Location.Top - DataToInsert.Top;
@@ -750,7 +750,7 @@ namespace JALRABEX.WinApp.frmUI
 
             PaperSize ps = (PaperSize)pnlPaper.Tag;
             // The height is rounded to 5 decimals before it is stored in the PaperSize.
-            ps.HeaderHeight = Math.Round(mUnit.UnitConvertTo((decimal)Distance, UnitTypes.In, UnitTypes.Point).Value, 5);
+            ps.HeaderHeight = Math.Round(mUnit.UnitConvertTo((decimal)Distance, UnitTypes.In, UnitTypes.Px).Value, 5);
 
             ChangeDisaplyByPaperSize();
             propGrid.Refresh();
@@ -799,7 +799,7 @@ namespace JALRABEX.WinApp.frmUI
                 Distance = splInnerContainer2.Height - e.Y;
 
             PaperSize ps = (PaperSize)pnlPaper.Tag;
-            ps.FooterHeight = Math.Round(mUnit.UnitConvertTo((decimal)Distance, UnitTypes.In, UnitTypes.Point).Value, 5);
+            ps.FooterHeight = Math.Round(mUnit.UnitConvertTo((decimal)Distance, UnitTypes.In, UnitTypes.Px).Value, 5);
 
             ChangeDisaplyByPaperSize();
             propGrid.Refresh();
@@ -895,15 +895,15 @@ namespace JALRABEX.WinApp.frmUI
                         int intWidth = 0;
                         // The first column is made 2 narrower after conversion.
                         if (c.Index == 0)
-                            intWidth = Math.Round(mUnit.UnitConvertTo(rdgv.Size.Width * ps.ZoomFactor, UnitTypes.Point, UnitTypes.In).Value - width).ToInt32();
+                            intWidth = Math.Round(mUnit.UnitConvertTo(rdgv.Size.Width * ps.ZoomFactor, UnitTypes.Px, UnitTypes.In).Value - width).ToInt32();
                         else
-                            intWidth = Math.Round(mUnit.UnitConvertTo(rdgv.Size.Width * ps.ZoomFactor, UnitTypes.Point, UnitTypes.In).Value).ToInt32();
+                            intWidth = Math.Round(mUnit.UnitConvertTo(rdgv.Size.Width * ps.ZoomFactor, UnitTypes.Px, UnitTypes.In).Value).ToInt32();
 
                         // Each tagged cell sets its whole column's width and its row's height. The
                         // last tagged cell in a column therefore decides that column's width.
                         // Untagged cells change nothing.
                         c.Width = intWidth;
-                        int Height = Math.Round(mUnit.UnitConvertTo(rdgv.Size.Height * ps.ZoomFactor, UnitTypes.Point, UnitTypes.In).Value).ToInt32();
+                        int Height = Math.Round(mUnit.UnitConvertTo(rdgv.Size.Height * ps.ZoomFactor, UnitTypes.Px, UnitTypes.In).Value).ToInt32();
                         r.Height = Height;
                     }
                 }

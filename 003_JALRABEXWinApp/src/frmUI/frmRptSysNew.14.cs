@@ -50,8 +50,8 @@ namespace JALRABEX.WinApp.frmUI
                 // Each new cell gets its own ReportDataGridViewTextBox in its Tag. The list of
                 // these goes to the undo record so the cells can be restored.
                 ReportDataGridViewTextBox aCell = new ReportDataGridViewTextBox();
-                aCell.Size = new SizeClass(this.mUnit.UnitConvertTo((decimal)this.dgvView.Rows[this.mDGViewRowIndex].Cells[aColumn.Index].Size.Width, UnitTypes.m100th_Inch, UnitTypes.Px).Value,
-                    this.mUnit.UnitConvertTo((decimal)this.dgvView.Rows[this.mDGViewRowIndex].Cells[aColumn.Index].Size.Height, UnitTypes.m100th_Inch, UnitTypes.Px).Value);
+                aCell.Size = new SizeClass(this.mUnit.UnitConvertTo((decimal)this.dgvView.Rows[this.mDGViewRowIndex].Cells[aColumn.Index].Size.Width, UnitTypes.Px, UnitTypes.Px).Value,
+                    this.mUnit.UnitConvertTo((decimal)this.dgvView.Rows[this.mDGViewRowIndex].Cells[aColumn.Index].Size.Height, UnitTypes.Px, UnitTypes.Px).Value);
                 aCell.Font.FontFamily = this.dgvView.Rows[this.mDGViewRowIndex].Cells[aColumn.Index].Style.Font.FontFamily.Name;
                 aCell.Font.FontSize = (decimal)this.dgvView.Rows[this.mDGViewRowIndex].Cells[aColumn.Index].Style.Font.Size;
                 aCell.ColumnIndex = aColumn.Index;
@@ -196,8 +196,8 @@ namespace JALRABEX.WinApp.frmUI
                     }
 
                     ReportDataGridViewTextBox aCell = new ReportDataGridViewTextBox();
-                    aCell.Size = new SizeClass(this.mUnit.UnitConvertTo((decimal)this.dgvView.Rows[this.mDGViewRowIndex].Cells[aColumn.Index].Size.Width, UnitTypes.m100th_Inch, UnitTypes.Px).Value,
-                        this.mUnit.UnitConvertTo((decimal)this.dgvView.Rows[this.mDGViewRowIndex].Cells[aColumn.Index].Size.Height, UnitTypes.m100th_Inch, UnitTypes.Px).Value);
+                    aCell.Size = new SizeClass(this.mUnit.UnitConvertTo((decimal)this.dgvView.Rows[this.mDGViewRowIndex].Cells[aColumn.Index].Size.Width, UnitTypes.Px, UnitTypes.Px).Value,
+                        this.mUnit.UnitConvertTo((decimal)this.dgvView.Rows[this.mDGViewRowIndex].Cells[aColumn.Index].Size.Height, UnitTypes.Px, UnitTypes.Px).Value);
                     aCell.Font.FontFamily = this.dgvView.Rows[this.mDGViewRowIndex].Cells[aColumn.Index].Style.Font.FontFamily.Name;
                     aCell.Font.FontSize = (decimal)this.dgvView.Rows[this.mDGViewRowIndex].Cells[aColumn.Index].Style.Font.Size;
                     aCell.ColumnIndex = aColumn.Index;
@@ -253,8 +253,8 @@ namespace JALRABEX.WinApp.frmUI
                         }
 
                         ReportDataGridViewTextBox aCell = new ReportDataGridViewTextBox();
-                        aCell.Size = new SizeClass(this.mUnit.UnitConvertTo((decimal)this.dgvView.Rows[this.mDGViewRowIndex + 1].Cells[aColumn.Index].Size.Width, UnitTypes.m100th_Inch, UnitTypes.Px).Value,
-                            this.mUnit.UnitConvertTo((decimal)this.dgvView.Rows[this.mDGViewRowIndex + 1].Cells[aColumn.Index].Size.Height, UnitTypes.m100th_Inch, UnitTypes.Px).Value);
+                        aCell.Size = new SizeClass(this.mUnit.UnitConvertTo((decimal)this.dgvView.Rows[this.mDGViewRowIndex + 1].Cells[aColumn.Index].Size.Width, UnitTypes.Px, UnitTypes.Px).Value,
+                            this.mUnit.UnitConvertTo((decimal)this.dgvView.Rows[this.mDGViewRowIndex + 1].Cells[aColumn.Index].Size.Height, UnitTypes.Px, UnitTypes.Px).Value);
                         aCell.Font.FontFamily = this.dgvView.Rows[this.mDGViewRowIndex + 1].Cells[aColumn.Index].Style.Font.FontFamily.Name;
                         aCell.Font.FontSize = (decimal)this.dgvView.Rows[this.mDGViewRowIndex + 1].Cells[aColumn.Index].Style.Font.Size;
                         aCell.ColumnIndex = aColumn.Index;
@@ -378,8 +378,8 @@ namespace JALRABEX.WinApp.frmUI
                     }
 
                     ReportDataGridViewTextBox aCell = new ReportDataGridViewTextBox();
-                    aCell.Size = new SizeClass(this.mUnit.UnitConvertTo((decimal)this.dgvView.Rows[this.mDGViewRowIndex + 1].Cells[aColumn.Index].Size.Width, UnitTypes.m100th_Inch, UnitTypes.Px).Value,
-                        this.mUnit.UnitConvertTo((decimal)this.dgvView.Rows[this.mDGViewRowIndex + 1].Cells[aColumn.Index].Size.Height, UnitTypes.m100th_Inch, UnitTypes.Px).Value);
+                    aCell.Size = new SizeClass(this.mUnit.UnitConvertTo((decimal)this.dgvView.Rows[this.mDGViewRowIndex + 1].Cells[aColumn.Index].Size.Width, UnitTypes.Px, UnitTypes.Px).Value,
+                        this.mUnit.UnitConvertTo((decimal)this.dgvView.Rows[this.mDGViewRowIndex + 1].Cells[aColumn.Index].Size.Height, UnitTypes.Px, UnitTypes.Px).Value);
                     aCell.Font.FontFamily = this.dgvView.Rows[this.mDGViewRowIndex + 1].Cells[aColumn.Index].Style.Font.FontFamily.Name;
                     aCell.Font.FontSize = (decimal)this.dgvView.Rows[this.mDGViewRowIndex + 1].Cells[aColumn.Index].Style.Font.Size;
                     aCell.ColumnIndex = aColumn.Index;

@@ -596,10 +596,10 @@ namespace JALRABEX.WinApp.frmUI
             string sNodeFooter = doc.ChildNodes[0]["Footer"].OuterXml;
             mCodeString = doc.ChildNodes[0]["Code"].InnerXml;
             XmlNode node = doc.ChildNodes[0]["Body"];
-            mPaperSize.Left = mUnit.UnitConvertTo(JALRABEXConvert.ToDecimal(JALRABEXXml.GetAttributes(node["Rows"], "LeftMargin")), UnitTypes.Ansi, UnitTypes.Cm).Value;
-            mPaperSize.Right = mUnit.UnitConvertTo(JALRABEXConvert.ToDecimal(JALRABEXXml.GetAttributes(node["Rows"], "RightMargin")), UnitTypes.Ansi, UnitTypes.Cm).Value;
-            mPaperSize.Top = mUnit.UnitConvertTo(JALRABEXConvert.ToDecimal(JALRABEXXml.GetAttributes(node["Rows"], "TopMargin")), UnitTypes.Ansi, UnitTypes.Cm).Value;
-            mPaperSize.Bottom = mUnit.UnitConvertTo(JALRABEXConvert.ToDecimal(JALRABEXXml.GetAttributes(node["Rows"], "BottomMargin")), UnitTypes.Ansi, UnitTypes.Cm).Value;
+            mPaperSize.Left = mUnit.UnitConvertTo(JALRABEXConvert.ToDecimal(JALRABEXXml.GetAttributes(node["Rows"], "LeftMargin")), UnitTypes.Cm, UnitTypes.Cm).Value;
+            mPaperSize.Right = mUnit.UnitConvertTo(JALRABEXConvert.ToDecimal(JALRABEXXml.GetAttributes(node["Rows"], "RightMargin")), UnitTypes.Cm, UnitTypes.Cm).Value;
+            mPaperSize.Top = mUnit.UnitConvertTo(JALRABEXConvert.ToDecimal(JALRABEXXml.GetAttributes(node["Rows"], "TopMargin")), UnitTypes.Cm, UnitTypes.Cm).Value;
+            mPaperSize.Bottom = mUnit.UnitConvertTo(JALRABEXConvert.ToDecimal(JALRABEXXml.GetAttributes(node["Rows"], "BottomMargin")), UnitTypes.Cm, UnitTypes.Cm).Value;
             mPaperSize.BodyColumns = JALRABEXXml.GetAttributes(node["Rows"], "Master");
 
             ReportDataGridView mDGView = new ReportDataGridView();
@@ -607,15 +607,15 @@ namespace JALRABEX.WinApp.frmUI
             dgvView.Tag = mDGView;
 
             XmlNode nodeheader = doc.ChildNodes[0]["Header"];
-            mPaperSize.HeaderHeight = mUnit.UnitConvertTo(JALRABEXConvert.ToDecimal(JALRABEXXml.GetAttributes(nodeheader["Page"], "Height")), UnitTypes.Ansi, UnitTypes.Cm).Value;
-            mPaperSize.HeaderAdjHeight = mUnit.UnitConvertTo(JALRABEXConvert.ToDecimal(JALRABEXXml.GetAttributes(nodeheader["Page"], "HeightAdj")), UnitTypes.Ansi, UnitTypes.Cm).Value;
+            mPaperSize.HeaderHeight = mUnit.UnitConvertTo(JALRABEXConvert.ToDecimal(JALRABEXXml.GetAttributes(nodeheader["Page"], "Height")), UnitTypes.Cm, UnitTypes.Cm).Value;
+            mPaperSize.HeaderAdjHeight = mUnit.UnitConvertTo(JALRABEXConvert.ToDecimal(JALRABEXXml.GetAttributes(nodeheader["Page"], "HeightAdj")), UnitTypes.Cm, UnitTypes.Cm).Value;
             // Paper height and width are read as stored, with no unit conversion.
             mPaperSize.Height = JALRABEXConvert.ToDecimal(JALRABEXXml.GetAttributes(nodeheader["Page"], "PaperHeight"));
             mPaperSize.Width = JALRABEXConvert.ToDecimal(JALRABEXXml.GetAttributes(nodeheader["Page"], "PaperWidth"));
             mPaperSize.Paper = JALRABEXXml.GetAttributes(nodeheader["Page"], "Paper");
             XmlNode nodefooter = doc.ChildNodes[0]["Footer"];
-            mPaperSize.FooterHeight = mUnit.UnitConvertTo(JALRABEXConvert.ToDecimal(JALRABEXXml.GetAttributes(nodefooter["Page"], "Height")), UnitTypes.Ansi, UnitTypes.Cm).Value;
-            mPaperSize.FooterAdjHeight = mUnit.UnitConvertTo(JALRABEXConvert.ToDecimal(JALRABEXXml.GetAttributes(nodefooter["Page"], "HeightAdj")), UnitTypes.Ansi, UnitTypes.Cm).Value;
+            mPaperSize.FooterHeight = mUnit.UnitConvertTo(JALRABEXConvert.ToDecimal(JALRABEXXml.GetAttributes(nodefooter["Page"], "Height")), UnitTypes.Cm, UnitTypes.Cm).Value;
+            mPaperSize.FooterAdjHeight = mUnit.UnitConvertTo(JALRABEXConvert.ToDecimal(JALRABEXXml.GetAttributes(nodefooter["Page"], "HeightAdj")), UnitTypes.Cm, UnitTypes.Cm).Value;
 
             // Panels are resized to the new paper before controls are loaded into them.
             ChangeDisaplyByPaperSize();
@@ -624,7 +624,7 @@ namespace JALRABEX.WinApp.frmUI
             LoadControlList(pnlHeader.Name);
             // LoadControl reports an amount in Ansi units through mHeaderHeight. It is converted
             // to centimetres and subtracted from the header height.
-            mPaperSize.HeaderHeight = mPaperSize.HeaderHeight  - mUnit.UnitConvertTo(mHeaderHeight, UnitTypes.Ansi, UnitTypes.Cm).Value;
+            mPaperSize.HeaderHeight = mPaperSize.HeaderHeight  - mUnit.UnitConvertTo(mHeaderHeight, UnitTypes.Cm, UnitTypes.Cm).Value;
 
             LoadControl(sNodeFooter, pnlFooter, ref mHeaderHeight, 0, false);
             LoadControlList(pnlFooter.Name);

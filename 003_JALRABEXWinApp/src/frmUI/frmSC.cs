@@ -1094,7 +1094,7 @@ namespace JALRABEX.WinApp.frmUI
             JALRABEXPeppolSetting Pepppol = new JALRABEXPeppolSetting();
             Pepppol.Load();
             NorsaVexDatapost oInvoice = new NorsaVexDatapost(Pepppol.ApiKey, Pepppol.ApiSecret);
-            String sResult = oInvoice.SentDocument(NorsaVexDatapostDocumentType.Credit, sPeppolUUID, CurrentAccess.sPeppolCredit);
+            String sResult = oInvoice.SentDocument(NorsaVexDatapostDocumentType.CreditNote, sPeppolUUID, CurrentAccess.sPeppolCredit);
             // The status timestamp is UTC shifted forward eight hours, not the machine's local
             // time.
             JALRABEXPeppolDocu.SaveStatus("SC", BLdocu.sCDNum, "CreditNote", sPeppolUUID, DateTime.UtcNow.AddHours(8).ToString("yyyy-MM-dd HH:mm:ss"), sResult); //SaveStatus

@@ -123,7 +123,7 @@ namespace JALRABEX.WinApp.frmUI
                 setting.Load();
                 NorsaVexDatapost oi = new NorsaVexDatapost(setting.ApiKey, setting.ApiSecret);
                 norsavex.CreateXML(CurrentAccess.sPeppolResponse, (SI)BLdocu, code, action, reason, desc);
-                string reponse = oi.SentDocument(NorsaVexDatapostDocumentType.AP_RECEIVED_INVOICE_RESPONSE, uuid, CurrentAccess.sPeppolResponse);
+                string reponse = oi.SentDocument(NorsaVexDatapostDocumentType.peppolinvoiceresponse, uuid, CurrentAccess.sPeppolResponse);
                 // The timestamp is UTC shifted by a fixed eight hours, not the machine's local
                 // zone. For example, 02:00 UTC is stored as 10:00.
                 JALRABEXPeppolDocu.SaveStatus("OP",si.sSINum, "InvoiceResponse", uuid, DateTime.UtcNow.AddHours(8).ToString("yyyy-MM-dd HH:mm:ss"), reponse);
@@ -145,7 +145,7 @@ namespace JALRABEX.WinApp.frmUI
             NorsaVexDatapost oi = new NorsaVexDatapost(setting.ApiKey, setting.ApiSecret);
             // This query runs outside the try, so a failure here reaches the caller.
             // UpdateResponse catches it.
-            string response = oi.QueryDocument(NorsaVexDatapostQueryType.RECEIVED_BY_REFERENCE_NO, NorsaVexDatapostResponseType.JSON_FULL_30DAYS, NorsaVexDatapostDocumentType.AP_RECEIVED_INVOICE_RESPONSE, "type=1");   
+            string response = oi.QueryDocument(NorsaVexDatapostQueryType.RECEIVED_BY_REFERENCE_NO, NorsaVexDatapostResponseType.JSON_FULL_30DAYS, NorsaVexDatapostDocumentType.peppolinvoiceresponse, "type=1");   
 
             try
             {
