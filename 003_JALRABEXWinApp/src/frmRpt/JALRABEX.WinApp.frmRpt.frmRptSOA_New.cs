@@ -271,7 +271,7 @@ namespace JALRABEX.WinApp.frmRpt
             string sFooterRptPath = "";
             // Fills the header and footer template paths and the multi-page flag from the chosen
             // layout properties.
-            JALRABEXReportTemplateWriter.LoadReportDocument("SOA", this.btnProperties.Tag.ToString(), ref sHeaderRptPath, ref sFooterRptPath, ref IsMultiPage);
+            JALRABEXReportTemplateWriter.LoadReportDocument("SOA", this.btnProperties.Tag.ToString(), out sHeaderRptPath, out sFooterRptPath, out IsMultiPage);
 
             string sRptPath = CurrentAccess.sConfigPath + @"\Reports\SOA.rdlc"; 
             //find dataset

@@ -187,7 +187,7 @@ namespace JALRABEX.WinApp.frmRpt
 
                 // Fills A, B and isLandScape from the layout. A drives the ageing type and images,
                 // and B is passed on to the data load.
-                JALRABEXReportTemplateWriter.LoadReportDocument("SOA", btnProperties.Tag.ToString(), ref A, ref B, ref isLandScape);
+                JALRABEXReportTemplateWriter.LoadReportDocument("SOA", btnProperties.Tag.ToString(), out A, out B, out isLandScape);
 
                 string sRPT = CurrentAccess.sConfigPath + "\\Reports\\SOA.rdlc";
                 string sDSName = JALRABEXReportLayout.getDatasetName(sRPT, true);
@@ -268,7 +268,7 @@ namespace JALRABEX.WinApp.frmRpt
                     string A = "";
                     string B = "";
 
-                    JALRABEXReportTemplateWriter.LoadReportDocument("SOA", btnProperties.Tag.ToString(), ref A, ref B, ref isLandScape);
+                    JALRABEXReportTemplateWriter.LoadReportDocument("SOA", btnProperties.Tag.ToString(), out A, out B, out isLandScape);
 
                     string sRPT = CurrentAccess.sConfigPath + "\\Reports\\SOA.rdlc";
                     string sDSName = JALRABEXReportLayout.getDatasetName(sRPT, true);

@@ -439,9 +439,9 @@ namespace JALRABEX.WinApp.frmUI
                 // shaped.
                 JALRABEXReportTemplateWriter.LoadReportDocument(
                     sType, JALRABEXConvert.ToString(CurrentAccess.drSystemDefault["sIVDocuProperties"]), ivBL.sIVDocuProperties, "", false, 
-                    ref sPropertiesFile, ref sPages, 
-                    ref bReportEmptyLine, ref bReportFlexibleColumn, ref bReportPageNumberOnFirstPage, ref bReportTabAfterTotalAmount,
-                    ref sReportFile);
+                    out sPropertiesFile, out sPages, 
+                    out bReportEmptyLine, out bReportFlexibleColumn, out bReportPageNumberOnFirstPage, out bReportTabAfterTotalAmount,
+                    out sReportFile);
 
                 dsData = classBL.dsReportDetail(ivBL, "IV", sPages);
                 lstParameter = classBL.ReportParameterList(ivBL, dsData, sPropertiesFile);
@@ -456,9 +456,9 @@ namespace JALRABEX.WinApp.frmUI
 
                 JALRABEXReportTemplateWriter.LoadReportDocument(
                     sType, JALRABEXConvert.ToString(CurrentAccess.drSystemDefault["sQODocuProperties"]), qoBL.sQODocuProperties, "", false, 
-                    ref sPropertiesFile, ref sPages, 
-                    ref bReportEmptyLine, ref bReportFlexibleColumn, ref bReportPageNumberOnFirstPage, ref bReportTabAfterTotalAmount,
-                    ref sReportFile);
+                    out sPropertiesFile, out sPages, 
+                    out bReportEmptyLine, out bReportFlexibleColumn, out bReportPageNumberOnFirstPage, out bReportTabAfterTotalAmount,
+                    out sReportFile);
 
                 dsData = classBL.dsReportDetail(qoBL, "QO", sPages);
                 lstParameter = classBL.ReportParameterList(qoBL, dsData, sPropertiesFile);
@@ -473,9 +473,9 @@ namespace JALRABEX.WinApp.frmUI
 
                 JALRABEXReportTemplateWriter.LoadReportDocument(
                     sType, JALRABEXConvert.ToString(CurrentAccess.drSystemDefault["sDODocuProperties"]), doBL.sDODocuProperties, "", false, 
-                    ref sPropertiesFile, ref sPages, 
-                    ref bReportEmptyLine, ref bReportFlexibleColumn, ref bReportPageNumberOnFirstPage, ref bReportTabAfterTotalAmount,
-                    ref sReportFile);
+                    out sPropertiesFile, out sPages, 
+                    out bReportEmptyLine, out bReportFlexibleColumn, out bReportPageNumberOnFirstPage, out bReportTabAfterTotalAmount,
+                    out sReportFile);
 
                 dsData = classBL.dsReportDetail(doBL, "DO", sPages);
                 lstParameter = classBL.ReportParameterList(doBL, dsData, sPropertiesFile);
@@ -490,9 +490,9 @@ namespace JALRABEX.WinApp.frmUI
 
                 JALRABEXReportTemplateWriter.LoadReportDocument(
                     sType, JALRABEXConvert.ToString(CurrentAccess.drSystemDefault["sPIDocuProperties"]), piBL.sPIDocuProperties, "", false, 
-                    ref sPropertiesFile, ref sPages, 
-                    ref bReportEmptyLine, ref bReportFlexibleColumn, ref bReportPageNumberOnFirstPage, ref bReportTabAfterTotalAmount,
-                    ref sReportFile);
+                    out sPropertiesFile, out sPages, 
+                    out bReportEmptyLine, out bReportFlexibleColumn, out bReportPageNumberOnFirstPage, out bReportTabAfterTotalAmount,
+                    out sReportFile);
 
                 dsData = classBL.dsReportDetail(piBL, "PI", sPages);
                 lstParameter = classBL.ReportParameterList(piBL, dsData, sPropertiesFile);
@@ -507,9 +507,9 @@ namespace JALRABEX.WinApp.frmUI
 
                 JALRABEXReportTemplateWriter.LoadReportDocument(
                     sType, JALRABEXConvert.ToString(CurrentAccess.drSystemDefault["sPODocuProperties"]), poBL.sPODocuProperties, "", false, 
-                    ref sPropertiesFile, ref sPages, 
-                    ref bReportEmptyLine, ref bReportFlexibleColumn, ref bReportPageNumberOnFirstPage, ref bReportTabAfterTotalAmount,
-                    ref sReportFile);
+                    out sPropertiesFile, out sPages, 
+                    out bReportEmptyLine, out bReportFlexibleColumn, out bReportPageNumberOnFirstPage, out bReportTabAfterTotalAmount,
+                    out sReportFile);
 
                 dsData = classBL.dsReportDetail(poBL, "PO", sPages);
                 lstParameter = classBL.ReportParameterList(poBL, dsData, sPropertiesFile);
@@ -524,9 +524,9 @@ namespace JALRABEX.WinApp.frmUI
 
                 JALRABEXReportTemplateWriter.LoadReportDocument(
                     sType, JALRABEXConvert.ToString(CurrentAccess.drSystemDefault["sRODocuProperties"]), roBL.sRODocuProperties, "", false, 
-                    ref sPropertiesFile, ref sPages, 
-                    ref bReportEmptyLine, ref bReportFlexibleColumn, ref bReportPageNumberOnFirstPage, ref bReportTabAfterTotalAmount,
-                    ref sReportFile);
+                    out sPropertiesFile, out sPages, 
+                    out bReportEmptyLine, out bReportFlexibleColumn, out bReportPageNumberOnFirstPage, out bReportTabAfterTotalAmount,
+                    out sReportFile);
 
                 dsData = classBL.dsReportDetail(roBL, "RO", sPages);
                 lstParameter = classBL.ReportParameterList(roBL, dsData, sPropertiesFile);
@@ -541,9 +541,9 @@ namespace JALRABEX.WinApp.frmUI
 
                 JALRABEXReportTemplateWriter.LoadReportDocument(
                     sType, JALRABEXConvert.ToString(CurrentAccess.drSystemDefault["sSIDocuProperties"]), siBL.sSIDocuProperties, "", false, 
-                    ref sPropertiesFile, ref sPages, 
-                    ref bReportEmptyLine, ref bReportFlexibleColumn, ref bReportPageNumberOnFirstPage, ref bReportTabAfterTotalAmount,
-                    ref sReportFile);
+                    out sPropertiesFile, out sPages, 
+                    out bReportEmptyLine, out bReportFlexibleColumn, out bReportPageNumberOnFirstPage, out bReportTabAfterTotalAmount,
+                    out sReportFile);
 
                 dsData = classBL.dsReportDetail(siBL, "SI", sPages);
                 lstParameter = classBL.ReportParameterList(siBL, dsData, sPropertiesFile);
@@ -604,9 +604,9 @@ namespace JALRABEX.WinApp.frmUI
             // "sDNDocuProperties" for DN.
             JALRABEXReportTemplateWriter.LoadReportDocument(
                 sType, JALRABEXConvert.ToString(CurrentAccess.drSystemDefault["s" + sType + "DocuProperties"]), cdBL.sCDDocuProperties, "", false,
-                ref sPropertiesFile, ref sPages,
-                ref bReportEmptyLine, ref bReportFlexibleColumn, ref bReportPageNumberOnFirstPage, ref bReportTabAfterTotalAmount,
-                ref sReportFile);
+                out sPropertiesFile, out sPages,
+                out bReportEmptyLine, out bReportFlexibleColumn, out bReportPageNumberOnFirstPage, out bReportTabAfterTotalAmount,
+                out sReportFile);
 
             dsData = classBL.dsReportDetail(cdBL, sType, sPages);
             lstParameter = classBL.ReportParameterList(cdBL, dsData, sType, sPropertiesFile);
@@ -661,9 +661,9 @@ namespace JALRABEX.WinApp.frmUI
             // in DocuDataset2, for example "sPVDocuProperties" for PV.
             JALRABEXReportTemplateWriter.LoadReportDocument(
                 sType, JALRABEXConvert.ToString(CurrentAccess.drSystemDefault["s" + sType + "DocuProperties"]), rpBL.sRPDocuProperties, "", false,
-                ref sPropertiesFile, ref sPages,
-                ref bReportEmptyLine, ref bReportFlexibleColumn, ref bReportPageNumberOnFirstPage, ref bReportTabAfterTotalAmount,
-                ref sReportFile);
+                out sPropertiesFile, out sPages,
+                out bReportEmptyLine, out bReportFlexibleColumn, out bReportPageNumberOnFirstPage, out bReportTabAfterTotalAmount,
+                out sReportFile);
 
             dsData = classBL.dsReportDetail(rpBL, sType, sPages);
             lstParameter = classBL.ReportParameterList(rpBL, dsData, sType, sPropertiesFile);
@@ -699,9 +699,9 @@ namespace JALRABEX.WinApp.frmUI
 
                 JALRABEXReportTemplateWriter.LoadReportDocument(
                     sType, JALRABEXConvert.ToString(CurrentAccess.drSystemDefault["sPCDocuProperties"]), pcBL.sPCDocuProperties, "", false, 
-                    ref sPropertiesFile, ref sPages, 
-                    ref bReportEmptyLine, ref bReportFlexibleColumn, ref bReportPageNumberOnFirstPage, ref bReportTabAfterTotalAmount,
-                    ref sReportFile);
+                    out sPropertiesFile, out sPages, 
+                    out bReportEmptyLine, out bReportFlexibleColumn, out bReportPageNumberOnFirstPage, out bReportTabAfterTotalAmount,
+                    out sReportFile);
 
                 dsData = classBL.dsReportDetail(pcBL, "PC", sPages);
                 lstParameter = classBL.ReportParameterList(pcBL, dsData, sPropertiesFile);
@@ -718,9 +718,9 @@ namespace JALRABEX.WinApp.frmUI
 
                 JALRABEXReportTemplateWriter.LoadReportDocument(
                     sType, JALRABEXConvert.ToString(CurrentAccess.drSystemDefault["sJEDocuProperties"]), jeBL.sJEDocuProperties, "", false, 
-                    ref sPropertiesFile, ref sPages, 
-                    ref bReportEmptyLine, ref bReportFlexibleColumn, ref bReportPageNumberOnFirstPage, ref bReportTabAfterTotalAmount,
-                    ref sReportFile);
+                    out sPropertiesFile, out sPages, 
+                    out bReportEmptyLine, out bReportFlexibleColumn, out bReportPageNumberOnFirstPage, out bReportTabAfterTotalAmount,
+                    out sReportFile);
 
                 dsData = classBL.dsReportDetail(jeBL, "JE", sPages);
                 lstParameter = classBL.ReportParameterList(jeBL, dsData, sPropertiesFile);

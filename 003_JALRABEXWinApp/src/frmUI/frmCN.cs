@@ -160,7 +160,7 @@ namespace JALRABEX.WinApp.frmUI
                 dh.LoadByPK(CurrentId);
 
                 JALRABEXReportTemplateWriter.LoadReportDocument("CN", CurrentAccess.drSystemDefault["sCNDocuProperties"] + "", hd.sCDDocuProperties, PrintProperties, bRecreateReport,
-                    ref sRptLayoutCode, ref sLayoutPath, ref isShowAttachment, ref isShowProductImage, ref isShowSignature, ref isShowRemarks, ref sReportDefinition);
+                    out sRptLayoutCode, out sLayoutPath, out isShowAttachment, out isShowProductImage, out isShowSignature, out isShowRemarks, out sReportDefinition);
                 ds = BLdocu.dsReportDetail(dh, "CN", sLayoutPath);
                 parm = BLdocu.ReportParameterList(dh, ds, "CN", sRptLayoutCode);
                 sCurrency = dh.sCurrencyCode;
@@ -174,7 +174,7 @@ namespace JALRABEX.WinApp.frmUI
                 setReportViewerPrint(!hd.isPrintLH);
 
                 JALRABEXReportTemplateWriter.LoadReportDocument("CN", CurrentAccess.drSystemDefault["sCNDocuProperties"] + "", hd.sCDDocuProperties, PrintProperties, bRecreateReport,
-                    ref sRptLayoutCode, ref sLayoutPath, ref isShowAttachment, ref isShowProductImage, ref isShowSignature, ref isShowRemarks, ref sReportDefinition);
+                    out sRptLayoutCode, out sLayoutPath, out isShowAttachment, out isShowProductImage, out isShowSignature, out isShowRemarks, out sReportDefinition);
                 ds = BLdocu.dsReportDetail(hd, "CN", sLayoutPath);
                 parm = BLdocu.ReportParameterList(hd, ds, "CN", sRptLayoutCode);
                 sCurrency = hd.sCurrencyCode;
@@ -1548,7 +1548,7 @@ namespace JALRABEX.WinApp.frmUI
             if (FormDisplay == FormDisplayEnum.Yes) return;
 
             int iRow = 0, iRowToCopy = -1;
-            JALRABEXUtility.getRowsToCopy(grdDetail, e.RowIndex, ref iRow, ref iRowToCopy);
+            JALRABEXUtility.getRowsToCopy(grdDetail, e.RowIndex, out iRow, out iRowToCopy);
             // copy value
             if (iRowToCopy >= 0)
             {

@@ -1211,13 +1211,13 @@ namespace JALRABEX.WinApp.frmUI {
 					dt1.sCDDocuProperties,
 					PrintProperties,
 					bRecreateReport,
-					ref sCompanyTaxOptions,
-					ref sDetailColumnOption,
-					ref bLabel,
-					ref bOmitSalesPerson,
-					ref bOmitSerial,
-					ref bOmitCaptionCase,
-					ref sMode );
+					out sCompanyTaxOptions,
+					out sDetailColumnOption,
+					out bLabel,
+					out bOmitSalesPerson,
+					out bOmitSerial,
+					out bOmitCaptionCase,
+					out sMode );
 
 				ds = BLdocu.dsReportDetail( dt2,
 									"DN",
@@ -1242,13 +1242,13 @@ namespace JALRABEX.WinApp.frmUI {
 					dt.sCDDocuProperties,
 					PrintProperties,
 					bRecreateReport,
-					ref sCompanyTaxOptions,
-					ref sDetailColumnOption,
-					ref bLabel,
-					ref bOmitSalesPerson,
-					ref bOmitSerial,
-					ref bOmitCaptionCase,
-					ref sMode );
+					out sCompanyTaxOptions,
+					out sDetailColumnOption,
+					out bLabel,
+					out bOmitSalesPerson,
+					out bOmitSerial,
+					out bOmitCaptionCase,
+					out sMode );
 
 				ds = BLdocu.dsReportDetail( dt,
 									"DN",
@@ -2531,7 +2531,7 @@ namespace JALRABEX.WinApp.frmUI {
 			// Row preparation is skipped while FormShow fills the grid, so loaded rows keep their
 			// saved job, tax and remark.
 			int iRow = 0, iCopyRow = 0;
-			JALRABEXUtility.getRowsToCopy( grdDetail, e.RowIndex, ref iRow, ref iCopyRow );
+			JALRABEXUtility.getRowsToCopy( grdDetail, e.RowIndex, out iRow, out iCopyRow );
 			if( iCopyRow >= 0 )
 				JALRABEXUtility.CopyGrdCell( grdDetail.Rows[iRow], grdDetail.Rows[iCopyRow], new string[] { "DetailJob" } );
 

@@ -166,7 +166,7 @@ namespace JALRABEX.WinApp.frmUI
             int iCell = 0, cRow = 0;
             // iCell receives the index of the added row. cRow receives the row to copy from, or a
             // negative value when there is none.
-            JALRABEXUtility.getRowsToCopy(grdDetail, e.RowIndex, ref iCell, ref cRow);
+            JALRABEXUtility.getRowsToCopy(grdDetail, e.RowIndex, out iCell, out cRow);
 
             if (cRow >= 0)
                 JALRABEXUtility.CopyGrdCell(grdDetail.Rows[iCell], grdDetail.Rows[cRow], "DetailJob", "DetailWarehouse", "DetailLocation");

@@ -241,7 +241,7 @@ namespace JALRABEX.WinApp.frmUI
                 doc.LoadByPK(TranId);
 
                 //Create Report Template From Doc Property
-                JALRABEXReportTemplateWriter.LoadReportDocument("DO", Convert.ToString(CurrentAccess.drSystemDefault["sDODocuProperties"]), doc.sDODocuProperties, PrintProperties, bRecreateReport, ref sReportDocuProperties, ref sDocuType, ref bPrint, ref bPrice, ref bAddress, ref bRefAddr, ref sFormPreview);
+                JALRABEXReportTemplateWriter.LoadReportDocument("DO", Convert.ToString(CurrentAccess.drSystemDefault["sDODocuProperties"]), doc.sDODocuProperties, PrintProperties, bRecreateReport, out sReportDocuProperties, out sDocuType, out bPrint, out bPrice, out bAddress, out bRefAddr, out sFormPreview);
 
 
                 //Load Report Dataset from DO_Log
@@ -270,7 +270,7 @@ namespace JALRABEX.WinApp.frmUI
                 setReportViewerPrint(!doc.isPrintLH);
 
                 //Create Report Template From Doc Property
-                JALRABEXReportTemplateWriter.LoadReportDocument("DO", Convert.ToString(CurrentAccess.drSystemDefault["sDODocuProperties"]), doc.sDODocuProperties, PrintProperties, bRecreateReport, ref sReportDocuProperties, ref sDocuType, ref bPrint, ref bPrice, ref bAddress, ref bRefAddr, ref sFormPreview);
+                JALRABEXReportTemplateWriter.LoadReportDocument("DO", Convert.ToString(CurrentAccess.drSystemDefault["sDODocuProperties"]), doc.sDODocuProperties, PrintProperties, bRecreateReport, out sReportDocuProperties, out sDocuType, out bPrint, out bPrice, out bAddress, out bRefAddr, out sFormPreview);
 
                 //Create Report Dataset
                 ds = BLdocu.dsReportDetail(doc, "DO", sDocuType);

@@ -381,7 +381,7 @@ namespace JALRABEX.WinApp.frmUI
                 if (sCode != "")
                 {
                     String sReportTemplate = "";
-                    JALRABEXReportTemplateWriter.LoadReportDocument(sType, sCode, ref sReportTemplate);
+                    JALRABEXReportTemplateWriter.LoadReportDocument(sType, sCode, out sReportTemplate);
 
                     DataSet dsReportDetail = JALRABEXReportLayout.dsReportDetail();
                     List<string> sReportParameter = JALRABEXReportLayout.ReportParameterList();

@@ -673,7 +673,7 @@ namespace JALRABEX.WinApp.frmUI
                 return;
 
             int NewRow = 0, RowToCopy = 0;
-            JALRABEXUtility.getRowsToCopy(grdDetail, e.RowIndex, ref NewRow, ref RowToCopy);
+            JALRABEXUtility.getRowsToCopy(grdDetail, e.RowIndex, out NewRow, out RowToCopy);
             if (RowToCopy >= 0)
                 JALRABEXUtility.CopyGrdCell(grdDetail.Rows[NewRow], grdDetail.Rows[RowToCopy], new string[] { "DetailJob", "DetailWarehouse", "DetailLocation" });
 

@@ -178,8 +178,8 @@ namespace JALRABEX.WinApp.frmUI
                 {
                     if (node.Attributes["Name"].Value == "Custom")
                     {
-                        envelopesize.Width = ToInt32(node.Attributes["Width"].Value);
-                        envelopesize.Height = ToInt32(node.Attributes["Height"].Value);
+                        envelopesize.Width = JALRABEXConvert.ToInt32(node.Attributes["Width"].Value);
+                        envelopesize.Height = JALRABEXConvert.ToInt32(node.Attributes["Height"].Value);
                     }
                     else
                     {
@@ -207,27 +207,27 @@ namespace JALRABEX.WinApp.frmUI
                         break;
 
                     case "Left":
-                        addressContent.Left = ToDecimal(item.InnerText);
+                        addressContent.Left = JALRABEXConvert.ToDecimal(item.InnerText);
                         break;
 
                     case "Top":
-                        addressContent.Top = ToDecimal(item.InnerText);
+                        addressContent.Top = JALRABEXConvert.ToDecimal(item.InnerText);
                         break;
 
                     case "Width":
-                        addressContent.Width = ToDecimal(item.InnerText);
+                        addressContent.Width = JALRABEXConvert.ToDecimal(item.InnerText);
                         break;
 
                     case "Height":
-                        addressContent.Height = ToDecimal(item.InnerText);
+                        addressContent.Height = JALRABEXConvert.ToDecimal(item.InnerText);
                         break;
 
                     case "Size":
-                        addressContent.FontSize = ToInt32(item.InnerText);
+                        addressContent.FontSize = JALRABEXConvert.ToInt32(item.InnerText);
                         break;
 
                     case "Space":
-                        int space = ToInt32(item.InnerText);
+                        int space = JALRABEXConvert.ToInt32(item.InnerText);
                         // Older records stored the spacing as Size + 1 under "Space", so it is
                         // reduced by one here. "LSpace", which getXMLString writes now, holds the
                         // value as is. If both appear, the later child wins.
@@ -236,7 +236,7 @@ namespace JALRABEX.WinApp.frmUI
                         break;
 
                     case "LSpace":
-                        addressContent.TextSpacing = ToInt32(item.InnerText);
+                        addressContent.TextSpacing = JALRABEXConvert.ToInt32(item.InnerText);
                         break;
                 }
             }
@@ -251,33 +251,33 @@ namespace JALRABEX.WinApp.frmUI
                         break;
 
                     case "Left":
-                        returncontent.Left = ToDecimal(item.InnerText);
+                        returncontent.Left = JALRABEXConvert.ToDecimal(item.InnerText);
                         break;
 
                     case "Top":
-                        returncontent.Top = ToDecimal(item.InnerText);
+                        returncontent.Top = JALRABEXConvert.ToDecimal(item.InnerText);
                         break;
 
                     case "Width":
-                        returncontent.Width = ToDecimal(item.InnerText);
+                        returncontent.Width = JALRABEXConvert.ToDecimal(item.InnerText);
                         break;
 
                     case "Height":
-                        returncontent.Height = ToDecimal(item.InnerText);
+                        returncontent.Height = JALRABEXConvert.ToDecimal(item.InnerText);
                         break;
 
                     case "Size":
-                        returncontent.FontSize = ToInt32(item.InnerText);
+                        returncontent.FontSize = JALRABEXConvert.ToInt32(item.InnerText);
                         break;
 
                     case "Space":
-                        int space = ToInt32(item.InnerText);
+                        int space = JALRABEXConvert.ToInt32(item.InnerText);
                         if (space > 0) space--;//Fall back. Previously is [Space] + 1
                         returncontent.TextSpacing = space;
                         break;
 
                     case "LSpace":
-                        returncontent.TextSpacing = ToInt32(item.InnerText);
+                        returncontent.TextSpacing = JALRABEXConvert.ToInt32(item.InnerText);
                         break;
                 }
             }
@@ -572,8 +572,8 @@ namespace JALRABEX.WinApp.frmUI
             {
                 if (node.Attributes["Name"].Value == sEnvelope)
                 {
-                    result.X = ToInt32(node.Attributes["Width"].Value);
-                    result.Y = ToInt32(node.Attributes["Height"].Value);
+                    result.X = JALRABEXConvert.ToInt32(node.Attributes["Width"].Value);
+                    result.Y = JALRABEXConvert.ToInt32(node.Attributes["Height"].Value);
                     return result;
                 }
             }
@@ -590,8 +590,8 @@ namespace JALRABEX.WinApp.frmUI
                 // Top-left in mm that centres the address block. For example, a 220 x 110 envelope
                 // with a 100 x 30 block gives (60, 40). Any conversion failure falls back to (0,
                 // 0).
-                result.X = ToInt32((Size.Width - addr.Width) / 2);
-                result.Y = ToInt32((Size.Height - addr.Height) / 2);
+                result.X = JALRABEXConvert.ToInt32((Size.Width - addr.Width) / 2);
+                result.Y = JALRABEXConvert.ToInt32((Size.Height - addr.Height) / 2);
             }
             catch
             {
@@ -688,8 +688,8 @@ namespace JALRABEX.WinApp.frmUI
                 // This block runs before the address panels are repositioned, so it measures them
                 // as laid out by the previous refresh.
                 maxLocation = new Point(Math.Max(pAddr.Left + pAddr.Width, pAddrR.Left + pAddrR.Width), Math.Max(pAddr.Top + pAddr.Height, pAddrR.Top + pAddrR.Height));
-                int width = ToInt32(Size.Width * nFactor);
-                int height = ToInt32(Size.Height * nFactor);
+                int width = JALRABEXConvert.ToInt32(Size.Width * nFactor);
+                int height = JALRABEXConvert.ToInt32(Size.Height * nFactor);
 
                 // Grows the envelope so neither address panel sticks out, and switches it to
                 // Custom because the size no longer matches a named one. Example: a panel at 1 px
@@ -719,8 +719,8 @@ namespace JALRABEX.WinApp.frmUI
                 // Content is in mm and drawn at nFactor (4) px per mm. The panel is offset by -3
                 // and made 6 px larger so a 3 px frame surrounds the content area, e.g. Left 1,
                 // Width 100 gives Location 1 and Size 406.
-                pAddr.Location = new Point(ToInt32(content.Left * nFactor) - 3, ToInt32(content.Top * nFactor) - 3);
-                pAddr.Size = new Size(ToInt32(content.Width * nFactor) + 6, ToInt32(content.Height * nFactor) + 6);
+                pAddr.Location = new Point(JALRABEXConvert.ToInt32(content.Left * nFactor) - 3, JALRABEXConvert.ToInt32(content.Top * nFactor) - 3);
+                pAddr.Size = new Size(JALRABEXConvert.ToInt32(content.Width * nFactor) + 6, JALRABEXConvert.ToInt32(content.Height * nFactor) + 6);
 
                 //Refresh PanelContent
                 List<Control> actrl = new List<Control>();
@@ -735,7 +735,7 @@ namespace JALRABEX.WinApp.frmUI
                         // Lines are measured against a 495 px layout width, so a line that would
                         // wrap counts its full wrapped height.
                         SizeF strSize = ctx.MeasureString(label.Text, label.Font, 495); //default page is 500, with 5 pixel margin
-                        TopPos = TopPos + (int)Math.Ceiling(strSize.Height) + ToInt32(content.TextSpacing);
+                        TopPos = TopPos + (int)Math.Ceiling(strSize.Height) + JALRABEXConvert.ToInt32(content.TextSpacing);
                     }
                 }
 
@@ -747,8 +747,8 @@ namespace JALRABEX.WinApp.frmUI
             {
                 //Refresh Size and Location
                 AddressContent content = (AddressContent)pAddrR.Tag;
-                pAddrR.Location = new Point(ToInt32(content.Left * nFactor) - 3, ToInt32(content.Top * nFactor) - 3);
-                pAddrR.Size = new Size(ToInt32(content.Width * nFactor) + 6, ToInt32(content.Height * nFactor) + 6);
+                pAddrR.Location = new Point(JALRABEXConvert.ToInt32(content.Left * nFactor) - 3, JALRABEXConvert.ToInt32(content.Top * nFactor) - 3);
+                pAddrR.Size = new Size(JALRABEXConvert.ToInt32(content.Width * nFactor) + 6, JALRABEXConvert.ToInt32(content.Height * nFactor) + 6);
 
                 //Refresh PanelContent
                 List<Control> actrl = new List<Control>();
@@ -761,7 +761,7 @@ namespace JALRABEX.WinApp.frmUI
                     using (Graphics ctx = this.CreateGraphics())
                     {
                         SizeF strSize = ctx.MeasureString(label.Text, label.Font, 495); //default page is 500, with 5 pixel margin
-                        TopPos = TopPos + (int)Math.Ceiling(strSize.Height) + ToInt32(content.TextSpacing);
+                        TopPos = TopPos + (int)Math.Ceiling(strSize.Height) + JALRABEXConvert.ToInt32(content.TextSpacing);
                     }
                 }
 

@@ -316,7 +316,7 @@ namespace JALRABEX.WinApp.frmUI
 
             //copy function, copy to deleted row only
             int r = 0, rr = 0;
-            JALRABEXUtility.getRowsToCopy(this.grdDetail, e.RowIndex, ref r, ref rr);
+            JALRABEXUtility.getRowsToCopy(this.grdDetail, e.RowIndex, out r, out rr);
             if (rr >= 0) JALRABEXUtility.CopyGrdCell(this.grdDetail.Rows[r], this.grdDetail.Rows[rr], new string[] { "DetailJob", "DetailWarehouse", "DetailLocation" });
 
             if (CurrentAccess.isCompanyGstRegistered)

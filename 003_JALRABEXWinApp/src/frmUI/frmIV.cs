@@ -229,7 +229,7 @@ namespace JALRABEX.WinApp.frmUI
 
                 // In log mode the layout and print properties come from the parent invoice
                 // (TranId), while the report data comes from the log entry (CurrentId).
-                JALRABEXReportTemplateWriter.LoadReportDocument("IV", string.Concat(CurrentAccess.drSystemDefault["sIVDocuProperties"]), BL.sIVDocuProperties, PrintProperties, bRecreateReport, ref sLayoutPath, ref sFormat, ref bForeignCurrency, ref bSalesPerson, ref bProjectNo, ref bHasAddress, ref sReportkey);
+                JALRABEXReportTemplateWriter.LoadReportDocument("IV", string.Concat(CurrentAccess.drSystemDefault["sIVDocuProperties"]), BL.sIVDocuProperties, PrintProperties, bRecreateReport, out sLayoutPath, out sFormat, out bForeignCurrency, out bSalesPerson, out bProjectNo, out bHasAddress, out sReportkey);
                 ds = BLdocu.dsReportDetail(BLLog, "IV", sFormat);
                 lstParameter = BLdocu.ReportParameterList(BLLog, ds, sLayoutPath);
                 sCurrency = BLLog.sCurrencyCode;
@@ -244,7 +244,7 @@ namespace JALRABEX.WinApp.frmUI
                 HasHistory = !BL.isPrintLH;
                 setReportViewerPrint(!BL.isPrintLH);
 
-                JALRABEXReportTemplateWriter.LoadReportDocument("IV", string.Concat(CurrentAccess.drSystemDefault["sIVDocuProperties"]), BL.sIVDocuProperties, PrintProperties, bRecreateReport, ref sLayoutPath, ref sFormat, ref bForeignCurrency, ref bSalesPerson, ref bProjectNo, ref bHasAddress, ref sReportkey);
+                JALRABEXReportTemplateWriter.LoadReportDocument("IV", string.Concat(CurrentAccess.drSystemDefault["sIVDocuProperties"]), BL.sIVDocuProperties, PrintProperties, bRecreateReport, out sLayoutPath, out sFormat, out bForeignCurrency, out bSalesPerson, out bProjectNo, out bHasAddress, out sReportkey);
                 ds = BLdocu.dsReportDetail(BL, "IV", sFormat);
                 lstParameter = BLdocu.ReportParameterList(BL, ds, sLayoutPath);
                 sCurrency = BL.sCurrencyCode;

@@ -113,8 +113,8 @@ namespace JALRABEX.WinApp.frmUI
 
                 JALRABEXReportTemplateWriter.LoadReportDocument("JE", CurrentAccess.drSystemDefault["sJEDocuProperties"].ToString(),
                                                       BO.sJEDocuProperties, PrintProperties, bRecreateReport,
-                                                      ref sDocumentCode, ref sSelectedGroup, ref isShowRemark, ref isCondensedFormat,
-                                                      ref isAttachment, ref isShowLogo, ref sSignatoryDocType);
+                                                      out sDocumentCode, out sSelectedGroup, out isShowRemark, out isCondensedFormat,
+                                                      out isAttachment, out isShowLogo, out sSignatoryDocType);
 
                 ds = BLdocu.dsReportDetail(BO_Log, "JE", sSelectedGroup);
 
@@ -132,8 +132,8 @@ namespace JALRABEX.WinApp.frmUI
 
                 JALRABEXReportTemplateWriter.LoadReportDocument("JE", CurrentAccess.drSystemDefault["sJEDocuProperties"].ToString(),
                                                       BO.sJEDocuProperties, PrintProperties, bRecreateReport,
-                                                      ref sDocumentCode, ref sSelectedGroup, ref isShowRemark, ref isCondensedFormat,
-                                                      ref isAttachment, ref isShowLogo, ref sSignatoryDocType);
+                                                      out sDocumentCode, out sSelectedGroup, out isShowRemark, out isCondensedFormat,
+                                                      out isAttachment, out isShowLogo, out sSignatoryDocType);
 
                 ds = BLdocu.dsReportDetail(BO, "JE", sSelectedGroup);
 

@@ -167,7 +167,7 @@ namespace JALRABEX.WinApp.frmUI
 				doD.LoadByPK(CurrentId);
 
 				JALRABEXReportTemplateWriter.LoadReportDocument("PC", CurrentAccess.drSystemDefault["sPCDocuProperties"].ToString(), doH.sPCDocuProperties, PrintProperties, bRecreateReport,
-					ref sCompany, ref sLogo, ref bMultiCurrency, ref bLocal, ref bFcurr, ref bAlternateCurr, ref sPreview);
+					out sCompany, out sLogo, out bMultiCurrency, out bLocal, out bFcurr, out bAlternateCurr, out sPreview);
 				dsRpt = BLdocu.dsReportDetail(doD, "PC", sLogo);
 				params1 = BLdocu.ReportParameterList(doD, dsRpt, sCompany);
 				sCurrencyCode = doD.sCurrencyCode;
@@ -181,7 +181,7 @@ namespace JALRABEX.WinApp.frmUI
 				setReportViewerPrint(!doD.isPrintLH);
 				
 				JALRABEXReportTemplateWriter.LoadReportDocument("PC", CurrentAccess.drSystemDefault["sPCDocuProperties"].ToString(), doD.sPCDocuProperties, PrintProperties, bRecreateReport,
-					ref sCompany, ref sLogo, ref bMultiCurrency, ref bLocal, ref bFcurr, ref bAlternateCurr, ref sPreview);
+					out sCompany, out sLogo, out bMultiCurrency, out bLocal, out bFcurr, out bAlternateCurr, out sPreview);
 				dsRpt = BLdocu.dsReportDetail(doD, "PC", sLogo);
 				params1 = BLdocu.ReportParameterList(doD, dsRpt, sCompany);
 				sCurrencyCode = doD.sCurrencyCode;

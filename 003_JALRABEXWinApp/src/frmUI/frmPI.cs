@@ -137,8 +137,8 @@ namespace JALRABEX.WinApp.frmUI
                     Convert.ToString(CurrentAccess.drSystemDefault["sPIDocuProperties"]),
                     BO.sPIDocuProperties,
                     PrintProperties, bRecreateReport,
-                    ref sReportQuery, ref sMenuCode,
-                    ref bHideFooter, ref bShowZero, ref bShowRemark, ref bIsGstFormat, ref sReportPath
+                    out sReportQuery, out sMenuCode,
+                    out bHideFooter, out bShowZero, out bShowRemark, out bIsGstFormat, out sReportPath
                     );
 
                 dsReportDetail = BLdocu.dsReportDetail(BOLog, "PI", sMenuCode);
@@ -154,8 +154,8 @@ namespace JALRABEX.WinApp.frmUI
                     Convert.ToString(CurrentAccess.drSystemDefault["sPIDocuProperties"]),
                     BO.sPIDocuProperties,
                     PrintProperties, bRecreateReport,
-                    ref sReportQuery, ref sMenuCode,
-                    ref bHideFooter, ref bShowZero, ref bShowRemark, ref bIsGstFormat, ref sReportPath
+                    out sReportQuery, out sMenuCode,
+                    out bHideFooter, out bShowZero, out bShowRemark, out bIsGstFormat, out sReportPath
                     );
 
                 dsReportDetail = BLdocu.dsReportDetail(BO, "PI", sMenuCode);
@@ -966,7 +966,7 @@ namespace JALRABEX.WinApp.frmUI
             int iRowCopy = 0;
             // getRowsToCopy gives the new row's index and the row to inherit from. iRowCopy is
             // negative when there is none, and then nothing is copied.
-            JALRABEXUtility.getRowsToCopy(grdDetail, e.RowIndex, ref iRow, ref iRowCopy);
+            JALRABEXUtility.getRowsToCopy(grdDetail, e.RowIndex, out iRow, out iRowCopy);
 
             // Job
             if (iRowCopy >= 0) JALRABEXUtility.CopyGrdCell(grdDetail.Rows[iRow], grdDetail.Rows[iRowCopy], new[] { "DetailJob" });

@@ -199,8 +199,8 @@ namespace JALRABEX.WinApp.frmUI {
 
                 JALRABEXReportTemplateWriter.LoadReportDocument("PV",
                     CurrentAccess.drSystemDefault["sPVDocuProperties"].ToString(), rp.sRPDocuProperties,
-                    PrintProperties, bRecreateReport, ref strSource, ref strFilter, ref owner, ref owner2,
-                    ref @override, ref isAC, ref strDocuTempl);
+                    PrintProperties, bRecreateReport, out strSource, out strFilter, out owner, out owner2,
+                    out @override, out isAC, out strDocuTempl);
 
                 ds = BLdocu.dsReportDetail(rpd, "PV", strFilter);
                 parameterList = BLdocu.ReportParameterList(rpd, ds, "PV", strSource);
@@ -217,8 +217,8 @@ namespace JALRABEX.WinApp.frmUI {
 
                 JALRABEXReportTemplateWriter.LoadReportDocument("PV",
                     CurrentAccess.drSystemDefault["sPVDocuProperties"].ToString(), rp.sRPDocuProperties,
-                    PrintProperties, bRecreateReport, ref strSource, ref strFilter, ref owner, ref owner2,
-                    ref @override, ref isAC, ref strDocuTempl);
+                    PrintProperties, bRecreateReport, out strSource, out strFilter, out owner, out owner2,
+                    out @override, out isAC, out strDocuTempl);
 
                 ds = BLdocu.dsReportDetail(rp, "PV", strFilter);
                 parameterList = BLdocu.ReportParameterList(rp, ds, "PV", strSource);

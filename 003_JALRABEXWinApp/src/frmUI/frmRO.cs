@@ -224,13 +224,13 @@ namespace JALRABEX.WinApp.frmUI
                     boRO.sRODocuProperties,
                     PrintProperties,
                     bRecreateReport,
-                    ref sPrintProperty,
-                    ref sLayoutCode,
-                    ref bNewPage,
-                    ref bHasRemark,
-                    ref bShowLogo,
-                    ref bDuplicate,
-                    ref sDocLayoutCode);
+                    out sPrintProperty,
+                    out sLayoutCode,
+                    out bNewPage,
+                    out bHasRemark,
+                    out bShowLogo,
+                    out bDuplicate,
+                    out sDocLayoutCode);
                 
                 dsDetail = BLdocu.dsReportDetail(boROLog, "RO", sLayoutCode);
                 sHeader = BLdocu.ReportParameterList(boROLog, dsDetail, sPrintProperty);
@@ -251,13 +251,13 @@ namespace JALRABEX.WinApp.frmUI
                     boRO.sRODocuProperties,
                     PrintProperties,
                     bRecreateReport,
-                    ref sPrintProperty,
-                    ref sLayoutCode,
-                    ref bNewPage,
-                    ref bHasRemark,
-                    ref bShowLogo,
-                    ref bDuplicate,
-                    ref sDocLayoutCode);
+                    out sPrintProperty,
+                    out sLayoutCode,
+                    out bNewPage,
+                    out bHasRemark,
+                    out bShowLogo,
+                    out bDuplicate,
+                    out sDocLayoutCode);
 
                 dsDetail = BLdocu.dsReportDetail(boRO, "QO", sLayoutCode);
                 dsDetail = BLdocu.dsReportDetail(boRO, "RO", sLayoutCode);
@@ -1208,7 +1208,7 @@ namespace JALRABEX.WinApp.frmUI
             int iRowNew = 0;
             int iRowOld = 0;
 
-            JALRABEXUtility.getRowsToCopy(grdDetail, e.RowIndex, ref iRowNew, ref iRowOld);
+            JALRABEXUtility.getRowsToCopy(grdDetail, e.RowIndex, out iRowNew, out iRowOld);
             if (iRowOld >= 0)
                 JALRABEXUtility.CopyGrdCell(grdDetail.Rows[iRowNew], grdDetail.Rows[iRowOld],
                     new string[] { "DetailJob" });

@@ -135,7 +135,7 @@ namespace JALRABEX.WinApp.frmUI
                 CD_Log tranLog = new CD_Log(CurrentAccess.cnPublic);
                 tranLog.LoadByPK(CurrentId);
 
-                JALRABEXReportTemplateWriter.LoadReportDocument("SD", CurrentAccess.drSystemDefault["sSDDocuProperties"].ToString(), tranCD.sCDDocuProperties, PrintProperties, bRecreateReport, ref sReportName, ref sDtlName, ref bHasHeaderDisc, ref bHasDetailDisc, ref bHasHeaderSpltDsc, ref bHasDetailSpltDsc, ref sCurPageSetting);
+                JALRABEXReportTemplateWriter.LoadReportDocument("SD", CurrentAccess.drSystemDefault["sSDDocuProperties"].ToString(), tranCD.sCDDocuProperties, PrintProperties, bRecreateReport, out sReportName, out sDtlName, out bHasHeaderDisc, out bHasDetailDisc, out bHasHeaderSpltDsc, out bHasDetailSpltDsc, out sCurPageSetting);
 
                 dsReport = BLdocu.dsReportDetail(tranLog, "SD", sDtlName);
                 sReportAdditionalParam = BLdocu.ReportParameterList(tranLog, dsReport, "SD", sReportName);
@@ -149,7 +149,7 @@ namespace JALRABEX.WinApp.frmUI
                 // History and printing are offered only once it has been posted.
                 HasHistory = !tranCD.isPrintLH;
                 setReportViewerPrint(!tranCD.isPrintLH);
-                JALRABEXReportTemplateWriter.LoadReportDocument("SD", CurrentAccess.drSystemDefault["sSDDocuProperties"].ToString(), tranCD.sCDDocuProperties, PrintProperties, bRecreateReport, ref sReportName, ref sDtlName, ref bHasHeaderDisc, ref bHasDetailDisc, ref bHasHeaderSpltDsc, ref bHasDetailSpltDsc, ref sCurPageSetting);
+                JALRABEXReportTemplateWriter.LoadReportDocument("SD", CurrentAccess.drSystemDefault["sSDDocuProperties"].ToString(), tranCD.sCDDocuProperties, PrintProperties, bRecreateReport, out sReportName, out sDtlName, out bHasHeaderDisc, out bHasDetailDisc, out bHasHeaderSpltDsc, out bHasDetailSpltDsc, out sCurPageSetting);
 
                 dsReport = BLdocu.dsReportDetail(tranCD, "SD", sDtlName);
                 sReportAdditionalParam = BLdocu.ReportParameterList(tranCD, dsReport, "SD", sReportName);
@@ -1162,7 +1162,7 @@ namespace JALRABEX.WinApp.frmUI
             if (FormDisplay == FormDisplayEnum.Yes) return;
             int copyFromRow = 0;
             int copyToRow = 0;
-            JALRABEXUtility.getRowsToCopy(grdDetail, e.RowIndex, ref copyFromRow, ref copyToRow);
+            JALRABEXUtility.getRowsToCopy(grdDetail, e.RowIndex, out copyFromRow, out copyToRow);
             // A negative copyToRow means there is no earlier row to take defaults from.
             if (copyToRow >= 0)
                 JALRABEXUtility.CopyGrdCell(grdDetail.Rows[copyFromRow], grdDetail.Rows[copyToRow], "DetailJob");
