@@ -711,8 +711,8 @@ namespace JALRABEX.WinApp
         #region Initialise
 
         protected void InitialiseFormBase(string sType, string sReport,
-            FormReportTypeEnum fromreporttype,
-            bool bShowHistory, bool bShowGL, bool bEnableCopy, bool bShowCtrlSetting, bool bCrossCompanyAttachment, string sRunType)
+            FormReportTypeEnum fromreporttype = FormReportTypeEnum.Normal,
+            bool bShowHistory = false, bool bShowGL = false, bool bEnableCopy = true, bool bShowCtrlSetting = false, bool bCrossCompanyAttachment = true, string sRunType = "")
         {
             // sImportType must be set before this call, because the import and Peppol checks below
             // read it.

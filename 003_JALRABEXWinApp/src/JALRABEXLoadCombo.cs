@@ -495,7 +495,7 @@ namespace JALRABEX.WinApp {
 			cl.VALNOLIAWhereCustom = " WHERE sChequeType = '" + sqlText(sCheCur) + "-" + sqlText(sCheBnk) + "' ";
 			cl.OrderByFilter = ChequeLayout.OrderByFilters.NON;
 			cl.VALNOLIAOrderByCustom = " sChequeCode ";
-			cl.Open();
+			cl.Open(false);
 			while (cl.Read()) {
 				cc.addItem(new JALRABEXListItemString(cl.sChequeCode, cl.sChequeCode + " - " + cl.sChequeName));
 			}
@@ -1493,7 +1493,7 @@ namespace JALRABEX.WinApp {
 				bGrp.OrderByFilter = BudgetGrp.OrderByFilters.NON;
 				bGrp.VALNOLIAOrderByCustom = " sBudgetCode ";
 
-				bGrp.Open();
+				bGrp.Open(false);
 				while (bGrp.Read()) {
 					cc.addItem(new JALRABEXListItemString(bGrp.sBudgetCode, bGrp.sBudgetCode + " - " + bGrp.sBudgetDescription));
 				}
@@ -1510,7 +1510,7 @@ namespace JALRABEX.WinApp {
 				ComboCollectionString cc = new ComboCollectionString();
 				MLChart ml = new MLChart(CurrentAccess.cnPublic);
 				ml.OrderByFilter = MLChart.OrderByFilters.sMLChartCode;
-				ml.Open();
+				ml.Open(false);
 				// "Not Applicable" is added straight to Items before the collected charts. It
 				// stays first and is not counted in the longest-string width.
 				cbo.Items.Add(new JALRABEXListItemString("", "Not Applicable"));
@@ -1650,7 +1650,7 @@ namespace JALRABEX.WinApp {
 				bGrp.OrderByFilter = BudgetGrp.OrderByFilters.NON;
 				bGrp.VALNOLIAOrderByCustom = " sBudgetCode ";
 
-				bGrp.Open();
+				bGrp.Open(false);
 				while (bGrp.Read()) {
 					cc.addItem(new JALRABEXListItemString(bGrp.sBudgetCode, bGrp.sBudgetCode + " - " + bGrp.sBudgetDescription));
 				}
@@ -1886,7 +1886,7 @@ namespace JALRABEX.WinApp {
 				qo.VALNOLIAOrderByCustom = " sQONum ";
 				qo.OrderByFilter = QO.OrderByFilters.NON;
 
-				qo.Open();
+				qo.Open(false);
 				while (qo.Read()) {
 					cc.addItem(new JALRABEXListItemString(qo.sQONum, qo.sQONum));
 				}

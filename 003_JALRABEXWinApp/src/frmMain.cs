@@ -353,7 +353,7 @@ namespace JALRABEX.WinApp
 
             #region User check for valid company
             Company company = new Company(CurrentAccess.cnPublic);
-            company.Open();
+            company.Open(false);
             // With no company rows, the user must create one before company selection.
             if (!company.Read())
             {
@@ -462,7 +462,7 @@ namespace JALRABEX.WinApp
             user.SelectFilter = User.SelectFilters.sUserIdOnly;
             user.WhereFilter = User.WhereFilters.sUserId;
 
-            user.Open();
+            user.Open(false);
             if (user.Read())
             {
                 // Returns true only when the Admin user exists and its decrypted password equals
@@ -539,7 +539,7 @@ namespace JALRABEX.WinApp
             ud.sCompanyCode = CurrentAccess.sCompanyCode;
             ud.sUserId = CurrentAccess.sUserId;
             ud.WhereFilter = UserDefault.WhereFilters.sUserIdAndCompanyCode;
-            ud.Open();
+            ud.Open(false);
             if (ud.Read())
             {
                 CurrentAccess.eBPSort = JALRABEXCombobox.GetComboSortTypeEnum(ud.sEmployeeSort);
@@ -606,7 +606,7 @@ namespace JALRABEX.WinApp
             pdtl.WhereFilter = PeriodControlDtl.WhereFilters.sCompanyCode;
             pdtl.OrderByFilter = PeriodControlDtl.OrderByFilters.Custom;
             pdtl.VALNOLIAOrderByCustom = PeriodControlDtlDCSchema.dtStartDate;
-            pdtl.Open();
+            pdtl.Open(false);
             // A company with no financial period rows must set one up before work starts.
             if (!pdtl.Read())
             {
@@ -869,7 +869,7 @@ namespace JALRABEX.WinApp
                 gl.WhereFilter = GL.WhereFilters.Custom;
                 // Sample data is recognised by the reference 'TRIAL' in sGLRef_10.
                 gl.VALNOLIAWhereCustom = " WHERE sCompanycode = '" + sqlText(CurrentAccess.sCompanyCode) + "' AND sGLRef_10 = 'TRIAL' ";
-                gl.Open();
+                gl.Open(false);
                 if (gl.Read())
                     JALRABEXMessageBox.Show("Please note that this company setup contains sample transaction data. Before using the system for actual or 'live' transactions, you are required to do a data purge.", "Important");
                 JALRABEXUtility.executeSqlQuery("UPDATE jalrabexCompany SET sCompanyDateFormat = NULL WHERE sCompanycode = '" + sqlText(CurrentAccess.sCompanyCode) + "'");
@@ -1508,7 +1508,7 @@ namespace JALRABEX.WinApp
                     // A recurring entry is identified by company, document type and document
                     // number.
                     r.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + sqlText(CurrentAccess.sCompanyCode) + "' AND sDocuType = '" + sqlText(sType) + "' AND sDocuNum = '" + sqlText(sNum) + "' ";
-                    r.Open();
+                    r.Open(false);
                     bool isRecorded = true;
                     // When the document is already in the recurring list, a new entry is only
                     // created after the user confirms.
@@ -1688,7 +1688,7 @@ namespace JALRABEX.WinApp
                 Company myCompany = new Company(CurrentAccess.cnPublic);
                 myCompany.sCompanyCode = CurrentAccess.sCompanyCode;
                 myCompany.WhereFilter = Company.WhereFilters.sCompanyCode;
-                myCompany.Open();
+                myCompany.Open(false);
                 myCompany.Read();
 
                 XmlDocument xml = new XmlDocument();

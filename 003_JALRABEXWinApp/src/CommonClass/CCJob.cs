@@ -928,7 +928,7 @@ namespace JALRABEX.WinApp.CommonClass
                     IV tsql = new IV(CurrentAccess.cnPublic);
                     tsql.WhereFilter = IV.WhereFilters.IVNum;
                     tsql.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + CurrentAccess.sCompanyCode + "' AND sIVNum = '" + escapeSql(t_sDocuNum) + "' ";
-                    tsql.Open();
+                    tsql.Open(false);
                     if (tsql.Read())
                         row["sSubject"] = tsql.sIVSubject;
                 }
@@ -937,7 +937,7 @@ namespace JALRABEX.WinApp.CommonClass
                     SI tsql = new SI(CurrentAccess.cnPublic);
                     tsql.WhereFilter = SI.WhereFilters.SINum;
                     tsql.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + CurrentAccess.sCompanyCode + "' AND sSINum = '" + escapeSql(t_sDocuNum) + "' ";
-                    tsql.Open();
+                    tsql.Open(false);
                     if (tsql.Read())
                         row["sSubject"] = tsql.sSISubject;
                 }
@@ -946,7 +946,7 @@ namespace JALRABEX.WinApp.CommonClass
                     CD t_CD = new CD(CurrentAccess.cnPublic);
                     t_CD.WhereFilter = CD.WhereFilters.CDNum;
                     t_CD.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + CurrentAccess.sCompanyCode + "' AND sCDNum = '" + escapeSql(t_sDocuNum) + "' ";
-                    t_CD.Open();
+                    t_CD.Open(false);
                     if (t_CD.Read())
                         row["sSubject"] = t_CD.sCDSubject;
                 }
@@ -955,7 +955,7 @@ namespace JALRABEX.WinApp.CommonClass
                     RP t_CD = new RP(CurrentAccess.cnPublic);
                     t_CD.WhereFilter = RP.WhereFilters.RPNum;
                     t_CD.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + CurrentAccess.sCompanyCode + "' AND sRPNum = '" + escapeSql(t_sDocuNum) + "' ";
-                    t_CD.Open();
+                    t_CD.Open(false);
                     if (t_CD.Read())
                     {
                         row["sSubject"] = t_CD.sRPRemark;
@@ -967,7 +967,7 @@ namespace JALRABEX.WinApp.CommonClass
                     PC t_CD = new PC(CurrentAccess.cnPublic);
                     t_CD.WhereFilter = PC.WhereFilters.PCNum;
                     t_CD.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + CurrentAccess.sCompanyCode + "' AND sPCNum = '" + escapeSql(t_sDocuNum) + "' ";
-                    t_CD.Open();
+                    t_CD.Open(false);
                     if (t_CD.Read())
                     {
                         row["sSubject"] = t_CD.sPCRemark;
@@ -979,7 +979,7 @@ namespace JALRABEX.WinApp.CommonClass
                     JE t_CD = new JE(CurrentAccess.cnPublic);
                     t_CD.WhereFilter = JE.WhereFilters.JENum;
                     t_CD.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + CurrentAccess.sCompanyCode + "' AND sJENum = '" + escapeSql(t_sDocuNum) + "' ";
-                    t_CD.Open();
+                    t_CD.Open(false);
                     if (t_CD.Read())
                         row["sSubject"] = t_CD.sJESubject;
                 }

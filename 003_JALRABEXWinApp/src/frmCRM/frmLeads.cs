@@ -151,7 +151,7 @@ namespace JALRABEX.WinApp.frmCRM
             // Notes and tasks are linked to the lead by the string sLeadsId, not by iLeads_id.
             // Single quotes are doubled so the id stays inside the SQL literal.
             notes.VALNOLIAWhereCustom = " WHERE sLeadsId = '" + (BOreg.sLeadsId + "").Replace("'", "''") + "' ";
-            notes.Open();
+            notes.Open(false);
 
             while (notes.Read())
             {
@@ -173,7 +173,7 @@ namespace JALRABEX.WinApp.frmCRM
             LeadsTask tasks = new LeadsTask(CurrentAccess.cnPublic);
             tasks.WhereFilter = LeadsTaskDC.WhereFilters.Yes;
             tasks.VALNOLIAWhereCustom = " WHERE sLeadsId = '" + (BOreg.sLeadsId + "").Replace("'", "''") + "' ";
-            tasks.Open();
+            tasks.Open(false);
 
             while (tasks.Read())
             {

@@ -198,7 +198,7 @@ namespace JALRABEX.WinApp.frmUI
             BPCustomerGrp BO = new BPCustomerGrp(CurrentAccess.cnPublic);
             BO.sBPCustomerGrpName = sCode;
             BO.WhereFilter = BPCustomerGrp.WhereFilters.@sBPCustomerGrpName;
-            BO.Open();
+            BO.Open(false);
             // When no group has this name, the method still returns true without moving.
             if (BO.Read())
                 return (gotoRecord(BO.iBPCustomerGrp_id));

@@ -324,7 +324,7 @@ namespace JALRABEX.WinApp.frmUI
 					BO_Loc.WhereFilter = BPLocationDC.WhereFilters.sBPCode;
 					BO_Loc.OrderByFilter = BPLocationDC.OrderByFilters.All;
 					BO_Loc.VALNOLIAOrderByCustom = BPLocationDCSchema.sBPLocationCode;
-					BO_Loc.Open();
+					BO_Loc.Open(false);
 					while (BO_Loc.Read())
 					{
 						iRow = grdLocation.Rows.Add();
@@ -349,7 +349,7 @@ namespace JALRABEX.WinApp.frmUI
 					BOinfo = new BPInfo(CurrentAccess.cnPublic);
 					BOinfo.WhereFilter = BPInfoDC.WhereFilters.All;
 					BOinfo.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + sqlSafe(CurrentAccess.sCompanyCode) + "' AND sBPCode = '" + sqlSafe(BOreg.sBPCode) + "' ";
-					BOinfo.Open();
+					BOinfo.Open(false);
 					clearCustomerInfo();
 					clearVendoeInfo();
 					this.fillAddressCombo();
@@ -473,7 +473,7 @@ namespace JALRABEX.WinApp.frmUI
 					// Import loads the first record still marked '0'. ItemImportStatusUpdate marks
 					// it '1' so the next import moves on to the next record.
 					BOreg_Import.VALNOLIAWhereCustom = "WHERE sImportStatus = '0'";
-					BOreg_Import.Open();
+					BOreg_Import.Open(false);
 					if (BOreg_Import.Read())
 					{
 						LastCode = BOreg_Import.sBPCode;
@@ -507,7 +507,7 @@ namespace JALRABEX.WinApp.frmUI
 						BO_Loc.WhereFilter = BPLocation_ImportDC.WhereFilters.iBP_id;
 						BO_Loc.OrderByFilter = BPLocation_ImportDC.OrderByFilters.All;
 						BO_Loc.VALNOLIAOrderByCustom = BPLocation_ImportDCSchema.sBPLocationCode;
-						BO_Loc.Open();
+						BO_Loc.Open(false);
 						while (BO_Loc.Read())
 						{
 							iRow = grdLocation.Rows.Add();
@@ -557,7 +557,7 @@ namespace JALRABEX.WinApp.frmUI
 			BPInfo BO_Info = new BPInfo(CurrentAccess.cnPublic);
 			BO_Info.WhereFilter = BPInfoDC.WhereFilters.All;
 			BO_Info.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + sqlSafe(CurrentAccess.sCompanyCode) + "' AND sBPCode = '" + sqlSafe(sBP) + "' ";
-			BO_Info.Open();
+			BO_Info.Open(false);
 			if (BO_Info.Read())
 				return true;
 			else
@@ -676,7 +676,7 @@ namespace JALRABEX.WinApp.frmUI
 			BP bpBO = new BP(CurrentAccess.cnPublic);
 			bpBO.sBPCode = sCode;
 			bpBO.WhereFilter = BPDC.WhereFilters.sBPCode;
-			bpBO.Open();
+			bpBO.Open(false);
 			if (bpBO.Read())
 				return gotoRecord(bpBO.iBP_id);
 			return true;
@@ -1030,7 +1030,7 @@ namespace JALRABEX.WinApp.frmUI
 						GL BO_GL = new GL(CurrentAccess.cnPublic);
 						BO_GL.WhereFilter = GLDC.WhereFilters.All;
 						BO_GL.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + sqlSafe(CurrentAccess.sCompanyCode) + "' AND sBPCode = '" + sqlSafe(BOreg.sBPCode) + "' ";
-						BO_GL.Open();
+						BO_GL.Open(false);
 						if (BO_GL.Read())
 						{
 							BOinfo.TransType = VALNOLIATransTypeEnum.Update;
@@ -1049,7 +1049,7 @@ namespace JALRABEX.WinApp.frmUI
 				BPLocation BO_Loc = new BPLocation(CurrentAccess.cnPublic);
 				BO_Loc.WhereFilter = BPLocationDC.WhereFilters.sBPCode;
 				BO_Loc.sBPCode = BOreg.sBPCode;
-				BO_Loc.Open();
+				BO_Loc.Open(false);
 				while (BO_Loc.Read())
 					BPLoc.Delete(BO_Loc);
 				BPLoc.AddList(lstLoc);
@@ -1122,7 +1122,7 @@ namespace JALRABEX.WinApp.frmUI
 			BPInfo BOnew = new BPInfo(CurrentAccess.cnPublic);
 			BOnew.WhereFilter = BPInfoDC.WhereFilters.All;
 			BOnew.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + sqlSafe(CurrentAccess.sCompanyCode) + "' AND sBPCode = '" + sqlSafe(BO.sBPCode) + "' ";
-			BOnew.Open();
+			BOnew.Open(false);
 			// The company info log key has the form "(company)|code". For example, company "C1"
 			// and code "BP001" give "(C1)|BP001".
 			JALRABEXRegLog.InsertRegLog(BO.TableName + ";" + BOnew.TableName, "(" + CurrentAccess.sCompanyCode + ")|" + BO.sBPCode, BOnew.DataSet.Tables[0], sStatus);
@@ -1130,7 +1130,7 @@ namespace JALRABEX.WinApp.frmUI
 			BPLocation BOnew2 = new BPLocation(CurrentAccess.cnPublic);
 			BOnew2.sBPCode = BO.sBPCode;
 			BOnew2.WhereFilter = BPLocationDC.WhereFilters.sBPCode;
-			BOnew2.Open();
+			BOnew2.Open(false);
 			JALRABEXRegLog.InsertRegLog(BO.TableName + ";" + BOnew2.TableName, BO.sBPCode, BOnew2.DataSet.Tables[0], sStatus);
 		}
 
@@ -1174,7 +1174,7 @@ namespace JALRABEX.WinApp.frmUI
 				BPLocation BO_Loc = new BPLocation(CurrentAccess.cnPublic);
 				BO_Loc.sBPCode = BOreg.sBPCode;
 				BO_Loc.WhereFilter = BPLocationDC.WhereFilters.sBPCode;
-				BO_Loc.Open();
+				BO_Loc.Open(false);
 				// The counts must match, and then every stored row must have an exact match
 				// somewhere in the grid list, in any order. FormValidate rejects duplicate codes,
 				// so equal counts plus this one-way match means the same set.
@@ -1220,7 +1220,7 @@ namespace JALRABEX.WinApp.frmUI
 			BO.WhereFilter = BPInfoDC.WhereFilters.All;
 			// This matches info rows for any company other than the current one.
 			BO.VALNOLIAWhereCustom = " WHERE sCompanyCode <> '" + sqlSafe(CurrentAccess.sCompanyCode) + "' AND sBPCode = '" + sqlSafe(BOreg.sBPCode) + "' ";
-			BO.Open();
+			BO.Open(false);
 			return BO.Read();
 		}
 

@@ -146,7 +146,7 @@ namespace JALRABEX.WinApp.frmUI
                     BOchq.sChartCode = BOreg.sChartCode;
                     BOchq.sCompanyCode = CurrentAccess.sCompanyCode;
                     BOchq.WhereFilter = ChequeDC.WhereFilters.sChartCode_Filter;
-                    BOchq.Open();
+                    BOchq.Open(false);
 
                     break;
                 case FormShowTypeEnum.Log:
@@ -303,7 +303,7 @@ namespace JALRABEX.WinApp.frmUI
             Chart BOx = new Chart(CurrentAccess.cnPublic);
             BOx.sChartCode = sCode;
             BOx.WhereFilter = ChartDC.WhereFilters.sChartCode_Filter;
-            BOx.Open();
+            BOx.Open(false);
 
             // An unknown code returns true without moving to any record.
             if (BOx.Read())
@@ -327,7 +327,7 @@ namespace JALRABEX.WinApp.frmUI
                 BO_temp.WhereFilter = ChartDC.WhereFilters.all_DESC;
                 BO_temp.VALNOLIAWhereCustom = "WHERE sCategoryCode = '11' AND sChartDep = '" +
                     SqlText(cboDepreciation.GetSelectedValueString()) + "' AND sChartCode <> '" + SqlText(txtCode.Text) + "'";
-                BO_temp.Open();
+                BO_temp.Open(false);
                 if (BO_temp.Read())
                     return JALRABEXUtility.ShowMessage("DEPRECIATION_AC_DUPLICATED");
             }
@@ -445,7 +445,7 @@ namespace JALRABEX.WinApp.frmUI
                     BOchq.sChartCode = BOreg.sChartCode;
                     BOchq.sCompanyCode = CurrentAccess.sCompanyCode;
                     BOchq.WhereFilter = ChequeDC.WhereFilters.sChartCode_Filter;
-                    BOchq.Open();
+                    BOchq.Open(false);
                     if (BOchq.Read())
                         iKey = BOchq.iCheque_id;
 
@@ -641,7 +641,7 @@ namespace JALRABEX.WinApp.frmUI
             BOx.sChartCode = BO.sChartCode;
             BOx.sCompanyCode = CurrentAccess.sCompanyCode;
             BOx.WhereFilter = ChequeDC.WhereFilters.sChartCode_Filter;
-            BOx.Open();
+            BOx.Open(false);
 
             // The cheque log is keyed as "(company)|chart", for example "(C1)|1000", under both
             // table names joined by ";".

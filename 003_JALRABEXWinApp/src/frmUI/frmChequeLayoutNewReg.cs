@@ -267,7 +267,7 @@ namespace JALRABEX.WinApp.frmUI
             ChequeLayout BO = new ChequeLayout(CurrentAccess.cnPublic);
             BO.WhereFilter = ChequeLayout.WhereFilters.sChequeCode | ChequeLayout.WhereFilters.Custom;
             BO.VALNOLIAWhereCustom = " WHERE sChequeCode = '" + sqlString(sCode) + "' ";
-            BO.Open();
+            BO.Open(false);
             // When no layout has this code, the method returns true without moving.
             if (BO.Read()) return gotoRecord(BO.iCheque_id);
             else return true;
@@ -393,7 +393,7 @@ namespace JALRABEX.WinApp.frmUI
                 ChequeLayout BOLayout = new ChequeLayout(CurrentAccess.cnPublic);
                 BOLayout.WhereFilter = ChequeLayout.WhereFilters.sChequeCode | ChequeLayout.WhereFilters.Custom;
                 BOLayout.VALNOLIAWhereCustom = " WHERE sChequeCode = '" + sqlString(BOreg.sChequeCode) + "' ";
-                BOLayout.Open();
+                BOLayout.Open(false);
                 if (BOLayout.Read())
                 {
                     JALRABEXMessageBox.Show("Code already exist. Enter another code", "Cheque Layout");

@@ -101,7 +101,7 @@ namespace JALRABEX.WinApp.frmUI
 			JALRABEX.BusinessLayer.Code wBO = new JALRABEX.BusinessLayer.Code(CurrentAccess.cnPublic);
 			wBO.sCodeName = sCode;
 			wBO.WhereFilter = CodeDC.WhereFilters.iCode_Name;
-			wBO.Open();
+			wBO.Open(false);
 			// When no code has this name, the method returns true without moving to another
 			// record.
 			if (wBO.Read())

@@ -152,7 +152,7 @@ namespace JALRABEX.WinApp.frmUI
             BOexchange.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + sqlText(CurrentAccess.sCompanyCode) + "' AND sCurrencyCode = '" + sqlText(BOreg.sCurrencyCode) + "' ";
             BOexchange.OrderByFilter = ExchangeDC.OrderByFilters._255_ALL;
             BOexchange.VALNOLIAOrderByCustom = "dtExchangeFrom";
-            BOexchange.Open();
+            BOexchange.Open(false);
             while (BOexchange.Read())
             {
                 iRow = grdExchange.Rows.Add();
@@ -180,7 +180,7 @@ namespace JALRABEX.WinApp.frmUI
 
             BOChk.sCurrencyCode = sCode;
             BOChk.WhereFilter = CurrencyDC.WhereFilters._03_BY_CODE;
-            BOChk.Open();
+            BOChk.Open(false);
             // An unknown code leaves the current record in place and still returns true.
             if (BOChk.Read()) return gotoRecord(BOChk.iCurrency_id);
             else return true;
@@ -367,7 +367,7 @@ namespace JALRABEX.WinApp.frmUI
                     Exchange BOExch2 = new Exchange(CurrentAccess.cnPublic);
                     BOExch2.WhereFilter = ExchangeDC.WhereFilters._255_ALL;
                     BOExch2.VALNOLIAWhereCustom = " WHERE sCompanyCode <> '" + sqlText(CurrentAccess.sCompanyCode) + "' AND sCurrencyCode = '" + sqlText(BOreg.sCurrencyCode) + "' ";
-                    BOExch2.Open();
+                    BOExch2.Open(false);
                     if (!BOExch2.Read())
                     {
                         BOreg.TransType = VALNOLIATransTypeEnum.Delete;
@@ -514,7 +514,7 @@ namespace JALRABEX.WinApp.frmUI
             Exchange BOExch = new Exchange(CurrentAccess.cnPublic);
             BOExch.WhereFilter = ExchangeDC.WhereFilters._255_ALL;
             BOExch.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + sqlText(CurrentAccess.sCompanyCode) + "' AND sCurrencyCode = '" + sqlText(BO.sCurrencyCode) + "' ";
-            BOExch.Open();
+            BOExch.Open(false);
 
             JALRABEXRegLog.InsertRegLog(BO.TableName + ";" + BOExch.TableName, "(" + CurrentAccess.sCompanyCode + ")|" + BO.sCurrencyCode, BOExch.DataSet.Tables[0], sStatus);
         }
@@ -541,7 +541,7 @@ namespace JALRABEX.WinApp.frmUI
                 Exchange BOExch = new Exchange(CurrentAccess.cnPublic);
                 BOExch.WhereFilter = ExchangeDC.WhereFilters._255_ALL;
                 BOExch.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + sqlText(CurrentAccess.sCompanyCode) + "' AND sCurrencyCode = '" + sqlText(BOreg.sCurrencyCode) + "' ";
-                BOExch.Open();
+                BOExch.Open(false);
 
                 if (BOExch.RowCount() == lstExch.Count)
                 {

@@ -120,7 +120,7 @@ namespace JALRABEX.WinApp.frmUI
             BOPicture.WhereFilter = CompanyPictureDC.WhereFilters.WhereCompany;
             BOPicture.OrderByFilter = CompanyPictureDC.OrderByFilters.OrderByPictureCode;
             BOPicture.VALNOLIAOrderByCustom = " sPictureCode ";
-            BOPicture.Open();
+            BOPicture.Open(false);
 
             // Slot 0 is "None" with an empty value; FormClear selects it, and it saves as no
             // image. The same array fills all four image lists.
@@ -199,7 +199,7 @@ namespace JALRABEX.WinApp.frmUI
             }
 
             BOlayout.WhereFilter = DocuLayoutDC.WhereFilters.WhereKeySET;
-            BOlayout.Open();
+            BOlayout.Open(false);
             BOlayout.Read();
             
             if (isNew) txtCode.Text = "";
@@ -635,7 +635,7 @@ namespace JALRABEX.WinApp.frmUI
             else BO.VALNOLIAWhereCustom = " WHERE sBodyDocu = 'DOCUMENT' ";
             BO.OrderByFilter = BodyTemplateDC.OrderByFilters.PublishOrderBy;
             BO.VALNOLIAOrderByCustom = " sBodyName ";
-            BO.Open();
+            BO.Open(false);
 
             while (BO.Read())
                 cbo.Items.Add(new JALRABEXListItemString(BO.sBodyCode, BO.sBodyName));

@@ -23,7 +23,7 @@ namespace JALRABEX.WinApp.frmUI
             ocCompanyPicture.WhereFilter = CompanyPicture.WhereFilters.CompanyCode;
             ocCompanyPicture.OrderByFilter = CompanyPicture.OrderByFilters.All;
             ocCompanyPicture.VALNOLIAOrderByCustom = " sPictureCode ";
-            ocCompanyPicture.Open();
+            ocCompanyPicture.Open(false);
             JALRABEXListItemString[] imgA1 = new JALRABEXListItemString[ocCompanyPicture.RowCount() + 1];
             // The first entry has an empty code so a document image can be cleared. The rest
             // follow sPictureCode order.
@@ -172,7 +172,7 @@ namespace JALRABEX.WinApp.frmUI
             ocLayout.sCompanyCode = CurrentAccess.sCompanyCode;
             ocLayout.WhereFilter = DocuLayout.WhereFilters.All;
             ocLayout.VALNOLIAWhereCustom = " WHERE sDocuType = '" + (aDocuType + "").Replace("'", "''") + "' AND sLayoutCode = '" + (aCode + "").Replace("'", "''") + "'";
-            ocLayout.Open();
+            ocLayout.Open(false);
             if (ocLayout.RowCount() > 0)
                 return true;
             return false;
@@ -326,7 +326,7 @@ namespace JALRABEX.WinApp.frmUI
                         Default oDefault = new Default(CurrentAccess.cnPublic);
                         oDefault.sCompanyCode = CurrentAccess.sCompanyCode;
                         oDefault.WhereFilter = Default.WhereFilters.CompanyCode;
-                        oDefault.Open();
+                        oDefault.Open(false);
                         if (oDefault.Read())
                         {
                             // OI, OS and OJ share the IV, SI and JE property columns. Any type not

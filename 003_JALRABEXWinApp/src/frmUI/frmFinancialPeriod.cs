@@ -59,7 +59,7 @@ public class frmFinancialPeriod : ccForm
                 var Control = new PeriodControl(CurrentAccess.cnPublic);
                 Control.sCompanyCode = CurrentAccess.sCompanyCode;
                 Control.WhereFilter = PeriodControlDC.WhereFilters.KeySearch;
-                Control.Open();
+                Control.Open(false);
                 Control.Read();
                 Control.sCloseCode = JALRABEXCombobox.GetSelectedValueString(cboChart);
                 Control.UpdateByPK(Control.iPeriodControl_id);

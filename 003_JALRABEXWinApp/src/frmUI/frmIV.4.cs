@@ -234,7 +234,7 @@ namespace JALRABEX.WinApp.frmUI
             instance.WhereFilter = IVDtl.WhereFilters.CompanyCode | IVDtl.WhereFilters.DocNumBetween;
             instance.OrderByFilter = IVDtl.OrderByFilters.Custom;
             instance.VALNOLIAOrderByCustom = "iIVDtl_id";
-            instance.Open();
+            instance.Open(false);
             // Each Read refills the same reader object. Every row is therefore copied into a fresh
             // IVDtl, its writable properties and public fields both, before it is added. Rows
             // arrive in iIVDtl_id order.
@@ -261,7 +261,7 @@ namespace JALRABEX.WinApp.frmUI
             Company company = new Company(CurrentAccess.cnPublic);
             company.sCompanyCode = CurrentAccess.sCompanyCode;
             company.WhereFilter = Company.WhereFilters.CompanyCode;
-            company.Open();
+            company.Open(false);
             company.Read();
 
             String sSupplierId = "", sBuyerId = "";
@@ -485,7 +485,7 @@ namespace JALRABEX.WinApp.frmUI
             instance.WhereFilter = IVDtl.WhereFilters.CompanyCode | IVDtl.WhereFilters.DocNumBetween;
             instance.OrderByFilter = IVDtl.OrderByFilters.Custom;
             instance.VALNOLIAOrderByCustom = "iIVDtl_id";
-            instance.Open();
+            instance.Open(false);
             while (instance.Read())
             {
                 IVDtl x = new IVDtl();
@@ -509,7 +509,7 @@ namespace JALRABEX.WinApp.frmUI
             Company company = new Company(CurrentAccess.cnPublic);
             company.sCompanyCode = CurrentAccess.sCompanyCode;
             company.WhereFilter = Company.WhereFilters.CompanyCode;
-            company.Open();
+            company.Open(false);
             company.Read();
 
             String sSupplierId = "", sBuyerId = "";

@@ -514,7 +514,7 @@ namespace JALRABEX.WinApp.frmUI
             JALRABEX.BusinessLayer.Job BOtran = new JALRABEX.BusinessLayer.Job(CurrentAccess.cnPublic);
             BOtran.sJobCode = sCode;
             BOtran.WhereFilter = JALRABEX.BusinessLayer.Job.WhereFilters.WHERE_CODE;
-            BOtran.Open();
+            BOtran.Open(false);
             // When no job has this code, it returns true without moving to any record.
             if (BOtran.Read())
                 return gotoRecord(BOtran.iJob_id);

@@ -772,7 +772,7 @@ namespace JALRABEX.WinApp.frmUI
 			// Lines are read in iPCDtl_id order so they keep the order in which they were stored.
 			doDtl.OrderByFilter = PCDtlDC.OrderByFilters.ByISCDOrderByCustom;
 			doDtl.VALNOLIAOrderByCustom = "iPCDtl_id";
-			doDtl.Open();
+			doDtl.Open(false);
 			// doDtl is reused for every row read, so each line is copied into a fresh PCDtl
 			// through its public writable properties and public fields. Without the copy, every
 			// list entry would reference the same object holding the last row.
@@ -801,7 +801,7 @@ namespace JALRABEX.WinApp.frmUI
 			Company doCom = new Company(CurrentAccess.cnPublic);
 			doCom.sCompanyCode = CurrentAccess.sCompanyCode;
 			doCom.WhereFilter = CompanyDC.WhereFilters.ByPK;
-			doCom.Open();
+			doCom.Open(false);
 			doCom.Read();
 					
 			string sXml = "";

@@ -33,7 +33,7 @@ namespace JALRABEX.WinApp.frmUI
             oRPDt2.OrderByFilter = RPDtl2.OrderByFilters.None;
             // Detail rows are read in iRPDtl_id order, so the list keeps that order.
             oRPDt2.VALNOLIAOrderByCustom = "iRPDtl_id";
-            oRPDt2.Open();
+            oRPDt2.Open(false);
 
             while (oRPDt2.Read())
             {
@@ -67,7 +67,7 @@ namespace JALRABEX.WinApp.frmUI
             Company BLCompany = new Company(CurrentAccess.cnPublic);
             BLCompany.sCompanyCode = CurrentAccess.sCompanyCode;
             BLCompany.WhereFilter = Company.WhereFilters.CompanyCode;
-            BLCompany.Open();
+            BLCompany.Open(false);
             BLCompany.Read();
 
             string sRefFile = "";

@@ -1407,7 +1407,7 @@ namespace JALRABEX.WinApp.frmUI
             boImport.sCompanyCode = CurrentAccess.sCompanyCode;
             boImport.sDocuType = sDocuType;
             boImport.WhereFilter = ImportDtlDC.WhereFilters.sDocuType;
-            boImport.Open();
+            boImport.Open(false);
             while (boImport.Read())
             {
                 string sFieldFrom = boImport.sImportFieldFrom;
@@ -1801,7 +1801,7 @@ namespace JALRABEX.WinApp.frmUI
             p.WhereFilter = PODCSchema.AllFilter;
             p.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + sqlText(CurrentAccess.sCompanyCode) +
                 "' AND sPONum = '" + sqlText(sPONum) + "' ";
-            p.Open();
+            p.Open(false);
             if (p.Read())
                 isContract = p.isPOContract;
             if (!isContract) return;

@@ -147,7 +147,7 @@ namespace JALRABEX.WinApp.frmUI {
             BO.sCompanyCode = BOreg.sCompanyCode;
             BO.sUnrealiseNum = BOreg.sUnrealiseNum;
             BO.WhereFilter = UnrealiseChart.WhereFilters.FilterbyDocNum;
-            BO.Open();
+            BO.Open(false);
             int iRow;
             while (BO.Read()) {
                 iRow = grdChart.Rows.Add();
@@ -159,7 +159,7 @@ namespace JALRABEX.WinApp.frmUI {
             BOE.sCompanyCode = BOreg.sCompanyCode;
             BOE.sUnrealiseNum = BOreg.sUnrealiseNum;
             BOE.WhereFilter = UnrealiseExchange.WhereFilters.FilterbyDocNum;
-            BOE.Open();
+            BOE.Open(false);
             while (BOE.Read()) {
                 iRow = grdRate.Rows.Add();
                 grdRate.Rows[iRow].Cells["RateCurrency"].Value = BOE.sUnrealiseCurrency;
@@ -372,7 +372,7 @@ namespace JALRABEX.WinApp.frmUI {
             BOC.sCompanyCode = BO.sCompanyCode;
             BOC.sUnrealiseNum = BO.sUnrealiseNum;
             BOC.WhereFilter = UnrealiseChart.WhereFilters.FilterbyDocNum;
-            BOC.Open();
+            BOC.Open(false);
             JALRABEXRegLog.InsertRegLog(BO.TableName + ";" + BOC.TableName, "(" + BO.sCompanyCode + ")|" + BO.sUnrealiseNum, BOC.DataSet.Tables[0], sStatus);
 
             // Exchange
@@ -380,7 +380,7 @@ namespace JALRABEX.WinApp.frmUI {
             BOE.sCompanyCode = BO.sCompanyCode;
             BOE.sUnrealiseNum = BO.sUnrealiseNum;
             BOE.WhereFilter = UnrealiseExchange.WhereFilters.FilterbyDocNum;
-            BOE.Open();
+            BOE.Open(false);
             JALRABEXRegLog.InsertRegLog(BO.TableName + ";" + BOE.TableName, "(" + BO.sCompanyCode + ")|" + BO.sUnrealiseNum, BOE.DataSet.Tables[0], sStatus);
         }
 
@@ -624,7 +624,7 @@ namespace JALRABEX.WinApp.frmUI {
                 var BO = new GL(CurrentAccess.cnPublic);
                 BO.WhereFilter = GL.WhereFilters.FilterbyChartCode;
                 BO.VALNOLIAWhereCustom = "WHERE sCompanyCode = '" + CurrentAccess.sCompanyCode + "' AND sDocuType = 'UR' AND sDocuNum = '" + sNum + "'";
-                BO.Open();
+                BO.Open(false);
                 while (BO.Read()) {
                     // Each original UR line is posted again with its side flipped and its number
                     // suffixed "_R", so it cancels the original in the new month.

@@ -63,7 +63,7 @@ namespace JALRABEX.WinApp.frmUI
                 BOopt.VALNOLIAWhereCustom = " WHERE sRoleId NOT IN ('F5SUBMIT') ";
             }
             BOopt.OrderByFilter = Role.OrderByFilters.sRoleName;
-            BOopt.Open();
+            BOopt.Open(false);
             while (BOopt.Read()) clbRole.Items.Add(new JALRABEXListItemString(BOopt.sRoleId, BOopt.sRoleId + " - " + BOopt.sRoleName), false);
         }
 
@@ -160,7 +160,7 @@ namespace JALRABEX.WinApp.frmUI
             UserRole BOoptOpt = new UserRole(CurrentAccess.cnPublic);
             BOoptOpt.sUserId = this.BOreg.sUserId;
             BOoptOpt.WhereFilter = UserRole.WhereFilters.sUserId;
-            BOoptOpt.Open();
+            BOoptOpt.Open(false);
             while (BOoptOpt.Read())
             {
                 for (int i = 0; i < clbRole.Items.Count; i++)
@@ -191,7 +191,7 @@ namespace JALRABEX.WinApp.frmUI
             BOopt.VALNOLIAWhereCustom = " WHERE isUserTemplate = 1 ";
             BOopt.OrderByFilter = User.OrderByFilters.None;
             BOopt.VALNOLIAOrderByCustom = "sUserId";
-            BOopt.Open();
+            BOopt.Open(false);
             while (BOopt.Read()) cboTemplate.Items.Add(new JALRABEXListItemString(BOopt.sUserId, BOopt.sUserId + " - " + BOopt.sUserName));
         }
 
@@ -459,7 +459,7 @@ namespace JALRABEX.WinApp.frmUI
             UserRole BOT = new UserRole(CurrentAccess.cnPublic);
             BOT.sUserId = BO.sUserId;
             BOT.WhereFilter = UserRole.WhereFilters.sUserId;
-            BOT.Open();
+            BOT.Open(false);
             JALRABEXRegLog.InsertRegLog(BO.TableName + ";" + BOT.TableName, BO.sUserId, BOT.DataSet.Tables[0], sStatus);
         }
 
@@ -479,7 +479,7 @@ namespace JALRABEX.WinApp.frmUI
                 UserRole BOI = new UserRole(CurrentAccess.cnPublic);
                 BOI.sUserId = this.BOreg.sUserId;
                 BOI.WhereFilter = UserRole.WhereFilters.sUserId;
-                BOI.Open();
+                BOI.Open(false);
 
                 if (BOI.RowCount() == lstRole.Count)
                 {

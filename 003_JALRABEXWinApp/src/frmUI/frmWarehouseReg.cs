@@ -115,7 +115,7 @@ namespace JALRABEX.WinApp.frmUI
             // The default order is cleared so the custom order by location code applies.
             BOlocation.OrderByFilter = Location.OrderByFilters.none; // clear default Order By
             BOlocation.VALNOLIAOrderByCustom = " sLocationCode ";
-            BOlocation.Open();
+            BOlocation.Open(false);
             while (BOlocation.Read())
             {
                 i = grdLocation.Rows.Add();
@@ -132,7 +132,7 @@ namespace JALRABEX.WinApp.frmUI
             Warehouse BO = new Warehouse(CurrentAccess.cnPublic);
             BO.sWarehouseCode = sCode;
             BO.WhereFilter = Warehouse.WhereFilters.filterWarehouseCode;
-            BO.Open();
+            BO.Open(false);
             if (BO.Read())
                 return gotoRecord(BO.iWarehouse_id);
             
@@ -331,7 +331,7 @@ namespace JALRABEX.WinApp.frmUI
                 Location BOLocation = new Location(CurrentAccess.cnPublic);
                 BOLocation.WhereFilter = Location.WhereFilters.filterWarehouseCode;
                 BOLocation.sWarehouseCode = BOreg.sWarehouseCode;
-                BOLocation.Open();
+                BOLocation.Open(false);
                 // Every stored location is queued for deletion before the form's list is added.
                 // Locations are rewritten as a whole set, so removed grid rows disappear from the
                 // database.
@@ -394,7 +394,7 @@ namespace JALRABEX.WinApp.frmUI
             Location BOlocation = new Location(CurrentAccess.cnPublic);
             BOlocation.sWarehouseCode = BO.sWarehouseCode;
             BOlocation.WhereFilter = Location.WhereFilters.filterWarehouseCode;
-            BOlocation.Open();
+            BOlocation.Open(false);
             // Location rows are logged under the combined table name with the warehouse code as
             // key.
             JALRABEXRegLog.InsertRegLog(BO.TableName + ";" + BOlocation.TableName, BO.sWarehouseCode, BOlocation.DataSet.Tables[0], sStatus);
@@ -420,7 +420,7 @@ namespace JALRABEX.WinApp.frmUI
                 Location BOlocation = new Location(CurrentAccess.cnPublic);
                 BOlocation.sWarehouseCode = BOreg.sWarehouseCode;
                 BOlocation.WhereFilter = Location.WhereFilters.filterCustomWhere;
-                BOlocation.Open();
+                BOlocation.Open(false);
 
                 // A differing count means a location was added or removed, so no row-by-row check
                 // is needed.
