@@ -1,7 +1,6 @@
 namespace JALRABEX.WinApp.frmUI
 {
     using System;
-    using System.Windows;
     using System.Data;
     using System.Data.SqlClient;
     
