@@ -140,9 +140,7 @@ namespace JALRABEX.WinApp
             frmEditor = null;
             JALRABEX.BusinessLayer.DocuLayout ldo = new JALRABEX.BusinessLayer.DocuLayout(CurrentAccess.cnPublic);
             ldo.WhereFilter = 
-                JALRABEX.BusinessLayer.DocuLayout.WhereFilters.CompanyCode |
-                JALRABEX.BusinessLayer.DocuLayout.WhereFilters.DocuType |
-                JALRABEX.BusinessLayer.DocuLayout.WhereFilters.LayoutCode;
+                JALRABEX.BusinessLayer.DocuLayout.WhereFilters.VALNOLIAWhereCustom;
             // Every value put into this WHERE clause goes through SqlText.
             ldo.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + SqlText(CurrentAccess.sCompanyCode) + "' AND sDocuType = '" + SqlText(sDocType) + "' AND sLayoutCode = '" + SqlText(sLayoutCode) + "' ";
             ldo.Open(false);

@@ -454,7 +454,7 @@ namespace JALRABEX.WinApp
                 return;
 
             JALRABEX.BusinessLayer.BPInfo BOinfo = new JALRABEX.BusinessLayer.BPInfo(JALRABEX.Utility.CurrentAccess.cnPublic);
-            BOinfo.WhereFilter = JALRABEX.BusinessLayer.BPInfoDC.WhereFilters.Wf255;
+            BOinfo.WhereFilter = JALRABEX.BusinessLayer.BPInfoDC.WhereFilters.ISCDWhereCustom;
             // Single quotes are doubled so the company and BP codes are valid inside SQL string
             // literals.
             BOinfo.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + (JALRABEX.Utility.CurrentAccess.sCompanyCode + "").Replace("'", "''") + "' AND sBPCode = '" + (BO.sBPCode + "").Replace("'", "''") + "' ";
@@ -465,7 +465,7 @@ namespace JALRABEX.WinApp
 
             JALRABEX.BusinessLayer.BPLocation BOLoc = new JALRABEX.BusinessLayer.BPLocation(JALRABEX.Utility.CurrentAccess.cnPublic);
             BOLoc.sBPCode = BO.sBPCode;
-            BOLoc.WhereFilter = JALRABEX.BusinessLayer.BPLocationDC.WhereFilters.Wf2;
+            BOLoc.WhereFilter = JALRABEX.BusinessLayer.BPLocationDC.WhereFilters.FK_jalrabexBPLocation_jalrabexBP;
             BOLoc.Open(false);
             JALRABEX.Utility.JALRABEXRegLog.InsertRegLog(BO.TableName + ";" + BOLoc.TableName, BO.sBPCode, BOLoc.DataSet.Tables[0], sStatus);
         }

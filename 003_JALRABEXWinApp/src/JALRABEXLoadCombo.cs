@@ -488,12 +488,12 @@ namespace JALRABEX.WinApp {
 				sCheBnk = dr["sChartBank"] + "";
 			} catch { }
 			ChequeLayout cl = new ChequeLayout(CurrentAccess.cnPublic);
-			cl.WhereFilter = ChequeLayout.WhereFilters.NON;
+			cl.WhereFilter = ChequeLayout.WhereFilters.ISCDWhereCustom;
 			// The cheque type is matched as "<currency>-<bank>", for example "USD-ABC". This is
 			// the same format that loadCboChequeType stores as an item value. Changing the
 			// separator in one place without the other stops layouts from matching.
 			cl.VALNOLIAWhereCustom = " WHERE sChequeType = '" + sqlText(sCheCur) + "-" + sqlText(sCheBnk) + "' ";
-			cl.OrderByFilter = ChequeLayout.OrderByFilters.NON;
+			cl.OrderByFilter = ChequeLayout.OrderByFilters.ISCDOrderByCustom;
 			cl.VALNOLIAOrderByCustom = " sChequeCode ";
 			cl.Open(false);
 			while (cl.Read()) {
@@ -1489,8 +1489,8 @@ namespace JALRABEX.WinApp {
 				ComboCollectionString cc = new ComboCollectionString();
 				BudgetGrp bGrp = new BudgetGrp(CurrentAccess.cnPublic);
 				bGrp.sCompanyCode = CurrentAccess.sCompanyCode;
-				bGrp.WhereFilter = BudgetGrp.WhereFilters.Company;
-				bGrp.OrderByFilter = BudgetGrp.OrderByFilters.NON;
+				bGrp.WhereFilter = BudgetGrp.WhereFilters.sCompanyCode;
+				bGrp.OrderByFilter = BudgetGrp.OrderByFilters.ISCDOrderByCustom;
 				bGrp.VALNOLIAOrderByCustom = " sBudgetCode ";
 
 				bGrp.Open(false);
@@ -1646,8 +1646,8 @@ namespace JALRABEX.WinApp {
 				ComboCollectionString cc = new ComboCollectionString();
 				BudgetGrp bGrp = new BudgetGrp(CurrentAccess.cnPublic);
 				bGrp.sCompanyCode = CurrentAccess.sCompanyCode;
-				bGrp.WhereFilter = BudgetGrp.WhereFilters.Company;
-				bGrp.OrderByFilter = BudgetGrp.OrderByFilters.NON;
+				bGrp.WhereFilter = BudgetGrp.WhereFilters.sCompanyCode;
+				bGrp.OrderByFilter = BudgetGrp.OrderByFilters.ISCDOrderByCustom;
 				bGrp.VALNOLIAOrderByCustom = " sBudgetCode ";
 
 				bGrp.Open(false);
@@ -1882,9 +1882,9 @@ namespace JALRABEX.WinApp {
 				ComboCollectionString cc = new ComboCollectionString();
 				QO qo = new QO(CurrentAccess.cnPublic);
 				qo.sCompanyCode = CurrentAccess.sCompanyCode;
-				qo.WhereFilter = QO.WhereFilters.Company;
+				qo.WhereFilter = QO.WhereFilters.sCompanyCode;
 				qo.VALNOLIAOrderByCustom = " sQONum ";
-				qo.OrderByFilter = QO.OrderByFilters.NON;
+				qo.OrderByFilter = QO.OrderByFilters.ISCDOrderByCustom;
 
 				qo.Open(false);
 				while (qo.Read()) {

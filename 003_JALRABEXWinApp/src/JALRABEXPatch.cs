@@ -91,7 +91,7 @@ namespace JALRABEX.WinApp
             {
                 Role role = new Role(CurrentAccess.cnPublic);
                 role.sRoleId = sRoleID[i];
-                role.WhereFilter = RoleDC.WhereFilters.RolePK;
+                role.WhereFilter = RoleDC.WhereFilters.sRoleId;
                 // Looks up the role by its primary key only. Insert runs only when no row has that
                 // ID, so repeated runs add nothing.
                 role.Open(false);
@@ -730,7 +730,7 @@ namespace JALRABEX.WinApp
 
                 Tax tax = new Tax(CurrentAccess.cnPublic);
                 tax.sTaxCode = tmpCode;
-                tax.WhereFilter = TaxDC.WhereFilters.TaxPK;
+                tax.WhereFilter = TaxDC.WhereFilters.sTaxCode;
                 tax.Open(false);
                 bool tmpIsUpdate = false;
 
@@ -849,7 +849,7 @@ namespace JALRABEX.WinApp
             {
                 Role role = new Role(CurrentAccess.cnPublic);
                 role.sRoleId = sRoleID[i];
-                role.WhereFilter = RoleDC.WhereFilters.RolePK;
+                role.WhereFilter = RoleDC.WhereFilters.sRoleId;
                 role.Open(false);
                 if (!role.Read())
                 {
@@ -903,7 +903,7 @@ namespace JALRABEX.WinApp
 
                 Tax tax = new Tax(CurrentAccess.cnPublic);
                 tax.sTaxCode = tmpCode;
-                tax.WhereFilter = TaxDC.WhereFilters.TaxPK;
+                tax.WhereFilter = TaxDC.WhereFilters.sTaxCode;
                 tax.Open(false);
                 bool tmpIsUpdate = false;
 
@@ -1075,7 +1075,7 @@ namespace JALRABEX.WinApp
 
                 Tax tax = new Tax(CurrentAccess.cnPublic);
                 tax.sTaxCode = tmpCode;
-                tax.WhereFilter = TaxDC.WhereFilters.TaxPK;
+                tax.WhereFilter = TaxDC.WhereFilters.sTaxCode;
                 tax.Open(false);
                 bool tmpIsUpdate = false;
 
@@ -1164,7 +1164,7 @@ namespace JALRABEX.WinApp
             {
                 Role role = new Role(CurrentAccess.cnPublic);
                 role.sRoleId = sRoleID[i];
-                role.WhereFilter = RoleDC.WhereFilters.RolePK;
+                role.WhereFilter = RoleDC.WhereFilters.sRoleId;
                 role.Open(false);
                 if (!role.Read())
                 {
@@ -1208,7 +1208,7 @@ namespace JALRABEX.WinApp
             {
                 Role role = new Role(CurrentAccess.cnPublic);
                 role.sRoleId = sRoleID[i];
-                role.WhereFilter = RoleDC.WhereFilters.RolePK;
+                role.WhereFilter = RoleDC.WhereFilters.sRoleId;
                 role.Open(false);
                 if (!role.Read())
                 {

@@ -61,7 +61,7 @@ namespace JALRABEX.WinApp
             if (recur.sDocuType == "IV")
             {
                 IV source = new IVBL(CurrentAccess.cnPublic);
-                source.WhereFilter = IVDC.WhereFilters.Custom;
+                source.WhereFilter = IVDC.WhereFilters.VALNOLIAWhereCustom;
                 // Single quotes in both values are doubled before they go into the filter.
                 source.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + ToSQLString(recur.sCompanyCode) + "' AND sIVNum = '" + ToSQLString(recur.sDocuNum) + "' ";
                 source.Open(false);

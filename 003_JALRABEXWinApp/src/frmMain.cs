@@ -538,7 +538,7 @@ namespace JALRABEX.WinApp
             UserDefault ud = new UserDefault(CurrentAccess.cnPublic);
             ud.sCompanyCode = CurrentAccess.sCompanyCode;
             ud.sUserId = CurrentAccess.sUserId;
-            ud.WhereFilter = UserDefault.WhereFilters.sUserIdAndCompanyCode;
+            ud.WhereFilter = UserDefault.WhereFilters.IX_jalrabexUserDefault;
             ud.Open(false);
             if (ud.Read())
             {
@@ -604,7 +604,7 @@ namespace JALRABEX.WinApp
             PeriodControlDtl pdtl = new PeriodControlDtl(CurrentAccess.cnPublic);
             pdtl.sCompanyCode = CurrentAccess.sCompanyCode;
             pdtl.WhereFilter = PeriodControlDtl.WhereFilters.sCompanyCode;
-            pdtl.OrderByFilter = PeriodControlDtl.OrderByFilters.Custom;
+            pdtl.OrderByFilter = PeriodControlDtl.OrderByFilters.VALNOLIAOrderByCustom;
             pdtl.VALNOLIAOrderByCustom = PeriodControlDtlDCSchema.dtStartDate;
             pdtl.Open(false);
             // A company with no financial period rows must set one up before work starts.
@@ -866,7 +866,7 @@ namespace JALRABEX.WinApp
             if (isPop)
             {
                 GL gl = new GL(CurrentAccess.cnPublic);
-                gl.WhereFilter = GL.WhereFilters.Custom;
+                gl.WhereFilter = GL.WhereFilters.ISCDWhereCustom;
                 // Sample data is recognised by the reference 'TRIAL' in sGLRef_10.
                 gl.VALNOLIAWhereCustom = " WHERE sCompanycode = '" + sqlText(CurrentAccess.sCompanyCode) + "' AND sGLRef_10 = 'TRIAL' ";
                 gl.Open(false);
@@ -1504,7 +1504,7 @@ namespace JALRABEX.WinApp
                     sName = ((JALRABEXFormBase)f).sRecurName;
 
                     Recur r = new Recur(CurrentAccess.cnPublic);
-                    r.WhereFilter = Recur.WhereFilters.Custom;
+                    r.WhereFilter = Recur.WhereFilters.ISCDWhereCustom;
                     // A recurring entry is identified by company, document type and document
                     // number.
                     r.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + sqlText(CurrentAccess.sCompanyCode) + "' AND sDocuType = '" + sqlText(sType) + "' AND sDocuNum = '" + sqlText(sNum) + "' ";

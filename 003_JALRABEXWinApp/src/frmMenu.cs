@@ -591,7 +591,7 @@ namespace JALRABEX.WinApp
             favourite.sUserId = CurrentAccess.sUserId;
             favourite.sCompanyCode = CurrentAccess.sCompanyCode;
             favourite.sMenuCode = sSelectedMenu;
-            favourite.WhereFilter = FavouriteDC.WhereFilters.UserCompanyMenu;
+            favourite.WhereFilter = FavouriteDC.WhereFilters.IX_jalrabexFavourite;
             favourite.Open(false);
             // A row is inserted only when none exists for this user, company and menu code, so
             // adding twice has no effect.
@@ -612,7 +612,7 @@ namespace JALRABEX.WinApp
             favourite.sUserId = CurrentAccess.sUserId;
             favourite.sCompanyCode = CurrentAccess.sCompanyCode;
             favourite.sMenuCode = sSelectedMenu;
-            favourite.WhereFilter = FavouriteDC.WhereFilters.UserCompanyMenu;
+            favourite.WhereFilter = FavouriteDC.WhereFilters.IX_jalrabexFavourite;
             favourite.Delete(true);
             // Removal is reachable only from FF, so the favourites list is redrawn.
             RenderMenu("FF");

@@ -54,7 +54,7 @@ namespace JALRABEX.WinApp
 			if (type == "IV")
 			{
 				IV iv=new IV (CurrentAccess.cnPublic );
-				iv.WhereFilter=IV.WhereFilters.All ;
+				iv.WhereFilter=IV.WhereFilters.VALNOLIAWhereCustom ;
 				iv.VALNOLIAWhereCustom =" WHERE sCompanyCode = '" + sqlText(CurrentAccess.sCompanyCode) + "' AND sIVNum = '" + sqlText(num) + "' ";
 				iv.Open(false);
 				if (iv.Read()) return iv.dtIVDate.ToDateTime ();
@@ -94,15 +94,15 @@ namespace JALRABEX.WinApp
 			// The empty user id stands for All.
 			cboUser.Items.Add(new JALRABEXListItemString( "","All"));
 			User u = new User(CurrentAccess.cnPublic);
-			u.OrderByFilter = User.OrderByFilters.All;
+			u.OrderByFilter = User.OrderByFilters.ISCDOrderByCustom;
 			u.VALNOLIAOrderByCustom = "sUserName";
 			u.Open(false);
 			while (u.Read()) cboUser.Items.Add(new JALRABEXListItemString(u.sUserId, u.sUserName));
 			
 			DocuNum docunum = new DocuNum(CurrentAccess.cnPublic);
-			docunum.WhereFilter = DocuNum.WhereFilters.All;
+			docunum.WhereFilter = DocuNum.WhereFilters.VALNOLIAWhereCustom;
 			docunum.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + sqlText(CurrentAccess.sCompanyCode) + "' AND sNumType = '" + sqlText(recur.sDocuType) + "'";
-			docunum.OrderByFilter = DocuNum.OrderByFilters.All ;
+			docunum.OrderByFilter = DocuNum.OrderByFilters.VALNOLIAOrderByCustom ;
 			docunum.VALNOLIAOrderByCustom = " sNumName ";
 			docunum.Open(false);
 			while (docunum.Read()) cboRun.Items.Add(new JALRABEXListItemString(docunum.sNumName, docunum.sNumName  + " - " + docunum.sNumFormat ));
@@ -419,7 +419,7 @@ namespace JALRABEX.WinApp
 			if (recur.sDocuType == "IV")
 			{
 				IVDtl ivdtl = new IVDtl(CurrentAccess.cnPublic);
-				ivdtl.WhereFilter = IVDtl.WhereFilters.All;
+				ivdtl.WhereFilter = IVDtl.WhereFilters.ISCDWhereCustom;
 				ivdtl.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + sqlText(CurrentAccess.sCompanyCode) + "' AND sIVNum = '" + sqlText(txtDocu.Text) + "' ";
 				ivdtl.Open(false);
 				while (ivdtl.Read())

@@ -77,7 +77,7 @@ namespace JALRABEX.WinApp
             {
                 this.BOrpt = new CustomReport(CurrentAccess.cnPublic);
                 this.BOrpt.sReportCode = this.sCode;
-                this.BOrpt.WhereFilter = CustomReport.WhereFilters.Code;
+                this.BOrpt.WhereFilter = CustomReport.WhereFilters.sReportCode;
                 this.BOrpt.Open(false);
                 this.BOrpt.Read();
             }

@@ -1442,7 +1442,7 @@ namespace JALRABEX.WinApp.CommonClass
                 clsDocuLayout.sLayoutCode = sLayoutCode;
                 clsDocuLayout.sDocuType = "SOA"; // Document Type
                 clsDocuLayout.sCompanyCode = CurrentAccess.sCompanyCode;
-                clsDocuLayout.WhereFilter = DocuLayoutDC.WhereFilters.WhereDocuTypeDocuCompanyAndLayout;
+                clsDocuLayout.WhereFilter = DocuLayoutDC.WhereFilters.IX_DocuLayout;
                 clsDocuLayout.Open(false);
                 if (clsDocuLayout.Read())
                 {

@@ -506,7 +506,7 @@ namespace JALRABEX.WinApp.CommonClass
         {
             MLChart ml = new MLChart(CurrentAccess.cnPublic);
             ml.sMLChartCode = sCode;
-            ml.WhereFilter = MLChartDC.WhereFilters.MLChartCode;
+            ml.WhereFilter = MLChartDC.WhereFilters.sMLChartCode;
             ml.Open(false);
             if (ml.Read())
                 return ml.sMLChartXml;
@@ -926,7 +926,7 @@ namespace JALRABEX.WinApp.CommonClass
                 if (t_sDocuType == "IV")
                 {
                     IV tsql = new IV(CurrentAccess.cnPublic);
-                    tsql.WhereFilter = IV.WhereFilters.IVNum;
+                    tsql.WhereFilter = IV.WhereFilters.VALNOLIAWhereCustom;
                     tsql.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + CurrentAccess.sCompanyCode + "' AND sIVNum = '" + escapeSql(t_sDocuNum) + "' ";
                     tsql.Open(false);
                     if (tsql.Read())
@@ -935,7 +935,7 @@ namespace JALRABEX.WinApp.CommonClass
                 else if (t_sDocuType == "SI")
                 {
                     SI tsql = new SI(CurrentAccess.cnPublic);
-                    tsql.WhereFilter = SI.WhereFilters.SINum;
+                    tsql.WhereFilter = SI.WhereFilters.ISCDWhereCustom;
                     tsql.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + CurrentAccess.sCompanyCode + "' AND sSINum = '" + escapeSql(t_sDocuNum) + "' ";
                     tsql.Open(false);
                     if (tsql.Read())
@@ -944,7 +944,7 @@ namespace JALRABEX.WinApp.CommonClass
                 else if (t_sDocuType == "DN" || t_sDocuType == "CN" || t_sDocuType == "SD" || t_sDocuType == "SC")
                 {
                     CD t_CD = new CD(CurrentAccess.cnPublic);
-                    t_CD.WhereFilter = CD.WhereFilters.CDNum;
+                    t_CD.WhereFilter = CD.WhereFilters.VALNOLIAWhereCustom;
                     t_CD.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + CurrentAccess.sCompanyCode + "' AND sCDNum = '" + escapeSql(t_sDocuNum) + "' ";
                     t_CD.Open(false);
                     if (t_CD.Read())
@@ -953,7 +953,7 @@ namespace JALRABEX.WinApp.CommonClass
                 else if (t_sDocuType == "PV" || t_sDocuType == "RV")
                 {
                     RP t_CD = new RP(CurrentAccess.cnPublic);
-                    t_CD.WhereFilter = RP.WhereFilters.RPNum;
+                    t_CD.WhereFilter = RP.WhereFilters.ISCDWhereCustom;
                     t_CD.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + CurrentAccess.sCompanyCode + "' AND sRPNum = '" + escapeSql(t_sDocuNum) + "' ";
                     t_CD.Open(false);
                     if (t_CD.Read())
@@ -965,7 +965,7 @@ namespace JALRABEX.WinApp.CommonClass
                 else if (t_sDocuType == "PC")
                 {
                     PC t_CD = new PC(CurrentAccess.cnPublic);
-                    t_CD.WhereFilter = PC.WhereFilters.PCNum;
+                    t_CD.WhereFilter = PC.WhereFilters.VALNOLIAWhereCustom;
                     t_CD.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + CurrentAccess.sCompanyCode + "' AND sPCNum = '" + escapeSql(t_sDocuNum) + "' ";
                     t_CD.Open(false);
                     if (t_CD.Read())
@@ -977,7 +977,7 @@ namespace JALRABEX.WinApp.CommonClass
                 else if (t_sDocuType == "JE")
                 {
                     JE t_CD = new JE(CurrentAccess.cnPublic);
-                    t_CD.WhereFilter = JE.WhereFilters.JENum;
+                    t_CD.WhereFilter = JE.WhereFilters.VALNOLIAWhereCustom;
                     t_CD.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + CurrentAccess.sCompanyCode + "' AND sJENum = '" + escapeSql(t_sDocuNum) + "' ";
                     t_CD.Open(false);
                     if (t_CD.Read())

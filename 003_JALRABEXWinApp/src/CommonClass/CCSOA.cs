@@ -2706,7 +2706,7 @@ namespace JALRABEX.WinApp.CommonClass
         public static string getBPinfoXML(string sBPCode, int iAddrType)
         {
             BPInfo bpInfo = new BPInfo(CurrentAccess.cnPublic);
-            bpInfo.WhereFilter = BPInfo.WhereFilters.All;
+            bpInfo.WhereFilter = BPInfo.WhereFilters.ISCDWhereCustom;
             // Quotes in the BP code are doubled so that the literal stays intact.
             bpInfo.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + CurrentAccess.sCompanyCode + "' AND sBPCode = '" + sBPCode.Replace("'", "''") + "' ";
             bpInfo.Open(false);
@@ -2891,7 +2891,7 @@ namespace JALRABEX.WinApp.CommonClass
             dl.sLayoutCode = sLayout;
             dl.sDocuType = "SOA";
             dl.sCompanyCode = CurrentAccess.sCompanyCode;
-            dl.WhereFilter = DocuLayout.WhereFilters.LayoutCode;
+            dl.WhereFilter = DocuLayout.WhereFilters.IX_DocuLayout;
             dl.Open(false);
             if (dl.Read())
             {

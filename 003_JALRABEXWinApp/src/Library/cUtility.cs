@@ -116,7 +116,7 @@ namespace JALRABEX.WinApp.Library
             {
                 case "QO":
                     QO qoGet = new QO(CurrentAccess.cnPublic);
-                    qoGet.WhereFilter = QODC.WhereFilters.sCompanyCode | QODC.WhereFilters.sQONum;
+                    qoGet.WhereFilter = QODC.WhereFilters.ISCDWhereCustom;
                     // Both values went through escapeSql above because they sit inside quoted
                     // literals.
                     qoGet.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + sCompany + "' AND sQONum = '" + sNum + "' ";
@@ -126,7 +126,7 @@ namespace JALRABEX.WinApp.Library
                     break;
                 case "DO":
                     DO doGet = new DO(CurrentAccess.cnPublic);
-                    doGet.WhereFilter = DODC.WhereFilters.sCompanyCode | DODC.WhereFilters.sDONum;
+                    doGet.WhereFilter = DODC.WhereFilters.VALNOLIAWhereCustom;
                     doGet.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + sCompany + "' AND sDONum = '" + sNum + "' ";
                     doGet.Open(false);
                     if (doGet.Read())
@@ -135,7 +135,7 @@ namespace JALRABEX.WinApp.Library
                 case "IV":
                 case "OI":
                     IV ivGet = new IV(CurrentAccess.cnPublic);
-                    ivGet.WhereFilter = IVDC.WhereFilters.sCompanyCode | IVDC.WhereFilters.sIVNum;
+                    ivGet.WhereFilter = IVDC.WhereFilters.VALNOLIAWhereCustom;
                     ivGet.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + sCompany + "' AND sIVNum = '" + sNum + "' ";
                     ivGet.Open(false);
                     if (ivGet.Read())
@@ -143,7 +143,7 @@ namespace JALRABEX.WinApp.Library
                     break;
                 case "PO":
                     PO poGet = new PO(CurrentAccess.cnPublic);
-                    poGet.WhereFilter = PODC.WhereFilters.sCompanyCode | PODC.WhereFilters.sPONum;
+                    poGet.WhereFilter = PODC.WhereFilters.ISCDWhereCustom;
                     poGet.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + sCompany + "' AND sPONum = '" + sNum + "' ";
                     poGet.Open(false);
                     if (poGet.Read())
@@ -151,7 +151,7 @@ namespace JALRABEX.WinApp.Library
                     break;
                 case "RO":
                     RO roGet = new RO(CurrentAccess.cnPublic);
-                    roGet.WhereFilter = RODC.WhereFilters.sCompanyCode | RODC.WhereFilters.sRONum;
+                    roGet.WhereFilter = RODC.WhereFilters.ISCDWhereCustom;
                     roGet.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + sCompany + "' AND sRONum = '" + sNum + "' ";
                     roGet.Open(false);
                     if (roGet.Read())
@@ -160,7 +160,7 @@ namespace JALRABEX.WinApp.Library
                 case "SI":
                 case "OS":
                     SI siGet = new SI(CurrentAccess.cnPublic);
-                    siGet.WhereFilter = SIDC.WhereFilters.sCompanyCode | SIDC.WhereFilters.sSINum;
+                    siGet.WhereFilter = SIDC.WhereFilters.ISCDWhereCustom;
                     siGet.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + sCompany + "' AND sSINum = '" + sNum + "' ";
                     siGet.Open(false);
                     if (siGet.Read())
@@ -172,7 +172,7 @@ namespace JALRABEX.WinApp.Library
                 case "SD":
                 case "SC":
                     CD cdGet = new CD(CurrentAccess.cnPublic);
-                    cdGet.WhereFilter = CDDC.WhereFilters.sCompanyCode | CDDC.WhereFilters.sCDNum;
+                    cdGet.WhereFilter = CDDC.WhereFilters.VALNOLIAWhereCustom;
                     cdGet.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + sCompany + "' AND sCDNum = '" + sNum + "' ";
                     cdGet.Open(false);
                     if (cdGet.Read())
@@ -182,7 +182,7 @@ namespace JALRABEX.WinApp.Library
                 case "RV":
                 case "PV":
                     RP rpGet = new RP(CurrentAccess.cnPublic);
-                    rpGet.WhereFilter = RPDC.WhereFilters.sCompanyCode | RPDC.WhereFilters.sRPNum;
+                    rpGet.WhereFilter = RPDC.WhereFilters.ISCDWhereCustom;
                     rpGet.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + sCompany + "' AND sRPNum = '" + sNum + "' ";
                     rpGet.Open(false);
                     if (rpGet.Read())
@@ -190,7 +190,7 @@ namespace JALRABEX.WinApp.Library
                     break;
                 case "PC":
                     PC pcGet = new PC(CurrentAccess.cnPublic);
-                    pcGet.WhereFilter = PCDC.WhereFilters.sCompanyCode | PCDC.WhereFilters.sPCNum;
+                    pcGet.WhereFilter = PCDC.WhereFilters.VALNOLIAWhereCustom;
                     pcGet.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + sCompany + "' AND sPCNum = '" + sNum + "' ";
                     pcGet.Open(false);
                     if (pcGet.Read())
@@ -199,7 +199,7 @@ namespace JALRABEX.WinApp.Library
                 case "JE":
                 case "OJ":
                     JE jeGet = new JE(CurrentAccess.cnPublic);
-                    jeGet.WhereFilter = JEDC.WhereFilters.sCompanyCode | JEDC.WhereFilters.sJENum;
+                    jeGet.WhereFilter = JEDC.WhereFilters.VALNOLIAWhereCustom;
                     jeGet.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + sCompany + "' AND sJENum = '" + sNum + "' ";
                     jeGet.Open(false);
                     if (jeGet.Read())
@@ -211,7 +211,7 @@ namespace JALRABEX.WinApp.Library
                     // SA sets the filter values as properties instead of a custom WHERE clause.
                     saGet.sSANum = sDocu;
                     saGet.sCompanyCode = CurrentAccess.sCompanyCode;
-                    saGet.WhereFilter = SADC.WhereFilters.sCompanyCode | SADC.WhereFilters.sSANum;
+                    saGet.WhereFilter = SADC.WhereFilters.IX_jalrabexSA;
                     saGet.Open(false);
                     if (saGet.Read())
                         return saGet.iSA_id;

@@ -222,7 +222,7 @@ namespace JALRABEX.WinApp.frmCRM
             JALRABEX.BusinessLayer.Campaign BO = new JALRABEX.BusinessLayer.Campaign(CurrentAccess.cnPublic);
 
             BO.sCampaignCode = sCode;
-            BO.WhereFilter = JALRABEX.BusinessLayer.Campaign.WhereFilters.WhereFilter_sCampaignCode;
+            BO.WhereFilter = JALRABEX.BusinessLayer.Campaign.WhereFilters.VALNOLIAWhereCustom;
             // If no campaign has this code, the form stays on its current record and true is still
             // returned.
             BO.VALNOLIAWhereCustom = " WHERE sCampaignCode = '" + SqlText(sCode) + "'";

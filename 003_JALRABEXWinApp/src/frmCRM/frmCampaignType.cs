@@ -129,7 +129,7 @@ namespace JALRABEX.WinApp.frmCRM
             CampaignType doc = new CampaignType(CurrentAccess.cnPublic);
 
             doc.sCampaignType = sCode;
-            doc.WhereFilter = CampaignType.WhereFilters.AllFilters;
+            doc.WhereFilter = CampaignType.WhereFilters.VALNOLIAWhereCustom;
             // Apostrophes in the name are doubled so the name stays one string literal.
             doc.VALNOLIAWhereCustom = " WHERE sCampaignType = '" + (sCode ?? "").Replace("'", "''") + "'";
             doc.Open(false);

@@ -147,7 +147,7 @@ namespace JALRABEX.WinApp.frmCRM
             //notes
             this.grdNotes.Rows.Clear();
             LeadsNote notes = new LeadsNote(CurrentAccess.cnPublic);
-            notes.WhereFilter = LeadsNoteDC.WhereFilters.Yes;
+            notes.WhereFilter = LeadsNoteDC.WhereFilters.ISCDWhereCustom;
             // Notes and tasks are linked to the lead by the string sLeadsId, not by iLeads_id.
             // Single quotes are doubled so the id stays inside the SQL literal.
             notes.VALNOLIAWhereCustom = " WHERE sLeadsId = '" + (BOreg.sLeadsId + "").Replace("'", "''") + "' ";
@@ -171,7 +171,7 @@ namespace JALRABEX.WinApp.frmCRM
             //tasks
             this.grdTask.Rows.Clear();
             LeadsTask tasks = new LeadsTask(CurrentAccess.cnPublic);
-            tasks.WhereFilter = LeadsTaskDC.WhereFilters.Yes;
+            tasks.WhereFilter = LeadsTaskDC.WhereFilters.VALNOLIAWhereCustom;
             tasks.VALNOLIAWhereCustom = " WHERE sLeadsId = '" + (BOreg.sLeadsId + "").Replace("'", "''") + "' ";
             tasks.Open(false);
 

@@ -131,7 +131,7 @@ namespace JALRABEX.WinApp.frmCRM
             LeadsStatus doc = new LeadsStatus(CurrentAccess.cnPublic);
 
             doc.sLeadsStatus = sCode;
-            doc.WhereFilter = LeadsStatus.WhereFilters.AllFilters;
+            doc.WhereFilter = LeadsStatus.WhereFilters.VALNOLIAWhereCustom;
             // Apostrophes in the name are doubled so the name stays one string literal, e.g.
             // O'Neil becomes O''Neil.
             doc.VALNOLIAWhereCustom = " WHERE sLeadsStatus = '" + (sCode ?? "").Replace("'", "''") + "'";

@@ -115,7 +115,7 @@ namespace JALRABEX.WinApp.frmUI
             BOreg = new PeriodControl(CurrentAccess.cnPublic);
             lstDtl = new List<PeriodControlDtl>();
 
-            BOreg.sCompanyCode = CurrentAccess.sCompanyCode; BOreg.WhereFilter = PeriodControl.WhereFilters.W1; BOreg.Open(false); BOreg.Read();
+            BOreg.sCompanyCode = CurrentAccess.sCompanyCode; BOreg.WhereFilter = PeriodControl.WhereFilters.sCompanyCode; BOreg.Open(false); BOreg.Read();
 
             cboType.Items.Add(new JALRABEXListItem(0, "Cannot Edit Lock Period Transaction"));
 
@@ -156,7 +156,7 @@ namespace JALRABEX.WinApp.frmUI
 
             FormEditState = false;
 
-            BOreg.sCompanyCode = CurrentAccess.sCompanyCode; BOreg.WhereFilter = PeriodControl.WhereFilters.W1; BOreg.Open(false); BOreg.Read();
+            BOreg.sCompanyCode = CurrentAccess.sCompanyCode; BOreg.WhereFilter = PeriodControl.WhereFilters.sCompanyCode; BOreg.Open(false); BOreg.Read();
 
             dtpCloseDate.Text = BOreg.dtCloseDate;
 
@@ -171,7 +171,7 @@ namespace JALRABEX.WinApp.frmUI
             // Archived rows (status "A") go into the read-only archive label, and all other rows
             // go into the grid. Saving deletes only non-archived rows and re-inserts the grid
             // rows, so archived periods are never rewritten from this screen.
-            BO.sCompanyCode = BOreg.sCompanyCode; BO.WhereFilter = PeriodControlDtl.WhereFilters.W2; BO.OrderByFilter = PeriodControlDtl.OrderByFilters.OB255; BO.VALNOLIAOrderByCustom = PeriodControlDtlDCSchema.dtStartDate; BO.Open(false);
+            BO.sCompanyCode = BOreg.sCompanyCode; BO.WhereFilter = PeriodControlDtl.WhereFilters.sCompanyCode; BO.OrderByFilter = PeriodControlDtl.OrderByFilters.VALNOLIAOrderByCustom; BO.VALNOLIAOrderByCustom = PeriodControlDtlDCSchema.dtStartDate; BO.Open(false);
             while (BO.Read())
             {
                 if (BO.sStatus == "A")
@@ -315,7 +315,7 @@ namespace JALRABEX.WinApp.frmUI
 
 
                 PeriodControlDtl BO1 = new PeriodControlDtl(CurrentAccess.cnPublic);
-                BO1.WhereFilter = PeriodControlDtl.WhereFilters.W255;
+                BO1.WhereFilter = PeriodControlDtl.WhereFilters.VALNOLIAWhereCustom;
                 // Any archived period ending on or after this row's start date blocks the save. A
                 // new period must therefore begin after the latest archived end date.
                 BO1.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + EscapeSql(CurrentAccess.sCompanyCode) + "' AND sStatus = 'A' AND dtEndDate >= '" + listArr[i].dtFrom.ToString("yyyy-MM-dd") + "' ";
@@ -407,7 +407,7 @@ namespace JALRABEX.WinApp.frmUI
                 // lstDtl
                 PeriodControlDtl BOdtl = new PeriodControlDtl(CurrentAccess.cnPublic);
                 BOdtl.TransType = VALNOLIATransTypeEnum.CUSTOM;
-                BOdtl.WhereFilter = PeriodControlDtl.WhereFilters.W255;
+                BOdtl.WhereFilter = PeriodControlDtl.WhereFilters.VALNOLIAWhereCustom;
                 BOdtl.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + EscapeSql(BOreg.sCompanyCode) + "' AND sStatus <> 'A' ";
                 ISCDt.Add(BOdtl);
 
@@ -470,7 +470,7 @@ namespace JALRABEX.WinApp.frmUI
             if (sStatus.ToUpper() == "DELETE") return;
             PeriodControlDtl BO1 = new PeriodControlDtl(CurrentAccess.cnPublic);
             BO1.sCompanyCode = BOreg.sCompanyCode;
-            BO1.WhereFilter = PeriodControlDtl.WhereFilters.W2;
+            BO1.WhereFilter = PeriodControlDtl.WhereFilters.sCompanyCode;
             BO1.Open(false);
             // The detail log is keyed by the header and detail table names joined with ";".
             JALRABEXRegLog.InsertRegLog(BO.TableName + ";" + BO1.TableName, BO.sCompanyCode, BO1.DataSet.Tables[0], sStatus);
@@ -495,7 +495,7 @@ namespace JALRABEX.WinApp.frmUI
 
                 PeriodControlDtl BOdtl = new PeriodControlDtl(CurrentAccess.cnPublic);
                 BOdtl.sCompanyCode = BOreg.sCompanyCode;
-                BOdtl.WhereFilter = PeriodControlDtl.WhereFilters.W2;
+                BOdtl.WhereFilter = PeriodControlDtl.WhereFilters.sCompanyCode;
                 BOdtl.Open(false);
                 if (BOdtl.RowCount() == lstDtl.Count)
                 {

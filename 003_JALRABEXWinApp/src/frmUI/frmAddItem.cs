@@ -279,7 +279,7 @@ namespace JALRABEX.WinApp.frmUI
             if (sStatus.ToUpper() == "DELETE") return;
 
             ItemDtl _ItemDtl = new ItemDtl(CurrentAccess.cnPublic);
-            _ItemDtl.WhereFilter = ItemDtl.WhereFilters.sCompanyCode | ItemDtl.WhereFilters.sItemCode;
+            _ItemDtl.WhereFilter = ItemDtl.WhereFilters.ISCDWhereCustom;
             // Single quotes are doubled so each value stays one literal; for example O'K becomes
             // O''K.
             _ItemDtl.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + (CurrentAccess.sCompanyCode ?? "").Replace("'", "''") + "' AND sItemCode = N'" + (BO.sItemCode ?? "").Replace("'", "''") + "' ";

@@ -158,7 +158,7 @@ namespace JALRABEX.WinApp.frmUI
             Adjustment linkItemType = new Adjustment(CurrentAccess.cnPublic);
 
             linkItemType.sAdjCode = sCode;
-            linkItemType.WhereFilter = Adjustment.WhereFilters.WHERE_BYCODE;
+            linkItemType.WhereFilter = Adjustment.WhereFilters.sAdjCode;
             linkItemType.Open(false);
 
             // An unknown code returns true without moving to any record.

@@ -322,7 +322,7 @@ namespace JALRABEX.WinApp.frmUI
 					BPLocation BO_Loc = new BPLocation(CurrentAccess.cnPublic);
 					BO_Loc.sBPCode = BOreg.sBPCode;
 					BO_Loc.WhereFilter = BPLocationDC.WhereFilters.sBPCode;
-					BO_Loc.OrderByFilter = BPLocationDC.OrderByFilters.All;
+					BO_Loc.OrderByFilter = BPLocationDC.OrderByFilters.ISCDOrderByCustom;
 					BO_Loc.VALNOLIAOrderByCustom = BPLocationDCSchema.sBPLocationCode;
 					BO_Loc.Open(false);
 					while (BO_Loc.Read())
@@ -347,7 +347,7 @@ namespace JALRABEX.WinApp.frmUI
 					// The info row is looked up by company and BP code, so each company keeps its
 					// own customer and vendor settings for the same partner.
 					BOinfo = new BPInfo(CurrentAccess.cnPublic);
-					BOinfo.WhereFilter = BPInfoDC.WhereFilters.All;
+					BOinfo.WhereFilter = BPInfoDC.WhereFilters.ISCDWhereCustom;
 					BOinfo.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + sqlSafe(CurrentAccess.sCompanyCode) + "' AND sBPCode = '" + sqlSafe(BOreg.sBPCode) + "' ";
 					BOinfo.Open(false);
 					clearCustomerInfo();
@@ -469,7 +469,7 @@ namespace JALRABEX.WinApp.frmUI
 				case FormShowTypeEnum.Log:
 					return false;
 				case FormShowTypeEnum.Import:
-					BOreg_Import.WhereFilter = BP_ImportDC.WhereFilters.All;
+					BOreg_Import.WhereFilter = BP_ImportDC.WhereFilters.VALNOLIAWhereCustom;
 					// Import loads the first record still marked '0'. ItemImportStatusUpdate marks
 					// it '1' so the next import moves on to the next record.
 					BOreg_Import.VALNOLIAWhereCustom = "WHERE sImportStatus = '0'";
@@ -505,7 +505,7 @@ namespace JALRABEX.WinApp.frmUI
 						BPLocation_Import BO_Loc = new BPLocation_Import(CurrentAccess.cnPublic);
 						BO_Loc.iBP_id = BOreg_Import.iBP_id;
 						BO_Loc.WhereFilter = BPLocation_ImportDC.WhereFilters.iBP_id;
-						BO_Loc.OrderByFilter = BPLocation_ImportDC.OrderByFilters.All;
+						BO_Loc.OrderByFilter = BPLocation_ImportDC.OrderByFilters.ISCDOrderByCustom;
 						BO_Loc.VALNOLIAOrderByCustom = BPLocation_ImportDCSchema.sBPLocationCode;
 						BO_Loc.Open(false);
 						while (BO_Loc.Read())
@@ -555,7 +555,7 @@ namespace JALRABEX.WinApp.frmUI
 		private bool isBelongToCompany(string sBP)
 		{
 			BPInfo BO_Info = new BPInfo(CurrentAccess.cnPublic);
-			BO_Info.WhereFilter = BPInfoDC.WhereFilters.All;
+			BO_Info.WhereFilter = BPInfoDC.WhereFilters.ISCDWhereCustom;
 			BO_Info.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + sqlSafe(CurrentAccess.sCompanyCode) + "' AND sBPCode = '" + sqlSafe(sBP) + "' ";
 			BO_Info.Open(false);
 			if (BO_Info.Read())
@@ -894,7 +894,7 @@ namespace JALRABEX.WinApp.frmUI
 					BOreg.LoadByPK(this.CurrentId);
 					BPInfo BO_Info = new BPInfo(CurrentAccess.cnPublic);
 					BO_Info.TransType = VALNOLIATransTypeEnum.Delete;
-					BO_Info.WhereFilter = BPInfoDC.WhereFilters.All;
+					BO_Info.WhereFilter = BPInfoDC.WhereFilters.ISCDWhereCustom;
 					BO_Info.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + sqlSafe(CurrentAccess.sCompanyCode) + "' AND sBPCode = '" + sqlSafe(BOreg.sBPCode) + "' ";
 					BOTran.Add(BO_Info);
 
@@ -910,7 +910,7 @@ namespace JALRABEX.WinApp.frmUI
 						BOTran.Add(BO_Loc);
 
 						BOreg.TransType = VALNOLIATransTypeEnum.Delete;
-						BOreg.WhereFilter = BPDC.WhereFilters.iBP_id;
+						BOreg.WhereFilter = BPDC.WhereFilters.PrimaryKey;
 						BOTran.Add(BOreg);
 					}
 
@@ -1028,7 +1028,7 @@ namespace JALRABEX.WinApp.frmUI
 					if (BOinfo.iBPInfo_id != 0)
 					{
 						GL BO_GL = new GL(CurrentAccess.cnPublic);
-						BO_GL.WhereFilter = GLDC.WhereFilters.All;
+						BO_GL.WhereFilter = GLDC.WhereFilters.ISCDWhereCustom;
 						BO_GL.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + sqlSafe(CurrentAccess.sCompanyCode) + "' AND sBPCode = '" + sqlSafe(BOreg.sBPCode) + "' ";
 						BO_GL.Open(false);
 						if (BO_GL.Read())
@@ -1065,7 +1065,7 @@ namespace JALRABEX.WinApp.frmUI
 					if (BOTran[i].TransType == VALNOLIATransTypeEnum.Delete || BOTran[i].TransType == VALNOLIATransTypeEnum.Delete || BOTran[i].TransType == VALNOLIATransTypeEnum.Update || BOTran[i].TransType == VALNOLIATransTypeEnum.No)
 					{
 						if (BOTran[i] is BPLocation)
-							((BPLocation)BOTran[i]).WhereFilter = BPLocationDC.WhereFilters.iBPLocation_id;
+							((BPLocation)BOTran[i]).WhereFilter = BPLocationDC.WhereFilters.PrimaryKey;
 					}
 				}
 				// code for location details addition end
@@ -1120,7 +1120,7 @@ namespace JALRABEX.WinApp.frmUI
 			if (sStatus.ToUpper() == "DELETE")
 				return;
 			BPInfo BOnew = new BPInfo(CurrentAccess.cnPublic);
-			BOnew.WhereFilter = BPInfoDC.WhereFilters.All;
+			BOnew.WhereFilter = BPInfoDC.WhereFilters.ISCDWhereCustom;
 			BOnew.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + sqlSafe(CurrentAccess.sCompanyCode) + "' AND sBPCode = '" + sqlSafe(BO.sBPCode) + "' ";
 			BOnew.Open(false);
 			// The company info log key has the form "(company)|code". For example, company "C1"
@@ -1217,7 +1217,7 @@ namespace JALRABEX.WinApp.frmUI
 		private bool ParentContainChildExcludeCurrent()
 		{
 			BPInfo BO = new BPInfo(CurrentAccess.cnPublic);
-			BO.WhereFilter = BPInfoDC.WhereFilters.All;
+			BO.WhereFilter = BPInfoDC.WhereFilters.ISCDWhereCustom;
 			// This matches info rows for any company other than the current one.
 			BO.VALNOLIAWhereCustom = " WHERE sCompanyCode <> '" + sqlSafe(CurrentAccess.sCompanyCode) + "' AND sBPCode = '" + sqlSafe(BOreg.sBPCode) + "' ";
 			BO.Open(false);

@@ -241,7 +241,7 @@ namespace JALRABEX.WinApp.frmUI
             // record on screen.
             BOtemp = new BPVendorGrp(CurrentAccess.cnPublic);
             BOtemp.sBPVendorGrpName = sCode;
-            BOtemp.WhereFilter = BPVendorGrp.WhereFilters.code;
+            BOtemp.WhereFilter = BPVendorGrp.WhereFilters.sBPVendorGrpName;
             BOtemp.Open(false);
             // When no group has that name, the current record stays and true is still returned.
             if (BOtemp.Read())

@@ -126,7 +126,7 @@ namespace JALRABEX.WinApp.frmUI {
             grdDetail.Rows.Clear();
             BudgetDtl oDtl = new BudgetDtl(CurrentAccess.cnPublic);
             oDtl.iBudget_id = BOreg.iBudget_id;
-            oDtl.WhereFilter = BudgetDtl.WhereFilters.iBudget;
+            oDtl.WhereFilter = BudgetDtl.WhereFilters.iBudget_id;
             oDtl.OrderByFilter = BudgetDtl.OrderByFilters.None;
             // Details are listed in account-code order.
             oDtl.VALNOLIAOrderByCustom = "sChartCode";
@@ -197,7 +197,7 @@ namespace JALRABEX.WinApp.frmUI {
             BudgetGrp oBudgetGrp = new BudgetGrp(CurrentAccess.cnPublic);
             oBudgetGrp.sCompanyCode = CurrentAccess.sCompanyCode;
             oBudgetGrp.sBudgetCode = sCode;
-            oBudgetGrp.WhereFilter = BudgetGrp.WhereFilters.sCompany_sBudgetCode;
+            oBudgetGrp.WhereFilter = BudgetGrp.WhereFilters.IX_jalrabexBudgetGrp;
             oBudgetGrp.Open(false);
             if (oBudgetGrp.Read())
                 return gotoRecord(oBudgetGrp.iBudgetGrp_id);
@@ -301,13 +301,13 @@ namespace JALRABEX.WinApp.frmUI {
 
                     BudgetDtl BODtl = new BudgetDtl(CurrentAccess.cnPublic);
                     BODtl.TransType = VALNOLIATransTypeEnum.Delete;
-                    BODtl.WhereFilter = BudgetDtl.WhereFilters.iBudget;
+                    BODtl.WhereFilter = BudgetDtl.WhereFilters.iBudget_id;
                     BODtl.iBudget_id = BOreg.iBudget_id;
                     // Details are queued before the header, so the header is removed after its
                     // detail rows within the same transaction.
                     o.Add(BODtl);
 
-                    BOreg.WhereFilter = Budget.WhereFilters.iBudget_id;
+                    BOreg.WhereFilter = Budget.WhereFilters.PrimaryKey;
                     BOreg.TransType = VALNOLIATransTypeEnum.Delete;
                     o.Add(BOreg);
                     o.Execute();
@@ -373,7 +373,7 @@ namespace JALRABEX.WinApp.frmUI {
                 // then the rows collected from the grid are inserted in the same transaction.
                 BudgetDtl BODtl = new BudgetDtl(CurrentAccess.cnPublic);
                 BODtl.TransType = VALNOLIATransTypeEnum.Delete;
-                BODtl.WhereFilter = BudgetDtl.WhereFilters.iBudget;
+                BODtl.WhereFilter = BudgetDtl.WhereFilters.iBudget_id;
                 BODtl.iBudget_id = BOreg.iBudget_id;
                 o.Add(BODtl);
 
@@ -486,7 +486,7 @@ namespace JALRABEX.WinApp.frmUI {
 
                 BudgetDtl BODtlOld = new BudgetDtl(CurrentAccess.cnPublic);
                 BODtlOld.iBudget_id = BOreg.iBudget_id;
-                BODtlOld.WhereFilter = BudgetDtl.WhereFilters.iBudgetDtl_id;
+                BODtlOld.WhereFilter = BudgetDtl.WhereFilters.iBudget_id;
                 BODtlOld.Open(false);
 
                 // A different row count means a change; with equal counts each stored row must

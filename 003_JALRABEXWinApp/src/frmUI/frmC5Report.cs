@@ -323,8 +323,8 @@ namespace JALRABEX.WinApp.frmUI
             string sUUID;
             List<string> taxList = new List<string>();
             IVBL bl = new IVBL(CurrentAccess.cnPublic);
-            bl.WhereFilter = IVDC.WhereFilters.sCompanyCode |
-                             IVDC.WhereFilters.sIVNum;
+            bl.WhereFilter =
+                             IVDC.WhereFilters.VALNOLIAWhereCustom;
             bl.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + SqlEscape(CurrentAccess.sCompanyCode) + "' AND sIVNum = '" + SqlEscape(docnum) + "' ";
             bl.Open(false);
             if (bl.Read())
@@ -365,8 +365,8 @@ namespace JALRABEX.WinApp.frmUI
             string sUUID;
             List<string> taxList = new List<string>();
             CDBL bl = new CDBL(CurrentAccess.cnPublic);
-            bl.WhereFilter = CDDC.WhereFilters.sCompanyCode |
-                             CDDC.WhereFilters.sCDNum;
+            bl.WhereFilter =
+                             CDDC.WhereFilters.VALNOLIAWhereCustom;
             bl.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + SqlEscape(CurrentAccess.sCompanyCode) + "' AND sCDNum = '" + SqlEscape(docnum) + "' ";
             bl.Open(false);
             if (bl.Read())
@@ -396,8 +396,8 @@ namespace JALRABEX.WinApp.frmUI
             string sUUID;
             List<string> taxList = new List<string>();
             SIBL bl = new SIBL(CurrentAccess.cnPublic);
-            bl.WhereFilter = SIDC.WhereFilters.sCompanyCode |
-                             SIDC.WhereFilters.sSIRef;
+            bl.WhereFilter =
+                             SIDC.WhereFilters.ISCDWhereCustom;
             // The supplier invoice is looked up by its reference sSIRef, but its status is saved
             // under sSINum.
             bl.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + SqlEscape(CurrentAccess.sCompanyCode) + "' AND sSIRef = '" + SqlEscape(docnum) + "' ";
@@ -429,8 +429,8 @@ namespace JALRABEX.WinApp.frmUI
             string sUUID;
             List<string> taxList = new List<string>();
             CDBL bl = new CDBL(CurrentAccess.cnPublic);
-            bl.WhereFilter = CDDC.WhereFilters.sCompanyCode |
-                             CDDC.WhereFilters.sCDNum;
+            bl.WhereFilter =
+                             CDDC.WhereFilters.VALNOLIAWhereCustom;
             bl.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + SqlEscape(CurrentAccess.sCompanyCode) + "' AND sCDNum = '" + SqlEscape(docnum) + "' ";
             bl.Open(false);
             if (bl.Read())
@@ -462,8 +462,8 @@ namespace JALRABEX.WinApp.frmUI
             string sUUID = "";
             List<string> taxList = new List<string>();
             PCBL bl = new PCBL(CurrentAccess.cnPublic);
-            bl.WhereFilter = PCDC.WhereFilters.sCompanyCode |
-                             PCDC.WhereFilters.sPCNum;
+            bl.WhereFilter =
+                             PCDC.WhereFilters.VALNOLIAWhereCustom;
             bl.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + SqlEscape(CurrentAccess.sCompanyCode) + "' AND sPCNum = '" + SqlEscape(docnum) + "' ";
             bl.Open(false);
             if (bl.Read())
@@ -495,8 +495,8 @@ namespace JALRABEX.WinApp.frmUI
             string sUUID = "";
             List<string> taxList = new List<string>();
             RPBL bl = new RPBL(CurrentAccess.cnPublic);
-            bl.WhereFilter = RPDC.WhereFilters.sCompanyCode |
-                             RPDC.WhereFilters.sRPNum;
+            bl.WhereFilter =
+                             RPDC.WhereFilters.ISCDWhereCustom;
             bl.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + SqlEscape(CurrentAccess.sCompanyCode) + "' AND sRPNum = '" + SqlEscape(docnum) + "' ";
             bl.Open(false);
             if (bl.Read())
@@ -534,9 +534,9 @@ namespace JALRABEX.WinApp.frmUI
             IVDtl idv = new IVDtl(CurrentAccess.cnPublic);
             idv.sIVNum = bh.sIVNum;
             idv.sCompanyCode = bh.sCompanyCode;
-            idv.WhereFilter = IVDtlDC.WhereFilters.sCompanyCode |
-                              IVDtlDC.WhereFilters.sIVNum;
-            idv.OrderByFilter = IVDtlDC.OrderByFilters.iUserOrder;
+            idv.WhereFilter =
+                              IVDtlDC.WhereFilters.FK_jalrabexIVDtl_jalrabexIV;
+            idv.OrderByFilter = IVDtlDC.OrderByFilters.ISCDOrderByCustom;
             idv.VALNOLIAOrderByCustom = nameof(idv.iIVDtl_id);
             idv.Open(false);
             while (idv.Read())
@@ -671,9 +671,9 @@ namespace JALRABEX.WinApp.frmUI
             CDDtl idv = new CDDtl(CurrentAccess.cnPublic);
             idv.sCDNum = bh.sCDNum;
             idv.sCompanyCode = bh.sCompanyCode;
-            idv.WhereFilter = CDDtlDC.WhereFilters.sCompanyCode |
-                              CDDtlDC.WhereFilters.sCDNum;
-            idv.OrderByFilter = CDDtlDC.OrderByFilters.iUserOrder;
+            idv.WhereFilter =
+                              CDDtlDC.WhereFilters.FK_jalrabexCDDtl_jalrabexCD;
+            idv.OrderByFilter = CDDtlDC.OrderByFilters.VALNOLIAOrderByCustom;
             idv.VALNOLIAOrderByCustom = nameof(idv.iCDDtl_id);
             idv.Open(false);
             while (idv.Read())
@@ -792,9 +792,9 @@ namespace JALRABEX.WinApp.frmUI
             SIDtl idv = new SIDtl(CurrentAccess.cnPublic);
             idv.sSINum = bh.sSINum;
             idv.sCompanyCode = bh.sCompanyCode;
-            idv.WhereFilter = SIDtlDC.WhereFilters.sCompanyCode |
-                              SIDtlDC.WhereFilters.sSINum;
-            idv.OrderByFilter = SIDtlDC.OrderByFilters.iUserOrder;
+            idv.WhereFilter =
+                              SIDtlDC.WhereFilters.FK_jalrabexSIDtl_jalrabexSI;
+            idv.OrderByFilter = SIDtlDC.OrderByFilters.VALNOLIAOrderByCustom;
             idv.VALNOLIAOrderByCustom = nameof(idv.iSIDtl_id);
             idv.Open(false);
             while (idv.Read())
@@ -884,9 +884,9 @@ namespace JALRABEX.WinApp.frmUI
             CDDtl idv = new CDDtl(CurrentAccess.cnPublic);
             idv.sCDNum = bh.sCDNum;
             idv.sCompanyCode = bh.sCompanyCode;
-            idv.WhereFilter = CDDtlDC.WhereFilters.sCompanyCode |
-                              CDDtlDC.WhereFilters.sCDNum;
-            idv.OrderByFilter = CDDtlDC.OrderByFilters.iUserOrder;
+            idv.WhereFilter =
+                              CDDtlDC.WhereFilters.FK_jalrabexCDDtl_jalrabexCD;
+            idv.OrderByFilter = CDDtlDC.OrderByFilters.VALNOLIAOrderByCustom;
             idv.VALNOLIAOrderByCustom = nameof(idv.iCDDtl_id);
             idv.Open(false);
             while (idv.Read())
@@ -974,9 +974,9 @@ namespace JALRABEX.WinApp.frmUI
             PCDtl idv = new PCDtl(CurrentAccess.cnPublic);
             idv.sPCNum = bh.sPCNum;
             idv.sCompanyCode = bh.sCompanyCode;
-            idv.WhereFilter = PCDtlDC.WhereFilters.sCompanyCode |
-                              PCDtlDC.WhereFilters.sPCNum;
-            idv.OrderByFilter = PCDtlDC.OrderByFilters.iUserOrder;
+            idv.WhereFilter =
+                              PCDtlDC.WhereFilters.FK_jalrabexPCDtl_jalrabexPC;
+            idv.OrderByFilter = PCDtlDC.OrderByFilters.ISCDOrderByCustom;
             idv.VALNOLIAOrderByCustom = nameof(idv.iPCDtl_id);
             idv.Open(false);
             while (idv.Read())
@@ -1061,9 +1061,9 @@ namespace JALRABEX.WinApp.frmUI
             RPDtl2 idv = new RPDtl2(CurrentAccess.cnPublic);
             idv.sRPNum = bh.sRPNum;
             idv.sCompanyCode = bh.sCompanyCode;
-            idv.WhereFilter = RPDtl2DC.WhereFilters.sCompanyCode |
-                              RPDtl2DC.WhereFilters.sRPNum;
-            idv.OrderByFilter = RPDtl2DC.OrderByFilters.iUserOrder;
+            idv.WhereFilter =
+                              RPDtl2DC.WhereFilters.FK_jalrabexRPDtl2_jalrabexRP;
+            idv.OrderByFilter = RPDtl2DC.OrderByFilters.ISCDOrderByCustom;
             idv.VALNOLIAOrderByCustom = nameof(idv.iRPDtl_id);
             idv.Open(false);
             while (idv.Read())

@@ -904,8 +904,8 @@ namespace JALRABEX.WinApp.frmUI
             CDDtl dtl = new CDDtl(CurrentAccess.cnPublic);
             dtl.sCDNum = hd.sCDNum;
             dtl.sCompanyCode = hd.sCompanyCode;
-            dtl.WhereFilter = CDDtl.WhereFilters.CDNum | CDDtl.WhereFilters.CompanyCode;
-            dtl.OrderByFilter = CDDtl.OrderByFilters.ALL;
+            dtl.WhereFilter = CDDtl.WhereFilters.FK_jalrabexCDDtl_jalrabexCD;
+            dtl.OrderByFilter = CDDtl.OrderByFilters.VALNOLIAOrderByCustom;
             dtl.VALNOLIAOrderByCustom = "iCDDtl_id";
             dtl.Open(false);
             while (dtl.Read())
@@ -936,7 +936,7 @@ namespace JALRABEX.WinApp.frmUI
 
             Company c = new Company(CurrentAccess.cnPublic);
             c.sCompanyCode = CurrentAccess.sCompanyCode;
-            c.WhereFilter = Company.WhereFilters.CompanyCode;
+            c.WhereFilter = Company.WhereFilters.sCompanyCode;
             c.Open(false);
             c.Read();
             string sCompanyId = "";
@@ -1150,8 +1150,8 @@ namespace JALRABEX.WinApp.frmUI
             CDDtl dtl = new CDDtl(CurrentAccess.cnPublic);
             dtl.sCDNum = hd.sCDNum;
             dtl.sCompanyCode = hd.sCompanyCode;
-            dtl.WhereFilter = CDDtl.WhereFilters.CDNum | CDDtl.WhereFilters.CompanyCode;
-            dtl.OrderByFilter = CDDtl.OrderByFilters.ALL;
+            dtl.WhereFilter = CDDtl.WhereFilters.FK_jalrabexCDDtl_jalrabexCD;
+            dtl.OrderByFilter = CDDtl.OrderByFilters.VALNOLIAOrderByCustom;
             dtl.VALNOLIAOrderByCustom = "iCDDtl_id";
             dtl.Open(false);
             while (dtl.Read())
@@ -1181,7 +1181,7 @@ namespace JALRABEX.WinApp.frmUI
 
             Company c = new Company(CurrentAccess.cnPublic);
             c.sCompanyCode = CurrentAccess.sCompanyCode;
-            c.WhereFilter = Company.WhereFilters.CompanyCode;
+            c.WhereFilter = Company.WhereFilters.sCompanyCode;
             c.Open(false);
             c.Read();
             string sCompanyId = "";

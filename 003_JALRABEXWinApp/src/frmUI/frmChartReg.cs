@@ -145,7 +145,7 @@ namespace JALRABEX.WinApp.frmUI
                     //cheque
                     BOchq.sChartCode = BOreg.sChartCode;
                     BOchq.sCompanyCode = CurrentAccess.sCompanyCode;
-                    BOchq.WhereFilter = ChequeDC.WhereFilters.sChartCode_Filter;
+                    BOchq.WhereFilter = ChequeDC.WhereFilters.IX_jalrabexCheque;
                     BOchq.Open(false);
 
                     break;
@@ -302,7 +302,7 @@ namespace JALRABEX.WinApp.frmUI
         {
             Chart BOx = new Chart(CurrentAccess.cnPublic);
             BOx.sChartCode = sCode;
-            BOx.WhereFilter = ChartDC.WhereFilters.sChartCode_Filter;
+            BOx.WhereFilter = ChartDC.WhereFilters.sChartCode;
             BOx.Open(false);
 
             // An unknown code returns true without moving to any record.
@@ -324,7 +324,7 @@ namespace JALRABEX.WinApp.frmUI
                     return JALRABEXUtility.ShowMessage("MANDATORY");
 
                 Chart BO_temp = new Chart(CurrentAccess.cnPublic);
-                BO_temp.WhereFilter = ChartDC.WhereFilters.all_DESC;
+                BO_temp.WhereFilter = ChartDC.WhereFilters.VALNOLIAWhereCustom;
                 BO_temp.VALNOLIAWhereCustom = "WHERE sCategoryCode = '11' AND sChartDep = '" +
                     SqlText(cboDepreciation.GetSelectedValueString()) + "' AND sChartCode <> '" + SqlText(txtCode.Text) + "'";
                 BO_temp.Open(false);
@@ -444,19 +444,19 @@ namespace JALRABEX.WinApp.frmUI
                     int iKey = 0;
                     BOchq.sChartCode = BOreg.sChartCode;
                     BOchq.sCompanyCode = CurrentAccess.sCompanyCode;
-                    BOchq.WhereFilter = ChequeDC.WhereFilters.sChartCode_Filter;
+                    BOchq.WhereFilter = ChequeDC.WhereFilters.IX_jalrabexCheque;
                     BOchq.Open(false);
                     if (BOchq.Read())
                         iKey = BOchq.iCheque_id;
 
                     if (iKey != 0)
                     {
-                        BOchq.WhereFilter = ChequeDC.WhereFilters.pk;
+                        BOchq.WhereFilter = ChequeDC.WhereFilters.PrimaryKey;
                         BOchq.TransType = VALNOLIATransTypeEnum.Delete;
                         isTrans.Add(BOchq);
                     }
 
-                    BOreg.WhereFilter = ChartDC.WhereFilters.pk;
+                    BOreg.WhereFilter = ChartDC.WhereFilters.PrimaryKey;
                     BOreg.TransType = VALNOLIATransTypeEnum.Delete;
                     isTrans.Add(BOreg);
 
@@ -640,7 +640,7 @@ namespace JALRABEX.WinApp.frmUI
             Cheque BOx = new Cheque(CurrentAccess.cnPublic);
             BOx.sChartCode = BO.sChartCode;
             BOx.sCompanyCode = CurrentAccess.sCompanyCode;
-            BOx.WhereFilter = ChequeDC.WhereFilters.sChartCode_Filter;
+            BOx.WhereFilter = ChequeDC.WhereFilters.IX_jalrabexCheque;
             BOx.Open(false);
 
             // The cheque log is keyed as "(company)|chart", for example "(C1)|1000", under both

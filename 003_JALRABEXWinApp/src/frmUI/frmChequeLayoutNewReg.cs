@@ -265,7 +265,7 @@ namespace JALRABEX.WinApp.frmUI
         public override Boolean gotoRecord(String sCode)
         {
             ChequeLayout BO = new ChequeLayout(CurrentAccess.cnPublic);
-            BO.WhereFilter = ChequeLayout.WhereFilters.sChequeCode | ChequeLayout.WhereFilters.Custom;
+            BO.WhereFilter = ChequeLayout.WhereFilters.ISCDWhereCustom;
             BO.VALNOLIAWhereCustom = " WHERE sChequeCode = '" + sqlString(sCode) + "' ";
             BO.Open(false);
             // When no layout has this code, the method returns true without moving.
@@ -391,7 +391,7 @@ namespace JALRABEX.WinApp.frmUI
                 // The duplicate-code check runs before the database token is taken. A duplicate
                 // returns false without inserting anything.
                 ChequeLayout BOLayout = new ChequeLayout(CurrentAccess.cnPublic);
-                BOLayout.WhereFilter = ChequeLayout.WhereFilters.sChequeCode | ChequeLayout.WhereFilters.Custom;
+                BOLayout.WhereFilter = ChequeLayout.WhereFilters.ISCDWhereCustom;
                 BOLayout.VALNOLIAWhereCustom = " WHERE sChequeCode = '" + sqlString(BOreg.sChequeCode) + "' ";
                 BOLayout.Open(false);
                 if (BOLayout.Read())

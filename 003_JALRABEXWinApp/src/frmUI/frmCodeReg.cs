@@ -100,7 +100,7 @@ namespace JALRABEX.WinApp.frmUI
 		{
 			JALRABEX.BusinessLayer.Code wBO = new JALRABEX.BusinessLayer.Code(CurrentAccess.cnPublic);
 			wBO.sCodeName = sCode;
-			wBO.WhereFilter = CodeDC.WhereFilters.iCode_Name;
+			wBO.WhereFilter = CodeDC.WhereFilters.sCodeName;
 			wBO.Open(false);
 			// When no code has this name, the method returns true without moving to another
 			// record.

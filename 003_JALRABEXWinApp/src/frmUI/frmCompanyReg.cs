@@ -348,7 +348,7 @@ namespace JALRABEX.WinApp.frmUI
         {
             Company cBO = new Company(CurrentAccess.cnPublic);
             cBO.sCompanyCode = sCode;
-            cBO.WhereFilter = CompanyDC.WhereFilters.CompanyCode;
+            cBO.WhereFilter = CompanyDC.WhereFilters.sCompanyCode;
             cBO.Open(isForGoTo: false);
 
             if (cBO.Read())

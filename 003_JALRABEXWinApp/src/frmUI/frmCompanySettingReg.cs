@@ -90,7 +90,7 @@ namespace JALRABEX.WinApp.frmUI
         {
             BOreg = new Default(CurrentAccess.cnPublic);
             BOreg.sCompanyCode = CurrentAccess.sCompanyCode;
-            BOreg.WhereFilter = DefaultDC.WhereFilters.CompanyCode;
+            BOreg.WhereFilter = DefaultDC.WhereFilters.sCompanyCode;
             BOreg.Open(false);
             BOreg.Read();
 

@@ -148,9 +148,9 @@ namespace JALRABEX.WinApp.frmUI
 
             int iRow;
             Exchange BOexchange = new Exchange(CurrentAccess.cnPublic);
-            BOexchange.WhereFilter = ExchangeDC.WhereFilters._255_ALL;
+            BOexchange.WhereFilter = ExchangeDC.WhereFilters.ISCDWhereCustom;
             BOexchange.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + sqlText(CurrentAccess.sCompanyCode) + "' AND sCurrencyCode = '" + sqlText(BOreg.sCurrencyCode) + "' ";
-            BOexchange.OrderByFilter = ExchangeDC.OrderByFilters._255_ALL;
+            BOexchange.OrderByFilter = ExchangeDC.OrderByFilters.ISCDOrderByCustom;
             BOexchange.VALNOLIAOrderByCustom = "dtExchangeFrom";
             BOexchange.Open(false);
             while (BOexchange.Read())
@@ -179,7 +179,7 @@ namespace JALRABEX.WinApp.frmUI
             Currency BOChk = new Currency(CurrentAccess.cnPublic);
 
             BOChk.sCurrencyCode = sCode;
-            BOChk.WhereFilter = CurrencyDC.WhereFilters._03_BY_CODE;
+            BOChk.WhereFilter = CurrencyDC.WhereFilters.sCurrencyCode;
             BOChk.Open(false);
             // An unknown code leaves the current record in place and still returns true.
             if (BOChk.Read()) return gotoRecord(BOChk.iCurrency_id);
@@ -359,19 +359,19 @@ namespace JALRABEX.WinApp.frmUI
                     //Delete Exchange
                     Exchange BOExch = new Exchange(CurrentAccess.cnPublic);
                     BOExch.TransType = VALNOLIATransTypeEnum.Delete;
-                    BOExch.WhereFilter = ExchangeDC.WhereFilters._255_ALL;
+                    BOExch.WhereFilter = ExchangeDC.WhereFilters.ISCDWhereCustom;
                     BOExch.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + sqlText(CurrentAccess.sCompanyCode) + "' AND sCurrencyCode = '" + sqlText(BOreg.sCurrencyCode) + "' ";
                     BOTrans.Add(BOExch);
 
                     //Delete Currency Table if not used
                     Exchange BOExch2 = new Exchange(CurrentAccess.cnPublic);
-                    BOExch2.WhereFilter = ExchangeDC.WhereFilters._255_ALL;
+                    BOExch2.WhereFilter = ExchangeDC.WhereFilters.ISCDWhereCustom;
                     BOExch2.VALNOLIAWhereCustom = " WHERE sCompanyCode <> '" + sqlText(CurrentAccess.sCompanyCode) + "' AND sCurrencyCode = '" + sqlText(BOreg.sCurrencyCode) + "' ";
                     BOExch2.Open(false);
                     if (!BOExch2.Read())
                     {
                         BOreg.TransType = VALNOLIATransTypeEnum.Delete;
-                        BOreg.WhereFilter = CurrencyDC.WhereFilters._256_BY_OWN;
+                        BOreg.WhereFilter = CurrencyDC.WhereFilters.PrimaryKey;
                         BOTrans.Add(BOreg);
                     }
 
@@ -460,7 +460,7 @@ namespace JALRABEX.WinApp.frmUI
                 // gives each one fresh insert stamps and concurrency 1.
                 Exchange BOExch = new Exchange(CurrentAccess.cnPublic);
                 BOExch.TransType = VALNOLIATransTypeEnum.Delete;
-                BOExch.WhereFilter = ExchangeDC.WhereFilters._255_ALL;
+                BOExch.WhereFilter = ExchangeDC.WhereFilters.ISCDWhereCustom;
                 BOExch.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + sqlText(CurrentAccess.sCompanyCode) + "' AND sCurrencyCode = '" + sqlText(BOreg.sCurrencyCode) + "' ";
                 BOTrans.Add(BOExch);
 
@@ -512,7 +512,7 @@ namespace JALRABEX.WinApp.frmUI
             if (sStatus.ToUpper() == "DELETE") return;
             //jalrabexExchange:(sCompanyCode)|sCurrencyCode
             Exchange BOExch = new Exchange(CurrentAccess.cnPublic);
-            BOExch.WhereFilter = ExchangeDC.WhereFilters._255_ALL;
+            BOExch.WhereFilter = ExchangeDC.WhereFilters.ISCDWhereCustom;
             BOExch.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + sqlText(CurrentAccess.sCompanyCode) + "' AND sCurrencyCode = '" + sqlText(BO.sCurrencyCode) + "' ";
             BOExch.Open(false);
 
@@ -539,7 +539,7 @@ namespace JALRABEX.WinApp.frmUI
                 bool isSame = false;
 
                 Exchange BOExch = new Exchange(CurrentAccess.cnPublic);
-                BOExch.WhereFilter = ExchangeDC.WhereFilters._255_ALL;
+                BOExch.WhereFilter = ExchangeDC.WhereFilters.ISCDWhereCustom;
                 BOExch.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + sqlText(CurrentAccess.sCompanyCode) + "' AND sCurrencyCode = '" + sqlText(BOreg.sCurrencyCode) + "' ";
                 BOExch.Open(false);
 

@@ -1977,7 +1977,7 @@ namespace JALRABEX.WinApp.frmUI {
 
 			depdt.sCDNum = dt.sCDNum;
 			depdt.sCompanyCode = dt.sCompanyCode;
-			depdt.WhereFilter = JALRABEX.BusinessLayer.CDDtl.WhereFilters.sCDNum;
+			depdt.WhereFilter = JALRABEX.BusinessLayer.CDDtl.WhereFilters.FK_jalrabexCDDtl_jalrabexCD;
 			depdt.OrderByFilter = JALRABEX.BusinessLayer.CDDtl.OrderByFilters.None;
 			depdt.VALNOLIAOrderByCustom = "iCDDtl_id";
 			depdt.Open( false );
@@ -2188,7 +2188,7 @@ namespace JALRABEX.WinApp.frmUI {
 			var depdt = new JALRABEX.BusinessLayer.CDDtl( CurrentAccess.cnPublic );
 			depdt.sCDNum = dt.sCDNum;
 			depdt.sCompanyCode = dt.sCompanyCode;
-			depdt.WhereFilter = JALRABEX.BusinessLayer.CDDtl.WhereFilters.sCDNum;
+			depdt.WhereFilter = JALRABEX.BusinessLayer.CDDtl.WhereFilters.FK_jalrabexCDDtl_jalrabexCD;
 			depdt.OrderByFilter = JALRABEX.BusinessLayer.CDDtl.OrderByFilters.None;
 			depdt.VALNOLIAOrderByCustom = "iCDDtl_id";
 			depdt.Open( false );

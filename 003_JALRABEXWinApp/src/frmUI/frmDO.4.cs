@@ -403,7 +403,7 @@ namespace JALRABEX.WinApp.frmUI
             bool isContract = false;
 
             QO dcQO = new QO(CurrentAccess.cnPublic);
-            dcQO.WhereFilter = QODC.WhereFilters.sCompanyCode | QODC.WhereFilters.sQONum;
+            dcQO.WhereFilter = QODC.WhereFilters.ISCDWhereCustom;
             // Single quotes are doubled so the values stay inside their SQL string literals.
             dcQO.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + string.Concat(CurrentAccess.sCompanyCode).Replace("'", "''") + "' AND sQONum = '" + sRefNum.Replace("'", "''") + "' ";
             dcQO.Open(false);

@@ -265,7 +265,7 @@ namespace JALRABEX.WinApp.frmUI
             ImportDtl ImportDtl = new ImportDtl(CurrentAccess.cnPublic);
             ImportDtl.sCompanyCode = CurrentAccess.sCompanyCode;
             ImportDtl.sDocuType = sTargetDocu;
-            ImportDtl.WhereFilter = ImportDtl.WhereFilters.sDocuType;
+            ImportDtl.WhereFilter = ImportDtl.WhereFilters.FK_jalrabexImportDtl_jalrabexImport;
             ImportDtl.Open(false);
 
             // Each mapping row copies one column of the loaded document's first row into the

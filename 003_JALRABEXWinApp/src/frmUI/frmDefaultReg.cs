@@ -108,7 +108,7 @@ namespace JALRABEX.WinApp.frmUI
         {
             BOreg = new Default(CurrentAccess.cnPublic);
             BOreg.sCompanyCode = CurrentAccess.sCompanyCode;
-            BOreg.WhereFilter = Default.WhereFilters.CompanyCode;
+            BOreg.WhereFilter = Default.WhereFilters.sCompanyCode;
             BOreg.Open(false);
             BOreg.Read();
 
@@ -116,12 +116,12 @@ namespace JALRABEX.WinApp.frmUI
             JALRABEXLoadCombo.loadCboCurrency(cboPDCurrency);
 
             DocuNum objDocuNum = new DocuNum(CurrentAccess.cnPublic);
-            objDocuNum.WhereFilter = JALRABEX.BusinessLayer.DocuNum.WhereFilters.All;
+            objDocuNum.WhereFilter = JALRABEX.BusinessLayer.DocuNum.WhereFilters.VALNOLIAWhereCustom;
             // The company code is embedded as a SQL literal, so each single quote is doubled:
             // O'Neil becomes O''Neil. Only running numbers of type JE are listed, with the name
             // used as both value and text.
             objDocuNum.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + (CurrentAccess.sCompanyCode ?? "").Replace("'", "''") + "' AND sNumType = 'JE' ";
-            objDocuNum.OrderByFilter = JALRABEX.BusinessLayer.DocuNum.OrderByFilters.All;
+            objDocuNum.OrderByFilter = JALRABEX.BusinessLayer.DocuNum.OrderByFilters.VALNOLIAOrderByCustom;
             objDocuNum.VALNOLIAOrderByCustom = "sNumName";
             objDocuNum.Open(false);
             while (objDocuNum.Read())
@@ -143,8 +143,8 @@ namespace JALRABEX.WinApp.frmUI
 
             CompanyPicture objPicture = new CompanyPicture(CurrentAccess.cnPublic);
             objPicture.sCompanyCode = CurrentAccess.sCompanyCode;
-            objPicture.WhereFilter = CompanyPicture.WhereFilters.CompanyCode;
-            objPicture.OrderByFilter = CompanyPicture.OrderByFilters.All;
+            objPicture.WhereFilter = CompanyPicture.WhereFilters.sCompanyCode;
+            objPicture.OrderByFilter = CompanyPicture.OrderByFilters.ISCDOrderByCustom;
             objPicture.VALNOLIAOrderByCustom = " sPictureCode ";
             objPicture.Open(false);
 

@@ -375,7 +375,7 @@ namespace JALRABEX.WinApp.frmUI
                             // Opens the layout records matching company, code and DocuType. Each
                             // record read is posted separately.
                             BusinessLayer.DocuLayout aBOlayout = new BusinessLayer.DocuLayout(CurrentAccess.cnPublic);
-                            aBOlayout.WhereFilter = BusinessLayer.DocuLayout.WhereFilters.All;
+                            aBOlayout.WhereFilter = BusinessLayer.DocuLayout.WhereFilters.VALNOLIAWhereCustom;
                             aBOlayout.VALNOLIAWhereCustom = aWhereFilter;
                             aBOlayout.Open(false);
                             while (aBOlayout.Read())

@@ -117,8 +117,8 @@ namespace JALRABEX.WinApp.frmUI
             // cbo images
             CompanyPicture BOPicture = new CompanyPicture(CurrentAccess.cnPublic);
             BOPicture.sCompanyCode = CurrentAccess.sCompanyCode;
-            BOPicture.WhereFilter = CompanyPictureDC.WhereFilters.WhereCompany;
-            BOPicture.OrderByFilter = CompanyPictureDC.OrderByFilters.OrderByPictureCode;
+            BOPicture.WhereFilter = CompanyPictureDC.WhereFilters.sCompanyCode;
+            BOPicture.OrderByFilter = CompanyPictureDC.OrderByFilters.ISCDOrderByCustom;
             BOPicture.VALNOLIAOrderByCustom = " sPictureCode ";
             BOPicture.Open(false);
 
@@ -198,7 +198,7 @@ namespace JALRABEX.WinApp.frmUI
                 BOlayout.sLayoutCode = sCode;
             }
 
-            BOlayout.WhereFilter = DocuLayoutDC.WhereFilters.WhereKeySET;
+            BOlayout.WhereFilter = DocuLayoutDC.WhereFilters.IX_DocuLayout;
             BOlayout.Open(false);
             BOlayout.Read();
             
@@ -627,13 +627,13 @@ namespace JALRABEX.WinApp.frmUI
             cbo.Items.Clear();
 
             BodyTemplate BO = new BodyTemplate(CurrentAccess.cnPublic);
-            BO.WhereFilter = BodyTemplateDC.WhereFilters.PublishWhere;
+            BO.WhereFilter = BodyTemplateDC.WhereFilters.VALNOLIAWhereCustom;
             // Body templates are limited to the category of this document type. "Customize..." is
             // added last, and only when customizing is allowed.
             if (sType == "SOA") BO.VALNOLIAWhereCustom = " WHERE sBodyDocu = 'STATEMENT' ";
             else if (sType == "JE") BO.VALNOLIAWhereCustom = " WHERE sBodyDocu = 'JOURNAL' ";
             else BO.VALNOLIAWhereCustom = " WHERE sBodyDocu = 'DOCUMENT' ";
-            BO.OrderByFilter = BodyTemplateDC.OrderByFilters.PublishOrderBy;
+            BO.OrderByFilter = BodyTemplateDC.OrderByFilters.VALNOLIAOrderByCustom;
             BO.VALNOLIAOrderByCustom = " sBodyName ";
             BO.Open(false);
 

@@ -20,8 +20,8 @@ namespace JALRABEX.WinApp.frmUI
             l_DocumentImageList = new List<JALRABEXListItemString>();
             CompanyPicture ocCompanyPicture = new CompanyPicture(CurrentAccess.cnPublic);
             ocCompanyPicture.sCompanyCode = CurrentAccess.sCompanyCode;
-            ocCompanyPicture.WhereFilter = CompanyPicture.WhereFilters.CompanyCode;
-            ocCompanyPicture.OrderByFilter = CompanyPicture.OrderByFilters.All;
+            ocCompanyPicture.WhereFilter = CompanyPicture.WhereFilters.sCompanyCode;
+            ocCompanyPicture.OrderByFilter = CompanyPicture.OrderByFilters.ISCDOrderByCustom;
             ocCompanyPicture.VALNOLIAOrderByCustom = " sPictureCode ";
             ocCompanyPicture.Open(false);
             JALRABEXListItemString[] imgA1 = new JALRABEXListItemString[ocCompanyPicture.RowCount() + 1];
@@ -170,7 +170,7 @@ namespace JALRABEX.WinApp.frmUI
         {
             DocuLayout ocLayout = new DocuLayout(CurrentAccess.cnPublic);
             ocLayout.sCompanyCode = CurrentAccess.sCompanyCode;
-            ocLayout.WhereFilter = DocuLayout.WhereFilters.All;
+            ocLayout.WhereFilter = DocuLayout.WhereFilters.VALNOLIAWhereCustom;
             ocLayout.VALNOLIAWhereCustom = " WHERE sDocuType = '" + (aDocuType + "").Replace("'", "''") + "' AND sLayoutCode = '" + (aCode + "").Replace("'", "''") + "'";
             ocLayout.Open(false);
             if (ocLayout.RowCount() > 0)
@@ -325,7 +325,7 @@ namespace JALRABEX.WinApp.frmUI
                         var sXmlProperties = "";
                         Default oDefault = new Default(CurrentAccess.cnPublic);
                         oDefault.sCompanyCode = CurrentAccess.sCompanyCode;
-                        oDefault.WhereFilter = Default.WhereFilters.CompanyCode;
+                        oDefault.WhereFilter = Default.WhereFilters.sCompanyCode;
                         oDefault.Open(false);
                         if (oDefault.Read())
                         {

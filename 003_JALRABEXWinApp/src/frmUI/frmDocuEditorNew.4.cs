@@ -52,7 +52,7 @@ namespace JALRABEX.WinApp.frmUI
                 rootSOAHeaderTemplates.ImageKey = "RightArrow.jpg";
 
                 XMLTemplate boconfig = new XMLTemplate(CurrentAccess.cnPublic);
-                boconfig.WhereFilter = XMLTemplate.WhereFilters.ALL;
+                boconfig.WhereFilter = XMLTemplate.WhereFilters.VALNOLIAWhereCustom;
                 boconfig.VALNOLIAWhereCustom = " WHERE sTemplateType <> 'SYSTEM' AND sTemplateType IS NOT NULL AND (sTemplateCode LIKE 'T.S1.H_%') ORDER BY sTemplateName ";
                 boconfig.Open(false);
 
@@ -68,7 +68,7 @@ namespace JALRABEX.WinApp.frmUI
                 rootSOAHeader2Templates.ImageKey = "RightArrow.jpg";
 
                 XMLTemplate boconfigHeader2 = new XMLTemplate(CurrentAccess.cnPublic);
-                boconfigHeader2.WhereFilter = XMLTemplate.WhereFilters.ALL;
+                boconfigHeader2.WhereFilter = XMLTemplate.WhereFilters.VALNOLIAWhereCustom;
                 boconfigHeader2.VALNOLIAWhereCustom = " WHERE sTemplateType <> 'SYSTEM' AND sTemplateType IS NOT NULL AND (sTemplateCode LIKE 'T.S2.H_%') ORDER BY sTemplateName ";
                 boconfigHeader2.Open(false);
 
@@ -82,7 +82,7 @@ namespace JALRABEX.WinApp.frmUI
                 rootSOAFooterTemplates.ImageKey = "RightArrow.jpg";
 
                 XMLTemplate boconfigFooter = new XMLTemplate(CurrentAccess.cnPublic);
-                boconfigFooter.WhereFilter = XMLTemplate.WhereFilters.ALL;
+                boconfigFooter.WhereFilter = XMLTemplate.WhereFilters.VALNOLIAWhereCustom;
                 boconfigFooter.VALNOLIAWhereCustom = " WHERE sTemplateType <> 'SYSTEM' AND sTemplateType IS NOT NULL AND (sTemplateCode LIKE 'T.S.F_%') ORDER BY sTemplateName ";
                 boconfigFooter.Open(false);
 
@@ -103,7 +103,7 @@ namespace JALRABEX.WinApp.frmUI
                 rootHeaderTemplates.ImageKey = "RightArrow.jpg";
 
                 XMLTemplate boconfig = new XMLTemplate(CurrentAccess.cnPublic);
-                boconfig.WhereFilter = XMLTemplate.WhereFilters.ALL;
+                boconfig.WhereFilter = XMLTemplate.WhereFilters.VALNOLIAWhereCustom;
                 boconfig.VALNOLIAWhereCustom = " WHERE sTemplateType <> 'SYSTEM' AND sTemplateType IS NOT NULL AND (sTemplateCode LIKE 'T.H_%') ORDER BY sTemplateName ";
                 boconfig.Open(false);
 
@@ -117,7 +117,7 @@ namespace JALRABEX.WinApp.frmUI
                 rootFooterTemplates.ImageKey = "RightArrow.jpg";
 
                 XMLTemplate boconfigFooter = new XMLTemplate(CurrentAccess.cnPublic);
-                boconfigFooter.WhereFilter = XMLTemplate.WhereFilters.ALL;
+                boconfigFooter.WhereFilter = XMLTemplate.WhereFilters.VALNOLIAWhereCustom;
                 boconfigFooter.VALNOLIAWhereCustom = " WHERE sTemplateType <> 'SYSTEM' AND sTemplateType IS NOT NULL AND (sTemplateCode LIKE 'T.F_%') ORDER BY sTemplateName ";
                 boconfigFooter.Open(false);
 
@@ -131,7 +131,7 @@ namespace JALRABEX.WinApp.frmUI
                 rootTemplates.ImageKey = "RightArrow.jpg";
 
                 XMLTemplate boconfigTemplates = new XMLTemplate(CurrentAccess.cnPublic);
-                boconfigTemplates.WhereFilter = XMLTemplate.WhereFilters.ALL;
+                boconfigTemplates.WhereFilter = XMLTemplate.WhereFilters.VALNOLIAWhereCustom;
                 // This catch-all excludes only the T.H and T.F patterns, so codes such as the SOA
                 // ones also appear here when the type is not SOA.
                 boconfigTemplates.VALNOLIAWhereCustom = " WHERE sTemplateType <> 'SYSTEM' AND sTemplateType IS NOT NULL AND (sTemplateCode NOT LIKE 'T.H_%' AND sTemplateCode NOT LIKE 'T.F_%') ORDER BY sTemplateName ";

@@ -556,8 +556,8 @@ namespace JALRABEX.WinApp.frmUI
 
             var myTemplate = new BodyTemplate(CurrentAccess.cnPublic);
 
-            myTemplate.WhereFilter = BodyTemplateDC.WhereFilters.WhereNone |
-                                BodyTemplateDC.WhereFilters.WhereCustomized;
+            myTemplate.WhereFilter =
+                                BodyTemplateDC.WhereFilters.VALNOLIAWhereCustom;
             // The template list is filtered by sType: journal gives MJOURNAL, statement gives
             // STATEMENT, and every other type gives MDOCUMENT.
             if (sType == JALRABEXConstant.sTYPE_BODYTEMPLATE_JOURNALENTRY)
@@ -567,7 +567,7 @@ namespace JALRABEX.WinApp.frmUI
             else
                 myTemplate.VALNOLIAWhereCustom = " WHERE sBodyDocu = 'MDOCUMENT' ";
 
-            myTemplate.OrderByFilter = BodyTemplateDC.OrderByFilters.OrderByName;
+            myTemplate.OrderByFilter = BodyTemplateDC.OrderByFilters.VALNOLIAOrderByCustom; myTemplate.VALNOLIAOrderByCustom = "sBodyName";
             myTemplate.Open(false);
 
             while (myTemplate.Read())

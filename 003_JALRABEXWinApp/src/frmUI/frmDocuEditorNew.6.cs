@@ -156,7 +156,7 @@ namespace JALRABEX.WinApp.frmUI
             if (sType == "JE") mBodyTemplate.VALNOLIAWhereCustom = " WHERE sBodyDocu = 'MJOURNAL' ";
             else if (sType == "SOA") mBodyTemplate.VALNOLIAWhereCustom = " WHERE sBodyDocu = 'STATEMENT' ";
             else mBodyTemplate.VALNOLIAWhereCustom = " WHERE sBodyDocu = 'MDOCUMENT' ";
-            mBodyTemplate.OrderByFilter = JALRABEX.BusinessLayer.BodyTemplate.OrderByFilters.sBodyName;
+            mBodyTemplate.OrderByFilter = JALRABEX.BusinessLayer.BodyTemplate.OrderByFilters.VALNOLIAOrderByCustom; mBodyTemplate.VALNOLIAOrderByCustom = "sBodyName";
             mBodyTemplate.Open(false);
             while (mBodyTemplate.Read()) mParentListString.Add(new JALRABEXListItemString(mBodyTemplate.sBodyCode, mBodyTemplate.sBodyName));
 

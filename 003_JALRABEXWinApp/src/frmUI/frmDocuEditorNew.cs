@@ -728,7 +728,7 @@ namespace JALRABEX.WinApp.frmUI
                 BOlayout.sDocuType = sType;
                 BOlayout.sLayoutCode = sCode;
             }
-            BOlayout.WhereFilter = DocuLayout.WhereFilters.Code;
+            BOlayout.WhereFilter = DocuLayout.WhereFilters.IX_DocuLayout;
             BOlayout.Open(false);
 
 

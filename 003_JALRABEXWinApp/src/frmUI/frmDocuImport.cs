@@ -204,7 +204,7 @@ namespace JALRABEX.WinApp.frmUI
         private void DeleteExistingDocument()
         {
             DocuLayout data = new DocuLayout(CurrentAccess.cnPublic);
-            data.WhereFilter = DocuLayoutDC.WhereFilters.All;
+            data.WhereFilter = DocuLayoutDC.WhereFilters.VALNOLIAWhereCustom;
             // Only SYSTEM and SYSTEM2 layouts of the current company are removed. Quotes are
             // doubled for the SQL literal, so O'Neil becomes O''Neil, and a null code becomes ''.
             data.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + (CurrentAccess.sCompanyCode ?? "").Replace("'", "''") + "' AND ( sLayoutType = 'SYSTEM' OR sLayoutType = 'SYSTEM2' )  ";
@@ -213,7 +213,7 @@ namespace JALRABEX.WinApp.frmUI
         private void DeleteExistingXMLTemplate()
         {
             XMLTemplate data = new XMLTemplate(CurrentAccess.cnPublic);
-            data.WhereFilter = XMLTemplateDC.WhereFilters.All;
+            data.WhereFilter = XMLTemplateDC.WhereFilters.VALNOLIAWhereCustom;
             // This filter has no company condition, so SYSTEM and SYSTEM2 templates are removed
             // for every company.
             data.VALNOLIAWhereCustom = " WHERE sTemplateType = 'SYSTEM' OR sTemplateType = 'SYSTEM2'  ";
@@ -229,7 +229,7 @@ namespace JALRABEX.WinApp.frmUI
         {
             bool blInsertMode = false;
             XMLTemplate data = new XMLTemplate(CurrentAccess.cnPublic);
-            data.WhereFilter = XMLTemplateDC.WhereFilters.Key;
+            data.WhereFilter = XMLTemplateDC.WhereFilters.sTemplateCode;
             data.sTemplateCode = docuInfo.DocuCode;
             data.Open(false);
             // A matching row means update, and no row means insert. The Insert/Update boxes can
@@ -272,7 +272,7 @@ namespace JALRABEX.WinApp.frmUI
         {
             bool blInsertMode = false;
             DocuLayout data = new DocuLayout(CurrentAccess.cnPublic);
-            data.WhereFilter = DocuLayoutDC.WhereFilters.Key;
+            data.WhereFilter = DocuLayoutDC.WhereFilters.IX_DocuLayout;
             // The layout key is company, document type and layout code together.
             data.sCompanyCode = CurrentAccess.sCompanyCode;
             data.sDocuType = docuInfo.DocuType;

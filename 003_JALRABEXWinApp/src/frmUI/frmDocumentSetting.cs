@@ -700,7 +700,7 @@ namespace JALRABEX.WinApp.frmUI
 
                 #region "Export Template Setting"
                 XMLTemplate boTemplate = new XMLTemplate(CurrentAccess.cnPublic);
-                boTemplate.WhereFilter = XMLTemplateDC.WhereFilters.All;
+                boTemplate.WhereFilter = XMLTemplateDC.WhereFilters.VALNOLIAWhereCustom;
                 // The custom clause is expected to carry its own WHERE keyword, as every filter
                 // built above does.
                 boTemplate.VALNOLIAWhereCustom = TemplateFilter;
@@ -736,7 +736,7 @@ namespace JALRABEX.WinApp.frmUI
                 #region "Export Document Setting"
                 DocuLayout boLayout = new DocuLayout(CurrentAccess.cnPublic);
 
-                boLayout.WhereFilter = DocuLayoutDC.WhereFilters.All;
+                boLayout.WhereFilter = DocuLayoutDC.WhereFilters.VALNOLIAWhereCustom;
                 boLayout.VALNOLIAWhereCustom = DocuLayoutFilter;
                 boLayout.Open(false);
 

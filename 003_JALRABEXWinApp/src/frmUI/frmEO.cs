@@ -1193,7 +1193,7 @@ namespace JALRABEX.WinApp.frmUI
             ImportDtl importDtl = new ImportDtl(CurrentAccess.cnPublic);
             importDtl.sCompanyCode = CurrentAccess.sCompanyCode;
             importDtl.sDocuType = sImportType;
-            importDtl.WhereFilter = ImportDtlDC.WhereFilters.sCompanyCode_sDocuType;
+            importDtl.WhereFilter = ImportDtlDC.WhereFilters.FK_jalrabexImportDtl_jalrabexImport;
             importDtl.Open(false);
             while (importDtl.Read())
                 try {

@@ -1754,7 +1754,7 @@ namespace JALRABEX.WinApp.frmUI
             ImportDtl BLImport = new ImportDtl(CurrentAccess.cnPublic);
             BLImport.sCompanyCode = CurrentAccess.sCompanyCode;
             BLImport.sDocuType = sDocuType;
-            BLImport.WhereFilter = ImportDtl.WhereFilters.CompanyCode__DocuType;
+            BLImport.WhereFilter = ImportDtl.WhereFilters.FK_jalrabexImportDtl_jalrabexImport;
             BLImport.Open(false);
             // Each mapping row copies one column of the source header to one control. A failing
             // mapping shows a message and the loop moves on to the next.

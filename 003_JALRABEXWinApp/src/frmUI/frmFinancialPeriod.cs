@@ -58,7 +58,7 @@ public class frmFinancialPeriod : ccForm
             {
                 var Control = new PeriodControl(CurrentAccess.cnPublic);
                 Control.sCompanyCode = CurrentAccess.sCompanyCode;
-                Control.WhereFilter = PeriodControlDC.WhereFilters.KeySearch;
+                Control.WhereFilter = PeriodControlDC.WhereFilters.sCompanyCode;
                 Control.Open(false);
                 Control.Read();
                 Control.sCloseCode = JALRABEXCombobox.GetSelectedValueString(cboChart);

@@ -231,8 +231,8 @@ namespace JALRABEX.WinApp.frmUI
             IVDtl instance = new IVDtl(CurrentAccess.cnPublic);
             instance.sIVNum = BLdocu.sIVNum;
             instance.sCompanyCode = BLdocu.sCompanyCode;
-            instance.WhereFilter = IVDtl.WhereFilters.CompanyCode | IVDtl.WhereFilters.DocNumBetween;
-            instance.OrderByFilter = IVDtl.OrderByFilters.Custom;
+            instance.WhereFilter = IVDtl.WhereFilters.FK_jalrabexIVDtl_jalrabexIV;
+            instance.OrderByFilter = IVDtl.OrderByFilters.ISCDOrderByCustom;
             instance.VALNOLIAOrderByCustom = "iIVDtl_id";
             instance.Open(false);
             // Each Read refills the same reader object. Every row is therefore copied into a fresh
@@ -260,7 +260,7 @@ namespace JALRABEX.WinApp.frmUI
 
             Company company = new Company(CurrentAccess.cnPublic);
             company.sCompanyCode = CurrentAccess.sCompanyCode;
-            company.WhereFilter = Company.WhereFilters.CompanyCode;
+            company.WhereFilter = Company.WhereFilters.sCompanyCode;
             company.Open(false);
             company.Read();
 
@@ -482,8 +482,8 @@ namespace JALRABEX.WinApp.frmUI
             IVDtl instance = new IVDtl(CurrentAccess.cnPublic);
             instance.sIVNum = BLdocu.sIVNum;
             instance.sCompanyCode = BLdocu.sCompanyCode;
-            instance.WhereFilter = IVDtl.WhereFilters.CompanyCode | IVDtl.WhereFilters.DocNumBetween;
-            instance.OrderByFilter = IVDtl.OrderByFilters.Custom;
+            instance.WhereFilter = IVDtl.WhereFilters.FK_jalrabexIVDtl_jalrabexIV;
+            instance.OrderByFilter = IVDtl.OrderByFilters.ISCDOrderByCustom;
             instance.VALNOLIAOrderByCustom = "iIVDtl_id";
             instance.Open(false);
             while (instance.Read())
@@ -508,7 +508,7 @@ namespace JALRABEX.WinApp.frmUI
 
             Company company = new Company(CurrentAccess.cnPublic);
             company.sCompanyCode = CurrentAccess.sCompanyCode;
-            company.WhereFilter = Company.WhereFilters.CompanyCode;
+            company.WhereFilter = Company.WhereFilters.sCompanyCode;
             company.Open(false);
             company.Read();
 

@@ -176,7 +176,7 @@ namespace JALRABEX.WinApp.frmUI
             ImportDtl BLdetailOther = new ImportDtl(CurrentAccess.cnPublic);
             BLdetailOther.sCompanyCode = CurrentAccess.sCompanyCode;
             BLdetailOther.sDocuType = sDocuType;
-            BLdetailOther.WhereFilter = ImportDtl.WhereFilters.AnotherETL;
+            BLdetailOther.WhereFilter = ImportDtl.WhereFilters.FK_jalrabexImportDtl_jalrabexImport;
             BLdetailOther.Open(false);
             // Values are read from the first row of the first table of the loaded document. Each
             // mapping is tried on its own, so one bad field name shows a message and the rest

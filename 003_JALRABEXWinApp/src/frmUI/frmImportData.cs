@@ -389,7 +389,7 @@ MAXSIZE = 2048GB , FILEGROWTH = 10%)";
             Company BO = new Company(CurrentAccess.cnPublic);
 
             BO.sCompanyCode = sCode;
-            BO.WhereFilter = CompanyDC.WhereFilters.Code;
+            BO.WhereFilter = CompanyDC.WhereFilters.sCompanyCode;
 
             BO.Open(false);
 

@@ -27,7 +27,7 @@ namespace JALRABEX.WinApp.frmUI
             BO.sCompanyCode = JALRABEX.Utility.CurrentAccess.sCompanyCode;
             // This reads the current company's record by primary key; only its other-properties
             // text is used here.
-            BO.WhereFilter = JALRABEX.BusinessLayer.Default.WhereFilters.PK;
+            BO.WhereFilter = JALRABEX.BusinessLayer.Default.WhereFilters.sCompanyCode;
             BO.Open(false);
             if (BO.Read())
             {

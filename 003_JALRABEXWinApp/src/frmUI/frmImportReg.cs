@@ -91,7 +91,7 @@ namespace JALRABEX.WinApp.frmUI
             Import cls = new Import(CurrentAccess.cnPublic);
             cls.sCompanyCode = CurrentAccess.sCompanyCode;
             cls.sDocuType = JALRABEXCombobox.GetSelectedValueString(cboDocu);
-            cls.WhereFilter = Import.WhereFilters.CompanyType;
+            cls.WhereFilter = Import.WhereFilters.IX_jalrabexImport;
             cls.Open(false);
 
             if (cls.Read())
@@ -113,7 +113,7 @@ namespace JALRABEX.WinApp.frmUI
             ImportDtl clsDtl = new ImportDtl(CurrentAccess.cnPublic);
             clsDtl.sCompanyCode = cls.sCompanyCode;
             clsDtl.sDocuType = cls.sDocuType;
-            clsDtl.WhereFilter = ImportDtl.WhereFilters.CompanyTypeFld;
+            clsDtl.WhereFilter = ImportDtl.WhereFilters.FK_jalrabexImportDtl_jalrabexImport;
             clsDtl.Open(false);
             while (clsDtl.Read())
             {
@@ -159,7 +159,7 @@ namespace JALRABEX.WinApp.frmUI
                 Import cls = new Import(CurrentAccess.cnPublic);
                 cls.sCompanyCode = CurrentAccess.sCompanyCode;
                 cls.sDocuType = JALRABEXCombobox.GetSelectedValueString(cboDocu);
-                cls.WhereFilter = Import.WhereFilters.CompanyType;
+                cls.WhereFilter = Import.WhereFilters.IX_jalrabexImport;
                 cls.Open(false);
                 // An existing header keeps its insert stamp and concurrency id. Only a new header
                 // gets them, starting the concurrency id at 1.
@@ -192,7 +192,7 @@ namespace JALRABEX.WinApp.frmUI
                 clsDtl.TransType = VALNOLIATransTypeEnum.Delete;
                 clsDtl.sCompanyCode = cls.sCompanyCode;
                 clsDtl.sDocuType = cls.sDocuType;
-                clsDtl.WhereFilter = ImportDtl.WhereFilters.CompanyTypeFld;
+                clsDtl.WhereFilter = ImportDtl.WhereFilters.FK_jalrabexImportDtl_jalrabexImport;
                 tm.Add(clsDtl);
 
                 foreach (DataGridViewRow dr in grdField.Rows)

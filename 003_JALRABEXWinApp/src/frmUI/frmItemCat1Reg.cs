@@ -138,7 +138,7 @@ ORDER BY sItemCatCode";
             if (FormState == JALRABEXFormBase.FormStateEnum.Adding)
             {
                 ItemCat1 BOFind = new ItemCat1(CurrentAccess.cnPublic);
-                BOFind.WhereFilter = ItemCat1.WhereFilters.sItemCatCode | ItemCat1.WhereFilters.sItemCatDescription | ItemCat1.WhereFilters.isItemCatControl | ItemCat1.WhereFilters.iConcurrency_id | ItemCat1.WhereFilters.dtInsert_dt | ItemCat1.WhereFilters.sInsert_id | ItemCat1.WhereFilters.dtLastUpdate_dt | ItemCat1.WhereFilters.sLastUpdate_id;
+                BOFind.WhereFilter = ItemCat1.WhereFilters.VALNOLIAWhereCustom;
                 // Doubling apostrophes keeps a code that contains one inside the SQL literal, so
                 // O'B is sent as 'O''B'. The code is trimmed here, so a code typed with trailing
                 // spaces still matches the stored code.

@@ -155,7 +155,7 @@ namespace JALRABEX.WinApp.frmUI
             {
                 ItemCat2 otherBO = new ItemCat2(JALRABEX.Utility.CurrentAccess.cnPublic);
 
-                otherBO.WhereFilter = ItemCat2.WhereFilters.Custom;
+                otherBO.WhereFilter = ItemCat2.WhereFilters.VALNOLIAWhereCustom;
 
                 // Single quotes are doubled so that a code containing an apostrophe stays inside
                 // one SQL string literal.

@@ -153,7 +153,7 @@ namespace JALRABEX.WinApp.frmUI
 			//*** EDIT AREA *****
 			ItemCat3 reg = new ItemCat3(CurrentAccess.cnPublic);
 			reg.sItemCatCode = sCode;
-			reg.WhereFilter = ItemCat3.WhereFilters.CodeFilter;
+			reg.WhereFilter = ItemCat3.WhereFilters.sItemCatCode;
 
             reg.Open(false);
 
@@ -179,7 +179,7 @@ namespace JALRABEX.WinApp.frmUI
 				if (this.FormState == FormStateEnum.Adding)
 				{
 					ItemCat3 reg = new ItemCat3(CurrentAccess.cnPublic);
-                    reg.WhereFilter = ItemCat3.WhereFilters.CustomFilter;
+                    reg.WhereFilter = ItemCat3.WhereFilters.VALNOLIAWhereCustom;
                     // Single quotes are doubled so a code with an apostrophe stays inside the SQL
                     // literal, e.g. AB'C is searched as 'AB''C'; the code is trimmed first.
                     reg.VALNOLIAWhereCustom = " WHERE sItemCatCode = '" + txtCode.Text.Trim().Replace("'", "''") + "'";

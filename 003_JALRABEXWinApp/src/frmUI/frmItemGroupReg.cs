@@ -326,7 +326,7 @@ namespace JALRABEX.WinApp.frmUI
         {
             ItemGroup BO = new ItemGroup(CurrentAccess.cnPublic);
             BO.sItemGroupCode = sCode;
-            BO.WhereFilter = ItemGroupDC.WhereFilters.sItemGroupCode_EqualTo;
+            BO.WhereFilter = ItemGroupDC.WhereFilters.sItemGroupCode;
             BO.Open(false);
             if (BO.Read())
                 return gotoRecord(BO.iItemGroup_id);

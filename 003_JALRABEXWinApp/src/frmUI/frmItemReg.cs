@@ -80,7 +80,7 @@ namespace JALRABEX.WinApp.frmUI
             ItemDtl itemDtl = new ItemDtl(CurrentAccess.cnPublic);
             itemDtl.sItemCode = sItem;
             itemDtl.sCompanyCode = CurrentAccess.sCompanyCode;
-            itemDtl.WhereFilter = ItemDtl.WhereFilters.sCompanyCode_sItemCode;
+            itemDtl.WhereFilter = ItemDtl.WhereFilters.IX_jalrabexItemDtl;
             itemDtl.Open(false);
             if (itemDtl.Read()) return true; else return false;
         }
@@ -155,7 +155,7 @@ namespace JALRABEX.WinApp.frmUI
                     txtCode.Text = BOreg.sItemCode;
                     txtDescription.Text = BOreg.sItemDescription;
 
-                    BOdtl.WhereFilter = ItemDtl.WhereFilters.AllFields;
+                    BOdtl.WhereFilter = ItemDtl.WhereFilters.ISCDWhereCustom;
                     BOdtl.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + CurrentAccess.sCompanyCode + "' AND sItemCode = N'" + ("" + BOreg.sItemCode).Replace("'", "''") + "' ";
                     BOdtl.Open(false);
                     if (BOdtl.Read())
@@ -249,7 +249,7 @@ namespace JALRABEX.WinApp.frmUI
                     return false;
 
                 case FormShowTypeEnum.Import:
-                    BOreg_Import.WhereFilter = Item_Import.WhereFilters.AllFields;
+                    BOreg_Import.WhereFilter = Item_Import.WhereFilters.VALNOLIAWhereCustom;
                     BOreg_Import.VALNOLIAWhereCustom = "WHERE sImportStatus = '0'";
                     BOreg_Import.Open(false);
                     if (!BOreg_Import.Read()) return false;
@@ -511,7 +511,7 @@ namespace JALRABEX.WinApp.frmUI
 
                     ItemDtl BOdtl = new ItemDtl(CurrentAccess.cnPublic);
                     BOdtl.TransType = VALNOLIATransTypeEnum.ExecuteNonQuery;
-                    BOdtl.WhereFilter = ItemDtl.WhereFilters.AllFields;
+                    BOdtl.WhereFilter = ItemDtl.WhereFilters.ISCDWhereCustom;
                     BOdtl.VALNOLIAWhereCustom = " WHERE sItemCode = N'" + ("" + BOreg.sItemCode).Replace("'", "''") + "' AND sCompanyCode = '" + CurrentAccess.sCompanyCode + "'";
                     trans.Add(BOdtl);
 
@@ -519,7 +519,7 @@ namespace JALRABEX.WinApp.frmUI
                     {
                         DeleteImageFromSQL();
                         BOreg.TransType = VALNOLIATransTypeEnum.ExecuteNonQuery;
-                        BOreg.WhereFilter = Item.WhereFilters.Item_PK;
+                        BOreg.WhereFilter = Item.WhereFilters.PrimaryKey;
                         trans.Add(BOreg);
                     }
 
@@ -717,7 +717,7 @@ namespace JALRABEX.WinApp.frmUI
 
             //2nd Table
             ItemDtl BODtl = new ItemDtl(CurrentAccess.cnPublic);
-            BODtl.WhereFilter = ItemDtl.WhereFilters.AllFields;
+            BODtl.WhereFilter = ItemDtl.WhereFilters.ISCDWhereCustom;
             BODtl.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + CurrentAccess.sCompanyCode + "' AND sItemCode = N'" + ("" + BO.sItemCode).Replace("'", "''") + "' ";
             BODtl.Open(false);
 
@@ -752,7 +752,7 @@ namespace JALRABEX.WinApp.frmUI
         private bool ParentContainChildExcludeCurrenet()
         {
             ItemDtl BODtl = new ItemDtl(CurrentAccess.cnPublic);
-            BODtl.WhereFilter = ItemDtl.WhereFilters.AllFields;
+            BODtl.WhereFilter = ItemDtl.WhereFilters.ISCDWhereCustom;
             BODtl.VALNOLIAWhereCustom = " WHERE sItemCode = N'" + ("" + BOreg.sItemCode).Replace("'", "''") + "' AND sCompanyCode <> '" + CurrentAccess.sCompanyCode + "'";
             BODtl.Open(false);
 

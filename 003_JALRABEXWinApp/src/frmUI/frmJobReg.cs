@@ -513,7 +513,7 @@ namespace JALRABEX.WinApp.frmUI
             // loaded in BOreg.
             JALRABEX.BusinessLayer.Job BOtran = new JALRABEX.BusinessLayer.Job(CurrentAccess.cnPublic);
             BOtran.sJobCode = sCode;
-            BOtran.WhereFilter = JALRABEX.BusinessLayer.Job.WhereFilters.WHERE_CODE;
+            BOtran.WhereFilter = JALRABEX.BusinessLayer.Job.WhereFilters.sJobCode;
             BOtran.Open(false);
             // When no job has this code, it returns true without moving to any record.
             if (BOtran.Read())

@@ -591,10 +591,10 @@ namespace JALRABEX.WinApp.frmUI
             whereCustom = getSearchWhere(whereCustom); 
 
             MLChart BO = new MLChart(CurrentAccess.cnPublic);
-            BO.OrderByFilter = MLChartDC.OrderByFilters.IDDesc;
+            BO.OrderByFilter = MLChartDC.OrderByFilters.VALNOLIAOrderByCustom; BO.VALNOLIAOrderByCustom = "iMLChart_id DESC";
             if (whereCustom != "")
             {
-                BO.WhereFilter = MLChartDC.WhereFilters.WhereCustom;
+                BO.WhereFilter = MLChartDC.WhereFilters.VALNOLIAWhereCustom;
                 BO.VALNOLIAWhereCustom = whereCustom;
             }
             BO.Open(false);

@@ -72,10 +72,10 @@ namespace JALRABEX.WinApp.frmUI {
             sTitle = getSearchWhere(sTitle);
 
             MLChart itemMLChart = new MLChart(CurrentAccess.cnPublic);
-            itemMLChart.OrderByFilter = MLChartDC.OrderByFilters.ByMLChartCode;
+            itemMLChart.OrderByFilter = MLChartDC.OrderByFilters.sMLChartCode;
 
             if (sTitle != "") {
-                itemMLChart.WhereFilter = MLChartDC.WhereFilters.All;
+                itemMLChart.WhereFilter = MLChartDC.WhereFilters.VALNOLIAWhereCustom;
                 itemMLChart.VALNOLIAWhereCustom = sTitle;
             }
             itemMLChart.Open(false);

@@ -179,7 +179,7 @@ namespace JALRABEX.WinApp.frmUI
             // is searched as an empty one.
             BO.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + CurrentAccess.sCompanyCode
                                      + "' AND sModeCode = '" + (sCode ?? "").Replace("'", "''") + "' ";
-            BO.WhereFilter = Mode.WhereFilters.All;
+            BO.WhereFilter = Mode.WhereFilters.VALNOLIAWhereCustom;
 
             BO.Open(false);
             // When no mode matches, the result is still true and the current record stays.

@@ -768,9 +768,9 @@ namespace JALRABEX.WinApp.frmUI
 			PCDtl doDtl = new PCDtl(CurrentAccess.cnPublic);
 			doDtl.sPCNum = doPC.sPCNum;
 			doDtl.sCompanyCode = doPC.sCompanyCode;
-			doDtl.WhereFilter = PCDtlDC.WhereFilters.WhereCompany_PCNum;
+			doDtl.WhereFilter = PCDtlDC.WhereFilters.FK_jalrabexPCDtl_jalrabexPC;
 			// Lines are read in iPCDtl_id order so they keep the order in which they were stored.
-			doDtl.OrderByFilter = PCDtlDC.OrderByFilters.ByISCDOrderByCustom;
+			doDtl.OrderByFilter = PCDtlDC.OrderByFilters.ISCDOrderByCustom;
 			doDtl.VALNOLIAOrderByCustom = "iPCDtl_id";
 			doDtl.Open(false);
 			// doDtl is reused for every row read, so each line is copied into a fresh PCDtl
@@ -800,7 +800,7 @@ namespace JALRABEX.WinApp.frmUI
 				
 			Company doCom = new Company(CurrentAccess.cnPublic);
 			doCom.sCompanyCode = CurrentAccess.sCompanyCode;
-			doCom.WhereFilter = CompanyDC.WhereFilters.ByPK;
+			doCom.WhereFilter = CompanyDC.WhereFilters.sCompanyCode;
 			doCom.Open(false);
 			doCom.Read();
 					

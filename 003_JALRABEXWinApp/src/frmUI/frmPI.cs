@@ -1423,7 +1423,7 @@ namespace JALRABEX.WinApp.frmUI
 
             // Each mapping row names a source column of the quotation header and a target control
             // on this form.
-            BOImport.WhereFilter = ImportDtlDC.WhereFilters.Detail;
+            BOImport.WhereFilter = ImportDtlDC.WhereFilters.FK_jalrabexImportDtl_jalrabexImport;
             BOImport.Open(false);
             while (BOImport.Read())
             {

@@ -1343,7 +1343,7 @@ namespace JALRABEX.WinApp.frmUI
             BLimport = new JALRABEX.BusinessLayer.ImportDtl(CurrentAccess.cnPublic);
             BLimport.sCompanyCode = CurrentAccess.sCompanyCode;
             BLimport.sDocuType = sDocu;
-            BLimport.WhereFilter = JALRABEX.BusinessLayer.ImportDtlDC.WhereFilters.WithDocuSourceOnly;
+            BLimport.WhereFilter = JALRABEX.BusinessLayer.ImportDtlDC.WhereFilters.FK_jalrabexImportDtl_jalrabexImport;
             BLimport.Open(false);
 
             while (BLimport.Read())

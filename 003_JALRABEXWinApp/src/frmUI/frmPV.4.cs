@@ -29,7 +29,7 @@ namespace JALRABEX.WinApp.frmUI
             RPDtl2 oRPDt2 = new RPDtl2(CurrentAccess.cnPublic);
             oRPDt2.sRPNum = BLRP.sRPNum;
             oRPDt2.sCompanyCode = BLRP.sCompanyCode;
-            oRPDt2.WhereFilter = RPDtl2.WhereFilters.RPNumber;
+            oRPDt2.WhereFilter = RPDtl2.WhereFilters.FK_jalrabexRPDtl2_jalrabexRP;
             oRPDt2.OrderByFilter = RPDtl2.OrderByFilters.None;
             // Detail rows are read in iRPDtl_id order, so the list keeps that order.
             oRPDt2.VALNOLIAOrderByCustom = "iRPDtl_id";
@@ -66,7 +66,7 @@ namespace JALRABEX.WinApp.frmUI
             // filtered by the voucher's company code.
             Company BLCompany = new Company(CurrentAccess.cnPublic);
             BLCompany.sCompanyCode = CurrentAccess.sCompanyCode;
-            BLCompany.WhereFilter = Company.WhereFilters.CompanyCode;
+            BLCompany.WhereFilter = Company.WhereFilters.sCompanyCode;
             BLCompany.Open(false);
             BLCompany.Read();
 

@@ -539,7 +539,7 @@ namespace JALRABEX.WinApp.frmUI
                 Cheque ch = new Cheque(CurrentAccess.cnPublic);
                 ch.sChartCode = sGLRef;
                 ch.sCompanyCode = CurrentAccess.sCompanyCode;
-                ch.WhereFilter = ChequeDC.WhereFilters.pk;
+                ch.WhereFilter = ChequeDC.WhereFilters.IX_jalrabexCheque;
                 ch.Open(false);
                 // One counter row per bank chart and company: updated when found, otherwise
                 // inserted with concurrency id 1.
@@ -574,7 +574,7 @@ namespace JALRABEX.WinApp.frmUI
         {
             ChequeLayout objCL = new ChequeLayout(CurrentAccess.cnPublic);
             objCL.sChequeCode = JALRABEXCombobox.GetSelectedValueString(cboCheque);
-            objCL.WhereFilter = ChequeLayoutDC.WhereFilters.pk;
+            objCL.WhereFilter = ChequeLayoutDC.WhereFilters.sChequeCode;
             objCL.Open(false);
             if (objCL.Read())
             {

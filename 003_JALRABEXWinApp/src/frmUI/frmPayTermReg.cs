@@ -120,7 +120,7 @@ namespace JALRABEX.WinApp.frmUI
         {
             PayTerm BOsearch = new PayTerm(CurrentAccess.cnPublic);
             BOsearch.sPayCode = sCode;
-            BOsearch.WhereFilter = PayTermDC.WhereFilters.PayCode;
+            BOsearch.WhereFilter = PayTermDC.WhereFilters.sPayCode;
             BOsearch.Open(false);
             if (BOsearch.Read() == true)
                 return gotoRecord(BOsearch.iPay_id);

@@ -426,7 +426,7 @@ namespace JALRABEX.WinApp.frmUI
 
             BusinessLayer.Default i_Server = new BusinessLayer.Default(CurrentAccess.cnPublic);
             i_Server.sCompanyCode = CurrentAccess.sCompanyCode;
-            i_Server.WhereFilter = BusinessLayer.Default.WhereFilters.PK;
+            i_Server.WhereFilter = BusinessLayer.Default.WhereFilters.sCompanyCode;
             i_Server.Open(false);
             if (!i_Server.Read())
                 return false;
@@ -469,7 +469,7 @@ namespace JALRABEX.WinApp.frmUI
             }
             
             BusinessLayer.JE jeser = new BusinessLayer.JE(CurrentAccess.cnPublic);
-            jeser.WhereFilter = BusinessLayer.JE.WhereFilters.All;
+            jeser.WhereFilter = BusinessLayer.JE.WhereFilters.VALNOLIAWhereCustom;
             // The duplicate check matches on this exact subject string, which must stay identical
             // to the one built for bl1.sJESubject below. Only entries with isJEOpen = 0 and
             // isJEVoid = 0 count, so a voided import can be posted again.

@@ -60,13 +60,13 @@ namespace JALRABEX.WinApp.frmUI
             string strWhere = "";
             Query BOreg1 = new Query(CurrentAccess.cnPublic);
 
-            BOreg1.OrderByFilter = Query.OrderByFilters.All;
+            BOreg1.OrderByFilter = Query.OrderByFilters.ISCDOrderByCustom;
             BOreg1.VALNOLIAOrderByCustom = " sQueryCode ";
 
             strWhere = getSearchWhere(strWhere);
             if (strWhere != "")
             {
-                BOreg1.WhereFilter = Query.WhereFilters.All;
+                BOreg1.WhereFilter = Query.WhereFilters.ISCDWhereCustom;
                 BOreg1.VALNOLIAWhereCustom = strWhere;
             }
 

@@ -1406,7 +1406,7 @@ namespace JALRABEX.WinApp.frmUI
             ImportDtl boImport = new ImportDtl(CurrentAccess.cnPublic);
             boImport.sCompanyCode = CurrentAccess.sCompanyCode;
             boImport.sDocuType = sDocuType;
-            boImport.WhereFilter = ImportDtlDC.WhereFilters.sDocuType;
+            boImport.WhereFilter = ImportDtlDC.WhereFilters.FK_jalrabexImportDtl_jalrabexImport;
             boImport.Open(false);
             while (boImport.Read())
             {

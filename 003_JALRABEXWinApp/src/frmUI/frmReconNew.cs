@@ -96,7 +96,7 @@ namespace JALRABEX.WinApp.frmUI
             {
                 JALRABEX.BusinessLayer.Default dfInfo = new JALRABEX.BusinessLayer.Default(CurrentAccess.cnPublic);
                 dfInfo.sCompanyCode = CurrentAccess.sCompanyCode;
-                dfInfo.WhereFilter = JALRABEX.BusinessLayer.Default.WhereFilters.CompanyCode;
+                dfInfo.WhereFilter = JALRABEX.BusinessLayer.Default.WhereFilters.sCompanyCode;
                 dfInfo.Open(false);
                 if (dfInfo.Read())
                 {
@@ -350,7 +350,7 @@ namespace JALRABEX.WinApp.frmUI
 
                 //Check other after
                 JALRABEX.BusinessLayer.Recon docCheck = new JALRABEX.BusinessLayer.Recon(CurrentAccess.cnPublic);
-                docCheck.WhereFilter = JALRABEX.BusinessLayer.ReconDC.WhereFilters.CompanyBankRange;
+                docCheck.WhereFilter = JALRABEX.BusinessLayer.ReconDC.WhereFilters.VALNOLIAWhereCustom;
 
                 // Another non-void recon for the same company, bank and month-end date blocks the
                 // save. When sReconNum is set, the recon's own iRecon_id is excluded so it does

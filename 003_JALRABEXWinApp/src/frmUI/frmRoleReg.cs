@@ -505,7 +505,7 @@ namespace JALRABEX.WinApp.frmUI
 
             JALRABEX.BusinessLayer.Module BOMod = new JALRABEX.BusinessLayer.Module(CurrentAccess.cnPublic);
             BOMod.sRoleId = BOreg.sRoleId;
-            BOMod.WhereFilter = JALRABEX.BusinessLayer.ModuleDC.WhereFilters.iRoleId;
+            BOMod.WhereFilter = JALRABEX.BusinessLayer.ModuleDC.WhereFilters.FK_jalrabexModule_jalrabexRole;
             BOMod.Open(false);
             while (BOMod.Read())
             {
@@ -681,11 +681,11 @@ namespace JALRABEX.WinApp.frmUI
                     JALRABEX.BusinessLayer.Module BOMod = new JALRABEX.BusinessLayer.Module(CurrentAccess.cnPublic);
                     BOMod.TransType = JALRABEX.BusinessLayer.VALNOLIATransTypeEnum.Delete;
                     BOMod.sRoleId = BOreg.sRoleId;
-                    BOMod.WhereFilter = JALRABEX.BusinessLayer.ModuleDC.WhereFilters.iRoleId;
+                    BOMod.WhereFilter = JALRABEX.BusinessLayer.ModuleDC.WhereFilters.FK_jalrabexModule_jalrabexRole;
                     ISCDTrans.Add(BOMod);
 
                     BOreg.TransType = JALRABEX.BusinessLayer.VALNOLIATransTypeEnum.Delete;
-                    BOreg.WhereFilter = JALRABEX.BusinessLayer.RoleDC.WhereFilters.iRole_id;
+                    BOreg.WhereFilter = JALRABEX.BusinessLayer.RoleDC.WhereFilters.PrimaryKey;
                     ISCDTrans.Add(BOreg);
 
                     ISCDTrans.Execute();
@@ -752,7 +752,7 @@ namespace JALRABEX.WinApp.frmUI
                 // the company buffer, are removed. The delete keys on LastCode, which is the role
                 // code as loaded.
                 BOMod.sRoleId = LastCode; // in case role ID changed
-                BOMod.WhereFilter = JALRABEX.BusinessLayer.ModuleDC.WhereFilters.iRoleId;
+                BOMod.WhereFilter = JALRABEX.BusinessLayer.ModuleDC.WhereFilters.FK_jalrabexModule_jalrabexRole;
                 ISCDTrans.Add(BOMod);
 
                 foreach (JALRABEX.BusinessLayer.Module _BOMod in lstMod)
@@ -796,7 +796,7 @@ namespace JALRABEX.WinApp.frmUI
             JALRABEX.BusinessLayer.Module BOMod;
             BOMod = new JALRABEX.BusinessLayer.Module(CurrentAccess.cnPublic);
             BOMod.sRoleId = BO.sRoleId;
-            BOMod.WhereFilter = JALRABEX.BusinessLayer.ModuleDC.WhereFilters.iRoleId;
+            BOMod.WhereFilter = JALRABEX.BusinessLayer.ModuleDC.WhereFilters.FK_jalrabexModule_jalrabexRole;
             BOMod.Open(false);
 
             JALRABEXRegLog.InsertRegLog(BO.TableName + ";" + BOMod.TableName, BOMod.sRoleId, BOMod.DataSet.Tables[0], sStatus);
@@ -821,7 +821,7 @@ namespace JALRABEX.WinApp.frmUI
                 JALRABEX.BusinessLayer.Module BOMod;
                 BOMod = new JALRABEX.BusinessLayer.Module(CurrentAccess.cnPublic);
                 BOMod.sRoleId = BOreg.sRoleId;
-                BOMod.WhereFilter = JALRABEX.BusinessLayer.ModuleDC.WhereFilters.iRoleId;
+                BOMod.WhereFilter = JALRABEX.BusinessLayer.ModuleDC.WhereFilters.FK_jalrabexModule_jalrabexRole;
                 BOMod.Open(false);
                 if (BOMod.RowCount() == lstMod.Count)
                 {

@@ -238,7 +238,7 @@ namespace JALRABEX.WinApp.frmUI
             Boolean bNew = false;
 
             CustomReportBL oCustomReport = new CustomReportBL(CurrentAccess.cnPublic);
-            oCustomReport.WhereFilter = CustomReportBL.WhereFilters.ByReportCode;
+            oCustomReport.WhereFilter = CustomReportBL.WhereFilters.sReportCode;
             oCustomReport.sReportCode = reportInfo.ReportCode;
             oCustomReport.Open(false);
 
@@ -302,7 +302,7 @@ namespace JALRABEX.WinApp.frmUI
             Boolean bNew = false;
 
             JALRABEX.BusinessLayer.XMLTemplate oXMLTemplate = new JALRABEX.BusinessLayer.XMLTemplate(CurrentAccess.cnPublic);
-            oXMLTemplate.WhereFilter = JALRABEX.BusinessLayer.XMLTemplate.WhereFilters.ByTemplateCode;
+            oXMLTemplate.WhereFilter = JALRABEX.BusinessLayer.XMLTemplate.WhereFilters.sTemplateCode;
             oXMLTemplate.sTemplateCode = reportInfo.ReportCode;
             oXMLTemplate.Open(false);
 
@@ -350,7 +350,7 @@ namespace JALRABEX.WinApp.frmUI
         {
             Boolean bNew = false;
             JALRABEX.BusinessLayer.BodyTemplate oBodyTemplate = new JALRABEX.BusinessLayer.BodyTemplate(CurrentAccess.cnPublic);
-            oBodyTemplate.WhereFilter = JALRABEX.BusinessLayer.BodyTemplate.WhereFilters.ByBodyCode;
+            oBodyTemplate.WhereFilter = JALRABEX.BusinessLayer.BodyTemplate.WhereFilters.sBodyCode;
             oBodyTemplate.sBodyCode = reportInfo.ReportCode;
             oBodyTemplate.Open(false);
 

@@ -1116,8 +1116,8 @@ namespace JALRABEX.WinApp.frmUI
             CDDtl docuDtl = new CDDtl(CurrentAccess.cnPublic);
             docuDtl.sCDNum = BLdocu.sCDNum;
             docuDtl.sCompanyCode = BLdocu.sCompanyCode;
-            docuDtl.WhereFilter = CDDtl.WhereFilters.CDNum;
-            docuDtl.OrderByFilter = CDDtl.OrderByFilters.OrderByCustom;
+            docuDtl.WhereFilter = CDDtl.WhereFilters.FK_jalrabexCDDtl_jalrabexCD;
+            docuDtl.OrderByFilter = CDDtl.OrderByFilters.VALNOLIAOrderByCustom;
             // Lines are read in iCDDtl_id order, so the generated file lists them in the order
             // they were stored.
             docuDtl.VALNOLIAOrderByCustom = "iCDDtl_id";
@@ -1148,7 +1148,7 @@ namespace JALRABEX.WinApp.frmUI
 
             Company c = new Company(CurrentAccess.cnPublic);
             c.sCompanyCode = CurrentAccess.sCompanyCode;
-            c.WhereFilter = Company.WhereFilters.CompanyCode;
+            c.WhereFilter = Company.WhereFilters.sCompanyCode;
             c.Open(false);
             c.Read();
             String sEmailAddress = ""; //BPE-EMAIL-ADDRESS: Email-Address

@@ -917,10 +917,10 @@ namespace JALRABEX.WinApp.frmUI
             CDDtl dtlctrl = new CDDtl(CurrentAccess.cnPublic);
             dtlctrl.sCDNum = tranCD.sCDNum;
             dtlctrl.sCompanyCode = tranCD.sCompanyCode;
-            dtlctrl.WhereFilter = CDDtlDC.WhereFilters.CDNum;
+            dtlctrl.WhereFilter = CDDtlDC.WhereFilters.FK_jalrabexCDDtl_jalrabexCD;
             // Lines are read in iCDDtl_id order, so the generated file lists them in the order
             // they were stored.
-            dtlctrl.OrderByFilter = CDDtlDC.OrderByFilters.Custom;
+            dtlctrl.OrderByFilter = CDDtlDC.OrderByFilters.VALNOLIAOrderByCustom;
             dtlctrl.VALNOLIAOrderByCustom = "iCDDtl_id";
             dtlctrl.Open(false);
             while (dtlctrl.Read())
@@ -951,7 +951,7 @@ namespace JALRABEX.WinApp.frmUI
 
             Company com = new Company(CurrentAccess.cnPublic);
             com.sCompanyCode = CurrentAccess.sCompanyCode;
-            com.WhereFilter = CompanyDC.WhereFilters.CompanyCode;
+            com.WhereFilter = CompanyDC.WhereFilters.sCompanyCode;
             com.Open(false);
             com.Read();
 

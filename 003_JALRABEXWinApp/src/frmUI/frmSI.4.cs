@@ -172,8 +172,8 @@ namespace JALRABEX.WinApp.frmUI
             SIDtl dtl = new SIDtl(CurrentAccess.cnPublic);
             dtl.sSINum = docu.sSINum;
             dtl.sCompanyCode = docu.sCompanyCode;
-            dtl.WhereFilter = SIDtlDC.WhereFilters.FK_Company_And_SINum;
-            dtl.OrderByFilter = SIDtlDC.OrderByFilters.CustomOrderBy;
+            dtl.WhereFilter = SIDtlDC.WhereFilters.FK_jalrabexSIDtl_jalrabexSI;
+            dtl.OrderByFilter = SIDtlDC.OrderByFilters.VALNOLIAOrderByCustom;
             dtl.VALNOLIAOrderByCustom = "iSIDtl_id";
             dtl.Open(false);
             // dtl is the same instance on every pass of Read, so adding it directly would put one
@@ -205,7 +205,7 @@ namespace JALRABEX.WinApp.frmUI
 
             Company Cp = new Company(CurrentAccess.cnPublic);
             Cp.sCompanyCode = CurrentAccess.sCompanyCode;
-            Cp.WhereFilter = CompanyDC.WhereFilters.Code;
+            Cp.WhereFilter = CompanyDC.WhereFilters.sCompanyCode;
             Cp.Open(false);
             Cp.Read();
 

@@ -163,7 +163,7 @@ namespace JALRABEX.WinApp.frmUI
             var oImport = new ImportDtl(CurrentAccess.cnPublic);
             ((ImportDtlDC)oImport).sCompanyCode = CurrentAccess.sCompanyCode;
             ((ImportDtlDC)oImport).sDocuType = sImportFor;
-            ((ImportDtlDC)oImport).WhereFilter = ImportDtlDC.WhereFilters.WhereFilter;
+            ((ImportDtlDC)oImport).WhereFilter = ImportDtlDC.WhereFilters.FK_jalrabexImportDtl_jalrabexImport;
             ((ImportDtlDC)oImport).Open(false);
             // Each mapping row copies one field from the first row of the loaded document's first
             // table.

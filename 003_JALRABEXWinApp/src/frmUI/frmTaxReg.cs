@@ -244,7 +244,7 @@ namespace JALRABEX.WinApp.frmUI
         {
             Tax BOtax = new Tax(CurrentAccess.cnPublic);
             BOtax.sTaxCode = sCode;
-            BOtax.WhereFilter = Tax.WhereFilters.TaxCode;
+            BOtax.WhereFilter = Tax.WhereFilters.sTaxCode;
             BOtax.Open(false);
             // A code with no matching row leaves the current record in place and still returns
             // true.

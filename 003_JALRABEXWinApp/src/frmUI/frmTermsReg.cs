@@ -110,7 +110,7 @@ namespace JALRABEX.WinApp.frmUI
         {
             JALRABEX.BusinessLayer.Terms BO = new JALRABEX.BusinessLayer.Terms(CurrentAccess.cnPublic);
             BO.sTermsHeader = sCode;
-            BO.WhereFilter = JALRABEX.BusinessLayer.Terms.WhereFilters.Code;
+            BO.WhereFilter = JALRABEX.BusinessLayer.Terms.WhereFilters.sTermsHeader;
             BO.Open(false);
             if (BO.Read())
                 return gotoRecord(BO.iTerms_id);

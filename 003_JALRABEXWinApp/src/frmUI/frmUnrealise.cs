@@ -146,7 +146,7 @@ namespace JALRABEX.WinApp.frmUI {
             var BO = new UnrealiseChart(CurrentAccess.cnPublic);
             BO.sCompanyCode = BOreg.sCompanyCode;
             BO.sUnrealiseNum = BOreg.sUnrealiseNum;
-            BO.WhereFilter = UnrealiseChart.WhereFilters.FilterbyDocNum;
+            BO.WhereFilter = UnrealiseChart.WhereFilters.FK_jalrabexUnrealiseChart_jalrabexUnrealise;
             BO.Open(false);
             int iRow;
             while (BO.Read()) {
@@ -158,7 +158,7 @@ namespace JALRABEX.WinApp.frmUI {
             var BOE = new UnrealiseExchange(CurrentAccess.cnPublic);
             BOE.sCompanyCode = BOreg.sCompanyCode;
             BOE.sUnrealiseNum = BOreg.sUnrealiseNum;
-            BOE.WhereFilter = UnrealiseExchange.WhereFilters.FilterbyDocNum;
+            BOE.WhereFilter = UnrealiseExchange.WhereFilters.FK_jalrabexUnrealiseExchange_jalrabexUnrealise;
             BOE.Open(false);
             while (BOE.Read()) {
                 iRow = grdRate.Rows.Add();
@@ -272,7 +272,7 @@ namespace JALRABEX.WinApp.frmUI {
                     BOreg.TransType = VALNOLIATransTypeEnum.Delete;
                     // The register is deleted by document number after its detail, all inside the
                     // same transaction.
-                    BOreg.WhereFilter = Unrealise.WhereFilters.FilterbyDocNum;
+                    BOreg.WhereFilter = Unrealise.WhereFilters.IX_jalrabexUnrealise;
                     tran.Add(BOreg);
                     tran.Execute();
 
@@ -371,7 +371,7 @@ namespace JALRABEX.WinApp.frmUI {
             var BOC = new UnrealiseChart(CurrentAccess.cnPublic);
             BOC.sCompanyCode = BO.sCompanyCode;
             BOC.sUnrealiseNum = BO.sUnrealiseNum;
-            BOC.WhereFilter = UnrealiseChart.WhereFilters.FilterbyDocNum;
+            BOC.WhereFilter = UnrealiseChart.WhereFilters.FK_jalrabexUnrealiseChart_jalrabexUnrealise;
             BOC.Open(false);
             JALRABEXRegLog.InsertRegLog(BO.TableName + ";" + BOC.TableName, "(" + BO.sCompanyCode + ")|" + BO.sUnrealiseNum, BOC.DataSet.Tables[0], sStatus);
 
@@ -379,7 +379,7 @@ namespace JALRABEX.WinApp.frmUI {
             var BOE = new UnrealiseExchange(CurrentAccess.cnPublic);
             BOE.sCompanyCode = BO.sCompanyCode;
             BOE.sUnrealiseNum = BO.sUnrealiseNum;
-            BOE.WhereFilter = UnrealiseExchange.WhereFilters.FilterbyDocNum;
+            BOE.WhereFilter = UnrealiseExchange.WhereFilters.FK_jalrabexUnrealiseExchange_jalrabexUnrealise;
             BOE.Open(false);
             JALRABEXRegLog.InsertRegLog(BO.TableName + ";" + BOE.TableName, "(" + BO.sCompanyCode + ")|" + BO.sUnrealiseNum, BOE.DataSet.Tables[0], sStatus);
         }
@@ -434,14 +434,14 @@ namespace JALRABEX.WinApp.frmUI {
             BOC.TransType = VALNOLIATransTypeEnum.Delete;
             BOC.sCompanyCode = BOreg.sCompanyCode;
             BOC.sUnrealiseNum = BOreg.sUnrealiseNum;
-            BOC.WhereFilter = UnrealiseChart.WhereFilters.FilterbyDocNum;
+            BOC.WhereFilter = UnrealiseChart.WhereFilters.FK_jalrabexUnrealiseChart_jalrabexUnrealise;
             tran.Add(BOC);
 
             var BOE = new UnrealiseExchange(CurrentAccess.cnPublic);        // Detail
             BOE.TransType = VALNOLIATransTypeEnum.Delete;
             BOE.sCompanyCode = BOreg.sCompanyCode;
             BOE.sUnrealiseNum = BOreg.sUnrealiseNum;
-            BOE.WhereFilter = UnrealiseExchange.WhereFilters.FilterbyDocNum;
+            BOE.WhereFilter = UnrealiseExchange.WhereFilters.FK_jalrabexUnrealiseExchange_jalrabexUnrealise;
             tran.Add(BOE);
         }
 
@@ -622,7 +622,7 @@ namespace JALRABEX.WinApp.frmUI {
                 // day.
                 var dTo = JALRABEXDate.MonthEnd(dtpDate.Value).AddDays(1);
                 var BO = new GL(CurrentAccess.cnPublic);
-                BO.WhereFilter = GL.WhereFilters.FilterbyChartCode;
+                BO.WhereFilter = GL.WhereFilters.ISCDWhereCustom;
                 BO.VALNOLIAWhereCustom = "WHERE sCompanyCode = '" + CurrentAccess.sCompanyCode + "' AND sDocuType = 'UR' AND sDocuNum = '" + sNum + "'";
                 BO.Open(false);
                 while (BO.Read()) {

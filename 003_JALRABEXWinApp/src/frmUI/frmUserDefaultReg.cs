@@ -123,7 +123,7 @@ namespace JALRABEX.WinApp.frmUI
             BOreg.sUserId = CurrentAccess.sUserId;
             // The filter on company code and user id makes Read return this user's own row, if one
             // exists.
-            BOreg.WhereFilter = UserDefaultDC.WhereFilters.CompanyCodeUserId;
+            BOreg.WhereFilter = UserDefaultDC.WhereFilters.IX_jalrabexUserDefault;
             BOreg.Open(false);
 
             //New Record no user default found, otherwise display

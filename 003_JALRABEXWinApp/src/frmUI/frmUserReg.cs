@@ -62,7 +62,7 @@ namespace JALRABEX.WinApp.frmUI
             else if (!JALRABEXLicenseClient.LicenseData.hasF5SubmitModule && CurrentAccess.isSAM)  {
                 BOopt.VALNOLIAWhereCustom = " WHERE sRoleId NOT IN ('F5SUBMIT') ";
             }
-            BOopt.OrderByFilter = Role.OrderByFilters.sRoleName;
+            BOopt.OrderByFilter = Role.OrderByFilters.VALNOLIAOrderByCustom; BOopt.VALNOLIAOrderByCustom = "sRoleName";
             BOopt.Open(false);
             while (BOopt.Read()) clbRole.Items.Add(new JALRABEXListItemString(BOopt.sRoleId, BOopt.sRoleId + " - " + BOopt.sRoleName), false);
         }
@@ -317,13 +317,13 @@ namespace JALRABEX.WinApp.frmUI
                     Favourite BOfav = new Favourite(CurrentAccess.cnPublic);
                     BOfav.TransType = VALNOLIATransTypeEnum.Delete;
                     BOfav.sUserId = BOreg.sUserId;
-                    BOfav.WhereFilter = Favourite.WhereFilters.sUserId;
+                    BOfav.WhereFilter = Favourite.WhereFilters.FK_jalrabexFavourite_jalrabexUser;
                     BOTran.Add(BOfav);
 
                     GridColumn BOgtf = new GridColumn(CurrentAccess.cnPublic);
                     BOgtf.TransType = VALNOLIATransTypeEnum.Delete;
                     BOgtf.sUserId = BOreg.sUserId;
-                    BOgtf.WhereFilter = GridColumn.WhereFilters.sUserId;
+                    BOgtf.WhereFilter = GridColumn.WhereFilters.FK_jalrabexGridColumn_jalrabexUser;
                     BOTran.Add(BOgtf);
 
                     UserRole BOopt = new UserRole(CurrentAccess.cnPublic);
@@ -334,7 +334,7 @@ namespace JALRABEX.WinApp.frmUI
 
                     BOreg.TransType = VALNOLIATransTypeEnum.Delete;
                     BOreg.iUser_id = CurrentId;
-                    BOreg.WhereFilter = User.WhereFilters.iUser_id;
+                    BOreg.WhereFilter = User.WhereFilters.PrimaryKey;
                     BOTran.Add(BOreg);
 
                     BOTran.Execute();

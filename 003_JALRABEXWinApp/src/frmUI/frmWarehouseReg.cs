@@ -131,7 +131,7 @@ namespace JALRABEX.WinApp.frmUI
         {
             Warehouse BO = new Warehouse(CurrentAccess.cnPublic);
             BO.sWarehouseCode = sCode;
-            BO.WhereFilter = Warehouse.WhereFilters.filterWarehouseCode;
+            BO.WhereFilter = Warehouse.WhereFilters.sWarehouseCode;
             BO.Open(false);
             if (BO.Read())
                 return gotoRecord(BO.iWarehouse_id);
@@ -255,7 +255,7 @@ namespace JALRABEX.WinApp.frmUI
                     BOCol.Add(BOD1);
 
                     BOreg.TransType = VALNOLIATransTypeEnum.Delete;
-                    BOreg.WhereFilter = Warehouse.WhereFilters.filterPK;
+                    BOreg.WhereFilter = Warehouse.WhereFilters.PrimaryKey;
                     BOCol.Add(BOreg);
 
                     BOCol.Execute();
