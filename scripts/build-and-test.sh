@@ -3,6 +3,7 @@
 set -uo pipefail
 cd "$(dirname "$0")/.."
 dotnet build JALRABEX.sln -c Release -nologo -v q || { echo "0 passed, 1 failed"; exit 1; }
+./stubs/SqlServer/start.sh || { echo "0 passed, 1 failed"; exit 1; }   # SQL Server stand-in (PostgreSQL)
 export MONO_IOMAP=all
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
 out=$(mktemp)
