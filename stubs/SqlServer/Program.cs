@@ -66,5 +66,6 @@ namespace SqlServerStandIn
         public void Error(int number, string message, byte severity = 16) { Errors++; Console.Error.WriteLine("Msg " + number + ": " + message); }
         public void Info(string message) => Console.WriteLine(message);
         public void EnvChange(byte type, byte[] newValue, byte[] oldValue) { }
+        public void EnvChange(byte type, string newValue, string oldValue) { }
     }
 }

@@ -67,10 +67,21 @@ namespace SqlServerStandIn
             return c;
         }
 
+        /// <summary>Prelude in template1 and master; msdb keeps the history of BACKUP DATABASE.</summary>
         public void Init()
         {
-            foreach (var db in new[] { "template1", "master" })
-                using (Open(db, null)) { }
+            using (Open("template1", null)) { }
+            using (var m = Open("master", null))
+            using (var q = new NpgsqlCommand("SELECT count(*) FROM pg_database WHERE datname = 'msdb'", m))
+                if (Convert.ToInt32(q.ExecuteScalar()) == 0)
+                    using (var c = new NpgsqlCommand("CREATE DATABASE msdb", m)) c.ExecuteNonQuery();
+            using var db = Open("msdb", null);
+            using var t = new NpgsqlCommand(@"CREATE SEQUENCE IF NOT EXISTS backup_seq;
+                CREATE TABLE IF NOT EXISTS backupset (backup_set_id integer PRIMARY KEY, media_set_id integer, database_name citext,
+                  backup_start_date timestamp(3), backup_finish_date timestamp(3), backup_size numeric(20,0), type citext);
+                CREATE TABLE IF NOT EXISTS backupmediafamily (media_set_id integer PRIMARY KEY, family_sequence_number integer,
+                  physical_device_name citext, device_type integer)", db);
+            t.ExecuteNonQuery();
         }
     }
 
@@ -132,7 +143,7 @@ namespace SqlServerStandIn
             {
                 for (int i = 0; i < 50 && Attention; i++)
                 {
-                    try { var r = running; if (Environment.GetEnvironmentVariable("SQLSERVER_STANDIN_TRACE") != null) Console.Error.WriteLine(DateTime.Now.ToString("HH:mm:ss.fff") + " cancel " + (r != null)); r?.Cancel(); } catch (Exception e) { Console.Error.WriteLine(e.Message); }
+                    try { running?.Cancel(); } catch (Exception) { }
                     Thread.Sleep(100);
                 }
             });
@@ -470,7 +481,7 @@ namespace SqlServerStandIn
                     return Run(sql, ps, tr, curCmd, capture, true);
                 }
                 if (Environment.GetEnvironmentVariable("SQLSERVER_STANDIN_TRACE") != null) Console.Error.WriteLine("PG: " + e.Message + "\n  " + sql);
-                throw Map(e, conn, sql);
+                throw Map(e, conn, sql, tr);
             }
             finally { running = null; }
         }
@@ -522,7 +533,7 @@ namespace SqlServerStandIn
             .Split(' ').ToDictionary(x => x.ToLowerInvariant());
 
         /// <summary>A PostgreSQL error as the SQL Server error the code expects.</summary>
-        Fail Map(PostgresException e, NpgsqlConnection conn, string sql)
+        Fail Map(PostgresException e, NpgsqlConnection conn, string sql, Tr tr = null)
         {
             var m = Regex.Match(e.Hint ?? "", @"tsql:(\d+)");
             if (m.Success) return new Fail(int.Parse(m.Groups[1].Value), e.MessageText);
@@ -539,7 +550,9 @@ namespace SqlServerStandIn
                     return new Fail(547, "The " + verb + " statement conflicted with the " + (verb == "DELETE" ? "REFERENCE" : "FOREIGN KEY") + " constraint \"" + cons
                         + "\". The conflict occurred in database \"" + Db + "\", table \"dbo." + table + "\". " + e.Detail);
                 case "23502": return new Fail(515, "Cannot insert the value NULL into column '" + e.ColumnName + "', table '" + Db + ".dbo." + table + "'; column does not allow nulls. " + verb + " fails.");
-                case "42P01": return new Fail(208, "Invalid object name '" + Q("relation \"(.*)\" does not exist") + "'.");
+                case "42P01":
+                    string obj = Q("relation \"(.*)\" does not exist");
+                    return new Fail(208, "Invalid object name '" + (tr != null && tr.Words.TryGetValue(obj, out var w) ? w : obj) + "'.");
                 case "42703": return new Fail(207, "Invalid column name '" + Q("column \"?([^\" ]*)\"? does not exist") + "'.");
                 case "42P07": case "42723": case "42710": return new Fail(2714, "There is already an object named '" + Q("\"(.*)\" already exists") + "' in the database.");
                 case "42701": return new Fail(2705, "Column names in each table must be unique. " + e.MessageText);
@@ -588,9 +601,8 @@ namespace SqlServerStandIn
             main = c;
             Spid = main.ProcessID;
             string old = Db;
-            Db = Orig("SELECT sys.db_name()", "x", main) ?? db;
-            if (Db == "x" || Db == "") Db = db;
-            Sink.EnvChange(1, System.Text.Encoding.Unicode.GetBytes(Db), System.Text.Encoding.Unicode.GetBytes(old));
+            using (var q = new NpgsqlCommand("SELECT sys.db_name()", main)) Db = q.ExecuteScalar() as string ?? db;
+            Sink.EnvChange(1, Db, old);
         }
 
         void CreateDatabase(string name)
@@ -622,6 +634,7 @@ namespace SqlServerStandIn
             string dir = Path.GetDirectoryName(path);
             if (path.Contains('\\') || string.IsNullOrEmpty(dir) || !Directory.Exists(dir))
                 throw new Fail(3201, "Cannot open backup device '" + path + "'. Operating system error 3(The system cannot find the path specified.).");
+            var started = DateTime.Now;
             var b = new NpgsqlConnectionStringBuilder(srv.Pg);
             var psi = new ProcessStartInfo("pg_dump") { RedirectStandardError = true, UseShellExecute = false };
             foreach (var a in new[] { "-h", b.Host, "-p", b.Port.ToString(), "-U", b.Username ?? "postgres", "-Fc", "-f", path, Server.PgName(db) }) psi.ArgumentList.Add(a);
@@ -629,6 +642,15 @@ namespace SqlServerStandIn
             string err = p.StandardError.ReadToEnd();
             p.WaitForExit();
             if (p.ExitCode != 0) throw new Fail(3013, "BACKUP DATABASE is terminating abnormally. " + err.Trim());
+            using (var h = srv.Open("msdb", null))
+            using (var q = new NpgsqlCommand(@"WITH n AS (SELECT nextval('backup_seq')::int AS id),
+                s AS (INSERT INTO backupset SELECT id, id, $1, $2, localtimestamp(3), $3, 'D' FROM n)
+                INSERT INTO backupmediafamily SELECT id, 1, $4, 2 FROM n", h))
+            {
+                foreach (var v in new object[] { Db.Equals(db, StringComparison.OrdinalIgnoreCase) ? Db : db, started, new FileInfo(path).Length, path })
+                    q.Parameters.Add(new NpgsqlParameter { Value = v });
+                q.ExecuteNonQuery();
+            }
             Sink.Info("BACKUP DATABASE successfully processed (PostgreSQL pg_dump of " + Server.PgName(db) + " into " + path + ").");
             Sink.Done(0, 0, 0);
         }

@@ -29,6 +29,7 @@ namespace SqlServerStandIn
         void Error(int number, string message, byte severity = 16);
         void Info(string message);
         void EnvChange(byte type, byte[] newValue, byte[] oldValue);
+        void EnvChange(byte type, string newValue, string oldValue);
     }
 
     /// <summary>Builds one reply message (a token stream) and sends it as TDS packets.</summary>
@@ -252,7 +253,7 @@ namespace SqlServerStandIn
                         body.Write(data, 0, data.Length);
                         if ((hdr[1] & 0x01) != 0) break;
                     }
-                    if (type == 0x06) { if (Environment.GetEnvironmentVariable("SQLSERVER_STANDIN_TRACE") != null) Console.Error.WriteLine(DateTime.Now.ToString("HH:mm:ss.fff") + " attention"); session?.Cancel(); }
+                    if (type == 0x06) session?.Cancel();
                     queue.Add((type, first, body.ToArray()));
                 }
             }

@@ -3,6 +3,7 @@
 # cluster of its own, then the TDS listener of stubs/SqlServer in front of it, in the background.
 # Usage: stubs/SqlServer/start.sh [port]        (default 14330; log in /tmp/jalrabex-sqlserver.log)
 # Programs connect with: Server=127.0.0.1,14330;Database=<db>;User ID=sa;Password=<any>
+# SQLSERVER_STANDIN_TRACE=1 in its environment logs each PostgreSQL error with the translated SQL.
 set -euo pipefail
 here=$(cd "$(dirname "$0")" && pwd)
 port=${1:-14330}
