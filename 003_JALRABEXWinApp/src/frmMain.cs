@@ -704,7 +704,7 @@ namespace JALRABEX.WinApp
             {
                 // Due recurring transactions are created first, and then the list is shown beside
                 // the side menu.
-                if (JALRABEXRecur.getRecurTable().Rows.Count > 0)
+                if (JALRABEXRecur.getRecurTable("", false).Rows.Count > 0)
                 {
                     JALRABEXRecur.recurAutomateTransaction();
                     frmRecurList FormName = new frmRecurList();

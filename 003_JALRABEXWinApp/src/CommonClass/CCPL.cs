@@ -50,7 +50,7 @@ namespace JALRABEX.WinApp.CommonClass
             string sDecimal = JALRABEXUtility.getDecimalFormat(CurrentAccess.sCompanyCurrency);
 
             // Format the value display.
-            var sFormat = JALRABEXUtility.getDecimalFormat(CurrentAccess.sCompanyCurrency, isIntegerSeperate: true);
+            var sFormat = JALRABEXUtility.getDecimalFormat(CurrentAccess.sCompanyCurrency, isNegative: true);
 
             foreach (DataRow r in dtPL2.Rows)
             {
@@ -197,7 +197,7 @@ namespace JALRABEX.WinApp.CommonClass
         {
             p = new List<ReportParameter>();
             p.Add(new ReportParameter("Company", CurrentAccess.sCompanyName, false));
-            p.Add(new ReportParameter("ValueFormat", JALRABEXUtility.getDecimalFormat(CurrentAccess.sCompanyCurrency, isIntegerSeperate: true), false));
+            p.Add(new ReportParameter("ValueFormat", JALRABEXUtility.getDecimalFormat(CurrentAccess.sCompanyCurrency, isNegative: true), false));
             p.Add(new ReportParameter("Title", sReportTitle));
             p.Add(new ReportParameter("SubTitle", "Type: " + sTypeTitle + "      " + "Date: "
                   + "From " + dtFrom.ToString(CurrentAccess.sDateFormat) + " To " + dtTo.ToString(CurrentAccess.sDateFormat) + sJobTitle));
@@ -221,7 +221,7 @@ namespace JALRABEX.WinApp.CommonClass
 
         public static DataSet getProfitLossDS(DataTable dtML, DataTable dtPL)
         {
-            DataSet ds = JALRABEXUtility.createDataSet("DSPL", "dtPL", new string[] { "Group", "Category", "iGroup", "MLGroup", "Account", "Description", "DisplayAmount|Double", "DisplayAmountPercent|Double",
+            DataSet ds = JALRABEXUtility.createDataSet(new string[] { "Group", "Category", "iGroup", "MLGroup", "Account", "Description", "DisplayAmount|Double", "DisplayAmountPercent|Double",
                 "DisplayAmount2|Double", "DisplayAmount2Percent|Double", "Amount|Double", "AmountPercent|Double", "Amount2|Double", "Amount2Percent|Double", "Net|Double", "NetPercent|Double", "Net2|Double", "Net2Percent|Double", "Space" });
             DataRow dr;
             decimal nAmt, nAmt2, nNet, nNet2, nSales, nSales2;
@@ -460,7 +460,7 @@ namespace JALRABEX.WinApp.CommonClass
             List<ReportParameter> p = new List<ReportParameter>();
             p.Add(new ReportParameter("Company", CurrentAccess.sCompanyName, false));
             p.Add(new ReportParameter("Title", "JOB SUMMARY AS AT " + dtTo.ToString("dd/MMM/yyyy") + sJobCode, false));
-            p.Add(new ReportParameter("ValueFormat", JALRABEXUtility.getDecimalFormat(CurrentAccess.sCompanyCurrency, isIntegerSeperate: true), false));
+            p.Add(new ReportParameter("ValueFormat", JALRABEXUtility.getDecimalFormat(CurrentAccess.sCompanyCurrency, isNegative: true), false));
 
             JALRABEXPrint rptJALRABEX = new JALRABEXPrint(CurrentAccess.sBinPath + "\\Reports\\rptJobSummary.rdlc", "dtJob", dsRpt, p.ToArray());
             rptJALRABEX.StartPosition = FormStartPosition.CenterScreen;
@@ -1805,7 +1805,7 @@ namespace JALRABEX.WinApp.CommonClass
             sSQL += Environment.NewLine + "|} b ON DocuType = sGLRef_1 AND Docu = sGLRef_2";
 
             sSQL += Environment.NewLine + "ORDER BY Type, Date1, Docu";
-            DataSet dsBalance = JALRABEXUtility.getDataSet(sSQL, isUsedSubSelect:true);
+            DataSet dsBalance = JALRABEXUtility.getDataSet(sSQL, hasTempTable:true);
 
             DataRow[] dr = dsBalance.Tables[0].Select("Type = 1");
             string sDocu = "";
@@ -1833,7 +1833,7 @@ namespace JALRABEX.WinApp.CommonClass
             p.Add(new ReportParameter("Title", sReportTitle));
             p.Add(new ReportParameter("SubTitle", string.Format("Type: {0}      Date: From {1} To {2} {3}", sTypeTitle, dtFrom.ToString("dd/MMM/yyyy"), dtTo.ToString("dd/MMM/yyyy"), sJobTitle)));
             p.Add(new ReportParameter("DateFormat", CurrentAccess.sDateFormat, false));
-            p.Add(new ReportParameter("ValueFormat", JALRABEXUtility.getDecimalFormat(CurrentAccess.sCompanyCurrency, isIntegerSeperate: true), false));
+            p.Add(new ReportParameter("ValueFormat", JALRABEXUtility.getDecimalFormat(CurrentAccess.sCompanyCurrency, isNegative: true), false));
             p.Add(new ReportParameter("Job", "", false));
             foreach (ReportParameter r in newP)
             {
@@ -1935,7 +1935,7 @@ namespace JALRABEX.WinApp.CommonClass
         {
             p = new List<ReportParameter>();
             p.Add(new ReportParameter("Company", CurrentAccess.sCompanyName, false));
-            p.Add(new ReportParameter("ValueFormat", JALRABEXUtility.getDecimalFormat(CurrentAccess.sCompanyCurrency, isIntegerSeperate: true), false));
+            p.Add(new ReportParameter("ValueFormat", JALRABEXUtility.getDecimalFormat(CurrentAccess.sCompanyCurrency, isNegative: true), false));
             p.Add(new ReportParameter("Title", sReportTitle));
             p.Add(new ReportParameter("SubTitle", string.Format("Type: {0} " + sJobTitle, sTypeTitle)));
             foreach (ReportParameter r in newP)
@@ -2051,7 +2051,7 @@ namespace JALRABEX.WinApp.CommonClass
             p.Add(new ReportParameter("Title", sReportTitle));
             p.Add(new ReportParameter("SubTitle", "Type: " + sTypeTitle + "      " + "Date: "
                  + "FROM " + dtFrom.ToString("dd/MMM/yyyy") + " TO " + dtTo.ToString("dd/MMM/yyyy") + sJobCode));
-            p.Add(new ReportParameter("ValueFormat", JALRABEXUtility.getDecimalFormat(CurrentAccess.sCompanyCurrency, isIntegerSeperate: true), false));
+            p.Add(new ReportParameter("ValueFormat", JALRABEXUtility.getDecimalFormat(CurrentAccess.sCompanyCurrency, isNegative: true), false));
 
             foreach (ReportParameter r in newP)
             {

@@ -133,10 +133,10 @@ namespace JALRABEX.WinApp.frmUI
             {
                 case "":
                     JALRABEXLoadCombo.loadCboChart(this, cboIVdebit, "Debtor");
-                    JALRABEXLoadCombo.loadCboChart(this, cboIVcredit);
+                    JALRABEXLoadCombo.loadCboChart(this, cboIVcredit, "");
                     JALRABEXLoadCombo.loadCboChart(this, cboDNdebit, "Debtor");
-                    JALRABEXLoadCombo.loadCboChart(this, cboDNcredit);
-                    JALRABEXLoadCombo.loadCboChart(this, cboCNdebit);
+                    JALRABEXLoadCombo.loadCboChart(this, cboDNcredit, "");
+                    JALRABEXLoadCombo.loadCboChart(this, cboCNdebit, "");
                     JALRABEXLoadCombo.loadCboChart(this, cboCNcredit, "Debtor");
                     break;
                 case "Chart":
@@ -155,10 +155,10 @@ namespace JALRABEX.WinApp.frmUI
                     if (cboIVcredit.SelectedIndex != -1)
                     {
                         sValue = JALRABEXCombobox.GetSelectedValueString(cboIVcredit);
-                        JALRABEXLoadCombo.loadCboChart(this, cboIVcredit);
+                        JALRABEXLoadCombo.loadCboChart(this, cboIVcredit, "");
                         JALRABEXCombobox.SetSelectedValue(cboIVcredit, sValue);
                     }
-                    else JALRABEXLoadCombo.loadCboChart(this, cboIVcredit);
+                    else JALRABEXLoadCombo.loadCboChart(this, cboIVcredit, "");
                     if (cboDNdebit.SelectedIndex != -1)
                     {
                         sValue = JALRABEXCombobox.GetSelectedValueString(cboDNdebit);
@@ -169,17 +169,17 @@ namespace JALRABEX.WinApp.frmUI
                     if (cboDNcredit.SelectedIndex != -1)
                     {
                         sValue = JALRABEXCombobox.GetSelectedValueString(cboDNcredit);
-                        JALRABEXLoadCombo.loadCboChart(this, cboDNcredit);
+                        JALRABEXLoadCombo.loadCboChart(this, cboDNcredit, "");
                         JALRABEXCombobox.SetSelectedValue(cboDNcredit, sValue);
                     }
-                    else JALRABEXLoadCombo.loadCboChart(this, cboDNcredit);
+                    else JALRABEXLoadCombo.loadCboChart(this, cboDNcredit, "");
                     if (cboCNdebit.SelectedIndex != -1)
                     {
                         sValue = JALRABEXCombobox.GetSelectedValueString(cboCNdebit);
-                        JALRABEXLoadCombo.loadCboChart(this, cboCNdebit);
+                        JALRABEXLoadCombo.loadCboChart(this, cboCNdebit, "");
                         JALRABEXCombobox.SetSelectedValue(cboCNdebit, sValue);
                     }
-                    else JALRABEXLoadCombo.loadCboChart(this, cboCNdebit);
+                    else JALRABEXLoadCombo.loadCboChart(this, cboCNdebit, "");
                     if (cboCNcredit.SelectedIndex != -1)
                     {
                         sValue = JALRABEXCombobox.GetSelectedValueString(cboCNcredit);

@@ -309,7 +309,7 @@ namespace JALRABEX.WinApp.frmUI
 			int iRow;
 			switch (FormShowType)
 			{
-				case FormShowTypeEnum.Normal:
+				case FormShowTypeEnum.Normal: {
 					BOreg.LoadByPK(CurrentId);
 					LastCode = BOreg.sBPCode;
 					this.txtCode.Text = BOreg.sBPCode;
@@ -465,7 +465,7 @@ namespace JALRABEX.WinApp.frmUI
 					else
 						lblBelong.Text = "Available: No";
 					ucAuditInfo.fillInfo(BOreg.dtInsert_dt, BOreg.sInsert_id, BOreg.dtLastUpdate_dt, BOreg.sLastUpdate_id);
-					return true;
+					return true; }
 				case FormShowTypeEnum.Log:
 					return false;
 				case FormShowTypeEnum.Import:
@@ -1062,10 +1062,10 @@ namespace JALRABEX.WinApp.frmUI
 				// the same BP code.
 				for (int i = 0; i < BOTran.Count; i++)
 				{
-					if (BOTran[i].TransType == VALNOLIATransTypeEnum.Delete || BOTran[i].TransType == VALNOLIATransTypeEnum.Delete || BOTran[i].TransType == VALNOLIATransTypeEnum.Update || BOTran[i].TransType == VALNOLIATransTypeEnum.No)
+					if (BOTran.get_Item(i).TransType == VALNOLIATransTypeEnum.Delete || BOTran.get_Item(i).TransType == VALNOLIATransTypeEnum.Delete || BOTran.get_Item(i).TransType == VALNOLIATransTypeEnum.Update || BOTran.get_Item(i).TransType == VALNOLIATransTypeEnum.No)
 					{
-						if (BOTran[i] is BPLocation)
-							((BPLocation)BOTran[i]).WhereFilter = BPLocationDC.WhereFilters.PrimaryKey;
+						if (BOTran.get_Item(i) is BPLocation)
+							((BPLocation)BOTran.get_Item(i)).WhereFilter = BPLocationDC.WhereFilters.PrimaryKey;
 					}
 				}
 				// code for location details addition end

@@ -68,7 +68,7 @@ namespace JALRABEX.WinApp.frmUI
             String sSql = "SELECT Id, sCode, sDescription FROM (";
             sSql += Environment.NewLine + "SELECT iBudgetGrp_id AS Id, sBudgetCode AS sCode, sBudgetDescription AS sDescription FROM jalrabexBudgetGrp WHERE sCompanyCode = '" + (CurrentAccess.sCompanyCode ?? "").Replace("'", "''") + "'";
             sSql += Environment.NewLine + ") a";
-            sSql += Environment.NewLine + getSearchWhere();
+            sSql += Environment.NewLine + getSearchWhere("");
             sSql += Environment.NewLine + "ORDER BY sCode";
             DataTable dtblMain = JALRABEXUtility.getDataTable(sSql, false);
 

@@ -380,7 +380,7 @@ namespace JALRABEX.WinApp.frmUI
                 grdDetail.Rows[i].Cells["DetailItemCost"].Value = BLdocu.DtlList[i].nCDDtlCost.ToString(sDECprice);
                 JALRABEXCombobox.SetSelectedValue(grdDetail.Rows[i].Cells["DetailJob"], BLdocu.DtlList[i].sJobCode);
                 JALRABEXCombobox.SetSelectedValue(grdDetail.Rows[i].Cells["DetailWarehouse"], BLdocu.DtlList[i].sWarehouseCode);
-                JALRABEXCombobox.SetSelectedValue(grdDetail.Rows[i].Cells["DetailLocation"], BLdocu.DtlList[i].sStockLocation,
+                JALRABEXCombobox.SetSelectedValue((ccComboBoxCell)grdDetail.Rows[i].Cells["DetailLocation"], BLdocu.DtlList[i].sStockLocation,
                     JALRABEXLoadCombo.getCboWHLocText(BLdocu.DtlList[i].sWarehouseCode, BLdocu.DtlList[i].sStockLocation));
                 grdDetail.Rows[i].Cells["DetailRemark"].Value = BLdocu.DtlList[i].sCDDtlRemark;
 
@@ -417,11 +417,11 @@ namespace JALRABEX.WinApp.frmUI
                     JALRABEXLoadCombo.loadCboEmployee(this, cboEmployee);
                     JALRABEXLoadCombo.loadCboCurrency(this, cboCurrency);
                     JALRABEXLoadCombo.loadCboTerms(this, cboTerms);
-                    JALRABEXLoadCombo.loadCboChart(this, grdDetail.Columns["DetailAccount"], "StdExcludeBank");
-                    JALRABEXLoadCombo.loadCboItem(this, grdDetail.Columns["DetailItem"]);
-                    JALRABEXLoadCombo.loadCboTax(this, grdDetail.Columns["DetailTax"], "Output");
-                    JALRABEXLoadCombo.loadCboJob(this, grdDetail.Columns["DetailJob"]);
-                    JALRABEXLoadCombo.loadCboWarehouse(this, grdDetail.Columns["DetailWarehouse"]);
+                    JALRABEXLoadCombo.loadCboChart(this, (ccComboBoxColumn)grdDetail.Columns["DetailAccount"], "StdExcludeBank");
+                    JALRABEXLoadCombo.loadCboItem(this, (ccComboBoxColumn)grdDetail.Columns["DetailItem"]);
+                    JALRABEXLoadCombo.loadCboTax(this, (ccComboBoxColumn)grdDetail.Columns["DetailTax"], "Output");
+                    JALRABEXLoadCombo.loadCboJob(this, (ccComboBoxColumn)grdDetail.Columns["DetailJob"]);
+                    JALRABEXLoadCombo.loadCboWarehouse(this, (ccComboBoxColumn)grdDetail.Columns["DetailWarehouse"]);
                     break;
                 case "BP":
                     if (cboBP.SelectedIndex != -1)
@@ -474,19 +474,19 @@ namespace JALRABEX.WinApp.frmUI
                         JALRABEXLoadCombo.loadCboTerms(this, cboTerms);
                     break;
                 case "Chart":
-                    JALRABEXLoadCombo.loadCboChart(this, grdDetail.Columns["DetailAccount"], "StdExcludeBank");
+                    JALRABEXLoadCombo.loadCboChart(this, (ccComboBoxColumn)grdDetail.Columns["DetailAccount"], "StdExcludeBank");
                     break;
                 case "Item":
-                    JALRABEXLoadCombo.loadCboItem(this, grdDetail.Columns["DetailItem"]);
+                    JALRABEXLoadCombo.loadCboItem(this, (ccComboBoxColumn)grdDetail.Columns["DetailItem"]);
                     break;
                 case "Tax":
-                    JALRABEXLoadCombo.loadCboTax(this, grdDetail.Columns["DetailTax"], "Output");
+                    JALRABEXLoadCombo.loadCboTax(this, (ccComboBoxColumn)grdDetail.Columns["DetailTax"], "Output");
                     break;
                 case "Job":
-                    JALRABEXLoadCombo.loadCboJob(this, grdDetail.Columns["DetailJob"]);
+                    JALRABEXLoadCombo.loadCboJob(this, (ccComboBoxColumn)grdDetail.Columns["DetailJob"]);
                     break;
                 case "Warehouse":
-                    JALRABEXLoadCombo.loadCboWarehouse(this, grdDetail.Columns["DetailWarehouse"]);
+                    JALRABEXLoadCombo.loadCboWarehouse(this, (ccComboBoxColumn)grdDetail.Columns["DetailWarehouse"]);
                     break;
             }
         }
@@ -1532,7 +1532,7 @@ namespace JALRABEX.WinApp.frmUI
                 // All rows share one Location column list, so it is reloaded for this row's
                 // warehouse every time a location cell is entered. An empty warehouse loads with
                 // "".
-                JALRABEXLoadCombo.loadCboWarehouseLocation(this, grdDetail.Columns["DetailLocation"],
+                JALRABEXLoadCombo.loadCboWarehouseLocation(this, (ccComboBoxColumn)grdDetail.Columns["DetailLocation"],
                     JALRABEXCombobox.GetSelectedValueString(grdDetail.Rows[e.RowIndex].Cells["DetailWarehouse"]) == null ? "" : JALRABEXCombobox.GetSelectedValueString(grdDetail.Rows[e.RowIndex].Cells["DetailWarehouse"]));
             }
         }
@@ -1632,7 +1632,7 @@ namespace JALRABEX.WinApp.frmUI
             {
                 dr.Cells["DetailLot"].Value = sLot;
                 JALRABEXCombobox.SetSelectedValue(dr.Cells["DetailWarehouse"], sWarehouse);
-                JALRABEXCombobox.SetSelectedValue(dr.Cells["DetailLocation"], sLocation, JALRABEXLoadCombo.getCboWHLocText(sWarehouse, sLocation));
+                JALRABEXCombobox.SetSelectedValue((ccComboBoxCell)dr.Cells["DetailLocation"], sLocation, JALRABEXLoadCombo.getCboWHLocText(sWarehouse, sLocation));
             }
             else
             {
@@ -1640,7 +1640,7 @@ namespace JALRABEX.WinApp.frmUI
                 JALRABEXCombobox.SetSelectedValue(dr.Cells["DetailItem"], sItem);
                 dr.Cells["DetailLot"].Value = sLot;
                 JALRABEXCombobox.SetSelectedValue(dr.Cells["DetailWarehouse"], sWarehouse);
-                JALRABEXCombobox.SetSelectedValue(dr.Cells["DetailLocation"], sLocation, JALRABEXLoadCombo.getCboWHLocText(sWarehouse, sLocation));
+                JALRABEXCombobox.SetSelectedValue((ccComboBoxCell)dr.Cells["DetailLocation"], sLocation, JALRABEXLoadCombo.getCboWHLocText(sWarehouse, sLocation));
 
                 string sBP = JALRABEXCombobox.GetSelectedValueString(cboBP) == null ? "" : JALRABEXCombobox.GetSelectedValueString(cboBP);
                 string sCurrency = JALRABEXCombobox.GetSelectedValueString(cboCurrency);

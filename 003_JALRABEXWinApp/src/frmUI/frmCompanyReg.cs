@@ -75,12 +75,7 @@ namespace JALRABEX.WinApp.frmUI
             InitialiseFormBase(
                 "SetupRegName",
                 "rptCompanyReg",
-                FormReportTypeEnum.Normal,
-                isShowLog: false,
-                isShowExport: false,
-                isShowToolStripBtn: true,
-                isShowAttachment: false,
-                isShowBarCode: false
+                FormReportTypeEnum.Normal
             );
             ucAttachment.InitialiseControl(this.Name, false);
             this.Cursor = Cursors.Default;
@@ -349,7 +344,7 @@ namespace JALRABEX.WinApp.frmUI
             Company cBO = new Company(CurrentAccess.cnPublic);
             cBO.sCompanyCode = sCode;
             cBO.WhereFilter = CompanyDC.WhereFilters.sCompanyCode;
-            cBO.Open(isForGoTo: false);
+            cBO.Open(false);
 
             if (cBO.Read())
                 return this.gotoRecord(cBO.iCompany_id);

@@ -1504,7 +1504,7 @@ namespace JALRABEX.WinApp.frmUI {
 											   BLdocu.DtlList[i].sJobCode );
 				JALRABEXCombobox.SetSelectedValue( grdDetail.Rows[i].Cells["DetailWarehouse"],
 											   BLdocu.DtlList[i].sWarehouseCode );
-				JALRABEXCombobox.SetSelectedValue( grdDetail.Rows[i].Cells["DetailLocation"],
+				JALRABEXCombobox.SetSelectedValue( (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[i].Cells["DetailLocation"],
 											   BLdocu.DtlList[i].sStockLocation,
 											   JALRABEXLoadCombo.getCboWHLocText( BLdocu.DtlList[i].sWarehouseCode,
 																			  BLdocu.DtlList[i].sStockLocation ) );
@@ -1542,17 +1542,17 @@ namespace JALRABEX.WinApp.frmUI {
 					JALRABEXLoadCombo.loadCboTerms( this, this.cboTerms );
 
 					JALRABEXLoadCombo.loadCboChart( this,
-												this.grdDetail.Columns["DetailAccount"],
+												(JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)this.grdDetail.Columns["DetailAccount"],
 												"StdExcludeBank" );
 					JALRABEXLoadCombo.loadCboItem( this,
-											   this.grdDetail.Columns["DetailItem"] );
+											   (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)this.grdDetail.Columns["DetailItem"] );
 					JALRABEXLoadCombo.loadCboTax( this,
-											  this.grdDetail.Columns["DetailTax"],
+											  (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)this.grdDetail.Columns["DetailTax"],
 											  "Output" );
 					JALRABEXLoadCombo.loadCboJob( this,
-											  this.grdDetail.Columns["DetailJob"] );
+											  (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)this.grdDetail.Columns["DetailJob"] );
 					JALRABEXLoadCombo.loadCboWarehouse( this,
-													this.grdDetail.Columns["DetailWarehouse"] );
+													(JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)this.grdDetail.Columns["DetailWarehouse"] );
 					break;
 				case "BP"://Business partner
 					if( cboBP.SelectedIndex != -1 ) {
@@ -1596,25 +1596,25 @@ namespace JALRABEX.WinApp.frmUI {
 					break;
 				case "Chart":
 					JALRABEXLoadCombo.loadCboChart( this,
-												this.grdDetail.Columns["DetailAccount"],
+												(JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)this.grdDetail.Columns["DetailAccount"],
 												"StdExcludeBank" );
 					break;
 				case "Item":
 					JALRABEXLoadCombo.loadCboItem( this,
-											   this.grdDetail.Columns["DetailItem"] );
+											   (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)this.grdDetail.Columns["DetailItem"] );
 					break;
 				case "Tax":
 					JALRABEXLoadCombo.loadCboTax( this,
-											  this.grdDetail.Columns["DetailTax"],
+											  (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)this.grdDetail.Columns["DetailTax"],
 											  "Output" );
 					break;
 				case "Job":
 					JALRABEXLoadCombo.loadCboJob( this,
-											  this.grdDetail.Columns["DetailJob"] );
+											  (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)this.grdDetail.Columns["DetailJob"] );
 					break;
 				case "Warehouse":
 					JALRABEXLoadCombo.loadCboWarehouse( this,
-													this.grdDetail.Columns["DetailWarehouse"] );
+													(JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)this.grdDetail.Columns["DetailWarehouse"] );
 					break;
 			}
 		}
@@ -2429,7 +2429,7 @@ namespace JALRABEX.WinApp.frmUI {
 					break;
 				case "DetailQty":
 					JALRABEXUtility.formatDetailQtyCell( grdDetail.Rows[e.RowIndex] );
-					JALRABEXUtility.getItemPrice( grdDetail.Rows[e.RowIndex], sCheckBP, sCurrency, false, chkInclusive.Checked, dtpDate.Value, nExchange );
+					JALRABEXUtility.getItemPrice( grdDetail.Rows[e.RowIndex], sCheckBP, sCurrency, false, chkInclusive.Checked, dtpDate.Value, nExchange, true );
 					JALRABEXUtility.calculateDetailPrice( grdDetail.Rows[e.RowIndex], sCurrency );
 					JALRABEXUtility.calculateDetailT( grdDetail.Rows[e.RowIndex], sCurrency, chkInclusive.Checked, grdDetail );
 					JALRABEXUtility.calculateDetailA( grdDetail.Rows[e.RowIndex], sCurrency, nExchange, dtpDate.Value );
@@ -2490,7 +2490,7 @@ namespace JALRABEX.WinApp.frmUI {
 					JALRABEXUtility.validateDetailRow( grdDetail.Rows[e.RowIndex], sColumnName );
 					// The row is repriced for the job only when getItemPrice reports that it found
 					// a price. Otherwise the current price stays.
-					if( JALRABEXUtility.getItemPrice( grdDetail.Rows[e.RowIndex], sCheckBP, sCurrency, false, chkInclusive.Checked, dtpDate.Value, nExchange ) ) {
+					if( JALRABEXUtility.getItemPrice( grdDetail.Rows[e.RowIndex], sCheckBP, sCurrency, false, chkInclusive.Checked, dtpDate.Value, nExchange, true ) ) {
 						JALRABEXUtility.calculateDetailPrice( grdDetail.Rows[e.RowIndex], sCurrency );
 						JALRABEXUtility.calculateDetailT( grdDetail.Rows[e.RowIndex], sCurrency, chkInclusive.Checked, grdDetail );
 						JALRABEXUtility.calculateDetailA( grdDetail.Rows[e.RowIndex], sCurrency, nExchange, dtpDate.Value );
@@ -2519,7 +2519,7 @@ namespace JALRABEX.WinApp.frmUI {
 			switch( sColumnName ) {
 				case "DetailLocation":
 					JALRABEXLoadCombo.loadCboWarehouseLocation( this,
-															this.grdDetail.Columns["DetailLocation"],
+															(JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)this.grdDetail.Columns["DetailLocation"],
 															JALRABEXCombobox.GetSelectedValueString( grdDetail.Rows[e.RowIndex].Cells["DetailWarehouse"] ) ?? "" );
 					break;
 			}
@@ -2607,12 +2607,12 @@ namespace JALRABEX.WinApp.frmUI {
 			if( sItem == nSelect ) {
 				dr.Cells["DetailLot"].Value = nLot;
 				JALRABEXCombobox.SetSelectedValue( dr.Cells["DetailWarehouse"], nWarehouse );
-				JALRABEXCombobox.SetSelectedValue( dr.Cells["DetailLocation"], nLocation, JALRABEXLoadCombo.getCboWHLocText( nWarehouse, nLocation ) );
+				JALRABEXCombobox.SetSelectedValue( (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)dr.Cells["DetailLocation"], nLocation, JALRABEXLoadCombo.getCboWHLocText( nWarehouse, nLocation ) );
 			} else {
 				JALRABEXCombobox.SetSelectedValue( dr.Cells["DetailItem"], nSelect );
 				dr.Cells["DetailLot"].Value = nLot;
 				JALRABEXCombobox.SetSelectedValue( dr.Cells["DetailWarehouse"], nWarehouse );
-				JALRABEXCombobox.SetSelectedValue( dr.Cells["DetailLocation"], nLocation, JALRABEXLoadCombo.getCboWHLocText( nWarehouse, nLocation ) );
+				JALRABEXCombobox.SetSelectedValue( (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)dr.Cells["DetailLocation"], nLocation, JALRABEXLoadCombo.getCboWHLocText( nWarehouse, nLocation ) );
 
 				var sCheckBP = JALRABEXCombobox.GetSelectedValueString( cboBP ) ?? "";
 				var sCurrency = JALRABEXCombobox.GetSelectedValueString( cboCurrency );

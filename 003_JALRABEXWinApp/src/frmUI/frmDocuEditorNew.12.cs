@@ -358,7 +358,7 @@ namespace JALRABEX.WinApp.frmUI
                     // Copy needs at least one selected control, and otherwise a message is shown
                     // and nothing is copied.
                     if (SelectedControls.Count > 0)
-                        this.MakeCopy();
+                        MakeCopy();
                     else
                         MessageBox.Show("Please select control first to copy", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     break;

@@ -1092,7 +1092,7 @@ namespace JALRABEX.WinApp.frmUI
             }
             JALRABEXUtility.setGrdTaxCellReadOnly(grdDetail.Rows[iAddNewRowIndex].Cells["DetailTax"], grdDetail.Rows[iAddNewRowIndex].Cells["DetailTGst"]);
 
-            JALRABEXUtility.setGrdChartCellReadOnly(grdDetail.Rows[iAddNewRowIndex].Cells["DetailItem"], grdDetail.Rows[iAddNewRowIndex].Cells["DetailAccount"]);
+            JALRABEXUtility.setGrdChartCellReadOnly(grdDetail.Rows[iAddNewRowIndex].Cells["DetailItem"], grdDetail.Rows[iAddNewRowIndex].Cells["DetailAccount"], false);
 
             // Copy Remark
             if (!(iFirstRowIndex < 0))

@@ -169,7 +169,7 @@ namespace JALRABEX.WinApp.frmUI
                 grdDetail.Rows[i].Cells["DetailRefDocu"].Value = BLdocu.DtlList[i].sDocuType;
                 JALRABEXCombobox.SetSelectedValue(grdDetail.Rows[i].Cells["DetailJob"], BLdocu.DtlList[i].sJobCode);
                 JALRABEXCombobox.SetSelectedValue(grdDetail.Rows[i].Cells["DetailWarehouse"], BLdocu.DtlList[i].sWarehouseCode);
-                JALRABEXCombobox.SetSelectedValue(grdDetail.Rows[i].Cells["DetailLocation"], BLdocu.DtlList[i].sStockLocation, JALRABEXLoadCombo.getCboWHLocText(BLdocu.DtlList[i].sWarehouseCode, BLdocu.DtlList[i].sStockLocation));
+                JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[i].Cells["DetailLocation"], BLdocu.DtlList[i].sStockLocation, JALRABEXLoadCombo.getCboWHLocText(BLdocu.DtlList[i].sWarehouseCode, BLdocu.DtlList[i].sStockLocation));
                 grdDetail.Rows[i].Cells["DetailRemark"].Value = BLdocu.DtlList[i].sIVDtlRemark;
 
                 //SO产生DO联动编辑

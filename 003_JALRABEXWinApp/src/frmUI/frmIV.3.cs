@@ -22,7 +22,7 @@ namespace JALRABEX.WinApp.frmUI
                     JALRABEXLoadCombo.loadCboPayTerm(this, cboTerm);
                     JALRABEXLoadCombo.loadCboEmployee(this, cboEmployee);
                     JALRABEXLoadCombo.loadCboCurrency(this, cboCurrency);
-                    JALRABEXLoadCombo.loadCboMode(this, cboMode);
+                    JALRABEXLoadCombo.loadCboMode(this, cboMode, "");
 
                     JALRABEXLoadCombo.loadCboTerms(this, cboTerms);
 
@@ -74,10 +74,10 @@ namespace JALRABEX.WinApp.frmUI
                     if (cboMode.SelectedIndex != -1)
                     {
                         sSelectedValue = JALRABEXCombobox.GetSelectedValueString(cboMode);
-                        JALRABEXLoadCombo.loadCboMode(this, cboMode);
+                        JALRABEXLoadCombo.loadCboMode(this, cboMode, "");
                         JALRABEXCombobox.SetSelectedValue(cboMode, sSelectedValue);
                     }
-                    else { JALRABEXLoadCombo.loadCboMode(this, cboMode); }
+                    else { JALRABEXLoadCombo.loadCboMode(this, cboMode, ""); }
                     break;
                 case "Terms":
                     if (cboTerms.SelectedIndex != -1)
@@ -147,7 +147,7 @@ namespace JALRABEX.WinApp.frmUI
             bool bCreditLimit = true;
             // When editing, the document type and number are passed along with the partner and
             // grid. A new invoice passes only the partner and grid.
-            if (FormState == FormStateEnum.Adding) bCreditLimit = JALRABEXUtility.validateWithinCreditLimit(strBPCode, grdDetail);
+            if (FormState == FormStateEnum.Adding) bCreditLimit = JALRABEXUtility.validateWithinCreditLimit(strBPCode, grdDetail, "", "");
             else bCreditLimit = JALRABEXUtility.validateWithinCreditLimit(strBPCode, grdDetail, "IV", txtNum.Text);
             if (!bCreditLimit)
             {

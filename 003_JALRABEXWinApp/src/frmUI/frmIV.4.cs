@@ -29,7 +29,7 @@ namespace JALRABEX.WinApp.frmUI
             // carry over from the source invoice.
             dtpDue.Value = JALRABEXUtility.getDueDate(dtpDate.Value, JALRABEXCombobox.GetSelectedValueString(cboTerm));
             ucDocuProperties.clearPost();
-            ucDocuProperties.ucAuditInfo.fillInfo();
+            ucDocuProperties.ucAuditInfo.fillInfo("", "", "", "");
             ucDocuProperties.ucAttachment.ShowAttachment("", true);
             // The copy must not reuse the source's document UUID, which sends look up from the
             // saved e-invoice data.

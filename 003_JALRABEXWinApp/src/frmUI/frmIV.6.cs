@@ -259,7 +259,7 @@ namespace JALRABEX.WinApp.frmUI
             FormDisplay = FormDisplayEnum.Yes;
             // The header is imported once, then every row. Totals are recalculated once at the end
             // instead of per row.
-            ImportHeader(sType, iId);
+            ImportHeader(sType, iId, false);
             foreach (DataGridViewRow dr in drc)
                 ImportDetail(dr, sType);
             CalculateTotal();
@@ -295,7 +295,7 @@ namespace JALRABEX.WinApp.frmUI
                 }
             }
             FormDisplay = FormDisplayEnum.Yes;
-            ImportHeader(sType, iId);
+            ImportHeader(sType, iId, false);
             foreach (DataGridViewRow dr in drc)
                 ImportDetail(dr, sType);
             CalculateTotal();
@@ -486,7 +486,7 @@ namespace JALRABEX.WinApp.frmUI
                             grdDetail.Rows[iR].Cells["DetailCost"].Tag = null; // Force load Cost from loadDetailPrice subroutine
                             // Read-only states are set last, once the tax and item are final.
                             JALRABEXUtility.setGrdTaxCellReadOnly(grdDetail.Rows[iR].Cells["DetailTax"], grdDetail.Rows[iR].Cells["DetailTGst"]);
-                            JALRABEXUtility.setGrdChartCellReadOnly(grdDetail.Rows[iR].Cells["DetailItem"], grdDetail.Rows[iR].Cells["DetailAccount"]);
+                            JALRABEXUtility.setGrdChartCellReadOnly(grdDetail.Rows[iR].Cells["DetailItem"], grdDetail.Rows[iR].Cells["DetailAccount"], false);
                             iR++;
                         }
                         // Totals are recalculated once, after all merged lines are added.

@@ -346,7 +346,7 @@ namespace JALRABEX.WinApp.frmUI
                 }
 
                 JALRABEXCombobox.SetSelectedValue(grdDetail.Rows[i].Cells["DetailChart"], ((BusinessLayer.JEDtlDC)BLdocu.DtlList[i]).sChartCode);
-                JALRABEXCombobox.SetSelectedValue(grdDetail.Rows[i].Cells["DetailBP"], ((BusinessLayer.JEDtlDC)BLdocu.DtlList[i]).sBPCode, JALRABEX.Utility.JALRABEXUtility.getBPName(((BusinessLayer.JEDtlDC)BLdocu.DtlList[i]).sBPCode));
+                JALRABEXCombobox.SetSelectedValue((ccComboBoxCell)grdDetail.Rows[i].Cells["DetailBP"], ((BusinessLayer.JEDtlDC)BLdocu.DtlList[i]).sBPCode, JALRABEX.Utility.JALRABEXUtility.getBPName(((BusinessLayer.JEDtlDC)BLdocu.DtlList[i]).sBPCode));
                 grdDetail.Rows[i].Cells["DetailType"].Value = ((BusinessLayer.JEDtlDC)BLdocu.DtlList[i]).sDocuType;
                 grdDetail.Rows[i].Cells["DetailNum"].Value = ((BusinessLayer.JEDtlDC)BLdocu.DtlList[i]).sDocuNum;
                 grdDetail.Rows[i].Cells["DetailReference"].Value = ((BusinessLayer.JEDtlDC)BLdocu.DtlList[i]).sJERef;
@@ -711,7 +711,7 @@ namespace JALRABEX.WinApp.frmUI
                 string sTaxCode = JALRABEX.Utility.JALRABEXCombobox.GetSelectedValueString(dgvr.Cells["DetailTax"]);
                 string sChartCode = JALRABEX.Utility.JALRABEXCombobox.GetSelectedValueString(dgvr.Cells["DetailChart"]);
 
-                if (sTaxCode != "" && JALRABEX.Utility.JALRABEXUtility.getTaxChartCode(sTaxCode) == sChartCode)
+                if (sTaxCode != "" && JALRABEX.Utility.JALRABEXUtility.getTaxChartCode(sTaxCode, "") == sChartCode)
                     ListRowIndex.Add(dgvr.Index + 1);
             }
 
@@ -1012,7 +1012,7 @@ namespace JALRABEX.WinApp.frmUI
 
                             string sBPCode = JALRABEX.Utility.JALRABEXCombobox.GetSelectedValueString(dgvr.Cells["DetailBP"]);
 
-                            JALRABEXCombobox.SetSelectedValue(dg.Cells["DetailBP"], sBPCode, JALRABEX.Utility.JALRABEXUtility.getBPName(sBPCode));
+                            JALRABEXCombobox.SetSelectedValue((ccComboBoxCell)dg.Cells["DetailBP"], sBPCode, JALRABEX.Utility.JALRABEXUtility.getBPName(sBPCode));
                             dg.Cells["DetailType"].Value = dgvr.Cells["DetailType"].Value;
                             dg.Cells["DetailNum"].Value = dgvr.Cells["DetailNum"].Value;
                             dg.Cells["DetailReference"].Value = dgvr.Cells["DetailReference"].Value;
@@ -1231,7 +1231,7 @@ namespace JALRABEX.WinApp.frmUI
 
                             string sBPCode = JALRABEX.Utility.JALRABEXCombobox.GetSelectedValueString(dgvr.Cells["DetailBP"]);
 
-                            JALRABEXCombobox.SetSelectedValue(dg.Cells["DetailBP"], sBPCode, JALRABEX.Utility.JALRABEXUtility.getBPName(sBPCode));
+                            JALRABEXCombobox.SetSelectedValue((ccComboBoxCell)dg.Cells["DetailBP"], sBPCode, JALRABEX.Utility.JALRABEXUtility.getBPName(sBPCode));
                             dg.Cells["DetailType"].Value = dgvr.Cells["DetailType"].Value;
                             dg.Cells["DetailNum"].Value = dgvr.Cells["DetailNum"].Value;
                             dg.Cells["DetailReference"].Value = dgvr.Cells["DetailReference"].Value;

@@ -90,7 +90,7 @@ namespace JALRABEX.WinApp.frmUI {
                 IV_Log dataClassLog = new IV_Log(CurrentAccess.cnPublic);
                 dataClassLog.LoadByPK(CurrentId);
 
-                JALRABEXReportTemplateWriter.LoadReportDocument("IV", CurrentAccess.drSystemDefault["sIVDocuProperties"].ToString(), dataClass.sIVDocuProperties, PrintProperties, bRecreateReport, ref  sFilter, ref  sGroup, ref  bZeroValue, ref  bHeaderMode, ref  bHideDiscamt, ref  bHideBottomLine, ref  sPreview);
+                JALRABEXReportTemplateWriter.LoadReportDocument("IV", CurrentAccess.drSystemDefault["sIVDocuProperties"].ToString(), dataClass.sIVDocuProperties, PrintProperties, bRecreateReport, out  sFilter, out  sGroup, out  bZeroValue, out  bHeaderMode, out  bHideDiscamt, out  bHideBottomLine, out  sPreview);
 
                 ds = BLdocu.dsReportDetail(dataClassLog, "IV", sGroup);
                 aPara = BLdocu.ReportParameterList(dataClassLog, ds, sFilter);
@@ -99,7 +99,7 @@ namespace JALRABEX.WinApp.frmUI {
                 IV dataClass = new IV(CurrentAccess.cnPublic);
                 dataClass.LoadByPK(CurrentId);
 
-                JALRABEXReportTemplateWriter.LoadReportDocument("IV", CurrentAccess.drSystemDefault["sIVDocuProperties"].ToString(), dataClass.sIVDocuProperties, PrintProperties, bRecreateReport, ref  sFilter, ref  sGroup, ref  bZeroValue, ref  bHeaderMode, ref  bHideDiscamt, ref  bHideBottomLine, ref  sPreview);
+                JALRABEXReportTemplateWriter.LoadReportDocument("IV", CurrentAccess.drSystemDefault["sIVDocuProperties"].ToString(), dataClass.sIVDocuProperties, PrintProperties, bRecreateReport, out  sFilter, out  sGroup, out  bZeroValue, out  bHeaderMode, out  bHideDiscamt, out  bHideBottomLine, out  sPreview);
 
                 ds = BLdocu.dsReportDetail(dataClass, "IV", sGroup);
                 aPara = BLdocu.ReportParameterList(dataClass, ds, sFilter);

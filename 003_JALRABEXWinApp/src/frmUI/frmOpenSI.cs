@@ -125,9 +125,9 @@ namespace JALRABEX.WinApp.frmUI
                 // Get Layout
                 JALRABEXReportTemplateWriter.LoadReportDocument("SI", JALRABEX.Utility.CurrentAccess.drSystemDefault["sSIDocuProperties"].ToString(),
                                                        BL.sSIDocuProperties, PrintProperties,
-                                                       bRecreateReport, ref reportName, ref reportLayout,
-                                                       ref bShowQR, ref bShowLogo, ref bShowDetailRemark, ref isConsolidated, ref bRemarkLastPage,
-                                                       ref previewReportName);
+                                                       bRecreateReport, out reportName, out reportLayout,
+                                                       out bShowQR, out bShowLogo, out bShowDetailRemark, out bRemarkLastPage,
+                                                       out previewReportName);
 
                 dsDetailReport = BLdocu.dsReportDetail(BLlog, "SI", reportLayout);
                 paramList = BLdocu.ReportParameterList(BLlog, dsDetailReport, reportName);
@@ -141,9 +141,9 @@ namespace JALRABEX.WinApp.frmUI
                 // Get Layout
                 JALRABEXReportTemplateWriter.LoadReportDocument("SI", JALRABEX.Utility.CurrentAccess.drSystemDefault["sSIDocuProperties"].ToString(),
                                                        BL.sSIDocuProperties, PrintProperties,
-                                                       bRecreateReport, ref reportName, ref reportLayout,
-                                                       ref bShowQR, ref bShowLogo, ref bShowDetailRemark, ref isConsolidated, ref bRemarkLastPage,
-                                                       ref previewReportName);
+                                                       bRecreateReport, out reportName, out reportLayout,
+                                                       out bShowQR, out bShowLogo, out bShowDetailRemark, out bRemarkLastPage,
+                                                       out previewReportName);
 
                 dsDetailReport = BLdocu.dsReportDetail(BL, "SI", reportLayout);
                 paramList = BLdocu.ReportParameterList(BL, dsDetailReport, reportName);

@@ -449,7 +449,7 @@ namespace JALRABEX.WinApp.frmUI
 			decimal nExchange = JALRABEXConvert.ToDecimal(this.txtExchange.Text);
 
 			if(JALRABEXUtility.checkExchangeRate("PC", grdDetail, this.txtExchange, dtpDate.Value, sCurrency) == false) return false;
-			if(JALRABEXUtility.checkGstDifference("PC", grdDetail, dtpDate.Value, sCurrency, nExchange) == false) return false;
+			if(JALRABEXUtility.checkGstDifference("PC", grdDetail, dtpDate.Value, sCurrency, nExchange, false) == false) return false;
 			
 			return true;
 		}

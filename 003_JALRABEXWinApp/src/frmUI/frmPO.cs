@@ -390,10 +390,10 @@ namespace JALRABEX.WinApp.frmUI
                     JALRABEXLoadCombo.loadCboEmployee(this, cboEmployee);
                     JALRABEXLoadCombo.loadCboCurrency(this, cboCurrency);
                     JALRABEXLoadCombo.loadCboTerms(this, cboTerms);
-                    JALRABEXLoadCombo.loadCboItem(this, grdDetail.Columns["DetailItem"]);
+                    JALRABEXLoadCombo.loadCboItem(this, (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailItem"]);
                     // Only "Input" tax codes are offered on purchase lines.
-                    JALRABEXLoadCombo.loadCboTax(this, grdDetail.Columns["DetailTax"], "Input");
-                    JALRABEXLoadCombo.loadCboJob(this, grdDetail.Columns["DetailJob"]);
+                    JALRABEXLoadCombo.loadCboTax(this, (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailTax"], "Input");
+                    JALRABEXLoadCombo.loadCboJob(this, (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailJob"]);
                     break;
                 case "BP":
                     if (cboBP.SelectedIndex != -1)
@@ -442,13 +442,13 @@ namespace JALRABEX.WinApp.frmUI
                     else JALRABEXLoadCombo.loadCboTerms(this, cboTerms);
                     break;
                 case "Item":
-                    JALRABEXLoadCombo.loadCboItem(this, grdDetail.Columns["DetailItem"]);
+                    JALRABEXLoadCombo.loadCboItem(this, (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailItem"]);
                     break;
                 case "Tax":
-                    JALRABEXLoadCombo.loadCboTax(this, grdDetail.Columns["DetailTax"], "Input");
+                    JALRABEXLoadCombo.loadCboTax(this, (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailTax"], "Input");
                     break;
                 case "Job":
-                    JALRABEXLoadCombo.loadCboJob(this, grdDetail.Columns["DetailJob"]);
+                    JALRABEXLoadCombo.loadCboJob(this, (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailJob"]);
                     break;
             }
         }
@@ -1048,7 +1048,7 @@ namespace JALRABEX.WinApp.frmUI
 
             string sCurrency = JALRABEXCombobox.GetSelectedValueString(cboCurrency);
             string sFormat = JALRABEXUtility.getDecimalFormat(sCurrency);
-            decimal[] nTotal = JALRABEXUtility.caculateDetailTotal(grdDetail);
+            decimal[] nTotal = JALRABEXUtility.caculateDetailTotal(grdDetail, false, false);
             int r;
 
             // Amount and GST rows appear only for GST-registered companies. Otherwise only the
@@ -1122,7 +1122,7 @@ namespace JALRABEX.WinApp.frmUI
 
             if (cboBP.SelectedIndex != -1)
             {
-                JALRABEXUtility.getBPDefaultLocation(cboAddress, sBP);
+                JALRABEXUtility.getBPDefaultLocation(cboAddress, sBP, false);
                 ucDocuProperties.sAddr = JALRABEXCombobox.GetSelectedValueString(cboAddress);
             }
 

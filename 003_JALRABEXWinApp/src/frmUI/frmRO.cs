@@ -471,7 +471,7 @@ namespace JALRABEX.WinApp.frmUI
                 grdDetail.Rows[x].Cells["DetailWarehouse"].SetSelectedValue(BLdocu.DtlList[x].sWarehouseCode);
                 // The location column's list is loaded per warehouse only on CellEnter. The
                 // display text is passed directly so saved locations show without that list.
-                grdDetail.Rows[x].Cells["DetailLocation"].SetSelectedValue(BLdocu.DtlList[x].sStockLocation,
+                ((ccComboBoxCell)grdDetail.Rows[x].Cells["DetailLocation"]).SetSelectedValue(BLdocu.DtlList[x].sStockLocation,
                     JALRABEXLoadCombo.getCboWHLocText(BLdocu.DtlList[x].sWarehouseCode, BLdocu.DtlList[x].sStockLocation));
                 grdDetail.Rows[x].Cells["DetailRefNum"].Value = BLdocu.DtlList[x].sRODtlRefNum;
                 grdDetail.Rows[x].Cells["DetailRefLine"].Value = BLdocu.DtlList[x].iRODtlRefLine;
@@ -1638,7 +1638,7 @@ namespace JALRABEX.WinApp.frmUI
             {
                 current.Cells["DetailLot"].Value = sLot;                
                 current.Cells["DetailWarehouse"].SetSelectedValue(sWarehouse);
-                current.Cells["DetailLocation"].SetSelectedValue(sLocation,
+                ((ccComboBoxCell)current.Cells["DetailLocation"]).SetSelectedValue(sLocation,
                     JALRABEXLoadCombo.getCboWHLocText(sWarehouse, sLocation));
                 return;
             }
@@ -1646,7 +1646,7 @@ namespace JALRABEX.WinApp.frmUI
             current.Cells["DetailItem"].SetSelectedValue(sItem);
             current.Cells["DetailLot"].Value = sLot;
             current.Cells["DetailWarehouse"].SetSelectedValue(sWarehouse);
-            current.Cells["DetailLocation"].SetSelectedValue(sLocation,
+            ((ccComboBoxCell)current.Cells["DetailLocation"]).SetSelectedValue(sLocation,
                     JALRABEXLoadCombo.getCboWHLocText(sWarehouse, sLocation));
 
             string sCustomer = cboBP.GetSelectedValueString() ?? "";

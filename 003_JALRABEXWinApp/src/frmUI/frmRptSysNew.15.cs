@@ -801,7 +801,7 @@ namespace JALRABEX.WinApp.frmUI
 
                 if (e.Node.Text != "Header" && e.Node.Text != "Footer")
                 {
-                    float l_PaperTop = (float)mUnit.UnitConvertTo(l_PaperSize.Top, UnitTypes.Cm, UnitTypes.Px);
+                    float l_PaperTop = (float)mUnit.UnitConvertTo(l_PaperSize.Top, UnitTypes.Cm, UnitTypes.Px).Value;
 
                     // Header controls scroll near the top, and footer controls scroll to the
                     // bottom.

@@ -148,7 +148,7 @@ namespace JALRABEX.WinApp.frmUI
             }
             Cursor = Cursors.WaitCursor;
             FormInit();
-            InitialiseFormBase("SetupRegDescription", "", FormReportTypeEnum.None, Security: false, Log: false, Import: true, Export: false, EditorShow: true, IsUploadDB: "");
+            InitialiseFormBase("SetupRegDescription", "", FormReportTypeEnum.None);
 
             Cursor = Cursors.Default;
             LoadPaperSize();

@@ -436,7 +436,7 @@ namespace JALRABEX.WinApp.frmUI
 
                 JALRABEXCombobox.SetSelectedValue(grdDetail.Rows[i].Cells["DetailJob"], BLdocu.DtlList[i].sJobCode);
                 JALRABEXCombobox.SetSelectedValue(grdDetail.Rows[i].Cells["DetailWarehouse"], BLdocu.DtlList[i].sWarehouseCode);
-                JALRABEXCombobox.SetSelectedValue(grdDetail.Rows[i].Cells["DetailLocation"], BLdocu.DtlList[i].sStockLocation,
+                JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[i].Cells["DetailLocation"], BLdocu.DtlList[i].sStockLocation,
                     JALRABEXLoadCombo.getCboWHLocText(BLdocu.DtlList[i].sWarehouseCode, BLdocu.DtlList[i].sStockLocation));
 
                 grdDetail.Rows[i].Cells["DetailRemark"].Value = BLdocu.DtlList[i].sCDDtlRemark;
@@ -467,11 +467,11 @@ namespace JALRABEX.WinApp.frmUI
                     JALRABEXLoadCombo.loadCboEmployee(this, cboEmployee);
                     JALRABEXLoadCombo.loadCboCurrency(this, cboCurrency);
                     JALRABEXLoadCombo.loadCboTerms(this, cboTerms);
-                    JALRABEXLoadCombo.loadCboChart(this, grdDetail.Columns["DetailAccount"], "StdExcludeBank");
-                    JALRABEXLoadCombo.loadCboItem(this, grdDetail.Columns["DetailItem"]);
-                    JALRABEXLoadCombo.loadCboTax(this, grdDetail.Columns["DetailTax"], "Input");
-                    JALRABEXLoadCombo.loadCboJob(this, grdDetail.Columns["DetailJob"]);
-                    JALRABEXLoadCombo.loadCboWarehouse(this, grdDetail.Columns["DetailWarehouse"]);
+                    JALRABEXLoadCombo.loadCboChart(this, (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailAccount"], "StdExcludeBank");
+                    JALRABEXLoadCombo.loadCboItem(this, (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailItem"]);
+                    JALRABEXLoadCombo.loadCboTax(this, (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailTax"], "Input");
+                    JALRABEXLoadCombo.loadCboJob(this, (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailJob"]);
+                    JALRABEXLoadCombo.loadCboWarehouse(this, (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailWarehouse"]);
                     break;
                 case "BP":
                     if (cboBP.SelectedIndex != -1)
@@ -524,19 +524,19 @@ namespace JALRABEX.WinApp.frmUI
                         JALRABEXLoadCombo.loadCboTerms(this, cboTerms);
                     break;
                 case "Chart":
-                    JALRABEXLoadCombo.loadCboChart(this, grdDetail.Columns["DetailAccount"], "StdExcludeBank");
+                    JALRABEXLoadCombo.loadCboChart(this, (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailAccount"], "StdExcludeBank");
                     break;
                 case "Item":
-                    JALRABEXLoadCombo.loadCboItem(this, grdDetail.Columns["DetailItem"]);
+                    JALRABEXLoadCombo.loadCboItem(this, (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailItem"]);
                     break;
                 case "Tax":
-                    JALRABEXLoadCombo.loadCboTax(this, grdDetail.Columns["DetailTax"], "Input");
+                    JALRABEXLoadCombo.loadCboTax(this, (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailTax"], "Input");
                     break;
                 case "Job":
-                    JALRABEXLoadCombo.loadCboJob(this, grdDetail.Columns["DetailJob"]);
+                    JALRABEXLoadCombo.loadCboJob(this, (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailJob"]);
                     break;
                 case "Warehouse":
-                    JALRABEXLoadCombo.loadCboWarehouse(this, grdDetail.Columns["DetailWarehouse"]);
+                    JALRABEXLoadCombo.loadCboWarehouse(this, (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailWarehouse"]);
                     break;
             }
         }
@@ -1329,7 +1329,7 @@ namespace JALRABEX.WinApp.frmUI
                 case "DetailLocation":
                     // All rows share one location list on the column. It is reloaded for this
                     // row's warehouse each time an editable location cell is entered.
-                    JALRABEXLoadCombo.loadCboWarehouseLocation(this, grdDetail.Columns["DetailLocation"], 
+                    JALRABEXLoadCombo.loadCboWarehouseLocation(this, (JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)grdDetail.Columns["DetailLocation"], 
                         JALRABEXCombobox.GetSelectedValueString(grdDetail.Rows[e.RowIndex].Cells["DetailWarehouse"]) ?? "");
                     break;
             }
@@ -1422,14 +1422,14 @@ namespace JALRABEX.WinApp.frmUI
             {
                 dgr.Cells["DetailLot"].Value = sLot;
                 JALRABEXCombobox.SetSelectedValue(dgr.Cells["DetailWarehouse"], sWarehouse);
-                JALRABEXCombobox.SetSelectedValue(dgr.Cells["DetailLocation"], sLocation, JALRABEXLoadCombo.getCboWHLocText(sWarehouse, sLocation));
+                JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)dgr.Cells["DetailLocation"], sLocation, JALRABEXLoadCombo.getCboWHLocText(sWarehouse, sLocation));
             }
             else
             {
                 JALRABEXCombobox.SetSelectedValue(dgr.Cells["DetailItem"], sItemCode);
                 dgr.Cells["DetailLot"].Value = sLot;
                 JALRABEXCombobox.SetSelectedValue(dgr.Cells["DetailWarehouse"], sWarehouse);
-                JALRABEXCombobox.SetSelectedValue(dgr.Cells["DetailLocation"], sLocation, JALRABEXLoadCombo.getCboWHLocText(sWarehouse, sLocation));
+                JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)dgr.Cells["DetailLocation"], sLocation, JALRABEXLoadCombo.getCboWHLocText(sWarehouse, sLocation));
 
                 String sBPCode = JALRABEXCombobox.GetSelectedValueString(cboBP) ?? "";
                 String sCurrCode = JALRABEXCombobox.GetSelectedValueString(cboCurrency);

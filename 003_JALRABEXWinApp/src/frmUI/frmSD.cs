@@ -52,7 +52,7 @@ namespace JALRABEX.WinApp.frmUI
             grdDetail.Columns["DetailUOM"].ReadOnly = JALRABEXLicenseClient.LicenseData.hasMultiUOM;
             InitialiseFormBase("AP", "SD", FormReportTypeEnum.Custom, true, true, true, true, false, "SD");
             ucDocuProperties.InitialiseControl(CurrentAccess.cnPublic, "SD", true);
-            ucDocuProperties.ucAttachment.InitialiseControl(this.Name);
+            ucDocuProperties.ucAttachment.InitialiseControl(this.Name, false);
             grdTotal.Columns["cAAmount"].HeaderText = CurrentAccess.sCompanyCurrency;
             grdTotal.Columns["cAAmount"].DefaultCellStyle.Format = JALRABEXUtility.getDecimalFormat(CurrentAccess.sCompanyCurrency);
             grdTotal.Columns["cLAmount"].HeaderText = CurrentAccess.sCompanyGstCurrency;
@@ -670,7 +670,7 @@ namespace JALRABEX.WinApp.frmUI
                 BLdocu.LoadByPK(CurrentId);
                 // The period check runs before the confirmation, so a document in a closed period
                 // is never offered for cancelling.
-                if (!JALRABEXUtility.validateDatePeriod("SD", BLdocu.sCDNum, BLdocu.dtCDDate, BLdocu.dtPostDate)) return;
+                if (!JALRABEXUtility.validateDatePeriod("SD", BLdocu.sCDNum, BLdocu.dtCDDate, BLdocu.dtPostDate, false)) return;
                 if (JALRABEXMessageBox.MsgboxYesNo2("Cancel this " + DisplayString + "?", "CANCEL"))
                 {
                     // The database token is held only around the cancel itself.
@@ -749,7 +749,7 @@ namespace JALRABEX.WinApp.frmUI
                 // refused.
                 CD tranCDChk = new CD(CurrentAccess.cnPublic);
                 tranCDChk.LoadByPK(BLdocu.iCD_id);
-                if (!JALRABEXUtility.validateDatePeriod("SD", BLdocu.sCDNum, BLdocu.dtCDDate, tranCDChk.dtCDDate, tranCDChk.dtPostDate)) return false;
+                if (!JALRABEXUtility.validateDatePeriod("SD", BLdocu.sCDNum, BLdocu.dtCDDate, tranCDChk.dtCDDate, tranCDChk.dtPostDate, false)) return false;
                 JALRABEXDataBaseToken.getDataBaseToken();
                 BLdocu.tranUpdate();
                 ucDocuProperties.ucAttachment.UpdateAttachmentDatabase(BLdocu.sCDNum);
@@ -1424,7 +1424,7 @@ namespace JALRABEX.WinApp.frmUI
             if (FormDisplay == FormDisplayEnum.Yes) return;
             if (cboBP.SelectedIndex != -1)
             {
-                JALRABEXUtility.getBPDefaultLocation(cboAddress, sBP);
+                JALRABEXUtility.getBPDefaultLocation(cboAddress, sBP, false);
                 ucDocuProperties.sAddr = cboAddress.GetSelectedValueString();
             }
             // Inclusive, currency and term are taken from the vendor's defaults. A vendor with no

@@ -377,7 +377,7 @@ namespace JALRABEX.WinApp.frmUI
                 subject = subject.Replace("[Company]", CurrentAccess.sCompanyName);
                 subject = subject.Replace("[BPCode]", retrieveSI.sBPCode);
                 subject = subject.Replace("[BPName]", JALRABEXUtility.getBPName(retrieveSI.sBPCode));
-                subject = subject.Replace("[BPEmail]", JALRABEXUtility.getBPEmail(retrieveSI.sBPCode));
+                subject = subject.Replace("[BPEmail]", JALRABEXUtility.getBPEmail(retrieveSI.sBPCode, false));
                 subject = subject.Replace("[DocuNum]", retrieveSI.sSINum);
                 subject = subject.Replace("[DocuDate]", retrieveSI.dtSIDate);
                 subject = subject.Replace("[DocuCurrency]", retrieveSI.sCurrencyCode);
@@ -386,7 +386,7 @@ namespace JALRABEX.WinApp.frmUI
                 content = content.Replace("[Company]", CurrentAccess.sCompanyName);
                 content = content.Replace("[BPCode]", retrieveSI.sBPCode);
                 content = content.Replace("[BPName]", JALRABEXUtility.getBPName(retrieveSI.sBPCode));
-                content = content.Replace("[BPEmail]", JALRABEXUtility.getBPEmail(retrieveSI.sBPCode));
+                content = content.Replace("[BPEmail]", JALRABEXUtility.getBPEmail(retrieveSI.sBPCode, false));
                 content = content.Replace("[DocuNum]", retrieveSI.sSINum);
                 content = content.Replace("[DocuDate]", retrieveSI.dtSIDate);
                 content = content.Replace("[DocuCurrency]", retrieveSI.sCurrencyCode);

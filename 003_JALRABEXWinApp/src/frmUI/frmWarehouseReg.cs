@@ -345,13 +345,13 @@ namespace JALRABEX.WinApp.frmUI
                 // none get the primary-key filter. The reader at 306 used the warehouse-code
                 // filter, which matches every location of the warehouse.
                 for (int idx = 0; idx < BOCol.Count; idx++)
-                    if (BOCol[idx].TransType == VALNOLIATransTypeEnum.DELETEINSERT
-                        || BOCol[idx].TransType == VALNOLIATransTypeEnum.Delete
-                        || BOCol[idx].TransType == VALNOLIATransTypeEnum.Update
-                        || BOCol[idx].TransType == VALNOLIATransTypeEnum.NONE)
+                    if (BOCol.get_Item(idx).TransType == VALNOLIATransTypeEnum.DELETEINSERT
+                        || BOCol.get_Item(idx).TransType == VALNOLIATransTypeEnum.Delete
+                        || BOCol.get_Item(idx).TransType == VALNOLIATransTypeEnum.Update
+                        || BOCol.get_Item(idx).TransType == VALNOLIATransTypeEnum.NONE)
                     {
-                        if (BOCol[idx] is Location)
-                            ((Location)BOCol[idx]).WhereFilter = Location.WhereFilters.filterPK;
+                        if (BOCol.get_Item(idx) is Location)
+                            ((Location)BOCol.get_Item(idx)).WhereFilter = Location.WhereFilters.filterPK;
                     }
                 // The transaction runs and is logged only when the master or its locations differ
                 // from the database. Otherwise nothing is written, but the caches are still
