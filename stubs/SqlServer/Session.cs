@@ -250,6 +250,14 @@ namespace SqlServerStandIn
             catch (Fail e) { lastError = e.Number; Sink.Error(e.Number, e.Message, e.Severity); Sink.Done(TdsWriter.DoneError, 0, 0); }
             catch (SessionError e) { lastError = e.Number; Sink.Error(e.Number, e.Message); Sink.Done(TdsWriter.DoneError, 0, 0); }
             catch (NpgsqlException e) when (e is not PostgresException) { Broken(e); }
+            catch (Exception e) when (e is not OutOfMemoryException)
+            {
+                // a statement the translator could not read (often an incomplete one)
+                if (main.FullState.HasFlag(System.Data.ConnectionState.Broken) || main.State == System.Data.ConnectionState.Closed) { Broken(e); return; }
+                lastError = 102;
+                Sink.Error(102, "Incorrect syntax: the SQL Server stand-in could not read this batch (" + e.GetType().Name + ": " + e.Message + ").");
+                Sink.Done(TdsWriter.DoneError, 0, 0);
+            }
         }
 
         void Exec(Node n, Scope sc, bool top = false)

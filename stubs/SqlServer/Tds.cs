@@ -310,6 +310,21 @@ namespace SqlServerStandIn
             int pos = SkipAllHeaders(d);
             session.Begin(w);
             if (reset) session.Reset();
+            try
+            {
+                Request(type, d, pos, w);
+            }
+            catch (SessionError e)
+            {
+                w.Error(e.Number, e.Message);
+                w.Final(TdsWriter.DoneError);
+            }
+            if (!session.Attention) Send(w.ToArray());
+            return !session.Closed;
+        }
+
+        void Request(byte type, byte[] d, int pos, TdsWriter w)
+        {
             switch (type)
             {
                 case 0x01:
@@ -328,8 +343,6 @@ namespace SqlServerStandIn
                     w.Final(TdsWriter.DoneError);
                     break;
             }
-            if (!session.Attention) Send(w.ToArray());
-            return !session.Closed;
         }
 
         static int SkipAllHeaders(byte[] d)
