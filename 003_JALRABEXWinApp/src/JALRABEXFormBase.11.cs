@@ -83,6 +83,7 @@ namespace JALRABEX.WinApp
             Print = 0,
             Preview = 1,
             Disabled = 99,
+            NA = -1,
         }
 
         protected enum ReportRenderingEnum

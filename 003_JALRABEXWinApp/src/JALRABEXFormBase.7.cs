@@ -297,7 +297,7 @@ namespace JALRABEX.WinApp
                         foreach (XmlNode cndtlNode in xmlCNDtlList)
                         {
                             BusinessLogic.CDBL.DtlBO CDDtlBO = new BusinessLogic.CDBL.DtlBO();
-                            CDDtlBO.TransType = BusinessLayer.VALNOLIATransTypeEnum.New;
+                            CDDtlBO.TransType = BusinessLayer.VALNOLIATransTypeEnum.Insert;
                             try
                             {
                                 CDDtlBO.sCDDtlSN = cndtlNode["scndtlsn"].InnerText;

@@ -202,16 +202,16 @@ namespace JALRABEX.WinApp
             switch (TS.Tag.ToString())
             {
                 case "Chart":
-                    if (Utility.CurrentAccess.eChartSort == JALRABEX.Utility.JALRABEXCombobox.ComboSortTypeEnum.DisplayOrder)
+                    if (Utility.CurrentAccess.eChartSort == JALRABEX.Utility.JALRABEXCombobox.ComboSortTypeEnum.Name)
                         Utility.CurrentAccess.eChartSort = JALRABEX.Utility.JALRABEXCombobox.ComboSortTypeEnum.Code;
                     else
-                        Utility.CurrentAccess.eChartSort = JALRABEX.Utility.JALRABEXCombobox.ComboSortTypeEnum.DisplayOrder;
+                        Utility.CurrentAccess.eChartSort = JALRABEX.Utility.JALRABEXCombobox.ComboSortTypeEnum.Name;
                     break;
                 case "Item":
-                    if (Utility.CurrentAccess.eItemSort == JALRABEX.Utility.JALRABEXCombobox.ComboSortTypeEnum.DisplayOrder)
+                    if (Utility.CurrentAccess.eItemSort == JALRABEX.Utility.JALRABEXCombobox.ComboSortTypeEnum.Name)
                         Utility.CurrentAccess.eItemSort = JALRABEX.Utility.JALRABEXCombobox.ComboSortTypeEnum.Code;
                     else
-                        Utility.CurrentAccess.eItemSort = JALRABEX.Utility.JALRABEXCombobox.ComboSortTypeEnum.DisplayOrder;
+                        Utility.CurrentAccess.eItemSort = JALRABEX.Utility.JALRABEXCombobox.ComboSortTypeEnum.Name;
                     break;
             }
             CurrentApp.fMain.reloadFormCombobox(TS.Tag.ToString());

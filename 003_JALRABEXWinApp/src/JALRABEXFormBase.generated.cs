@@ -409,7 +409,7 @@ namespace JALRABEX.WinApp
 						foreach (XmlNode xnID in xnlIVItem)
 						{
 							IVBL.DtlBO boIVDetail = new IVBL.DtlBO();
-							boIVDetail.TransType = JALRABEX.BusinessLayer.VALNOLIATransTypeEnum.NEW;
+							boIVDetail.TransType = JALRABEX.BusinessLayer.VALNOLIATransTypeEnum.Insert;
 
 							try
 							{

@@ -77,7 +77,7 @@ namespace JALRABEX.WinApp
                     // Each flag combination gets its own folder, both under sCyleZoPath and under
                     // CommonApplicationData, with an extra profile-digit folder when a profile was
                     // given.
-                    CurrentAccess.sAppPath = CurrentAccess.sCyleZoPath + appName;
+                    CurrentAccess.sAppPath = CurrentAccess.sNorsaVexSystemPath + appName;
                     CurrentAccess.sUpdaterPath = CurrentAccess.sAppPath + @"\updater";
                     if (CurrentAccess.sProfileArgs != "")
                     {

@@ -459,7 +459,7 @@ namespace JALRABEX.WinApp
         {
             User user = new User(CurrentAccess.cnPublic);
             user.sUserId = "Admin";
-            user.SelectFilter = User.SelectFilters.sUserIdOnly;
+            user.SelectFilter = User.SelectFilters.All;
             user.WhereFilter = User.WhereFilters.sUserId;
 
             user.Open(false);

@@ -335,7 +335,7 @@ namespace JALRABEX.WinApp
                         foreach (XmlNode dtlnode in detailnodelist)
                         {
                             CDBL.DtlBO newdtlbo = new CDBL.DtlBO();
-                            newdtlbo.TransType = VALNOLIATransTypeEnum.Add;
+                            newdtlbo.TransType = VALNOLIATransTypeEnum.Insert;
 
                             try
                             {

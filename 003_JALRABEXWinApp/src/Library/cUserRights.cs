@@ -214,7 +214,7 @@ namespace JALRABEX.WinApp.Library
             // Only standard accounts that are not system admins are filtered. Everyone else keeps
             // the full menu and an empty rights list, and the check methods grant them full access
             // without looking at the list.
-            if (CurrentAccess.norsavexAccType == CurrentAccess.NorsaVexAccountType.Standard && !CurrentAccess.isSysAdmin)
+            if (CurrentAccess.norsavexAccType == CurrentAccess.NorsaVexAccountType.Customer && !CurrentAccess.isSysAdmin)
             {
                 // Each role's action string is cut into its first ten single characters, and MAX
                 // is taken per position across all of the user's roles for the same menu code
@@ -346,7 +346,7 @@ namespace JALRABEX.WinApp.Library
         /// </summary>
         public static Right getFormRight(string sCodeOrForm)
         {
-            if ((CurrentAccess.norsavexAccType == CurrentAccess.NorsaVexAccountType.Standard && CurrentAccess.isSysAdmin) || CurrentAccess.norsavexAccType != CurrentAccess.NorsaVexAccountType.Standard)
+            if ((CurrentAccess.norsavexAccType == CurrentAccess.NorsaVexAccountType.Customer && CurrentAccess.isSysAdmin) || CurrentAccess.norsavexAccType != CurrentAccess.NorsaVexAccountType.Customer)
                 return new Right(true);
 
             foreach (UserRight uRight in CurrentApp.CurrentRights)
@@ -363,7 +363,7 @@ namespace JALRABEX.WinApp.Library
         /// </summary>
         public static bool isFormAllowAccess(string sCodeOrForm)
         {
-            if ((CurrentAccess.norsavexAccType == CurrentAccess.NorsaVexAccountType.Standard && CurrentAccess.isSysAdmin) || CurrentAccess.norsavexAccType != CurrentAccess.NorsaVexAccountType.Standard)
+            if ((CurrentAccess.norsavexAccType == CurrentAccess.NorsaVexAccountType.Customer && CurrentAccess.isSysAdmin) || CurrentAccess.norsavexAccType != CurrentAccess.NorsaVexAccountType.Customer)
                 return true;
 
             foreach (UserRight uRight in CurrentApp.CurrentRights)
@@ -380,7 +380,7 @@ namespace JALRABEX.WinApp.Library
         /// </summary>
         public static bool isFormAllowReportAccess(string sCodeOrForm)
         {
-            if ((CurrentAccess.norsavexAccType == CurrentAccess.NorsaVexAccountType.Standard && CurrentAccess.isSysAdmin) || CurrentAccess.norsavexAccType != CurrentAccess.NorsaVexAccountType.Standard)
+            if ((CurrentAccess.norsavexAccType == CurrentAccess.NorsaVexAccountType.Customer && CurrentAccess.isSysAdmin) || CurrentAccess.norsavexAccType != CurrentAccess.NorsaVexAccountType.Customer)
                 return true;
 
             foreach (UserRight uRight in CurrentApp.CurrentRights)

@@ -93,7 +93,7 @@ namespace JALRABEX.WinApp.frmRpt {
 
             // The test controls exist only for in-house accounts. btnSubmit_Click reads the values
             // 1 to 3 given here to pick a test scenario.
-            if (CurrentAccess.norsavexAccType == CurrentAccess.NorsaVexAccountType.inhouse) {
+            if (CurrentAccess.norsavexAccType == CurrentAccess.NorsaVexAccountType.Developer) {
                 radTest.Visible = true;
                 cboTest.Visible = true;
                 cboTest.Items.Add(new JALRABEXListItem(1, "F5"));
@@ -165,7 +165,7 @@ namespace JALRABEX.WinApp.frmRpt {
 
             // Test mode always requests the F5 scope, whatever scenario is chosen later.
             if (radTest.Checked) cp = new NorsaVexCorppass(NorsaVexCorppassScope.GSTF5F8SubCP, true);
-            else if (radF7.Checked) cp = new NorsaVexCorppass(NorsaVexCorppassScope.F7);
+            else if (radF7.Checked) cp = new NorsaVexCorppass(NorsaVexCorppassScope.GSTF7SubCP);
             else cp = new NorsaVexCorppass(NorsaVexCorppassScope.GSTF5F8SubCP);
             // Checking Tax Agent passes true; Business Tax is the designer default.
             cp.CorpPassAuth(radTaxAgent.Checked);
@@ -185,9 +185,9 @@ namespace JALRABEX.WinApp.frmRpt {
                 // These values match the cboTest items added in Form_Load: 1 for F5, 2 for F8, 3
                 // for F7.
                 int i = cboTest.GetSelectedValue();
-                if (i == 1) strJson = gst.GenerateJson(NorsaVexGstReturnCase.Default);
-                else if (i == 2) strJson = gst.GenerateJson(NorsaVexGstReturnCase.F8);
-                else if (i == 3) strJson = gst.GenerateJson(NorsaVexGstReturnCase.F7);
+                if (i == 1) strJson = gst.GenerateJson(NorsaVexGstReturnCase.Sandbox_GST_F5);
+                else if (i == 2) strJson = gst.GenerateJson(NorsaVexGstReturnCase.Sandbox_GST_F8);
+                else if (i == 3) strJson = gst.GenerateJson(NorsaVexGstReturnCase.Sandbox_GST_F7);
                 else {
                     // With no scenario chosen, nothing is sent.
                     NorsaVexMessageBox.Show("Please select a testing scenario.", "Sanbox Testing");

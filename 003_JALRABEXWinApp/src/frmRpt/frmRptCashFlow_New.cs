@@ -64,7 +64,7 @@ namespace JALRABEX.WinApp.frmRpt
             // dates override these.
             dtpFrom.Value = JALRABEXDate.MonthStart(DateTime.Now);
             dtpTo.Value = JALRABEXDate.MonthEnd(DateTime.Now);
-            this.cboBank.loadCboChart("Bank");
+            JALRABEXLoadCombo.loadCboChart(this.cboBank, "Bank");
             // Inserted after loadCboChart so the "All" entry, with an empty value, always sits at
             // index 0.
             this.cboBank.Items.Insert(0, new JALRABEXListItemString("", "All"));

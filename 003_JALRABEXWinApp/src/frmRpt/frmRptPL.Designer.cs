@@ -710,7 +710,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.ucmfJob.Name = "ucmfJob";
             this.ucmfJob.Size = new System.Drawing.Size(350, 118);
             this.ucmfJob.TabIndex = 2;
-            this.ucmfJob.Type = JALRABEX.Utility.MultiFilterType.Normal;
+            this.ucmfJob.Type = JALRABEX.Utility.MultiFilterType.Job;
             this.ucmfJob.WhereString = "\'All\'";
             // 
             // chkIncludeClosing

@@ -523,7 +523,7 @@ namespace JALRABEX.WinApp.frmRpt
                 #endregion
                 #region Client Specific
                 else if (l_ReportCode == "PL_C00V1")
-                    CCPL.printJobDrararen(l_ReportName, l_FormTitle, parms, filterString, l_ReportTitle, l_TypeTitle, ucMLSelection1.Code, ucMLSelection1.Level, JALRABEXCombobox.GetSelectedValue(cboDisplay), dsRpt, dtFrom, dtTo, sJob, isCode, bIncludeClosing, bExcludeUnrealise);
+                    CCPL.printJobVico(l_ReportName, l_FormTitle, parms, filterString, l_ReportTitle, l_TypeTitle, ucMLSelection1.Code, ucMLSelection1.Level, JALRABEXCombobox.GetSelectedValue(cboDisplay), dsRpt, dtFrom, dtTo, sJob, isCode, bIncludeClosing, bExcludeUnrealise);
                 #endregion
 
             }    

@@ -367,7 +367,7 @@ namespace JALRABEX.WinApp.frmRpt
             this.ucmfBP.Name = "ucmfBP";
             this.ucmfBP.Size = new System.Drawing.Size(239, 127);
             this.ucmfBP.TabIndex = 1022;
-            this.ucmfBP.Type = JALRABEX.Utility.MultiFilterType.CONTACT;
+            this.ucmfBP.Type = JALRABEX.Utility.MultiFilterType.BP;
             this.ucmfBP.WhereString = "\'All\'";
             // 
             // ucmfEP

@@ -89,18 +89,18 @@ namespace JALRABEX.WinApp.frmRpt
             // Each dependent control is initialised with its parent before any combo is filled:
             // Lot with Item, Location with Warehouse, and Cat3 with Cat2 with Cat1.
             this.ucCTLot.Initilise(this.ucCTItem);
-            this.JALRABEXLoadCombo.loadCTItem(this.ucCTItem.cbo);
-            this.JALRABEXLoadCombo.loadCTLot(this.ucCTLot.cbo);
+            JALRABEXLoadCombo.loadCTItem(this.ucCTItem.cbo);
+            JALRABEXLoadCombo.loadCTLot(this.ucCTLot.cbo);
 
             this.ucCTLocation.Initilise(this.ucCTWarehouse);
-            this.JALRABEXLoadCombo.loadCTWarehouse(this.ucCTWarehouse.cbo);
-            this.JALRABEXLoadCombo.loadCTLocation(this.ucCTLocation.cbo);
+            JALRABEXLoadCombo.loadCTWarehouse(this.ucCTWarehouse.cbo);
+            JALRABEXLoadCombo.loadCTLocation(this.ucCTLocation.cbo);
 
             this.ucCTCat2.Initilise(this.ucCTCat1);
             this.ucCTCat3.Initilise(this.ucCTCat2);
-            this.JALRABEXLoadCombo.loadCboItemCat1(this.ucCTCat1.cbo);
-            this.JALRABEXLoadCombo.loadCTCat2(this.ucCTCat2.cbo);
-            this.JALRABEXLoadCombo.loadCTCat3(this.ucCTCat3.cbo);
+            JALRABEXLoadCombo.loadCboItemCat1(this.ucCTCat1.cbo);
+            JALRABEXLoadCombo.loadCTCat2(this.ucCTCat2.cbo);
+            JALRABEXLoadCombo.loadCTCat3(this.ucCTCat3.cbo);
 
             this.cboExclude.Items.Add(new JALRABEXListItem(0, "-----"));
             this.cboExclude.Items.Add(new JALRABEXListItem(1, "Zero Stock"));

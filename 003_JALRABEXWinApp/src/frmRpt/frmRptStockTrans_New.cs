@@ -603,7 +603,7 @@ namespace JALRABEX.WinApp.frmRpt
         {
             // The browse dialog updates mItemTable through ref. The table is kept in Tag, and
             // sItem is rebuilt from the new list.
-            CommonUtility.ShowCommonBrowse(lstViewItem, CommonBrowseTitle.ITEM, ref mItemTable);
+            CommonUtility.ShowCommonBrowse(lstViewItem, "Item", ref mItemTable);
             lstViewItem.Tag = mItemTable;
             sItem = CommonUtility.GetFilterString(lstViewItem);
         }

@@ -406,7 +406,7 @@ namespace JALRABEX.WinApp.frmUI
 
                 // lstDtl
                 PeriodControlDtl BOdtl = new PeriodControlDtl(CurrentAccess.cnPublic);
-                BOdtl.TransType = VALNOLIATransTypeEnum.CUSTOM;
+                BOdtl.TransType = VALNOLIATransTypeEnum.Delete;
                 BOdtl.WhereFilter = PeriodControlDtl.WhereFilters.VALNOLIAWhereCustom;
                 BOdtl.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + EscapeSql(BOreg.sCompanyCode) + "' AND sStatus <> 'A' ";
                 ISCDt.Add(BOdtl);

@@ -225,7 +225,7 @@ namespace JALRABEX.WinApp.frmUI
                     // Header and detail are written in one transaction; new rows start at
                     // concurrency id 1.
                     VALNOLIATransaction SCDTransaction = new VALNOLIATransaction(CurrentAccess.cnPublic, CurrentAccess.iCommandTimeout);
-                    _Item.TransType = VALNOLIATransTypeEnum.Add;
+                    _Item.TransType = VALNOLIATransTypeEnum.Insert;
                     _Item.iConcurrency_id = 1;
                     SCDTransaction.Add(_Item);
 
@@ -233,7 +233,7 @@ namespace JALRABEX.WinApp.frmUI
                     // this point is reached.
                     if (cboGroup.SelectedIndex != -1)
                     {
-                        _ItemDtl.TransType = VALNOLIATransTypeEnum.Add;
+                        _ItemDtl.TransType = VALNOLIATransTypeEnum.Insert;
                         _ItemDtl.iConcurrency_id = 1;
                         SCDTransaction.Add(_ItemDtl);
                     }

@@ -1062,7 +1062,7 @@ namespace JALRABEX.WinApp.frmUI
 				// the same BP code.
 				for (int i = 0; i < BOTran.Count; i++)
 				{
-					if (BOTran.get_Item(i).TransType == VALNOLIATransTypeEnum.Delete || BOTran.get_Item(i).TransType == VALNOLIATransTypeEnum.Delete || BOTran.get_Item(i).TransType == VALNOLIATransTypeEnum.Update || BOTran.get_Item(i).TransType == VALNOLIATransTypeEnum.No)
+					if (BOTran.get_Item(i).TransType == VALNOLIATransTypeEnum.Delete || BOTran.get_Item(i).TransType == VALNOLIATransTypeEnum.Delete || BOTran.get_Item(i).TransType == VALNOLIATransTypeEnum.Update || BOTran.get_Item(i).TransType == VALNOLIATransTypeEnum.UpdateZeroRecsOK)
 					{
 						if (BOTran.get_Item(i) is BPLocation)
 							((BPLocation)BOTran.get_Item(i)).WhereFilter = BPLocationDC.WhereFilters.PrimaryKey;

@@ -1130,7 +1130,7 @@ namespace JALRABEX.WinApp.frmUI
             s.Load();
             NorsaVexDatapost o = new NorsaVexDatapost(s.ApiKey, s.ApiSecret);
             // Send Document
-            string sReturn = o.SentDocument(NorsaVexDatapostDocumentType.WholesaleCreditNote, sUID, CurrentAccess.sPeppolCredit);
+            string sReturn = o.SentDocument(NorsaVexDatapostDocumentType.CreditNote, sUID, CurrentAccess.sPeppolCredit);
 
             JALRABEXPeppolDocu.SaveStatus("CN", BLdocu.sCDNum, "CreditNote", sUID, DateTime.UtcNow.AddHours(8).ToString("yyyy-MM-dd HH:mm:ss"), sReturn);
             JALRABEXUtility.insertC5Log("CN", BLdocu.sCDNum, sReturn);

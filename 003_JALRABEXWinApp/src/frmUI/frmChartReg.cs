@@ -568,7 +568,7 @@ namespace JALRABEX.WinApp.frmUI
                 {
                     // Only the chart update carries a concurrency check; the cheque row is written
                     // over as it stands.
-                    BOchq.TransType = VALNOLIATransTypeEnum.UpdateNoConcurrency;
+                    BOchq.TransType = VALNOLIATransTypeEnum.Update;
                     isTrans.Add(BOchq);
                 }
                 #region GST implementation

@@ -147,7 +147,7 @@ namespace JALRABEX.WinApp.frmUI {
             //***** Company *******************************************
 
             Company companycc = new Company(CurrentAccess.cnPublic);
-            companycc.TransType = VALNOLIATransTypeEnum.InsertFromObject;
+            companycc.TransType = VALNOLIATransTypeEnum.Insert;
 
             companycc.dtInsert_dt = JALRABEXDate.NowFormatted();
             companycc.sInsert_id = CurrentAccess.sUserId;

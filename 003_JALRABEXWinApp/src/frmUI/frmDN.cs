@@ -2128,7 +2128,7 @@ namespace JALRABEX.WinApp.frmUI {
 			var cPepSetting = new JALRABEXPeppolSetting();
 			cPepSetting.Load();
 			var odp = new NorsaVexDatapost( cPepSetting.ApiKey, cPepSetting.ApiSecret );
-			var s = odp.SentDocument( NorsaVexDatapostDocumentType.DebitNote, uuid, CurrentAccess.sPeppolCredit );
+			var s = odp.SentDocument( NorsaVexDatapostDocumentType.Invoice, uuid, CurrentAccess.sPeppolInvoice );
 
 			// The status time is UtcNow plus eight hours, a fixed offset regardless of the
 			// machine's time zone.
@@ -2172,7 +2172,7 @@ namespace JALRABEX.WinApp.frmUI {
 			var cPepSetting = new JALRABEXPeppolSetting();
 			cPepSetting.Load();
 			var odp = new NorsaVexDatapost( cPepSetting.ApiKey, cPepSetting.ApiSecret );
-			var s = odp.SentDocument( NorsaVexDatapostDocumentType.DebitNote, uuid, CurrentAccess.sPeppolInvoice );
+			var s = odp.SentDocument( NorsaVexDatapostDocumentType.Invoice, uuid, CurrentAccess.sPeppolInvoice );
 
 			JALRABEXPeppolDocu.SaveStatus( "DN", BLdocu.sCDNum, "DebitNote", uuid, System.DateTime.UtcNow.AddHours( 8 ).ToString( "yyyy-MM-dd HH:mm:ss" ), s );
 			JALRABEXUtility.insertC5Log( "DN", BLdocu.sCDNum, s );

@@ -199,7 +199,7 @@ namespace JALRABEX.WinApp.frmUI
             Int32 GroupNo = GetMaxControlGroupNumber() + 1;
             // The undo entry is recorded before any GroupID changes. A new action empties the redo
             // stack.
-            UnDoObject._UndocommandLevels.Push((int)UnDoRedo.enumProperties.MoveGroup);
+            UnDoObject._UndocommandLevels.Push(1);
             UnDoObject._RedocommandLevels.Clear();
             UnDoObject.InsertInUnDoRedoForGroup(SelectedControls, pnlPaper, GroupNo);
             foreach (Control C in SelectedControls)

@@ -230,7 +230,7 @@ namespace JALRABEX.WinApp.frmUI
                 BOlayout.isLayoutHide = this.chkHide.Checked;
                 BOlayout.sLayoutBody = this.mPaperSize.BodyColumns;
 
-                JALRABEXUtility.ConvertEditorValue.LoadNameValeListTable(this.sType, this.mPaperSize.BodyColumns);
+                ConvertEditorValue.LoadNameValeListTable(this.sType, this.mPaperSize.BodyColumns);
 
                 PaperSize tag = (PaperSize)this.pnlPaper.Tag;
                 // Both heights are reset before each save. The footer is then taken from

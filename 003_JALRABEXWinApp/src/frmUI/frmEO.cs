@@ -69,7 +69,7 @@ namespace JALRABEX.WinApp.frmUI
             jalraBexPeppolSetting.Load();
 
             NorsaVexDatapost norsaVexDatapost = new NorsaVexDatapost(jalraBexPeppolSetting.ApiKey, jalraBexPeppolSetting.ApiSecret);
-            string s = norsaVexDatapost.QueryDocument(NorsaVexDatapostQueryType.document, NorsaVexDatapostResponseType.metadata, NorsaVexDatapostDocumentType.peppolorder, "type=2");
+            string s = norsaVexDatapost.QueryDocument(NorsaVexDatapostQueryType.Criteria, NorsaVexDatapostResponseType.JSON, NorsaVexDatapostDocumentType.peppolorder, "type=2");
 
             System.Web.Script.Serialization.JavaScriptSerializer serializer = new System.Web.Script.Serialization.JavaScriptSerializer();
             // info must be present; the foreach below throws on a null list, while an empty list
@@ -185,7 +185,7 @@ namespace JALRABEX.WinApp.frmUI
             jalraBexPeppolSetting.Load();
 
             NorsaVexDatapost norsaVexDatapost = new NorsaVexDatapost(jalraBexPeppolSetting.ApiKey, jalraBexPeppolSetting.ApiSecret);
-            string xml = norsaVexDatapost.DownloadDocument(NorsaVexDatapostDocumentType.peppolorder, refno, jalraBexPeppolSetting.PeppolId, true, NorsaVexDatapostNonPeppolState.full);
+            string xml = norsaVexDatapost.DownloadDocument(NorsaVexDatapostDocumentType.peppolorder, refno, jalraBexPeppolSetting.PeppolId, true, NorsaVexDatapostNonPeppolState.Include);
 
             System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
             doc.LoadXml(xml);
@@ -1798,7 +1798,7 @@ namespace JALRABEX.WinApp.frmUI
 
                 JALRABEXPeppolDocu.SaveStatus("OP", eo.sEONum, "OrderResponse", UUID, DateTime.UtcNow.AddHours(8).ToString("yyyy-MM-dd HH:mm:ss"), s);
 
-                string doc = norsaVexDatapost.DownloadDocument(NorsaVexDatapostDocumentType.peppolorderresponse, eo.sEONum, "", true, NorsaVexDatapostNonPeppolState.full);
+                string doc = norsaVexDatapost.DownloadDocument(NorsaVexDatapostDocumentType.peppolorderresponse, eo.sEONum, "", true, NorsaVexDatapostNonPeppolState.Include);
                 if (code == "AB")
                     txtResponse.Text = "Message acknowledgement";
                 else if (code == "AP")
@@ -1827,7 +1827,7 @@ namespace JALRABEX.WinApp.frmUI
             jalraBexPeppolSetting.Load();
 
             NorsaVexDatapost norsaVexDatapost = new NorsaVexDatapost(jalraBexPeppolSetting.ApiKey, jalraBexPeppolSetting.ApiSecret);
-            string s1 = norsaVexDatapost.QueryDocument(NorsaVexDatapostQueryType.document, NorsaVexDatapostResponseType.metadata, NorsaVexDatapostDocumentType.peppolorderresponse, "type=1");
+            string s1 = norsaVexDatapost.QueryDocument(NorsaVexDatapostQueryType.Criteria, NorsaVexDatapostResponseType.JSON, NorsaVexDatapostDocumentType.peppolorderresponse, "type=1");
             try {
                 System.Web.Script.Serialization.JavaScriptSerializer serializer = new System.Web.Script.Serialization.JavaScriptSerializer();
                 ReceivedInvoice receivedInvoice = (ReceivedInvoice)serializer.Deserialize(s1, typeof(ReceivedInvoice));

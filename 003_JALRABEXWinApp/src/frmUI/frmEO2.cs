@@ -2205,7 +2205,7 @@ namespace JALRABEX.WinApp.frmUI
                 // eight hours, written as yyyy-MM-dd HH:mm:ss.
                 JALRABEXPeppolDocu.SaveStatus("OP", bl.sEONum, "OrderResponse", uuid, System.DateTime.UtcNow.AddHours(8).ToString("yyyy-MM-dd HH:mm:ss"), buyerDummyResOrd);
 
-                string sBuy = oc.DownloadDocument(NorsaVexDatapostDocumentType.peppolorderresponse, bl.sEONum, "", true, NorsaVexDatapostNonPeppolState.Delete);
+                string sBuy = oc.DownloadDocument(NorsaVexDatapostDocumentType.peppolorderresponse, bl.sEONum, "", true, NorsaVexDatapostNonPeppolState.Include);
 
                 //display the status message
                 if (code == "AB") txtResponse.Text = "Message acknowledgement";
@@ -2232,7 +2232,7 @@ namespace JALRABEX.WinApp.frmUI
             JALRABEXPeppolSetting ps = new JALRABEXPeppolSetting();
             ps.Load();
             NorsaVexDatapost oc = new NorsaVexDatapost(ps.ApiKey, ps.ApiSecret);
-            string str = oc.QueryDocument(NorsaVexDatapostQueryType.Last, NorsaVexDatapostResponseType.Metadata, NorsaVexDatapostDocumentType.peppolorderresponse, "type=1");
+            string str = oc.QueryDocument(NorsaVexDatapostQueryType.Criteria, NorsaVexDatapostResponseType.JSON, NorsaVexDatapostDocumentType.peppolorderresponse, "type=1");
 
             try
             {

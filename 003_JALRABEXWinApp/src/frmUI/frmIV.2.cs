@@ -92,7 +92,7 @@ namespace JALRABEX.WinApp.frmUI
                 // If the import gave no rate, the rate for the currency on the invoice date goes
                 // into the text box only. BLdocu.nIVExchange is not changed. The import
                 // calculations below read txtExchange.Text, so they use this rate.
-                if (BLdocu.NullFlagGet(IV_ImportDCSchema.nIVExchange) == VALNOLIANullFlagsEnum.yes)
+                if (BLdocu.NullFlagGet(IV_ImportDCSchema.nIVExchange) == VALNOLIANullFlagsEnum.IsNull)
                 {
                     txtExchange.Text = JALRABEXUtility.getExchangeRate(BLdocu.sCurrencyCode, dtpDate.Value).ToString("#,##0.######");
                 }
@@ -198,15 +198,15 @@ namespace JALRABEX.WinApp.frmUI
                     // Product data fills the description, UOM and price only where the import left
                     // them null. It uses the rate now in txtExchange.
                     JALRABEXUtility.fillDetailWithProductInfo(grdDetail.Rows[i], chkInclusive.Checked, true, BLdocu.sCurrencyCode, JALRABEXConvert.ToDecimal(txtExchange.Text), dtpDate.Value,
-                                                           BLdocu.DtlList[i].NullFlagGet(IVDtl_ImportDCSchema.sIVDtlDescription) == VALNOLIANullFlagsEnum.yes,
-                                                           BLdocu.DtlList[i].NullFlagGet(IVDtl_ImportDCSchema.sIVDtlUOM) == VALNOLIANullFlagsEnum.yes,
-                                                           BLdocu.DtlList[i].NullFlagGet(IVDtl_ImportDCSchema.nIVDtlPrice) == VALNOLIANullFlagsEnum.yes, BLdocu.sBPCode);                    //计算 价格，折扣，金额，税值
+                                                           BLdocu.DtlList[i].NullFlagGet(IVDtl_ImportDCSchema.sIVDtlDescription) == VALNOLIANullFlagsEnum.IsNull,
+                                                           BLdocu.DtlList[i].NullFlagGet(IVDtl_ImportDCSchema.sIVDtlUOM) == VALNOLIANullFlagsEnum.IsNull,
+                                                           BLdocu.DtlList[i].NullFlagGet(IVDtl_ImportDCSchema.nIVDtlPrice) == VALNOLIANullFlagsEnum.IsNull, BLdocu.sBPCode);                    //计算 价格，折扣，金额，税值
                     // The price is worked out from the row only when the import gave no amount.
-                    if (BLdocu.DtlList[i].NullFlagGet(IVDtl_ImportDCSchema.nIVDtlAmount) == VALNOLIANullFlagsEnum.yes)
+                    if (BLdocu.DtlList[i].NullFlagGet(IVDtl_ImportDCSchema.nIVDtlAmount) == VALNOLIANullFlagsEnum.IsNull)
                         JALRABEXUtility.calculateDetailPrice(grdDetail.Rows[i], BLdocu.sCurrencyCode);
                     // Qty, then the T, A and L amounts are rebuilt only when the import gave no
                     // company-currency total. Otherwise the imported figures stand.
-                    if (BLdocu.DtlList[i].NullFlagGet(IVDtl_ImportDCSchema.nIVDtlATotal) == VALNOLIANullFlagsEnum.yes)
+                    if (BLdocu.DtlList[i].NullFlagGet(IVDtl_ImportDCSchema.nIVDtlATotal) == VALNOLIANullFlagsEnum.IsNull)
                     {
                         JALRABEXUtility.formatDetailQtyCell(grdDetail.Rows[i]); //计算Qty
                         JALRABEXUtility.calculateDetailT(grdDetail.Rows[i], BLdocu.sCurrencyCode, chkInclusive.Checked, grdDetail);

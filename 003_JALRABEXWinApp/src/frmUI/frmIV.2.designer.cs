@@ -412,7 +412,7 @@ namespace JALRABEX.WinApp.frmUI
                 oSetting.Load();
 
                 NorsaVexDatapost oPoster = new NorsaVexDatapost( oSetting.ApiKey, oSetting.ApiSecret );
-                string sResult = oPoster.QueryDocument(NorsaVexDatapostQueryType.received, NorsaVexDatapostResponseType.fully
+                string sResult = oPoster.QueryDocument(NorsaVexDatapostQueryType.Criteria, NorsaVexDatapostResponseType.JSON
                     , NorsaVexDatapostDocumentType.Invoice
                     , "type=2" );
                 JavaScriptSerializer js = new JavaScriptSerializer();

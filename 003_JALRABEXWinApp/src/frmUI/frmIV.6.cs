@@ -17,7 +17,7 @@ namespace JALRABEX.WinApp.frmUI
             JALRABEXPeppolSetting setting = new JALRABEXPeppolSetting();
             setting.Load();
             NorsaVexDatapost dp = new NorsaVexDatapost(setting.ApiKey, setting.ApiSecret);
-            string sDoc = dp.DownloadDocument(NorsaVexDatapostDocumentType.peppolorder, sNum, setting.PeppolId, true, NorsaVexDatapostNonPeppolState.Both);
+            string sDoc = dp.DownloadDocument(NorsaVexDatapostDocumentType.peppolorder, sNum, setting.PeppolId, true, NorsaVexDatapostNonPeppolState.Include);
 
             XmlDocument xDoc = new XmlDocument();
             // Turning off the resolver stops the parser from fetching DTDs or external entities

@@ -323,7 +323,7 @@ namespace JALRABEX.WinApp.frmUI
             oS.Load();
             NorsaVexDatapost oC = new NorsaVexDatapost(oS.ApiKey, oS.ApiSecret);
             // All invoice responses are fetched here and filtered by this invoice's number below.
-            string res = oC.QueryDocument(NorsaVexDatapostQueryType.ByType, NorsaVexDatapostResponseType.Production, NorsaVexDatapostDocumentType.Invoice, "type=2");
+            string res = oC.QueryDocument(NorsaVexDatapostQueryType.Criteria, NorsaVexDatapostResponseType.JSON, NorsaVexDatapostDocumentType.Invoice, "type=2");
             string result = "Sender: " + JALRABEXUtility.getBPName(JALRABEXCombobox.GetSelectedValueString(cboBP)) + " \n\n";
             result += "Date/Time\t\tCode\n";
             result += "-------------------------------------------------------------------------\n";

@@ -62,7 +62,7 @@ namespace JALRABEX.WinApp.frmUI
 
             // Admins see every company. Other users see only companies where one of their roles
             // holds menu code 'UAIPD'.
-            if (CurrentAccess.norsavexAccType == AccessTypeEnum.Admin)
+            if (CurrentAccess.norsavexAccType == CurrentAccess.NorsaVexAccountType.Admin)
                 sSQL = "SELECT sCompanyCode, sCompanyName FROM jalrabexCompany ORDER BY sCompanyCode";
             else
             {

@@ -167,7 +167,7 @@ namespace JALRABEX.WinApp.frmUI
                     cls.TransType = VALNOLIATransTypeEnum.Update;
                 else
                 {
-                    cls.TransType = VALNOLIATransTypeEnum.Add;
+                    cls.TransType = VALNOLIATransTypeEnum.Insert;
                     cls.sCompanyCode = CurrentAccess.sCompanyCode;
                     cls.sDocuType = JALRABEXCombobox.GetSelectedValueString(cboDocu);
                     cls.dtInsert_dt = JALRABEXDate.NowFormatted();
@@ -201,7 +201,7 @@ namespace JALRABEX.WinApp.frmUI
                         continue;
 
                     clsDtl = new ImportDtl(CurrentAccess.cnPublic);
-                    clsDtl.TransType = VALNOLIATransTypeEnum.Add;
+                    clsDtl.TransType = VALNOLIATransTypeEnum.Insert;
                     clsDtl.sCompanyCode = cls.sCompanyCode;
                     clsDtl.sDocuType = cls.sDocuType;
                     clsDtl.sImportFieldFrom = JALRABEXCombobox.GetSelectedValueString(dr.Cells["FieldFrom"]

@@ -510,7 +510,7 @@ namespace JALRABEX.WinApp.frmUI
                     BOreg.LoadByPK(CurrentId);
 
                     ItemDtl BOdtl = new ItemDtl(CurrentAccess.cnPublic);
-                    BOdtl.TransType = VALNOLIATransTypeEnum.ExecuteNonQuery;
+                    BOdtl.TransType = VALNOLIATransTypeEnum.Delete;
                     BOdtl.WhereFilter = ItemDtl.WhereFilters.ISCDWhereCustom;
                     BOdtl.VALNOLIAWhereCustom = " WHERE sItemCode = N'" + ("" + BOreg.sItemCode).Replace("'", "''") + "' AND sCompanyCode = '" + CurrentAccess.sCompanyCode + "'";
                     trans.Add(BOdtl);
@@ -518,7 +518,7 @@ namespace JALRABEX.WinApp.frmUI
                     if (!ParentContainChildExcludeCurrenet())
                     {
                         DeleteImageFromSQL();
-                        BOreg.TransType = VALNOLIATransTypeEnum.ExecuteNonQuery;
+                        BOreg.TransType = VALNOLIATransTypeEnum.Delete;
                         BOreg.WhereFilter = Item.WhereFilters.PrimaryKey;
                         trans.Add(BOreg);
                     }

@@ -239,7 +239,7 @@ namespace JALRABEX.WinApp.frmUI {
             if (FormShowType == FormShowTypeEnum.Import) {
                 // An imported record with no exchange rate gets the rate for its currency on the
                 // document date. A rate given in the import is kept.
-                if (BLdocu.NullFlagGet(IV_ImportDCSchema.nIVExchange) == VALNOLIANullFlagsEnum.Yes)
+                if (BLdocu.NullFlagGet(IV_ImportDCSchema.nIVExchange) == VALNOLIANullFlagsEnum.IsNull)
                     txtExchange.Text = JALRABEXUtility.getExchangeRate(BLdocu.sCurrencyCode, dtpDate.Value).ToString("#,##0.######");
             }
 
@@ -286,14 +286,14 @@ namespace JALRABEX.WinApp.frmUI {
                     // The null flags of the import record decide which fields
                     // fillDetailWithProductInfo fills from the item (description, UOM, price).
                     // Values supplied in the import file are kept.
-                    JALRABEXUtility.fillDetailWithProductInfo(dgr, chkInclusive.Checked, true, BLdocu.sCurrencyCode, txtExchange.Text.ToDecimal(), dtpDate.Value, ((IVBL.DtlBO)BLdocu.DtlList[i]).NullFlagGet(IVDtl_ImportDCSchema.sIVDtlDescription) == VALNOLIANullFlagsEnum.Yes, ((IVBL.DtlBO)BLdocu.DtlList[i]).NullFlagGet(IVDtl_ImportDCSchema.sIVDtlUOM) == VALNOLIANullFlagsEnum.Yes, ((IVBL.DtlBO)BLdocu.DtlList[i]).NullFlagGet(IVDtl_ImportDCSchema.nIVDtlPrice) == VALNOLIANullFlagsEnum.Yes, BLdocu.sBPCode);
+                    JALRABEXUtility.fillDetailWithProductInfo(dgr, chkInclusive.Checked, true, BLdocu.sCurrencyCode, txtExchange.Text.ToDecimal(), dtpDate.Value, ((IVBL.DtlBO)BLdocu.DtlList[i]).NullFlagGet(IVDtl_ImportDCSchema.sIVDtlDescription) == VALNOLIANullFlagsEnum.IsNull, ((IVBL.DtlBO)BLdocu.DtlList[i]).NullFlagGet(IVDtl_ImportDCSchema.sIVDtlUOM) == VALNOLIANullFlagsEnum.IsNull, ((IVBL.DtlBO)BLdocu.DtlList[i]).NullFlagGet(IVDtl_ImportDCSchema.nIVDtlPrice) == VALNOLIANullFlagsEnum.IsNull, BLdocu.sBPCode);
 
-                    if (((IVBL.DtlBO)BLdocu.DtlList[i]).NullFlagGet(IVDtl_ImportDCSchema.nIVDtlAmount) == VALNOLIANullFlagsEnum.Yes)
+                    if (((IVBL.DtlBO)BLdocu.DtlList[i]).NullFlagGet(IVDtl_ImportDCSchema.nIVDtlAmount) == VALNOLIANullFlagsEnum.IsNull)
                         JALRABEXUtility.calculateDetailPrice(dgr, BLdocu.sCurrencyCode);
 
                     // Line amounts are derived only when the import left the accounting total
                     // empty. The order T, then A, then L matches the edit path.
-                    if (((IVBL.DtlBO)BLdocu.DtlList[i]).NullFlagGet(IVDtl_ImportDCSchema.nIVDtlATotal) == VALNOLIANullFlagsEnum.Yes) {
+                    if (((IVBL.DtlBO)BLdocu.DtlList[i]).NullFlagGet(IVDtl_ImportDCSchema.nIVDtlATotal) == VALNOLIANullFlagsEnum.IsNull) {
                         JALRABEXUtility.calculateDetailT(dgr, BLdocu.sCurrencyCode, chkInclusive.Checked, grdDetail);
                         JALRABEXUtility.calculateDetailA(dgr, BLdocu.sCurrencyCode, txtExchange.Text.ToDecimal(), dtpDate.Value);
                         JALRABEXUtility.calculateDetailL(dgr, BLdocu.sCurrencyCode, dtpDate.Value);

@@ -746,7 +746,7 @@ namespace JALRABEX.WinApp.frmUI
 			
 			NorsaVexDatapost api = new NorsaVexDatapost(Setting.ApiKey, Setting.ApiSecret);
 			
-			string status = api.SentDocument(NorsaVexDatapostDocumentType.PettyCash, uuid, CurrentAccess.sPeppolInvoice);
+			string status = api.SentDocument(NorsaVexDatapostDocumentType.peppolpurchaseinvoice, uuid, CurrentAccess.sPeppolInvoice);
 			// The status time is UTC plus a fixed eight hours, not the machine's local time.
 			JALRABEXPeppolDocu.SaveStatus("PC", BLdocu.sPCNum, "Invoice", uuid, DateTime.UtcNow.AddHours(8).ToString("yyyy-MM-dd HH:mm:ss"), status);
 			

@@ -405,7 +405,7 @@ namespace JALRABEX.WinApp.frmUI
             ps.Load();
             NorsaVexDatapost odp = new NorsaVexDatapost(ps.ApiKey, ps.ApiSecret);
             // The returned string is recorded unchanged in both the status and the C5 log.
-            string rs = odp.SentDocument(NorsaVexDatapostDocumentType.payment, sDocUUID, CurrentAccess.sPeppolInvoice);
+            string rs = odp.SentDocument(NorsaVexDatapostDocumentType.peppolpurchaseinvoice, sDocUUID, CurrentAccess.sPeppolInvoice);
             // The time is UTC plus a fixed 8 hours. A send at 23:00 UTC is stored as 07:00 the
             // next day.
             JALRABEXPeppolDocu.SaveStatus("PV", BLdocu.sRPNum, "Invoice", sDocUUID, DateTime.UtcNow.AddHours(8).ToString("yyyy-MM-dd HH:mm:ss"), rs);

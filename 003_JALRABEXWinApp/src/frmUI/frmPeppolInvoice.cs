@@ -78,7 +78,7 @@ namespace JALRABEX.WinApp.frmUI
 
             NorsaVexDatapost ocd = new NorsaVexDatapost(ps.ApiKey, ps.ApiSecret);
 
-            string qryresult = ocd.QueryDocument(NorsaVexDatapostQueryType.Receiver, NorsaVexDatapostResponseType.JSON, NorsaVexDatapostDocumentType.Invoice, "type=2&nonPeppol=Exclude");
+            string qryresult = ocd.QueryDocument(NorsaVexDatapostQueryType.Criteria, NorsaVexDatapostResponseType.JSON, NorsaVexDatapostDocumentType.Invoice, "type=2&nonPeppol=Exclude");
 
             // Only parsing and grid filling are inside the try. An exception from the
             // QueryDocument call above propagates to the click handler.
@@ -131,7 +131,7 @@ namespace JALRABEX.WinApp.frmUI
         {
             NorsaVexDatapost ocd = new NorsaVexDatapost(ps.ApiKey, ps.ApiSecret);
 
-            string qryresult = ocd.QueryDocument(NorsaVexDatapostQueryType.Receiver, NorsaVexDatapostResponseType.JSON, NorsaVexDatapostDocumentType.CreditNote, "type=2&nonPeppol=Exclude");
+            string qryresult = ocd.QueryDocument(NorsaVexDatapostQueryType.Criteria, NorsaVexDatapostResponseType.JSON, NorsaVexDatapostDocumentType.CreditNote, "type=2&nonPeppol=Exclude");
 
             try
             {
@@ -175,7 +175,7 @@ namespace JALRABEX.WinApp.frmUI
 
             // type=1 pairs with the Sent titles and type=2 with the Receive titles. Both sent and
             // received queries pass NorsaVexDatapostQueryType.Receiver.
-            string qryresult = ocd.QueryDocument(NorsaVexDatapostQueryType.Receiver, NorsaVexDatapostResponseType.JSON, NorsaVexDatapostDocumentType.Invoice, "type=1");
+            string qryresult = ocd.QueryDocument(NorsaVexDatapostQueryType.Criteria, NorsaVexDatapostResponseType.JSON, NorsaVexDatapostDocumentType.Invoice, "type=1");
 
             try
             {
@@ -223,7 +223,7 @@ namespace JALRABEX.WinApp.frmUI
 
             NorsaVexDatapost ocd = new NorsaVexDatapost(ps.ApiKey, ps.ApiSecret);
 
-            string qryresult = ocd.QueryDocument(NorsaVexDatapostQueryType.Receiver, NorsaVexDatapostResponseType.JSON, NorsaVexDatapostDocumentType.CreditNote, "type=1&nonPeppol=Exclude");
+            string qryresult = ocd.QueryDocument(NorsaVexDatapostQueryType.Criteria, NorsaVexDatapostResponseType.JSON, NorsaVexDatapostDocumentType.CreditNote, "type=1&nonPeppol=Exclude");
 
             try
             {
@@ -269,7 +269,7 @@ namespace JALRABEX.WinApp.frmUI
 
             NorsaVexDatapost ocd = new NorsaVexDatapost(ps.ApiKey, ps.ApiSecret);
 
-            string qryresult = ocd.QueryDocument(NorsaVexDatapostQueryType.Receiver, NorsaVexDatapostResponseType.JSON, NorsaVexDatapostDocumentType.peppolorder, "type=2");
+            string qryresult = ocd.QueryDocument(NorsaVexDatapostQueryType.Criteria, NorsaVexDatapostResponseType.JSON, NorsaVexDatapostDocumentType.peppolorder, "type=2");
 
             try
             {

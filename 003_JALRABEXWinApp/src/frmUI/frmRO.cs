@@ -203,7 +203,7 @@ namespace JALRABEX.WinApp.frmUI
             bool bDuplicate = false;
             string sDocLayoutCode = "";
 
-            reportViewer.IsPrint = true;
+            setReportViewerPrint(true);
             DataSet dsDetail;
             List<string> sHeader;
             string sCurrency;
@@ -243,7 +243,7 @@ namespace JALRABEX.WinApp.frmUI
                 // Unposted documents (isPrintLH true) get no print history and cannot be printed
                 // from the viewer.
                 HasHistory = !boRO.isPrintLH;
-                reportViewer.IsPrint = !boRO.isPrintLH;
+                setReportViewerPrint(!boRO.isPrintLH);
 
                 JALRABEXReportTemplateWriter.LoadReportDocument(
                     "RO",
@@ -1798,7 +1798,7 @@ namespace JALRABEX.WinApp.frmUI
 
             bool isContract = false;
             PO p = new PO(CurrentAccess.cnPublic);
-            p.WhereFilter = PODCSchema.AllFilter;
+            p.WhereFilter = PODC.WhereFilters.ISCDWhereCustom;
             p.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + sqlText(CurrentAccess.sCompanyCode) +
                 "' AND sPONum = '" + sqlText(sPONum) + "' ";
             p.Open(false);

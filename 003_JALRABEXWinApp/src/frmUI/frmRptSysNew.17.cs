@@ -489,7 +489,7 @@ namespace JALRABEX.WinApp.frmUI
                 // The copy's editability comes from the current access level, not from the
                 // source's IsFullControl. Read access gives a copy whose Remark and Description
                 // are read-only.
-                vPaperSize.IsFullControl = CurrentAccess.norsavexAccType != JALRABEXAccessType.Read;
+                vPaperSize.IsFullControl = CurrentAccess.norsavexAccType != CurrentAccess.NorsaVexAccountType.Customer;
                 // Values pass through the rounding getters, so the copy holds two decimals. For
                 // example, 10.456 becomes 10.46, and 0.125 becomes 0.12 because Math.Round rounds
                 // halves to even. Code, Name, Type, the images, body columns, zoom and IsNoBody

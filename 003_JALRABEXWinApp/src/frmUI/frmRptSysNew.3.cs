@@ -369,7 +369,7 @@ namespace JALRABEX.WinApp.frmUI
                 frmRptSysNew.PaperSize paperSize = (frmRptSysNew.PaperSize)pnlPaper.Tag;
                 string stringMetaHeader = GetStringMetaHeader();
                 string stringMetaFooter = GetStringMetaFooter();
-                System.Collections.IEnumerator enumerator = dgvView.Rows.GetEnumerator();
+                System.Collections.IEnumerator enumerator = ((System.Collections.IEnumerable)dgvView.Rows).GetEnumerator();
                 while (enumerator.MoveNext())
                 {
                     DataGridViewRow dataGridViewRow = (DataGridViewRow)enumerator.Current;

@@ -163,7 +163,7 @@ namespace JALRABEX.WinApp.frmUI
         {
             PaperSize mPaperSize = new PaperSize();
             // Full control goes to every access type except User.
-            mPaperSize.IsFullControl = (JALRABEX.Utility.CurrentAccess.norsavexAccType != JALRABEXAccessType.User) ? true : false;
+            mPaperSize.IsFullControl = (JALRABEX.Utility.CurrentAccess.norsavexAccType != CurrentAccess.NorsaVexAccountType.Customer) ? true : false;
             mPaperSize.Type = "CUSTOM2";
             pnlPaper.Tag = mPaperSize;
         }
@@ -318,7 +318,7 @@ namespace JALRABEX.WinApp.frmUI
             // previous layout. It is stored back into pnlPaper.Tag before ChangeDisaplyByPaperSize
             // runs.
             mPaperSize = new PaperSize();
-            mPaperSize.IsFullControl = (JALRABEX.Utility.CurrentAccess.norsavexAccType != JALRABEXAccessType.User);
+            mPaperSize.IsFullControl = (JALRABEX.Utility.CurrentAccess.norsavexAccType != CurrentAccess.NorsaVexAccountType.Customer);
             mPaperSize.Code = string.Empty;
             mPaperSize.Type = "CUSTOM2";
             mPaperSize.Name = string.Empty;

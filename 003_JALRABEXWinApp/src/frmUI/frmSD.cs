@@ -903,7 +903,7 @@ namespace JALRABEX.WinApp.frmUI
             JALRABEXPeppolSetting ops = new JALRABEXPeppolSetting();
             ops.Load();
             NorsaVexDatapost odp = new NorsaVexDatapost(ops.ApiKey, ops.ApiSecret);
-            string strResult = odp.SentDocument(NorsaVexDatapostDocumentType.SupplierDebitNotes, sUid, CurrentAccess.sPeppolInvoice);
+            string strResult = odp.SentDocument(NorsaVexDatapostDocumentType.peppolpurchaseinvoice, sUid, CurrentAccess.sPeppolInvoice);
             // The status time is UTC moved forward eight hours, e.g. 01:30 UTC is stored as 09:30.
             JALRABEXPeppolDocu.SaveStatus("SD", BLdocu.sCDNum, "DebitNote", sUid, DateTime.UtcNow.AddHours(8).ToString("yyyy-MM-dd HH:mm:ss"), strResult);
             JALRABEXUtility.insertC5Log("SD", BLdocu.sCDNum, strResult);

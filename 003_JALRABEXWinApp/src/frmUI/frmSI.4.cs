@@ -150,7 +150,7 @@ namespace JALRABEX.WinApp.frmUI
             NorsaVexDatapost API = new NorsaVexDatapost(AP.ApiKey, AP.ApiSecret);
             // The returned hash is stored both in the send status, keyed by invoice number, and in
             // the log, keyed by reference.
-            string Hash = API.SentDocument(NorsaVexDatapostDocumentType.SIV, uuid_document, CurrentAccess.sPeppolInvoice);
+            string Hash = API.SentDocument(NorsaVexDatapostDocumentType.peppolpurchaseinvoice, uuid_document, CurrentAccess.sPeppolInvoice);
 
             // UtcNow plus 8 hours gives a fixed UTC+8 time whatever the machine's time zone is.
             // For example, 02:00 UTC is recorded as 10:00.

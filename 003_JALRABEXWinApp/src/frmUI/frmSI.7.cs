@@ -145,7 +145,7 @@ namespace JALRABEX.WinApp.frmUI
             NorsaVexDatapost oi = new NorsaVexDatapost(setting.ApiKey, setting.ApiSecret);
             // This query runs outside the try, so a failure here reaches the caller.
             // UpdateResponse catches it.
-            string response = oi.QueryDocument(NorsaVexDatapostQueryType.RECEIVED_BY_REFERENCE_NO, NorsaVexDatapostResponseType.JSON_FULL_30DAYS, NorsaVexDatapostDocumentType.peppolinvoiceresponse, "type=1");   
+            string response = oi.QueryDocument(NorsaVexDatapostQueryType.Criteria, NorsaVexDatapostResponseType.JSON, NorsaVexDatapostDocumentType.peppolinvoiceresponse, "type=1");   
 
             try
             {

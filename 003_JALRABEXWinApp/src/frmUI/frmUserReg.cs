@@ -52,7 +52,7 @@ namespace JALRABEX.WinApp.frmUI
 
             Role BOopt = new Role(CurrentAccess.cnPublic);
 
-            BOopt.SelectFilter = Role.SelectFilters.None;
+            BOopt.SelectFilter = Role.SelectFilters.All;
             BOopt.WhereFilter = Role.WhereFilters.None;
             //Check if got license to access SAM and F5SUBMIT Module
             if(!JALRABEXLicenseClient.LicenseData.hasF5SubmitModule && !CurrentAccess.isSAM)

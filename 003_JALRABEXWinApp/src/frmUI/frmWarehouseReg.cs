@@ -111,9 +111,9 @@ namespace JALRABEX.WinApp.frmUI
             int i;
             Location BOlocation = new Location(CurrentAccess.cnPublic);
             BOlocation.sWarehouseCode = BOreg.sWarehouseCode;
-            BOlocation.WhereFilter = Location.WhereFilters.filterWarehouseCode;
+            BOlocation.WhereFilter = LocationDC.WhereFilters.sWarehouseCode;
             // The default order is cleared so the custom order by location code applies.
-            BOlocation.OrderByFilter = Location.OrderByFilters.none; // clear default Order By
+            BOlocation.OrderByFilter = LocationDC.OrderByFilters.VALNOLIAOrderByCustom; // clear default Order By
             BOlocation.VALNOLIAOrderByCustom = " sLocationCode ";
             BOlocation.Open(false);
             while (BOlocation.Read())
@@ -249,7 +249,7 @@ namespace JALRABEX.WinApp.frmUI
                     Location BOD1 = new Location(CurrentAccess.cnPublic);
                     BOD1.TransType = VALNOLIATransTypeEnum.Delete;
                     BOD1.sWarehouseCode = BOreg.sWarehouseCode;
-                    BOD1.WhereFilter = Location.WhereFilters.filterWarehouseCode;
+                    BOD1.WhereFilter = LocationDC.WhereFilters.sWarehouseCode;
                     // Locations are queued ahead of the warehouse, so they are removed first
                     // within the same transaction.
                     BOCol.Add(BOD1);
@@ -329,7 +329,7 @@ namespace JALRABEX.WinApp.frmUI
                 BOCol.Add(BOreg);
 
                 Location BOLocation = new Location(CurrentAccess.cnPublic);
-                BOLocation.WhereFilter = Location.WhereFilters.filterWarehouseCode;
+                BOLocation.WhereFilter = LocationDC.WhereFilters.sWarehouseCode;
                 BOLocation.sWarehouseCode = BOreg.sWarehouseCode;
                 BOLocation.Open(false);
                 // Every stored location is queued for deletion before the form's list is added.
@@ -345,13 +345,13 @@ namespace JALRABEX.WinApp.frmUI
                 // none get the primary-key filter. The reader at 306 used the warehouse-code
                 // filter, which matches every location of the warehouse.
                 for (int idx = 0; idx < BOCol.Count; idx++)
-                    if (BOCol.get_Item(idx).TransType == VALNOLIATransTypeEnum.DELETEINSERT
+                    if (BOCol.get_Item(idx).TransType == VALNOLIATransTypeEnum.DeleteZeroRecsOK
                         || BOCol.get_Item(idx).TransType == VALNOLIATransTypeEnum.Delete
                         || BOCol.get_Item(idx).TransType == VALNOLIATransTypeEnum.Update
-                        || BOCol.get_Item(idx).TransType == VALNOLIATransTypeEnum.NONE)
+                        || BOCol.get_Item(idx).TransType == VALNOLIATransTypeEnum.UpdateZeroRecsOK)
                     {
                         if (BOCol.get_Item(idx) is Location)
-                            ((Location)BOCol.get_Item(idx)).WhereFilter = Location.WhereFilters.filterPK;
+                            ((Location)BOCol.get_Item(idx)).WhereFilter = LocationDC.WhereFilters.PrimaryKey;
                     }
                 // The transaction runs and is logged only when the master or its locations differ
                 // from the database. Otherwise nothing is written, but the caches are still
@@ -393,7 +393,7 @@ namespace JALRABEX.WinApp.frmUI
                 return;
             Location BOlocation = new Location(CurrentAccess.cnPublic);
             BOlocation.sWarehouseCode = BO.sWarehouseCode;
-            BOlocation.WhereFilter = Location.WhereFilters.filterWarehouseCode;
+            BOlocation.WhereFilter = LocationDC.WhereFilters.sWarehouseCode;
             BOlocation.Open(false);
             // Location rows are logged under the combined table name with the warehouse code as
             // key.
@@ -419,7 +419,7 @@ namespace JALRABEX.WinApp.frmUI
                 bool blnChk = false;
                 Location BOlocation = new Location(CurrentAccess.cnPublic);
                 BOlocation.sWarehouseCode = BOreg.sWarehouseCode;
-                BOlocation.WhereFilter = Location.WhereFilters.filterCustomWhere;
+                BOlocation.WhereFilter = LocationDC.WhereFilters.sWarehouseCode;
                 BOlocation.Open(false);
 
                 // A differing count means a location was added or removed, so no row-by-row check
