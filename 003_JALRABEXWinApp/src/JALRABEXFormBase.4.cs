@@ -489,8 +489,8 @@ namespace JALRABEX.WinApp
             else if (sImportType == "CN" && JALRABEXUtility.ValidateAddon("IMP_GL_AL")) ImportCN();
             else if (sImportType == "DN" && JALRABEXUtility.ValidateAddon("IMP_GL_AL")) ImportDN();
             else if (sImportType == "IV" && JALRABEXUtility.ValidateAddon("IMP_IV_BK")) ImportIV_BKK();
-            else if (sImportType == "IV" && CurrentAccess.norsavexAccType != CurrentAccess.NorsaVexAccountType.None) ImportIV();
-            else if (sImportType == "SI" && CurrentAccess.norsavexAccType != CurrentAccess.NorsaVexAccountType.None) ImportSI();
+            else if (sImportType == "IV" && CurrentAccess.norsavexAccType != CurrentAccess.NorsaVexAccountType.Customer) ImportIV();
+            else if (sImportType == "SI" && CurrentAccess.norsavexAccType != CurrentAccess.NorsaVexAccountType.Customer) ImportSI();
             else if (sImportType == "BP" && JALRABEXUtility.ValidateAddon("IMP_BP_CV")) ImportBPCSV();
         }
 

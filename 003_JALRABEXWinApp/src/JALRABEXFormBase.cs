@@ -752,7 +752,7 @@ namespace JALRABEX.WinApp
                     btnImport.Visible = true;
                 else if (Utility.JALRABEXUtility.ValidateAddon("IMP_IV_BK"))
                     btnImport.Visible = true;
-                else if (Utility.CurrentAccess.norsavexAccType != Utility.OptimiserConnectionInfo.eAccountingType.None)
+                else if (Utility.CurrentAccess.norsavexAccType != Utility.CurrentAccess.NorsaVexAccountType.Customer)
                     btnImport.Visible = true;
                 else
                     btnImport.Visible = false;
@@ -826,8 +826,8 @@ namespace JALRABEX.WinApp
 
             chkHistory.Visible = bShowHistory;
             // The bulk and single import buttons appear only when an accounting type is linked.
-            btnImportAll.Visible = Utility.CurrentAccess.norsavexAccType != Utility.OptimiserConnectionInfo.eAccountingType.None;
-            btnImportSingle.Visible = Utility.CurrentAccess.norsavexAccType != Utility.OptimiserConnectionInfo.eAccountingType.None;
+            btnImportAll.Visible = Utility.CurrentAccess.norsavexAccType != Utility.CurrentAccess.NorsaVexAccountType.Customer;
+            btnImportSingle.Visible = Utility.CurrentAccess.norsavexAccType != Utility.CurrentAccess.NorsaVexAccountType.Customer;
             bShowGLBtn = bShowGL;
             bEnableCopyBtn = bEnableCopy;
         }
