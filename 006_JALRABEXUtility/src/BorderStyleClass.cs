@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using System.Windows.Controls;
 namespace JALRABEX.Utility
 {
     /// <summary>

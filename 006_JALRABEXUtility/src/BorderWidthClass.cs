@@ -1,8 +1,6 @@
 using System;
 using System.ComponentModel;
-using System.DCBorderDesignHelpers;
 using System.Drawing.Design;
-using System.Windows.Controls;
 using System.Windows;
 using System.Globalization;
 using System.Text.RegularExpressions;

@@ -15,7 +15,7 @@ namespace JALRABEX.Utility
     public class CurrentAccess
     {
         /// <summary>
-        /// Setting the user id also pushes it to ISCDUtility so both stay in step. Assign this
+        /// Setting the user id also pushes it to VALNOLIAUtility so both stay in step. Assign this
         /// property rather than the private field.
         /// </summary>
         public static int iUserId
@@ -23,7 +23,7 @@ namespace JALRABEX.Utility
             set
             {
                 UserId = value;
-                ISCDUtility.iUserId = value;
+                VALNOLIAUtility.iUserId = value;
             }
             get
             {

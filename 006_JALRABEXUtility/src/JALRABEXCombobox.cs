@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace JALRABEX.Utility
 {
-    public class JALRABEXCombobox
+    public static class JALRABEXCombobox
     {
         public enum ComboSortTypeEnum
         {
@@ -20,7 +20,7 @@ namespace JALRABEX.Utility
                 return ComboSortTypeEnum.Code;
         }
 
-        public static int GetSelectedValue(ComboBox cbo)
+        public static int GetSelectedValue(this ComboBox cbo)
         {
             // Returns -1 when nothing is selected; the items must be JALRABEXListItem or the cast
             // throws.
@@ -30,7 +30,7 @@ namespace JALRABEX.Utility
                 return (((JALRABEXListItem)cbo.SelectedItem)).Value;
         }
 
-        public static string GetSelectedValueString(ComboBox cbo)
+        public static string GetSelectedValueString(this ComboBox cbo)
         {
             if (cbo.SelectedItem == null || cbo.SelectedIndex == -1)
                 return "";
@@ -38,7 +38,7 @@ namespace JALRABEX.Utility
                 return (((JALRABEXListItemString)cbo.SelectedItem)).Value;
         }
 
-        public static string GetSelectedText(ComboBox cbo)
+        public static string GetSelectedText(this ComboBox cbo)
         {
             if (cbo.SelectedItem == null || cbo.SelectedIndex == -1)
                 return "";
@@ -57,7 +57,7 @@ namespace JALRABEX.Utility
             }
         }
 
-        public static void SetSelectedValue(ComboBox cbo, int Value)
+        public static void SetSelectedValue(this ComboBox cbo, int Value)
         {
             JALRABEXListItem item;
             // Every item must be a JALRABEXListItem or the cast throws. The first match wins, and
@@ -74,7 +74,7 @@ namespace JALRABEX.Utility
             NullValue(cbo);
         }
 
-        public static void SetSelectedValue(ComboBox cbo, string Value)
+        public static void SetSelectedValue(this ComboBox cbo, string Value)
         {
             JALRABEXListItemString item;
             for (int iLoop = 0; iLoop < cbo.Items.Count; iLoop++)
@@ -92,7 +92,7 @@ namespace JALRABEX.Utility
             NullValue(cbo);
         }
 
-        public static void SetSelectedIndex(ComboBox cbo, int Index)
+        public static void SetSelectedIndex(this ComboBox cbo, int Index)
         {
             try
             {
@@ -106,7 +106,7 @@ namespace JALRABEX.Utility
             }
         }
 
-        public static void NullValue(ComboBox cbo)
+        public static void NullValue(this ComboBox cbo)
         {
             // Clearing Text as well as the index leaves an editable combo blank.
             cbo.SelectedIndex = -1;
@@ -114,12 +114,12 @@ namespace JALRABEX.Utility
         }
         
         #region ComboBox get value from DataGridViewCustomColumn
-        public static string GetSelectedValueString(DataGridViewCustomColumn.ccComboBoxCell cbo)
+        public static string GetSelectedValueString(this DataGridViewCustomColumn.ccComboBoxCell cbo)
         {
             return cbo.KeyValue;
         }
 
-        public static string GetSelectedText(DataGridViewCustomColumn.ccComboBoxCell cbo)
+        public static string GetSelectedText(this DataGridViewCustomColumn.ccComboBoxCell cbo)
         {
             if (cbo.Value == null)
                 return "";
@@ -127,20 +127,37 @@ namespace JALRABEX.Utility
                 return cbo.Value.ToString();
         }
 
-        public static void SetSelectedValue(DataGridViewCustomColumn.ccComboBoxCell cbo, string Value)
+        public static void SetSelectedValue(this DataGridViewCustomColumn.ccComboBoxCell cbo, string Value)
         {
             cbo.KeyValue = Value;
         }
 
-        public static void SetSelectedValue(DataGridViewCustomColumn.ccComboBoxCell cbo, string Value,string Text)
+        public static void SetSelectedValue(this DataGridViewCustomColumn.ccComboBoxCell cbo, string Value,string Text)
         {
             cbo.KeyValue = Value;
             cbo.Value = Text;
         }
 
-        public static void NullValue(DataGridViewCustomColumn.ccComboBoxCell cbo)
+        public static void NullValue(this DataGridViewCustomColumn.ccComboBoxCell cbo)
         {
             cbo.SetToNull();
+        }
+
+        // Callers pass row.Cells["x"] of a ccComboBoxColumn; these hand the cell on as the
+        // ccComboBoxCell it is.
+        public static string GetSelectedValueString(this DataGridViewCell cbo)
+        {
+            return GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)cbo);
+        }
+
+        public static void SetSelectedValue(this DataGridViewCell cbo, string Value)
+        {
+            SetSelectedValue((DataGridViewCustomColumn.ccComboBoxCell)cbo, Value);
+        }
+
+        public static void NullValue(this DataGridViewCell cbo)
+        {
+            NullValue((DataGridViewCustomColumn.ccComboBoxCell)cbo);
         }
         #endregion
     }

@@ -10,12 +10,12 @@ namespace JALRABEX.Utility
     /// Static helpers that turn loose input into values, escape search text, render text to bitmaps
     /// and spell out amounts in words.
     /// </summary>
-    public class JALRABEXConvert
+    public static class JALRABEXConvert
     {
         /// <summary>
         /// Returns false when the input cannot be converted.
         /// </summary>
-        public static bool ToBoolean(object sInput)
+        public static bool ToBoolean(this object sInput)
         {
             try
             {
@@ -27,7 +27,7 @@ namespace JALRABEX.Utility
             }
         }
 
-        public static bool ToBoolean(object sInput, bool bBool)
+        public static bool ToBoolean(this object sInput, bool bBool)
         {
             try
             {
@@ -43,7 +43,7 @@ namespace JALRABEX.Utility
         /// Input goes through ToDecimal first, so "1,234.6" is accepted and rounded before
         /// narrowing; anything that fails, including overflow past the Int32 range, gives 0.
         /// </summary>
-        public static int ToInt32(object sInput)
+        public static int ToInt32(this object sInput)
         {
             try
             {
@@ -59,7 +59,7 @@ namespace JALRABEX.Utility
         /// Clamps the result up to iMin; since unparsable input becomes 0, it returns iMin whenever
         /// iMin is greater than 0.
         /// </summary>
-        public static int ToInt32(object sInput,int iMin)
+        public static int ToInt32(this object sInput,int iMin)
         {
             try
             {
@@ -78,7 +78,7 @@ namespace JALRABEX.Utility
         /// Accepts accounting-style text: commas are dropped and "(12.50)" becomes -12.50. Null or
         /// unparsable input gives 0.
         /// </summary>
-        public static decimal ToDecimal(object sInput)
+        public static decimal ToDecimal(this object sInput)
         {
             try
             {
@@ -97,7 +97,7 @@ namespace JALRABEX.Utility
             }
         }
 
-        public static float ToFloat(object sInput)
+        public static float ToFloat(this object sInput)
         {
             try
             {
@@ -109,7 +109,7 @@ namespace JALRABEX.Utility
             }
         }
 
-        public static DateTime ToDateTime(object sInput)
+        public static DateTime ToDateTime(this object sInput)
         {
             try
             {
@@ -122,6 +122,14 @@ namespace JALRABEX.Utility
             {
                 return new DateTime(1900, 1, 1);
             }
+        }
+
+        /// <summary>
+        /// Null gives "" (DBNull already prints as "").
+        /// </summary>
+        public static string ToString(object sInput)
+        {
+            return sInput == null ? "" : sInput.ToString();
         }
 
         /// <summary>

@@ -18,7 +18,7 @@ namespace JALRABEX.Utility
             // object are not queued.
             updateList.Add(new T());
             JALRABEXUtility.CloneDCObj(dObj, updateList[updateList.Count - 1]);
-            updateList[updateList.Count - 1].TransType = ISCDTransTypeEnum.ctDelete;
+            updateList[updateList.Count - 1].TransType = VALNOLIATransTypeEnum.Delete;
         }
 
         public void DeleteList(List<T> dList)
@@ -27,7 +27,7 @@ namespace JALRABEX.Utility
             {
                 updateList.Add(new T());
                 JALRABEXUtility.CloneDCObj(dList[i], updateList[updateList.Count - 1]);
-                updateList[updateList.Count - 1].TransType = ISCDTransTypeEnum.ctDelete;
+                updateList[updateList.Count - 1].TransType = VALNOLIATransTypeEnum.Delete;
             }
         }
 
@@ -50,7 +50,7 @@ namespace JALRABEX.Utility
         /// An added record whose key matches a queued delete turns that delete into an update. Each
         /// delete is matched at most once, and added records with no match are queued as new.
         /// </summary>
-        public void UpdateTransaction(ISCDTransaction tran, params string[] sKeyField)
+        public void UpdateTransaction(VALNOLIATransaction tran, params string[] sKeyField)
         {
             //get update obj
             for (int i = 0; i < addList.Count; i++)
@@ -60,11 +60,11 @@ namespace JALRABEX.Utility
                 {
                     // Only deletes are candidates; a delete already converted to an update is not
                     // matched again.
-                    if (updateList[j].TransType == ISCDTransTypeEnum.ctDelete && //only same object be delete and can replace the current status into update
+                    if (updateList[j].TransType == VALNOLIATransTypeEnum.Delete && //only same object be delete and can replace the current status into update
                         JALRABEXUtility.isSameKey(addList[i], updateList[j], sKeyField))
                     {
                         JALRABEXUtility.UpdateDCObj(addList[i], updateList[j]);
-                        updateList[j].TransType = ISCDTransTypeEnum.ctUpdate;
+                        updateList[j].TransType = VALNOLIATransTypeEnum.Update;
                         bNew = true;
                         break;
                     }
@@ -73,7 +73,7 @@ namespace JALRABEX.Utility
                 {
                     updateList.Add(new T());
                     JALRABEXUtility.CloneDCObj(addList[i], updateList[updateList.Count - 1]);
-                    updateList[updateList.Count - 1].TransType = ISCDTransTypeEnum.ctNew;
+                    updateList[updateList.Count - 1].TransType = VALNOLIATransTypeEnum.Insert;
                 }
             }
 

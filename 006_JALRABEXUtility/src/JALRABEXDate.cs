@@ -1,7 +1,7 @@
 using System;
 namespace JALRABEX.Utility
 {
-    public class JALRABEXDate
+    public static class JALRABEXDate
     {
         // String format to compatible with Database Date
         public const string DBDateFormat = "yyyy-MM-dd";
@@ -101,7 +101,7 @@ namespace JALRABEX.Utility
             return new DateTime(Value.Year,Value.Month,1);
         }
         
-        public static DateTime MonthEnd(DateTime Value)
+        public static DateTime MonthEnd(this DateTime Value)
         {
             DateTime start = MonthStart(Value);
             // Day 1 plus one month minus one day handles month lengths and leap years, e.g. Feb

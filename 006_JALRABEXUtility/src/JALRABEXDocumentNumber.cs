@@ -103,13 +103,13 @@ namespace JALRABEX.Utility
         /// Adds one "Default" numbering per document type to the caller's transaction. Nothing is
         /// saved until the caller commits it.
         /// </summary>
-        public static void insertNewCompanyRunningNum(ISCDTransaction tran, string sCompany)
+        public static void insertNewCompanyRunningNum(VALNOLIATransaction tran, string sCompany)
         {
             string[] sArr = { "QO", "DO", "PI", "IV", "DN", "CN", "RV", "PO", "RO", "SI", "SD", "SC", "PV", "PC", "JE", "SA" };
             foreach (string s in sArr)
             {
                 DocuNum docuNum = new DocuNum(CurrentAccess.cnPublic);
-                docuNum.TransType = ISCDTransTypeEnum.Add;
+                docuNum.TransType = VALNOLIATransTypeEnum.Insert;
                 docuNum.sCompanyCode = sCompany;
                 docuNum.sNumType = s;
                 docuNum.sNumName = "Default";

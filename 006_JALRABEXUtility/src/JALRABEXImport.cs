@@ -1,7 +1,6 @@
 using JALRABEX.BusinessLayer;
 using System;
 using System.Data;
-using System.Windows.Controls;
 using System.Windows.Forms;
 
 namespace JALRABEX.Utility

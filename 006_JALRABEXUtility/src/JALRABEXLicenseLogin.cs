@@ -59,7 +59,7 @@ namespace JALRABEX.Utility
                 if (iVal > 0) return false;
                 
                 //Update the current record
-                sLoginDate = JALRABEXConvert.ToDateTime(JALRABEX.BusinessLayer.ISCDUtility.ExecuteScalar("SELECT login_time FROM sys.dm_exec_sessions WHERE session_id = @@SPID",CurrentAccess.cnPublic)).ToString("yyyy-MM-dd HH:mm:ss.fff");
+                sLoginDate = JALRABEXConvert.ToDateTime(JALRABEX.BusinessLayer.VALNOLIAUtility.ExecuteScalar("SELECT login_time FROM sys.dm_exec_sessions WHERE session_id = @@SPID",CurrentAccess.cnPublic)).ToString("yyyy-MM-dd HH:mm:ss.fff");
 
                 sSQL = "UPDATE jalrabexCurrentLogin SET dtLastLogin = @LoginDate";
                 sSQL += Environment .NewLine + ", sPCID = @PCID";

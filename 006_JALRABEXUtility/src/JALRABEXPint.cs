@@ -16,10 +16,10 @@ namespace JALRABEX.Utility
     public class JALRABEXPint
     {
         protected Company c;
-        protected string sPrefix_cac = "cac";
-        protected string sPrefix_cbc = "cbc";
-        protected string sNamespace_cac = "urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2";
-        protected string sNamespace_cbc = "urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2";
+        protected static string sPrefix_cac = "cac";
+        protected static string sPrefix_cbc = "cbc";
+        protected static string sNamespace_cac = "urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2";
+        protected static string sNamespace_cbc = "urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2";
 
         protected string getItemCode()
         {
@@ -506,14 +506,15 @@ namespace JALRABEX.Utility
         }
 
         //Basic
-        protected void AddElement(XmlDocument xml,XmlElement xeParent,string name,string value,string attName,string attValue)
+        protected XmlElement AddElement(XmlDocument xml,XmlElement xeParent,string name,string value,string attName = "",string attValue = "")
         {
-            if (value == "") return;
+            if (value == "") return null;
             XmlElement xe = xml.CreateElement(sPrefix_cbc, name, sNamespace_cbc);
             if (attName != "")
                 xe.SetAttribute(attName,attValue);
             xe.InnerText = value;
             xeParent.AppendChild(xe);
+            return xe;
         }
 
         /// <summary>

@@ -157,7 +157,7 @@ namespace JALRABEX.Utility
             string sBuyerName = "", sSellerName = "", sUUID = "";
             bool bIsSelfBilled = false;
             // Unpacks the stored PEPPOL data. Only sUUID is written to the document.
-            GetPeppolData(iv.sPeppolData, out sBuyerPEPPOL, out sSellerPEPPOL, out sBuyerPEPPOLScheme, out sSellerPEPPOLScheme, out sBuyerName, out sSellerName, out sUUID, out bIsSelfBilled);
+            GetPeppolData(iv.sPeppolData, out sBuyerPEPPOL, out sSellerPEPPOL, out sBuyerPEPPOLScheme, out sSellerPEPPOLScheme, out sBuyerName, out sUUID, out bIsSelfBilled);
 
             XmlDocument xml = new XmlDocument();
             XmlElement node = SetDocument(xml, "IV");

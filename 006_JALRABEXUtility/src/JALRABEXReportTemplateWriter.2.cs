@@ -18,9 +18,7 @@ using Microsoft.Reporting.WinForms;
 using System.Security;
 using System.Management;
 using System.Windows.Forms;
-using Microsoft.VisualBasic.PowerPacks;
 using System.Drawing.Drawing2D;
-using System.Windows.Controls;
 using SendGrid;
 using SendGrid.Helpers.Mail;
 

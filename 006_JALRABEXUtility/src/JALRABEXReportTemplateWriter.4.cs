@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Xml;
-using JALRABEX.BusinessLayer.Logics;
 using System.IO;
 using System.Drawing;
 using System.Windows.Forms;

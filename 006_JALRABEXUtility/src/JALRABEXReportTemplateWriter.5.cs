@@ -7,7 +7,6 @@ using System.Text.RegularExpressions;
 using Microsoft.Reporting.WinForms;
 using Microsoft.Win32;
 using Newtonsoft.Json.Linq;
-using System.Windows.Controls;
 
 namespace JALRABEX.Utility
 {

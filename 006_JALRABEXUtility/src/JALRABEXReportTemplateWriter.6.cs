@@ -1,5 +1,3 @@
-using CaseFirst;
-using JALRABEX.DataLayer;
 using System;
 using System.Collections.Generic;
 using System.Xml;

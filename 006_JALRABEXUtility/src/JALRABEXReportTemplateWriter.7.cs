@@ -4,8 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Web.Hosting;
 using System.Xml;
-using General = JALRABEX.BusinessLayer.General;
-using XML = JALRABEX.BusinessLayer.XML;
 
 namespace JALRABEX.Utility
 {
@@ -182,7 +180,7 @@ namespace JALRABEX.Utility
  
                     sqlXMLTemplate = new JALRABEX.BusinessLayer.XMLTemplate(CurrentAccess.cnPublic);
                     sqlXMLTemplate.sTemplateCode = childNode.Attributes["Code"].Value;
-                    sqlXMLTemplate.WhereFilter = JALRABEX.BusinessLayer.XMLTemplate.WhereFilters.Code;
+                    sqlXMLTemplate.WhereFilter = JALRABEX.BusinessLayer.XMLTemplate.WhereFilters.sTemplateCode;
                     sqlXMLTemplate.Open(false);
 
                     // When no template row matches the code, the Template element is dropped and

@@ -241,12 +241,12 @@ namespace JALRABEX.Utility
                 cbo.Items.Add(new JALRABEXListItemString("", "New"));
 
                 DocuLayout clsDocuLayout = new DocuLayout(CurrentAccess.cnPublic);
-                clsDocuLayout.WhereFilter = JALRABEX.BusinessLayer.DocuLayout.WhereFilters.All;
+                clsDocuLayout.WhereFilter = JALRABEX.BusinessLayer.DocuLayout.WhereFilters.VALNOLIAWhereCustom;
                 // Single quotes are doubled because the values are concatenated into the SQL text.
                 // Null values are treated as empty.
-                clsDocuLayout.ISCDWhereCustom = " WHERE sCompanyCode = '" + (sCompanyCode ?? "").Replace("'", "''") + "' AND sDocuType = '" + (sType ?? "").Replace("'", "''") + "' ";
-                clsDocuLayout.OrderByFilter = JALRABEX.BusinessLayer.DocuLayout.OrderByFilters.All;
-                clsDocuLayout.ISCDOrderByCustom = " sLayoutType, sLayoutCode";
+                clsDocuLayout.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + (sCompanyCode ?? "").Replace("'", "''") + "' AND sDocuType = '" + (sType ?? "").Replace("'", "''") + "' ";
+                clsDocuLayout.OrderByFilter = JALRABEX.BusinessLayer.DocuLayout.OrderByFilters.VALNOLIAOrderByCustom;
+                clsDocuLayout.VALNOLIAOrderByCustom = " sLayoutType, sLayoutCode";
 
                 clsDocuLayout.Open(false);
 
@@ -290,7 +290,7 @@ namespace JALRABEX.Utility
 
             DocuLayout clsDocu = new DocuLayout(CurrentAccess.cnPublic);
             clsDocu.sCompanyCode = CurrentAccess.sCompanyCode;
-            clsDocu.WhereFilter = DocuLayout.WhereFilters.fCompanyCode;
+            clsDocu.WhereFilter = DocuLayout.WhereFilters.sCompanyCode;
             clsDocu.Open(false);
 
             decimal dRowCount = clsDocu.RowCount();
@@ -388,7 +388,7 @@ namespace JALRABEX.Utility
                     continue;
 
                 DocuLayout clsDocu = new DocuLayout(CurrentAccess.cnPublic);
-                clsDocu.WhereFilter = DocuLayout.WhereFilters.fLayoutCode;
+                clsDocu.WhereFilter = DocuLayout.WhereFilters.IX_DocuLayout;
                 clsDocu.sCompanyCode = CurrentAccess.sCompanyCode;
                 clsDocu.sDocuType = DocuInfo.DocuType;
                 clsDocu.sLayoutCode = DocuInfo.DocuCode;
@@ -994,8 +994,8 @@ namespace JALRABEX.Utility
         private static void createReportDocument(string sLayout, string sType, string sPaper, string sPrinter, string sFile)
         {
             DocuLayout clsDocuLayout = new DocuLayout(CurrentAccess.cnPublic);
-            clsDocuLayout.WhereFilter = DocuLayout.WhereFilters.All;
-            clsDocuLayout.ISCDWhereCustom = " WHERE sCompanyCode = '" + (CurrentAccess.sCompanyCode ?? "").Replace("'", "''") + "' AND sDocuType = '" + (sType ?? "").Replace("'", "''") + "' AND sLayoutCode = '" + (sLayout ?? "").Replace("'", "''") + "' ";
+            clsDocuLayout.WhereFilter = DocuLayout.WhereFilters.VALNOLIAWhereCustom;
+            clsDocuLayout.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + (CurrentAccess.sCompanyCode ?? "").Replace("'", "''") + "' AND sDocuType = '" + (sType ?? "").Replace("'", "''") + "' AND sLayoutCode = '" + (sLayout ?? "").Replace("'", "''") + "' ";
 
             clsDocuLayout.Open(false);
 

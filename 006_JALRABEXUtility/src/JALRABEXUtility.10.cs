@@ -227,7 +227,7 @@ namespace JALRABEX.Utility
                 {
 
 
-                    string SQL = "SELECT * FROM jalrabexBPInfo WHERE sCompanyCode = '" + EscapeSqlLiteral(JALRABEX.BusinessLayer.CurrentAccess.sCompanyCode) + "' AND sBPCode = '" + EscapeSqlLiteral(bpcode) + "'";
+                    string SQL = "SELECT * FROM jalrabexBPInfo WHERE sCompanyCode = '" + EscapeSqlLiteral(CurrentAccess.sCompanyCode) + "' AND sBPCode = '" + EscapeSqlLiteral(bpcode) + "'";
                     DataTable dt = getDataTable(SQL, false);
                     BuyerID = Convert.ToString(dt.Rows[0]["sBPInfoOthers"]);
                     if (BuyerID.Contains("[BIS]"))

@@ -17,7 +17,6 @@ using System.Web.UI;
 using System.Reflection.Emit;
 using JALRABEX.BusinessLayer;
 using JALRABEX.Utility.DataGridViewCustomColumn;
-using JALRABEX.Utility.DataGridViewCustomColumn.ccStandardClasses;
 using Microsoft.Win32;
 using System.Security.Principal;
 
@@ -32,14 +31,8 @@ using Google.Apis.Services;
 using Google.Apis.Util.Store;
 using System.Windows.Forms.VisualStyles;
 using MimeKit;
-using Microsoft.VisualBasic.PowerPacks.Printing.Compatibility.VB6;
-using JALRABEX.Utility.FilterControls;
 using System.Management;
-using JALRABEX.BusinessLayer.Datasets;
-using JALRABEX.BusinessLayer.WebEDI.ESLTaxInvoiceGateway;
-using JALRABEX.BusinessLayer.EDITranslator;
 using System.Web;
-using System.Windows.Controls;
 using Button = System.Windows.Forms.Button;
 using CheckBox = System.Windows.Forms.CheckBox;
 using ComboBox = System.Windows.Forms.ComboBox;
@@ -47,9 +40,6 @@ using Label = System.Windows.Forms.Label;
 using RadioButton = System.Windows.Forms.RadioButton;
 using RichTextBox = System.Windows.Forms.RichTextBox;
 using TextBox = System.Windows.Forms.TextBox;
-using JALRABEX.BusinessLayer.Datasets.EPOSTableTableAdapters;
-using JALRABEX.BusinessLayer.WebEDI.PALTaxInvoiceLaunch;
-using JALRABEX.BusinessLayer.UblSchemaGenerator.Common.UBL;
 
 namespace JALRABEX.Utility {
     public partial class JALRABEXUtility {
@@ -701,9 +691,9 @@ namespace JALRABEX.Utility {
             int nDecimalPlace = getDecimalPlace(CurrentAccess.sCompanyCurrency);
 
             Stock oStock = new Stock(CurrentAccess.cnPublic);
-            oStock.WhereFilter = Stock.WhereFilters.Item | Stock.WhereFilters.Lot | Stock.WhereFilters.Warehouse | Stock.WhereFilters.Location;
+            oStock.WhereFilter = Stock.WhereFilters.ISCDWhereCustom;
             // A lot, warehouse or location stored as NULL matches a blank argument.
-            oStock.ISCDWhereCustom = " WHERE sItemCode = N'" + escapeSqlText(sItem) + "' AND ISNULL(sStockLot, '') = '" + escapeSqlText(sLot) + "' AND ISNULL(sWarehouseCode, '') = '" + escapeSqlText(sWarehouse) + "' AND ISNULL(sStockLocation, '') = '" + escapeSqlText(sLocation) + "' ";
+            oStock.VALNOLIAWhereCustom = " WHERE sItemCode = N'" + escapeSqlText(sItem) + "' AND ISNULL(sStockLot, '') = '" + escapeSqlText(sLot) + "' AND ISNULL(sWarehouseCode, '') = '" + escapeSqlText(sWarehouse) + "' AND ISNULL(sStockLocation, '') = '" + escapeSqlText(sLocation) + "' ";
             oStock.Open(false);
 
             if (oStock.Read()) {

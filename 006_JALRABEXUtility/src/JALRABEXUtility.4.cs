@@ -88,8 +88,8 @@ namespace JALRABEX.Utility
                     // These properties hold plumbing and state, not record data, so a difference
                     // in them must not count as a change.
                     if (property.Name == "DBSchemaName" || property.Name == "CancelDataset" ||
-                        property.Name == "SelectFilter" || property.Name == "WhereFilter" || property.Name == "ISCDWhereCustom" ||
-                        property.Name == "OrderByFilter" || property.Name == "ISCDOrderByCustom" || property.Name == "ISCDSelectCustom" ||
+                        property.Name == "SelectFilter" || property.Name == "WhereFilter" || property.Name == "VALNOLIAWhereCustom" ||
+                        property.Name == "OrderByFilter" || property.Name == "VALNOLIAOrderByCustom" || property.Name == "VALNOLIASelectCustom" ||
                         property.Name == "InsertFilter" || property.Name == "UpdateFilter" || property.Name == "DeleteFilter" ||
                         property.Name == "RowCountFilter" || property.Name == "UseAuditTracking" || property.Name == "PKFields" ||
                         property.Name == "PKValues" || property.Name == "NoAuditTrackList" || property.Name == "RowNumber" ||
@@ -409,7 +409,7 @@ namespace JALRABEX.Utility
         /// Copies every layout of the first company found into sCompany as a new record in tran.
         /// Nothing is saved until tran is committed.
         /// </summary>
-        public static void insertNewCompanyLayout(ISCDTransaction tran, string sCompany)
+        public static void insertNewCompanyLayout(VALNOLIATransaction tran, string sCompany)
         {
             string sUserId = CurrentAccess.sUserId;
             string sInsertDt = JALRABEXDate.NowFormatted();
@@ -438,7 +438,7 @@ namespace JALRABEX.Utility
                 CloneDCObj(BOdocuLayout1, BOdocuLayout);
 
                 BOdocuLayout.sCompanyCode = sCompany;
-                BOdocuLayout.TransType = ISCDTransTypeEnum.AddNew;
+                BOdocuLayout.TransType = VALNOLIATransTypeEnum.Insert;
                 BOdocuLayout.dtInsert_dt = sInsertDt;
                 BOdocuLayout.sInsert_id = sUserId;
                 BOdocuLayout.dtLastUpdate_dt = sInsertDt;
@@ -454,7 +454,7 @@ namespace JALRABEX.Utility
         /// there are none. It then sets the invoice title according to GST status and queues the
         /// new record in tran.
         /// </summary>
-        public static void insertNewCompanyDefault(ISCDTransaction tran, string sCompany, bool isGSTRegistered)
+        public static void insertNewCompanyDefault(VALNOLIATransaction tran, string sCompany, bool isGSTRegistered)
         {
             //get the one and only company in the database
             Company BOCompany = new Company(CurrentAccess.cnPublic);
@@ -552,7 +552,7 @@ namespace JALRABEX.Utility
             }
 
             BOdefault.sCompanyCode = sCompany;
-            BOdefault.TransType = ISCDTransTypeEnum.AddNew;
+            BOdefault.TransType = VALNOLIATransTypeEnum.Insert;
             BOdefault.dtInsert_dt = JALRABEXDate.NowFormatted();
             BOdefault.sInsert_id = CurrentAccess.sUserId;
             BOdefault.dtLastUpdate_dt = JALRABEXDate.NowFormatted();
@@ -570,11 +570,11 @@ namespace JALRABEX.Utility
         /// Adds a period control row of type 0 with sDate as the close date. It becomes part of
         /// tran and is saved only when tran commits.
         /// </summary>
-        public static void insertNewCompanyPeriodControl(ISCDTransaction tran, string sCompany, string sDate)
+        public static void insertNewCompanyPeriodControl(VALNOLIATransaction tran, string sCompany, string sDate)
         {
             PeriodControl BOpc = new PeriodControl(CurrentAccess.cnPublic);
 
-            BOpc.TransType = ISCDTransTypeEnum.AddNew;
+            BOpc.TransType = VALNOLIATransTypeEnum.Insert;
             BOpc.dtInsert_dt = JALRABEXDate.NowFormatted();
             BOpc.sInsert_id = CurrentAccess.sUserId;
             BOpc.sCompanyCode = sCompany;

@@ -167,7 +167,7 @@ namespace JALRABEX.Utility
             }
             else
             {
-                ISCDTransaction objISCDTransaction = new ISCDTransaction(CurrentAccess.cnPublic, CurrentAccess.iCommandTimeout);
+                VALNOLIATransaction objISCDTransaction = new VALNOLIATransaction(CurrentAccess.cnPublic, CurrentAccess.iCommandTimeout);
                 insertNewCompanyDefault(objISCDTransaction, CurrentAccess.sCompanyCode, CurrentAccess.isCompanyGstRegistered);
                 CurrentAccess.isConnectionRunning = true;
                 try { objISCDTransaction.Execute(); }
@@ -196,17 +196,12 @@ namespace JALRABEX.Utility
             catch { }
         }
 
-        private static string SqlText(string sValue)
-        {
-            return sValue == null ? null : sValue.Replace("'", "''");
-        }
-
         public static void loadDataGridViewColumn(string sName, DataGridView dgv)
         {
             DataGridViewColumn DC;
             GridColumn objGridColTransaction = new GridColumn(CurrentAccess.cnPublic);
-            objGridColTransaction.WhereFilter = GridColumnDC.WhereFilters.All;
-            objGridColTransaction.ISCDWhereCustom = " WHERE sCompanyCode = '" + SqlText(CurrentAccess.sCompanyCode) + "' AND sUserId = '" + SqlText(CurrentAccess.sUserId) + "' AND sDocuName = '" + SqlText(sName) + "' ";
+            objGridColTransaction.WhereFilter = GridColumnDC.WhereFilters.ISCDWhereCustom;
+            objGridColTransaction.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + SqlText(CurrentAccess.sCompanyCode) + "' AND sUserId = '" + SqlText(CurrentAccess.sUserId) + "' AND sDocuName = '" + SqlText(sName) + "' ";
             objGridColTransaction.Open(false);
             while (objGridColTransaction.Read())
             {
@@ -251,12 +246,12 @@ namespace JALRABEX.Utility
         {
             DataGridViewColumn DC;
             GridColumn objGridColTransaction = new GridColumn(CurrentAccess.cnPublic);
-            objGridColTransaction.WhereFilter = GridColumnDC.WhereFilters.All;
-            objGridColTransaction.ISCDWhereCustom = " WHERE sCompanyCode = '" + SqlText(CurrentAccess.sCompanyCode) + "' AND sUserId = '" + SqlText(CurrentAccess.sUserId) + "' AND sDocuName = '" + SqlText(sName) + "' ";
+            objGridColTransaction.WhereFilter = GridColumnDC.WhereFilters.ISCDWhereCustom;
+            objGridColTransaction.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + SqlText(CurrentAccess.sCompanyCode) + "' AND sUserId = '" + SqlText(CurrentAccess.sUserId) + "' AND sDocuName = '" + SqlText(sName) + "' ";
             objGridColTransaction.Open(false);
             if (objGridColTransaction.RowCount() == 0)
             {
-                objGridColTransaction.ISCDWhereCustom = " WHERE sCompanyCode = '" + SqlText(CurrentAccess.sCompanyCode) + "' AND sUserId = '" + SqlText(sTemplate) + "' AND sDocuName = '" + SqlText(sName) + "' ";
+                objGridColTransaction.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + SqlText(CurrentAccess.sCompanyCode) + "' AND sUserId = '" + SqlText(sTemplate) + "' AND sDocuName = '" + SqlText(sName) + "' ";
                 objGridColTransaction.Open(false);
             }
             while (objGridColTransaction.Read())
@@ -291,8 +286,8 @@ namespace JALRABEX.Utility
         public static void saveDataGridViewColumn(string sName, DataGridView dgv)
         {
             GridColumn objGridColTransaction = new GridColumn(CurrentAccess.cnPublic);
-            objGridColTransaction.WhereFilter = GridColumnDC.WhereFilters.All;
-            objGridColTransaction.ISCDWhereCustom = " WHERE sCompanyCode = '" + SqlText(CurrentAccess.sCompanyCode) + "' AND sUserId = '" + SqlText(CurrentAccess.sUserId) + "' AND sDocuName = '" + SqlText(sName) + "' ";
+            objGridColTransaction.WhereFilter = GridColumnDC.WhereFilters.ISCDWhereCustom;
+            objGridColTransaction.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + SqlText(CurrentAccess.sCompanyCode) + "' AND sUserId = '" + SqlText(CurrentAccess.sUserId) + "' AND sDocuName = '" + SqlText(sName) + "' ";
             objGridColTransaction.Delete(true);
             foreach (DataGridViewColumn dc in dgv.Columns)
             {
@@ -319,8 +314,8 @@ namespace JALRABEX.Utility
         public static void deleteDataGridViewColumn(string sName, DataGridView dgv)
         {
             GridColumn objGridColTransaction = new GridColumn(CurrentAccess.cnPublic);
-            objGridColTransaction.WhereFilter = GridColumnDC.WhereFilters.All;
-            objGridColTransaction.ISCDWhereCustom = " WHERE sCompanyCode = '" + SqlText(CurrentAccess.sCompanyCode) + "' AND sUserId = '" + SqlText(CurrentAccess.sUserId) + "' AND sDocuName = '" + SqlText(sName) + "' ";
+            objGridColTransaction.WhereFilter = GridColumnDC.WhereFilters.ISCDWhereCustom;
+            objGridColTransaction.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + SqlText(CurrentAccess.sCompanyCode) + "' AND sUserId = '" + SqlText(CurrentAccess.sUserId) + "' AND sDocuName = '" + SqlText(sName) + "' ";
             objGridColTransaction.Delete(true);
         }
 
@@ -329,7 +324,7 @@ namespace JALRABEX.Utility
             Import objImportTransaction = new Import(CurrentAccess.cnPublic);
             objImportTransaction.sCompanyCode = CurrentAccess.sCompanyCode;
             objImportTransaction.sDocuType = sType;
-            objImportTransaction.WhereFilter = ImportDC.WhereFilters.sCompanySDocutype;
+            objImportTransaction.WhereFilter = ImportDC.WhereFilters.IX_jalrabexImport;
             objImportTransaction.Open(false);
             if (objImportTransaction.Read())
             {
@@ -641,7 +636,7 @@ namespace JALRABEX.Utility
             Query objQueryTransaction = new Query(CurrentAccess.cnPublic);
             objQueryTransaction.sQueryType = sType;
             objQueryTransaction.sQueryCode = sCode;
-            objQueryTransaction.WhereFilter = QueryDC.WhereFilters.sTypeSCode;
+            objQueryTransaction.WhereFilter = QueryDC.WhereFilters.IX_jalrabexQuery;
             objQueryTransaction.Open(false);
             if (objQueryTransaction.Read())
             {
@@ -657,11 +652,11 @@ namespace JALRABEX.Utility
         public static DataSet getControlType(string sForm)
         {
             ControlType objControlTypeTransaction = new ControlType(CurrentAccess.cnPublic);
-            objControlTypeTransaction.WhereFilter = ControlTypeDC.WhereFilters.All;
+            objControlTypeTransaction.WhereFilter = ControlTypeDC.WhereFilters.VALNOLIAWhereCustom;
             if (CurrentAccess.isTemplateUser)
-                objControlTypeTransaction.ISCDWhereCustom = " WHERE sCompanyCode = '" + SqlText(CurrentAccess.sCompanyCode) + "' AND sUserId = '" + SqlText(CurrentAccess.sUserId) + "' AND sDocuName = '" + SqlText(sForm) + "' ";
+                objControlTypeTransaction.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + SqlText(CurrentAccess.sCompanyCode) + "' AND sUserId = '" + SqlText(CurrentAccess.sUserId) + "' AND sDocuName = '" + SqlText(sForm) + "' ";
             else
-                objControlTypeTransaction.ISCDWhereCustom = " WHERE sCompanyCode = '" + SqlText(CurrentAccess.sCompanyCode) + "' AND sUserId = '" + SqlText(CurrentAccess.sUserTemplate) + "' AND sDocuName = '" + SqlText(sForm) + "' ";
+                objControlTypeTransaction.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + SqlText(CurrentAccess.sCompanyCode) + "' AND sUserId = '" + SqlText(CurrentAccess.sUserTemplate) + "' AND sDocuName = '" + SqlText(sForm) + "' ";
 
             objControlTypeTransaction.Open(false);
             return objControlTypeTransaction.DataSet;

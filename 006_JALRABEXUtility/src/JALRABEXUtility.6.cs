@@ -148,7 +148,7 @@ namespace JALRABEX.Utility
             // multi-level chart".
             MLChart o = new MLChart(CurrentAccess.cnPublic);
             o.sMLChartCode = sCode;
-            o.WhereFilter = MLChartDC.WhereFilters.MLChartCode;
+            o.WhereFilter = MLChartDC.WhereFilters.sMLChartCode;
             o.Open(false);
             if (o.Read()) {
                 return o.sMLChartXml;
@@ -531,7 +531,7 @@ namespace JALRABEX.Utility
             string sXML = "";
             MLChart o = new MLChart(CurrentAccess.cnPublic);
             o.sMLChartCode = sCode;
-            o.WhereFilter = MLChartDC.WhereFilters.MLChartCode;
+            o.WhereFilter = MLChartDC.WhereFilters.sMLChartCode;
             o.Open(false);
             if (o.Read()) sXML = o.sMLChartXml;
 
@@ -813,7 +813,7 @@ namespace JALRABEX.Utility
             string sXML = "";
             MLChart o = new MLChart(CurrentAccess.cnPublic);
             o.sMLChartCode = sCode;
-            o.WhereFilter = MLChartDC.WhereFilters.MLChartCode;
+            o.WhereFilter = MLChartDC.WhereFilters.sMLChartCode;
             o.Open(false);
             if (o.Read()) sXML = o.sMLChartXml;
 

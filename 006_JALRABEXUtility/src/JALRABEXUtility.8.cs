@@ -2,19 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using JALRABEX.BusinessLayer;
-using JALRABEX.AccessLayer;
 using System.Data;
 using System.Reflection;
-using JALRABEX.OLAccessLayer;
 using System.Xml;
 using System.Xml.Serialization;
-using JALRABEX.Utility.DataGridViewCustomComponent;
 using JALRABEX.Utility.DataGridViewCustomColumn;
 using System.Drawing.Printing;
 using System.Management;
 using System.IO;
-using Com.NorveBex.JALRABEX.Enum;
-using JALRABEX.Utility.GmailQuickStart;
 using Google.Apis.Auth.OAuth2;
 using Google.Apis.Gmail.v1;
 using Google.Apis.Services;
@@ -400,7 +395,7 @@ namespace JALRABEX.Utility
             bu.WhereFilter = PeriodControlDtl.WhereFilters.sCompanyCode;
             // The company code is escaped. sCurDate is produced by the date formatter, not by user
             // text.
-            bu.ISCDWhereCustom = " WHERE sCompanyCode = '" + escapeSqlLiteral(CurrentAccess.sCompanyCode) + "' AND dtStartDate <= '" + sCurDate + "' AND dtEndDate >= '" + sCurDate + "' ";
+            bu.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + escapeSqlLiteral(CurrentAccess.sCompanyCode) + "' AND dtStartDate <= '" + sCurDate + "' AND dtEndDate >= '" + sCurDate + "' ";
             bu.Open(false);
             if (bu.Read())
             {

@@ -31,8 +31,8 @@ namespace JALRABEX.Utility
             if (num2 != 0M)
             {
                 Stock stock = new Stock(CurrentAccess.cnPublic);
-                stock.WhereFilter = Stock.WhereFilters.PK;
-                stock.ISCDWhereCustom = " WHERE sItemCode = N'" + convertStringtoSQL(JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)grdRow.Cells["DetailItem"])) + "' AND ISNULL(sStockLot, '') = '" + convertStringtoSQL(Convert.ToString(grdRow.Cells["DetailLot"].Value)) + "' AND ISNULL(sWarehouseCode, '') = '" + convertStringtoSQL(JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)grdRow.Cells["DetailWarehouse"])) + "' AND ISNULL(sStockLocation, '') = '" + convertStringtoSQL(JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)grdRow.Cells["DetailLocation"])) + "' ";
+                stock.WhereFilter = Stock.WhereFilters.ISCDWhereCustom;
+                stock.VALNOLIAWhereCustom = " WHERE sItemCode = N'" + convertStringtoSQL(JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)grdRow.Cells["DetailItem"])) + "' AND ISNULL(sStockLot, '') = '" + convertStringtoSQL(Convert.ToString(grdRow.Cells["DetailLot"].Value)) + "' AND ISNULL(sWarehouseCode, '') = '" + convertStringtoSQL(JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)grdRow.Cells["DetailWarehouse"])) + "' AND ISNULL(sStockLocation, '') = '" + convertStringtoSQL(JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)grdRow.Cells["DetailLocation"])) + "' ";
                 stock.Open(false);
                 // If no stock record matches, cost stays 0 and the margin comes out as 100%.
                 if (stock.Read())
@@ -72,8 +72,8 @@ namespace JALRABEX.Utility
             if (num2 != 0M)
             {
                 Stock stock = new Stock(CurrentAccess.cnPublic);
-                stock.WhereFilter = Stock.WhereFilters.PK;
-                stock.ISCDWhereCustom = " WHERE sItemCode = N'" + convertStringtoSQL(JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)grdRow.Cells["DetailItem"])) + "' AND ISNULL(sStockLot, '') = '" + convertStringtoSQL(Convert.ToString(grdRow.Cells["DetailLot"].Value)) + "' AND ISNULL(sWarehouseCode, '') = '" + convertStringtoSQL(JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)grdRow.Cells["DetailWarehouse"])) + "' AND ISNULL(sStockLocation, '') = '" + convertStringtoSQL(JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)grdRow.Cells["DetailLocation"])) + "' ";
+                stock.WhereFilter = Stock.WhereFilters.ISCDWhereCustom;
+                stock.VALNOLIAWhereCustom = " WHERE sItemCode = N'" + convertStringtoSQL(JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)grdRow.Cells["DetailItem"])) + "' AND ISNULL(sStockLot, '') = '" + convertStringtoSQL(Convert.ToString(grdRow.Cells["DetailLot"].Value)) + "' AND ISNULL(sWarehouseCode, '') = '" + convertStringtoSQL(JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)grdRow.Cells["DetailWarehouse"])) + "' AND ISNULL(sStockLocation, '') = '" + convertStringtoSQL(JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)grdRow.Cells["DetailLocation"])) + "' ";
                 stock.Open(false);
                 if (stock.Read() && (stock.nStockQty != 0M))
                 {
@@ -132,8 +132,8 @@ namespace JALRABEX.Utility
                 }
                 string str4 = "";
                 Stock stock = new Stock(CurrentAccess.cnPublic);
-                stock.WhereFilter = Stock.WhereFilters.PK;
-                stock.ISCDWhereCustom = " WHERE sCompanyCode = '" + CurrentAccess.sCompanyCode + "' AND sItemCode = N'" + convertStringtoSQL(itemcode) + "' AND ISNULL(sStockLot, '') = '" + convertStringtoSQL(Convert.ToString(grdRow.Cells["DetailLot"].Value)) + "' AND ISNULL(sWarehouseCode, '') = '" + convertStringtoSQL(JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)grdRow.Cells["DetailWarehouse"])) + "' AND ISNULL(sStockLocation, '') = '" + convertStringtoSQL(JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)grdRow.Cells["DetailLocation"])) + "' ";
+                stock.WhereFilter = Stock.WhereFilters.ISCDWhereCustom;
+                stock.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + CurrentAccess.sCompanyCode + "' AND sItemCode = N'" + convertStringtoSQL(itemcode) + "' AND ISNULL(sStockLot, '') = '" + convertStringtoSQL(Convert.ToString(grdRow.Cells["DetailLot"].Value)) + "' AND ISNULL(sWarehouseCode, '') = '" + convertStringtoSQL(JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)grdRow.Cells["DetailWarehouse"])) + "' AND ISNULL(sStockLocation, '') = '" + convertStringtoSQL(JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)grdRow.Cells["DetailLocation"])) + "' ";
                 stock.Open(false);
                 if (stock.Read())
                 {
@@ -706,7 +706,7 @@ namespace JALRABEX.Utility
             for (int i = 0; i < infoArray2.Length; i++)
             {
                 PropertyInfo info = (PropertyInfo)infoArray2.GetValue(i);
-                if ((((((!(info.Name == "DBSchemaName") && !(info.Name == "CancelDataset")) && (!(info.Name == "SelectFilter") && !(info.Name == "WhereFilter"))) && ((!(info.Name == "ISCDWhereCustom") && !(info.Name == "OrderByFilter")) && (!(info.Name == "ISCDOrderByCustom") && !(info.Name == "ISCDSelectCustom")))) && (((!(info.Name == "InsertFilter") && !(info.Name == "UpdateFilter")) && (!(info.Name == "DeleteFilter") && !(info.Name == "RowCountFilter"))) && ((!(info.Name == "UseAuditTracking") && !(info.Name == "PKFields")) && (!(info.Name == "PKValues") && !(info.Name == "NoAuditTrackList"))))) && (((!(info.Name == "RowNumber") && !(info.Name == "RowAsXML")) && (!(info.Name == "TransType") && !(info.Name == "ModificationState"))) && ((!(info.Name == "PKGenerateType") && !(info.Name == "TableName")) && (!(info.Name == "ClassName") && !(info.Name == "TotalRows"))))) && ((((((!(info.Name == "ConnectionString") && !(info.Name == "Connection")) && (!(info.Name == "Command") && !(info.Name == "CommandTimeout"))) && ((!(info.Name == "Transaction") && !(info.Name == "DataSet")) && (!(info.Name == "RowsAffected") && !(info.Name == "SQL")))) && ((!(info.Name == "PKGenerate") && !(info.Name == "UseISCDEncryption")) && (!(info.Name == "UseStoredProcs") && !(info.Name == "UseParameters")))) && !(info.Name == "isCompactDatabase"))))
+                if ((((((!(info.Name == "DBSchemaName") && !(info.Name == "CancelDataset")) && (!(info.Name == "SelectFilter") && !(info.Name == "WhereFilter"))) && ((!(info.Name == "VALNOLIAWhereCustom") && !(info.Name == "OrderByFilter")) && (!(info.Name == "VALNOLIAOrderByCustom") && !(info.Name == "VALNOLIASelectCustom")))) && (((!(info.Name == "InsertFilter") && !(info.Name == "UpdateFilter")) && (!(info.Name == "DeleteFilter") && !(info.Name == "RowCountFilter"))) && ((!(info.Name == "UseAuditTracking") && !(info.Name == "PKFields")) && (!(info.Name == "PKValues") && !(info.Name == "NoAuditTrackList"))))) && (((!(info.Name == "RowNumber") && !(info.Name == "RowAsXML")) && (!(info.Name == "TransType") && !(info.Name == "ModificationState"))) && ((!(info.Name == "PKGenerateType") && !(info.Name == "TableName")) && (!(info.Name == "ClassName") && !(info.Name == "TotalRows"))))) && ((((((!(info.Name == "ConnectionString") && !(info.Name == "Connection")) && (!(info.Name == "Command") && !(info.Name == "CommandTimeout"))) && ((!(info.Name == "Transaction") && !(info.Name == "DataSet")) && (!(info.Name == "RowsAffected") && !(info.Name == "SQL")))) && ((!(info.Name == "PKGenerate") && !(info.Name == "UseISCDEncryption")) && (!(info.Name == "UseStoredProcs") && !(info.Name == "UseParameters")))) && !(info.Name == "isCompactDatabase"))))
                 {
                     for (int j = 0; j < properties.Length; j++)
                     {
@@ -716,7 +716,7 @@ namespace JALRABEX.Utility
                             info.SetValue(objTo, info2.GetValue(objFrom, new object[0]), new object[0]);
                             // The null flag is applied after the value is set, so the target field
                             // ends up null just as the source field is.
-                            if (objFrom.NullFlagGet(info2.Name) == ISCDNullFlagsEnum.IsNull)
+                            if (objFrom.NullFlagGet(info2.Name) == VALNOLIANullFlagsEnum.IsNull)
                             {
                                 objTo.FieldToNull(info2.Name);
                             }
@@ -742,7 +742,7 @@ namespace JALRABEX.Utility
             for (int i = 0; i < infoArray2.Length; i++)
             {
                 PropertyInfo info = (PropertyInfo)infoArray2.GetValue(i);
-                if ((((((((!(info.Name == "DBSchemaName") && !(info.Name == "CancelDataset")) && (!(info.Name == "SelectFilter") && !(info.Name == "WhereFilter"))) && ((!(info.Name == "ISCDWhereCustom") && !(info.Name == "OrderByFilter")) && (!(info.Name == "ISCDOrderByCustom") && !(info.Name == "ISCDSelectCustom")))) && (((!(info.Name == "InsertFilter") && !(info.Name == "UpdateFilter")) && (!(info.Name == "DeleteFilter") && !(info.Name == "RowCountFilter"))) && ((!(info.Name == "UseAuditTracking") && !(info.Name == "PKFields")) && (!(info.Name == "PKValues") && !(info.Name == "NoAuditTrackList"))))) && (((!(info.Name == "RowNumber") && !(info.Name == "RowAsXML")) && (!(info.Name == "TransType") && !(info.Name == "ModificationState"))) && ((((!(info.Name == "PKGenerateType") && !(info.Name == "TableName")) && (!(info.Name == "ClassName") && !(info.Name == "TotalRows"))) && (!(info.Name == "ConnectionString") && !(info.Name == "Connection"))) && (((!(info.Name == "Command") && !(info.Name == "CommandTimeout")) && (!(info.Name == "Transaction") && !(info.Name == "DataSet"))) && ((!(info.Name == "RowsAffected") && !(info.Name == "SQL")) && (!(info.Name == "PKGenerate") && !(info.Name == "UseISCDEncryption")))))) && ((((!(info.Name == "UseStoredProcs") && !(info.Name == "UseParameters")) && (!(info.Name == "isCompactDatabase") && !(info.Name == objTo.PKFields[0]))) && (!(info.Name == "sInsert_id") && !(info.Name == "dtInsert_dt"))) && !(info.Name == "iConcurrency_id"))))))
+                if ((((((((!(info.Name == "DBSchemaName") && !(info.Name == "CancelDataset")) && (!(info.Name == "SelectFilter") && !(info.Name == "WhereFilter"))) && ((!(info.Name == "VALNOLIAWhereCustom") && !(info.Name == "OrderByFilter")) && (!(info.Name == "VALNOLIAOrderByCustom") && !(info.Name == "VALNOLIASelectCustom")))) && (((!(info.Name == "InsertFilter") && !(info.Name == "UpdateFilter")) && (!(info.Name == "DeleteFilter") && !(info.Name == "RowCountFilter"))) && ((!(info.Name == "UseAuditTracking") && !(info.Name == "PKFields")) && (!(info.Name == "PKValues") && !(info.Name == "NoAuditTrackList"))))) && (((!(info.Name == "RowNumber") && !(info.Name == "RowAsXML")) && (!(info.Name == "TransType") && !(info.Name == "ModificationState"))) && ((((!(info.Name == "PKGenerateType") && !(info.Name == "TableName")) && (!(info.Name == "ClassName") && !(info.Name == "TotalRows"))) && (!(info.Name == "ConnectionString") && !(info.Name == "Connection"))) && (((!(info.Name == "Command") && !(info.Name == "CommandTimeout")) && (!(info.Name == "Transaction") && !(info.Name == "DataSet"))) && ((!(info.Name == "RowsAffected") && !(info.Name == "SQL")) && (!(info.Name == "PKGenerate") && !(info.Name == "UseISCDEncryption")))))) && ((((!(info.Name == "UseStoredProcs") && !(info.Name == "UseParameters")) && (!(info.Name == "isCompactDatabase") && !(info.Name == objTo.PKFields[0]))) && (!(info.Name == "sInsert_id") && !(info.Name == "dtInsert_dt"))) && !(info.Name == "iConcurrency_id"))))))
                 {
                     for (int j = 0; j < properties.Length; j++)
                     {
@@ -750,7 +750,7 @@ namespace JALRABEX.Utility
                         if (info.Name == info2.Name)
                         {
                             info.SetValue(objTo, info2.GetValue(objFrom, new object[0]), new object[0]);
-                            if (objFrom.NullFlagGet(info2.Name) == ISCDNullFlagsEnum.IsNull)
+                            if (objFrom.NullFlagGet(info2.Name) == VALNOLIANullFlagsEnum.IsNull)
                             {
                                 objTo.FieldToNull(info2.Name);
                             }

@@ -502,7 +502,7 @@ namespace JALRABEX.Utility
             // text.
             string sCompany = string.Concat(CurrentAccess.sCompanyCode).Replace("'", "''");
             PeriodControlDtl period = new PeriodControlDtl(CurrentAccess.cnPublic);
-            period.WhereFilter = PeriodControlDtlDC.WhereFilters.sField;
+            period.WhereFilter = PeriodControlDtlDC.WhereFilters.VALNOLIAWhereCustom;
             period.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + sCompany + "' AND dtStartDate <= '" + sDate + "' AND dtEndDate >= '" + sDate + "' ";
             period.Open(false);
             while (period.Read())
@@ -659,7 +659,7 @@ namespace JALRABEX.Utility
             string sCompanySql = string.Concat(sCompany).Replace("'", "''");
             string sCurrencySql = string.Concat(sCurrency).Replace("'", "''");
             Exchange ex = new Exchange(CurrentAccess.cnPublic);
-            ex.WhereFilter = ExchangeDC.WhereFilters.sField;
+            ex.WhereFilter = ExchangeDC.WhereFilters.ISCDWhereCustom;
             ex.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + sCompanySql + "' AND sCurrencyCode = '" + sCurrencySql + "' AND dtExchangeFrom <= '" + sDate + "' AND dtExchangeTo >= '" + sDate + "' ";
             ex.Open(false);
             if (ex.Read())

@@ -11,11 +11,6 @@ using System.Diagnostics;
 
 namespace JALRABEX.Utility
 {
-    public enum NorsaVexCorppassScope
-    {
-        EmpIncomeSub, CITPrefillCS, CITFormCSSub, IITFormIR21Sub,
-        GSTF5F8SubCP, GSTTxnLstgSubCP, GSTF7SubCP, eStamping, CommissionSub, DonationSub, GSTF5F8SubCP_GSTTxnLstgSubCP
-    }
 
     /// <summary>
     /// CorpPass authorisation and token handling

@@ -193,7 +193,7 @@ namespace JALRABEX.Utility
             System.Net.ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.Tls12;
             try
             {
-                SqlConnectionStringBuilder builder = new SqlConnectionStringBuilder(JALRABEX.BusinessLayer.JALRABEX.CurrentAccess.cnPublic.ConnectionString);
+                SqlConnectionStringBuilder builder = new SqlConnectionStringBuilder(CurrentAccess.cnPublic.ConnectionString);
                 string[] sCompanyName = builder.UserID.Split('@');
                 string sUserName = sCompanyName[0];
                 //Prepare the Rest Client SendGrid api

@@ -481,7 +481,7 @@ namespace JALRABEX.Utility
             return xmlNew;
         }
 
-        public static void AddElement(XmlDocument xml, XmlElement xmlParent, string name, string value, string attName, string attValue)
+        public static void AddElement(XmlDocument xml, XmlElement xmlParent, string name, string value, string attName = "", string attValue = "")
         {
             // Empty values are dropped so optional basic elements never appear blank. A null value
             // is not caught here.

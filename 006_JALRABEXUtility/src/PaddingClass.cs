@@ -1,5 +1,4 @@
 using System.ComponentModel;
-using System.DCBorderDesignHelpers;
 using System.Drawing.Design;
 
 namespace JALRABEX.Utility

@@ -1,8 +1,8 @@
+using System.Data;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using JALRABEX.BusinessLayer;
 using System.Drawing;
-using static JALRABEX.Utility.JALRABEXDataService;
 using System.ComponentModel;
 
 namespace JALRABEX.Utility
@@ -336,9 +336,9 @@ namespace JALRABEX.Utility
 
     public interface IReportControl
     {
-        JALRABEXDataService.LocationClass Location { get; set; }
+        LocationClass Location { get; set; }
         decimal RatioFactor { get; set;  }
-        JALRABEXDataService.SizeClass Size { get; set; }
+        SizeClass Size { get; set; }
         int GroupID { get; set; }
         void UpdateLocation();
     }

@@ -1,6 +1,5 @@
 using System.Drawing;
 using System.Reflection;
-using JALRABEX.DataLayer;
 
 namespace JALRABEX.Utility
 {

@@ -87,7 +87,7 @@ public class csPanel : UserControl
 
         // Only the designer access type keeps the white background. Other users see the framed
         // controls through a transparent frame.
-        if ((CurrentAccess.norsavexAccType) != DALVOVEL.norsavexAccessType.Designer)
+        if ((CurrentAccess.norsavexAccType) != CurrentAccess.NorsaVexAccountType.Developer)
         {
             this.BackColor = Color.Transparent;
             panel1.BackColor = Color.Transparent;

@@ -800,8 +800,8 @@ namespace JALRABEX.Utility
             this.btnCancel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.btnCancel.ImageDisabled = "";
-            this.btnCancel.ImageMouseEnter = global::JALRABEX.Utility.Properties.Resources.btn_close_pos;
-            this.btnCancel.ImageMouseLeave = global::JALRABEX.Utility.Properties.Resources.btn_close_nor;
+            this.btnCancel.ImageMouseEnter = "btn_close_pos";
+            this.btnCancel.ImageMouseLeave = "btn_close_nor";
             this.btnCancel.Location = new System.Drawing.Point(700, 580);
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(80, 80);
@@ -814,8 +814,8 @@ namespace JALRABEX.Utility
             this.btnOK.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.btnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.btnOK.ImageDisabled = "";
-            this.btnOK.ImageMouseEnter = global::JALRABEX.Utility.Properties.Resources.btn_ok_pos;
-            this.btnOK.ImageMouseLeave = global::JALRABEX.Utility.Properties.Resources.btn_ok_nor;
+            this.btnOK.ImageMouseEnter = "btn_ok_pos";
+            this.btnOK.ImageMouseLeave = "btn_ok_nor";
             this.btnOK.Location = new System.Drawing.Point(600, 580);
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new System.Drawing.Size(80, 80);

@@ -1,5 +1,4 @@
 using JALRABEX.BusinessLayer;
-using JALRABEX.BusinessLayer.NorsaVexGstReturnDAL;
 using System;
 using System.Windows.Forms;
 

@@ -41,7 +41,7 @@ namespace JALRABEX.Utility
         ComboCollectionString cbl = new ComboCollectionString();
 
         MLChart mlc = new MLChart(CurrentAccess.cnPublic);
-        mlc.OrderByFilter = MLChartDC.OrderByFilters.Code;
+        mlc.OrderByFilter = MLChartDC.OrderByFilters.sMLChartCode;
         mlc.Open(false);
 
         // The empty-code entry goes in before the chart rows so it stays first whatever the sort

@@ -1,0 +1,84 @@
+using System;
+using JALRABEX.Utility;
+using Xunit;
+
+namespace JALRABEX.Tests.Utility
+{
+    public class UtilityTests
+    {
+        // Stored passwords and licences are read back through Decrypt.
+        [Fact]
+        public void EncryptRoundTrips()
+        {
+            string cipher = JALRABEXEncrypt.Encrypt("s3cret <Key>");
+            Assert.NotEqual("s3cret <Key>", cipher);
+            Assert.Equal("s3cret <Key>", JALRABEXEncrypt.Decrypt(cipher));
+        }
+
+        // Amounts typed or exported in accounting style, called as extension methods.
+        [Fact]
+        public void ConvertReadsAccountingText()
+        {
+            Assert.Equal(-1234.50m, "(1,234.50)".ToDecimal());
+            Assert.Equal(1.23m, "1.2.3".ToDecimal());
+            Assert.Equal(0m, ((object)null).ToDecimal());
+            Assert.Equal(3, "2.5".ToInt32());
+            Assert.Equal(new DateTime(1900, 1, 1), "not a date".ToDateTime());
+        }
+
+        [Fact]
+        public void MonthEndKnowsLeapYears()
+        {
+            Assert.Equal(new DateTime(2024, 2, 29), new DateTime(2024, 2, 10).MonthEnd());
+            Assert.Equal(new DateTime(2023, 2, 28), new DateTime(2023, 2, 1).MonthEnd());
+        }
+
+        // The patch steps compare versions number by number; a database never patched ("") runs them all.
+        [Fact]
+        public void VersionsCompareByNumber()
+        {
+            Assert.Equal(1, JALRABEXVersion.CompareProductVersion("V10.20.8.20", "V10.3.0.0"));
+            Assert.Equal(0, JALRABEXVersion.CompareProductVersion("V10.20.8", "10.20.8.0"));
+            Assert.True(JALRABEXVersion.CompareProductVersion("V10.20.8.20", "") > 0);
+        }
+
+        // Without a stored licence nothing is licensed and no seat or company is granted.
+        [Fact]
+        public void LicenceRefusesWithoutALicence()
+        {
+            Assert.False(JALRABEXLicenseClient.LicenseData.LoadLicenseData());
+            Assert.False(JALRABEXLicenseClient.LicenseData.hasMultiUOM);
+            Assert.Equal(0, JALRABEXLicenseClient.LicenseData.iPCCount);
+            Assert.Equal("", JALRABEXLicenseClient.LicenseData.getLicenceInfo(false));
+            Assert.False(JALRABEXLicenseClient.LicenseData.isAllowCreateCompany());
+            Assert.False(JALRABEXLicenseClient.LicenseData.AddPCID("PC-1"));
+        }
+
+        // The GST return adds a code's amounts to the boxes its stored setting names.
+        [Fact]
+        public void TaxSettingFromIrasCodeSurvivesJson()
+        {
+            NorsaVexTaxSetting sr = new NorsaVexTaxSetting();
+            sr.SetValueByIrasCode("SR", "", "");
+            NorsaVexTaxSetting back = JALRABEXUtility.ConvertFromJson(JALRABEXUtility.ConvertToJson(sr));
+            Assert.True(back.totStdSupply && back.outputTaxDue && back.revenue);
+            Assert.False(back.totTaxPurchase || back.inputTaxRefund);
+
+            NorsaVexTaxSetting rc = new NorsaVexTaxSetting();
+            rc.SetValueByIrasCode("_RC", "TXRC-TS", "SRRC");
+            Assert.True(rc.ReverseCharge && rc.inputTaxRefund && rc.outputTaxDue);
+            Assert.Equal("TXRC-TS", rc.RCInput);
+        }
+
+        // Layout files keep border widths as "Default,Left,Right,Top,Bottom".
+        [Fact]
+        public void BorderWidthKeepsEachSide()
+        {
+            BorderWidthSetting w = new BorderWidthSetting("1,,2,,");
+            Assert.Equal("1", w.Default);
+            Assert.Equal("2", w.Right);
+            Assert.Equal("", w.Top);
+            Assert.Equal("1,,2,,", new BorderWidthSetting(w.ToString()).ToString());
+        }
+    }
+}
