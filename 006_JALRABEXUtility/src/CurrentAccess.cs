@@ -127,6 +127,15 @@ namespace JALRABEX.Utility
             Admin = 2,
             Developer = 3,
             SupportL2 = 4,
+            // Account kinds the WinApp tells apart; nothing in the program sets them yet.
+            BASIC = 5,
+            TEST = 6,
+            Auditor = 7,
+            LimitedAuditor = 8,
+            Incomplete = 9,
+            Single = 10,
+            Local = 11,
+            OnlinePlatform = 12,
         }
 
         public static NorsaVexAccountType norsavexAccType = NorsaVexAccountType.Customer;

@@ -142,9 +142,9 @@ namespace Microsoft.Reporting.WinForms
                 }
                 catch (System.Xml.XmlException) { }
             }
-            PaperSize paper = new PaperSize("Custom", width, height);
             PaperKind kind = KnownKind(Math.Min(width, height), Math.Max(width, height));
-            if (kind != PaperKind.Custom) { paper.RawKind = (int)kind; paper.PaperName = kind.ToString(); }
+            PaperSize paper = new PaperSize(kind.ToString(), width, height);
+            if (kind != PaperKind.Custom) paper.RawKind = (int)kind;
             return new ReportPageSettings(paper, new Margins(left, right, top, bottom));
         }
 
@@ -285,7 +285,8 @@ namespace Microsoft.Reporting.WinForms
                         pg.ReleaseHdc(hdc);
                         using (Graphics g = Graphics.FromImage(mf)) DrawPage(g, lines, settings);
                         mf.Dispose();
-                        return;
+                        // Mono's libgdiplus records nothing; a PNG page follows then.
+                        if (stream.Length > 0) return;
                     }
                 }
                 catch (Exception ex) when (ex is NotImplementedException || ex is System.Runtime.InteropServices.ExternalException || ex is ArgumentException) { stream.SetLength(0); }

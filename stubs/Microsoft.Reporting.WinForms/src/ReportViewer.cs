@@ -33,8 +33,8 @@ namespace Microsoft.Reporting.WinForms
         {
             LocalReport = new LocalReport();
             PrinterSettings = new PrinterSettings();
-            ShowBackButton = ShowContextMenu = ShowDocumentMapButton = ShowExportButton = ShowFindControls = ShowPageNavigationControls =
-                ShowParameterPrompts = ShowPrintButton = ShowPromptAreaButton = ShowRefreshButton = ShowStopButton = ShowCredentialPrompts = true;
+            ShowBackButton = ShowContextMenu = ShowDocumentMapButton = ShowFindControls =
+                ShowParameterPrompts = ShowPromptAreaButton = ShowCredentialPrompts = true;
 
             firstButton = Button("|<", (s, e) => ShowPage(0));
             prevButton = Button("<", (s, e) => ShowPage(page - 1));
