@@ -17,7 +17,7 @@ namespace JALRABEX.BusinessLogic
             int GroupNum = 0;
             //check for 'jalrabexTableId' table for next group num
             var strSQL = "SELECT * FROM sys.tables where name = 'jalrabexTableId' AND schema_id IN (SELECT SCHEMA_ID())";
-            var dt = JALRABEXUtility.getDataTable(strSQL, useSP: false);
+            var dt = JALRABEXUtility.getDataTable(strSQL, false);
             // Appending "" turns a null company code into an empty string, and doubling single
             // quotes keeps the value inside the SQL literal it is concatenated into.
             var companyCode = (CurrentAccess.sCompanyCode + "").Replace("'", "''");
@@ -28,7 +28,7 @@ namespace JALRABEX.BusinessLogic
                 // MAX returns one row even when the company has no GL entries, so the row check
                 // passes and the value converted is DBNull; the conversion result then decides the
                 // base before adding one.
-                dt = JALRABEXUtility.getDataTable(strSQL, useSP: false);
+                dt = JALRABEXUtility.getDataTable(strSQL, false);
                 if (dt.Rows.Count > 0)
                     GroupNum = JALRABEXConvert.ToInt32(dt.Rows[0]["iGroup"] + "");
             }
@@ -37,7 +37,7 @@ namespace JALRABEX.BusinessLogic
                 //if we got the table, get the next group num
                 //get next GLGroup in table
                 strSQL = "SELECT iTableId FROM jalrabexTableId WHERE sCompanyCode = '" + companyCode + "' AND sTableName = 'jalrabexGL_Group'";
-                dt = JALRABEXUtility.getDataTable(strSQL, useSP: false);
+                dt = JALRABEXUtility.getDataTable(strSQL, false);
                 // When the counter table exists but has no 'jalrabexGL_Group' row for this
                 // company, GroupNum stays 0 and the method returns 1 without consulting the GL
                 // table.
@@ -62,7 +62,7 @@ namespace JALRABEX.BusinessLogic
             // transaction cnSQL carries.
             GLSummary BOGLSummary = new GLSummary(cnSQL);
 
-            BOGLSummary.TransType = ISCDTransTypeEnum.INSERT;
+            BOGLSummary.TransType = VALNOLIATransTypeEnum.Insert;
 
             BOGLSummary.sCompanyCode = BOgl.sCompanyCode;
             BOGLSummary.iGLGroup = BOgl.iGLGroup;

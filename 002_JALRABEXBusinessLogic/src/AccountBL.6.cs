@@ -77,8 +77,8 @@ namespace JALRABEX.BusinessLogic
             {
                 IV BOiv = new IV(this.cnSQL);
 
-                BOiv.WhereFilter = IV.WhereFilters.sCompanyCode | IV.WhereFilters.sIVNum | IV.WhereFilters.sSource | IV.WhereFilters.isPost;
-                BOiv.ISCDWhereCustom = "WHERE sCompanyCode = '" + sSafeCompany + "' AND sIVNum = '" + sSafeRef + "'";
+                BOiv.WhereFilter = IV.WhereFilters.VALNOLIAWhereCustom;
+                BOiv.VALNOLIAWhereCustom = "WHERE sCompanyCode = '" + sSafeCompany + "' AND sIVNum = '" + sSafeRef + "'";
                 BOiv.Open(false);
                 if (BOiv.Read())
                     sLinkNum = sLinkNum + "|-|1" + BOiv.iIV_id.ToString();
@@ -89,8 +89,8 @@ namespace JALRABEX.BusinessLogic
                 // in the code digit they append.
                 CD BOcd = new CD(this.cnSQL);
 
-                BOcd.WhereFilter = CD.WhereFilters.sCompanyCode | CD.WhereFilters.sCDNum | CD.WhereFilters.sSource | CD.WhereFilters.isPost;
-                BOcd.ISCDWhereCustom = "WHERE sCompanyCode = '" + sSafeCompany + "' AND sCDNum = '" + sSafeRef + "'";
+                BOcd.WhereFilter = CD.WhereFilters.VALNOLIAWhereCustom;
+                BOcd.VALNOLIAWhereCustom = "WHERE sCompanyCode = '" + sSafeCompany + "' AND sCDNum = '" + sSafeRef + "'";
                 BOcd.Open(false);
                 if (BOcd.Read())
                     sLinkNum = sLinkNum + "|-|2" + BOcd.iCD_id.ToString();
@@ -99,8 +99,8 @@ namespace JALRABEX.BusinessLogic
             {
                 CD BOcd = new CD(this.cnSQL);
 
-                BOcd.WhereFilter = CD.WhereFilters.sCompanyCode | CD.WhereFilters.sCDNum | CD.WhereFilters.sSource | CD.WhereFilters.isPost;
-                BOcd.ISCDWhereCustom = "WHERE sCompanyCode = '" + sSafeCompany + "' AND sCDNum = '" + sSafeRef + "'";
+                BOcd.WhereFilter = CD.WhereFilters.VALNOLIAWhereCustom;
+                BOcd.VALNOLIAWhereCustom = "WHERE sCompanyCode = '" + sSafeCompany + "' AND sCDNum = '" + sSafeRef + "'";
                 BOcd.Open(false);
                 if (BOcd.Read())
                     sLinkNum = sLinkNum + "|-|3" + BOcd.iCD_id.ToString();
@@ -109,8 +109,8 @@ namespace JALRABEX.BusinessLogic
             {
                 SI BOsi = new SI(this.cnSQL);
 
-                BOsi.WhereFilter = SI.WhereFilters.sCompanyCode | SI.WhereFilters.sSINum | SI.WhereFilters.sSource | SI.WhereFilters.isPost;
-                BOsi.ISCDWhereCustom = "WHERE sCompanyCode = '" + sSafeCompany + "' AND sSINum = '" + sSafeRef + "'";
+                BOsi.WhereFilter = SI.WhereFilters.ISCDWhereCustom;
+                BOsi.VALNOLIAWhereCustom = "WHERE sCompanyCode = '" + sSafeCompany + "' AND sSINum = '" + sSafeRef + "'";
                 BOsi.Open(false);
                 if (BOsi.Read())
                     sLinkNum = sLinkNum + "|-|4" + BOsi.iSI_id.ToString();
@@ -119,8 +119,8 @@ namespace JALRABEX.BusinessLogic
             {
                 CD BOcd = new CD(this.cnSQL);
 
-                BOcd.WhereFilter = CD.WhereFilters.sCompanyCode | CD.WhereFilters.sCDNum | CD.WhereFilters.sSource | CD.WhereFilters.isPost;
-                BOcd.ISCDWhereCustom = "WHERE sCompanyCode = '" + sSafeCompany + "' AND sCDNum = '" + sSafeRef + "'";
+                BOcd.WhereFilter = CD.WhereFilters.VALNOLIAWhereCustom;
+                BOcd.VALNOLIAWhereCustom = "WHERE sCompanyCode = '" + sSafeCompany + "' AND sCDNum = '" + sSafeRef + "'";
                 BOcd.Open(false);
                 if (BOcd.Read())
                     sLinkNum = sLinkNum + "|-|5" + BOcd.iCD_id.ToString();
@@ -129,8 +129,8 @@ namespace JALRABEX.BusinessLogic
             {
                 CD BOcd = new CD(this.cnSQL);
 
-                BOcd.WhereFilter = CD.WhereFilters.sCompanyCode | CD.WhereFilters.sCDNum | CD.WhereFilters.sSource | CD.WhereFilters.isPost;
-                BOcd.ISCDWhereCustom = "WHERE sCompanyCode = '" + sSafeCompany + "' AND sCDNum = '" + sSafeRef + "'";
+                BOcd.WhereFilter = CD.WhereFilters.VALNOLIAWhereCustom;
+                BOcd.VALNOLIAWhereCustom = "WHERE sCompanyCode = '" + sSafeCompany + "' AND sCDNum = '" + sSafeRef + "'";
                 BOcd.Open(false);
                 if (BOcd.Read())
                     sLinkNum = sLinkNum + "|-|6" + BOcd.iCD_id.ToString();

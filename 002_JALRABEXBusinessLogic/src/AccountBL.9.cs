@@ -15,7 +15,7 @@ namespace JALRABEX.BusinessLogic {
         /// GL line queued in this call. Any exception thrown here leaves the queued items
         /// uncommitted unless the caller commits them anyway.
         /// </summary>
-        public int updateAccount(ISCDTransaction tran, string sDate, string sId, bool isOpen){
+        public int updateAccount(VALNOLIATransaction tran, string sDate, string sId, bool isOpen){
 			#region Initial
 
 			DataTable dtDelete = JALRABEXUtility.createDataTable(new string[]{"PDate", "Company", "DocuType", "DocuNum", "Delete"});
@@ -51,12 +51,12 @@ namespace JALRABEX.BusinessLogic {
 			            string sDocuSql = dr["Docu"].ToString().Replace("'", "''");
 			        
 				        GLTax oGLTaxDel = new GLTax(this.cnSQL);
-				        oGLTaxDel.TransType = ISCDTransTypeEnum.Delete;
-				        oGLTaxDel.WhereFilter = GLTaxDC.WhereFilters.All;
+				        oGLTaxDel.TransType = VALNOLIATransTypeEnum.Delete;
+				        oGLTaxDel.WhereFilter = GLTaxDC.WhereFilters.ISCDWhereCustom;
 				        // The delete and the reversal query split at the same lock date, with >
 				        // here and <= below. Every existing row is therefore either deleted or
 				        // reversed, never both.
-				        oGLTaxDel.ISCDWhereCustom = " WHERE sCompanyCode = '" + sCompanyCodeSql +"' AND sDocuType = '" + sDocTypeSql + "' AND sDocuNum = '" + sDocuSql +"' AND dtGstDate > '"+ dtGstLockDate.ToString("yyyy-MM-dd")+"' " ;
+				        oGLTaxDel.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + sCompanyCodeSql +"' AND sDocuType = '" + sDocTypeSql + "' AND sDocuNum = '" + sDocuSql +"' AND dtGstDate > '"+ dtGstLockDate.ToString("yyyy-MM-dd")+"' " ;
 				        tran.Add(oGLTaxDel);
 				        GstOptimiseKey.Add(sGstOptimiseKey);
 
@@ -80,7 +80,7 @@ namespace JALRABEX.BusinessLogic {
 						DataTable dt = JALRABEX.Utility.JALRABEXUtility.getDataTable(sSQL, false);
 				        foreach (DataRow row in dt.Rows){
 				            GLTax oGLTaxH = new GLTax(this.cnSQL);
-				            oGLTaxH.TransType = ISCDTransTypeEnum.Insert;
+				            oGLTaxH.TransType = VALNOLIATransTypeEnum.Insert;
                             oGLTaxH.sCompanyCode = row["sCompanyCode"] + "";
 				            // The post date comes from the document line being posted, not from
 				            // the stored tax row. The reversal therefore lands on the new
@@ -138,7 +138,7 @@ namespace JALRABEX.BusinessLogic {
                 if (dr["COA"] + "" == "") continue;
 
                 GL oGLtran = new GL(this.cnSQL); 
-                oGLtran.TransType = ISCDTransTypeEnum.Insert;
+                oGLtran.TransType = VALNOLIATransTypeEnum.Insert;
                 oGLtran.sCompanyCode = CurrentAccess.sCompanyCode;
                 oGLtran.iGLGroup = iGroupNum;
                 oGLtran.dtGLPostDate = JALRABEXConvert.ToDateTime(dr["PDate"]).ToString("yyyy-MM-dd");
@@ -333,7 +333,7 @@ namespace JALRABEX.BusinessLogic {
                 // only when optimisation is on.
                 if(CurrentAccess.isGstOptimise && oGLtran.sTaxCode!="" && oGLtran.isCurrentDocu){
                     GLTax oGLTaxH = new GLTax(this.cnSQL);
-                    oGLTaxH.TransType = ISCDTransTypeEnum.Insert;
+                    oGLTaxH.TransType = VALNOLIATransTypeEnum.Insert;
                     oGLTaxH.sCompanyCode = oGLtran.sCompanyCode;
                     oGLTaxH.dtGLPostDate = oGLtran.dtGLPostDate;
                     oGLTaxH.dtGLDate = oGLtran.dtGLDate;
@@ -388,9 +388,9 @@ namespace JALRABEX.BusinessLogic {
                 if (drDelete["Delete"] + "" == "Y"){
                     // Only summary rows with isCurrentDocu = 1 are removed for the marked keys.
                     GLSummary oGLDelete = new GLSummary(this.cnSQL);
-                    oGLDelete.TransType = ISCDTransTypeEnum.Delete;
-                    oGLDelete.WhereFilter = GLSummaryDC.WhereFilters.All;
-                    oGLDelete.ISCDWhereCustom = " WHERE sCompanyCode = '" + (drDelete["Company"] + "").Replace("'", "''") + "' AND dtGLPostDate = '" + drDelete["PDate"] + "' " +
+                    oGLDelete.TransType = VALNOLIATransTypeEnum.Delete;
+                    oGLDelete.WhereFilter = GLSummaryDC.WhereFilters.VALNOLIAWhereCustom;
+                    oGLDelete.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + (drDelete["Company"] + "").Replace("'", "''") + "' AND dtGLPostDate = '" + drDelete["PDate"] + "' " +
                                                     "AND sDocuType = '" + (drDelete["DocuType"] + "").Replace("'", "''") + "' AND sDocuNum = '" + (drDelete["DocuNum"] + "").Replace("'", "''") + "' AND isCurrentDocu = 1 ";
                     tran.Add(oGLDelete);
                 }

@@ -162,9 +162,9 @@ namespace JALRABEX.BusinessLogic
 			BOlist = new CDDtl(cnSQL);
 			BOlist.sCDNum = sCDNum;
 			BOlist.sCompanyCode = sCompanyCode;
-			BOlist.WhereFilter = CDDtl.WhereFilters.sCDNum_equal | CDDtl.WhereFilters.sCompanyCode_equal;
-			BOlist.OrderByFilter = CDDtl.OrderByFilters.custom;
-            BOlist.ISCDOrderByCustom = "iCDDtl_id";
+			BOlist.WhereFilter = CDDtl.WhereFilters.FK_jalrabexCDDtl_jalrabexCD;
+			BOlist.OrderByFilter = CDDtl.OrderByFilters.VALNOLIAOrderByCustom;
+            BOlist.VALNOLIAOrderByCustom = "iCDDtl_id";
 			BOlist.Open(false);
 			DtlList.Clear();
 			Int32 i = 0;
@@ -185,10 +185,10 @@ namespace JALRABEX.BusinessLogic
             //
             CDDtl_Log BOlist = new CDDtl_Log(cnSQL);
             BOlist.iCD_id = intId;
-            BOlist.SelectFilter = CDDtl_Log.SelectFilters.GetRecord;
-            BOlist.WhereFilter = CDDtl_Log.WhereFilters.iCD_id_equal;
-            BOlist.OrderByFilter = CDDtl_Log.OrderByFilters.custom;
-            BOlist.ISCDOrderByCustom = "iCDDtl_id";
+            BOlist.SelectFilter = CDDtl_Log.SelectFilters.All;
+            BOlist.WhereFilter = CDDtl_Log.WhereFilters.iCD_id;
+            BOlist.OrderByFilter = CDDtl_Log.OrderByFilters.ISCDOrderByCustom;
+            BOlist.VALNOLIAOrderByCustom = "iCDDtl_id";
             BOlist.Open(false);
             DtlList.Clear();
             Int32 i = 0;
@@ -218,12 +218,12 @@ namespace JALRABEX.BusinessLogic
 				dtPostDate = sPostDate;
 			}
 			// ----------------------------------------------------------------
-			ISCDTransaction tran = new ISCDTransaction(cnSQL, CurrentAccess.iCommandTimeout);
+			VALNOLIATransaction tran = new VALNOLIATransaction(cnSQL, CurrentAccess.iCommandTimeout);
 			AccountBL BLacc = new AccountBL(cnSQL, sType, 1);
 			StockBL BLstock = new StockBL(cnSQL, sType);
 			OCACBR jalrabexBR = new OCACBR(cnSQL);
 			// ----------------------------------------------------------------
-			TransType = ISCDTransTypeEnum.Add;
+			TransType = VALNOLIATransTypeEnum.Insert;
 			if (isInterface && sRunName == "") { }
 			else
 			{
@@ -281,7 +281,7 @@ namespace JALRABEX.BusinessLogic
 			if (BOmain.sCDNum != sCDNum) throw new Exception("Invalid Document Number. [001]");
 			if (JALRABEXUtility.getPostDate(BOmain.dtPostDate, dtCDDate, out sPostDate, out sQueryDate)) throw new Exception(sQueryDate);
 			// ----------------------------------------------------------------
-			ISCDTransaction tran = new ISCDTransaction(cnSQL, CurrentAccess.iCommandTimeout);
+			VALNOLIATransaction tran = new VALNOLIATransaction(cnSQL, CurrentAccess.iCommandTimeout);
 			AccountBL BLacc = new AccountBL(cnSQL, sType, iConcurrency_id + 1);
 			StockBL BLstock = new StockBL(cnSQL, sType);
 			OCACBR jalrabexBR = new OCACBR(cnSQL);
@@ -290,7 +290,7 @@ namespace JALRABEX.BusinessLogic
 			BLacc.setBP(BOmain.sBPCode);
 			deleteDetails(tran, BLacc, BLstock, jalrabexBR, BOmain, sType, iConcurrency_id + 1);
 			// Mandatory Fields
-			TransType = ISCDTransTypeEnum.Update;
+			TransType = VALNOLIATransTypeEnum.Update;
 			dtPostDate = sQueryDate;
             // Add Header
             tran.Add(this);
@@ -341,7 +341,7 @@ namespace JALRABEX.BusinessLogic
             BOmain.LoadByPK(iCD_id);
             if (JALRABEXUtility.getPostDate(BOmain.dtPostDate, out sPostDate)) throw new Exception(sPostDate);
             // ----------------------------------------------------------------
-            ISCDTransaction tran = new ISCDTransaction(cnSQL, CurrentAccess.iCommandTimeout);
+            VALNOLIATransaction tran = new VALNOLIATransaction(cnSQL, CurrentAccess.iCommandTimeout);
             AccountBL BLacc = new AccountBL(cnSQL, sType, iConcurrency_id + 1);
             StockBL BLstock = new StockBL(cnSQL, sType);
             OCACBR jalrabexBR = new OCACBR(cnSQL);
@@ -350,7 +350,7 @@ namespace JALRABEX.BusinessLogic
             BLacc.setBP(BOmain.sBPCode);
             deleteDetails(tran, BLacc, BLstock, jalrabexBR, BOmain, sType, iConcurrency_id + 1);
             // Mandatory Fields
-            TransType = ISCDTransTypeEnum.Update;
+            TransType = VALNOLIATransTypeEnum.Update;
             dtPostDate = sPostDate;
             isCDVoid = true;
             sLastUpdate_id = CurrentAccess.sUserId;
@@ -387,10 +387,10 @@ namespace JALRABEX.BusinessLogic
         public void tranUnVoid()
         {
             // ----------------------------------------------------------------
-            ISCDTransaction tran = new ISCDTransaction(cnSQL, CurrentAccess.iCommandTimeout);
+            VALNOLIATransaction tran = new VALNOLIATransaction(cnSQL, CurrentAccess.iCommandTimeout);
             // ----------------------------------------------------------------
             // Mandatory Fields
-            TransType = ISCDTransTypeEnum.Update;
+            TransType = VALNOLIATransTypeEnum.Update;
             isCDVoid = false;
             // Add Header
             tran.Add(this);
@@ -420,9 +420,9 @@ namespace JALRABEX.BusinessLogic
                 CDDtl BOy = new CDDtl(cnSQL);
                 BOy.sCDNum = BOx.sCDNum;
                 BOy.sCompanyCode = BOx.sCompanyCode;
-                BOy.WhereFilter = CDDtl.WhereFilters.sCDNum_equal | CDDtl.WhereFilters.sCompanyCode_equal;
-                BOy.OrderByFilter = CDDtl.OrderByFilters.custom;
-                BOy.ISCDOrderByCustom = "iCDDtl_id";
+                BOy.WhereFilter = CDDtl.WhereFilters.FK_jalrabexCDDtl_jalrabexCD;
+                BOy.OrderByFilter = CDDtl.OrderByFilters.VALNOLIAOrderByCustom;
+                BOy.VALNOLIAOrderByCustom = "iCDDtl_id";
                 BOy.Open(false);
                 while (BOy.Read())
                 {
@@ -449,7 +449,7 @@ namespace JALRABEX.BusinessLogic
 			return isDiff;
 		}
 		// =======================================================================
-		public void insertDetails(ISCDTransaction tran, AccountBL BLacc, StockBL BLstock, OCACBR jalrabexBR, String sType, Int32 Log_Id, Int32 iConcurrency_id, Boolean isInterface)
+		public void insertDetails(VALNOLIATransaction tran, AccountBL BLacc, StockBL BLstock, OCACBR jalrabexBR, String sType, Int32 Log_Id, Int32 iConcurrency_id, Boolean isInterface)
 		{
 			Int32 iCounter = 1;
 			foreach (DtlBO BOdtl in DtlList)
@@ -469,7 +469,7 @@ namespace JALRABEX.BusinessLogic
 				}
 				// --------------------------------------------------------------
 				// Mandatory Fields
-				BOdtl.TransType = ISCDTransTypeEnum.Add;
+				BOdtl.TransType = VALNOLIATransTypeEnum.Insert;
 				BOdtl.sCompanyCode = CurrentAccess.sCompanyCode;
 				BOdtl.sCDNum = sCDNum;
 				BOdtl.dtInsert_dt = dtLastUpdate_dt;
@@ -586,14 +586,14 @@ namespace JALRABEX.BusinessLogic
 			}
 		}
 		// =======================================================================
-		public void deleteDetails(ISCDTransaction tran, AccountBL BLacc, StockBL BLstock, OCACBR jalrabexBR, CD BOmain, String sType, Int32 iConcurrency_id)
+		public void deleteDetails(VALNOLIATransaction tran, AccountBL BLacc, StockBL BLstock, OCACBR jalrabexBR, CD BOmain, String sType, Int32 iConcurrency_id)
 		{
 			Int32 iCounter = 1;
 			CDDtl BOdtl = new CDDtl(cnSQL);
-			BOdtl.TransType = ISCDTransTypeEnum.Delete;
+			BOdtl.TransType = VALNOLIATransTypeEnum.Delete;
 			BOdtl.sCompanyCode = BOmain.sCompanyCode;
 			BOdtl.sCDNum = BOmain.sCDNum;
-			BOdtl.WhereFilter = CDDtl.WhereFilters.sCDNum_equal | CDDtl.WhereFilters.sCompanyCode_equal;
+			BOdtl.WhereFilter = CDDtl.WhereFilters.FK_jalrabexCDDtl_jalrabexCD;
 			tran.Add(BOdtl);
 			// ---------------------------------------------------------------
 			if (!BOmain.isPrintLH)
@@ -624,10 +624,10 @@ namespace JALRABEX.BusinessLogic
 			}
 		}
 		// =======================================================================
-		private Int32 LogAdd(ISCDTransaction tran, Int16 iModify)
+		private Int32 LogAdd(VALNOLIATransaction tran, Int16 iModify)
 		{
 			CD_Log BOlog = new CD_Log(cnSQL);
-			BOlog.TransType = ISCDTransTypeEnum.Add;
+			BOlog.TransType = VALNOLIATransTypeEnum.Insert;
 			JALRABEXUtility.CloneDCObj(this, BOlog);
 			BOlog.iCD_id = BOlog.GetNewPrimaryKey();
 			BOlog.PKGenerate = false;
@@ -641,10 +641,10 @@ namespace JALRABEX.BusinessLogic
 			return BOlog.iCD_id;
 		}
 		// =======================================================================
-		private void DtlLogAdd(ISCDTransaction tran, DtlBO BOdtl, Int32 log_id)
+		private void DtlLogAdd(VALNOLIATransaction tran, DtlBO BOdtl, Int32 log_id)
 		{
 			CDDtl_Log BOlog = new CDDtl_Log(cnSQL);
-			BOlog.TransType = ISCDTransTypeEnum.Add;
+			BOlog.TransType = VALNOLIATransTypeEnum.Insert;
 			JALRABEXUtility.CloneDCObj(BOdtl, BOlog);
 			BOlog.iCD_id = log_id;
 			BOlog.dtInsert_dt = dtLastUpdate_dt;
@@ -956,7 +956,7 @@ namespace JALRABEX.BusinessLogic
 		public JALRABEXListItem[] loadSampleList(String sType)
 		{
             CD BOhead = new CD(cnSQL);
-			BOhead.WhereFilter = CD.WhereFilters.custom;
+			BOhead.WhereFilter = CD.WhereFilters.VALNOLIAWhereCustom;
 			String sTmp = " WHERE sCompanyCode = '" + sqlQuote(CurrentAccess.sCompanyCode) + "' AND isCDVoid = 0 ";
 			switch (sType)
 			{
@@ -965,9 +965,9 @@ namespace JALRABEX.BusinessLogic
 				case "SD": sTmp = sTmp + "AND isCDDebit = 1 AND isCDCustomer = 0 "; break;
 				case "SC": sTmp = sTmp + "AND isCDDebit = 0 AND isCDCustomer = 0 "; break;
 			}
-			BOhead.ISCDWhereCustom = sTmp;
-			BOhead.OrderByFilter = CD.OrderByFilters.custom;
-			BOhead.ISCDOrderByCustom = " sCDNum ";
+			BOhead.VALNOLIAWhereCustom = sTmp;
+			BOhead.OrderByFilter = CD.OrderByFilters.VALNOLIAOrderByCustom;
+			BOhead.VALNOLIAOrderByCustom = " sCDNum ";
 			BOhead.Open(false);
 			ArrayList rptList1 = new ArrayList();
 			while (BOhead.Read())

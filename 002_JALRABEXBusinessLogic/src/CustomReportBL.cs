@@ -23,7 +23,7 @@ namespace JALRABEX.BusinessLogic
             MenuList.Clear();
             CustomReportMenu aMenu = new CustomReportMenu();
             aMenu.Connection = this.Connection;
-            aMenu.WhereFilter = CustomReportMenuDC.WhereFilters.itmCode;
+            aMenu.WhereFilter = CustomReportMenuDC.WhereFilters.sReportCode;
             aMenu.sReportCode = this.sReportCode;
             aMenu.Open(false);
             int iLine = 0;
@@ -45,7 +45,7 @@ namespace JALRABEX.BusinessLogic
 
             CustomReportMenu aMenu = new CustomReportMenu();
             aMenu.Connection = this.Connection;
-            aMenu.WhereFilter = CustomReportMenuDC.WhereFilters.itmCode;
+            aMenu.WhereFilter = CustomReportMenuDC.WhereFilters.sReportCode;
             aMenu.sReportCode = this.sReportCode;
             // Existing menu rows for this code are removed first, so saving twice leaves one set
             // of entries rather than duplicates.
@@ -67,7 +67,7 @@ namespace JALRABEX.BusinessLogic
 
             CustomReportMenu aMenu = new CustomReportMenu();
             aMenu.Connection = this.Connection;
-            aMenu.WhereFilter = CustomReportMenuDC.WhereFilters.itmCode;
+            aMenu.WhereFilter = CustomReportMenuDC.WhereFilters.sReportCode;
             aMenu.sReportCode = this.sReportCode;
             // The delete uses the new code, so if the code was changed, menu rows stored under the
             // old code are not removed here.
@@ -89,7 +89,7 @@ namespace JALRABEX.BusinessLogic
 
             CustomReportMenu aMenu = new CustomReportMenu();
             aMenu.Connection = this.Connection;
-            aMenu.WhereFilter = CustomReportMenuDC.WhereFilters.itmCode;
+            aMenu.WhereFilter = CustomReportMenuDC.WhereFilters.sReportCode;
             aMenu.sReportCode = this.sReportCode;
             // Menu rows are deleted before the report row, so no menu entries are left behind for
             // a report that no longer exists.
@@ -105,7 +105,7 @@ namespace JALRABEX.BusinessLogic
             // With no code filter set, this delete is not narrowed to a single report.
             aMenu.Delete(true);
 
-            this.WhereFilter = CustomReportDC.WhereFilters.itmCodeOrderBy1;
+            this.WhereFilter = CustomReportDC.WhereFilters.None;
             this.Delete(true);
         }
 

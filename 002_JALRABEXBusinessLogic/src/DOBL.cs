@@ -243,16 +243,14 @@ namespace JALRABEX.BusinessLogic
             BOdtl.sCompanyCode = sCompanyCode;
 
             // Set SqlWhereFilter
-            BOdtl.WhereFilter = DODtlDC.WhereFilters.sCompanyCode | DODtlDC.WhereFilters.sDONum;
+            BOdtl.WhereFilter = DODtlDC.WhereFilters.FK_jalrabexDODtl_jalrabexDO;
 
             // Set SqlOrderByFilter
-            BOdtl.OrderByFilter = DODtlDC.OrderByFilters.iDO_id | DODtlDC.OrderByFilters.iDODtlLine |
-                                  DODtlDC.OrderByFilters.sCompanyCode | DODtlDC.OrderByFilters.sDONum |
-                                  DODtlDC.OrderByFilters.sItemCode;
+            BOdtl.OrderByFilter = DODtlDC.OrderByFilters.ISCDOrderByCustom;
             BOdtl.VALNOLIAOrderByCustom = "iDODtl_id";
 
             // Open select query
-            BOdtl.Open();
+            BOdtl.Open(false);
             DtlList.Clear();
 
             int nCount = 0;
@@ -285,19 +283,17 @@ namespace JALRABEX.BusinessLogic
             BOdtl.iDO_id = intId;
 
             // Set SqlSelectFilter
-            BOdtl.SelectFilter = DODtl_LogDC.SelectFilters.None;
+            BOdtl.SelectFilter = DODtl_LogDC.SelectFilters.All;
 
             // Set SqlWhereFilter
             BOdtl.WhereFilter = DODtl_LogDC.WhereFilters.iDO_id;
 
             // Set SqlOrderByFilter
-            BOdtl.OrderByFilter = DODtl_LogDC.OrderByFilters.iDO_id | DODtl_LogDC.OrderByFilters.iDODtl_id | 
-                                  DODtl_LogDC.OrderByFilters.sCompanyCode | DODtl_LogDC.OrderByFilters.sDONum | 
-                                  DODtl_LogDC.OrderByFilters.sItemCode | DODtl_LogDC.OrderByFilters.iDODtlLine;
+            BOdtl.OrderByFilter = DODtl_LogDC.OrderByFilters.VALNOLIAOrderByCustom;
             BOdtl.VALNOLIAOrderByCustom = "iDODtl_id";
 
             // Open select query
-            BOdtl.Open();
+            BOdtl.Open(false);
             DtlList.Clear();
 
             int nCount = 0;
@@ -362,7 +358,7 @@ namespace JALRABEX.BusinessLogic
             JALRABEXDocuNum jalrabexDocu = new JALRABEXDocuNum(cnSQL, sCompanyCode, "DO", sRunName);
 
             // Transaction Type
-            TransType = VALNOLIATransTypeEnum.TransNew;
+            TransType = VALNOLIATransTypeEnum.Insert;
 
             sDONum = jalrabexDocu.getDocumentNumber();
             iConcurrency_id = 1;
@@ -422,7 +418,7 @@ namespace JALRABEX.BusinessLogic
             deleteDetails(tran, BLstock, jalrabexBR, BOmain, iConcurrency_id + 1);
 
             //Transaction Type
-            TransType = VALNOLIATransTypeEnum.TransEdit;
+            TransType = VALNOLIATransTypeEnum.Update;
             dtPostDate = sPostDate;
 
 
@@ -475,7 +471,7 @@ namespace JALRABEX.BusinessLogic
             OCACBR jalrabexBR = new OCACBR(cnSQL);
 
             //Transaction Type
-            TransType = VALNOLIATransTypeEnum.TransEdit;
+            TransType = VALNOLIATransTypeEnum.Update;
             dtPostDate = sPostDate;
             isDOVoid = true;
 
@@ -511,7 +507,7 @@ namespace JALRABEX.BusinessLogic
             VALNOLIATransaction tran = new VALNOLIATransaction(cnSQL, CurrentAccess.iCommandTimeout);
 
             //Transaction Type
-            TransType = VALNOLIATransTypeEnum.TransEdit;
+            TransType = VALNOLIATransTypeEnum.Update;
             isDOVoid = false;
 
             tran.Add(this);
@@ -556,16 +552,14 @@ namespace JALRABEX.BusinessLogic
                 BOdtl.sCompanyCode = BOmain.sCompanyCode;
 
                 // Set SqlWhereFilter
-                BOdtl.WhereFilter = DODtlDC.WhereFilters.sCompanyCode | DODtlDC.WhereFilters.sDONum;
+                BOdtl.WhereFilter = DODtlDC.WhereFilters.FK_jalrabexDODtl_jalrabexDO;
 
                 // Set SqlOrderByFilter
-                BOdtl.OrderByFilter = DODtlDC.OrderByFilters.iDO_id | DODtlDC.OrderByFilters.iDODtlLine |
-                                      DODtlDC.OrderByFilters.sCompanyCode | DODtlDC.OrderByFilters.sDONum |
-                                      DODtlDC.OrderByFilters.sItemCode;
+                BOdtl.OrderByFilter = DODtlDC.OrderByFilters.ISCDOrderByCustom;
                 BOdtl.VALNOLIAOrderByCustom = "iDODtl_id";
 
                 // Open select query
-                BOdtl.Open();
+                BOdtl.Open(false);
 
                 while (BOdtl.Read())
                 {
@@ -627,7 +621,7 @@ namespace JALRABEX.BusinessLogic
                     throw (ex);
                 }
 
-                BOdtl.TransType = VALNOLIATransTypeEnum.TransNew;
+                BOdtl.TransType = VALNOLIATransTypeEnum.Insert;
                 BOdtl.sCompanyCode = CurrentAccess.sCompanyCode;
                 BOdtl.sDONum = sDONum;
 
@@ -669,15 +663,15 @@ namespace JALRABEX.BusinessLogic
         public void deleteDetails(VALNOLIATransaction tran, StockBL BLstock, OCACBR jalrabexBR, DO BOmain, int iConcurrency_id)
         {
             DODtl BOdtl = new DODtl(cnSQL);
-            BOdtl.TransType = VALNOLIATransTypeEnum.TransDelete;
+            BOdtl.TransType = VALNOLIATransTypeEnum.Delete;
             BOdtl.sCompanyCode = BOmain.sCompanyCode;
             BOdtl.sDONum = BOmain.sDONum;
-            BOdtl.WhereFilter = DODtlDC.WhereFilters.sCompanyCode | DODtlDC.WhereFilters.sDONum;
+            BOdtl.WhereFilter = DODtlDC.WhereFilters.FK_jalrabexDODtl_jalrabexDO;
             tran.Add(BOdtl);
 
             if (!BOmain.isPrintLH)
             {
-                BOdtl.Open();
+                BOdtl.Open(false);
                 while (BOdtl.Read())
                 {
                     if (JALRABEXUtility.isItemInactive(BOdtl.sItemCode))
@@ -701,7 +695,7 @@ namespace JALRABEX.BusinessLogic
         private int LogAdd(VALNOLIATransaction tran, short iModify)
         {
             DO_Log BOhead = new DO_Log(cnSQL);
-            BOhead.TransType = VALNOLIATransTypeEnum.TransNew;
+            BOhead.TransType = VALNOLIATransTypeEnum.Insert;
 
             // Copy the Master object
             JALRABEXUtility.CloneDCObj(this, BOhead);
@@ -727,7 +721,7 @@ namespace JALRABEX.BusinessLogic
         private void DtlLogAdd(VALNOLIATransaction tran, DtlBO BOdtl, int log_id)
         {
             DODtl_Log BOdtll = new DODtl_Log(cnSQL);
-            BOdtll.TransType = VALNOLIATransTypeEnum.TransNew;
+            BOdtll.TransType = VALNOLIATransTypeEnum.Insert;
 
             // Copy the Master object
             JALRABEXUtility.CloneDCObj(BOdtl, BOdtll);
@@ -1112,12 +1106,12 @@ namespace JALRABEX.BusinessLogic
         public JALRABEXListItem[] loadSampleList()
         {
             DO BOmain = new DO(cnSQL);
-            BOmain.WhereFilter = DO.WhereFilters.sCompanyCode;
+            BOmain.WhereFilter = DO.WhereFilters.VALNOLIAWhereCustom;
             BOmain.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + sqlText(CurrentAccess.sCompanyCode) + "' AND isDOVoid = 0 ";
-            BOmain.OrderByFilter = DO.OrderByFilters.sDONum;
+            BOmain.OrderByFilter = DO.OrderByFilters.VALNOLIAOrderByCustom;
             BOmain.VALNOLIAOrderByCustom = " sDONum ";
 
-            BOmain.Open();
+            BOmain.Open(false);
 
             //Load the listbox item
             ArrayList arl = new ArrayList();

@@ -140,9 +140,9 @@ namespace JALRABEX.BusinessLogic
         public JALRABEXListItem[] loadSampleList()
         {
             EO p = new EO(cnSQL);
-            p.WhereFilter = EO.WhereFilters.sCompanyCode;
+            p.WhereFilter = EO.WhereFilters.VALNOLIAWhereCustom;
             p.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + (CurrentAccess.sCompanyCode ?? "").Replace("'", "''") + "' AND isEOVoid = 0 ";
-            p.OrderByFilter = EO.OrderByFilters.sEONum;
+            p.OrderByFilter = EO.OrderByFilters.VALNOLIAOrderByCustom;
             p.VALNOLIAOrderByCustom = " sEONum ";
             p.Open(false);
             ArrayList oList = new ArrayList();

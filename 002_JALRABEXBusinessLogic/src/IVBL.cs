@@ -223,9 +223,9 @@ namespace JALRABEX.BusinessLogic
             IVDtl DLdtl = new IVDtl(cnSQL);
             DLdtl.sIVNum = sIVNum;
             DLdtl.sCompanyCode = sCompanyCode;
-            DLdtl.WhereFilter = IVDtl.WhereFilters.CompanyCode_IVNum;
-            DLdtl.OrderByFilter = IVDtl.OrderByFilters.None;
-            DLdtl.ISCDOrderByCustom = "iIVDtl_id";
+            DLdtl.WhereFilter = IVDtl.WhereFilters.FK_jalrabexIVDtl_jalrabexIV;
+            DLdtl.OrderByFilter = IVDtl.OrderByFilters.ISCDOrderByCustom;
+            DLdtl.VALNOLIAOrderByCustom = "iIVDtl_id";
             DLdtl.Open(false);
 
             DtlList.Clear();
@@ -248,9 +248,9 @@ namespace JALRABEX.BusinessLogic
             IVDtl_Log dtl_log = new IVDtl_Log(cnSQL);
             dtl_log.iIV_id = intId;
             dtl_log.SelectFilter = IVDtl_Log.SelectFilters.All;
-            dtl_log.WhereFilter = IVDtl_Log.WhereFilters.ID;
-            dtl_log.OrderByFilter = IVDtl_Log.OrderByFilters.None;
-            dtl_log.ISCDOrderByCustom = "iIVDtl_id";
+            dtl_log.WhereFilter = IVDtl_Log.WhereFilters.iIV_id;
+            dtl_log.OrderByFilter = IVDtl_Log.OrderByFilters.VALNOLIAOrderByCustom;
+            dtl_log.VALNOLIAOrderByCustom = "iIVDtl_id";
             dtl_log.Open(false);
 
             DtlList.Clear();
@@ -308,8 +308,8 @@ namespace JALRABEX.BusinessLogic
 
         public void tranInsert()
         {
-            // Create ISCDTransaction
-            ISCDTransaction tran = new ISCDTransaction(cnSQL, CurrentAccess.iCommandTimeout);
+            // Create VALNOLIATransaction
+            VALNOLIATransaction tran = new VALNOLIATransaction(cnSQL, CurrentAccess.iCommandTimeout);
 
             // Create BL
             AccountBL BLacc = new AccountBL(cnSQL, "IV", 1);
@@ -392,14 +392,14 @@ namespace JALRABEX.BusinessLogic
                 this.dtPostDate = sPostDate;
             }
 
-            // Create ISCDTransaction
-            ISCDTransaction tran = new ISCDTransaction(cnSQL, CurrentAccess.iCommandTimeout);
+            // Create VALNOLIATransaction
+            VALNOLIATransaction tran = new VALNOLIATransaction(cnSQL, CurrentAccess.iCommandTimeout);
 
             // Create BL
             AccountBL BLacc = new AccountBL(cnSQL, "IV", 1);
             StockBL BLstock = new StockBL(cnSQL, "IV");
             OCACBR jalrabexBR = new OCACBR(cnSQL);
-            TransType = ISCDTransTypeEnum.Insert;
+            TransType = VALNOLIATransTypeEnum.Insert;
 
             if (!isInterface || (sRunName != ""))
             {
@@ -483,8 +483,8 @@ namespace JALRABEX.BusinessLogic
             if (JALRABEXUtility.getPostDate(BOmain.dtPostDate, this.dtIVDate, out sPostDate, out sLogPostDate))
                 throw new Exception(sLogPostDate);
             
-            // Create ISCDTransaction
-            ISCDTransaction tran = new ISCDTransaction(cnSQL, CurrentAccess.iCommandTimeout);
+            // Create VALNOLIATransaction
+            VALNOLIATransaction tran = new VALNOLIATransaction(cnSQL, CurrentAccess.iCommandTimeout);
 
             // Create BL
             AccountBL BLacc = new AccountBL(cnSQL, "IV", this.iConcurrency_id + 1);
@@ -497,7 +497,7 @@ namespace JALRABEX.BusinessLogic
             deleteDetails(tran, BLacc, BLstock, jalrabexBR, BOmain, this.iConcurrency_id + 1);
             
             // Update this Documnet Info.
-            this.TransType = ISCDTransTypeEnum.Update;
+            this.TransType = VALNOLIATransTypeEnum.Update;
             this.sIVChartDebit = "";
             this.sIVChartCredit = "";
             this.dtPostDate = sLogPostDate; 
@@ -566,8 +566,8 @@ namespace JALRABEX.BusinessLogic
             if (JALRABEXUtility.getPostDate(BOmain.dtPostDate, out sPostDate))
                 throw new Exception(sPostDate);
             
-            // Create ISCDTransaction
-            ISCDTransaction tran = new ISCDTransaction(cnSQL, CurrentAccess.iCommandTimeout);
+            // Create VALNOLIATransaction
+            VALNOLIATransaction tran = new VALNOLIATransaction(cnSQL, CurrentAccess.iCommandTimeout);
 
             // Create BL
             AccountBL BLacc = new AccountBL(cnSQL, "IV", this.iConcurrency_id + 1);
@@ -580,7 +580,7 @@ namespace JALRABEX.BusinessLogic
             deleteDetails(tran, BLacc, BLstock, jalrabexBR, BOmain, this.iConcurrency_id + 1);
        
             // Update this Documnet Info.
-            this.TransType = ISCDTransTypeEnum.Update;
+            this.TransType = VALNOLIATransTypeEnum.Update;
             this.dtPostDate = sPostDate;
             this.isIVVoid = true;
             this.dtLastUpdate_dt = JALRABEXDate.NowFormatted();
@@ -625,10 +625,10 @@ namespace JALRABEX.BusinessLogic
 
         public void tranUnVoid()
         {
-            // Create ISCDTransaction
-            ISCDTransaction tran = new ISCDTransaction(cnSQL, CurrentAccess.iCommandTimeout);
+            // Create VALNOLIATransaction
+            VALNOLIATransaction tran = new VALNOLIATransaction(cnSQL, CurrentAccess.iCommandTimeout);
 
-            this.TransType = ISCDTransTypeEnum.Update;
+            this.TransType = VALNOLIATransTypeEnum.Update;
             this.isIVVoid = false;
             tran.Add(this);
 
@@ -645,8 +645,8 @@ namespace JALRABEX.BusinessLogic
 
         public void tranOpenInsert()
         {
-            // Create ISCDTransaction
-            ISCDTransaction tran = new ISCDTransaction(cnSQL, CurrentAccess.iCommandTimeout);
+            // Create VALNOLIATransaction
+            VALNOLIATransaction tran = new VALNOLIATransaction(cnSQL, CurrentAccess.iCommandTimeout);
 
             // Create BL
             AccountBL BLacc = new AccountBL(cnSQL, "OI", 1);
@@ -654,7 +654,7 @@ namespace JALRABEX.BusinessLogic
 
             // Calculate and update the document No
             JALRABEXDocuNum dNum = new JALRABEXDocuNum(cnSQL, this.sCompanyCode, "IV");
-            this.TransType = ISCDTransTypeEnum.Insert;
+            this.TransType = VALNOLIATransTypeEnum.Insert;
             this.sIVNum = dNum.getDocumentNumber();
 
             // Setup current Documnet Info.
@@ -705,8 +705,8 @@ namespace JALRABEX.BusinessLogic
             if (BOmain.iConcurrency_id != this.iConcurrency_id)
                 throw new Exception("Transaction was updated by another user concurrently. [cx001]");
             
-            // Create ISCDTransaction
-            ISCDTransaction tran = new ISCDTransaction(cnSQL, CurrentAccess.iCommandTimeout);
+            // Create VALNOLIATransaction
+            VALNOLIATransaction tran = new VALNOLIATransaction(cnSQL, CurrentAccess.iCommandTimeout);
 
             // Create BL
             AccountBL BLacc = new AccountBL(cnSQL, "OI", this.iConcurrency_id + 1);
@@ -716,7 +716,7 @@ namespace JALRABEX.BusinessLogic
             deleteOpenDetails(tran, BLacc, jalrabexBR);
             
             // Update this Documnet Info.
-            this.TransType = ISCDTransTypeEnum.Update;
+            this.TransType = VALNOLIATransTypeEnum.Update;
             this.sIVChartDebit = JALRABEXUtility.getBPChartCode(this.sBPCode, "IV_D");
             this.sIVChartCredit = JALRABEXUtility.getGLAdjChartCode();
             this.dtPostDate = this.dtIVDate;
@@ -758,8 +758,8 @@ namespace JALRABEX.BusinessLogic
 
         public void tranOpenCancel()
         {
-            // Create ISCDTransaction
-            ISCDTransaction tran = new ISCDTransaction(cnSQL, CurrentAccess.iCommandTimeout);
+            // Create VALNOLIATransaction
+            VALNOLIATransaction tran = new VALNOLIATransaction(cnSQL, CurrentAccess.iCommandTimeout);
 
             // Create BL
             AccountBL BLacc = new AccountBL(cnSQL, "OI", this.iConcurrency_id + 1);
@@ -769,7 +769,7 @@ namespace JALRABEX.BusinessLogic
             deleteOpenDetails(tran, BLacc, jalrabexBR);
             
             // Update this Documnet Info.
-            this.TransType = ISCDTransTypeEnum.Update;
+            this.TransType = VALNOLIATransTypeEnum.Update;
             this.isIVVoid = true;
             this.dtLastUpdate_dt = JALRABEXDate.NowFormatted();
             this.sLastUpdate_id = CurrentAccess.sUserId;
@@ -805,10 +805,10 @@ namespace JALRABEX.BusinessLogic
 
         public void tranOpenUnVoid()
         {
-            // Create ISCDTransaction
-            ISCDTransaction tran = new ISCDTransaction(cnSQL, CurrentAccess.iCommandTimeout);
+            // Create VALNOLIATransaction
+            VALNOLIATransaction tran = new VALNOLIATransaction(cnSQL, CurrentAccess.iCommandTimeout);
 
-            this.TransType = ISCDTransTypeEnum.Update;
+            this.TransType = VALNOLIATransTypeEnum.Update;
             this.isIVVoid = false;
             tran.Add(this);
 
@@ -842,9 +842,9 @@ namespace JALRABEX.BusinessLogic
                 IVDtl DLdtl = new IVDtl(cnSQL);
                 DLdtl.sIVNum = BOmain.sIVNum;
                 DLdtl.sCompanyCode = BOmain.sCompanyCode;
-                DLdtl.WhereFilter = IVDtl.WhereFilters.CompanyCode_IVNum;
-                DLdtl.OrderByFilter = IVDtl.OrderByFilters.None;
-                DLdtl.ISCDOrderByCustom = "iIVDtl_id";
+                DLdtl.WhereFilter = IVDtl.WhereFilters.FK_jalrabexIVDtl_jalrabexIV;
+                DLdtl.OrderByFilter = IVDtl.OrderByFilters.ISCDOrderByCustom;
+                DLdtl.VALNOLIAOrderByCustom = "iIVDtl_id";
                 DLdtl.Open(false);
 
                 if (DLdtl.TotalRows == this.DtlList.Count)
@@ -872,7 +872,7 @@ namespace JALRABEX.BusinessLogic
 		
         #region		- Handle Detail -
 
-        public void insertDetails(ISCDTransaction tran, AccountBL BLacc, StockBL BLstock, OCACBR jalrabexBR, int Log_Id, int iConcurrency_id, bool isInterface)
+        public void insertDetails(VALNOLIATransaction tran, AccountBL BLacc, StockBL BLstock, OCACBR jalrabexBR, int Log_Id, int iConcurrency_id, bool isInterface)
         {
             // Detail 
             int iLine = 1;
@@ -893,7 +893,7 @@ namespace JALRABEX.BusinessLogic
                     throw err;
                 }
                 
-                dtlBO.TransType = ISCDTransTypeEnum.Insert;
+                dtlBO.TransType = VALNOLIATransTypeEnum.Insert;
                 dtlBO.sCompanyCode = CurrentAccess.sCompanyCode;
                 dtlBO.sIVNum = this.sIVNum;
                 dtlBO.dtInsert_dt = this.dtLastUpdate_dt;
@@ -993,14 +993,14 @@ namespace JALRABEX.BusinessLogic
             }
         }
 
-        public void deleteDetails(ISCDTransaction tran, AccountBL BLacc, StockBL BLstock, OCACBR jalrabexBR, IV BOmain, int iConcurrency_id)
+        public void deleteDetails(VALNOLIATransaction tran, AccountBL BLacc, StockBL BLstock, OCACBR jalrabexBR, IV BOmain, int iConcurrency_id)
         {
             int iLine = 1;
             IVDtl DLdtl = new IVDtl(cnSQL);
-            DLdtl.TransType = ISCDTransTypeEnum.Delete;
+            DLdtl.TransType = VALNOLIATransTypeEnum.Delete;
             DLdtl.sCompanyCode = BOmain.sCompanyCode;
             DLdtl.sIVNum = BOmain.sIVNum;
-            DLdtl.WhereFilter = IVDtl.WhereFilters.CompanyCode_IVNum;
+            DLdtl.WhereFilter = IVDtl.WhereFilters.FK_jalrabexIVDtl_jalrabexIV;
             
             // Delete whole transaction 
             tran.Add(DLdtl);
@@ -1046,7 +1046,7 @@ namespace JALRABEX.BusinessLogic
 
         #region		- Handle Detail for Open IV -
 
-        public void insertOpenDetails(ISCDTransaction tran, AccountBL BLacc, OCACBR jalrabexBR, int Log_Id)
+        public void insertOpenDetails(VALNOLIATransaction tran, AccountBL BLacc, OCACBR jalrabexBR, int Log_Id)
         {
             decimal nDtlAT = 0, nDtlAA = 0;
             
@@ -1060,7 +1060,7 @@ namespace JALRABEX.BusinessLogic
                     throw err;
                 }
                               
-                dtlBO.TransType = ISCDTransTypeEnum.Insert;
+                dtlBO.TransType = VALNOLIATransTypeEnum.Insert;
                 dtlBO.dtInsert_dt = this.dtLastUpdate_dt;
                 dtlBO.sInsert_id = this.sLastUpdate_id;
                 dtlBO.dtLastUpdate_dt = this.dtLastUpdate_dt;
@@ -1112,17 +1112,17 @@ namespace JALRABEX.BusinessLogic
                                        true);
         }
 
-        public void deleteOpenDetails(ISCDTransaction tran, AccountBL BLacc, OCACBR jalrabexBR)
+        public void deleteOpenDetails(VALNOLIATransaction tran, AccountBL BLacc, OCACBR jalrabexBR)
         {
             decimal nDtlAT = 0, nDtlAA = 0;
             
             IV BOmain = new IV(cnSQL);
             BOmain.LoadByPK(this.iIV_id);
             IVDtl DLdtl = new IVDtl(cnSQL);
-            DLdtl.TransType = ISCDTransTypeEnum.Delete;
+            DLdtl.TransType = VALNOLIATransTypeEnum.Delete;
             DLdtl.sCompanyCode = BOmain.sCompanyCode;
             DLdtl.sIVNum = BOmain.sIVNum;
-            DLdtl.WhereFilter = IVDtl.WhereFilters.CompanyCode_IVNum;
+            DLdtl.WhereFilter = IVDtl.WhereFilters.FK_jalrabexIVDtl_jalrabexIV;
             
             // Delete whole transaction 
             tran.Add(DLdtl);
@@ -1168,10 +1168,10 @@ namespace JALRABEX.BusinessLogic
         #region		- Private Handle Log -
 
         // Insert Log File
-        private int LogAdd(ISCDTransaction tran, Int16 iModify)
+        private int LogAdd(VALNOLIATransaction tran, Int16 iModify)
         {
             IV_Log log = new IV_Log(cnSQL);
-            log.TransType = ISCDTransTypeEnum.Insert;
+            log.TransType = VALNOLIATransTypeEnum.Insert;
             JALRABEXUtility.CloneDCObj(this, log);
             log.iIV_id = log.GetNewPrimaryKey();
             log.PKGenerate = false;
@@ -1186,10 +1186,10 @@ namespace JALRABEX.BusinessLogic
             return log.iIV_id;
         }
 
-        private void DtlLogAdd(ISCDTransaction tran, IVBL.DtlBO BOdtl, Int32 log_id)
+        private void DtlLogAdd(VALNOLIATransaction tran, IVBL.DtlBO BOdtl, Int32 log_id)
         {
             IVDtl_Log dtlLog = new IVDtl_Log(cnSQL);
-            dtlLog.TransType = ISCDTransTypeEnum.Insert;
+            dtlLog.TransType = VALNOLIATransTypeEnum.Insert;
             JALRABEXUtility.CloneDCObj(BOdtl, dtlLog);
             dtlLog.iIV_id = log_id;
             dtlLog.dtInsert_dt = this.dtLastUpdate_dt;
@@ -1545,10 +1545,10 @@ namespace JALRABEX.BusinessLogic
         public JALRABEXListItem[] loadSampleList()
         {
             IV BOmain = new IV(cnSQL);
-            BOmain.WhereFilter = IV.WhereFilters.CustomFilter;
-            BOmain.ISCDWhereCustom = " WHERE sCompanyCode = '" + CurrentAccess.sCompanyCode + "' AND isIVVoid = 0 ";
-            BOmain.OrderByFilter = IV.OrderByFilters.None;
-            BOmain.ISCDOrderByCustom = " sIVNum ";
+            BOmain.WhereFilter = IV.WhereFilters.VALNOLIAWhereCustom;
+            BOmain.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + CurrentAccess.sCompanyCode + "' AND isIVVoid = 0 ";
+            BOmain.OrderByFilter = IV.OrderByFilters.VALNOLIAOrderByCustom;
+            BOmain.VALNOLIAOrderByCustom = " sIVNum ";
             BOmain.Open(false);
 
             ArrayList al = new ArrayList();
@@ -1566,11 +1566,11 @@ namespace JALRABEX.BusinessLogic
 
         public bool getNextImport(bool isOpen)
         {
-            Import.WhereFilter = IV_Import.WhereFilters.CustomFilter;
+            Import.WhereFilter = IV_Import.WhereFilters.ISCDWhereCustom;
             if (isOpen)
-                Import.ISCDWhereCustom = "WHERE isIVOpen = 1 AND sImportStatus = '0'";
+                Import.VALNOLIAWhereCustom = "WHERE isIVOpen = 1 AND sImportStatus = '0'";
             else
-                Import.ISCDWhereCustom = "WHERE isIVOpen = 0 AND sImportStatus = '0'";
+                Import.VALNOLIAWhereCustom = "WHERE isIVOpen = 0 AND sImportStatus = '0'";
             Import.Open(false);
 
             if (!Import.Read())
@@ -1584,8 +1584,8 @@ namespace JALRABEX.BusinessLogic
             int cou = 0;
 
             IVDtl_Import DLdtl = new IVDtl_Import(cnSQL);
-            DLdtl.WhereFilter = IVDtl_Import.WhereFilters.CustomFilter;
-            DLdtl.ISCDWhereCustom = "WHERE iIV_id = " + Import.iIV_id;
+            DLdtl.WhereFilter = IVDtl_Import.WhereFilters.ISCDWhereCustom;
+            DLdtl.VALNOLIAWhereCustom = "WHERE iIV_id = " + Import.iIV_id;
             DLdtl.Open(false);
 
             while (DLdtl.Read())

@@ -75,10 +75,10 @@ namespace JALRABEX.BusinessLogic
             JEDtl dtl = new JEDtl(cnSQL);
             dtl.sJENum = this.sJENum;
             dtl.sCompanyCode = this.sCompanyCode;
-            dtl.SelectFilter = JEDtlDC.SelectFilters.None;
-            dtl.WhereFilter = JEDtlDC.WhereFilters.sCompanyCode|JEDtlDC.WhereFilters.sJENum;
-            dtl.OrderByFilter = JEDtlDC.OrderByFilters.Custom;
-            dtl.ISCDOrderByCustom = "iJEDtl_id";
+            dtl.SelectFilter = JEDtlDC.SelectFilters.All;
+            dtl.WhereFilter = JEDtlDC.WhereFilters.FK_jalrabexJEDtl_jalrabexJE;
+            dtl.OrderByFilter = JEDtlDC.OrderByFilters.VALNOLIAOrderByCustom;
+            dtl.VALNOLIAOrderByCustom = "iJEDtl_id";
             dtl.Open(false);
             DtlList.Clear();
             int i = 0;
@@ -98,10 +98,10 @@ namespace JALRABEX.BusinessLogic
 
             JEDtl_Log dtl = new JEDtl_Log(cnSQL);
             dtl.iJE_id = intId;
-            dtl.SelectFilter = JEDtl_LogDC.SelectFilters.None;
+            dtl.SelectFilter = JEDtl_LogDC.SelectFilters.All;
             dtl.WhereFilter = JEDtl_LogDC.WhereFilters.iJE_id;
-            dtl.OrderByFilter = JEDtl_LogDC.OrderByFilters.Custom;
-            dtl.ISCDOrderByCustom = "iJEDtl_id";
+            dtl.OrderByFilter = JEDtl_LogDC.OrderByFilters.VALNOLIAOrderByCustom;
+            dtl.VALNOLIAOrderByCustom = "iJEDtl_id";
             dtl.Open(false);
             DtlList.Clear();
             int i = 0;
@@ -121,11 +121,11 @@ namespace JALRABEX.BusinessLogic
 
             if (JALRABEXUtility.getPostDate(dtJEDate, out sDate)) throw new Exception(sDate);
 
-            ISCDTransaction tran = new ISCDTransaction(cnSQL, CurrentAccess.iCommandTimeout);
+            VALNOLIATransaction tran = new VALNOLIATransaction(cnSQL, CurrentAccess.iCommandTimeout);
             AccountBL BLacc = new AccountBL(cnSQL, "JE", 1);
             JALRABEXDocuNum JALRABEXDocu = new JALRABEXDocuNum(cnSQL, this.sCompanyCode, "JE", sRunName);
 
-            this.TransType = ISCDTransTypeEnum.Insert;
+            this.TransType = VALNOLIATransTypeEnum.Insert;
             this.sJENum = JALRABEXDocu.getDocumentNumber();
             this.iJE_id = this.GetNewPrimaryKey();
             this.iConcurrency_id = 1;
@@ -165,14 +165,14 @@ namespace JALRABEX.BusinessLogic
             if (BOmain.sJENum != this.sJENum) throw new Exception("Invalid Document Number. [001]");
             if (JALRABEXUtility.getPostDate(BOmain.dtPostDate, dtJEDate, out sDateOld, out sDate)) throw new Exception(sDate);
              
-            ISCDTransaction tran = new ISCDTransaction(cnSQL, CurrentAccess.iCommandTimeout);
+            VALNOLIATransaction tran = new VALNOLIATransaction(cnSQL, CurrentAccess.iCommandTimeout);
             AccountBL BLacc = new AccountBL(cnSQL, "JE", this.iConcurrency_id + 1);
 
             BOmain.dtPostDate = sDateOld;
 
             deleteDetails(tran, BLacc, BOmain);
 
-            this.TransType = ISCDTransTypeEnum.Update;
+            this.TransType = VALNOLIATransTypeEnum.Update;
             this.sJEChartAdj = "";
             this.dtPostDate = sDate;
 
@@ -209,14 +209,14 @@ namespace JALRABEX.BusinessLogic
 
             if (JALRABEXUtility.getPostDate(BOmain.dtPostDate, out sDateOld)) throw new Exception(sDateOld);
 
-            ISCDTransaction tran = new ISCDTransaction(cnSQL, CurrentAccess.iCommandTimeout);
+            VALNOLIATransaction tran = new VALNOLIATransaction(cnSQL, CurrentAccess.iCommandTimeout);
             AccountBL BLacc = new AccountBL(cnSQL, "JE", this.iConcurrency_id + 1);
 
             BOmain.dtPostDate = sDateOld;
 
             deleteDetails(tran, BLacc, BOmain);
 
-            this.TransType = ISCDTransTypeEnum.Update;
+            this.TransType = VALNOLIATransTypeEnum.Update;
             this.dtPostDate = sDateOld;
             this.isJEVoid = true;
             this.dtLastUpdate_dt = JALRABEXDate.NowFormatted();
@@ -241,9 +241,9 @@ namespace JALRABEX.BusinessLogic
 
         public void tranUnVoid()
         {
-            ISCDTransaction tran = new ISCDTransaction(cnSQL, CurrentAccess.iCommandTimeout);
+            VALNOLIATransaction tran = new VALNOLIATransaction(cnSQL, CurrentAccess.iCommandTimeout);
 
-            this.TransType = ISCDTransTypeEnum.Update;
+            this.TransType = VALNOLIATransTypeEnum.Update;
             this.isJEVoid = false;
             tran.Add(this);
 
@@ -257,11 +257,11 @@ namespace JALRABEX.BusinessLogic
         {
             if (isPrintLH) isPrintLH = !JALRABEXMessageBox.MsgboxYesNo("Do you wish to post current transaction", "Posting");
 
-            ISCDTransaction tran = new ISCDTransaction(cnSQL, CurrentAccess.iCommandTimeout);
+            VALNOLIATransaction tran = new VALNOLIATransaction(cnSQL, CurrentAccess.iCommandTimeout);
             AccountBL BLacc = new AccountBL(cnSQL, "OJ", 1);
             JALRABEXDocuNum JALRABEXDocu = new JALRABEXDocuNum(cnSQL, this.sCompanyCode, "JE");
 
-            this.TransType = ISCDTransTypeEnum.Insert;
+            this.TransType = VALNOLIATransTypeEnum.Insert;
             this.sJENum = JALRABEXDocu.getDocumentNumber();
             this.iConcurrency_id = 1;
             this.sJEChartAdj = JALRABEXUtility.getGLAdjChartCode();
@@ -294,12 +294,12 @@ namespace JALRABEX.BusinessLogic
 
             if (BOmain.iConcurrency_id != this.iConcurrency_id) throw new Exception("Transaction was updated by another user concurrently. [cx001]");
 
-            ISCDTransaction tran = new ISCDTransaction(cnSQL, CurrentAccess.iCommandTimeout);
+            VALNOLIATransaction tran = new VALNOLIATransaction(cnSQL, CurrentAccess.iCommandTimeout);
             AccountBL BLacc = new AccountBL(cnSQL, "OJ", this.iConcurrency_id + 1);
 
             deleteOpenDetails(tran, BLacc);
 
-            this.TransType = ISCDTransTypeEnum.Update;
+            this.TransType = VALNOLIATransTypeEnum.Update;
             this.sJEChartAdj = JALRABEXUtility.getGLAdjChartCode();
             this.dtPostDate = this.dtJEDate;
 
@@ -325,12 +325,12 @@ namespace JALRABEX.BusinessLogic
 
         public void tranOpenCancel()
         {
-            ISCDTransaction tran = new ISCDTransaction(cnSQL, CurrentAccess.iCommandTimeout);
+            VALNOLIATransaction tran = new VALNOLIATransaction(cnSQL, CurrentAccess.iCommandTimeout);
             AccountBL BLacc = new AccountBL(cnSQL, "OJ", this.iConcurrency_id + 1);
 
             deleteOpenDetails(tran, BLacc);
 
-            this.TransType = ISCDTransTypeEnum.Update;
+            this.TransType = VALNOLIATransTypeEnum.Update;
             this.isJEVoid = true;
             this.dtLastUpdate_dt = JALRABEXDate.NowFormatted();
             this.sLastUpdate_id = CurrentAccess.sUserId;
@@ -352,9 +352,9 @@ namespace JALRABEX.BusinessLogic
 
         public void tranOpenUnVoid()
         {
-            ISCDTransaction tran = new ISCDTransaction(cnSQL, CurrentAccess.iCommandTimeout);
+            VALNOLIATransaction tran = new VALNOLIATransaction(cnSQL, CurrentAccess.iCommandTimeout);
 
-            this.TransType = ISCDTransTypeEnum.Update;
+            this.TransType = VALNOLIATransTypeEnum.Update;
             this.isJEVoid = false;
             tran.Add(this);
 
@@ -382,9 +382,9 @@ namespace JALRABEX.BusinessLogic
                 JEDtl dtl = new JEDtl(cnSQL);
                 dtl.sJENum = BO.sJENum;
                 dtl.sCompanyCode = BO.sCompanyCode;
-                dtl.WhereFilter = JEDtlDC.WhereFilters.sCompanyCode|JEDtlDC.WhereFilters.sJENum;
-                dtl.OrderByFilter = JEDtlDC.OrderByFilters.Custom;
-                dtl.ISCDOrderByCustom = "iJEDtl_id";
+                dtl.WhereFilter = JEDtlDC.WhereFilters.FK_jalrabexJEDtl_jalrabexJE;
+                dtl.OrderByFilter = JEDtlDC.OrderByFilters.VALNOLIAOrderByCustom;
+                dtl.VALNOLIAOrderByCustom = "iJEDtl_id";
                 dtl.Open(false);
                 while (dtl.Read())
                 {
@@ -412,7 +412,7 @@ namespace JALRABEX.BusinessLogic
             return isChanged;
         }
 
-        public void insertDetails(ISCDTransaction tran, AccountBL BLacc, int Log_Id)
+        public void insertDetails(VALNOLIATransaction tran, AccountBL BLacc, int Log_Id)
         {
             int i = 1;
             foreach (DtlBO dtl in DtlList)
@@ -433,7 +433,7 @@ namespace JALRABEX.BusinessLogic
                     throw ex;
                 }
 
-                dtl.TransType = ISCDTransTypeEnum.Insert;
+                dtl.TransType = VALNOLIATransTypeEnum.Insert;
                 dtl.sCompanyCode = this.sCompanyCode;
                 dtl.sJENum = this.sJENum;
 
@@ -455,15 +455,15 @@ namespace JALRABEX.BusinessLogic
             }
         }
 
-        public void deleteDetails(ISCDTransaction tran, AccountBL BLacc, JE BOmain)
+        public void deleteDetails(VALNOLIATransaction tran, AccountBL BLacc, JE BOmain)
         {
             int i = 1;
 
             JEDtl dtl = new JEDtl(cnSQL);
-            dtl.TransType = ISCDTransTypeEnum.Delete;
+            dtl.TransType = VALNOLIATransTypeEnum.Delete;
             dtl.sCompanyCode = BOmain.sCompanyCode;
             dtl.sJENum = BOmain.sJENum;
-            dtl.WhereFilter = JEDtlDC.WhereFilters.sCompanyCode|JEDtlDC.WhereFilters.sJENum;
+            dtl.WhereFilter = JEDtlDC.WhereFilters.FK_jalrabexJEDtl_jalrabexJE;
 
             tran.Add(dtl);
 
@@ -478,7 +478,7 @@ namespace JALRABEX.BusinessLogic
             }
         }
 
-        public void insertOpenDetails(ISCDTransaction tran, AccountBL BLacc, int Log_Id)
+        public void insertOpenDetails(VALNOLIATransaction tran, AccountBL BLacc, int Log_Id)
         {
             int i = 1;
             decimal Amt = 0;
@@ -501,7 +501,7 @@ namespace JALRABEX.BusinessLogic
                     throw ex;
                 }
 
-                dtl.TransType = ISCDTransTypeEnum.Insert;
+                dtl.TransType = VALNOLIATransTypeEnum.Insert;
                 dtl.sCompanyCode = this.sCompanyCode;
                 dtl.sJENum = this.sJENum;
 
@@ -528,7 +528,7 @@ namespace JALRABEX.BusinessLogic
             if (!isPrintLH) BLacc.updateAccTransJE(this, Amt, true);
         }
 
-        public void deleteOpenDetails(ISCDTransaction tran, AccountBL BLacc)
+        public void deleteOpenDetails(VALNOLIATransaction tran, AccountBL BLacc)
         {
             int i = 1;
             decimal Amt = 0;
@@ -537,10 +537,10 @@ namespace JALRABEX.BusinessLogic
             BOmain.LoadByPK(this.iJE_id);
 
             JEDtl dtl = new JEDtl(cnSQL);
-            dtl.TransType = ISCDTransTypeEnum.Delete;
+            dtl.TransType = VALNOLIATransTypeEnum.Delete;
             dtl.sCompanyCode = BOmain.sCompanyCode;
             dtl.sJENum = BOmain.sJENum;
-            dtl.WhereFilter = JEDtlDC.WhereFilters.sCompanyCode|JEDtlDC.WhereFilters.sJENum;
+            dtl.WhereFilter = JEDtlDC.WhereFilters.FK_jalrabexJEDtl_jalrabexJE;
 
             tran.Add(dtl);
 
@@ -559,11 +559,11 @@ namespace JALRABEX.BusinessLogic
             }
         }
 
-        private int LogAdd(ISCDTransaction tran, short iModify)
+        private int LogAdd(VALNOLIATransaction tran, short iModify)
         {
             JE_Log log = new JE_Log(cnSQL);
 
-            log.TransType = ISCDTransTypeEnum.Insert;
+            log.TransType = VALNOLIATransTypeEnum.Insert;
             JALRABEXUtility.CloneDCObj(this, log);
             log.iJE_id = log.GetNewPrimaryKey();
             log.PKGenerate = false;
@@ -580,11 +580,11 @@ namespace JALRABEX.BusinessLogic
             return log.iJE_id;
         }
 
-        private void DtlLogAdd(ISCDTransaction tran, DtlBO BOdtl, int log_id)
+        private void DtlLogAdd(VALNOLIATransaction tran, DtlBO BOdtl, int log_id)
         {
             JEDtl_Log log = new JEDtl_Log(cnSQL);
 
-            log.TransType = ISCDTransTypeEnum.Insert;
+            log.TransType = VALNOLIATransTypeEnum.Insert;
             JALRABEXUtility.CloneDCObj(BOdtl, log);
             log.iJE_id = log_id;
 
@@ -769,11 +769,11 @@ namespace JALRABEX.BusinessLogic
         #region "Import function"
         public bool getNextImport(bool isOpen)
         {
-            Import.WhereFilter = JE_ImportDC.WhereFilters.All;
+            Import.WhereFilter = JE_ImportDC.WhereFilters.VALNOLIAWhereCustom;
             if (isOpen)
-                Import.ISCDWhereCustom = "WHERE isJEOpen = 1 AND sImportStatus = '0'";
+                Import.VALNOLIAWhereCustom = "WHERE isJEOpen = 1 AND sImportStatus = '0'";
             else
-                Import.ISCDWhereCustom = "WHERE isJEOpen = 0 AND sImportStatus = '0'";
+                Import.VALNOLIAWhereCustom = "WHERE isJEOpen = 0 AND sImportStatus = '0'";
 
             Import.Open(false);
             if (!Import.Read()) return false;
@@ -784,8 +784,8 @@ namespace JALRABEX.BusinessLogic
             int i = 0;
 
             JEDtl_Import DtlImport = new JEDtl_Import(cnSQL);
-            DtlImport.WhereFilter = JEDtl_ImportDC.WhereFilters.All;
-            DtlImport.ISCDWhereCustom = "WHERE sCompanyCode = '" + sqlText(Import.sCompanyCode) + "' AND sJENum = '" + sqlText(Import.sJENum) + "'";
+            DtlImport.WhereFilter = JEDtl_ImportDC.WhereFilters.ISCDWhereCustom;
+            DtlImport.VALNOLIAWhereCustom = "WHERE sCompanyCode = '" + sqlText(Import.sCompanyCode) + "' AND sJENum = '" + sqlText(Import.sJENum) + "'";
             DtlImport.Open(false);
             while (DtlImport.Read())
             {
@@ -807,10 +807,10 @@ namespace JALRABEX.BusinessLogic
         public JALRABEXListItem[] loadSampleList()
         {
             JE BO = new JE(cnSQL);
-            BO.WhereFilter = JEDC.WhereFilters.All;
-            BO.ISCDWhereCustom = " WHERE sCompanyCode = '" + sqlText(CurrentAccess.sCompanyCode) + "' AND isJEVoid = 0 ";
-            BO.OrderByFilter = JEDC.OrderByFilters.All;
-            BO.ISCDOrderByCustom = " sJENum ";
+            BO.WhereFilter = JEDC.WhereFilters.VALNOLIAWhereCustom;
+            BO.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + sqlText(CurrentAccess.sCompanyCode) + "' AND isJEVoid = 0 ";
+            BO.OrderByFilter = JEDC.OrderByFilters.VALNOLIAOrderByCustom;
+            BO.VALNOLIAOrderByCustom = " sJENum ";
 
             BO.Open(false);
 

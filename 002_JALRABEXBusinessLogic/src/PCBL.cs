@@ -101,12 +101,10 @@ namespace JALRABEX.BusinessLogic
             PCDtl DLdtl = new PCDtl(cnSQL);
             DLdtl.sPCNum = this.sPCNum;
             DLdtl.sCompanyCode = this.sCompanyCode;
-            DLdtl.SelectFilter = PCDtl.SelectFilters.None;
-            DLdtl.WhereFilter = PCDtl.WhereFilters.sCompanyCode
-                | PCDtl.WhereFilters.sPCNum;
-            DLdtl.OrderByFilter = PCDtl.OrderByFilters.iPCDtl_id
-                | PCDtl.OrderByFilters.sChartCode;
-            DLdtl.ISCDOrderByCustom = "iPCDtl_id";
+            DLdtl.SelectFilter = PCDtl.SelectFilters.All;
+            DLdtl.WhereFilter = PCDtl.WhereFilters.FK_jalrabexPCDtl_jalrabexPC;
+            DLdtl.OrderByFilter = PCDtl.OrderByFilters.ISCDOrderByCustom;
+            DLdtl.VALNOLIAOrderByCustom = "iPCDtl_id";
             DLdtl.Open(false);
 
             DtlList.Clear();
@@ -131,11 +129,10 @@ namespace JALRABEX.BusinessLogic
 
             PCDtl_Log DLdtl = new PCDtl_Log(cnSQL);
             DLdtl.iPC_id = intId;
-            DLdtl.SelectFilter = PCDtl_Log.SelectFilters.None;
+            DLdtl.SelectFilter = PCDtl_Log.SelectFilters.All;
             DLdtl.WhereFilter = PCDtl_Log.WhereFilters.iPC_id;
-            DLdtl.OrderByFilter = PCDtl_Log.OrderByFilters.iPCDtl_id
-                | PCDtl_Log.OrderByFilters.sChartCode;
-            DLdtl.ISCDOrderByCustom = "iPCDtl_id";
+            DLdtl.OrderByFilter = PCDtl_Log.OrderByFilters.ISCDOrderByCustom;
+            DLdtl.VALNOLIAOrderByCustom = "iPCDtl_id";
             DLdtl.Open(false);
 
             DtlList.Clear();
@@ -170,11 +167,11 @@ namespace JALRABEX.BusinessLogic
             if (JALRABEXUtility.getPostDate(dtPCDate, out sErr))
                 throw new Exception(sErr);
 
-            ISCDTransaction tran = new ISCDTransaction(cnSQL, CurrentAccess.iCommandTimeout);
+            VALNOLIATransaction tran = new VALNOLIATransaction(cnSQL, CurrentAccess.iCommandTimeout);
             AccountBL BLacc = new AccountBL(cnSQL, "PC", 1);
 
             JALRABEXDocuNum DLdocu = new JALRABEXDocuNum(cnSQL, this.sCompanyCode, "PC", sRunName);
-            this.TransType = ISCDTransTypeEnum.Adds;
+            this.TransType = VALNOLIATransTypeEnum.Insert;
             // The document number is taken before the transaction runs, and its counter update
             // joins the same transaction. If Execute fails, the counter change is not written
             // either.
@@ -234,11 +231,11 @@ namespace JALRABEX.BusinessLogic
             if (JALRABEXUtility.getPostDate(dtPCDate, out sErr))
                 throw new Exception(sErr);
 
-            ISCDTransaction tran = new ISCDTransaction(cnSQL, CurrentAccess.iCommandTimeout);
+            VALNOLIATransaction tran = new VALNOLIATransaction(cnSQL, CurrentAccess.iCommandTimeout);
             AccountBL BLacc = new AccountBL(cnSQL, "PC", 1);
 
             JALRABEXDocuNum DLdocu = new JALRABEXDocuNum(cnSQL, this.sCompanyCode, "PC", sRunName);
-            this.TransType = ISCDTransTypeEnum.Adds;
+            this.TransType = VALNOLIATransTypeEnum.Insert;
             this.sPCNum = DLdocu.getDocumentNumberForCSV();
             this.iPC_id = this.GetNewPrimaryKey();
             this.iConcurrency_id = 1;
@@ -302,7 +299,7 @@ namespace JALRABEX.BusinessLogic
             if (JALRABEXUtility.getPostDate(DLOlddata.dtPostDate, dtPCDate, out sDate1, out sDate))
                 throw new Exception(sDate);
 
-            ISCDTransaction tran = new ISCDTransaction(cnSQL, CurrentAccess.iCommandTimeout);
+            VALNOLIATransaction tran = new VALNOLIATransaction(cnSQL, CurrentAccess.iCommandTimeout);
             AccountBL BLacc = new AccountBL(cnSQL, "PC", this.iConcurrency_id + 1);
 
             DLOlddata.dtPostDate = sDate1;
@@ -312,7 +309,7 @@ namespace JALRABEX.BusinessLogic
             // are not removed with it.
             deleteDetails(tran, BLacc, DLOlddata);
 
-            this.TransType = ISCDTransTypeEnum.Updates;
+            this.TransType = VALNOLIATransTypeEnum.Update;
             this.sPCChartBank = JALRABEXUtility.getBankChartCode(sPCMode);
             this.dtPostDate = sDate;
 
@@ -362,7 +359,7 @@ namespace JALRABEX.BusinessLogic
             if (JALRABEXUtility.getPostDate(DLOlddata.dtPostDate, out sErr))
                 throw new Exception(sErr);
 
-            ISCDTransaction tran = new ISCDTransaction(cnSQL, CurrentAccess.iCommandTimeout);
+            VALNOLIATransaction tran = new VALNOLIATransaction(cnSQL, CurrentAccess.iCommandTimeout);
             AccountBL BLacc = new AccountBL(cnSQL, "PC", this.iConcurrency_id + 1);
 
             // The reversal uses the post date returned by getPostDate, not the date originally
@@ -371,7 +368,7 @@ namespace JALRABEX.BusinessLogic
 
             deleteDetails(tran, BLacc, DLOlddata);
 
-            this.TransType = ISCDTransTypeEnum.Updates;
+            this.TransType = VALNOLIATransTypeEnum.Update;
             this.dtPostDate = sErr;
 
             this.isPCVoid = true;
@@ -403,9 +400,9 @@ namespace JALRABEX.BusinessLogic
         /// </summary>
         public void tranUnVoid()
         {
-            ISCDTransaction tran = new ISCDTransaction(cnSQL, CurrentAccess.iCommandTimeout);
+            VALNOLIATransaction tran = new VALNOLIATransaction(cnSQL, CurrentAccess.iCommandTimeout);
 
-            this.TransType = ISCDTransTypeEnum.Updates;
+            this.TransType = VALNOLIATransTypeEnum.Update;
             this.isPCVoid = false;
 
             tran.Add(this);
@@ -440,11 +437,9 @@ namespace JALRABEX.BusinessLogic
                 PCDtl DLdtl = new PCDtl(cnSQL);
                 DLdtl.sPCNum = DLOlddata.sPCNum;
                 DLdtl.sCompanyCode = DLOlddata.sCompanyCode;
-                DLdtl.WhereFilter = PCDtl.WhereFilters.sCompanyCode
-                    | PCDtl.WhereFilters.sPCNum;
-                DLdtl.OrderByFilter = PCDtl.OrderByFilters.iPCDtl_id
-                    | PCDtl.OrderByFilters.sChartCode;
-                DLdtl.ISCDOrderByCustom = "iPCDtl_id";
+                DLdtl.WhereFilter = PCDtl.WhereFilters.FK_jalrabexPCDtl_jalrabexPC;
+                DLdtl.OrderByFilter = PCDtl.OrderByFilters.ISCDOrderByCustom;
+                DLdtl.VALNOLIAOrderByCustom = "iPCDtl_id";
                 DLdtl.Open(false);
 
                 while (DLdtl.Read())
@@ -477,7 +472,7 @@ namespace JALRABEX.BusinessLogic
         /// first line with a blank account code or a rejected job code; at that point nothing has
         /// been executed, so no row is written.
         /// </summary>
-        public void insertDetails(ISCDTransaction tran, AccountBL BLacc, Int32 Log_Id)
+        public void insertDetails(VALNOLIATransaction tran, AccountBL BLacc, Int32 Log_Id)
         {
             // iCount2 starts at 1 and is passed as the line sequence to the account posting.
             int iCount2 = 1;
@@ -498,7 +493,7 @@ namespace JALRABEX.BusinessLogic
                     throw ex2;
                 }
 
-                BOdtl.TransType = ISCDTransTypeEnum.Adds;
+                BOdtl.TransType = VALNOLIATransTypeEnum.Insert;
                 BOdtl.sCompanyCode = CurrentAccess.sCompanyCode;
                 BOdtl.sPCNum = this.sPCNum;
                 BOdtl.dtInsert_dt = this.dtInsert_dt;
@@ -527,16 +522,15 @@ namespace JALRABEX.BusinessLogic
         /// posted, it also reads the current lines and passes each one with false, which reverses
         /// its ledger entry.
         /// </summary>
-        public void deleteDetails(ISCDTransaction tran, AccountBL BLacc, PC BOmain)
+        public void deleteDetails(VALNOLIATransaction tran, AccountBL BLacc, PC BOmain)
         {
             int iCount2 = 1;
 
             PCDtl DLdtl = new PCDtl(cnSQL);
-            DLdtl.TransType = ISCDTransTypeEnum.Deletes;
+            DLdtl.TransType = VALNOLIATransTypeEnum.Delete;
             DLdtl.sCompanyCode = BOmain.sCompanyCode;
             DLdtl.sPCNum = BOmain.sPCNum;
-            DLdtl.WhereFilter = PCDtl.WhereFilters.sCompanyCode
-                | PCDtl.WhereFilters.sPCNum;
+            DLdtl.WhereFilter = PCDtl.WhereFilters.FK_jalrabexPCDtl_jalrabexPC;
             tran.Add(DLdtl);
 
             if (!BOmain.isPrintLH)
@@ -562,11 +556,11 @@ namespace JALRABEX.BusinessLogic
         /// Adds a header log row copied from this voucher and returns its new key. The line logs
         /// use that key as their parent.
         /// </summary>
-        Int32 LogAdd(ISCDTransaction tran, Int16 iModify)
+        Int32 LogAdd(VALNOLIATransaction tran, Int16 iModify)
         {
             PC_Log DLlog = new PC_Log(cnSQL);
 
-            DLlog.TransType = ISCDTransTypeEnum.Adds;
+            DLlog.TransType = VALNOLIATransTypeEnum.Insert;
             JALRABEXUtility.CloneDCObj(this, DLlog);
 
             DLlog.iPC_id = DLlog.GetNewPrimaryKey();
@@ -584,11 +578,11 @@ namespace JALRABEX.BusinessLogic
             return DLlog.iPC_id;
         }
 
-        void DtlLogAdd(ISCDTransaction tran, DtlBO BOdtl, Int32 log_id)
+        void DtlLogAdd(VALNOLIATransaction tran, DtlBO BOdtl, Int32 log_id)
         {
             PCDtl_Log DLlog = new PCDtl_Log(cnSQL);
 
-            DLlog.TransType = ISCDTransTypeEnum.Adds;
+            DLlog.TransType = VALNOLIATransTypeEnum.Insert;
             JALRABEXUtility.CloneDCObj(BOdtl, DLlog);
 
             // Line logs are linked to the log header by its iPC_id, not by company and voucher
@@ -822,10 +816,10 @@ namespace JALRABEX.BusinessLogic
         public JALRABEXListItem[] loadSampleList()
         {
             PC DLdocu = new PC(cnSQL);
-            DLdocu.WhereFilter = PC.WhereFilters.None;
-            DLdocu.ISCDWhereCustom = " WHERE sCompanyCode = '" + sqlText(CurrentAccess.sCompanyCode) + "' AND isPCVoid = 0 ";
-            DLdocu.OrderByFilter = PC.OrderByFilters.None;
-            DLdocu.ISCDOrderByCustom = " sPCNum ";
+            DLdocu.WhereFilter = PC.WhereFilters.VALNOLIAWhereCustom;
+            DLdocu.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + sqlText(CurrentAccess.sCompanyCode) + "' AND isPCVoid = 0 ";
+            DLdocu.OrderByFilter = PC.OrderByFilters.VALNOLIAOrderByCustom;
+            DLdocu.VALNOLIAOrderByCustom = " sPCNum ";
             DLdocu.Open(false);
             System.Collections.ArrayList alItems = new System.Collections.ArrayList();
             while (DLdocu.Read())

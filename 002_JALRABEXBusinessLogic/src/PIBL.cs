@@ -158,9 +158,9 @@ namespace JALRABEX.BusinessLogic
             PIDtl BOdtl = new PIDtl(this.cnSQL);
             BOdtl.sPINum = base.sPINum;
             BOdtl.sCompanyCode = base.sCompanyCode;
-            BOdtl.WhereFilter = PIDtl.WhereFilters.sCompanyCode_sPINum;
-            BOdtl.OrderByFilter = PIDtl.OrderByFilters.All;
-            BOdtl.ISCDOrderByCustom = "iPIDtl_id";
+            BOdtl.WhereFilter = PIDtl.WhereFilters.FK_jalrabexPIDtl_jalrabexPI;
+            BOdtl.OrderByFilter = PIDtl.OrderByFilters.VALNOLIAOrderByCustom;
+            BOdtl.VALNOLIAOrderByCustom = "iPIDtl_id";
             BOdtl.Open(false);
             this.DtlList.Clear();
             int x = 0;
@@ -182,9 +182,9 @@ namespace JALRABEX.BusinessLogic
             PIDtl_Log BOdtl = new PIDtl_Log(this.cnSQL);
             BOdtl.iPI_id = intId;
             BOdtl.SelectFilter = PIDtl_Log.SelectFilters.All;
-            BOdtl.WhereFilter = PIDtl_Log.WhereFilters.iPO_id;
-            BOdtl.OrderByFilter = PIDtl_Log.OrderByFilters.All;
-            BOdtl.ISCDOrderByCustom = "iPIDtl_id";
+            BOdtl.WhereFilter = PIDtl_Log.WhereFilters.iPI_id;
+            BOdtl.OrderByFilter = PIDtl_Log.OrderByFilters.ISCDOrderByCustom;
+            BOdtl.VALNOLIAOrderByCustom = "iPIDtl_id";
             BOdtl.Open(false);
             this.DtlList.Clear();
             int x = 0;
@@ -198,10 +198,10 @@ namespace JALRABEX.BusinessLogic
 
         public void tranInsert(string sRunName)
         {
-            ISCDTransaction tran = new ISCDTransaction(this.cnSQL, CurrentAccess.iCommandTimeout);
+            VALNOLIATransaction tran = new VALNOLIATransaction(this.cnSQL, CurrentAccess.iCommandTimeout);
             JALRABEXDocuNum oDocuNum = new JALRABEXDocuNum(this.cnSQL, base.sCompanyCode, "PI", sRunName);
 
-            base.TransType = ISCDTransTypeEnum.Insert;
+            base.TransType = VALNOLIATransTypeEnum.Insert;
             base.sPINum = oDocuNum.getDocumentNumber();
             base.iConcurrency_id = 1;
             tran.Add(this);
@@ -223,13 +223,13 @@ namespace JALRABEX.BusinessLogic
             if (BO.sPINum != base.sPINum)
                 throw new Exception("Invalid Document Number. [001]");
 
-            ISCDTransaction tran = new ISCDTransaction(this.cnSQL, CurrentAccess.iCommandTimeout);
+            VALNOLIATransaction tran = new VALNOLIATransaction(this.cnSQL, CurrentAccess.iCommandTimeout);
 
             //delete 
             this.deleteDetails(tran);
 
             //add
-            base.TransType = ISCDTransTypeEnum.Update;
+            base.TransType = VALNOLIATransTypeEnum.Update;
             tran.Add(this);
 
             int Log_Id = this.LogAdd(tran, (short)(this.iConcurrency_id + 1));
@@ -248,10 +248,10 @@ namespace JALRABEX.BusinessLogic
 
         public void tranCancel()
         {
-            ISCDTransaction tran = new ISCDTransaction(this.cnSQL, CurrentAccess.iCommandTimeout);
+            VALNOLIATransaction tran = new VALNOLIATransaction(this.cnSQL, CurrentAccess.iCommandTimeout);
             this.deleteDetails(tran);
 
-            base.TransType = ISCDTransTypeEnum.Update;
+            base.TransType = VALNOLIATransTypeEnum.Update;
             base.isPIVoid = true;
             base.dtLastUpdate_dt = JALRABEXDate.NowFormatted();
             base.sLastUpdate_id = CurrentAccess.sUserId;
@@ -264,9 +264,9 @@ namespace JALRABEX.BusinessLogic
 
         public void tranUnVoid()
         {
-            ISCDTransaction tran = new ISCDTransaction(this.cnSQL, CurrentAccess.iCommandTimeout);
+            VALNOLIATransaction tran = new VALNOLIATransaction(this.cnSQL, CurrentAccess.iCommandTimeout);
 
-            base.TransType = ISCDTransTypeEnum.Update;
+            base.TransType = VALNOLIATransTypeEnum.Update;
             base.isPIVoid = false;
             tran.Add(this);
 
@@ -291,9 +291,9 @@ namespace JALRABEX.BusinessLogic
                 PIDtl BOdtl1 = new PIDtl(this.cnSQL);
                 BOdtl1.sPINum = BO.sPINum;
                 BOdtl1.sCompanyCode = BO.sCompanyCode;
-                BOdtl1.WhereFilter = PIDtl.WhereFilters.sCompanyCode_sPINum;
-                BOdtl1.OrderByFilter = PIDtl.OrderByFilters.All;
-                BOdtl1.ISCDOrderByCustom = "iPIDtl_id";
+                BOdtl1.WhereFilter = PIDtl.WhereFilters.FK_jalrabexPIDtl_jalrabexPI;
+                BOdtl1.OrderByFilter = PIDtl.OrderByFilters.VALNOLIAOrderByCustom;
+                BOdtl1.VALNOLIAOrderByCustom = "iPIDtl_id";
                 BOdtl1.Open(false);
                 while (BOdtl1.Read())
                 {
@@ -321,7 +321,7 @@ namespace JALRABEX.BusinessLogic
             return isMod;
         }
 
-        public void insertDetails(ISCDTransaction tran, int Log_Id)
+        public void insertDetails(VALNOLIATransaction tran, int Log_Id)
         {
             foreach (DtlBO BOdtl in DtlList)
             {
@@ -339,7 +339,7 @@ namespace JALRABEX.BusinessLogic
                     throw ex;
                 }
 
-                BOdtl.TransType = ISCDTransTypeEnum.Insert;
+                BOdtl.TransType = VALNOLIATransTypeEnum.Insert;
                 BOdtl.sCompanyCode = base.sCompanyCode;
                 BOdtl.sPINum = base.sPINum;
 
@@ -357,22 +357,22 @@ namespace JALRABEX.BusinessLogic
 
         }
 
-        public void deleteDetails(ISCDTransaction tran)
+        public void deleteDetails(VALNOLIATransaction tran)
         {
             PI BO = new PI(this.cnSQL);
             BO.LoadByPK(base.iPI_id);
             PIDtl BOdtl = new PIDtl(this.cnSQL);
-            BOdtl.TransType = ISCDTransTypeEnum.DeleteByCondition;
+            BOdtl.TransType = VALNOLIATransTypeEnum.Delete;
             BOdtl.sCompanyCode = BO.sCompanyCode;
             BOdtl.sPINum = BO.sPINum;
-            BOdtl.WhereFilter = PIDtl.WhereFilters.sCompanyCode_sPINum;
+            BOdtl.WhereFilter = PIDtl.WhereFilters.FK_jalrabexPIDtl_jalrabexPI;
             tran.Add(BOdtl);
         }
 
-        private int LogAdd(ISCDTransaction tran, short iModify)
+        private int LogAdd(VALNOLIATransaction tran, short iModify)
         {
             PI_Log BOlog = new PI_Log(this.cnSQL);
-            BOlog.TransType = ISCDTransTypeEnum.Insert;
+            BOlog.TransType = VALNOLIATransTypeEnum.Insert;
             JALRABEXUtility.CloneDCObj(this, BOlog);
             BOlog.iPI_id = BOlog.GetNewPrimaryKey();
             BOlog.PKGenerate = false;
@@ -386,10 +386,10 @@ namespace JALRABEX.BusinessLogic
             return BOlog.iPI_id;
         }
 
-        private void DtlLogAdd(ISCDTransaction tran, DtlBO BOdtl, int log_id)
+        private void DtlLogAdd(VALNOLIATransaction tran, DtlBO BOdtl, int log_id)
         {
             PIDtl_Log BOdtlLog = new PIDtl_Log(this.cnSQL);
-            BOdtlLog.TransType = ISCDTransTypeEnum.Insert;
+            BOdtlLog.TransType = VALNOLIATransTypeEnum.Insert;
             JALRABEXUtility.CloneDCObj(BOdtl, BOdtlLog);
             BOdtlLog.iPI_id = log_id;
 
@@ -699,10 +699,10 @@ namespace JALRABEX.BusinessLogic
         public JALRABEXListItem[] loadSampleList()
         {
             PI BO = new PI(this.cnSQL);
-            BO.WhereFilter = PI.WhereFilters.All;
-            BO.ISCDWhereCustom = " WHERE sCompanyCode = '" + SqlQuote(CurrentAccess.sCompanyCode) + "' AND isPIVoid = 0 ";
-            BO.OrderByFilter = PI.OrderByFilters.All;
-            BO.ISCDOrderByCustom = " sPINum ";
+            BO.WhereFilter = PI.WhereFilters.VALNOLIAWhereCustom;
+            BO.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + SqlQuote(CurrentAccess.sCompanyCode) + "' AND isPIVoid = 0 ";
+            BO.OrderByFilter = PI.OrderByFilters.VALNOLIAOrderByCustom;
+            BO.VALNOLIAOrderByCustom = " sPINum ";
             BO.Open(false);
 
             ArrayList List = new ArrayList();

@@ -161,10 +161,10 @@ namespace JALRABEX.BusinessLogic
             PODtl PODtl = new PODtl(cnSQL);
             PODtl.sPONum = sPONum;
             PODtl.sCompanyCode = sCompanyCode;
-            PODtl.SelectFilter = PODtlDC.SelectFilters.AllFields;
-            PODtl.WhereFilter = PODtlDC.WhereFilters.pPONum;
-            PODtl.OrderByFilter = PODtlDC.OrderByFilters.Custom;
-            PODtl.ISCDOrderByCustom = "iPODtl_id";
+            PODtl.SelectFilter = PODtlDC.SelectFilters.All;
+            PODtl.WhereFilter = PODtlDC.WhereFilters.FK_jalrabexPODtl_jalrabexPO;
+            PODtl.OrderByFilter = PODtlDC.OrderByFilters.VALNOLIAOrderByCustom;
+            PODtl.VALNOLIAOrderByCustom = "iPODtl_id";
             PODtl.Open(false);
             DtlList.Clear();
             int i = 0;
@@ -191,10 +191,10 @@ namespace JALRABEX.BusinessLogic
 
             PODtl_Log BOdtl = new PODtl_Log(cnSQL);
             BOdtl.iPO_id = intId;
-            BOdtl.SelectFilter = PODtl_LogDC.SelectFilters.AllFields;
-            BOdtl.WhereFilter = PODtl_LogDC.WhereFilters.piPO_id;
-            BOdtl.OrderByFilter = PODtl_LogDC.OrderByFilters.Custom;
-            BOdtl.ISCDOrderByCustom = "iPODtl_id";
+            BOdtl.SelectFilter = PODtl_LogDC.SelectFilters.All;
+            BOdtl.WhereFilter = PODtl_LogDC.WhereFilters.iPO_id;
+            BOdtl.OrderByFilter = PODtl_LogDC.OrderByFilters.ISCDOrderByCustom;
+            BOdtl.VALNOLIAOrderByCustom = "iPODtl_id";
             BOdtl.Open(false);
             DtlList.Clear();
             int i = 0;
@@ -214,10 +214,10 @@ namespace JALRABEX.BusinessLogic
         }
         public void tranInsert(string sRunName, bool isInterface)
         {
-            ISCDTransaction tran = new ISCDTransaction(cnSQL, CurrentAccess.iCommandTimeout);
+            VALNOLIATransaction tran = new VALNOLIATransaction(cnSQL, CurrentAccess.iCommandTimeout);
             OCACBR jalrabexBR = new OCACBR(cnSQL);
 
-            TransType = ISCDTransTypeEnum.Insert;
+            TransType = VALNOLIATransTypeEnum.Insert;
 
             // An interface import with no run name keeps the sPONum it already holds. Every other
             // insert takes the next number from the document numbering run.
@@ -257,9 +257,9 @@ namespace JALRABEX.BusinessLogic
         /// </summary>
         public void tranInsertCSV()
         {
-            ISCDTransaction tran = new ISCDTransaction(cnSQL, CurrentAccess.iCommandTimeout);
+            VALNOLIATransaction tran = new VALNOLIATransaction(cnSQL, CurrentAccess.iCommandTimeout);
             OCACBR jalrabexBR = new OCACBR(cnSQL);
-            TransType = ISCDTransTypeEnum.Insert;
+            TransType = VALNOLIATransTypeEnum.Insert;
 
             this.iConcurrency_id = 1;
             tran.Add(this);
@@ -292,14 +292,14 @@ namespace JALRABEX.BusinessLogic
                 throw new Exception("Invalid Document Number. [001]");
 
             //*** Delete PODtl Old Data  ***
-            ISCDTransaction tran = new ISCDTransaction(cnSQL, CurrentAccess.iCommandTimeout);
+            VALNOLIATransaction tran = new VALNOLIATransaction(cnSQL, CurrentAccess.iCommandTimeout);
             // Old lines are queued for deletion and their balances reversed before the new lines
             // are added, so the validation further down sees only the edited set of lines. Every
             // line is written again on each save; none are updated in place.
             OCACBR jalrabexBR = new OCACBR(cnSQL);
             deleteDetails(tran, jalrabexBR);
 
-            TransType = ISCDTransTypeEnum.Update;
+            TransType = VALNOLIATransTypeEnum.Update;
             tran.Add(this);
 
             // The audit copy takes the next concurrency number, so revision N of the log matches
@@ -333,13 +333,13 @@ namespace JALRABEX.BusinessLogic
         /// </summary>
         public void tranCancel()
         {
-            ISCDTransaction tran = new ISCDTransaction(cnSQL, CurrentAccess.iCommandTimeout);
+            VALNOLIATransaction tran = new VALNOLIATransaction(cnSQL, CurrentAccess.iCommandTimeout);
             OCACBR jalrabexBR = new OCACBR(cnSQL);
 
             //*** Delete PODtl Old Data ***
             deleteDetails(tran, jalrabexBR);
 
-            TransType = ISCDTransTypeEnum.Update;
+            TransType = VALNOLIATransTypeEnum.Update;
             this.isPOVoid = true;
             this.dtLastUpdate_dt = JALRABEXDate.NowFormatted();
             this.sLastUpdate_id = CurrentAccess.sUserId;
@@ -364,9 +364,9 @@ namespace JALRABEX.BusinessLogic
         /// </summary>
         public void tranUnVoid()
         {
-            ISCDTransaction tran = new ISCDTransaction(cnSQL, CurrentAccess.iCommandTimeout);
+            VALNOLIATransaction tran = new VALNOLIATransaction(cnSQL, CurrentAccess.iCommandTimeout);
 
-            TransType = ISCDTransTypeEnum.Update;
+            TransType = VALNOLIATransTypeEnum.Update;
             this.isPOVoid = false;
             tran.Add(this);
 
@@ -395,9 +395,9 @@ namespace JALRABEX.BusinessLogic
                 PODtl BOdtl = new PODtl(cnSQL);
                 BOdtl.sPONum = BOhead.sPONum;
                 BOdtl.sCompanyCode = BOhead.sCompanyCode;
-                BOdtl.WhereFilter = PODtlDC.WhereFilters.pPONum;
-                BOdtl.OrderByFilter = PODtlDC.OrderByFilters.Custom;
-                BOdtl.ISCDOrderByCustom = "iPODtl_id";
+                BOdtl.WhereFilter = PODtlDC.WhereFilters.FK_jalrabexPODtl_jalrabexPO;
+                BOdtl.OrderByFilter = PODtlDC.OrderByFilters.VALNOLIAOrderByCustom;
+                BOdtl.VALNOLIAOrderByCustom = "iPODtl_id";
                 BOdtl.Open(false);
                 while (BOdtl.Read())
                 {
@@ -430,7 +430,7 @@ namespace JALRABEX.BusinessLogic
         /// iPODtlLine is 0. For example, with Line = 4 and existing numbers [0, 2, 0], the lines
         /// get 4, 2 and 5.
         /// </summary>
-        public void insertDetails(ISCDTransaction tran, OCACBR jalrabexBR, int Line, int Log_Id)
+        public void insertDetails(VALNOLIATransaction tran, OCACBR jalrabexBR, int Line, int Log_Id)
         {
             int iLine = Line;
             foreach (DtlBO BOdtl in DtlList)
@@ -451,7 +451,7 @@ namespace JALRABEX.BusinessLogic
                 }
                 #endregion
 
-                BOdtl.TransType = ISCDTransTypeEnum.Insert;
+                BOdtl.TransType = VALNOLIATransTypeEnum.Insert;
                 BOdtl.sCompanyCode = sCompanyCode;
                 BOdtl.sPONum = sPONum;
                 if (BOdtl.iPODtlLine == 0)
@@ -485,16 +485,16 @@ namespace JALRABEX.BusinessLogic
         /// The header is reloaded from the database so the delete and the balance reversal use the
         /// stored company and document number, not values that may have been edited on this object.
         /// </summary>
-        public void deleteDetails(ISCDTransaction tran, OCACBR jalrabexBR)
+        public void deleteDetails(VALNOLIATransaction tran, OCACBR jalrabexBR)
         {
             PO doc = new PO(cnSQL);
             doc.LoadByPK(this.iPO_id);
 
             PODtl Dtl = new PODtl(cnSQL);
-            Dtl.TransType = ISCDTransTypeEnum.DeleteUsingForEach;
+            Dtl.TransType = VALNOLIATransTypeEnum.Delete;
             Dtl.sCompanyCode = doc.sCompanyCode;
             Dtl.sPONum = doc.sPONum;
-            Dtl.WhereFilter = PODtlDC.WhereFilters.pPONum;
+            Dtl.WhereFilter = PODtlDC.WhereFilters.FK_jalrabexPODtl_jalrabexPO;
             // One entry deletes every stored line of the order. The same rows are then read so
             // that each one can be reversed in the balances.
             tran.Add(Dtl);
@@ -511,10 +511,10 @@ namespace JALRABEX.BusinessLogic
         /// key returned here is the one written. Line log rows need this key before the transaction
         /// runs.
         /// </summary>
-        private int LogAdd(ISCDTransaction tran, short iModify)
+        private int LogAdd(VALNOLIATransaction tran, short iModify)
         {
             PO_Log BOlog = new PO_Log(cnSQL);
-            BOlog.TransType = ISCDTransTypeEnum.Insert;
+            BOlog.TransType = VALNOLIATransTypeEnum.Insert;
             JALRABEXUtility.CloneDCObj(this, BOlog);
             BOlog.iPO_id = BOlog.GetNewPrimaryKey();
             BOlog.PKGenerate = false;
@@ -530,10 +530,10 @@ namespace JALRABEX.BusinessLogic
         /// Line log rows point to the header log row through iPO_id, not through the document
         /// number.
         /// </summary>
-        private void DtlLogAdd(ISCDTransaction tran, DtlBO BOdtl, int log_id)
+        private void DtlLogAdd(VALNOLIATransaction tran, DtlBO BOdtl, int log_id)
         {
             PODtl_Log BOlog = new PODtl_Log(cnSQL);
-            BOlog.TransType = ISCDTransTypeEnum.Insert;
+            BOlog.TransType = VALNOLIATransTypeEnum.Insert;
             JALRABEXUtility.CloneDCObj(BOdtl, BOlog);
             BOlog.iPO_id = log_id;
             BOlog.dtInsert_dt = this.dtLastUpdate_dt;
@@ -838,10 +838,10 @@ namespace JALRABEX.BusinessLogic
         public JALRABEXListItem[] loadSampleList()
         {
             PO BOhead = new PO(cnSQL);
-            BOhead.WhereFilter = PODC.WhereFilters.AllFilters;
-            BOhead.ISCDWhereCustom = " WHERE sCompanyCode = '" + sqlQuote(CurrentAccess.sCompanyCode) + "' AND isPOVoid = 0 ";
-            BOhead.OrderByFilter = PODC.OrderByFilters.AllFilters;
-            BOhead.ISCDOrderByCustom = " sPONum ";
+            BOhead.WhereFilter = PODC.WhereFilters.ISCDWhereCustom;
+            BOhead.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + sqlQuote(CurrentAccess.sCompanyCode) + "' AND isPOVoid = 0 ";
+            BOhead.OrderByFilter = PODC.OrderByFilters.ISCDOrderByCustom;
+            BOhead.VALNOLIAOrderByCustom = " sPONum ";
             BOhead.Open(false);
             ArrayList itemList = new ArrayList();
             while (BOhead.Read()) itemList.Add(new JALRABEXListItem(BOhead.iPO_id, BOhead.sPONum));

@@ -159,10 +159,10 @@ namespace JALRABEX.BusinessLogic
             QODtl BOdtl = new QODtl(cnSQL);
             BOdtl.sQONum = sQONum;
             BOdtl.sCompanyCode = sCompanyCode;
-            BOdtl.WhereFilter = QODtl.WhereFilters.sQONum;
+            BOdtl.WhereFilter = QODtl.WhereFilters.FK_jalrabexQODtl_jalrabexQO;
             BOdtl.OrderByFilter = QODtl.OrderByFilters.ISCDOrderByCustom;
-            BOdtl.ISCDOrderByCustom = "iQODtl_id";
-            BOdtl.Open();
+            BOdtl.VALNOLIAOrderByCustom = "iQODtl_id";
+            BOdtl.Open(false);
             DtlList.Clear();
             int i = 0;
             iMaxLine = 0;
@@ -184,11 +184,11 @@ namespace JALRABEX.BusinessLogic
 
             QODtl_Log BOdtl = new QODtl_Log(cnSQL);
             BOdtl.iQO_id = intId;
-            BOdtl.SelectFilter = QODtl_Log.SelectFilters.iQO_id;
+            BOdtl.SelectFilter = QODtl_Log.SelectFilters.All;
             BOdtl.WhereFilter = QODtl_Log.WhereFilters.iQO_id;
             BOdtl.OrderByFilter = QODtl_Log.OrderByFilters.ISCDOrderByCustom;
-            BOdtl.ISCDOrderByCustom = "iQODtl_id";
-            BOdtl.Open();
+            BOdtl.VALNOLIAOrderByCustom = "iQODtl_id";
+            BOdtl.Open(false);
             DtlList.Clear();
             int i = 0;
             while (BOdtl.Read())
@@ -201,11 +201,11 @@ namespace JALRABEX.BusinessLogic
 
         public void tranInsert(string sRunName)
         {
-            ISCDTransaction tran = new ISCDTransaction(cnSQL, CurrentAccess.iCommandTimeout);
+            VALNOLIATransaction tran = new VALNOLIATransaction(cnSQL, CurrentAccess.iCommandTimeout);
             OCACBR jalrabexBR = new OCACBR(cnSQL);
             JALRABEXDocuNum docuNum = new JALRABEXDocuNum(cnSQL, sCompanyCode, "QO", sRunName);
 
-            TransType = ISCDTransTypeEnum.Insert;
+            TransType = VALNOLIATransTypeEnum.Insert;
             sQONum = docuNum.getDocumentNumber();
             iConcurrency_id = 1;
             tran.Add(this);
@@ -239,11 +239,11 @@ namespace JALRABEX.BusinessLogic
             if (BOhead.sQONum != sQONum)
                 throw new Exception("Invalid Document Number. [001]");
 
-            ISCDTransaction tran = new ISCDTransaction(cnSQL, CurrentAccess.iCommandTimeout);
+            VALNOLIATransaction tran = new VALNOLIATransaction(cnSQL, CurrentAccess.iCommandTimeout);
             OCACBR jalrabexBR = new OCACBR(cnSQL);
 
             deleteDetails(tran, jalrabexBR);
-            TransType = ISCDTransTypeEnum.Update;
+            TransType = VALNOLIATransTypeEnum.Update;
             tran.Add(this);
             int Log_Id = LogAdd(tran, (short)(iConcurrency_id + 1));
             insertDetails(tran, jalrabexBR, iMaxLine + 1, Log_Id);
@@ -266,11 +266,11 @@ namespace JALRABEX.BusinessLogic
 
         public void tranCancel()
         {
-            ISCDTransaction tran = new ISCDTransaction(cnSQL, CurrentAccess.iCommandTimeout);
+            VALNOLIATransaction tran = new VALNOLIATransaction(cnSQL, CurrentAccess.iCommandTimeout);
             OCACBR jalrabexBR = new OCACBR(cnSQL);
 
             deleteDetails(tran, jalrabexBR);
-            TransType = ISCDTransTypeEnum.Update;
+            TransType = VALNOLIATransTypeEnum.Update;
             isQOVoid = true;
             dtLastUpdate_dt = JALRABEXDate.NowFormatted();
             sLastUpdate_id = CurrentAccess.sUserId;
@@ -290,9 +290,9 @@ namespace JALRABEX.BusinessLogic
 
         public void tranUnVoid()
         {
-            ISCDTransaction tran = new ISCDTransaction(cnSQL, CurrentAccess.iCommandTimeout);
+            VALNOLIATransaction tran = new VALNOLIATransaction(cnSQL, CurrentAccess.iCommandTimeout);
 
-            TransType = ISCDTransTypeEnum.Update;
+            TransType = VALNOLIATransTypeEnum.Update;
             isQOVoid = false;
             tran.Add(this);
             int Log_Id = LogAdd(tran, (short)(iConcurrency_id + 1));
@@ -316,10 +316,10 @@ namespace JALRABEX.BusinessLogic
                 QODtl BOdtl = new QODtl(cnSQL);
                 BOdtl.sQONum = BOhead.sQONum;
                 BOdtl.sCompanyCode = BOhead.sCompanyCode;
-                BOdtl.WhereFilter = QODtl.WhereFilters.sQONum;
+                BOdtl.WhereFilter = QODtl.WhereFilters.FK_jalrabexQODtl_jalrabexQO;
                 BOdtl.OrderByFilter = QODtl.OrderByFilters.ISCDOrderByCustom;
-                BOdtl.ISCDOrderByCustom = "iQODtl_id";
-                BOdtl.Open();
+                BOdtl.VALNOLIAOrderByCustom = "iQODtl_id";
+                BOdtl.Open(false);
 
                 while (BOdtl.Read())
                 {
@@ -348,7 +348,7 @@ namespace JALRABEX.BusinessLogic
             return isModified;
         }
 
-        public void insertDetails(ISCDTransaction tran, OCACBR jalrabexBR, int Line, int Log_Id)
+        public void insertDetails(VALNOLIATransaction tran, OCACBR jalrabexBR, int Line, int Log_Id)
         {
             int iLine = Line;
             foreach (DtlBO BOdtl in DtlList)
@@ -367,7 +367,7 @@ namespace JALRABEX.BusinessLogic
                     throw BRexc;
                 }
                 
-                BOdtl.TransType = ISCDTransTypeEnum.Insert;
+                BOdtl.TransType = VALNOLIATransTypeEnum.Insert;
                 BOdtl.sCompanyCode = sCompanyCode;
                 BOdtl.sQONum = sQONum;
                 if (BOdtl.iQODtlLine == 0 )
@@ -390,26 +390,26 @@ namespace JALRABEX.BusinessLogic
             }
         }
 
-        public void deleteDetails(ISCDTransaction tran, OCACBR jalrabexBR)
+        public void deleteDetails(VALNOLIATransaction tran, OCACBR jalrabexBR)
         {
             QO BOhead = new QO(cnSQL);
             BOhead.LoadByPK(iQO_id);
 
             QODtl BOdtl = new QODtl(cnSQL);
-            BOdtl.TransType = ISCDTransTypeEnum.Unknown;
+            BOdtl.TransType = VALNOLIATransTypeEnum.Delete;
             BOdtl.sCompanyCode = BOhead.sCompanyCode;
             BOdtl.sQONum = BOhead.sQONum;
-            BOdtl.WhereFilter = QODtl.WhereFilters.sQONum;
+            BOdtl.WhereFilter = QODtl.WhereFilters.FK_jalrabexQODtl_jalrabexQO;
             tran.Add(BOdtl);
-            BOdtl.Open();
+            BOdtl.Open(false);
             while (BOdtl.Read())
                 jalrabexBR.decreaseQO(BOhead, BOdtl);
         }
 
-        private int LogAdd(ISCDTransaction tran, short iModify)
+        private int LogAdd(VALNOLIATransaction tran, short iModify)
         {
             QO_Log BOhead = new QO_Log(cnSQL);
-            BOhead.TransType = ISCDTransTypeEnum.Insert;
+            BOhead.TransType = VALNOLIATransTypeEnum.Insert;
             JALRABEXUtility.CloneDCObj(this, BOhead);
             BOhead.iQO_id = BOhead.GetNewPrimaryKey();
             BOhead.PKGenerate = false;
@@ -424,10 +424,10 @@ namespace JALRABEX.BusinessLogic
             return BOhead.iQO_id;
         }
 
-        private void DtlLogAdd(ISCDTransaction tran, DtlBO BOdtl, int log_id)
+        private void DtlLogAdd(VALNOLIATransaction tran, DtlBO BOdtl, int log_id)
         {
             QODtl_Log BOdtl_Log = new QODtl_Log(cnSQL);
-            BOdtl_Log.TransType = ISCDTransTypeEnum.Insert;
+            BOdtl_Log.TransType = VALNOLIATransTypeEnum.Insert;
             JALRABEXUtility.CloneDCObj(BOdtl, BOdtl_Log);
             BOdtl_Log.iQO_id = log_id;
 
@@ -724,10 +724,10 @@ namespace JALRABEX.BusinessLogic
         {
             QO BOhead = new QO(cnSQL);
             BOhead.WhereFilter = QO.WhereFilters.ISCDWhereCustom;
-            BOhead.ISCDWhereCustom = " WHERE sCompanyCode = '" + sqlEscape(CurrentAccess.sCompanyCode) + "' AND isQOVoid = 0 ";
+            BOhead.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + sqlEscape(CurrentAccess.sCompanyCode) + "' AND isQOVoid = 0 ";
             BOhead.OrderByFilter = QO.OrderByFilters.ISCDOrderByCustom;
-            BOhead.ISCDOrderByCustom = " sQONum ";
-            BOhead.Open();
+            BOhead.VALNOLIAOrderByCustom = " sQONum ";
+            BOhead.Open(false);
             ArrayList alLookupData = new ArrayList();
             while (BOhead.Read())
                 alLookupData.Add(new JALRABEXListItem(BOhead.iQO_id, BOhead.sQONum));

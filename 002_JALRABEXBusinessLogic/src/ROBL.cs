@@ -129,10 +129,10 @@ namespace JALRABEX.BusinessLogic
             RODtl oDtl = new RODtl(cnSQL);
             oDtl.sRONum = this.sRONum;
             oDtl.sCompanyCode = this.sCompanyCode;
-            oDtl.SelectFilter = RODtl.SelectFilters.Field;
-            oDtl.WhereFilter = RODtl.WhereFilters.sCompanyCode_sRONum;
-            oDtl.OrderByFilter = RODtl.OrderByFilters.ISCD;
-            oDtl.ISCDOrderByCustom = "iRODtl_id";
+            oDtl.SelectFilter = RODtl.SelectFilters.All;
+            oDtl.WhereFilter = RODtl.WhereFilters.FK_jalrabexRODtl_jalrabexRO;
+            oDtl.OrderByFilter = RODtl.OrderByFilters.VALNOLIAOrderByCustom;
+            oDtl.VALNOLIAOrderByCustom = "iRODtl_id";
             oDtl.Open(false);
 
             DtlList.Clear();
@@ -155,10 +155,10 @@ namespace JALRABEX.BusinessLogic
 
             RODtl_Log oDtl = new RODtl_Log(cnSQL);
             oDtl.iRO_id = intId;
-            oDtl.SelectFilter = RODtl_Log.SelectFilters.Field;
+            oDtl.SelectFilter = RODtl_Log.SelectFilters.All;
             oDtl.WhereFilter = RODtl_Log.WhereFilters.iRO_id;
-            oDtl.OrderByFilter = RODtl_Log.OrderByFilters.ISCD;
-            oDtl.ISCDOrderByCustom = "iRODtl_id";
+            oDtl.OrderByFilter = RODtl_Log.OrderByFilters.VALNOLIAOrderByCustom;
+            oDtl.VALNOLIAOrderByCustom = "iRODtl_id";
             oDtl.Open(false);
 
             DtlList.Clear();
@@ -201,17 +201,17 @@ namespace JALRABEX.BusinessLogic
 
             //checking period
             string sReopenPostDate = "";
-            if (JALRABEXUtility.getPostDate(this.dtRODate, ref sReopenPostDate)) throw new Exception(sReopenPostDate);
+            if (JALRABEXUtility.getPostDate(this.dtRODate, out sReopenPostDate)) throw new Exception(sReopenPostDate);
 
             //objects
-            ISCDTransaction tran = new ISCDTransaction(cnSQL, CurrentAccess.iCommandTimeout);
+            VALNOLIATransaction tran = new VALNOLIATransaction(cnSQL, CurrentAccess.iCommandTimeout);
             AccountBL BLacc = new AccountBL(cnSQL, "RO", 1);
             StockBL BLstock = new StockBL(cnSQL, "RO");
             OCACBR jalrabexBR = new OCACBR(cnSQL);
             JALRABEXDocuNum Num = new JALRABEXDocuNum(cnSQL, this.sCompanyCode, "RO", sRunName);
 
             //property
-            this.TransType = ISCDTransTypeEnum.Insert;
+            this.TransType = VALNOLIATransTypeEnum.Insert;
             this.sRONum = Num.getDocumentNumber();
             this.iConcurrency_id = 1;
             this.dtPostDate = sReopenPostDate;
@@ -251,16 +251,16 @@ namespace JALRABEX.BusinessLogic
         {
             //checking period
             string sReopenPostDate = "";
-            if (JALRABEXUtility.getPostDate(this.dtRODate, ref sReopenPostDate)) throw new Exception(sReopenPostDate);
+            if (JALRABEXUtility.getPostDate(this.dtRODate, out sReopenPostDate)) throw new Exception(sReopenPostDate);
 
             //objects
-            ISCDTransaction tran = new ISCDTransaction(cnSQL, CurrentAccess.iCommandTimeout);
+            VALNOLIATransaction tran = new VALNOLIATransaction(cnSQL, CurrentAccess.iCommandTimeout);
             AccountBL BLacc = new AccountBL(cnSQL, "RO", 1);
             StockBL BLstock = new StockBL(cnSQL, "RO");
             OCACBR jalrabexBR = new OCACBR(cnSQL);
 
             //property
-            this.TransType = ISCDTransTypeEnum.Insert;
+            this.TransType = VALNOLIATransTypeEnum.Insert;
             this.iConcurrency_id = 1;
             this.dtPostDate = sReopenPostDate;
 
@@ -300,10 +300,10 @@ namespace JALRABEX.BusinessLogic
             oMain.LoadByPK(base.iRO_id);
             if (oMain.iConcurrency_id != base.iConcurrency_id) throw new Exception("Transaction was updated by another user concurrently. [cx001]");
             if (oMain.sRONum != base.sRONum) throw new Exception("Invalid Document Number. [001]");
-            if (JALRABEXUtility.getPostDate(oMain.dtPostDate, this.dtRODate, ref sReopenPostDate, ref sReopenPostDate2)) throw new Exception(sReopenPostDate2);
+            if (JALRABEXUtility.getPostDate(oMain.dtPostDate, this.dtRODate, out sReopenPostDate, out sReopenPostDate2)) throw new Exception(sReopenPostDate2);
 
             //objects
-            ISCDTransaction tran = new ISCDTransaction(cnSQL, CurrentAccess.iCommandTimeout);
+            VALNOLIATransaction tran = new VALNOLIATransaction(cnSQL, CurrentAccess.iCommandTimeout);
             AccountBL BLacc = new AccountBL(cnSQL, "RO", base.iConcurrency_id + 1);
             StockBL BLstock = new StockBL(cnSQL, "RO");
             OCACBR jalrabexBR = new OCACBR(cnSQL);
@@ -315,7 +315,7 @@ namespace JALRABEX.BusinessLogic
             deleteDetails(tran, BLacc, BLstock, jalrabexBR, oMain, base.iConcurrency_id + 1);
 
             // account
-            this.TransType = ISCDTransTypeEnum.Update;
+            this.TransType = VALNOLIATransTypeEnum.Update;
             this.dtPostDate = sReopenPostDate2;
 
             tran.Add(this);
@@ -358,10 +358,10 @@ namespace JALRABEX.BusinessLogic
             string sReopenPostDate = "";
             RO oMain = new RO(cnSQL);
             oMain.LoadByPK(base.iRO_id);
-            if (JALRABEXUtility.getPostDate(oMain.dtPostDate, ref sReopenPostDate)) throw new Exception(sReopenPostDate);
+            if (JALRABEXUtility.getPostDate(oMain.dtPostDate, out sReopenPostDate)) throw new Exception(sReopenPostDate);
 
             //objects
-            ISCDTransaction tran = new ISCDTransaction(cnSQL, CurrentAccess.iCommandTimeout);
+            VALNOLIATransaction tran = new VALNOLIATransaction(cnSQL, CurrentAccess.iCommandTimeout);
             AccountBL BLacc = new AccountBL(cnSQL, "RO", base.iConcurrency_id + 1);
             StockBL BLstock = new StockBL(cnSQL, "RO");
             OCACBR jalrabexBR = new OCACBR(cnSQL);
@@ -373,7 +373,7 @@ namespace JALRABEX.BusinessLogic
             deleteDetails(tran, BLacc, BLstock, jalrabexBR, oMain, base.iConcurrency_id + 1);
 
             //account
-            this.TransType = ISCDTransTypeEnum.Update;
+            this.TransType = VALNOLIATransTypeEnum.Update;
             this.dtPostDate = sReopenPostDate;
             this.isROVoid = true;
             this.dtLastUpdate_dt = JALRABEXDate.NowFormatted();
@@ -406,9 +406,9 @@ namespace JALRABEX.BusinessLogic
         }
         public void tranUnVoid()
         {
-            ISCDTransaction tran = new ISCDTransaction(cnSQL, CurrentAccess.iCommandTimeout);
+            VALNOLIATransaction tran = new VALNOLIATransaction(cnSQL, CurrentAccess.iCommandTimeout);
 
-            this.TransType = ISCDTransTypeEnum.Update;
+            this.TransType = VALNOLIATransTypeEnum.Update;
             this.isROVoid = false;
 
             // account
@@ -437,9 +437,9 @@ namespace JALRABEX.BusinessLogic
                 RODtl oDtl = new RODtl(cnSQL);
                 oDtl.sRONum = headNew.sRONum;
                 oDtl.sCompanyCode = headNew.sCompanyCode;
-                oDtl.WhereFilter = RODtl.WhereFilters.sCompanyCode_sRONum;
-                oDtl.OrderByFilter = RODtl.OrderByFilters.ISCD;
-                oDtl.ISCDOrderByCustom = "iRODtl_id";
+                oDtl.WhereFilter = RODtl.WhereFilters.FK_jalrabexRODtl_jalrabexRO;
+                oDtl.OrderByFilter = RODtl.OrderByFilters.VALNOLIAOrderByCustom;
+                oDtl.VALNOLIAOrderByCustom = "iRODtl_id";
                 oDtl.Open(false);
                 while (oDtl.Read())
                 {
@@ -466,7 +466,7 @@ namespace JALRABEX.BusinessLogic
 
             return isModified;
         }
-        public void insertDetails(ISCDTransaction tran, AccountBL BLacc, StockBL BLstock, OCACBR jalrabexBR, int Line, int Log_Id, int iConcurrency_id)
+        public void insertDetails(VALNOLIATransaction tran, AccountBL BLacc, StockBL BLstock, OCACBR jalrabexBR, int Line, int Log_Id, int iConcurrency_id)
         {
             int i = Line;
             foreach (DtlBO d in DtlList)
@@ -485,7 +485,7 @@ namespace JALRABEX.BusinessLogic
                     throw ex;
                 }
 
-                d.TransType = ISCDTransTypeEnum.Insert;
+                d.TransType = VALNOLIATransTypeEnum.Insert;
                 d.sCompanyCode = CurrentAccess.sCompanyCode;
                 d.sRONum = this.sRONum;
                 if (d.iRODtlLine == 0)
@@ -515,13 +515,13 @@ namespace JALRABEX.BusinessLogic
                 }
             }
         }
-        public void deleteDetails(ISCDTransaction tran, AccountBL BLacc, StockBL BLstock, OCACBR jalrabexBR, RO BOmain, int iConcurrency_id)
+        public void deleteDetails(VALNOLIATransaction tran, AccountBL BLacc, StockBL BLstock, OCACBR jalrabexBR, RO BOmain, int iConcurrency_id)
         {
             RODtl BOdtl = new RODtl(cnSQL);
-            BOdtl.TransType = ISCDTransTypeEnum.Delete;
+            BOdtl.TransType = VALNOLIATransTypeEnum.Delete;
             BOdtl.sCompanyCode = BOmain.sCompanyCode;
             BOdtl.sRONum = BOmain.sRONum;
-            BOdtl.WhereFilter = RODtl.WhereFilters.sCompanyCode_sRONum;
+            BOdtl.WhereFilter = RODtl.WhereFilters.FK_jalrabexRODtl_jalrabexRO;
             tran.Add(BOdtl);
 
             if (!BOmain.isPrintLH)
@@ -540,10 +540,10 @@ namespace JALRABEX.BusinessLogic
 
         #region "log methods"
 
-        private int LogAdd(ISCDTransaction tran, short iModify)
+        private int LogAdd(VALNOLIATransaction tran, short iModify)
         {
             RO_Log oLog = new RO_Log(cnSQL);
-            oLog.TransType = ISCDTransTypeEnum.Insert;
+            oLog.TransType = VALNOLIATransTypeEnum.Insert;
             JALRABEXUtility.CloneDCObj(this, oLog);
 
             oLog.iRO_id = oLog.GetNewPrimaryKey();
@@ -557,10 +557,10 @@ namespace JALRABEX.BusinessLogic
             tran.Add(oLog);
             return oLog.iRO_id;
         }
-        private void DtlLogAdd(ISCDTransaction tran, DtlBO BOdtl, int log_id)
+        private void DtlLogAdd(VALNOLIATransaction tran, DtlBO BOdtl, int log_id)
         {
             RODtl_Log oLog = new RODtl_Log(cnSQL);
-            oLog.TransType = ISCDTransTypeEnum.Insert;
+            oLog.TransType = VALNOLIATransTypeEnum.Insert;
             JALRABEXUtility.CloneDCObj(BOdtl, oLog);
 
             oLog.iRO_id = log_id;
@@ -831,10 +831,10 @@ namespace JALRABEX.BusinessLogic
         public JALRABEXListItem[] loadSampleList()
         {
             RO oHead = new RO(cnSQL);
-            oHead.WhereFilter = RO.WhereFilters.Custom;
-            oHead.ISCDWhereCustom = " WHERE sCompanyCode = '" + CurrentAccess.sCompanyCode + "' AND isROVoid = 0 ";
-            oHead.OrderByFilter = RO.OrderByFilters.Custom;
-            oHead.ISCDOrderByCustom = " sRONum ";
+            oHead.WhereFilter = RO.WhereFilters.ISCDWhereCustom;
+            oHead.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + CurrentAccess.sCompanyCode + "' AND isROVoid = 0 ";
+            oHead.OrderByFilter = RO.OrderByFilters.ISCDOrderByCustom;
+            oHead.VALNOLIAOrderByCustom = " sRONum ";
             oHead.Open(false);
 
             System.Collections.ArrayList al = new System.Collections.ArrayList();

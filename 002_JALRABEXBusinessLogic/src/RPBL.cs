@@ -212,9 +212,9 @@ namespace JALRABEX.BusinessLogic
             Dtl1.sRPNum = sRPNum;
             Dtl1.sCompanyCode = sCompanyCode;
             Dtl1.SelectFilter = RPDtl1.SelectFilters.All;
-            Dtl1.WhereFilter = RPDtl1.WhereFilters.sCompanyCode_sRPNum;
-            Dtl1.OrderByFilter = RPDtl1.OrderByFilters.Custom;
-            Dtl1.ISCDOrderByCustom = "iRPDtl_id";
+            Dtl1.WhereFilter = RPDtl1.WhereFilters.FK_jalrabexRPDtl1_jalrabexRP;
+            Dtl1.OrderByFilter = RPDtl1.OrderByFilters.VALNOLIAOrderByCustom;
+            Dtl1.VALNOLIAOrderByCustom = "iRPDtl_id";
             Dtl1.Open(false);
             // Each list is cleared before refilling so that reloading replaces the detail lines
             // instead of appending to them. icount always equals the index of the element just
@@ -232,9 +232,9 @@ namespace JALRABEX.BusinessLogic
             Dtl2.sRPNum = sRPNum;
             Dtl2.sCompanyCode = sCompanyCode;
             Dtl2.SelectFilter = RPDtl2.SelectFilters.All;
-            Dtl2.WhereFilter = RPDtl2.WhereFilters.sCompanyCode_sRPNum;
-            Dtl2.OrderByFilter = RPDtl2.OrderByFilters.Custom;
-            Dtl2.ISCDOrderByCustom = "iRPDtl_id";
+            Dtl2.WhereFilter = RPDtl2.WhereFilters.FK_jalrabexRPDtl2_jalrabexRP;
+            Dtl2.OrderByFilter = RPDtl2.OrderByFilters.ISCDOrderByCustom;
+            Dtl2.VALNOLIAOrderByCustom = "iRPDtl_id";
             Dtl2.Open(false);
             DtlList2.Clear();
             icount = 0;
@@ -249,9 +249,9 @@ namespace JALRABEX.BusinessLogic
             Dtl3.sRPNum = sRPNum;
             Dtl3.sCompanyCode = sCompanyCode;
             Dtl3.SelectFilter = RPDtl3.SelectFilters.All;
-            Dtl3.WhereFilter = RPDtl3.WhereFilters.sCompanyCode_sRPNum;
-            Dtl3.OrderByFilter = RPDtl3.OrderByFilters.Custom;
-            Dtl3.ISCDOrderByCustom = "iRPDtl_id";
+            Dtl3.WhereFilter = RPDtl3.WhereFilters.FK_jalrabexRPDtl3_jalrabexRP;
+            Dtl3.OrderByFilter = RPDtl3.OrderByFilters.ISCDOrderByCustom;
+            Dtl3.VALNOLIAOrderByCustom = "iRPDtl_id";
             Dtl3.Open(false);
             DtlList3.Clear();
             icount = 0;
@@ -275,8 +275,8 @@ namespace JALRABEX.BusinessLogic
             Dtl1.iRP_id = intId;
             Dtl1.SelectFilter = RPDtl1_Log.SelectFilters.All;
             Dtl1.WhereFilter = RPDtl1_Log.WhereFilters.iRP_id;
-            Dtl1.OrderByFilter = RPDtl1_Log.OrderByFilters.Custom;
-            Dtl1.ISCDOrderByCustom = "iRPDtl_id";
+            Dtl1.OrderByFilter = RPDtl1_Log.OrderByFilters.ISCDOrderByCustom;
+            Dtl1.VALNOLIAOrderByCustom = "iRPDtl_id";
             Dtl1.Open(false);
             DtlList.Clear();
             int icount = 0;
@@ -291,8 +291,8 @@ namespace JALRABEX.BusinessLogic
             Dtl2.iRP_id = intId;
             Dtl2.SelectFilter = RPDtl2_Log.SelectFilters.All;
             Dtl2.WhereFilter = RPDtl2_Log.WhereFilters.iRP_id;
-            Dtl2.OrderByFilter = RPDtl2_Log.OrderByFilters.Custom;
-            Dtl2.ISCDOrderByCustom = "iRPDtl_id";
+            Dtl2.OrderByFilter = RPDtl2_Log.OrderByFilters.ISCDOrderByCustom;
+            Dtl2.VALNOLIAOrderByCustom = "iRPDtl_id";
             Dtl2.Open(false);
             DtlList2.Clear();
             icount = 0;
@@ -307,8 +307,8 @@ namespace JALRABEX.BusinessLogic
             Dtl3.iRP_id = intId;
             Dtl3.SelectFilter = RPDtl3_Log.SelectFilters.All;
             Dtl3.WhereFilter = RPDtl3_Log.WhereFilters.iRP_id;
-            Dtl3.OrderByFilter = RPDtl3_Log.OrderByFilters.Custom;
-            Dtl3.ISCDOrderByCustom = "iRPDtl_id";
+            Dtl3.OrderByFilter = RPDtl3_Log.OrderByFilters.VALNOLIAOrderByCustom;
+            Dtl3.VALNOLIAOrderByCustom = "iRPDtl_id";
             Dtl3.Open(false);
             DtlList3.Clear();
             icount = 0;
@@ -359,17 +359,17 @@ namespace JALRABEX.BusinessLogic
             else
             {
                 // getPostDate returns true on failure and leaves the error message in sPostDate.
-                if (JALRABEXUtility.getPostDate(dtRPDate, ref sPostDate)) throw new Exception(sPostDate);
+                if (JALRABEXUtility.getPostDate(dtRPDate, out sPostDate)) throw new Exception(sPostDate);
                 dtPostDate = sPostDate;
             }
             
             string RPType = getRPType(isRPReceipt);
 
-			ISCDTransaction tran = new ISCDTransaction(cnSQL, CurrentAccess.iCommandTimeout);
+			VALNOLIATransaction tran = new VALNOLIATransaction(cnSQL, CurrentAccess.iCommandTimeout);
             AccountBL BLacc = new AccountBL(cnSQL, RPType, 1);
             OCACBR jalrabexBR = new OCACBR(cnSQL);
 
-            TransType = ISCDTransTypeEnum.Insert;
+            TransType = VALNOLIATransTypeEnum.Insert;
 
             // An interface caller with an empty run name keeps the sRPNum it supplied. Otherwise a
             // new number is drawn, and the counter update is queued on the same transaction so it
@@ -469,9 +469,9 @@ namespace JALRABEX.BusinessLogic
             
             // Both the stored post date and the new voucher date are checked. On failure the
             // message is returned in sTransDate.
-            if (JALRABEXUtility.getPostDate(BOold.dtPostDate, dtRPDate, ref sPostDate, ref sTransDate)) throw new Exception(sTransDate);
+            if (JALRABEXUtility.getPostDate(BOold.dtPostDate, dtRPDate, out sPostDate, out sTransDate)) throw new Exception(sTransDate);
 
-			ISCDTransaction tran = new ISCDTransaction(cnSQL, CurrentAccess.iCommandTimeout);
+			VALNOLIATransaction tran = new VALNOLIATransaction(cnSQL, CurrentAccess.iCommandTimeout);
             AccountBL BLacc = new AccountBL(cnSQL, RPType, iConcurrency_id + 1);
             OCACBR jalrabexBR = new OCACBR(cnSQL);
 
@@ -489,7 +489,7 @@ namespace JALRABEX.BusinessLogic
             
             if (!BOold.isPrintLH) BLacc.updateAccTransBankCharges(BOold, false);
 
-            TransType = ISCDTransTypeEnum.Update;
+            TransType = VALNOLIATransTypeEnum.Update;
             sRPChartBank = JALRABEXUtility.getBankChartCode(sRPMode);
             sRPChartCharges = JALRABEXUtility.getChargesChartCode(sRPMode);
             sRPChartExchange = JALRABEXUtility.getExchangeChartCode();
@@ -544,9 +544,9 @@ namespace JALRABEX.BusinessLogic
             BOold.LoadByPK(iRP_id);
 
             // Only the stored post date is checked. The error message comes back in sTransDate.
-            if (JALRABEXUtility.getPostDate(BOold.dtPostDate, ref sTransDate)) throw new Exception(sTransDate);
+            if (JALRABEXUtility.getPostDate(BOold.dtPostDate, out sTransDate)) throw new Exception(sTransDate);
 			
-			ISCDTransaction tran = new ISCDTransaction(cnSQL, CurrentAccess.iCommandTimeout);
+			VALNOLIATransaction tran = new VALNOLIATransaction(cnSQL, CurrentAccess.iCommandTimeout);
             AccountBL BLacc = new AccountBL(cnSQL, RPType, iConcurrency_id + 1);
             OCACBR jalrabexBR = new OCACBR(cnSQL);
 
@@ -561,7 +561,7 @@ namespace JALRABEX.BusinessLogic
             // reversals above depend on the stored one.
             if (!isPrintLH) BLacc.updateAccTransBankCharges(BOold, false);
 
-            TransType = ISCDTransTypeEnum.Update;
+            TransType = VALNOLIATransTypeEnum.Update;
             dtPostDate = sTransDate;
             nRPCharges = 0;
             isRPVoid = true;
@@ -596,9 +596,9 @@ namespace JALRABEX.BusinessLogic
         /// </summary>
         public void tranUnVoid()
         {
-			ISCDTransaction tran = new ISCDTransaction(cnSQL, CurrentAccess.iCommandTimeout);
+			VALNOLIATransaction tran = new VALNOLIATransaction(cnSQL, CurrentAccess.iCommandTimeout);
            
-            TransType = ISCDTransTypeEnum.Update;
+            TransType = VALNOLIATransTypeEnum.Update;
             isRPVoid = false;
             tran.Add(this);
 
@@ -630,9 +630,9 @@ namespace JALRABEX.BusinessLogic
                 RPDtl1 Dtl1 = new RPDtl1(cnSQL);
                 Dtl1.sRPNum = BOold.sRPNum;
                 Dtl1.sCompanyCode = BOold.sCompanyCode;
-                Dtl1.WhereFilter = RPDtl1.WhereFilters.sCompanyCode_sRPNum;
-                Dtl1.OrderByFilter = RPDtl1.OrderByFilters.Custom;
-                Dtl1.ISCDOrderByCustom = "iRPDtl_id";
+                Dtl1.WhereFilter = RPDtl1.WhereFilters.FK_jalrabexRPDtl1_jalrabexRP;
+                Dtl1.OrderByFilter = RPDtl1.OrderByFilters.VALNOLIAOrderByCustom;
+                Dtl1.VALNOLIAOrderByCustom = "iRPDtl_id";
                 Dtl1.Open(false);
                 while (Dtl1.Read())
                 {
@@ -664,9 +664,9 @@ namespace JALRABEX.BusinessLogic
                 RPDtl2 Dtl2 = new RPDtl2(cnSQL);
                 Dtl2.sRPNum = BOold.sRPNum;
                 Dtl2.sCompanyCode = BOold.sCompanyCode;
-                Dtl2.WhereFilter = RPDtl2.WhereFilters.sCompanyCode_sRPNum;
-                Dtl2.OrderByFilter = RPDtl2.OrderByFilters.Custom;
-                Dtl2.ISCDOrderByCustom = "iRPDtl_id";
+                Dtl2.WhereFilter = RPDtl2.WhereFilters.FK_jalrabexRPDtl2_jalrabexRP;
+                Dtl2.OrderByFilter = RPDtl2.OrderByFilters.ISCDOrderByCustom;
+                Dtl2.VALNOLIAOrderByCustom = "iRPDtl_id";
                 Dtl2.Open(false);
                 while (Dtl2.Read())
                 {
@@ -698,9 +698,9 @@ namespace JALRABEX.BusinessLogic
                 RPDtl3 Dtl3 = new RPDtl3(cnSQL);
                 Dtl3.sRPNum = BOold.sRPNum;
                 Dtl3.sCompanyCode = BOold.sCompanyCode;
-                Dtl3.WhereFilter = RPDtl3.WhereFilters.sCompanyCode_sRPNum;
-                Dtl3.OrderByFilter = RPDtl3.OrderByFilters.Custom;
-                Dtl3.ISCDOrderByCustom = "iRPDtl_id";
+                Dtl3.WhereFilter = RPDtl3.WhereFilters.FK_jalrabexRPDtl3_jalrabexRP;
+                Dtl3.OrderByFilter = RPDtl3.OrderByFilters.ISCDOrderByCustom;
+                Dtl3.VALNOLIAOrderByCustom = "iRPDtl_id";
                 Dtl3.Open(false);
                 while (Dtl3.Read())
                 {
@@ -733,7 +733,7 @@ namespace JALRABEX.BusinessLogic
         /// ledger. A job code error thrown partway through leaves earlier lines queued but never
         /// executed.
         /// </summary>
-        public void insertDetails(ISCDTransaction tran, AccountBL BLacc, OCACBR jalrabexBR, int Log_Id)
+        public void insertDetails(VALNOLIATransaction tran, AccountBL BLacc, OCACBR jalrabexBR, int Log_Id)
         {
             int icount = 1;
             foreach (DtlBO BOdtl in DtlList)
@@ -745,7 +745,7 @@ namespace JALRABEX.BusinessLogic
                     throw myEx;
                 }
 
-                BOdtl.TransType = ISCDTransTypeEnum.Insert;
+                BOdtl.TransType = VALNOLIATransTypeEnum.Insert;
                 BOdtl.sCompanyCode = CurrentAccess.sCompanyCode;
                 BOdtl.sRPNum = sRPNum;
                 BOdtl.dtInsert_dt = dtLastUpdate_dt;
@@ -770,14 +770,14 @@ namespace JALRABEX.BusinessLogic
         /// The delete is queued first but only runs at Execute, so the rows read here are still the
         /// stored lines, and each one is reversed in the ledger and the bank record.
         /// </summary>
-        public void deleteDetails(ISCDTransaction tran, AccountBL BLacc, OCACBR jalrabexBR, RP BOmain)
+        public void deleteDetails(VALNOLIATransaction tran, AccountBL BLacc, OCACBR jalrabexBR, RP BOmain)
         {
             int icount = 1;
             RPDtl1 dtl = new RPDtl1(cnSQL);
-            dtl.TransType = ISCDTransTypeEnum.Delete;
+            dtl.TransType = VALNOLIATransTypeEnum.Delete;
             dtl.sCompanyCode = BOmain.sCompanyCode;
             dtl.sRPNum = BOmain.sRPNum;
-            dtl.WhereFilter = RPDtl1.WhereFilters.sCompanyCode_sRPNum;
+            dtl.WhereFilter = RPDtl1.WhereFilters.FK_jalrabexRPDtl1_jalrabexRP;
             tran.Add(dtl);
 
             if (!BOmain.isPrintLH)
@@ -792,7 +792,7 @@ namespace JALRABEX.BusinessLogic
             }
         }
 
-        public void insertDetails(ISCDTransaction tran, AccountBL BLacc, int Log_Id, bool isInterface)
+        public void insertDetails(VALNOLIATransaction tran, AccountBL BLacc, int Log_Id, bool isInterface)
         {
             int icount = 1;
 
@@ -812,7 +812,7 @@ namespace JALRABEX.BusinessLogic
                     throw myEx;
                 }
 
-                BOdtl.TransType = ISCDTransTypeEnum.Insert;
+                BOdtl.TransType = VALNOLIATransTypeEnum.Insert;
                 BOdtl.sCompanyCode = CurrentAccess.sCompanyCode;
                 BOdtl.sRPNum = sRPNum;
                 BOdtl.dtInsert_dt = dtLastUpdate_dt;
@@ -842,14 +842,14 @@ namespace JALRABEX.BusinessLogic
             }
         }
 
-        public void deleteDetails(ISCDTransaction tran, AccountBL BLacc, RP BOmain)
+        public void deleteDetails(VALNOLIATransaction tran, AccountBL BLacc, RP BOmain)
         {
             int icount = 1;
             RPDtl2 dtl = new RPDtl2(cnSQL);
-            dtl.TransType = ISCDTransTypeEnum.Delete;
+            dtl.TransType = VALNOLIATransTypeEnum.Delete;
             dtl.sCompanyCode = BOmain.sCompanyCode;
             dtl.sRPNum = BOmain.sRPNum;
-            dtl.WhereFilter = RPDtl2.WhereFilters.sCompanyCode_sRPNum;
+            dtl.WhereFilter = RPDtl2.WhereFilters.FK_jalrabexRPDtl2_jalrabexRP;
             tran.Add(dtl);
 
             if (!BOmain.isPrintLH)
@@ -866,7 +866,7 @@ namespace JALRABEX.BusinessLogic
         /// <summary>
         /// Bank lines pass no line number to the ledger, unlike the other two detail kinds.
         /// </summary>
-        public void insertDetails3(ISCDTransaction tran, AccountBL BLacc, int Log_Id)
+        public void insertDetails3(VALNOLIATransaction tran, AccountBL BLacc, int Log_Id)
         {
             foreach (DtlBO3 BOdtl in DtlList3)
             {
@@ -876,7 +876,7 @@ namespace JALRABEX.BusinessLogic
                     throw myEx;
                 }
 
-                BOdtl.TransType = ISCDTransTypeEnum.Insert;
+                BOdtl.TransType = VALNOLIATransTypeEnum.Insert;
                 BOdtl.sCompanyCode = CurrentAccess.sCompanyCode;
                 BOdtl.sRPNum = sRPNum;
                 BOdtl.dtInsert_dt = dtLastUpdate_dt;
@@ -894,13 +894,13 @@ namespace JALRABEX.BusinessLogic
             }
         }
 
-        public void deleteDetails3(ISCDTransaction tran, AccountBL BLacc, RP BOmain)
+        public void deleteDetails3(VALNOLIATransaction tran, AccountBL BLacc, RP BOmain)
         {
             RPDtl3 dtl = new RPDtl3(cnSQL);
-            dtl.TransType = ISCDTransTypeEnum.Delete;
+            dtl.TransType = VALNOLIATransTypeEnum.Delete;
             dtl.sCompanyCode = BOmain.sCompanyCode;
             dtl.sRPNum = BOmain.sRPNum;
-            dtl.WhereFilter = RPDtl3.WhereFilters.sCompanyCode_sRPNum;
+            dtl.WhereFilter = RPDtl3.WhereFilters.FK_jalrabexRPDtl3_jalrabexRP;
             tran.Add(dtl);
 
             if (!BOmain.isPrintLH)
@@ -915,10 +915,10 @@ namespace JALRABEX.BusinessLogic
         /// The log row gets its own new key. PKGenerate is turned off so that this key is kept on
         /// insert and can be returned for the detail logs to reference.
         /// </summary>
-        private int LogAdd(ISCDTransaction tran, short iModify)
+        private int LogAdd(VALNOLIATransaction tran, short iModify)
         {
             RP_Log BOlog = new RP_Log(cnSQL);
-            BOlog.TransType = ISCDTransTypeEnum.Insert;
+            BOlog.TransType = VALNOLIATransTypeEnum.Insert;
             JALRABEXUtility.CloneDCObj(this, BOlog);
             BOlog.iRP_id = BOlog.GetNewPrimaryKey();
             BOlog.PKGenerate = false;
@@ -932,10 +932,10 @@ namespace JALRABEX.BusinessLogic
             return BOlog.iRP_id;
         }
 
-        private void DtlLogAdd(ISCDTransaction tran, DtlBO BOdtl, int log_id)
+        private void DtlLogAdd(VALNOLIATransaction tran, DtlBO BOdtl, int log_id)
         {
             RPDtl1_Log BOdtl_log = new RPDtl1_Log(cnSQL);
-            BOdtl_log.TransType = ISCDTransTypeEnum.Insert;
+            BOdtl_log.TransType = VALNOLIATransTypeEnum.Insert;
             JALRABEXUtility.CloneDCObj(BOdtl, BOdtl_log);
             // Points the detail log at the log header, not at the live voucher.
             BOdtl_log.iRP_id = log_id;
@@ -946,10 +946,10 @@ namespace JALRABEX.BusinessLogic
             tran.Add(BOdtl_log);
         }
 
-        private void DtlLogAdd(ISCDTransaction tran, DtlBO2 BOdtl, int log_id)
+        private void DtlLogAdd(VALNOLIATransaction tran, DtlBO2 BOdtl, int log_id)
         {
             RPDtl2_Log BOdtl_log = new RPDtl2_Log(cnSQL);
-            BOdtl_log.TransType = ISCDTransTypeEnum.Insert;
+            BOdtl_log.TransType = VALNOLIATransTypeEnum.Insert;
             JALRABEXUtility.CloneDCObj(BOdtl, BOdtl_log);
             BOdtl_log.iRP_id = log_id;
             BOdtl_log.dtInsert_dt = dtLastUpdate_dt;
@@ -959,10 +959,10 @@ namespace JALRABEX.BusinessLogic
             tran.Add(BOdtl_log);
         }
 
-        private void DtlLogAdd(ISCDTransaction tran, DtlBO3 BOdtl, int log_id)
+        private void DtlLogAdd(VALNOLIATransaction tran, DtlBO3 BOdtl, int log_id)
         {
             RPDtl3_Log BOdtl_log = new RPDtl3_Log(cnSQL);
-            BOdtl_log.TransType = ISCDTransTypeEnum.Insert;
+            BOdtl_log.TransType = VALNOLIATransTypeEnum.Insert;
             JALRABEXUtility.CloneDCObj(BOdtl, BOdtl_log);
             BOdtl_log.iRP_id = log_id;
             BOdtl_log.dtInsert_dt = dtLastUpdate_dt;
@@ -1335,7 +1335,7 @@ namespace JALRABEX.BusinessLogic
         public JALRABEXListItem[] loadSampleList(string sType)
         {
             RP BOsample = new RP(cnSQL);
-            BOsample.WhereFilter = RP.WhereFilters.Custom;
+            BOsample.WhereFilter = RP.WhereFilters.ISCDWhereCustom;
 
 			// Void and miscellaneous vouchers never appear in the sample list.
 			string condition = " WHERE sCompanyCode = '" + sqlEscape(CurrentAccess.sCompanyCode) + "' AND isRPVoid = 0 AND isRPMisc = 0 ";
@@ -1348,10 +1348,10 @@ namespace JALRABEX.BusinessLogic
                     condition += "AND isRPReceipt = 0 ";
                     break;
             }
-            BOsample.ISCDWhereCustom = condition;
+            BOsample.VALNOLIAWhereCustom = condition;
 
-            BOsample.OrderByFilter = RP.OrderByFilters.Custom;
-            BOsample.ISCDOrderByCustom = " sRPNum ";
+            BOsample.OrderByFilter = RP.OrderByFilters.ISCDOrderByCustom;
+            BOsample.VALNOLIAOrderByCustom = " sRPNum ";
             BOsample.Open(false);
 
             System.Collections.ArrayList sampleList = new System.Collections.ArrayList();
@@ -1368,14 +1368,14 @@ namespace JALRABEX.BusinessLogic
         /// </summary>
         public bool getNextImport(string sType)
         {
-            Import.WhereFilter = RP_Import.WhereFilters.Custom;
+            Import.WhereFilter = RP_Import.WhereFilters.VALNOLIAWhereCustom;
             switch (sType)
             {
                 case "RV":
-                    Import.ISCDWhereCustom = "WHERE isRPReceipt = 1 AND isRPMisc = 1 AND sImportStatus = '0'";
+                    Import.VALNOLIAWhereCustom = "WHERE isRPReceipt = 1 AND isRPMisc = 1 AND sImportStatus = '0'";
                     break;
                 case "PV":
-                    Import.ISCDWhereCustom = "WHERE isRPReceipt = 0 AND isRPMisc = 1 AND sImportStatus = '0'";
+                    Import.VALNOLIAWhereCustom = "WHERE isRPReceipt = 0 AND isRPMisc = 1 AND sImportStatus = '0'";
                     break;
             }
             Import.Open(false);

@@ -145,9 +145,9 @@ namespace JALRABEX.BusinessLogic
             dtlDC.sReconNum = this.sReconNum;
             dtlDC.sCompanyCode = this.sCompanyCode;
             dtlDC.WhereFilter =
-                ReconDtl.WhereFilters.sCompanyCode_sReconNum;
+                ReconDtl.WhereFilters.FK_jalrabexReconDtl_jalrabexRecon;
             dtlDC.OrderByFilter = ReconDtl.OrderByFilters.ISCDOrderByCustom;
-            dtlDC.ISCDOrderByCustom = "iReconDtl_id";
+            dtlDC.VALNOLIAOrderByCustom = "iReconDtl_id";
             dtlDC.Open(false);
 
             DtlList.Clear();
@@ -174,7 +174,7 @@ namespace JALRABEX.BusinessLogic
             dtlDC.SelectFilter = ReconDtl_Log.SelectFilters.All;
             dtlDC.WhereFilter = ReconDtl_Log.WhereFilters.iRecon_id;
             dtlDC.OrderByFilter = ReconDtl_Log.OrderByFilters.ISCDOrderByCustom;
-            dtlDC.ISCDOrderByCustom = "iReconDtl_id";
+            dtlDC.VALNOLIAOrderByCustom = "iReconDtl_id";
             dtlDC.Open(false);
 
             DtlList.Clear();
@@ -425,8 +425,8 @@ namespace JALRABEX.BusinessLogic
         {
             Recon dc = new Recon(cnSQL);
 
-            dc.WhereFilter = Recon.WhereFilters.ISCD;
-            dc.ISCDWhereCustom = "WHERE sReconNum = '" + SqlText(sNum) + "' AND sCompanyCode = '" + SqlText(CurrentAccess.sCompanyCode) + "'";
+            dc.WhereFilter = Recon.WhereFilters.VALNOLIAWhereCustom;
+            dc.VALNOLIAWhereCustom = "WHERE sReconNum = '" + SqlText(sNum) + "' AND sCompanyCode = '" + SqlText(CurrentAccess.sCompanyCode) + "'";
 
             dc.Open(false);
 
@@ -440,10 +440,10 @@ namespace JALRABEX.BusinessLogic
 
         public void tranInsert()
         {
-            ISCDTransaction tran = new ISCDTransaction(cnSQL, CurrentAccess.iCommandTimeout);
+            VALNOLIATransaction tran = new VALNOLIATransaction(cnSQL, CurrentAccess.iCommandTimeout);
 
             // header detail --------------------------------------------
-            this.TransType = ISCDTransTypeEnum.Insert;
+            this.TransType = VALNOLIATransTypeEnum.Insert;
 
             //Get numbering
             this.sReconNum = getDocuNumber();
@@ -467,13 +467,13 @@ namespace JALRABEX.BusinessLogic
             if (tBO.iConcurrency_id != this.iConcurrency_id)
                 throw new Exception("Transaction was updated by another user concurrently. [cx001]");
 
-            ISCDTransaction tran = new ISCDTransaction(CurrentAccess.cnPublic, CurrentAccess.iCommandTimeout);
+            VALNOLIATransaction tran = new VALNOLIATransaction(CurrentAccess.cnPublic, CurrentAccess.iCommandTimeout);
 
             // details
             deleteDetails(tran, tBO);
 
             // header detail
-            this.TransType = ISCDTransTypeEnum.Update;
+            this.TransType = VALNOLIATransTypeEnum.Update;
             tran.Add(this);
             int Log_Id = LogAdd(tran, (short)(this.iConcurrency_id + 1));
 
@@ -487,14 +487,14 @@ namespace JALRABEX.BusinessLogic
             Recon BOmain = new Recon(cnSQL);
             BOmain.LoadByPK(this.iRecon_id);
 
-            ISCDTransaction tran = new ISCDTransaction(cnSQL, CurrentAccess.iCommandTimeout);
+            VALNOLIATransaction tran = new VALNOLIATransaction(cnSQL, CurrentAccess.iCommandTimeout);
 
             // details
             deleteDetails(tran, BOmain);
 
             // header
-            this.TransType = ISCDTransTypeEnum.Delete;
-            this.WhereFilter = WhereFilters.iRecon_id;
+            this.TransType = VALNOLIATransTypeEnum.Delete;
+            this.WhereFilter = WhereFilters.PrimaryKey;
             tran.Add(this);
 
             // execute update
@@ -506,13 +506,13 @@ namespace JALRABEX.BusinessLogic
             Recon BOmain = new Recon(cnSQL);
             BOmain.LoadByPK(this.iRecon_id);
 
-            ISCDTransaction tran = new ISCDTransaction(CurrentAccess.cnPublic, CurrentAccess.iCommandTimeout);
+            VALNOLIATransaction tran = new VALNOLIATransaction(CurrentAccess.cnPublic, CurrentAccess.iCommandTimeout);
 
             // details
             deleteDetails(tran, BOmain);
 
             // header
-            this.TransType = ISCDTransTypeEnum.Update;
+            this.TransType = VALNOLIATransTypeEnum.Update;
             this.isReconVoid = true;
             this.dtLastUpdate_dt = JALRABEXDate.NowFormatted();
             this.sLastUpdate_id = CurrentAccess.sUserId;
@@ -527,9 +527,9 @@ namespace JALRABEX.BusinessLogic
         // revert void
         public void tranUnVoid()
         {
-            ISCDTransaction tran = new ISCDTransaction(cnSQL, CurrentAccess.iCommandTimeout);
+            VALNOLIATransaction tran = new VALNOLIATransaction(cnSQL, CurrentAccess.iCommandTimeout);
 
-            this.TransType = ISCDTransTypeEnum.Update;
+            this.TransType = VALNOLIATransTypeEnum.Update;
             this.isReconVoid = false;
 
             tran.Add(this);            
@@ -539,11 +539,11 @@ namespace JALRABEX.BusinessLogic
             tran.Execute();
         }
 
-        public void insertDetails(ISCDTransaction tran, int Log_Id)
+        public void insertDetails(VALNOLIATransaction tran, int Log_Id)
         {
             foreach (DtlBO dtl in DtlList)
             {
-                dtl.TransType = ISCDTransTypeEnum.Insert;
+                dtl.TransType = VALNOLIATransTypeEnum.Insert;
 
                 dtl.sCompanyCode = CurrentAccess.sCompanyCode;
                 dtl.sReconNum = this.sReconNum;
@@ -558,20 +558,20 @@ namespace JALRABEX.BusinessLogic
             }
         }
 
-        public void deleteDetails(ISCDTransaction tran, Recon BOmain)
+        public void deleteDetails(VALNOLIATransaction tran, Recon BOmain)
         {
             ReconDtl dtl = new ReconDtl(cnSQL);
-            dtl.TransType = ISCDTransTypeEnum.Delete;
+            dtl.TransType = VALNOLIATransTypeEnum.Delete;
             dtl.sCompanyCode = BOmain.sCompanyCode;
             dtl.sReconNum = BOmain.sReconNum;
-            dtl.WhereFilter = ReconDtl.WhereFilters.sCompanyCode_sReconNum;
+            dtl.WhereFilter = ReconDtl.WhereFilters.FK_jalrabexReconDtl_jalrabexRecon;
             tran.Add(dtl);
         }
 
-        private int LogAdd(ISCDTransaction tran, short iModify)
+        private int LogAdd(VALNOLIATransaction tran, short iModify)
         {
             Recon_Log log = new Recon_Log(cnSQL);
-            log.TransType = ISCDTransTypeEnum.Insert;
+            log.TransType = VALNOLIATransTypeEnum.Insert;
 
             JALRABEXUtility.CloneDCObj(this, log);
 
@@ -588,10 +588,10 @@ namespace JALRABEX.BusinessLogic
             return log.iRecon_id;
         }
 
-        private void DtlLogAdd(ISCDTransaction tran, DtlBO BOdtl, int log_id)
+        private void DtlLogAdd(VALNOLIATransaction tran, DtlBO BOdtl, int log_id)
         {
             ReconDtl_Log log = new ReconDtl_Log(cnSQL);
-            log.TransType = ISCDTransTypeEnum.Insert;
+            log.TransType = VALNOLIATransTypeEnum.Insert;
 
             JALRABEXUtility.CloneDCObj(BOdtl, log);
 

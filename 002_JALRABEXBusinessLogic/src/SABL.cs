@@ -71,11 +71,11 @@ namespace JALRABEX.BusinessLogic
 
         public bool getNextImport(bool isOpen)
         {
-            Import.WhereFilter = SA_ImportDC.WhereFilters.isSAOpen | SA_ImportDC.WhereFilters.sImportStatus | SA_ImportDC.WhereFilters.sSANum;
+            Import.WhereFilter = SA_ImportDC.WhereFilters.VALNOLIAWhereCustom;
             if (isOpen)
-                Import.ISCDWhereCustom = "WHERE isSAOpen = 1 AND sImportStatus = '0'";
+                Import.VALNOLIAWhereCustom = "WHERE isSAOpen = 1 AND sImportStatus = '0'";
             else
-                Import.ISCDWhereCustom = "WHERE isSAOpen = 0 AND sImportStatus = '0'";
+                Import.VALNOLIAWhereCustom = "WHERE isSAOpen = 0 AND sImportStatus = '0'";
             Import.Open(false);
             if (Import.Read())
             {
@@ -99,14 +99,14 @@ namespace JALRABEX.BusinessLogic
             string sMsg;
             if (JALRABEXUtility.getPostDate(dtSADate, out sMsg))
                 throw new Exception(sMsg);
-            ISCDTransaction tran = new ISCDTransaction(cnSQL, CurrentAccess.iCommandTimeout);
-            AccountBL accBL = new AccountBL(cnSQL, "SA");
+            VALNOLIATransaction tran = new VALNOLIATransaction(cnSQL, CurrentAccess.iCommandTimeout);
+            AccountBL accBL = new AccountBL(cnSQL, "SA", 1);
             StockBL stkBL = new StockBL(cnSQL, "SA");
             OCACBR jalrabexBR = new OCACBR(cnSQL);
             JALRABEXDocuNum jalrabexDocuNum = new JALRABEXDocuNum(cnSQL, CurrentAccess.sCompanyCode, "SA", sRunName);
 
             // set property
-            TransType = ISCDTransTypeEnum.Insert;
+            TransType = VALNOLIATransTypeEnum.Insert;
             sCompanyCode = CurrentAccess.sCompanyCode;
             sSANum = jalrabexDocuNum.getDocumentNumber();
             iConcurrency_id = 1;
@@ -145,8 +145,8 @@ namespace JALRABEX.BusinessLogic
             string sLastUpdate_dt = "";
             string sLastUpdate_id = "";
 
-            ISCDTransaction tran = new ISCDTransaction(cnSQL, CurrentAccess.iCommandTimeout);
-            AccountBL accBL = new AccountBL(cnSQL, "SA");
+            VALNOLIATransaction tran = new VALNOLIATransaction(cnSQL, CurrentAccess.iCommandTimeout);
+            AccountBL accBL = new AccountBL(cnSQL, "SA", 1);
             StockBL stkBL = new StockBL(cnSQL, "SA");
             OCACBR jalrabexBR = new OCACBR(cnSQL);
             JALRABEXDocuNum jalrabexDocuNum = new JALRABEXDocuNum(cnSQL, CurrentAccess.sCompanyCode, "SA", sRunName);
@@ -155,7 +155,7 @@ namespace JALRABEX.BusinessLogic
             foreach (SABL obj in BOlst)
             {
                 // set property
-                obj.TransType = ISCDTransTypeEnum.Insert;
+                obj.TransType = VALNOLIATransTypeEnum.Insert;
                 obj.sCompanyCode = CurrentAccess.sCompanyCode;
                 obj.sSANum = jalrabexDocuNum.getDocumentNumber(true);
                 obj.iConcurrency_id = 1;
@@ -205,13 +205,13 @@ namespace JALRABEX.BusinessLogic
             string sMsgLockPost;
             if (JALRABEXUtility.getPostDate(dtSADate, out sMsgLockPost))
                 throw new Exception(sMsgLockPost);
-            ISCDTransaction tran = new ISCDTransaction(cnSQL, CurrentAccess.iCommandTimeout);
+            VALNOLIATransaction tran = new VALNOLIATransaction(cnSQL, CurrentAccess.iCommandTimeout);
             AccountBL accBL = new AccountBL(cnSQL, "SA", iConcurrency_id + 1);
             StockBL stkBL = new StockBL(cnSQL, "SA");
             OCACBR jalrabexBR = new OCACBR(cnSQL);
 
             // set property
-            TransType = ISCDTransTypeEnum.Update;
+            TransType = VALNOLIATransTypeEnum.Update;
             sSAChartIvyOld = JALRABEXUtility.getItemChartCode(sItemCodeOld, "STK");
             sSAChartIvyNew = JALRABEXUtility.getItemChartCode(sItemCodeNew, "STK");
             sSAChartAdj = JALRABEXUtility.getAdjustmentChartCode(sAdjCode);
@@ -251,7 +251,7 @@ namespace JALRABEX.BusinessLogic
             string sMsgLockPost;
             if (JALRABEXUtility.getPostDate(BO.dtPostDate, out sMsgLockPost))
                 throw new Exception(sMsgLockPost);
-            ISCDTransaction tran = new ISCDTransaction(cnSQL, CurrentAccess.iCommandTimeout);
+            VALNOLIATransaction tran = new VALNOLIATransaction(cnSQL, CurrentAccess.iCommandTimeout);
             AccountBL accBL = new AccountBL(cnSQL, "SA",iConcurrency_id+1);
             StockBL stkBL = new StockBL(cnSQL, "SA");
             OCACBR jalrabexBR = new OCACBR(cnSQL);
@@ -259,7 +259,7 @@ namespace JALRABEX.BusinessLogic
             accBL.updateAccTransSA(BO, false);
             stkBL.updateStockTransSA(BO, iConcurrency_id + 1, false);
             jalrabexBR.decreaseSA(BO);
-            TransType = ISCDTransTypeEnum.Update;
+            TransType = VALNOLIATransTypeEnum.Update;
             tranNull();
             dtPostDate = sMsgLockPost;
             isSAVoid = true;
@@ -282,8 +282,8 @@ namespace JALRABEX.BusinessLogic
 
         public void tranUnVoid()
         {
-            ISCDTransaction tran = new ISCDTransaction(cnSQL, CurrentAccess.iCommandTimeout);
-            TransType = ISCDTransTypeEnum.Update;
+            VALNOLIATransaction tran = new VALNOLIATransaction(cnSQL, CurrentAccess.iCommandTimeout);
+            TransType = VALNOLIATransTypeEnum.Update;
             FieldToNull(SADCSchema.sAdjCode);
             FieldToNull(SADCSchema.sJobCode);
             FieldToNull(SADCSchema.sItemCodeOld);
@@ -317,14 +317,14 @@ namespace JALRABEX.BusinessLogic
 
         public void tranOpenInsert()
         {
-            ISCDTransaction tran = new ISCDTransaction(cnSQL, CurrentAccess.iCommandTimeout);
-            AccountBL accBL = new AccountBL(cnSQL, "OA");
+            VALNOLIATransaction tran = new VALNOLIATransaction(cnSQL, CurrentAccess.iCommandTimeout);
+            AccountBL accBL = new AccountBL(cnSQL, "OA", 1);
             StockBL stkBL = new StockBL(cnSQL, "OA");
             OCACBR jalrabexBR = new OCACBR(cnSQL);
             JALRABEXDocuNum jalrabexDocuNum = new JALRABEXDocuNum(cnSQL, CurrentAccess.sCompanyCode, "SA");
 
             // set property
-            TransType = ISCDTransTypeEnum.Insert;
+            TransType = VALNOLIATransTypeEnum.Insert;
             sCompanyCode = CurrentAccess.sCompanyCode;
             sSANum = jalrabexDocuNum.getDocumentNumber();
             iConcurrency_id = 1;
@@ -359,8 +359,8 @@ namespace JALRABEX.BusinessLogic
 
         public void tranOpenInsertMulti(List<SA> BOlst)
         {
-            ISCDTransaction tran = new ISCDTransaction(cnSQL, CurrentAccess.iCommandTimeout);
-            AccountBL accBL = new AccountBL(cnSQL, "OA");
+            VALNOLIATransaction tran = new VALNOLIATransaction(cnSQL, CurrentAccess.iCommandTimeout);
+            AccountBL accBL = new AccountBL(cnSQL, "OA", 1);
             StockBL stkBL = new StockBL(cnSQL, "OA");
             OCACBR jalrabexBR = new OCACBR(cnSQL);
             JALRABEXDocuNum jalrabexDocuNum = new JALRABEXDocuNum(cnSQL, CurrentAccess.sCompanyCode, "SA");
@@ -369,7 +369,7 @@ namespace JALRABEX.BusinessLogic
             foreach (SABL obj in BOlst)
             {
                 // set property
-                obj.TransType = ISCDTransTypeEnum.Insert;
+                obj.TransType = VALNOLIATransTypeEnum.Insert;
                 obj.sCompanyCode = CurrentAccess.sCompanyCode;
                 obj.sSANum = jalrabexDocuNum.getDocumentNumber(true);
                 obj.iConcurrency_id = 1;
@@ -409,7 +409,7 @@ namespace JALRABEX.BusinessLogic
             BO.LoadByPK(iSA_id);
             if (BO.iConcurrency_id != iConcurrency_id)
                 throw new Exception("Transaction was updated by another user concurrently. [cx001]");
-            ISCDTransaction tran = new ISCDTransaction(cnSQL, CurrentAccess.iCommandTimeout);
+            VALNOLIATransaction tran = new VALNOLIATransaction(cnSQL, CurrentAccess.iCommandTimeout);
             AccountBL accBL = new AccountBL(cnSQL, "OA", iConcurrency_id + 1);
             StockBL stkBL = new StockBL(cnSQL, "OA");
             OCACBR jalrabexBR = new OCACBR(cnSQL);
@@ -423,7 +423,7 @@ namespace JALRABEX.BusinessLogic
                 jalrabexBR.decreaseSA(BO_old);
             }
             // set property
-            TransType = ISCDTransTypeEnum.Update;
+            TransType = VALNOLIATransTypeEnum.Update;
             sSAChartIvyOld = "";
             sSAChartIvyNew = JALRABEXUtility.getItemChartCode(sItemCodeNew, "STK");
             sSAChartAdj = JALRABEXUtility.getGLAdjChartCode();
@@ -457,11 +457,11 @@ namespace JALRABEX.BusinessLogic
 
         public void tranOpenCancel()
         {
-            ISCDTransaction tran = new ISCDTransaction(cnSQL, CurrentAccess.iCommandTimeout);
+            VALNOLIATransaction tran = new VALNOLIATransaction(cnSQL, CurrentAccess.iCommandTimeout);
             AccountBL accBL = new AccountBL(cnSQL, "OA", iConcurrency_id + 1);
             StockBL stkBL = new StockBL(cnSQL, "OA");
             OCACBR jalrabexBR = new OCACBR(cnSQL);
-            TransType = ISCDTransTypeEnum.Update;
+            TransType = VALNOLIATransTypeEnum.Update;
             tranNull();
             isSAVoid = true;
             tran.Add(this);
@@ -486,8 +486,8 @@ namespace JALRABEX.BusinessLogic
 
         public void tranOpenUnVoid()
         {
-            ISCDTransaction tran = new ISCDTransaction(cnSQL, CurrentAccess.iCommandTimeout);
-            TransType = ISCDTransTypeEnum.Update;
+            VALNOLIATransaction tran = new VALNOLIATransaction(cnSQL, CurrentAccess.iCommandTimeout);
+            TransType = VALNOLIATransTypeEnum.Update;
             FieldToNull(SADCSchema.sAdjCode);
             FieldToNull(SADCSchema.sJobCode);
             FieldToNull(SADCSchema.sItemCodeOld);
@@ -559,10 +559,10 @@ namespace JALRABEX.BusinessLogic
             return isMod;
         }
 
-        private void LogAdd(ISCDTransaction tran, short iModify)
+        private void LogAdd(VALNOLIATransaction tran, short iModify)
         {
             SA_Log BOlog = new SA_Log(cnSQL);
-            BOlog.TransType = ISCDTransTypeEnum.Insert;
+            BOlog.TransType = VALNOLIATransTypeEnum.Insert;
             JALRABEXUtility.CloneDCObj(this, BOlog);
             BOlog.iSA_id = BOlog.GetNewPrimaryKey();
             BOlog.PKGenerate = false;
@@ -574,10 +574,10 @@ namespace JALRABEX.BusinessLogic
             tran.Add(BOlog);
         }
 
-        private void LogAdd(ISCDTransaction tran, short iModify, SA BOsa)
+        private void LogAdd(VALNOLIATransaction tran, short iModify, SA BOsa)
         {
             SA_Log BOlog = new SA_Log(cnSQL);
-            BOlog.TransType = ISCDTransTypeEnum.Insert;
+            BOlog.TransType = VALNOLIATransTypeEnum.Insert;
             JALRABEXUtility.CloneDCObj(BOsa, BOlog);
             BOlog.iModify_id = iModify;
             BOlog.dtInsert_dt = BOsa.dtLastUpdate_dt;

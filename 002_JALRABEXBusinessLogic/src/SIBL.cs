@@ -149,9 +149,9 @@ namespace JALRABEX.BusinessLogic {
       Dtl.sSINum = this.sSINum;
       Dtl.sCompanyCode = this.sCompanyCode;
       Dtl.SelectFilter = SIDtlDC.SelectFilters.All;
-      Dtl.WhereFilter = SIDtlDC.WhereFilters.sCompanyCode_sSINum;
-      Dtl.OrderByFilter = SIDtlDC.OrderByFilters.Custom;
-      Dtl.ISCDOrderByCustom = "iSIDtl_id";
+      Dtl.WhereFilter = SIDtlDC.WhereFilters.FK_jalrabexSIDtl_jalrabexSI;
+      Dtl.OrderByFilter = SIDtlDC.OrderByFilters.VALNOLIAOrderByCustom;
+      Dtl.VALNOLIAOrderByCustom = "iSIDtl_id";
       Dtl.Open(false);
       this.DtlList.Clear();
       int i = 0;
@@ -169,8 +169,8 @@ namespace JALRABEX.BusinessLogic {
       Dtl.iSI_id = intId;
       Dtl.SelectFilter = SIDtl_LogDC.SelectFilters.All;
       Dtl.WhereFilter = SIDtl_LogDC.WhereFilters.iSI_id;
-      Dtl.OrderByFilter = SIDtl_LogDC.OrderByFilters.Custom;
-      Dtl.ISCDOrderByCustom = "iSIDtl_id";
+      Dtl.OrderByFilter = SIDtl_LogDC.OrderByFilters.VALNOLIAOrderByCustom;
+      Dtl.VALNOLIAOrderByCustom = "iSIDtl_id";
       Dtl.Open(false);
       this.DtlList.Clear();
       int i = 0;
@@ -206,14 +206,14 @@ namespace JALRABEX.BusinessLogic {
       if (this.isPrintLH)
         this.isPrintLH = !JALRABEXMessageBox.MsgboxYesNo("Do you wish to post current transaction", "Posting");
       string sPostDate = null;
-      if (JALRABEXUtility.getPostDate(this.dtSIDate, ref sPostDate))
+      if (JALRABEXUtility.getPostDate(this.dtSIDate, out sPostDate))
         throw new Exception(sPostDate);
-      ISCDTransaction tran = new ISCDTransaction(CurrentAccess.cnPublic, CurrentAccess.iCommandTimeout);
+      VALNOLIATransaction tran = new VALNOLIATransaction(CurrentAccess.cnPublic, CurrentAccess.iCommandTimeout);
       AccountBL BLacc = new AccountBL(cnSQL, "SI", 1);
       StockBL BLstock = new StockBL(cnSQL, "SI");
       OCACBR jalrabexBR = new OCACBR(cnSQL);
       JALRABEXDocuNum Numbering = new JALRABEXDocuNum(cnSQL, sCompanyCode, "SI", sRunName);
-      this.TransType = ISCDTransTypeEnum.INSERT;
+      this.TransType = VALNOLIATransTypeEnum.Insert;
       this.sSINum = Numbering.getDocumentNumber();
       this.iSI_id = GetNewPrimaryKey();
       this.iConcurrency_id = 1;
@@ -254,16 +254,16 @@ namespace JALRABEX.BusinessLogic {
         throw new Exception("Transaction was updated by another user concurrently. [cx001]");
       if (BOmain.sSINum != this.sSINum)
         throw new Exception("Invalid Document Number. [001]");
-      if (JALRABEXUtility.getPostDate(BOmain.dtPostDate, this.dtSIDate, ref sPostDate, ref sExceptionPostDate))
+      if (JALRABEXUtility.getPostDate(BOmain.dtPostDate, this.dtSIDate, out sPostDate, out sExceptionPostDate))
         throw new Exception(sExceptionPostDate);
-      ISCDTransaction tran = new ISCDTransaction(cnSQL, CurrentAccess.iCommandTimeout);
+      VALNOLIATransaction tran = new VALNOLIATransaction(cnSQL, CurrentAccess.iCommandTimeout);
       AccountBL BLacc = new AccountBL(cnSQL, "SI", this.iConcurrency_id + 1);
       StockBL BLstock = new StockBL(cnSQL, "SI");
       OCACBR jalrabexBR = new OCACBR(cnSQL);
       BOmain.dtPostDate = sPostDate;
       BLacc.setBP(BOmain.sBPCode);
       deleteDetails(tran, BLacc, BLstock, jalrabexBR, BOmain, this.iConcurrency_id + 1);
-      this.TransType = ISCDTransTypeEnum.UPDATE;
+      this.TransType = VALNOLIATransTypeEnum.Update;
       this.sSIChartDebit = "";
       this.sSIChartCredit = "";
       this.dtPostDate = sExceptionPostDate;
@@ -297,16 +297,16 @@ namespace JALRABEX.BusinessLogic {
       string sPostDate = null;
       SI BOmain = new SI(cnSQL);
       BOmain.LoadByPK(this.iSI_id);
-      if (JALRABEXUtility.getPostDate(BOmain.dtPostDate, ref sPostDate))
+      if (JALRABEXUtility.getPostDate(BOmain.dtPostDate, out sPostDate))
         throw new Exception(sPostDate);
-      ISCDTransaction tran = new ISCDTransaction(cnSQL, CurrentAccess.iCommandTimeout);
+      VALNOLIATransaction tran = new VALNOLIATransaction(cnSQL, CurrentAccess.iCommandTimeout);
       AccountBL BLacc = new AccountBL(cnSQL, "SI", this.iConcurrency_id + 1);
       StockBL BLstock = new StockBL(cnSQL, "SI");
       OCACBR jalrabexBR= new OCACBR(cnSQL);
       BOmain.dtPostDate = sPostDate;
       BLacc.setBP(BOmain.sBPCode);
       deleteDetails(tran, BLacc, BLstock, jalrabexBR, BOmain, this.iConcurrency_id + 1);
-      this.TransType = ISCDTransTypeEnum.UPDATE;
+      this.TransType = VALNOLIATransTypeEnum.Update;
       this.dtPostDate = sPostDate;
       this.isSIVoid = true;
       this.dtLastUpdate_dt = JALRABEXDate.NowFormatted();
@@ -331,8 +331,8 @@ namespace JALRABEX.BusinessLogic {
     }
 
     public void tranUnVoid() {
-      ISCDTransaction tran = new ISCDTransaction(cnSQL, CurrentAccess.iCommandTimeout);
-      this.TransType = ISCDTransTypeEnum.UPDATE;
+      VALNOLIATransaction tran = new VALNOLIATransaction(cnSQL, CurrentAccess.iCommandTimeout);
+      this.TransType = VALNOLIATransTypeEnum.Update;
       this.isSIVoid = false;
       tran.Add(this);
       int iLog = 0;
@@ -342,11 +342,11 @@ namespace JALRABEX.BusinessLogic {
     }
 
     public void tranOpenInsert() {
-      ISCDTransaction tran = new ISCDTransaction(cnSQL, CurrentAccess.iCommandTimeout);
+      VALNOLIATransaction tran = new VALNOLIATransaction(cnSQL, CurrentAccess.iCommandTimeout);
       AccountBL BLacc = new AccountBL(cnSQL, "OS", 1);
       OCACBR jalrabexBR = new OCACBR(cnSQL);
       JALRABEXDocuNum Numbering = new JALRABEXDocuNum(cnSQL, CurrentAccess.sCompanyCode, "SI");
-      this.TransType = ISCDTransTypeEnum.INSERT;
+      this.TransType = VALNOLIATransTypeEnum.Insert;
       this.sSINum = Numbering.getDocumentNumber();
       this.iConcurrency_id = 1;
       this.sSIChartDebit = JALRABEXUtility.getGLAdjChartCode();
@@ -371,11 +371,11 @@ namespace JALRABEX.BusinessLogic {
       BOmain.LoadByPK(this.iSI_id);
       if (BOmain.iConcurrency_id != this.iConcurrency_id)
         throw new Exception("Transaction was updated by another user concurrently. [cx001]");
-      ISCDTransaction tran = new ISCDTransaction(cnSQL, CurrentAccess.iCommandTimeout);
+      VALNOLIATransaction tran = new VALNOLIATransaction(cnSQL, CurrentAccess.iCommandTimeout);
       AccountBL BLacc = new AccountBL(cnSQL, "OS", this.iConcurrency_id + 1);
       OCACBR jalrabexBR = new OCACBR(cnSQL);
       deleteOpenDetails(tran, BLacc, jalrabexBR);
-      this.TransType = ISCDTransTypeEnum.UPDATE;
+      this.TransType = VALNOLIATransTypeEnum.Update;
       this.sSIChartDebit = JALRABEXUtility.getGLAdjChartCode();
       this.sSIChartCredit = JALRABEXUtility.getBPChartCode(this.sBPCode, "SI_C");
       this.dtPostDate = this.dtSIDate;
@@ -396,11 +396,11 @@ namespace JALRABEX.BusinessLogic {
     }
 
     public void tranOpenCancel() {
-      ISCDTransaction tran = new ISCDTransaction(cnSQL, CurrentAccess.iCommandTimeout);
+      VALNOLIATransaction tran = new VALNOLIATransaction(cnSQL, CurrentAccess.iCommandTimeout);
       AccountBL BLacc = new AccountBL(cnSQL, "OS", this.iConcurrency_id + 1);
       OCACBR jalrabexBR = new OCACBR(cnSQL);
       deleteOpenDetails(tran, BLacc, jalrabexBR);
-      this.TransType = ISCDTransTypeEnum.UPDATE;
+      this.TransType = VALNOLIATransTypeEnum.Update;
       this.isSIVoid = true;
       this.dtLastUpdate_dt = JALRABEXDate.NowFormatted();
       this.sLastUpdate_id = CurrentAccess.sUserId;
@@ -418,8 +418,8 @@ namespace JALRABEX.BusinessLogic {
     }
 
     public void tranOpenUnVoid() {
-      ISCDTransaction tran = new ISCDTransaction(cnSQL, CurrentAccess.iCommandTimeout);
-      this.TransType = ISCDTransTypeEnum.UPDATE;
+      VALNOLIATransaction tran = new VALNOLIATransaction(cnSQL, CurrentAccess.iCommandTimeout);
+      this.TransType = VALNOLIATransTypeEnum.Update;
       this.isSIVoid = false;
       tran.Add(this);
       int iLog = LogAdd(tran, (short)(this.iConcurrency_id + 1));
@@ -437,9 +437,9 @@ namespace JALRABEX.BusinessLogic {
         SIDtl Dtl = new SIDtl(cnSQL);
         Dtl.sSINum = BOmain.sSINum;
         Dtl.sCompanyCode = BOmain.sCompanyCode;
-        Dtl.WhereFilter = SIDtlDC.WhereFilters.sCompanyCode_sSINum;
-        Dtl.OrderByFilter = SIDtlDC.OrderByFilters.Custom;
-        Dtl.ISCDOrderByCustom = "iSIDtl_id";
+        Dtl.WhereFilter = SIDtlDC.WhereFilters.FK_jalrabexSIDtl_jalrabexSI;
+        Dtl.OrderByFilter = SIDtlDC.OrderByFilters.VALNOLIAOrderByCustom;
+        Dtl.VALNOLIAOrderByCustom = "iSIDtl_id";
         Dtl.Open(false);
         while (Dtl.Read()) {
           DtlListOld.Add(new DtlBO());
@@ -457,7 +457,7 @@ namespace JALRABEX.BusinessLogic {
       return flag;
     }
 
-    public void insertDetails(ISCDTransaction tran, AccountBL BLacc, StockBL BLstock, OCACBR jalrabexBR, int Log_Id, int iConcurrency_id) {
+    public void insertDetails(VALNOLIATransaction tran, AccountBL BLacc, StockBL BLstock, OCACBR jalrabexBR, int Log_Id, int iConcurrency_id) {
       int i = 1;
       foreach (DtlBO BOdtl in this.DtlList) {
         string sError = JALRABEXUtility.checkItemCode(BOdtl.sItemCode);
@@ -470,7 +470,7 @@ namespace JALRABEX.BusinessLogic {
           Exception err = new Exception(sError);
           throw err;
         }
-        BOdtl.TransType = ISCDTransTypeEnum.INSERT;
+        BOdtl.TransType = VALNOLIATransTypeEnum.Insert;
         BOdtl.sCompanyCode = CurrentAccess.sCompanyCode;
         BOdtl.sSINum = this.sSINum;
         BOdtl.dtInsert_dt = this.dtLastUpdate_dt;
@@ -514,13 +514,13 @@ namespace JALRABEX.BusinessLogic {
       }
     }
 
-    public void deleteDetails(ISCDTransaction tran, AccountBL BLacc, StockBL BLstock, OCACBR jalrabexBR, SI BOmain, int iConcurrency_id) {
+    public void deleteDetails(VALNOLIATransaction tran, AccountBL BLacc, StockBL BLstock, OCACBR jalrabexBR, SI BOmain, int iConcurrency_id) {
       int i = 1;
       SIDtl Dtl = new SIDtl(cnSQL);
-      Dtl.TransType = ISCDTransTypeEnum.DELETE_WHERE;
+      Dtl.TransType = VALNOLIATransTypeEnum.Delete;
       Dtl.sCompanyCode = BOmain.sCompanyCode;
       Dtl.sSINum = BOmain.sSINum;
-      Dtl.WhereFilter = SIDtlDC.WhereFilters.sCompanyCode_sSINum;
+      Dtl.WhereFilter = SIDtlDC.WhereFilters.FK_jalrabexSIDtl_jalrabexSI;
       tran.Add(Dtl);
       if (!BOmain.isPrintLH) {
         Dtl.Open(false);
@@ -544,7 +544,7 @@ namespace JALRABEX.BusinessLogic {
       }
     }
 
-    public void insertOpenDetails(ISCDTransaction tran, AccountBL BLacc, OCACBR jalrabexBR, int Log_Id) {
+    public void insertOpenDetails(VALNOLIATransaction tran, AccountBL BLacc, OCACBR jalrabexBR, int Log_Id) {
       decimal nAmt, nAAmt;
       nAmt = nAAmt = 0;
       foreach (DtlBO BOdtl in this.DtlList) {
@@ -553,7 +553,7 @@ namespace JALRABEX.BusinessLogic {
           Exception err = new Exception(sError);
           throw err;
         }
-        BOdtl.TransType = ISCDTransTypeEnum.INSERT;
+        BOdtl.TransType = VALNOLIATransTypeEnum.Insert;
         BOdtl.sCompanyCode = CurrentAccess.sCompanyCode;
         BOdtl.sSINum = this.sSINum;
         BOdtl.dtInsert_dt = this.dtLastUpdate_dt;
@@ -576,16 +576,16 @@ namespace JALRABEX.BusinessLogic {
       BLacc.updateAccTransOpenSI(this, nAmt, nAAmt, true);
     }
 
-    public void deleteOpenDetails(ISCDTransaction tran, AccountBL BLacc, OCACBR jalrabexBR) {
+    public void deleteOpenDetails(VALNOLIATransaction tran, AccountBL BLacc, OCACBR jalrabexBR) {
       decimal nAmt, nAAmt;
       nAmt = nAAmt = 0;
       SI BOmain = new SI(cnSQL);
       BOmain.LoadByPK(this.iSI_id);
       SIDtl Dtl = new SIDtl(cnSQL);
-      Dtl.TransType = ISCDTransTypeEnum.DELETE_WHERE;
+      Dtl.TransType = VALNOLIATransTypeEnum.Delete;
       Dtl.sCompanyCode = BOmain.sCompanyCode;
       Dtl.sSINum = BOmain.sSINum;
-      Dtl.WhereFilter = SIDtlDC.WhereFilters.sCompanyCode_sSINum;
+      Dtl.WhereFilter = SIDtlDC.WhereFilters.FK_jalrabexSIDtl_jalrabexSI;
       tran.Add(Dtl);
       Dtl.Open(false);
       while (Dtl.Read()) {
@@ -599,9 +599,9 @@ namespace JALRABEX.BusinessLogic {
       BLacc.updateAccTransOpenSI(BOmain, nAmt, nAAmt, false);
     }
 
-    private int LogAdd(ISCDTransaction tran, short iModify) {
+    private int LogAdd(VALNOLIATransaction tran, short iModify) {
       SI_Log BOlog = new SI_Log(cnSQL);
-      BOlog.TransType = ISCDTransTypeEnum.INSERT;
+      BOlog.TransType = VALNOLIATransTypeEnum.Insert;
       JALRABEXUtility.CloneDCObj(this, BOlog);
       BOlog.iSI_id = BOlog.GetNewPrimaryKey();
       BOlog.PKGenerate = false;
@@ -614,9 +614,9 @@ namespace JALRABEX.BusinessLogic {
       return BOlog.iSI_id;
     }
 
-    private void DtlLogAdd(ISCDTransaction tran, DtlBO BOdtl, int log_id) {
+    private void DtlLogAdd(VALNOLIATransaction tran, DtlBO BOdtl, int log_id) {
       SIDtl_Log BOdtlLog = new SIDtl_Log(cnSQL);
-      BOdtlLog.TransType = ISCDTransTypeEnum.INSERT;
+      BOdtlLog.TransType = VALNOLIATransTypeEnum.Insert;
       JALRABEXUtility.CloneDCObj(BOdtl, BOdtlLog);
       BOdtlLog.iSI_id = log_id;
       BOdtlLog.dtInsert_dt = this.dtLastUpdate_dt;
@@ -892,10 +892,10 @@ namespace JALRABEX.BusinessLogic {
 
     public JALRABEXListItem[] loadSampleList() {
       SI BOSample = new SI(cnSQL);
-      BOSample.WhereFilter = SIDC.WhereFilters.Custom;
-      BOSample.ISCDWhereCustom = " WHERE sCompanyCode = '" + sqlText(CurrentAccess.sCompanyCode) + "' AND isSIVoid = 0 ";
-      BOSample.OrderByFilter = SIDC.OrderByFilters.Custom;
-      BOSample.ISCDOrderByCustom = " sSINum ";
+      BOSample.WhereFilter = SIDC.WhereFilters.ISCDWhereCustom;
+      BOSample.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + sqlText(CurrentAccess.sCompanyCode) + "' AND isSIVoid = 0 ";
+      BOSample.OrderByFilter = SIDC.OrderByFilters.ISCDOrderByCustom;
+      BOSample.VALNOLIAOrderByCustom = " sSINum ";
       BOSample.Open(false);
       ArrayList AL = new ArrayList();
       while (BOSample.Read())
@@ -905,11 +905,11 @@ namespace JALRABEX.BusinessLogic {
     }
 
     public bool getNextImport(bool isOpen) {
-      Import.WhereFilter = SI_ImportDC.WhereFilters.Custom;
+      Import.WhereFilter = SI_ImportDC.WhereFilters.VALNOLIAWhereCustom;
       if (isOpen)
-        Import.ISCDWhereCustom = "WHERE isSIOpen = 1 AND sImportStatus = '0'";
+        Import.VALNOLIAWhereCustom = "WHERE isSIOpen = 1 AND sImportStatus = '0'";
       else
-        Import.ISCDWhereCustom = "WHERE isSIOpen = 0 AND sImportStatus = '0'";
+        Import.VALNOLIAWhereCustom = "WHERE isSIOpen = 0 AND sImportStatus = '0'";
       Import.Open(false);
       if (!Import.Read())
         return false;
@@ -917,8 +917,8 @@ namespace JALRABEX.BusinessLogic {
       DtlList.Clear();
       int i = 0;
       SIDtl_Import Dtl = new SIDtl_Import(cnSQL);
-      Dtl.WhereFilter = SIDtl_ImportDC.WhereFilters.Custom;
-      Dtl.ISCDWhereCustom = "WHERE iSI_id = " + Import.iSI_id;
+      Dtl.WhereFilter = SIDtl_ImportDC.WhereFilters.ISCDWhereCustom;
+      Dtl.VALNOLIAWhereCustom = "WHERE iSI_id = " + Import.iSI_id;
       Dtl.Open(false);
       while (Dtl.Read()) {
         DtlList.Add(new DtlBO());

@@ -55,12 +55,12 @@ namespace JALRABEX.BusinessLogic
         private int getStockId(DataRow dr)
         {
             var BO = new Stock(cnSQL);
-            BO.WhereFilter = Stock.WhereFilters.StockIdQuerying | Stock.WhereFilters.ItemQuerying | Stock.WhereFilters.WarehouseQuerying | Stock.WhereFilters.StockLocationQuerying | Stock.WhereFilters.StockLotQuerying | Stock.WhereFilters.CompanyQuerying | Stock.WhereFilters.StockItemBrandQuerying;
-            BO.ISCDWhereCustom = "WHERE sCompanyCode = '" + escapeSql(CurrentAccess.sCompanyCode) + "' AND sItemCode = N'" + escapeSql(dr["Item"].ToString()) + "'";
-            BO.ISCDWhereCustom += " AND ISNULL(sWarehouseCode, '') = '" + escapeSql(dr["Warehouse"].ToString()) + "'";
-            BO.ISCDWhereCustom += " AND ISNULL(sStockLocation, '') = '" + escapeSql(dr["Location"].ToString()) + "'";
-            BO.ISCDWhereCustom += " AND ISNULL(sStockLot, '') = '" + escapeSql(dr["Lot"].ToString()) + "'";
-            BO.Open();
+            BO.WhereFilter = Stock.WhereFilters.ISCDWhereCustom;
+            BO.VALNOLIAWhereCustom = "WHERE sCompanyCode = '" + escapeSql(CurrentAccess.sCompanyCode) + "' AND sItemCode = N'" + escapeSql(dr["Item"].ToString()) + "'";
+            BO.VALNOLIAWhereCustom += " AND ISNULL(sWarehouseCode, '') = '" + escapeSql(dr["Warehouse"].ToString()) + "'";
+            BO.VALNOLIAWhereCustom += " AND ISNULL(sStockLocation, '') = '" + escapeSql(dr["Location"].ToString()) + "'";
+            BO.VALNOLIAWhereCustom += " AND ISNULL(sStockLot, '') = '" + escapeSql(dr["Lot"].ToString()) + "'";
+            BO.Open(false);
             if (BO.Read())
                 return BO.iStock_id;
             return 0;
@@ -410,7 +410,7 @@ namespace JALRABEX.BusinessLogic
         /// inserted with the deltas as its opening balance. One movement record is added per
         /// dsStockTrans row.
         /// </summary>
-        public void updateStock(ISCDTransaction tran, string strDate, string strId)
+        public void updateStock(VALNOLIATransaction tran, string strDate, string strId)
         {
             Stock BO;
             int id;
@@ -422,7 +422,7 @@ namespace JALRABEX.BusinessLogic
                 // location and lot.
                 if (id == 0) // add
                 {
-                    BO.TransType = JALRABEX.BusinessLayer.ISCDTransTypeEnum.Add;
+                    BO.TransType = JALRABEX.BusinessLayer.VALNOLIATransTypeEnum.Insert;
                     BO.sCompanyCode = JALRABEX.Utility.CurrentAccess.sCompanyCode;
                     BO.sItemCode = dr["Item"].ToString();
                     BO.nStockQty = JALRABEXConvert.ToDecimal(dr["Qty"]);
@@ -440,7 +440,7 @@ namespace JALRABEX.BusinessLogic
                 }
                 else // modify
                 {
-                    BO.TransType = JALRABEX.BusinessLayer.ISCDTransTypeEnum.Modify;
+                    BO.TransType = JALRABEX.BusinessLayer.VALNOLIATransTypeEnum.Update;
                     BO.LoadByPK(id);
 
                     // The balance read by LoadByPK is used as the base. For example, a stored Qty
@@ -458,7 +458,7 @@ namespace JALRABEX.BusinessLogic
             foreach (DataRow dr in dsStockTrans.Tables[0].Rows)
             {
                 var StockTransBO = new StockTrans(cnSQL);
-                StockTransBO.TransType = JALRABEX.BusinessLayer.ISCDTransTypeEnum.Add;
+                StockTransBO.TransType = JALRABEX.BusinessLayer.VALNOLIATransTypeEnum.Insert;
                 StockTransBO.sCompanyCode = JALRABEX.Utility.CurrentAccess.sCompanyCode;
                 StockTransBO.sItemCode = dr["Item"].ToString();
                 StockTransBO.nStockTransQty = JALRABEXConvert.ToDecimal(dr["Qty"]);
