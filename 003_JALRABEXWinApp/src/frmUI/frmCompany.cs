@@ -28,9 +28,10 @@ namespace JALRABEX.WinApp.frmUI
             btnOK.Initialise();
             btnCancel.Initialise();
 
-            // Standard users below SYSADMIN only see the companies their roles have modules in.
+            // Standard (customer) users below SYSADMIN only see the companies their roles have
+            // modules in.
             List<string> lstAllowed = null;
-            if (CurrentAccess.norsavexAccType == CurrentAccess.NorsaVexAccountType.Standard && !CurrentAccess.isSysAdmin)
+            if (CurrentAccess.norsavexAccType == CurrentAccess.NorsaVexAccountType.Customer && !CurrentAccess.isSysAdmin)
             {
                 lstAllowed = new List<string>();
                 foreach (DataRow dr in cUserRights.getAllowAccessCompany().Tables[0].Rows)
