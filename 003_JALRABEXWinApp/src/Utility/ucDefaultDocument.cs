@@ -34,6 +34,15 @@ namespace JALRABEX.Utility
             txtRemark.Height = 60;
             iTop += 40;
             txtTitle = AddText("Document Title");
+            // The layout properties are changed as the SOA and JE layout buttons of frmDefaultReg do;
+            // cancelling keeps the previous layout.
+            Button btnLayout = new Button { Text = "Layout", Location = new Point(330, iTop - 27), Size = new Size(80, 25) };
+            btnLayout.Click += (sender, e) =>
+            {
+                JALRABEX.WinApp.frmDocuProperty frm = new JALRABEX.WinApp.frmDocuProperty(sDocuLayout, sType, true, false);
+                if (frm.ShowDialog() != DialogResult.Cancel) sDocuLayout = frm.PropertyXML;
+            };
+            Controls.Add(btnLayout);
             txtRef1 = AddText("Reference 1");
             txtRef2 = AddText("Reference 2");
             txtRef3 = AddText("Reference 3");
