@@ -7,7 +7,8 @@ dotnet build JALRABEX.sln -c Release -nologo -v q || { echo "0 passed, 1 failed"
 export MONO_IOMAP=all
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
 out=$(mktemp)
-xvfb-run -a mono "$runner" tests/bin/Release/JALRABEX.Tests.dll -parallel none -noappdomain 2>&1 | tee "$out"
+tests_dll=${JALRABEX_BUILD_ROOT:+$JALRABEX_BUILD_ROOT/bin/JALRABEX.Tests/Release/JALRABEX.Tests.dll}
+xvfb-run -a mono "$runner" "${tests_dll:-tests/bin/Release/JALRABEX.Tests.dll}" -parallel none -noappdomain 2>&1 | tee "$out"
 rc=${PIPESTATUS[0]}
 sum=$(grep -E '=== TEST EXECUTION SUMMARY ===' -A 20 "$out" | grep -E 'Total: ' | tail -1)
 total=$(echo "$sum" | sed -nE 's/.*Total: ([0-9]+).*/\1/p')

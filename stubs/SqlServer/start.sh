@@ -27,7 +27,7 @@ if ! as_pg "$bin/pg_ctl" -D "$pgdata" status >/dev/null 2>&1; then
 fi
 up() { (exec 3<>"/dev/tcp/127.0.0.1/$port") 2>/dev/null; }
 if ! up; then
-  [ -f "$here/bin/Release/SqlServer.dll" ] || dotnet build "$here/SqlServer.csproj" -c Release -nologo -v q >/dev/null
+  [ -f "$here/bin/Release/SqlServer.dll" ] || JALRABEX_BUILD_ROOT= dotnet build "$here/SqlServer.csproj" -c Release -nologo -v q >/dev/null
   PATH="$bin:$PATH" nohup dotnet "$here/bin/Release/SqlServer.dll" --port "$port" \
     --pg "Host=/tmp;Port=$pgport;Username=postgres" >/tmp/jalrabex-sqlserver.log 2>&1 &
   for _ in $(seq 1 100); do up && break; sleep 0.2; done
