@@ -48,7 +48,7 @@ namespace PridaFen
                     else if (arg_act.Substring(0, 2) == "-E")
                     {
                         CurrentAccess.sTraceFlag = "1x000107";
-                        CurrentAccess.sStarterLocation = arg_act;
+                        CurrentAccess.sStarterLocation = arg_act.Substring(2);
                     }
                 }
                 //Hosting + SAM = SAMR2, SAM = SAM, Hosting = AC10R2

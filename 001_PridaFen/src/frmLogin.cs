@@ -42,6 +42,7 @@ namespace PridaFen
         public frmLogin()
         {
             CurrentAccess.sTraceFlag = "1x020001";
+            InitializeComponent();
             if (CurrentAccess.isSAM)
             {
                 this.Text = "SAM System Registration";
@@ -51,7 +52,6 @@ namespace PridaFen
                 this.Icon = PridaFen.Properties.Resources.AC;
 
             CurrentAccess.sTraceFlag = "1x020002";
-            InitializeComponent();
 
             CurrentAccess.sTraceFlag = "1x020003";
             txtSerial.Tag = false;

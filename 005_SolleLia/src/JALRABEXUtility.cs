@@ -321,6 +321,7 @@ namespace SolleLia
                     }
                 }
                 while (count > 0); // any more data to read?
+                webResponse.Close();
 
                 CurrentAccess.sTraceFlag = sTraceFlag + "x12";
                 XmlDocument xmldoc = new XmlDocument();

@@ -275,7 +275,7 @@ namespace SolleLia
 
 
                 CurrentAccess.sTraceFlag = "1x010229";
-                Process.Start(CurrentAccess.sAppFile, CurrentAccess.sProfileArgs + " " +
+                Process.Start(Path.GetFullPath(CurrentAccess.sAppFile), CurrentAccess.sProfileArgs + " " +
                                                       CurrentAccess.sAppArgsStarterVersion + " " +
                                                       CurrentAccess.sAppArgsStarterLocation +
                                                      " -C" + mWebS1ServerString);
@@ -410,9 +410,10 @@ namespace SolleLia
                 int lPercentage = (int)(z * 100);
 
                 CurrentAccess.sTraceFlag = sTraceFlag + "x15";
-                bgworker.ReportProgress(lPercentage);
+                if (lFileSize > 0) bgworker.ReportProgress(lPercentage);
 
             }
+            bgworker.ReportProgress(100);
             
             CurrentAccess.sTraceFlag = sTraceFlag + "x16";
             ObjFileStream.Close();

@@ -137,8 +137,9 @@ namespace TorreDex
                 double progress = dprogress / dlength;
 
                 int percent = (int)(progress * 100);
-                bgworker.ReportProgress(percent);
+                if (length > 0) bgworker.ReportProgress(percent);
             }
+            bgworker.ReportProgress(100);
 
             outStream.Close();
             stream.Close();

@@ -6,7 +6,7 @@ namespace TorreDex
     {
         public static void Start(string filename, string arguments)
         {
-            System.Diagnostics.Process.Start(filename, arguments);
+            System.Diagnostics.Process.Start(System.IO.Path.GetFullPath(filename), arguments);
         }
     }
 }
