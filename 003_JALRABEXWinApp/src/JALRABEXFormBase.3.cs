@@ -210,27 +210,29 @@ namespace JALRABEX.WinApp
             switch (iIndex)
             {
                 case 0:
-                    // Remove tpgDetail Tab
-                    if (HaveDetailTab)
-                        tabMain.TabPages.Remove(tpgDetail);
-
+                    // The other tab is added before this one goes, so the tab control is never
+                    // left empty while focus moves (Mono's TabControl fails on an empty one).
                     if (!HavePreviewTab)
                     {
                         tabMain.TabPages.Add(tpgPreview);
                         tabMain.SelectedTab = tpgPreview;
                     }
+
+                    // Remove tpgDetail Tab
+                    if (HaveDetailTab)
+                        tabMain.TabPages.Remove(tpgDetail);
                     break;
 
                 case 1:
-                    // Remove tpgPreview Tab
-                    if (HavePreviewTab)
-                        tabMain.TabPages.Remove(tpgPreview);
-
                     if (!HaveDetailTab)
                     {
                         tabMain.TabPages.Add(tpgDetail);
                         tabMain.SelectedTab = tpgDetail;
                     }
+
+                    // Remove tpgPreview Tab
+                    if (HavePreviewTab)
+                        tabMain.TabPages.Remove(tpgPreview);
                     break;
             }
         }
