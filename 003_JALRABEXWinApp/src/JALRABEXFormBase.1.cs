@@ -68,6 +68,8 @@ namespace JALRABEX.WinApp
                 {
                     case FormStateEnum.Adding:
                     case FormStateEnum.Editing:
+                        // A new record is never read-only, also when the list was empty (NoRecords).
+                        if (value == FormStateEnum.Adding) FormReadOnly = FormReadOnlyEnum.No;
                         FormValueChange = FormValueChangeEnum.No;
                         TabChanges(1);
                         grdList.Enabled = false;
