@@ -204,6 +204,7 @@ namespace JALRABEX.WinApp
             this.FormClosed += new FormClosedEventHandler(this.JALRABEXFormBase_FormClosed);
             this.tabMain.ResumeLayout(false);
             this.ResumeLayout(false);
+            this.PerformLayout();
         }
     }
 }

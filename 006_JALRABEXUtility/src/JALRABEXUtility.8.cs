@@ -392,7 +392,7 @@ namespace JALRABEX.Utility
             string sNow = JALRABEXDate.NowFormatted();
             //check if is in current financial year
             PeriodControlDtl bu = new PeriodControlDtl(CurrentAccess.cnPublic);
-            bu.WhereFilter = PeriodControlDtl.WhereFilters.sCompanyCode;
+            bu.WhereFilter = PeriodControlDtl.WhereFilters.VALNOLIAWhereCustom;
             // The company code is escaped. sCurDate is produced by the date formatter, not by user
             // text.
             bu.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + escapeSqlLiteral(CurrentAccess.sCompanyCode) + "' AND dtStartDate <= '" + sCurDate + "' AND dtEndDate >= '" + sCurDate + "' ";
