@@ -369,6 +369,7 @@ namespace JALRABEX.Utility
                     JALRABEXAudit.setLastBackupDate();
                     sDesc = "Auto " + sDesc;
                 }
+                JALRABEXAudit.InsertAuditInfo(CurrentAccess.sUserId, JALRABEXDate.NowFormatted(), sDesc);
 
             }
             catch (Exception ex)
