@@ -36,6 +36,20 @@ namespace JALRABEX.WinApp
         /// </summary>
         private ReportDisplayEnum enumReportDisplay = ReportDisplayEnum.Yes;
 
+        /// <summary>
+        /// A report form hosted in the catalogue's panel (frmRptReports) is no MDI child itself;
+        /// its previews open under the MDI parent of the form that hosts it.
+        /// </summary>
+        public new Form MdiParent
+        {
+            get
+            {
+                Form host = Parent == null ? null : Parent.FindForm();
+                return base.MdiParent ?? (host == null ? null : host.MdiParent);
+            }
+            set { base.MdiParent = value; }
+        }
+
         public JALRABEXReportBase()
         {
             if (this.DesignMode) { return; }

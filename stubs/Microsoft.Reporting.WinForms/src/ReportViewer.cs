@@ -106,6 +106,8 @@ namespace Microsoft.Reporting.WinForms
         public void SetDisplayMode(DisplayMode mode)
         {
             displayMode = mode;
+            // As the real viewer, switching to print layout renders a report not yet rendered.
+            if (mode == DisplayMode.PrintLayout && pages.Count == 0) { RefreshReport(); return; }
             ShowPage(page);
         }
 
