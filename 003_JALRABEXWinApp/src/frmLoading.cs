@@ -142,7 +142,11 @@ namespace JALRABEX.WinApp
             switch (sJob)
             {
                 case "Patch":
-                    return new JALRABEXPatch().PatchDatabase();
+                    // frmCompanyNew comes before any company is chosen and lists currencies and
+                    // charts from the buffer, so the patched tables are buffered here too.
+                    if (!new JALRABEXPatch().PatchDatabase()) return false;
+                    loadBuffer();
+                    return true;
                 case "Buffer":
                     loadBuffer();
                     return true;
@@ -199,7 +203,7 @@ namespace JALRABEX.WinApp
 
             bf.bfAdjustment = new JALRABEXBufferItem("jalrabexAdjustment", "SELECT * FROM jalrabexAdjustment ORDER BY sAdjCode", new string[] { "sAdjCode" });
             bf.bfBP = new JALRABEXBufferItem("jalrabexBP",
-                "SELECT a.*, b.sBPInfoCXml, b.sBPInfoVXml, b.sBPInfoOthers FROM jalrabexBP a" +
+                "SELECT a.*, b.sBPInfoCXml, b.sBPInfoVXml, b.sBPInfoOthers, 0 AS iBPCInactive, 0 AS iBPVInactive FROM jalrabexBP a" +
                 " LEFT OUTER JOIN jalrabexBPInfo b ON b.sBPCode = a.sBPCode AND b.sCompanyCode = " + sCompany +
                 " ORDER BY a.sBPName", new string[] { "sBPCode" });
             bf.bfBPLocation = new JALRABEXBufferItem("jalrabexBPLocation", "SELECT * FROM jalrabexBPLocation ORDER BY sBPCode, sBPLocationCode");
@@ -218,7 +222,8 @@ namespace JALRABEX.WinApp
                 " b.iItemDtl_id, b.sItemGroupCode, b.sItemCategory1, b.sItemCategory2, b.sItemCategory3, b.sItemDtlUOM, b.sItemDtlUOM AS DetailUOM," +
                 " b.iItemQtyDecimal, b.nItemDtlCost, b.nItemDtlPrice, b.nItemDtlPriceTax, b.isItemDtlInactive, b.sItemRefCode," +
                 " b.nReOrderQty1, b.nReOrderQty2, b.nReOrderQty3," +
-                " c.sItemGroupDescription, c.sItemGroupType, c.isItemGroupInventory, c.isItemGroupPriority, c.sItemGroupCost, c.sItemGroupStock" +
+                " c.sItemGroupDescription, c.sItemGroupType, c.isItemGroupInventory, c.isItemGroupPriority, c.sItemGroupCost, c.sItemGroupStock," +
+                " c.isItemGroupRemark, c.sItemGroupUnbill, c.sItemGroupIncome, c.sItemGroupCOS" +
                 " FROM jalrabexItem a" +
                 " INNER JOIN jalrabexItemDtl b ON b.sItemCode = a.sItemCode AND b.sCompanyCode = " + sCompany +
                 " LEFT OUTER JOIN jalrabexItemGroup c ON c.sItemGroupCode = b.sItemGroupCode" +

@@ -1,0 +1,155 @@
+using System;
+using System.Data.SqlClient;
+using System.IO;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using JALRABEX.BusinessLayer;
+using JALRABEX.Tests.SqlServer;
+using JALRABEX.Utility;
+using JALRABEX.WinApp;
+using JALRABEX.WinApp.frmUI;
+
+namespace JALRABEX.Tests.WinApp
+{
+    /// <summary>
+    /// Shared fixture: a database loaded from 003_JALRABEXWinApp/Database/JALRABEX.sql through the
+    /// stand-in, and the start-up run through the program's own code as Program.cs and frmMain do
+    /// it: connection, Admin/12345 through frmLogin's check, JALRABEXPatch, the first company
+    /// through frmCompanyNew, chosen as frmCompany does, the buffer as frmLoading("Buffer") loads
+    /// it, and the financial period as frmFinancialPeriod makes it. Tests begin behind the licence
+    /// check (the system stays unregistered; isAllowInput is set as a registered system has it).
+    /// </summary>
+    public static class AppSession
+    {
+        public const string CompanyCode = "DEMO";
+
+        /// <summary>Repository root, from this file's path at compile time.</summary>
+        public static string RepoRoot([CallerFilePath] string sFile = "")
+        {
+            return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(sFile), "..", ".."));
+        }
+
+        /// <summary>Creates database <paramref name="db"/> anew from the schema script.</summary>
+        public static string LoadDatabase(string db)
+        {
+            string cs = StandIn.NewDatabase(db);
+            string sql = File.ReadAllText(Path.Combine(RepoRoot(), "003_JALRABEXWinApp", "Database", "JALRABEX.sql"));
+            using (var cn = new SqlConnection(cs))
+            {
+                cn.Open();
+                foreach (string batch in Regex.Split(sql, @"^\s*GO\s*(?:--.*)?$", RegexOptions.Multiline | RegexOptions.IgnoreCase))
+                    if (batch.Trim() != "") new SqlCommand(batch, cn).ExecuteNonQuery();
+            }
+            return cs;
+        }
+
+        /// <summary>Program.cs up to Application.Run: connection, chart categories, audit off ("No"), licence login.</summary>
+        public static void Connect(string cs)
+        {
+            SqlConnection.ClearAllPools();
+            CurrentAccess.sBinPath = Path.GetDirectoryName(typeof(AppSession).Assembly.Location);
+            CurrentAccess.ConnectString = cs;
+            CurrentAccess.ConnectStringTest = cs + ";pooling=false";
+            if (CurrentAccess.cnPublic != null) CurrentAccess.cnPublic.Dispose();
+            CurrentAccess.cnPublic = new SqlConnection(cs);
+            CurrentAccess.cnPublic.Open();
+            CurrentAccess.isConnectionRunning = false;
+            CurrentAccess.CategoryList = JALRABEXPublicList.getCategoryList();
+            JALRABEXUtility.createChartCategoryTable();
+            CurrentAccess.isAuditEnable = false;
+            CurrentAccess.jalrabexLicenseLogin = new JALRABEXLicenseLogin();
+            CurrentAccess.iUserId = 0;
+            CurrentAccess.iCompanyId = 0;
+            CurrentAccess.sCompanyCode = "";
+            // frmMain.Form_Load: the company buffer (same statement).
+            string sSQLCompany = "SELECT iCompany_id, sCompanyCode, sCompanyName, sCompanyRegNum,";
+            sSQLCompany += Environment.NewLine + "sCompanyAddr1, sCompanyAddr2, sCompanyAddr3,";
+            sSQLCompany += Environment.NewLine + "sCompanyContact, sCompanyFax, sCompanyEmail, sCompanyWebsite,";
+            sSQLCompany += Environment.NewLine + "isCompanyGstRegistered, sCompanyGstNum,";
+            sSQLCompany += Environment.NewLine + "sCurrencyAcc, sCurrencyGst, sOtherProperties,";
+            sSQLCompany += Environment.NewLine + "sChartExchange, sChartExchangeTax, sChartAdjustment, sCompanyDateFormat";
+            sSQLCompany += Environment.NewLine + "FROM jalrabexCompany ORDER BY sCompanyName";
+            CurrentAccess.buffer.bfCompany = new JALRABEXBufferItem("jalrabexCompany", sSQLCompany, new string[] { "sCompanyCode" });
+        }
+
+        /// <summary>frmLogin's own check (btnLogin_Click); true when the user got in.</summary>
+        public static bool Login(string sUser, string sPassword)
+        {
+            using (var f = new frmLogin(false))
+            {
+                Ctl<TextBox>(f, "txtUser").Text = sUser;
+                Ctl<TextBox>(f, "txtPassword").Text = sPassword;
+                Call(f, "btnLogin_Click", null, EventArgs.Empty);
+                return f.DialogResult == DialogResult.OK;
+            }
+        }
+
+        /// <summary>frmCompanyNew: loads its combos, fills code and name, saves (ItemInsert).</summary>
+        public static bool CreateCompany(string sCode, string sName)
+        {
+            using (var f = new frmCompanyNew())
+            {
+                Call(f, "Form_Load", null, EventArgs.Empty);
+                Ctl<TextBox>(f, "txtCode").Text = sCode;
+                Ctl<TextBox>(f, "txtName").Text = sName;
+                return (bool)Call(f, "ItemInsert");
+            }
+        }
+
+        /// <summary>frmCompany's selection of a company, then frmLoading("Buffer").</summary>
+        public static void SelectCompany(string sCode)
+        {
+            Company company = new Company(CurrentAccess.cnPublic);
+            company.sCompanyCode = sCode;
+            company.WhereFilter = CompanyDC.WhereFilters.sCompanyCode;
+            company.Open(false);
+            if (!company.Read()) throw new InvalidOperationException("No company " + sCode);
+            typeof(frmCompany).GetMethod("selectCompany", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { company.iCompany_id });
+            using (var l = new frmLoading("Buffer"))
+                Call(l, "loadBuffer");
+        }
+
+        /// <summary>frmFinancialPeriod: this year, retained earnings on the seeded equity chart 6100.</summary>
+        public static void CreateFinancialPeriod()
+        {
+            using (var f = new frmFinancialPeriod())
+            {
+                Call(f, "frmAuditLog_Load", null, EventArgs.Empty);
+                JALRABEXCombobox.SetSelectedValue(Ctl<ccComboBox>(f, "cboChart"), "6100");
+                Call(f, "btnSave_Click", null, EventArgs.Empty);
+            }
+        }
+
+        /// <summary>The whole start-up on a fresh database <paramref name="db"/>; returns its connect string.</summary>
+        public static string Start(string db)
+        {
+            string cs = LoadDatabase(db);
+            Connect(cs);
+            if (!Login("Admin", "12345")) throw new InvalidOperationException("Admin login refused");
+            using (var l = new frmLoading("Patch"))
+                if (!(bool)Call(l, "runJob")) throw new InvalidOperationException("patch failed");
+            JALRABEXVersion.setProductVersionToDataBase(JALRABEXVersion.getProductVersion());
+            if (!CreateCompany(CompanyCode, "Demo Company")) throw new InvalidOperationException("company not created");
+            SelectCompany(CompanyCode);
+            CreateFinancialPeriod();
+            // Behind the licence check: data entry as a registered system allows it.
+            CurrentAccess.isAllowInput = true;
+            return cs;
+        }
+
+        public static T Ctl<T>(object form, string sName) where T : class
+        {
+            return (T)form.GetType().GetField(sName, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+        }
+
+        /// <summary>Calls a form's (private) method or handler; inner exceptions are rethrown as they are.</summary>
+        public static object Call(object target, string sMethod, params object[] args)
+        {
+            MethodInfo m = target.GetType().GetMethod(sMethod, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public);
+            try { return m.Invoke(target, args); }
+            catch (TargetInvocationException ex) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw(); throw; }
+        }
+    }
+}
