@@ -243,8 +243,7 @@ namespace JALRABEX.BusinessLogic
 			if (!isPrintLH) iLog = LogAdd(tran, iConcurrency_id);
 			// ----------------------------------------------------------------
 			// Add Details
-			if ((sType == "DN") || (sType == "SC")) drChart = JALRABEXUtility.getBPGroupChart("AR", sBPCode);
-			else drChart = JALRABEXUtility.getBPGroupChart("AP", sBPCode);
+			drChart = JALRABEXUtility.getBPGroupChart(sType, sBPCode);
 			BLacc.setBP(sBPCode);
 			insertDetails(tran, BLacc, BLstock, jalrabexBR, sType, iLog, iConcurrency_id, isInterface);
 			// ----------------------------------------------------------------
@@ -300,8 +299,7 @@ namespace JALRABEX.BusinessLogic
 			if (!isPrintLH) iLog = LogAdd(tran, (Int16)(iConcurrency_id + 1));
 			// ----------------------------------------------------------------
 			// Add Details
-			if ((sType == "DN") || (sType == "SC")) drChart = JALRABEXUtility.getBPGroupChart("AR", sBPCode);
-			else drChart = JALRABEXUtility.getBPGroupChart("AP", sBPCode);
+			drChart = JALRABEXUtility.getBPGroupChart(sType, sBPCode);
 			BLacc.setBP(sBPCode);
 			insertDetails(tran, BLacc, BLstock, jalrabexBR, sType, iLog, (Int16)(iConcurrency_id + 1), false);
 			// ----------------------------------------------------------------
