@@ -1,0 +1,103 @@
+using System;
+using System.Data;
+using System.Reflection;
+using System.Windows.Forms;
+using JALRABEX.Tests.WinApp;
+using JALRABEX.Utility;
+using JALRABEX.Utility.DataGridViewCustomColumn;
+using JALRABEX.WinApp;
+using JALRABEX.WinApp.frmUI;
+using Xunit;
+
+namespace JALRABEX.Tests.Purchase
+{
+    /// <summary>
+    /// Purchase documents done as a user does them: the form opened as frmMenu opens it (an MDI
+    /// child of the main window), New, a vendor, a line typed into the grid, Save.
+    /// </summary>
+    public class PurchaseJobsTests
+    {
+        public PurchaseJobsTests()
+        {
+            AppSession.Start("purch_jobs");
+            string stamp = "N'Admin', GETDATE(), N'Admin', GETDATE(), 1";
+            Sql("INSERT INTO jalrabexChart (iChart_id, sChartCode, sCategoryCode, sChartDescription, sCurrencyCode, isChartOpenItem, isChartInactive, sInsert_id, dtInsert_dt, sLastUpdate_id, dtLastUpdate_dt, iConcurrency_id) VALUES (11, N'2200', N'22', N'Trade Creditors', N'SGD', 0, 0, " + stamp + "), (12, N'4100', N'41', N'Purchases', N'SGD', 0, 0, " + stamp + "), (13, N'1300', N'13', N'Inventory', N'SGD', 0, 0, " + stamp + ")");
+            Sql("INSERT INTO jalrabexBPVendorGrp (iBPVendorGrp_id, sBPVendorGrpName, sSIdebit, sSIcredit, sSDdebit, sSDcredit, sSCdebit, sSCcredit, sInsert_id, dtInsert_dt, sLastUpdate_id, dtLastUpdate_dt, iConcurrency_id) VALUES (1, N'LOCAL', N'4100', N'2200', N'4100', N'2200', N'2200', N'4100', " + stamp + ")");
+            Sql("INSERT INTO jalrabexBP (iBP_id, sBPCode, sBPName, sInsert_id, dtInsert_dt, sLastUpdate_id, dtLastUpdate_dt, iConcurrency_id) VALUES (1, N'V001', N'Vendor One', " + stamp + ")");
+            Sql("INSERT INTO jalrabexBPInfo (iBPInfo_id, sCompanyCode, sBPCode, sBPInfoVXml, sInsert_id, dtInsert_dt, sLastUpdate_id, dtLastUpdate_dt, iConcurrency_id) VALUES (1, N'" + AppSession.CompanyCode + "', N'V001', N'<Info><Group>LOCAL</Group><Currency>SGD</Currency><Tax>TX7</Tax></Info>', " + stamp + ")");
+            Sql("INSERT INTO jalrabexItemGroup (iItemGroup_id, sItemGroupCode, sItemGroupDescription, isItemGroupRemark, isItemGroupInventory, sItemGroupCost, sItemGroupStock, sItemGroupCOS, isItemGroupPriority, sInsert_id, dtInsert_dt, sLastUpdate_id, dtLastUpdate_dt, iConcurrency_id) VALUES (1, N'ST', N'Stock', 0, 1, N'AVG', N'1300', N'4100', 0, " + stamp + ")");
+            Sql("INSERT INTO jalrabexItem (iItem_id, sItemCode, sItemDescription, sInsert_id, dtInsert_dt, sLastUpdate_id, dtLastUpdate_dt, iConcurrency_id) VALUES (1, N'WIDGET', N'Widget', " + stamp + ")");
+            Sql("INSERT INTO jalrabexItemDtl (iItemDtl_id, sCompanyCode, sItemCode, sItemGroupCode, sItemDtlUOM, iItemQtyDecimal, nItemDtlCost, nItemDtlPrice, sInsert_id, dtInsert_dt, sLastUpdate_id, dtLastUpdate_dt, iConcurrency_id) VALUES (1, N'" + AppSession.CompanyCode + "', N'WIDGET', N'ST', N'PCS', 0, 10, 20, " + stamp + ")");
+            AppSession.SelectCompany(AppSession.CompanyCode);
+        }
+
+        static void Sql(string s) { JALRABEXUtility.executeSqlQuery(s); }
+        static DataTable Rows(string s) { return JALRABEXUtility.getDataTable(s, false); }
+
+        // As frmMain.DisplayMenu and frmMenu do it (to be taken from AppSession once it opens them).
+        static T Open<T>() where T : Form, new()
+        {
+            if (CurrentApp.fMain == null || CurrentApp.fMain.IsDisposed)
+            {
+                CurrentApp.fMain = new frmMain();
+                var load = (typeof(Form).GetField("LoadEvent", BindingFlags.Static | BindingFlags.NonPublic) ?? typeof(Form).GetField("EVENT_LOAD", BindingFlags.Static | BindingFlags.NonPublic)).GetValue(null);
+                var events = (System.ComponentModel.EventHandlerList)typeof(System.ComponentModel.Component).GetProperty("Events", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(CurrentApp.fMain);
+                events.RemoveHandler(load, events[load]);
+                CurrentApp.fMain.Show();
+                CurrentApp.fMenu = new frmMenu { MdiParent = CurrentApp.fMain, Dock = DockStyle.Left };
+                CurrentApp.fMenu.Show();
+            }
+            var f = new T { MdiParent = CurrentApp.fMain };
+            f.Show();
+            Application.DoEvents();
+            return f;
+        }
+
+        // A cell typed into and left, as grdDetail_CellEndEdit sees it.
+        static void Type(Form f, int row, string col, object value)
+        {
+            var g = AppSession.Ctl<DataGridView>(f, "grdDetail");
+            if (g.Rows[row].IsNewRow) g.Rows.Add();
+            var cell = g.Rows[row].Cells[col];
+            if (cell is ccComboBoxCell) JALRABEXCombobox.SetSelectedValue((ccComboBoxCell)cell, (string)value); else cell.Value = value;
+            AppSession.Call(f, "grdDetail_CellEndEdit", g, new DataGridViewCellEventArgs(cell.ColumnIndex, row));
+        }
+
+        // A button handler of the form or of JALRABEXFormBase (private there).
+        static void Click(Form f, string sHandler)
+        {
+            for (Type t = f.GetType(); t != null; t = t.BaseType)
+            {
+                MethodInfo m = t.GetMethod(sHandler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
+                if (m != null) { m.Invoke(f, new object[] { null, EventArgs.Empty }); Application.DoEvents(); return; }
+            }
+            throw new MissingMethodException(sHandler);
+        }
+
+        static Form NewDocument<T>() where T : Form, new()
+        {
+            T f = Open<T>();
+            Click(f, "btnNew_Click");
+            AppSession.Ctl<ccComboBox>(f, "cboBP").SetSelectedValue("V001");
+            Type(f, 0, "DetailItem", "WIDGET");
+            Type(f, 0, "DetailQty", 5m);
+            Type(f, 0, "DetailPrice", 10m);
+            return f;
+        }
+
+        [Fact]
+        public void PurchaseOrderSavesWithTheRunsNumber()
+        {
+            Form f = NewDocument<frmPO>();
+            Click(f, "btnSave_Click");
+
+            DataTable po = Rows("SELECT sPONum, sBPCode FROM jalrabexPO");
+            Assert.Equal("PO.00000001", po.Rows[0]["sPONum"]);
+            DataTable dtl = Rows("SELECT sItemCode, nPODtlQty, nPODtlTAmt FROM jalrabexPODtl WHERE sPONum = 'PO.00000001'");
+            Assert.Equal(5m, Convert.ToDecimal(dtl.Rows[0]["nPODtlQty"]));
+            Assert.Equal(50m, Convert.ToDecimal(dtl.Rows[0]["nPODtlTAmt"]));
+            Assert.Equal(2, Convert.ToInt32(Rows("SELECT iNumNext FROM jalrabexDocuNum WHERE sNumType = 'PO'").Rows[0][0]));
+            f.Close();
+        }
+    }
+}
