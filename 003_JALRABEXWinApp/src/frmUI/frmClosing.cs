@@ -231,11 +231,11 @@ namespace JALRABEX.WinApp.frmUI
 
             dtClosing = JALRABEXUtility.getDataTable(sSQL, false);
             grdClosing.AutoGenerateColumns = false;
-            grdClosing.DataSource = dtClosing;
             grdClosing.Columns["ChartCode"].DataPropertyName = "sChartCode";
             grdClosing.Columns["ChartDescription"].DataPropertyName = "sChartDescription";
             grdClosing.Columns["Amount"].DataPropertyName = "Amount";
             grdClosing.Columns["Amount2"].DataPropertyName = "Amount2";
+            grdClosing.DataSource = dtClosing;
 
             decimal amountTotal = 0M;
             decimal amountTotal2 = 0M;

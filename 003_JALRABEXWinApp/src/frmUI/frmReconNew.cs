@@ -371,11 +371,11 @@ namespace JALRABEX.WinApp.frmUI
                     if (JALRABEXConvert.ToDecimal(txtDifference.Text) != 0) JALRABEXMessageBox.Show("Warning: Bank Statement Balance & Reconciled Balance are not equal.", "Bank Reconciliation");
 
                     result = DialogResult.Yes;
-                    // Each presented row in dsRecon2 that carries an error raises the prompt
+                    // Each presented row in dsRecon that carries an error raises the prompt
                     // again, and result keeps only the last answer. With no such rows, result
                     // stays Yes. Cancel stops the save; Yes and No are read later by
                     // FormMoveToDataClass.
-                    foreach (DataRow dr in BLdocu.dsRecon2.Tables[0].Rows)
+                    foreach (DataRow dr in BLdocu.dsRecon.Tables[0].Rows)
                     {
                         if (JALRABEXConvert.ToBoolean(dr["ReconPost"]) && dr["ReconError"] + "" != "")
                         {
@@ -789,7 +789,6 @@ namespace JALRABEX.WinApp.frmUI
             // AutoGenerateColumns is off so only the designer columns show, each mapped to its
             // dsRecon column by DataPropertyName.
             grdUnpresent.AutoGenerateColumns = false;
-            grdUnpresent.DataSource = dvUnpresent;
             grdUnpresent.Columns["UnpresentType"].DataPropertyName = "ReconType";
             grdUnpresent.Columns["UnpresentStatus"].DataPropertyName = "ReconError";
             grdUnpresent.Columns["UnpresentDate"].DataPropertyName = "ReconDate";
@@ -799,9 +798,9 @@ namespace JALRABEX.WinApp.frmUI
             grdUnpresent.Columns["UnpresentDeposit"].DataPropertyName = "ReconDeposit";
             grdUnpresent.Columns["UnpresentWithdrawal"].DataPropertyName = "ReconWithdrawal";
             grdUnpresent.Columns["UnpresentRDate"].DataPropertyName = "ReconDate2";
+            grdUnpresent.DataSource = dvUnpresent;
 
             grdPresent.AutoGenerateColumns = false;
-            grdPresent.DataSource = dvPresent;
             grdPresent.Columns["PresentType"].DataPropertyName = "ReconType";
             grdPresent.Columns["PresentStatus"].DataPropertyName = "ReconError";
             grdPresent.Columns["PresentDate"].DataPropertyName = "ReconDate";
@@ -810,6 +809,7 @@ namespace JALRABEX.WinApp.frmUI
             grdPresent.Columns["PresentBP"].DataPropertyName = "ReconName";
             grdPresent.Columns["PresentDeposit"].DataPropertyName = "ReconDeposit";
             grdPresent.Columns["PresentWithdrawal"].DataPropertyName = "ReconWithdrawal";
+            grdPresent.DataSource = dvPresent;
 
             if (sColUnpresent != "")
             {
