@@ -44,7 +44,7 @@ namespace JALRABEX.Utility
 
         /// <summary>
         /// Always returns the selected date as yyyy-MM-dd, whatever Format or CustomFormat shows;
-        /// setting passes the value to the base control.
+        /// setting reads the text as a date.
         /// </summary>
         public new string Text
         {
@@ -54,7 +54,10 @@ namespace JALRABEX.Utility
             }
             set
             {
-                base.Text = value;
+                // As DateTimePicker.Text does on .NET: the text is read as a date in the current
+                // culture (Mono's picker would parse it only in the display format).
+                if (string.IsNullOrEmpty(value)) base.Text = value;
+                else Value = System.DateTime.Parse(value, System.Globalization.CultureInfo.CurrentCulture);
             }
         }
 

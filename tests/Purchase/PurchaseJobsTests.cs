@@ -19,6 +19,7 @@ namespace JALRABEX.Tests.Purchase
     {
         public PurchaseJobsTests()
         {
+            if (CurrentAccess.cnPublic != null) CurrentAccess.cnPublic.Close(); // the database is made anew for each test
             AppSession.Start("purch_jobs");
             string stamp = "N'Admin', GETDATE(), N'Admin', GETDATE(), 1";
             Sql("INSERT INTO jalrabexChart (iChart_id, sChartCode, sCategoryCode, sChartDescription, sCurrencyCode, isChartOpenItem, isChartInactive, sInsert_id, dtInsert_dt, sLastUpdate_id, dtLastUpdate_dt, iConcurrency_id) VALUES (11, N'2200', N'22', N'Trade Creditors', N'SGD', 0, 0, " + stamp + "), (12, N'4100', N'41', N'Purchases', N'SGD', 0, 0, " + stamp + "), (13, N'1300', N'13', N'Inventory', N'SGD', 0, 0, " + stamp + ")");
@@ -97,6 +98,23 @@ namespace JALRABEX.Tests.Purchase
             Assert.Equal(5m, Convert.ToDecimal(dtl.Rows[0]["nPODtlQty"]));
             Assert.Equal(50m, Convert.ToDecimal(dtl.Rows[0]["nPODtlTAmt"]));
             Assert.Equal(2, Convert.ToInt32(Rows("SELECT iNumNext FROM jalrabexDocuNum WHERE sNumType = 'PO'").Rows[0][0]));
+            f.Close();
+        }
+
+        // Edit loads the saved order back into the form (its date through ccDateTimePicker.Text)
+        // and Save rewrites the lines.
+        [Fact]
+        public void PurchaseOrderEditRewritesItsLine()
+        {
+            Form f = NewDocument<frmPO>();
+            Click(f, "btnSave_Click");
+            Click(f, "btnEdit_Click");
+            Type(f, 0, "DetailQty", 7m);
+            Click(f, "btnSave_Click");
+
+            DataTable dtl = Rows("SELECT nPODtlQty, nPODtlTAmt FROM jalrabexPODtl");
+            Assert.Equal(1, dtl.Rows.Count);
+            Assert.Equal(70m, Convert.ToDecimal(dtl.Rows[0]["nPODtlTAmt"]));
             f.Close();
         }
     }
