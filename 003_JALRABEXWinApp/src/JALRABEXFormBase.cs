@@ -720,6 +720,8 @@ namespace JALRABEX.WinApp
 
             bMultiRunNo = false;
             sRunName = "";
+            // A form with a run type takes its running number name now (closed when there is none).
+            if (sRunType != "") changeRunNumName();
             FormReportType = fromreporttype;
 
             lstSearch.Tag = sType;

@@ -390,6 +390,8 @@ namespace JALRABEX.WinApp.frmUI
             {
                 components.Dispose();
             }
+            // Mono's grid drops its rows as it is disposed; the totals grid may already be gone.
+            if (disposing) grdDetail.RowsRemoved -= grdDetail_RowsRemoved;
             base.Dispose(disposing);
         }
     }

@@ -1,0 +1,181 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using JALRABEX.Tests.WinApp;
+using JALRABEX.Utility;
+using JALRABEX.Utility.DataGridViewCustomColumn;
+using JALRABEX.WinApp;
+using JALRABEX.WinApp.frmUI;
+using Xunit;
+
+namespace JALRABEX.Tests.Sales
+{
+    /// <summary>Sales jobs (issue 9) through their forms, opened as frmMenu opens them, on one database.</summary>
+    public class SalesJobsTests
+    {
+        static readonly object gate = new object();
+        static bool started;
+
+        static void Start()
+        {
+            lock (gate)
+            {
+                if (started) return;
+                AppSession.Start("sales_jobs");
+                // The main window (its start-up done) and the side menu the forms talk to, as frmMain.DisplayMenu leaves them.
+                CurrentApp.fMain = new frmMain();
+                CurrentApp.fMain.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), CurrentApp.fMain, "Form_Load");
+                CurrentApp.fMain.Show();
+                CurrentApp.fMenu = new frmMenu { MdiParent = CurrentApp.fMain, Dock = DockStyle.Left };
+                CurrentApp.fMenu.Show();
+                // Test data as the registers would leave it: debtors, sales, stock and cost accounts, a customer group,
+                // two customers, a stocked item in a warehouse (100 on hand), a cash mode.
+                string c = AppSession.CompanyCode;
+                foreach (string sql in new[] {
+                    "INSERT INTO jalrabexChart (iChart_id, sChartCode, sCategoryCode, sChartDescription, sCurrencyCode, isChartOpenItem, isChartInactive, iConcurrency_id) VALUES (11, '1000', '90', 'Bank', 'SGD', 0, 0, 1)",
+                    "INSERT INTO jalrabexChart (iChart_id, sChartCode, sCategoryCode, sChartDescription, sCurrencyCode, isChartOpenItem, isChartInactive, iConcurrency_id) VALUES (12, '1100', '12', 'Trade Debtors', 'SGD', 0, 0, 1)",
+                    "INSERT INTO jalrabexChart (iChart_id, sChartCode, sCategoryCode, sChartDescription, sCurrencyCode, isChartOpenItem, isChartInactive, iConcurrency_id) VALUES (13, '1200', '13', 'Inventory', 'SGD', 0, 0, 1)",
+                    "INSERT INTO jalrabexChart (iChart_id, sChartCode, sCategoryCode, sChartDescription, sCurrencyCode, isChartOpenItem, isChartInactive, iConcurrency_id) VALUES (14, '4000', '50', 'Sales', 'SGD', 0, 0, 1)",
+                    "INSERT INTO jalrabexChart (iChart_id, sChartCode, sCategoryCode, sChartDescription, sCurrencyCode, isChartOpenItem, isChartInactive, iConcurrency_id) VALUES (15, '5000', '40', 'Cost of Sales', 'SGD', 0, 0, 1)",
+                    "INSERT INTO jalrabexBPCustomerGrp (iBPCustomerGrp_id, sBPCustomerGrpName, sIVdebit, sIVcredit, sDNdebit, sDNcredit, sCNdebit, sCNcredit, isLastSellingPrice, iConcurrency_id) VALUES (1, 'LOCAL', '1100', '4000', '1100', '4000', '4000', '1100', 0, 1)",
+                    "INSERT INTO jalrabexBP (iBP_id, sBPCode, sBPName, iConcurrency_id) VALUES (1, 'C001', 'Alpha Customer', 1)",
+                    "INSERT INTO jalrabexBP (iBP_id, sBPCode, sBPName, iConcurrency_id) VALUES (2, 'C002', 'Beta Customer', 1)",
+                    "INSERT INTO jalrabexBPInfo (iBPInfo_id, sCompanyCode, sBPCode, sBPInfoCXml, iConcurrency_id) VALUES (1, '" + c + "', 'C001', '<Info><Group>LOCAL</Group><Currency>SGD</Currency><CreditLimit>0</CreditLimit></Info>', 1)",
+                    "INSERT INTO jalrabexBPInfo (iBPInfo_id, sCompanyCode, sBPCode, sBPInfoCXml, iConcurrency_id) VALUES (2, '" + c + "', 'C002', '<Info><Group>LOCAL</Group><Currency>SGD</Currency><CreditLimit>0</CreditLimit></Info>', 1)",
+                    "INSERT INTO jalrabexItemGroup (iItemGroup_id, sItemGroupCode, sItemGroupDescription, isItemGroupRemark, isItemGroupInventory, sItemGroupCost, sItemGroupStock, sItemGroupIncome, sItemGroupType, isItemGroupPriority, isItemGroupChartEdit, iConcurrency_id) VALUES (1, 'GOODS', 'Goods', 0, 1, '5000', '1200', '4000', 'I', 0, 0, 1)",
+                    "INSERT INTO jalrabexItem (iItem_id, sItemCode, sItemDescription, iConcurrency_id) VALUES (1, 'WIDGET', 'Widget', 1)",
+                    "INSERT INTO jalrabexItemDtl (iItemDtl_id, sCompanyCode, sItemCode, sItemGroupCode, sItemDtlUOM, iItemQtyDecimal, nItemDtlCost, nItemDtlPrice, nItemDtlPriceTax, isItemDtlInactive, iConcurrency_id) VALUES (1, '" + c + "', 'WIDGET', 'GOODS', 'PCS', 0, 4, 10, 10.7, 0, 1)",
+                    "INSERT INTO jalrabexWarehouse (iWarehouse_id, sWarehouseCode, sWarehouseDescription, iConcurrency_id) VALUES (1, 'WH1', 'Main', 1)",
+                    "INSERT INTO jalrabexStock (iStock_id, sCompanyCode, sItemCode, nStockQty, nStockDOQty, nStockCost, sWarehouseCode, sStockLocation, sStockLot, iConcurrency_id) VALUES (1, '" + c + "', 'WIDGET', 100, 0, 400, 'WH1', '', '', 1)",
+                    "INSERT INTO jalrabexMode (iMode_id, sModeCode, sCompanyCode, sModeType, sModeDescription, sChartBank, isModeCheque, iConcurrency_id) VALUES (1, 'CASH', '" + c + "', 'R', 'Cash', '1000', 0, 1)" })
+                    JALRABEXUtility.executeSqlQuery(sql);
+                using (var l = new frmLoading("Buffer")) AppSession.Call(l, "loadBuffer");
+                started = true;
+            }
+        }
+
+        /// <summary>Answers every message box with Yes/OK, as a user clicking it, and keeps its text.</summary>
+        static List<string> AnswerMessages(Action act)
+        {
+            var seen = new List<string>();
+            var t = new Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.Modal).ToList())
+                {
+                    seen.Add(Convert.ToString(f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)?.GetValue(f) ?? f.Text));
+                    f.DialogResult = DialogResult.Yes;
+                    f.Close();
+                }
+            };
+            t.Start();
+            try { act(); } finally { t.Stop(); t.Dispose(); }
+            return seen;
+        }
+
+        /// <summary>frmMenu's default case (an MDI child of the main window), New, the customer and typed lines (item, qty).</summary>
+        static T NewDocument<T>(string sBP, params object[] lines) where T : Form, new()
+        {
+            var f = new T { MdiParent = CurrentApp.fMain };
+            f.Show();
+            Handler(f, "btnNew_Click");
+            if (sBP != null) JALRABEXCombobox.SetSelectedValue(AppSession.Ctl<ComboBox>(f, "cboBP"), sBP);
+            for (int i = 0; i < lines.Length; i += 2)
+            {
+                Type(f, i / 2, "DetailItem", lines[i]);
+                Type(f, i / 2, "DetailQty", lines[i + 1]);
+                if (AppSession.Ctl<DataGridView>(f, "grdDetail").Columns.Contains("DetailWarehouse")) Type(f, i / 2, "DetailWarehouse", "WH1");
+            }
+            return f;
+        }
+
+        /// <summary>A cell typed in by the user: value, then the grid's CellValueChanged and CellEndEdit handlers.</summary>
+        static void Type(Form f, int iRow, string sCol, object value)
+        {
+            var g = AppSession.Ctl<DataGridView>(f, "grdDetail");
+            if (g.Rows[iRow].IsNewRow) g.Rows.Add();
+            DataGridViewCell c = g.Rows[iRow].Cells[sCol];
+            if (c is ccComboBoxCell) JALRABEXCombobox.SetSelectedValue(c, (string)value); else c.Value = value;
+            AppSession.Call(f, "grdDetail_CellValueChanged", g, new DataGridViewCellEventArgs(c.ColumnIndex, iRow));
+            AppSession.Call(f, "grdDetail_CellEndEdit", g, new DataGridViewCellEventArgs(c.ColumnIndex, iRow));
+        }
+
+        /// <summary>A click on one of the form's buttons: its handler, which may sit in the base form (JALRABEXFormBase).</summary>
+        static void Handler(Form f, string sHandler)
+        {
+            Type t = f.GetType();
+            while (t.GetMethod(sHandler, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly) == null) t = t.BaseType;
+            try { t.GetMethod(sHandler, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly).Invoke(f, new object[] { f, EventArgs.Empty }); }
+            catch (System.Reflection.TargetInvocationException ex) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw(); }
+        }
+
+        static List<string> Save(Form f) { return AnswerMessages(() => Handler(f, "btnSave_Click")); }
+
+        static DataTable Q(string sql) { return JALRABEXUtility.getDataTable(sql, false); }
+
+        static decimal Num(string sql) { return JALRABEXConvert.ToDecimal(Q(sql).Rows[0][0]); }
+
+        [Fact]
+        public void QuotationSavesWithTheNextNumberOfItsRunAndPostsNothing()
+        {
+            Start();
+            decimal next = Num("SELECT iNumNext FROM jalrabexDocuNum WHERE sNumType = 'QO'");
+            using (var f = NewDocument<frmQO>("C001", "WIDGET", 3m))
+                Assert.Empty(Save(f));
+            DataTable qo = Q("SELECT sQONum, sBPCode FROM jalrabexQO ORDER BY iQO_id DESC");
+            Assert.Equal("QO." + ((int)next).ToString("00000000"), qo.Rows[0]["sQONum"]);
+            Assert.Equal(30m, Num("SELECT nQODtlTTotal FROM jalrabexQODtl WHERE sQONum = '" + qo.Rows[0]["sQONum"] + "'"));
+            Assert.Equal(next + 1, Num("SELECT iNumNext FROM jalrabexDocuNum WHERE sNumType = 'QO'"));
+            Assert.Equal(0m, Num("SELECT COUNT(*) FROM jalrabexGL WHERE sDocuType = 'QO'"));
+        }
+
+        [Fact]
+        public void ProformaInvoiceSavesItsLines()
+        {
+            Start();
+            using (var f = NewDocument<frmPI>("C002", "WIDGET", 2m))
+                Assert.Empty(Save(f));
+            DataTable pi = Q("SELECT sPINum, sBPCode FROM jalrabexPI ORDER BY iPI_id DESC");
+            Assert.Equal("C002", pi.Rows[0]["sBPCode"]);
+            Assert.Equal(20m, Num("SELECT nPIDtlTTotal FROM jalrabexPIDtl WHERE sPINum = '" + pi.Rows[0]["sPINum"] + "'"));
+        }
+
+        [Fact]
+        public void DeliveryOrderTakesItsQuantityOutOfTheWarehouse()
+        {
+            Start();
+            decimal before = Num("SELECT nStockDOQty FROM jalrabexStock WHERE sItemCode = 'WIDGET' AND sWarehouseCode = 'WH1'");
+            using (var f = NewDocument<frmDO>("C001", "WIDGET", 5m))
+                Assert.Empty(Save(f));
+            Assert.Equal(before + 5, Num("SELECT nStockDOQty FROM jalrabexStock WHERE sItemCode = 'WIDGET' AND sWarehouseCode = 'WH1'"));
+            Assert.Equal(0m, Num("SELECT COUNT(*) FROM jalrabexGL WHERE sDocuType = 'DO'"));
+        }
+
+        [Fact]
+        public void InvoiceWithoutCustomerIsRefused()
+        {
+            Start();
+            decimal before = Num("SELECT COUNT(*) FROM jalrabexIV");
+            List<string> msgs;
+            using (var f = NewDocument<frmIV>(null, "WIDGET", 1m))
+                msgs = Save(f);
+            Assert.Contains("Business Partner Not Selected", msgs);
+            Assert.Equal(before, Num("SELECT COUNT(*) FROM jalrabexIV"));
+        }
+
+        [Fact]
+        public void InvoiceSellingMoreThanStockIsRefused()
+        {
+            Start();
+            decimal before = Num("SELECT COUNT(*) FROM jalrabexIV");
+            List<string> msgs;
+            using (var f = NewDocument<frmIV>("C001", "WIDGET", 1000m))
+                msgs = Save(f);
+            Assert.Contains(msgs, m => m.StartsWith("Stock Quantity lesser than Zero: WIDGET"));
+            Assert.Equal(before, Num("SELECT COUNT(*) FROM jalrabexIV"));
+            Assert.Equal(100m, Num("SELECT nStockQty FROM jalrabexStock WHERE sItemCode = 'WIDGET' AND sWarehouseCode = 'WH1'"));
+        }
+    }
+}
