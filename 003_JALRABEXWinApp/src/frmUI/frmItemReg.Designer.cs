@@ -469,7 +469,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtTax.Name = "txtTax";
             this.txtTax.Size = new System.Drawing.Size(160, 23);
             this.txtTax.TabIndex = 51;
-            this.txtTax.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Number;
+            this.txtTax.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtTax.TextForeColor = System.Drawing.Color.Empty;
             this.txtTax.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtTax.WaterMarkText = "";
@@ -514,7 +514,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtPrice.Name = "txtPrice";
             this.txtPrice.Size = new System.Drawing.Size(160, 23);
             this.txtPrice.TabIndex = 48;
-            this.txtPrice.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Number;
+            this.txtPrice.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtPrice.TextForeColor = System.Drawing.Color.Empty;
             this.txtPrice.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtPrice.WaterMarkText = "";
@@ -536,7 +536,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtCost.Name = "txtCost";
             this.txtCost.Size = new System.Drawing.Size(160, 23);
             this.txtCost.TabIndex = 44;
-            this.txtCost.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Number;
+            this.txtCost.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtCost.TextForeColor = System.Drawing.Color.Empty;
             this.txtCost.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtCost.WaterMarkText = "";
@@ -569,7 +569,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtUOM.Name = "txtUOM";
             this.txtUOM.Size = new System.Drawing.Size(210, 23);
             this.txtUOM.TabIndex = 40;
-            this.txtUOM.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Number;
+            this.txtUOM.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtUOM.TextForeColor = System.Drawing.Color.Empty;
             this.txtUOM.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtUOM.WaterMarkText = "";
@@ -593,7 +593,7 @@ namespace JALRABEX.WinApp.frmUI
             this.txtDescription.ScrollBars = System.Windows.Forms.ScrollBars.Both;
             this.txtDescription.Size = new System.Drawing.Size(410, 119);
             this.txtDescription.TabIndex = 38;
-            this.txtDescription.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Number;
+            this.txtDescription.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Normal;
             this.txtDescription.TextForeColor = System.Drawing.Color.Empty;
             this.txtDescription.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtDescription.WaterMarkText = "";

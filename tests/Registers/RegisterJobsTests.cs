@@ -1,0 +1,207 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using JALRABEX.Tests.WinApp;
+using JALRABEX.Utility;
+using JALRABEX.WinApp;
+using Xunit;
+
+namespace JALRABEX.Tests.Registers
+{
+    public class RegisterSession
+    {
+        public RegisterSession() { AppSession.Start("reg_jobs"); }
+    }
+
+    /// <summary>
+    /// The registers done as a user does them: the form opened through frmMenu's own click
+    /// handler, New, fields typed, Save; a record picked in the list, Edit or Delete. Message
+    /// boxes are answered as they come up (Answers, then OK).
+    /// </summary>
+    public class RegisterJobsTests : IClassFixture<RegisterSession>, IDisposable
+    {
+        readonly List<string> shown = new List<string>();
+        readonly Queue<DialogResult> answers = new Queue<DialogResult>();
+        DialogResult otherwise = DialogResult.OK;
+        readonly Timer timer = new Timer { Interval = 100 };
+
+        public RegisterJobsTests()
+        {
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form m in Application.OpenForms.Cast<Form>().Where(m => m.Modal && m.Visible).ToList())
+                {
+                    shown.Add(m.Text + ": " + m.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(m));
+                    m.DialogResult = answers.Count > 0 ? answers.Dequeue() : otherwise;
+                    m.Close();
+                }
+            };
+            timer.Start();
+        }
+
+        // Forms left open are closed without saving.
+        public void Dispose()
+        {
+            answers.Clear();
+            otherwise = DialogResult.No;
+            if (CurrentApp.fMain != null)
+                foreach (Form f in CurrentApp.fMain.MdiChildren.Where(c => c != CurrentApp.fMenu)) f.Close();
+            Pump();
+            timer.Dispose();
+        }
+
+        static DataTable Rows(string s) { return JALRABEXUtility.getDataTable(s, false); }
+
+        // frmMain.DisplayMenu: the main window (its start-up is done) and the side menu.
+        static void MainWindow()
+        {
+            if (CurrentApp.fMain != null && !CurrentApp.fMain.IsDisposed && CurrentApp.fMenu != null && !CurrentApp.fMenu.IsDisposed) return;
+            CurrentApp.fMain = new frmMain();
+            typeof(Form).GetEvent("Load").RemoveEventHandler(CurrentApp.fMain, Delegate.CreateDelegate(typeof(EventHandler), CurrentApp.fMain, "Form_Load"));
+            CurrentApp.fMain.Show();
+            CurrentApp.fMenu = new frmMenu { MdiParent = CurrentApp.fMain, Dock = DockStyle.Left };
+            CurrentApp.fMenu.Show();
+        }
+
+        // The menu entry (Menu.xml) clicked in frmMenu.
+        static Form Open(string sCode)
+        {
+            MainWindow();
+            DataRow row = CurrentApp.dsMenu.Tables["SubMenu"].Rows.Cast<DataRow>().First(r => r["Code"] + "" == sCode);
+            var label = new ToolStripLabel { Name = sCode, Tag = new List<string> { sCode.Substring(0, 2), row["Form"] + "" } };
+            AppSession.Call(CurrentApp.fMenu, "ToolStripLabel_Click", label, EventArgs.Empty);
+            Form f = CurrentApp.fMain.MdiChildren.First(c => c.Name == row["Form"] + "");
+            Pump();
+            return f;
+        }
+
+        static void Pump() { for (int i = 0; i < 5; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); } }
+
+        // A button pressed: it takes the focus, then its click.
+        static void Press(Form f, string sButton)
+        {
+            Button b = Field<Button>(f, sButton);
+            Assert.True(b.Enabled, sButton + " is disabled");
+            b.Focus();
+            b.PerformClick();
+            Pump();
+        }
+
+        static T Field<T>(Form f, string sName) where T : class
+        {
+            for (Type t = f.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo fi = t.GetField(sName, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+                if (fi != null) return (T)fi.GetValue(f);
+            }
+            throw new MissingFieldException(sName);
+        }
+
+        static void Type(Form f, string sBox, string sText)
+        {
+            Control c = Field<Control>(f, sBox);
+            c.Focus();
+            c.Text = sText;
+        }
+
+        // A row of the list clicked.
+        static void Pick(Form f, string sText)
+        {
+            DataGridView g = Field<DataGridView>(f, "grdList");
+            DataGridViewCell cell = g.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).First(c => c.Visible && c.Value + "" == sText);
+            g.CurrentCell = cell;
+            for (int i = 0; i < 4; i++) { Pump(); System.Threading.Thread.Sleep(100); }
+        }
+
+        [Fact]
+        public void ChartOfAccountsAddEditDelete()
+        {
+            Form f = Open("SUCHT");
+            Press(f, "btnNew");
+            Type(f, "txtDescription", "no code");
+            Press(f, "btnSave");
+            Assert.Contains(shown, m => m.Contains("Mandatory"));
+            Press(f, "btnUndo");
+
+            foreach (var a in new[] { new[] { "1000", "10", "Petty Cash" }, new[] { "1100", "90", "Bank DBS" } })
+            {
+                Press(f, "btnNew");
+                Type(f, "txtCode", a[0]);
+                Field<ComboBox>(f, "cboCategory").SetSelectedValue(a[1]);
+                Type(f, "txtDescription", a[2]);
+                if (a[1] == "90") Field<ComboBox>(f, "cboCurrency").SetSelectedValue("SGD");
+                Press(f, "btnSave");
+            }
+            Assert.Equal("SGD", Rows("SELECT sCurrencyCode FROM jalrabexChart WHERE sChartCode = '1100'").Rows[0][0]);
+            Assert.Equal(2, Rows("SELECT * FROM jalrabexCheque WHERE sChartCode IN ('1000', '1100') AND sCompanyCode = '" + AppSession.CompanyCode + "'").Rows.Count);
+
+            Pick(f, "1100");
+            Press(f, "btnEdit");
+            Type(f, "txtDescription", "Bank DBS current");
+            Press(f, "btnSave");
+            Assert.Equal("Bank DBS current", Rows("SELECT sChartDescription FROM jalrabexChart WHERE sChartCode = '1100'").Rows[0][0]);
+
+            Pick(f, "1100");
+            answers.Enqueue(DialogResult.Yes);
+            Press(f, "btnDelete");
+            Assert.Equal(0, Rows("SELECT * FROM jalrabexChart WHERE sChartCode = '1100'").Rows.Count);
+            Assert.Equal(0, Rows("SELECT * FROM jalrabexCheque WHERE sChartCode = '1100'").Rows.Count);
+        }
+
+        // An empty register (NoRecords) left the form read-only, so New never enabled Save.
+        [Fact]
+        public void FirstDocumentCodeOfAnEmptyRegister()
+        {
+            Form f = Open("SUCOD");
+            Press(f, "btnNew");
+            Type(f, "txtName", "TERMS");
+            Type(f, "txtCode", "Payment within 30 days");
+            Press(f, "btnSave");
+            Assert.Equal("Payment within 30 days", Rows("SELECT sCodeText FROM jalrabexCode WHERE sCodeName = 'TERMS'").Rows[0][0]);
+        }
+
+        [Fact]
+        public void ItemWithItsGroup()
+        {
+            Form g = Open("SUIGP");
+            Press(g, "btnNew");
+            Type(g, "txtCode", "SVC");
+            Type(g, "txtDescription", "Services");
+            Field<RadioButton>(g, "radService").Checked = true;
+            Press(g, "btnSave");
+            g.Close();
+            Pump();
+
+            Form f = Open("SUITM");
+            Press(f, "btnNew");
+            Type(f, "txtCode", "CONSULT");
+            Type(f, "txtDescription", "Consulting");
+            Field<ComboBox>(f, "cboGroup").SetSelectedValue("SVC");
+            Type(f, "txtUOM", "HR");
+            Type(f, "txtCost", "10");
+            Type(f, "txtPrice", "12.5");
+            Press(f, "btnSave");
+            Assert.Equal("Consulting", Rows("SELECT sItemDescription FROM jalrabexItem WHERE sItemCode = 'CONSULT'").Rows[0][0]);
+            DataRow dtl = Rows("SELECT sItemGroupCode, sItemDtlUOM, nItemDtlPrice FROM jalrabexItemDtl WHERE sItemCode = 'CONSULT' AND sCompanyCode = '" + AppSession.CompanyCode + "'").Rows[0];
+            Assert.Equal("SVC", dtl["sItemGroupCode"]);
+            Assert.Equal("HR", dtl["sItemDtlUOM"]);
+            Assert.Equal(12.5m, Convert.ToDecimal(dtl["nItemDtlPrice"]));
+        }
+
+        // The only running number of a document type cannot be deleted.
+        [Fact]
+        public void LastRunningNumberOfATypeStays()
+        {
+            Form f = Open("SURUN");
+            int before = Rows("SELECT * FROM jalrabexDocuNum").Rows.Count;
+            Pick(f, "CN");
+            answers.Enqueue(DialogResult.Yes);
+            Press(f, "btnDelete");
+            Assert.Contains(shown, m => m.Contains("at least one is need"));
+            Assert.Equal(before, Rows("SELECT * FROM jalrabexDocuNum").Rows.Count);
+        }
+    }
+}
