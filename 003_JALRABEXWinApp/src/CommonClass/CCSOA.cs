@@ -52,7 +52,7 @@ namespace JALRABEX.WinApp.CommonClass
             sQuery += Environment.NewLine + " SELECT doc.*,bp.sBPName FROM ( ";
             sQuery += Environment.NewLine + getStatementQuery01b(sFrom, sTo, sChart, sDebit, bZero, sBP, sPersonInCharge, iAddrType, false, "");
             sQuery += Environment.NewLine + " ) doc ";
-            sQuery += Environment.NewLine + " OUTER APPLY ( SELECT sbpname FROM ocacbp where sBPCode=doc.sBPCode) bp ";
+            sQuery += Environment.NewLine + " OUTER APPLY ( SELECT sbpname FROM jalrabexBP where sBPCode=doc.sBPCode) bp ";
             // Ordering by BP name, code and currency keeps each currency contiguous, which the
             // format cache in the loop relies on.
             sQuery += Environment.NewLine + "ORDER BY bp.sBPName, doc.sBPCode, doc.sCurrencyCode, dtGLDate, sDocuNum";
@@ -214,7 +214,7 @@ namespace JALRABEX.WinApp.CommonClass
                     // When bJob is off, both sides carry sJobCode '', so the join on job still
                     // matches.
                     sQuery1 += Environment.NewLine + " ON  doc.sBPCode= aging.BPCode and doc.sCurrencyCode= aging.CurrencyCode and doc.sJobCode= aging.JobCode ";
-                    sQuery1 += Environment.NewLine + " OUTER APPLY ( SELECT sbpname FROM ocacbp where sBPCode=doc.sBPCode) bp ";       
+                    sQuery1 += Environment.NewLine + " OUTER APPLY ( SELECT sbpname FROM jalrabexBP where sBPCode=doc.sBPCode) bp ";       
                     sQuery1 += Environment.NewLine + "ORDER BY bp.sBPName, doc.sBPCode, doc.sCurrencyCode, dtGLDate, sDocuNum";
                     DataTable dt1 = JALRABEXUtility.getDataTable(sQuery1);
                     dsResult = getSOADetail1(dt1, dtTo, iAddrType);
