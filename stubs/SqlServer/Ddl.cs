@@ -27,11 +27,26 @@ namespace SqlServerStandIn
             {
                 if (create) { CreateDatabase(t[i + 1].Text); return; }
                 if (t[0].Is("DROP")) { foreach (var (a, _) in Split(t, i + 1, t.Count)) DropDatabase(t[a].Text); return; }
-                throw new Fail(5069, "ALTER DATABASE has no meaning for the SQL Server stand-in on PostgreSQL.");
+                int set = i + 2;
+                if (set + 1 < t.Count && t[set].Is("SET") && t[set + 1].IsAny("SINGLE_USER", "MULTI_USER"))
+                {
+                    UserAccess(t[i + 1].Is("CURRENT") ? Db : t[i + 1].Text, t[set + 1].Is("SINGLE_USER"), t, set + 2);
+                    return;
+                }
+                throw new Fail(5069, "ALTER DATABASE (other than SET SINGLE_USER/MULTI_USER) has no meaning for the SQL Server stand-in on PostgreSQL.");
             }
             if (what == "TABLE" && create) sql = CreateTable(t, i + 1, tr, comments);
             else if (what == "TABLE" && alter) sql = AlterTable(t, i + 1, tr, comments);
             else if (create && (what == "INDEX" || what == "UNIQUE" || what == "CLUSTERED" || what == "NONCLUSTERED")) sql = CreateIndex(t, tr);
+            else if (alter && what == "INDEX")
+            {
+                // ALTER INDEX ALL|ix ON t REBUILD|REORGANIZE: PostgreSQL rebuilds indexes with REINDEX
+                int j = Find(t, i, "ON") + 1;
+                var table = j > 0 ? NameAt(t, ref j) : null;
+                if (table == null || j >= t.Count || !t[j].IsAny("REBUILD", "REORGANIZE"))
+                    throw new Fail(102, "This ALTER INDEX is not available in the SQL Server stand-in on PostgreSQL (REBUILD and REORGANIZE are).");
+                sql = t[i + 1].Is("ALL") ? "REINDEX TABLE " + tr.Chain(table) : "REINDEX INDEX " + Tr.Id(t[i + 1].Text);
+            }
             else if ((create || alter) && what == "VIEW")
             {
                 int j = i + 1;

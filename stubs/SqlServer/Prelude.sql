@@ -1,6 +1,6 @@
 -- Stand-in for Microsoft SQL Server: the T-SQL functions, operators and system views that
 -- stubs/SqlServer needs in each PostgreSQL database. The listener runs this script in template1
--- (so new databases carry it) and in any database whose sys.prelude_version() differs.
+-- (so new databases carry it) and in any database whose sys.prelude_version() is older.
 CREATE EXTENSION IF NOT EXISTS citext;
 CREATE SCHEMA IF NOT EXISTS sys;
 SET search_path = public, sys;
@@ -105,6 +105,14 @@ CREATE OR REPLACE FUNCTION sys.to_datetime(text, integer) RETURNS timestamp LANG
   SELECT CASE WHEN $2 IN (3, 103, 4, 104, 5, 105) THEN to_timestamp($1, 'DD/MM/YYYY HH24:MI:SS')::timestamp
     WHEN $2 IN (1, 101, 10, 110) THEN to_timestamp($1, 'MM/DD/YYYY HH24:MI:SS')::timestamp
     ELSE $1::timestamp END $f$;
+-- '' is 1900-01-01 as a datetime: the translator sends a '' value of INSERT/UPDATE as text, which this cast takes.
+CREATE OR REPLACE FUNCTION sys.text_datetime(text) RETURNS timestamp LANGUAGE sql STABLE AS
+  $f$SELECT CASE WHEN trim($1) = '' THEN timestamp '1900-01-01' ELSE timestamp_in(textout($1), 0, -1) END$f$;
+DO $$ BEGIN
+  IF NOT EXISTS (SELECT 1 FROM pg_cast WHERE castsource = 'text'::regtype AND casttarget = 'timestamp'::regtype) THEN
+    CREATE CAST (text AS timestamp) WITH FUNCTION sys.text_datetime(text) AS ASSIGNMENT;
+  END IF;
+END $$;
 -- CAST/CONVERT to an integer type cuts the fraction off.
 CREATE OR REPLACE FUNCTION sys.tsql_int(numeric) RETURNS bigint LANGUAGE sql IMMUTABLE AS 'SELECT trunc($1)::bigint';
 CREATE OR REPLACE FUNCTION sys.tsql_int(double precision) RETURNS bigint LANGUAGE sql IMMUTABLE AS 'SELECT trunc($1)::bigint';
@@ -125,6 +133,8 @@ CREATE OR REPLACE FUNCTION sys.str(double precision, integer DEFAULT 10, integer
 CREATE OR REPLACE FUNCTION sys.isnumeric(text) RETURNS integer LANGUAGE sql IMMUTABLE AS $f$SELECT CASE WHEN $1 ~ '^\s*[-+]?(\d+\.?\d*|\.\d+)\s*$' THEN 1 ELSE 0 END$f$;
 CREATE OR REPLACE FUNCTION sys.round(double precision, integer) RETURNS double precision LANGUAGE sql IMMUTABLE AS 'SELECT round($1::numeric, $2)::double precision';
 CREATE OR REPLACE FUNCTION sys.round(numeric, integer, integer) RETURNS numeric LANGUAGE sql IMMUTABLE AS 'SELECT CASE WHEN $3 = 0 THEN round($1, $2) ELSE trunc($1, $2) END';
+CREATE OR REPLACE FUNCTION sys.quotename(text, text DEFAULT '[') RETURNS text LANGUAGE sql IMMUTABLE AS $f$
+  SELECT CASE WHEN $2 IN ('[', ']') THEN '[' || replace($1, ']', ']]') || ']' WHEN $2 IN ('"', '''') THEN $2 || replace($1, $2, $2 || $2) || $2 END $f$;
 CREATE OR REPLACE FUNCTION sys.square(double precision) RETURNS double precision LANGUAGE sql IMMUTABLE AS 'SELECT $1 * $1';
 CREATE OR REPLACE FUNCTION sys.newid() RETURNS uuid LANGUAGE sql VOLATILE AS 'SELECT gen_random_uuid()';
 CREATE OR REPLACE FUNCTION sys.scope_identity() RETURNS numeric LANGUAGE plpgsql VOLATILE AS $f$
@@ -169,10 +179,11 @@ CREATE OR REPLACE FUNCTION sys.serverproperty(text) RETURNS text LANGUAGE sql ST
   SELECT CASE lower($1) WHEN 'engineedition' THEN '3' WHEN 'productversion' THEN current_setting('server_version')
     WHEN 'edition' THEN 'PostgreSQL ' || current_setting('server_version') WHEN 'collation' THEN 'Latin1_General_CI_AS'
     WHEN 'servername' THEN 'localhost' WHEN 'machinename' THEN 'localhost' WHEN 'isintegratedsecurityonly' THEN '0'
+    WHEN 'instancedefaultdatapath' THEN current_setting('data_directory') || '/'
     ELSE NULL END $f$;
 CREATE OR REPLACE FUNCTION sys.databasepropertyex(text, text) RETURNS text LANGUAGE sql STABLE AS $f$
   SELECT CASE lower($2) WHEN 'collation' THEN 'Latin1_General_CI_AS' WHEN 'status' THEN 'ONLINE'
-    WHEN 'recovery' THEN 'SIMPLE' WHEN 'updateability' THEN 'READ_WRITE' WHEN 'useraccess' THEN 'MULTI_USER' ELSE NULL END
+    WHEN 'recovery' THEN 'SIMPLE' WHEN 'updateability' THEN 'READ_WRITE' WHEN 'useraccess' THEN CASE WHEN datallowconn THEN 'MULTI_USER' ELSE 'SINGLE_USER' END ELSE NULL END
   FROM pg_database WHERE datname = lower($1) $f$;
 -- application_name of a stand-in session is "tds|host|login|program".
 CREATE OR REPLACE FUNCTION sys.kill(integer) RETURNS void LANGUAGE plpgsql AS $f$
@@ -290,4 +301,4 @@ CREATE OR REPLACE VIEW sys.information_schema_columns AS
   FROM pg_attribute a JOIN pg_class c ON c.oid = a.attrelid LEFT JOIN pg_attrdef d ON d.adrelid = a.attrelid AND d.adnum = a.attnum
   WHERE a.attnum > 0 AND NOT a.attisdropped AND c.relnamespace = 'public'::regnamespace AND c.relkind IN ('r', 'v', 'p');
 
-CREATE OR REPLACE FUNCTION sys.prelude_version() RETURNS integer LANGUAGE sql IMMUTABLE AS 'SELECT 2';
+CREATE OR REPLACE FUNCTION sys.prelude_version() RETURNS integer LANGUAGE sql IMMUTABLE AS 'SELECT 4';

@@ -43,13 +43,18 @@ namespace SqlServerStandIn
             {
                 Database = n, Pooling = false, SearchPath = "public,sys", IncludeErrorDetail = true, CommandTimeout = 0, Enlist = false
             }.ConnectionString));
-            var c = ds.OpenConnection();
+            NpgsqlConnection c;
+            try { c = ds.OpenConnection(); }
+            catch (PostgresException e) when (e.SqlState == "55000")   // ALLOW_CONNECTIONS false: SET SINGLE_USER
+            {
+                throw new SessionError(924, "Database '" + db + "' is already open and can only have one user at a time.");
+            }
             if (!ready.ContainsKey(name))
             {
                 int v = 0;
                 try { using var q = new NpgsqlCommand("SELECT sys.prelude_version()", c); v = Convert.ToInt32(q.ExecuteScalar()); }
                 catch (PostgresException) { }
-                if (v != preludeVersion)
+                if (v < preludeVersion)   // an older build beside this one leaves a newer prelude alone
                 {
                     using var l = new NpgsqlCommand("SELECT pg_advisory_lock(7337)", c); l.ExecuteNonQuery();
                     try { using var p = new NpgsqlCommand(prelude, c); p.ExecuteNonQuery(); }
@@ -65,6 +70,12 @@ namespace SqlServerStandIn
                 a.ExecuteNonQuery();
             }
             return c;
+        }
+
+        /// <summary>A database restored anew: its tables have new oids.</summary>
+        public void Forget(string db)
+        {
+            foreach (var k in ColumnNames.Keys) if (k.Item1 == db) ColumnNames.TryRemove(k, out _);
         }
 
         /// <summary>Prelude in template1 and master; msdb keeps the history of BACKUP DATABASE.</summary>
@@ -299,7 +310,7 @@ namespace SqlServerStandIn
             var p = new NpgsqlParameter { Value = v ?? DBNull.Value };
             switch (v)
             {
-                case string _: p.NpgsqlDbType = NpgsqlDbType.Unknown; break;
+                case string s: p.NpgsqlDbType = s == "" ? NpgsqlDbType.Text : NpgsqlDbType.Unknown; break;   // '' as text: see Empty
                 case int _: p.NpgsqlDbType = NpgsqlDbType.Integer; break;
                 case short _: p.NpgsqlDbType = NpgsqlDbType.Smallint; break;
                 case byte b: p.NpgsqlDbType = NpgsqlDbType.Smallint; p.Value = (short)b; break;
@@ -633,6 +644,7 @@ namespace SqlServerStandIn
             if (side.Remove(name, out var c)) { sideInTx.Remove(name); c.Dispose(); }
             try { Plain(main, "DROP DATABASE " + Tr.Id(Server.PgName(name))); }
             catch (PostgresException e) { throw Map(e, main, "DROP"); }
+            srv.Forget(Server.PgName(name));
             Sink.Done(0, 0xC6, 0);
         }
 
@@ -643,13 +655,8 @@ namespace SqlServerStandIn
             if (path.Contains('\\') || string.IsNullOrEmpty(dir) || !Directory.Exists(dir))
                 throw new Fail(3201, "Cannot open backup device '" + path + "'. Operating system error 3(The system cannot find the path specified.).");
             var started = DateTime.Now;
-            var b = new NpgsqlConnectionStringBuilder(srv.Pg);
-            var psi = new ProcessStartInfo("pg_dump") { RedirectStandardError = true, UseShellExecute = false };
-            foreach (var a in new[] { "-h", b.Host, "-p", b.Port.ToString(), "-U", b.Username ?? "postgres", "-Fc", "-f", path, Server.PgName(db) }) psi.ArgumentList.Add(a);
-            using var p = Process.Start(psi);
-            string err = p.StandardError.ReadToEnd();
-            p.WaitForExit();
-            if (p.ExitCode != 0) throw new Fail(3013, "BACKUP DATABASE is terminating abnormally. " + err.Trim());
+            var (code, _, err) = Tool("pg_dump", true, "-Fc", "-f", path, Server.PgName(db));
+            if (code != 0) throw new Fail(3013, "BACKUP DATABASE is terminating abnormally. " + err.Trim());
             using (var h = srv.Open("msdb", null))
             using (var q = new NpgsqlCommand(@"WITH n AS (SELECT nextval('backup_seq')::int AS id),
                 s AS (INSERT INTO backupset SELECT id, id, $1, $2, localtimestamp(3), $3, 'D' FROM n)
@@ -661,6 +668,157 @@ namespace SqlServerStandIn
             }
             Sink.Info("BACKUP DATABASE successfully processed (PostgreSQL pg_dump of " + Server.PgName(db) + " into " + path + ").");
             Sink.Done(0, 0, 0);
+        }
+
+        /// <summary>Runs a PostgreSQL client program (with the server's address when `connect`): exit code, output, errors.</summary>
+        (int code, string output, string error) Tool(string name, bool connect, params string[] args)
+        {
+            var b = new NpgsqlConnectionStringBuilder(srv.Pg);
+            var psi = new ProcessStartInfo(name) { RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false };
+            if (connect) foreach (var a in new[] { "-h", b.Host, "-p", b.Port.ToString(), "-U", b.Username ?? "postgres" }) psi.ArgumentList.Add(a);
+            foreach (var a in args) psi.ArgumentList.Add(a);
+            using var p = Process.Start(psi);
+            var output = p.StandardOutput.ReadToEndAsync();
+            string err = p.StandardError.ReadToEnd();
+            p.WaitForExit();
+            return (p.ExitCode, output.Result, err);
+        }
+
+        /// <summary>The database a BACKUP DATABASE file (a pg_dump archive) was made from, as pg_restore -l lists it.</summary>
+        string ArchiveDb(string path, string verb)
+        {
+            if (!File.Exists(path)) throw new Fail(3201, "Cannot open backup device '" + path + "'. Operating system error 2(The system cannot find the file specified.).");
+            var (code, output, err) = Tool("pg_restore", false, "-l", path);
+            var m = Regex.Match(output, @"^;\s+dbname: (.*)$", RegexOptions.Multiline);
+            if (code != 0 || !m.Success)
+                throw new Fail(3241, "The media family on device '" + path + "' is incorrectly formed. SQL Server cannot process this media family. " + verb + " is terminating abnormally. " + err.Trim());
+            return m.Groups[1].Value.Trim();
+        }
+
+        /// <summary>RESTORE FILELISTONLY: a pg_dump archive holds one database, kept in PostgreSQL's own files (no log file).</summary>
+        void FileList(string path)
+        {
+            string db = ArchiveDb(path, "RESTORE FILELIST");
+            Sink.Rows(new[] { new Col { Name = "LogicalName", Type = typeof(string) }, new Col { Name = "Type", Type = typeof(string) } },
+                new List<object[]> { new object[] { db, "D" } });
+            Sink.Done(TdsWriter.DoneCount, 0xC1, 1);
+        }
+
+        /// <summary>RESTORE DATABASE: pg_restore of the archive into a new database, which then takes the place of the old one.</summary>
+        void Restore(string name, string path, bool replace, List<string> moves)
+        {
+            if (tranCount > 0) throw new Fail(3021, "Cannot perform a backup or restore operation within a transaction.");
+            string from = ArchiveDb(path, "RESTORE DATABASE"), pg = Server.PgName(name);
+            foreach (var l in moves)
+                if (!l.Equals(from, StringComparison.OrdinalIgnoreCase))
+                    throw new Fail(3234, "Logical file '" + l + "' is not part of database '" + name + "'. Use RESTORE FILELISTONLY to list the logical file names.");
+            if (pg is "postgres" or "template0" or "template1") throw new Fail(3108, "To restore the master database, the server must be running in single-user mode.");
+            bool exists = Scalar("SELECT datname FROM pg_database WHERE datname = $1", pg) != null;
+            if (exists && !replace && from != pg)
+                throw new Fail(3154, "The backup set holds a backup of a database other than the existing '" + name + "' database. RESTORE DATABASE is terminating abnormally.");
+            if (exists && Server.PgName(Db) == pg)
+                throw new Fail(3102, "RESTORE cannot process database '" + name + "' because it is in use by this session. RESTORE DATABASE is terminating abnormally.");
+            if (side.Remove(name, out var c)) { sideInTx.Remove(name); c.Dispose(); }
+            string tmp = Tr.Id((pg.Length > 50 ? pg.Substring(0, 50) : pg) + "__restoring");
+            Plain(main, "DROP DATABASE IF EXISTS " + tmp);
+            Plain(main, "CREATE DATABASE " + tmp);   // from template1, which carries the prelude; the archive's sys schema stays out
+            var (code, _, err) = Tool("pg_restore", true, "-d", tmp.Trim('"'), "-n", "public", "--no-owner", "-1", path);
+            try
+            {
+                if (code != 0) throw new Fail(3013, "RESTORE DATABASE is terminating abnormally. " + err.Trim());
+                if (exists) Plain(main, "DROP DATABASE " + Tr.Id(pg));
+            }
+            catch (Exception e) when (e is Fail || e is PostgresException)
+            {
+                Plain(main, "DROP DATABASE IF EXISTS " + tmp);
+                if (e is PostgresException p && p.SqlState == "55006")
+                    throw new Fail(3101, "Exclusive access could not be obtained because the database is in use. RESTORE DATABASE is terminating abnormally.");
+                throw e is Fail f ? f : Map((PostgresException)e, main, "DROP");
+            }
+            Plain(main, "ALTER DATABASE " + tmp + " RENAME TO " + Tr.Id(pg));
+            Plain(main, "COMMENT ON DATABASE " + Tr.Id(pg) + " IS " + Tr.Lit(name));
+            srv.Forget(pg);
+            Sink.Info("RESTORE DATABASE successfully processed (PostgreSQL pg_restore of " + path + " into " + pg + "; PostgreSQL places the files itself, MOVE names no place).");
+            Sink.Done(0, 0, 0);
+        }
+
+        object Scalar(string sql, object v)
+        {
+            using var q = new NpgsqlCommand(sql, main);
+            q.Parameters.Add(new NpgsqlParameter { Value = v });
+            return q.ExecuteScalar();
+        }
+
+        /// <summary>ALTER DATABASE x SET SINGLE_USER [WITH ROLLBACK IMMEDIATE | AFTER n | WITH NO_WAIT] / MULTI_USER:
+        /// PostgreSQL's ALLOW_CONNECTIONS; the other sessions in it are ended, waited for, or refused as T-SQL says.</summary>
+        void UserAccess(string db, bool single, List<Tok> t, int w)
+        {
+            if (tranCount > 0) throw new Fail(226, "ALTER DATABASE statement not allowed within multi-statement transaction.");
+            string pg = Server.PgName(db), mode = single ? "SINGLE_USER" : "MULTI_USER";
+            if (pg is "postgres" or "template0" or "template1") throw new Fail(5058, "Option '" + mode + "' cannot be set in database '" + db + "'.");
+            if (!(Scalar("SELECT datallowconn FROM pg_database WHERE datname = $1", pg) is bool was))
+                throw new Fail(5011, "User does not have permission to alter database '" + db + "', the database does not exist, or the database is not in a state that allows access checks.");
+            if (side.Remove(db, out var c)) { sideInTx.Remove(db); c.Dispose(); }
+            Plain(main, "ALTER DATABASE " + Tr.Id(pg) + " ALLOW_CONNECTIONS " + !single);
+            bool rollback = w + 1 < t.Count && t[w].Is("WITH") && t[w + 1].Is("ROLLBACK"), noWait = w + 1 < t.Count && t[w + 1].Is("NO_WAIT");
+            var until = DateTime.Now.AddSeconds(rollback && w + 3 < t.Count && t[w + 2].Is("AFTER") ? int.Parse(t[w + 3].Text) : 0);
+            const string others = "FROM pg_stat_activity WHERE datname = $1 AND pid <> pg_backend_pid() AND backend_type = 'client backend'";
+            while (single && Convert.ToInt32(Scalar("SELECT count(*) " + others, pg)) > 0)
+            {
+                if (rollback && DateTime.Now >= until) Scalar("SELECT count(pg_terminate_backend(pid)) " + others, pg);
+                else if (noWait || Attention)
+                {
+                    Plain(main, "ALTER DATABASE " + Tr.Id(pg) + " ALLOW_CONNECTIONS " + was);
+                    if (Attention) throw new Abort();
+                    throw new Fail(5070, "Database state cannot be changed while other users are using the database '" + db + "'");
+                }
+                Thread.Sleep(100);
+            }
+            Sink.Done(0, 0, 0);
+        }
+
+        /// <summary>xp_dirtree / xp_subdirs / xp_create_subdir on the file system of this machine, the server's.</summary>
+        void Files(string proc, object[] a)
+        {
+            string path = a.Length > 0 ? Convert.ToString(a[0]) : "";
+            if (proc == "xp_create_subdir")
+            {
+                try
+                {
+                    if (!Path.IsPathRooted(path) || path.Contains('\\')) throw new DirectoryNotFoundException();
+                    Directory.CreateDirectory(path);
+                }
+                catch (Exception e) when (e is IOException || e is UnauthorizedAccessException)
+                {
+                    throw new Fail(22048, "xp_create_subdir() returned error 3, 'The system cannot find the path specified.' (" + path + ")");
+                }
+                Sink.Done(0, 0, 0);
+                return;
+            }
+            bool sub = proc == "xp_subdirs", files = !sub && a.Length > 2 && Convert.ToInt32(a[2]) != 0;
+            int depth = sub ? 1 : a.Length > 1 ? Convert.ToInt32(a[1]) : 0;
+            if (sub && !Directory.Exists(path)) throw new Fail(22048, "xp_subdirs could not access '" + path + "': the system cannot find the path specified.");
+            var rows = new List<object[]>();
+            void Walk(string dir, int level)
+            {
+                List<string> entries;
+                try { entries = Directory.EnumerateFileSystemEntries(dir).OrderBy(x => x, StringComparer.OrdinalIgnoreCase).ToList(); }
+                catch (Exception e) when (e is IOException || e is UnauthorizedAccessException) { return; }
+                foreach (var e in entries)
+                {
+                    bool isDir = Directory.Exists(e);
+                    if (!isDir && !files) continue;
+                    string n = Path.GetFileName(e);
+                    rows.Add(sub ? new object[] { n } : files ? new object[] { n, level, isDir ? 0 : 1 } : new object[] { n, level });
+                    if (isDir && (depth <= 0 || level < depth) && new DirectoryInfo(e).LinkTarget == null) Walk(e, level + 1);
+                }
+            }
+            if (Directory.Exists(path)) Walk(path, 1);
+            var cols = new List<Col> { new Col { Name = "subdirectory", Type = typeof(string) } };
+            if (!sub) cols.Add(new Col { Name = "depth", Type = typeof(int) });
+            if (files) cols.Add(new Col { Name = "file", Type = typeof(int) });
+            Sink.Rows(cols.ToArray(), rows);
+            Sink.Done(TdsWriter.DoneCount, 0xC1, rows.Count);
         }
     }
 }

@@ -123,7 +123,29 @@ namespace SqlServerStandIn
                         int to = Find(t, 2, "TO"), eq = to + 2;
                         if (to < 0 || !t[to + 1].Is("DISK") || !t[eq].Op("=")) break;
                         int end = eq + 1; while (end < t.Count && !t[end].Is("WITH") && !t[end].Op(",")) end++;
-                        Backup(t[2].Text, Convert.ToString(Eval(t.GetRange(eq + 1, end - eq - 1), sc)));
+                        Backup(NameOrVar(t[2], sc), Convert.ToString(Eval(t.GetRange(eq + 1, end - eq - 1), sc)));
+                        return;
+                    }
+                case "RESTORE":
+                    {
+                        // RESTORE FILELISTONLY | DATABASE x FROM DISK = file [WITH REPLACE, MOVE l TO p, ..]
+                        int from = Find(t, 1, "FROM"), eq = from + 2;
+                        if (!t[1].IsAny("DATABASE", "FILELISTONLY") || from < 0 || !t[from + 1].Is("DISK") || !t[eq].Op("=")) break;
+                        int end = eq + 1; while (end < t.Count && !t[end].Is("WITH") && !t[end].Op(",")) end++;
+                        string path = Convert.ToString(Eval(t.GetRange(eq + 1, end - eq - 1), sc));
+                        if (t[1].Is("FILELISTONLY")) { FileList(path); return; }
+                        bool replace = false;
+                        var moves = new List<string>();
+                        int with = Find(t, end, "WITH");
+                        if (with > 0)
+                            foreach (var (a, _) in Split(t, with + 1, t.Count))
+                            {
+                                if (t[a].Is("REPLACE")) replace = true;
+                                else if (t[a].Is("MOVE")) { int to = Find(t, a, "TO"); moves.Add(Convert.ToString(Eval(t.GetRange(a + 1, to - a - 1), sc))); }
+                                else if (t[a].IsAny("NORECOVERY", "STANDBY"))
+                                    throw new Fail(3013, "RESTORE DATABASE WITH " + t[a].Text.ToUpperInvariant() + " has no meaning for the SQL Server stand-in: PostgreSQL restores a dump in one go.");
+                            }
+                        Restore(NameOrVar(t[2], sc), path, replace, moves);
                         return;
                     }
                 case "SELECT":
@@ -134,7 +156,7 @@ namespace SqlServerStandIn
                 case "UPDATE": Query(t, sc, 0xC5); return;
                 case "DELETE": Query(t, sc, 0xC4); return;
                 case "CREATE": case "ALTER": case "DROP": Ddl(t, sc); return;
-                case "RESTORE": case "DBCC": case "GRANT": case "REVOKE": case "DENY": case "RECONFIGURE": case "GOTO": case "MERGE":
+                case "DBCC": case "GRANT": case "REVOKE": case "DENY": case "RECONFIGURE": case "GOTO": case "MERGE":
                     break;
                 default:
                     if (top && h.IsName) { ExecProc(t, 0, sc); return; }
@@ -342,9 +364,19 @@ namespace SqlServerStandIn
                 case "sp_who": case "sp_who2":
                     Query(Lexer.Lex("SELECT * FROM sys.sp_who()"), sc, 0xC1);
                     return;
+                case "sp_updatestats":
+                    Capture("ANALYZE", new List<NpgsqlParameter>(), NewTr(sc, new List<NpgsqlParameter>()));
+                    Sink.Info("Statistics for all tables have been updated (PostgreSQL ANALYZE).");
+                    Sink.Done(0, 0, 0);
+                    return;
+                case "xp_dirtree": case "xp_subdirs": case "xp_create_subdir":
+                    Files(proc, args.Select(r => Eval(t.GetRange(r.a, r.b - r.a), sc)).ToArray());
+                    return;
             }
             throw new Fail(2812, "Could not find stored procedure '" + string.Join(".", name.Select(x => x.Text)) + "'.");
         }
+
+        string NameOrVar(Tok k, Scope sc) => k.Kind == K.Var ? Convert.ToString(Eval(new List<Tok> { k }, sc)) : k.Text;
 
         void RunNested(string sql, Scope sc)
         {
@@ -366,7 +398,20 @@ namespace SqlServerStandIn
                 t.RemoveRange(ex, t.Count - ex);
                 t.AddRange(Lexer.Lex("SELECT * FROM sys.sp_who()"));
             }
+            int v = Find(t, 2, "VALUES") + 1;
+            while (v > 0 && v < t.Count && t[v].Op("("))
+            {
+                int c = Close(t, v);
+                foreach (var (a, b) in Split(t, v + 1, c)) Empty(t, a, b);
+                v = c + 2 < t.Count && t[c + 1].Op(",") ? c + 2 : -1;
+            }
             return t;
+        }
+
+        /// <summary>A value '' goes in as text, so a datetime column takes it as 1900-01-01 as in SQL Server (the prelude's text cast).</summary>
+        static void Empty(List<Tok> t, int a, int b)
+        {
+            if (b == a + 1 && t[a].Kind == K.Str && t[a].Text == "") t[a] = new Tok(K.Str, "") { AsText = true };
         }
 
         void Query(List<Tok> t, Scope sc, ushort curCmd)
@@ -459,6 +504,7 @@ namespace SqlServerStandIn
             var sets = Split(t, set + 1, setEnd).Select(r =>
             {
                 int eq = r.a; while (eq < r.b && !t[eq].Op("=")) eq++;
+                Empty(t, eq + 1, r.b);
                 return tr.Emit(new List<Tok> { t[eq - 1] }, 0, 1) + " = " + tr.Emit(t, eq + 1, r.b);
             });
             string table = tr.Emit(target, 0, target.Count), alias = null;

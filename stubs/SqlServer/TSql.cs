@@ -12,7 +12,7 @@ namespace SqlServerStandIn
 
     sealed class Tok
     {
-        public K Kind; public string Text; public bool Uni;
+        public K Kind; public string Text; public bool Uni, AsText;
         public Tok(K k, string t) { Kind = k; Text = t; }
         public bool Is(string w) => Kind == K.Word && string.Equals(Text, w, StringComparison.OrdinalIgnoreCase);
         public bool IsAny(params string[] ws) => Kind == K.Word && ws.Any(x => string.Equals(Text, x, StringComparison.OrdinalIgnoreCase));
@@ -298,6 +298,8 @@ namespace SqlServerStandIn
                     return !head.IsAny("GRANT", "REVOKE", "DENY");
                 case "OPEN": case "CLOSE":
                     return !head.Is("BACKUP");
+                case "ROLLBACK":
+                    return !prev.Is("WITH") && !head.IsAny("GRANT", "REVOKE", "DENY");   // ALTER DATABASE .. WITH ROLLBACK IMMEDIATE
                 default:
                     return !head.IsAny("GRANT", "REVOKE", "DENY");
             }
@@ -424,7 +426,7 @@ namespace SqlServerStandIn
                 switch (k.Kind)
                 {
                     case K.Str:
-                        o.Add(i > a && t[i - 1].Is("AS") ? Alias(k) : Lit(k.Text)); i++; continue;
+                        o.Add(i > a && t[i - 1].Is("AS") ? Alias(k) : Lit(k.Text) + (k.AsText ? "::text" : "")); i++; continue;
                     case K.Num: o.Add(k.Text); i++; continue;
                     case K.Bin: o.Add("'\\x" + k.Text + "'::bytea"); i++; continue;
                     case K.Var: o.Add(k.Text.StartsWith("@@") ? (SysVar(k.Text.ToUpperInvariant()) ?? throw new SessionError(137, "The variable " + k.Text + " is not available in the SQL Server stand-in.")) : Var(k.Text)); i++; continue;
@@ -517,7 +519,7 @@ namespace SqlServerStandIn
             {
                 case "CAST": case "TRY_CAST": case "CONVERT": case "TRY_CONVERT": case "DATEADD": case "DATEDIFF": case "DATEPART":
                 case "DATENAME": case "YEAR": case "MONTH": case "DAY": case "IIF": case "CHAR": case "NCHAR": case "LOG": case "LOG10":
-                case "ATN2": case "RAND": case "COUNT_BIG": case "EOMONTH": case "ISNULL":
+                case "ATN2": case "RAND": case "COUNT": case "COUNT_BIG": case "EOMONTH": case "ISNULL":
                     close = Close(t, open);
                     break;
                 default:
@@ -562,6 +564,14 @@ namespace SqlServerStandIn
                 case "ATN2": r = "atan2(" + A(0) + ", " + A(1) + ")"; break;
                 case "RAND": r = "random()"; break;
                 case "COUNT_BIG": r = "count(" + Emit(t, open + 1, close) + ")"; break;
+                case "COUNT":
+                    {
+                        // SQL Server's COUNT is an int (PostgreSQL's a bigint); a window's OVER (..) goes inside the cast
+                        int end = close + 1 < b && t[close + 1].Is("OVER") && close + 2 < b && t[close + 2].Op("(") ? Close(t, close + 2) : close;
+                        r = "(count(" + Emit(t, open + 1, close) + ")" + (end > close ? " " + Emit(t, close + 1, end + 1) : "") + ")::integer";
+                        close = end;
+                        break;
+                    }
                 case "ISNULL": r = "sys.isnull(" + A(0) + ", " + A(1) + ")"; break;
                 default: return null;
             }
