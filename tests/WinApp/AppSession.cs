@@ -34,6 +34,7 @@ namespace JALRABEX.Tests.WinApp
         /// <summary>Creates database <paramref name="db"/> anew from the schema script.</summary>
         public static string LoadDatabase(string db)
         {
+            if (CurrentAccess.cnPublic != null) CurrentAccess.cnPublic.Dispose();
             string cs = StandIn.NewDatabase(db);
             string sql = File.ReadAllText(Path.Combine(RepoRoot(), "003_JALRABEXWinApp", "Database", "JALRABEX.sql"));
             using (var cn = new SqlConnection(cs))
@@ -139,15 +140,39 @@ namespace JALRABEX.Tests.WinApp
             return cs;
         }
 
-        public static T Ctl<T>(object form, string sName) where T : class
+        /// <summary>
+        /// The main window as the start-up leaves it (frmMain shown, its Form_Load, the start-up, detached) with
+        /// the side menu frmMenu docked left as DisplayMenu makes it (its Load loads the user rights).
+        /// </summary>
+        public static frmMain MainWindow()
         {
-            return (T)form.GetType().GetField(sName, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+            if (CurrentApp.fMain != null && !CurrentApp.fMain.IsDisposed) CurrentApp.fMain.Dispose();
+            frmMain f = new frmMain();
+            f.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), f, "Form_Load");
+            CurrentApp.fMain = f;
+            f.Show();
+            frmMenu m = new frmMenu();
+            m.MdiParent = f;
+            m.Dock = DockStyle.Left;
+            m.Show();
+            CurrentApp.fMenu = m;
+            return f;
         }
 
-        /// <summary>Calls a form's (private) method or handler; inner exceptions are rethrown as they are.</summary>
+        public static T Ctl<T>(object form, string sName) where T : class
+        {
+            FieldInfo fi = null;
+            for (Type t = form.GetType(); fi == null && t != null; t = t.BaseType)
+                fi = t.GetField(sName, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+            return (T)fi.GetValue(form);
+        }
+
+        /// <summary>Calls a form's (private, also inherited) method or handler; inner exceptions are rethrown as they are.</summary>
         public static object Call(object target, string sMethod, params object[] args)
         {
-            MethodInfo m = target.GetType().GetMethod(sMethod, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public);
+            MethodInfo m = null;
+            for (Type t = target.GetType(); m == null && t != null; t = t.BaseType)
+                m = t.GetMethod(sMethod, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
             try { return m.Invoke(target, args); }
             catch (TargetInvocationException ex) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw(); throw; }
         }
