@@ -170,12 +170,58 @@ namespace JALRABEX.Tests.Sales
         {
             Start();
             decimal before = Num("SELECT COUNT(*) FROM jalrabexIV");
+            decimal qty = Num("SELECT nStockQty FROM jalrabexStock WHERE sItemCode = 'WIDGET' AND sWarehouseCode = 'WH1'");
             List<string> msgs;
             using (var f = NewDocument<frmIV>("C001", "WIDGET", 1000m))
                 msgs = Save(f);
             Assert.Contains(msgs, m => m.StartsWith("Stock Quantity lesser than Zero: WIDGET"));
             Assert.Equal(before, Num("SELECT COUNT(*) FROM jalrabexIV"));
-            Assert.Equal(100m, Num("SELECT nStockQty FROM jalrabexStock WHERE sItemCode = 'WIDGET' AND sWarehouseCode = 'WH1'"));
+            Assert.Equal(qty, Num("SELECT nStockQty FROM jalrabexStock WHERE sItemCode = 'WIDGET' AND sWarehouseCode = 'WH1'"));
+        }
+
+        [Fact]
+        public void InvoicePostsDebtorsSalesAndCostAndTakesTheStock()
+        {
+            Start();
+            decimal qty = Num("SELECT nStockQty FROM jalrabexStock WHERE sItemCode = 'WIDGET' AND sWarehouseCode = 'WH1'");
+            using (var f = NewDocument<frmIV>("C002", "WIDGET", 2m))
+                Assert.Empty(Save(f));
+            string num = Q("SELECT sIVNum FROM jalrabexIV ORDER BY iIV_id DESC").Rows[0][0].ToString();
+            DataTable gl = Q("SELECT sChartCode, isGLDebit, nGLAAmt FROM jalrabexGL WHERE sDocuType = 'IV' AND sDocuNum = '" + num + "' ORDER BY sChartCode");
+            Assert.Equal(new[] { "1100:True:20", "1200:False:8", "4000:False:20", "5000:True:8" },
+                gl.Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1] + ":" + JALRABEXConvert.ToDecimal(r[2]).ToString("0.##")).ToArray());
+            Assert.Equal(4m, Num("SELECT COUNT(*) FROM jalrabexGLSummary WHERE sDocuType = 'IV' AND sDocuNum = '" + num + "'"));
+            Assert.Equal(qty - 2, Num("SELECT nStockQty FROM jalrabexStock WHERE sItemCode = 'WIDGET' AND sWarehouseCode = 'WH1'"));
+        }
+
+        [Fact]
+        public void CreditNoteReturningGoodsCreditsDebtorsAndPutsStockBack()
+        {
+            Start();
+            decimal qty = Num("SELECT nStockQty FROM jalrabexStock WHERE sItemCode = 'WIDGET' AND sWarehouseCode = 'WH1'");
+            using (var f = NewDocument<frmCN>("C001"))
+            {
+                AppSession.Ctl<CheckBox>(f, "chkInventory").Checked = true;
+                Handler(f, "chkInventory_Click");
+                Type(f, 0, "DetailItem", "WIDGET");
+                Type(f, 0, "DetailQty", 1m);
+                Type(f, 0, "DetailWarehouse", "WH1");
+                Assert.Empty(Save(f));
+            }
+            string num = Q("SELECT sCDNum FROM jalrabexCD WHERE sCDNum LIKE 'CN%' ORDER BY iCD_id DESC").Rows[0][0].ToString();
+            Assert.Equal(10m, Num("SELECT nGLAAmt FROM jalrabexGL WHERE sDocuNum = '" + num + "' AND sChartCode = '1100' AND isGLDebit = 0"));
+            Assert.Equal(qty + 1, Num("SELECT nStockQty FROM jalrabexStock WHERE sItemCode = 'WIDGET' AND sWarehouseCode = 'WH1'"));
+        }
+
+        [Fact]
+        public void DebitNoteDebitsTheCustomer()
+        {
+            Start();
+            using (var f = NewDocument<frmDN>("C002", "WIDGET", 1m))
+                Assert.Empty(Save(f));
+            string num = Q("SELECT sCDNum FROM jalrabexCD WHERE sCDNum LIKE 'DN%' ORDER BY iCD_id DESC").Rows[0][0].ToString();
+            Assert.Equal(10m, Num("SELECT nGLAAmt FROM jalrabexGL WHERE sDocuNum = '" + num + "' AND sChartCode = '1100' AND isGLDebit = 1"));
+            Assert.Equal(10m, Num("SELECT nGLAAmt FROM jalrabexGL WHERE sDocuNum = '" + num + "' AND sChartCode = '4000' AND isGLDebit = 0"));
         }
     }
 }
