@@ -191,6 +191,18 @@ namespace JALRABEX.Tests.Registers
             Assert.Equal(12.5m, Convert.ToDecimal(dtl["nItemDtlPrice"]));
         }
 
+        [Fact]
+        public void EnvelopeLayoutSaves()
+        {
+            Form f = Open("SUENV");
+            Press(f, "btnNew");
+            Type(f, "txtCode", "DL");
+            Press(f, "btnSave");
+            string layout = Rows("SELECT sEnvelopeProperties FROM jalrabexEnvelope WHERE sEnvelopeCode = 'DL'").Rows[0][0] + "";
+            Assert.Contains("<Size Name=\"DL\" Width=\"220\" Height=\"110\" />", layout);
+            Assert.Contains("<Top>36</Top>", layout);
+        }
+
         // The only running number of a document type cannot be deleted.
         [Fact]
         public void LastRunningNumberOfATypeStays()

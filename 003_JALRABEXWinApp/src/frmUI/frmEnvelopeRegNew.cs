@@ -23,7 +23,9 @@ namespace JALRABEX.WinApp.frmUI
         private XmlNodeList lstNode_Envelope;
         public static List<PaperSize> l_EvSizeList;
 
-        private bool bChangeProperty = false;
+        // No Move/Resize write-back until FormClear or FormShow has put the contents in the Tags
+        // (Mono scales the panels, and so moves them, before Load).
+        private bool bChangeProperty = true;
         private decimal nFactor = 4;
         private string sSelectedControl = "";
 
