@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using JALRABEX.BusinessLogic;
 using JALRABEX.Tests.WinApp;
@@ -67,16 +66,7 @@ namespace JALRABEX.Tests.Reports
         // The catalogue as frmMenu opens it (an MDI child of the main window), and a click on the report of that type.
         static Form Open(string sType)
         {
-            if (CurrentApp.fMain == null || CurrentApp.fMain.IsDisposed)
-            {
-                CurrentApp.fMain = new frmMain();
-                var load = (typeof(Form).GetField("LoadEvent", BindingFlags.Static | BindingFlags.NonPublic) ?? typeof(Form).GetField("EVENT_LOAD", BindingFlags.Static | BindingFlags.NonPublic)).GetValue(null);
-                var events = (System.ComponentModel.EventHandlerList)typeof(System.ComponentModel.Component).GetProperty("Events", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(CurrentApp.fMain);
-                events.RemoveHandler(load, events[load]);
-                CurrentApp.fMain.Show();
-                CurrentApp.fMenu = new frmMenu { MdiParent = CurrentApp.fMain, Dock = DockStyle.Left };
-                CurrentApp.fMenu.Show();
-            }
+            if (CurrentApp.fMain == null || CurrentApp.fMain.IsDisposed) AppSession.MainWindow();
             foreach (Form old in CurrentApp.fMain.MdiChildren) if (!(old is frmMenu)) old.Close();
             var rep = new frmRptReports { MdiParent = CurrentApp.fMain };
             rep.Show();
