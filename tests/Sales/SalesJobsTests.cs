@@ -49,7 +49,7 @@ namespace JALRABEX.Tests.Sales
                     "INSERT INTO jalrabexItemDtl (iItemDtl_id, sCompanyCode, sItemCode, sItemGroupCode, sItemDtlUOM, iItemQtyDecimal, nItemDtlCost, nItemDtlPrice, nItemDtlPriceTax, isItemDtlInactive, iConcurrency_id) VALUES (1, '" + c + "', 'WIDGET', 'GOODS', 'PCS', 0, 4, 10, 10.7, 0, 1)",
                     "INSERT INTO jalrabexWarehouse (iWarehouse_id, sWarehouseCode, sWarehouseDescription, iConcurrency_id) VALUES (1, 'WH1', 'Main', 1)",
                     "INSERT INTO jalrabexStock (iStock_id, sCompanyCode, sItemCode, nStockQty, nStockDOQty, nStockCost, sWarehouseCode, sStockLocation, sStockLot, iConcurrency_id) VALUES (1, '" + c + "', 'WIDGET', 100, 0, 400, 'WH1', '', '', 1)",
-                    "INSERT INTO jalrabexMode (iMode_id, sModeCode, sCompanyCode, sModeType, sModeDescription, sChartBank, isModeCheque, iConcurrency_id) VALUES (1, 'CASH', '" + c + "', 'R', 'Cash', '1000', 0, 1)" })
+                    "INSERT INTO jalrabexMode (iMode_id, sModeCode, sCompanyCode, sModeType, sModeDescription, sChartBank, isModeCheque, iConcurrency_id) VALUES (1, 'CASH', '" + c + "', 'P', 'Cash', '1000', 0, 1)" })
                     JALRABEXUtility.executeSqlQuery(sql);
                 using (var l = new frmLoading("Buffer")) AppSession.Call(l, "loadBuffer");
                 started = true;
@@ -211,6 +211,38 @@ namespace JALRABEX.Tests.Sales
             string num = Q("SELECT sCDNum FROM jalrabexCD WHERE sCDNum LIKE 'CN%' ORDER BY iCD_id DESC").Rows[0][0].ToString();
             Assert.Equal(10m, Num("SELECT nGLAAmt FROM jalrabexGL WHERE sDocuNum = '" + num + "' AND sChartCode = '1100' AND isGLDebit = 0"));
             Assert.Equal(qty + 1, Num("SELECT nStockQty FROM jalrabexStock WHERE sItemCode = 'WIDGET' AND sWarehouseCode = 'WH1'"));
+        }
+
+        [Fact]
+        public void ReceiptKnocksOffTheImportedInvoice()
+        {
+            Start();
+            using (var iv = NewDocument<frmIV>("C001", "WIDGET", 3m))
+                Assert.Empty(Save(iv));
+            string num = Q("SELECT sIVNum FROM jalrabexIV ORDER BY iIV_id DESC").Rows[0][0].ToString();
+            using (var f = NewDocument<frmRV>("C001"))
+            {
+                JALRABEXCombobox.SetSelectedValue(AppSession.Ctl<ComboBox>(f, "cboMode"), "CASH");
+                // Import, Docu Outstanding, the invoice's row, Import Selected.
+                Handler(f, "btnImport_Click");
+                var imp = AppSession.Ctl<ucDocuImportNew>(f, "ucImport");
+                AppSession.Ctl<ListBox>(imp, "lstType").SelectedIndex = 0;
+                var g = AppSession.Ctl<DataGridView>(imp, "grdImport");
+                g.ClearSelection();
+                g.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["ImportDocu"].Value + "" == num).Selected = true;
+                AppSession.Call(imp, "btnImportDetail_Click", imp, EventArgs.Empty);
+                var pamt = AppSession.Ctl<TextBox>(f, "txtPAmt");
+                AppSession.Call(f, "txtPAmt_Enter", pamt, EventArgs.Empty);
+                pamt.Text = "30.00";
+                AppSession.Call(f, "txtPAmt_Leave", pamt, EventArgs.Empty);
+                Assert.Empty(Save(f));
+            }
+            string rv = Q("SELECT sRPNum FROM jalrabexRP ORDER BY iRP_id DESC").Rows[0][0].ToString();
+            Assert.Equal(num + ":30", Q("SELECT sRPDtlRef, nRPDtlPayTAmt FROM jalrabexRPDtl1 WHERE sRPNum = '" + rv + "'").Rows.Cast<DataRow>()
+                .Select(r => r[0] + ":" + JALRABEXConvert.ToDecimal(r[1]).ToString("0.##")).Single());
+            Assert.Equal(30m, Num("SELECT nGLAAmt FROM jalrabexGL WHERE sDocuNum = '" + rv + "' AND sChartCode = '1000' AND isGLDebit = 1"));
+            Assert.Equal(30m, Num("SELECT nGLAAmt FROM jalrabexGL WHERE sDocuNum = '" + rv + "' AND sChartCode = '1100' AND isGLDebit = 0 AND sGLRef_2 = '" + num + "'"));
+            Assert.Equal(0m, Num("SELECT SUM(CASE WHEN isGLDebit = 1 THEN nGLTAmt ELSE -nGLTAmt END) FROM jalrabexGLSummary WHERE sGLRef_2 = '" + num + "'"));
         }
 
         [Fact]
