@@ -687,6 +687,7 @@ namespace JALRABEX.BusinessLogic
                 throw err;
             }
             // Perform all inserting tranction
+            dNum.updateDocuNum(tran);
             tran.Execute();
 
             if (iTableId != 0) JALRABEXUtility.updateTableId(CurrentAccess.sCompanyCode, "jalrabexGL_Group", iTableId + 1);

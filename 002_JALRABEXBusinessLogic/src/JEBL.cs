@@ -280,6 +280,7 @@ namespace JALRABEX.BusinessLogic
                 i = BLacc.updateAccount(tran, dtLastUpdate_dt, sLastUpdate_id, true);
             }
 
+            JALRABEXDocu.updateDocuNum(tran);
             tran.Execute();
 
             if (i != 0) JALRABEXUtility.updateTableId(CurrentAccess.sCompanyCode, "jalrabexGL_Group", i + 1);

@@ -351,6 +351,7 @@ namespace JALRABEX.BusinessLogic
                 Exception theException = new Exception(sMsgCL);
                 throw theException;
             }
+            jalrabexDocuNum.updateDocuNum(tran);
             tran.Execute();
 
             if (iAPAR_id != 0)
@@ -397,6 +398,7 @@ namespace JALRABEX.BusinessLogic
                 Exception theException = new Exception(sMsgCL);
                 throw theException;
             }
+            jalrabexDocuNum.updateDocuNum(tran, false);
             tran.Execute();
 
             if (iAPAR_id != 0)

@@ -362,6 +362,7 @@ namespace JALRABEX.BusinessLogic {
         Exception err = new Exception(sError);
         throw err;
       }
+      Numbering.updateDocuNum(tran);
       tran.Execute();
       if (iAccTransId != 0) JALRABEXUtility.updateTableId(CurrentAccess.sCompanyCode, "jalrabexGL_Group", (iAccTransId+1));
     }
