@@ -5,9 +5,11 @@ using System.Windows.Forms;
 using JALRABEX.BusinessLogic;
 using JALRABEX.Tests.WinApp;
 using JALRABEX.Utility;
+using JALRABEX.Utility.DataGridViewCustomColumn;
 using JALRABEX.WinApp;
 using JALRABEX.WinApp.CommonClass;
 using JALRABEX.WinApp.frmRpt;
+using JALRABEX.WinApp.frmUI;
 using Microsoft.Reporting.WinForms;
 using Xunit;
 
@@ -15,7 +17,8 @@ namespace JALRABEX.Tests.Reports
 {
     /// <summary>
     /// Report jobs (issue 13): journal entries posted through JEBL (capital 1000 into the bank, cash
-    /// sales 300, rent 120 paid, 200 billed to debtor C001), then each report opened from the catalogue (frmRptReports) and
+    /// sales 300, rent 120 paid, 200 billed to debtor C001) and an invoice through frmIV (10 widgets
+    /// at 10 to C001, cost 4 each), then each report opened from the catalogue (frmRptReports) and
     /// printed; its figures are read from the ReportViewer stand-in the print window binds.
     /// </summary>
     public class ReportJobsTests
@@ -30,18 +33,28 @@ namespace JALRABEX.Tests.Reports
                 if (started) return;
                 AppSession.Start("rpt_reports");
                 int id = 10;
-                foreach (string c in new[] { "1000|90|Bank", "4000|50|Sales", "5000|30|Rent", "6000|60|Capital", "1200|12|Trade Debtors" })
+                foreach (string ch in new[] { "1000|90|Bank", "4000|50|Sales", "5000|30|Rent", "6000|60|Capital", "1200|12|Trade Debtors", "1300|13|Inventory", "5100|40|Cost of Sales" })
                 {
-                    string[] p = c.Split('|');
+                    string[] p = ch.Split('|');
                     JALRABEXUtility.executeSqlQuery("INSERT INTO jalrabexChart (iChart_id, sChartCode, sCategoryCode, sChartDescription, sCurrencyCode, isChartOpenItem, isChartInactive, iConcurrency_id) VALUES (" + id++ + ", '" + p[0] + "', '" + p[1] + "', '" + p[2] + "', 'SGD', 0, 0, 1)");
                 }
-                JALRABEXUtility.executeSqlQuery("INSERT INTO jalrabexBP (iBP_id, sBPCode, sBPName, iConcurrency_id) VALUES (1, 'C001', 'Alpha Pte Ltd', 1)");
-                CurrentAccess.buffer.bfChart.Refresh();
-                CurrentAccess.buffer.bfBP.Refresh();
+                string c = AppSession.CompanyCode;
+                foreach (string sql in new[] {
+                    "INSERT INTO jalrabexBP (iBP_id, sBPCode, sBPName, iConcurrency_id) VALUES (1, 'C001', 'Alpha Pte Ltd', 1)",
+                    "INSERT INTO jalrabexBPCustomerGrp (iBPCustomerGrp_id, sBPCustomerGrpName, sIVdebit, sIVcredit, sDNdebit, sDNcredit, sCNdebit, sCNcredit, isLastSellingPrice, iConcurrency_id) VALUES (1, 'LOCAL', '1200', '4000', '1200', '4000', '4000', '1200', 0, 1)",
+                    "INSERT INTO jalrabexBPInfo (iBPInfo_id, sCompanyCode, sBPCode, sBPInfoCXml, iConcurrency_id) VALUES (1, '" + c + "', 'C001', '<Info><Group>LOCAL</Group><Currency>SGD</Currency><CreditLimit>0</CreditLimit></Info>', 1)",
+                    "INSERT INTO jalrabexItemGroup (iItemGroup_id, sItemGroupCode, sItemGroupDescription, isItemGroupRemark, isItemGroupInventory, sItemGroupCost, sItemGroupStock, sItemGroupIncome, sItemGroupType, isItemGroupPriority, isItemGroupChartEdit, iConcurrency_id) VALUES (1, 'GOODS', 'Goods', 0, 1, '5100', '1300', '4000', 'I', 0, 0, 1)",
+                    "INSERT INTO jalrabexItem (iItem_id, sItemCode, sItemDescription, iConcurrency_id) VALUES (1, 'WIDGET', 'Widget', 1)",
+                    "INSERT INTO jalrabexItemDtl (iItemDtl_id, sCompanyCode, sItemCode, sItemGroupCode, sItemDtlUOM, iItemQtyDecimal, nItemDtlCost, nItemDtlPrice, nItemDtlPriceTax, isItemDtlInactive, iConcurrency_id) VALUES (1, '" + c + "', 'WIDGET', 'GOODS', 'PCS', 0, 4, 10, 10.7, 0, 1)",
+                    "INSERT INTO jalrabexWarehouse (iWarehouse_id, sWarehouseCode, sWarehouseDescription, iConcurrency_id) VALUES (1, 'WH1', 'Main', 1)",
+                    "INSERT INTO jalrabexStock (iStock_id, sCompanyCode, sItemCode, nStockQty, nStockDOQty, nStockCost, sWarehouseCode, sStockLocation, sStockLot, iConcurrency_id) VALUES (1, '" + c + "', 'WIDGET', 100, 0, 400, 'WH1', '', '', 1)" })
+                    JALRABEXUtility.executeSqlQuery(sql);
+                using (var l = new frmLoading("Buffer")) AppSession.Call(l, "loadBuffer");
                 Post("1000", "6000", 1000m);
                 Post("1000", "4000", 300m);
                 Post("5000", "1000", 120m);
                 Post("1200", "4000", 200m, "C001");
+                Invoice("C001", "WIDGET", 10m);
                 started = true;
             }
         }
@@ -61,6 +74,28 @@ namespace JALRABEX.Tests.Reports
                     nTaxTAmt = 0, nTaxAAmt = 0, nTaxLAmt = 0, sTaxCode = "", sJobCode = "", sCostCode = "", sBPCode = isDebit ? sBP : "", sDocuType = "", sDocuNum = "", sJERef = "", sJEDescription = "Test"
                 });
             je.tranInsert("Default");
+        }
+
+        // An invoice as frmIV saves it: New, the customer, a typed line (item, qty, warehouse), Save.
+        static void Invoice(string sBP, string sItem, decimal nQty)
+        {
+            if (CurrentApp.fMain == null || CurrentApp.fMain.IsDisposed) AppSession.MainWindow();
+            using (var f = new frmIV { MdiParent = CurrentApp.fMain })
+            {
+                f.Show();
+                AppSession.Call(f, "btnNew_Click", f, EventArgs.Empty);
+                JALRABEXCombobox.SetSelectedValue(AppSession.Ctl<ComboBox>(f, "cboBP"), sBP);
+                var g = AppSession.Ctl<DataGridView>(f, "grdDetail");
+                foreach (var v in new object[] { "DetailItem", sItem, "DetailQty", nQty, "DetailWarehouse", "WH1" }.Select((o, i) => new { o, i }).GroupBy(x => x.i / 2, x => x.o))
+                {
+                    if (g.Rows[0].IsNewRow) g.Rows.Add();
+                    DataGridViewCell cell = g.Rows[0].Cells[(string)v.First()];
+                    if (cell is ccComboBoxCell) JALRABEXCombobox.SetSelectedValue(cell, (string)v.Last()); else cell.Value = v.Last();
+                    AppSession.Call(f, "grdDetail_CellValueChanged", g, new DataGridViewCellEventArgs(cell.ColumnIndex, 0));
+                    AppSession.Call(f, "grdDetail_CellEndEdit", g, new DataGridViewCellEventArgs(cell.ColumnIndex, 0));
+                }
+                AppSession.Call(f, "btnSave_Click", f, EventArgs.Empty);
+            }
         }
 
         // The catalogue as frmMenu opens it (an MDI child of the main window), and a click on the report of that type.
@@ -111,10 +146,10 @@ namespace JALRABEX.Tests.Reports
         {
             Start();
             DataTable dt = Print(Open("TB"));
-            Assert.Equal(1500m, Sum(dt, "Debit"));
-            Assert.Equal(1500m, Sum(dt, "Credit"));
+            Assert.Equal(1640m, Sum(dt, "Debit"));
+            Assert.Equal(1640m, Sum(dt, "Credit"));
             Assert.Equal(1180m, Sum(dt, "Debit", r => (string)r["Account"] == "1000"));
-            Assert.Equal(500m, Sum(dt, "Credit", r => (string)r["Account"] == "4000"));
+            Assert.Equal(600m, Sum(dt, "Credit", r => (string)r["Account"] == "4000"));
         }
 
         [Fact]
@@ -122,9 +157,9 @@ namespace JALRABEX.Tests.Reports
         {
             Start();
             DataTable dt = Print(Open("BS"));
-            Assert.Equal(1380m, Sum(dt, "Amount", r => r["Group"].ToString().StartsWith("A")));
+            Assert.Equal(1440m, Sum(dt, "Amount", r => r["Group"].ToString().StartsWith("A")));
             Assert.Equal(1000m, Sum(dt, "Amount", r => r["Group"].ToString() == "E1"));
-            Assert.Equal(380m, Sum(dt, "Amount", r => r["Group"].ToString() == "E3"));
+            Assert.Equal(440m, Sum(dt, "Amount", r => r["Group"].ToString() == "E3"));
         }
 
         [Fact]
@@ -132,7 +167,8 @@ namespace JALRABEX.Tests.Reports
         {
             Start();
             DataTable dt = Print(Open("PL"));
-            Assert.Equal(500m, Sum(dt, "Amount", r => (string)r["Account"] == "4000"));
+            Assert.Equal(600m, Sum(dt, "Amount", r => (string)r["Account"] == "4000"));
+            Assert.Equal(40m, Sum(dt, "Amount", r => (string)r["Account"] == "5100"));
             Assert.Equal(120m, Sum(dt, "Amount", r => (string)r["Account"] == "5000"));
         }
 
@@ -141,9 +177,9 @@ namespace JALRABEX.Tests.Reports
         {
             Start();
             DataTable dt = Print(Open("GL"));
-            Assert.Equal(8, dt.Rows.Count);
-            Assert.Equal(1620m, Sum(dt, "Debit"));
-            Assert.Equal(1620m, Sum(dt, "Credit"));
+            Assert.Equal(12, dt.Rows.Count);
+            Assert.Equal(1760m, Sum(dt, "Debit"));
+            Assert.Equal(1760m, Sum(dt, "Credit"));
         }
 
         [Fact]
@@ -151,7 +187,15 @@ namespace JALRABEX.Tests.Reports
         {
             Start();
             DataTable dt = Print(Open("DCL"));
-            Assert.Equal(200m, Sum(dt, "nDebit", r => (string)r["sBPCode"] == "C001"));
+            Assert.Equal(300m, Sum(dt, "nDebit", r => (string)r["sBPCode"] == "C001"));
+        }
+
+        [Fact]
+        public void AgeingShowsTheOpenInvoice()
+        {
+            Start();
+            DataTable dt = Print(Open("AA"));
+            Assert.Equal(100m, Sum(dt, "Amount", r => r["BPCode"].ToString() == "C001"));
         }
     }
 }
