@@ -201,7 +201,6 @@ namespace JALRABEX.WinApp.frmUI
         {
             // Only the designer columns are shown. Each one gets its data column here by name.
             grdDocument.AutoGenerateColumns = false;
-            grdDocument.DataSource = dtDocu;
             grdDocument.Columns[DtlDocuDate.Name].DefaultCellStyle.Format = CurrentAccess.sDateFormat;
 
             grdDocument.Columns[DtlDocuType.Name].DataPropertyName = "sDocuType";
@@ -212,6 +211,7 @@ namespace JALRABEX.WinApp.frmUI
             grdDocument.Columns[DtlDocuTamt.Name].DataPropertyName = "TAmt";
             grdDocument.Columns[DtlDocuAamt.Name].DataPropertyName = "AAmt";
             grdDocument.Columns[DtlDocuPost.Name].DataPropertyName = "isPost";
+            grdDocument.DataSource = dtDocu;
         }
 
         private void tsCheck_Click(object sender, EventArgs e)

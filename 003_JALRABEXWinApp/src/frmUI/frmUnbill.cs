@@ -66,12 +66,12 @@ namespace JALRABEX.WinApp.frmUI
             ds = JALRABEXUtility.getDataSet(ssql, false);
 
             grdOutstanding.AutoGenerateColumns = false;
-            grdOutstanding.DataSource = ds;
-            grdOutstanding.DataMember = ds.Tables[0].TableName;
             grdOutstanding.Columns["OutstandAcc"].DataPropertyName = "sChartCode";
             grdOutstanding.Columns["OutstandDocu"].DataPropertyName = "sGLRef_5";
             grdOutstanding.Columns["OutstandQty"].DataPropertyName = "Qty";
             grdOutstanding.Columns["OutstandAmt"].DataPropertyName = "Amt";
+            grdOutstanding.DataSource = ds;
+            grdOutstanding.DataMember = ds.Tables[0].TableName;
 
             totalOutstanding = 0;
 
@@ -95,11 +95,11 @@ namespace JALRABEX.WinApp.frmUI
             ds = JALRABEXUtility.getDataSet(ssql, false);
 
             grdPostable.AutoGenerateColumns = false;
-            grdPostable.DataSource = ds;
-            grdPostable.DataMember = ds.Tables[0].TableName;
             grdPostable.Columns["UnbillAcc"].DataPropertyName = "sChartCode";
             grdPostable.Columns["UnbillDocu"].DataPropertyName = "sGLRef_5";
             grdPostable.Columns["UnbillAmt"].DataPropertyName = "Amt";
+            grdPostable.DataSource = ds;
+            grdPostable.DataMember = ds.Tables[0].TableName;
 
             totalPosAvaliable = 0;
 
