@@ -267,14 +267,14 @@ namespace JALRABEX.WinApp.frmUI
             DataSet _ds = JALRABEXUtility.getDataSet(sSQL, false);
 
             grdCheque.AutoGenerateColumns = false;
-            grdCheque.DataSource = _ds;
-            grdCheque.DataMember = _ds.Tables[0].TableName;
             grdCheque.Columns["DetailId"].DataPropertyName = "iRP_id";
             grdCheque.Columns["DtlNum"].DataPropertyName   = "sRPRef";
             grdCheque.Columns["DtlDate"].DataPropertyName  = "dtRPDate";
             grdCheque.Columns["DtlVoucher"].DataPropertyName = "sRPNum";
             grdCheque.Columns["DtlName"].DataPropertyName  = "sName";
             grdCheque.Columns["DtlAmount"].DataPropertyName = "nTotal";
+            grdCheque.DataSource = _ds;
+            grdCheque.DataMember = _ds.Tables[0].TableName;
         }
 
         String changeListIdToString()

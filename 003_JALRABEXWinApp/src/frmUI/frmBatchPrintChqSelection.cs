@@ -94,8 +94,6 @@ namespace JALRABEX.WinApp.frmUI
 
             DataSet dsTemp = JALRABEXUtility.getDataSet(sSQL, false);
             grdCheque.AutoGenerateColumns = false;
-            grdCheque.DataSource = dsTemp;
-            grdCheque.DataMember = dsTemp.Tables[0].TableName;
 
             // AutoGenerateColumns is off, so only these six designer columns show, each tied to a
             // query alias.
@@ -105,6 +103,8 @@ namespace JALRABEX.WinApp.frmUI
             grdCheque.Columns["DtlVoucher"].DataPropertyName = "sRPNum";
             grdCheque.Columns["DtlName"].DataPropertyName = "sName";
             grdCheque.Columns["DtlAmount"].DataPropertyName = "nTotal";
+            grdCheque.DataSource = dsTemp;
+            grdCheque.DataMember = dsTemp.Tables[0].TableName;
         }
 
         /// <summary>

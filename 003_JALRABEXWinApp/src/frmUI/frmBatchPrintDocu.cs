@@ -857,7 +857,6 @@ namespace JALRABEX.WinApp.frmUI
 
             if (sSQL == "") return;
             DataTable dt = JALRABEXUtility.getDataTable(sSQL, false);
-            grdDocument.DataSource = dt;
 
             // Columns are bound by name to the aliases of the outer query. AutoGenerateColumns
             // stays off so only the designer columns appear.
@@ -869,6 +868,7 @@ namespace JALRABEX.WinApp.frmUI
             grdDocument.Columns["cBP"].DataPropertyName = "sBP";
             grdDocument.Columns["cRef"].DataPropertyName = "sRef";
             grdDocument.Columns["cAmount"].DataPropertyName = "nAmount";
+            grdDocument.DataSource = dt;
         }
 
         private string changeListIdToString()

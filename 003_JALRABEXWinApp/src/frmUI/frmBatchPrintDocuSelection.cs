@@ -197,7 +197,6 @@ namespace JALRABEX.WinApp.frmUI {
 
             System.Data.DataTable dtResult = JALRABEXUtility.getDataTable(sSQL, false);
             grdDocu.AutoGenerateColumns = false;
-            grdDocu.DataSource = dtResult;
             // These mappings tie the designer columns to the query aliases, so renaming an alias
             // in the SELECT needs the matching change here.
             grdDocu.Columns["cId"].DataPropertyName = "iId";
@@ -206,6 +205,7 @@ namespace JALRABEX.WinApp.frmUI {
             grdDocu.Columns["cBP"].DataPropertyName = "sBP";
             grdDocu.Columns["cRef"].DataPropertyName = "sRef";
             grdDocu.Columns["cAmount"].DataPropertyName = "nAmount";
+            grdDocu.DataSource = dtResult;
         }
 
         #endregion Form Function

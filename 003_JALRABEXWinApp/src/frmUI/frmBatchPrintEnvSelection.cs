@@ -137,7 +137,6 @@ namespace JALRABEX.WinApp.frmUI
 			DataTable	dt;
 			dt = JALRABEXUtility.getDataTable(sSQLCmd, false);
 
-			grdContact.DataSource = dt;
 			
 			//Initialise Columns
 			grdContact.Columns["DetailId"].DataPropertyName = "iBPLocation_id";
@@ -151,6 +150,7 @@ namespace JALRABEX.WinApp.frmUI
             grdContact.Columns["DtlAddr1"].DataPropertyName = "sBPLocationAddr1";
             grdContact.Columns["DtlAddr2"].DataPropertyName = "sBPLocationAddr2";
             grdContact.Columns["DtlAddr3"].DataPropertyName = "sBPLocationAddr3";
+			grdContact.DataSource = dt;
         }
 		#endregion
 		#region Controls

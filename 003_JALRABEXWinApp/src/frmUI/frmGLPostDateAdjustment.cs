@@ -92,7 +92,6 @@ namespace JALRABEX.WinApp.frmUI
             // AutoGenerateColumns is turned off before binding so that only the designer columns
             // are shown. Each column is mapped by DataPropertyName.
             this.grdGL.AutoGenerateColumns = false;
-            this.grdGL.DataSource = rDataTable;
             this.grdGL.Columns["GLDocuType"].DataPropertyName = "sDocuType";
             this.grdGL.Columns["GLDocument"].DataPropertyName = "sDocuNum";
             // GLPostDate shows the latest version's post date, and GLPostDate2 shows the older
@@ -102,6 +101,7 @@ namespace JALRABEX.WinApp.frmUI
             this.grdGL.Columns["GLCurrentDocu"].DataPropertyName = "isCurrentDocu";
             this.grdGL.Columns["GLPostDate2"].DataPropertyName = "dtGLPostDate";
             this.grdGL.Columns["GLDate"].DataPropertyName = "dtGLDate";
+            this.grdGL.DataSource = rDataTable;
             // Adjust is enabled only when the query returned rows.
             this.btnAdjust.Enabled = this.grdGL.Rows.Count > 0;
         }

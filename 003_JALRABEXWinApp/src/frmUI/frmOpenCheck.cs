@@ -200,7 +200,6 @@ namespace JALRABEX.WinApp.frmUI
             // This has to be false before DataSource is set. Otherwise binding adds a column for
             // every field in the table, such as Description, nDebitF and Value.
             grdGL.AutoGenerateColumns = false;
-            grdGL.DataSource = oCheckDV;
             // These DataPropertyName values must match the column aliases in getOpenCheckDT.
             // DocuType is bound to a hidden column that the double-click handler reads.
             grdGL.Columns["GLPostDate"].DataPropertyName = "PDate";
@@ -214,6 +213,7 @@ namespace JALRABEX.WinApp.frmUI
             grdGL.Columns["GLCreditF"].DataPropertyName = "CreditF";
             grdGL.Columns["GLCredit"].DataPropertyName = "Credit";
             grdGL.Columns["GLDocuType"].DataPropertyName = "DocuType";
+            grdGL.DataSource = oCheckDV;
         }
 
         private void loadOpenIV(DataTable dt)
@@ -228,7 +228,6 @@ namespace JALRABEX.WinApp.frmUI
                 grdIV.Columns["IVDebit"].DefaultCellStyle.Format = sAFormat;
                 grdIV.Columns["IVCredit"].DefaultCellStyle.Format = sAFormat;
                 grdIV.AutoGenerateColumns = false;
-                grdIV.DataSource = oCheckDV;
                 grdIV.Columns["IVPostDate"].DataPropertyName = "PDate";
                 grdIV.Columns["IVDate"].DataPropertyName = "Date";
                 grdIV.Columns["IVAccount"].DataPropertyName = "Account";
@@ -240,6 +239,7 @@ namespace JALRABEX.WinApp.frmUI
                 grdIV.Columns["IVCreditF"].DataPropertyName = "CreditF";
                 grdIV.Columns["IVCredit"].DataPropertyName = "Credit";
                 grdIV.Columns["IVDocuType"].DataPropertyName = "DocuType";
+                grdIV.DataSource = oCheckDV;
         }
 
         private void loadOpenSI(DataTable dt)
@@ -254,7 +254,6 @@ namespace JALRABEX.WinApp.frmUI
                 grdSI.Columns["SIDebit"].DefaultCellStyle.Format = sAFormat;
                 grdSI.Columns["SICredit"].DefaultCellStyle.Format = sAFormat;
                 grdSI.AutoGenerateColumns = false;
-                grdSI.DataSource = oCheckDV;
                 grdSI.Columns["SIPostDate"].DataPropertyName = "PDate";
                 grdSI.Columns["SIDate"].DataPropertyName = "Date";
                 grdSI.Columns["SIAccount"].DataPropertyName = "Account";
@@ -266,6 +265,7 @@ namespace JALRABEX.WinApp.frmUI
                 grdSI.Columns["SICreditF"].DataPropertyName = "CreditF";
                 grdSI.Columns["SICredit"].DataPropertyName = "Credit";
                 grdSI.Columns["SIDocuType"].DataPropertyName = "DocuType";
+                grdSI.DataSource = oCheckDV;
         }
 
         private void loadOpenSA(DataTable dt)
@@ -280,7 +280,6 @@ namespace JALRABEX.WinApp.frmUI
                 grdSA.Columns["SADebit"].DefaultCellStyle.Format = sAFormat;
                 grdSA.Columns["SACredit"].DefaultCellStyle.Format = sAFormat;
                 grdSA.AutoGenerateColumns = false;
-                grdSA.DataSource = oCheckDV;
                 grdSA.Columns["SAPostDate"].DataPropertyName = "PDate";
                 grdSA.Columns["SADate"].DataPropertyName = "Date";
                 grdSA.Columns["SAAccount"].DataPropertyName = "Account";
@@ -292,6 +291,7 @@ namespace JALRABEX.WinApp.frmUI
                 grdSA.Columns["SACreditF"].DataPropertyName = "CreditF";
                 grdSA.Columns["SACredit"].DataPropertyName = "Credit";
                 grdSA.Columns["SADocuType"].DataPropertyName = "DocuType";
+                grdSA.DataSource = oCheckDV;
         }
 
         private void loadOpenADJ(DataTable dt)
@@ -309,7 +309,6 @@ namespace JALRABEX.WinApp.frmUI
                 grdADJ.Columns["ADJDebit"].DefaultCellStyle.Format = sAFormat;
                 grdADJ.Columns["ADJCredit"].DefaultCellStyle.Format = sAFormat;
                 grdADJ.AutoGenerateColumns = false;
-                grdADJ.DataSource = oCheckDV;
                 grdADJ.Columns["ADJPostDate"].DataPropertyName = "PDate";
                 grdADJ.Columns["ADJDate"].DataPropertyName = "Date";
                 grdADJ.Columns["ADJAccount"].DataPropertyName = "Account";
@@ -321,6 +320,7 @@ namespace JALRABEX.WinApp.frmUI
                 grdADJ.Columns["ADJCreditF"].DataPropertyName = "CreditF";
                 grdADJ.Columns["ADJCredit"].DataPropertyName = "Credit";
                 grdADJ.Columns["ADJDocuType"].DataPropertyName = "DocuType";
+                grdADJ.DataSource = oCheckDV;
         }
         #endregion
 

@@ -98,8 +98,6 @@ namespace JALRABEX.WinApp.frmUI
             // Masterview Transaction
             //
             grdOpenItem.AutoGenerateColumns = false;
-            grdOpenItem.DataSource = ds;
-            grdOpenItem.DataMember = ds.Tables[0].TableName;
 
             // AutoGenerateColumns is off, so only these designer columns appear, each mapped to
             // its table column.
@@ -110,6 +108,8 @@ namespace JALRABEX.WinApp.frmUI
             grdOpenItem.Columns["DetailDate"].DataPropertyName = "DetailDate";
             grdOpenItem.Columns["DetailDocument"].DataPropertyName = "DetailDocument";
             grdOpenItem.Columns["DetailAmount"].DataPropertyName = "DetailAmount";
+            grdOpenItem.DataSource = ds;
+            grdOpenItem.DataMember = ds.Tables[0].TableName;
         }
 
         #endregion
