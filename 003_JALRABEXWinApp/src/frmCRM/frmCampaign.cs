@@ -321,7 +321,7 @@ namespace JALRABEX.WinApp.frmCRM
 
                 // One matching lead is enough to block the delete, so TOP 1 only tests whether any
                 // exists.
-                string sql = "SELECT TOP 1 * FROM jalrabexLead WHERE sCampaignCode = '" + SqlText(BO.sCampaignCode) + "'";
+                string sql = "SELECT TOP 1 * FROM jalrabexLeads WHERE sCampaignCode = '" + SqlText(BO.sCampaignCode) + "'";
                 DataTable dt = JALRABEXUtility.getDataTable(sql);
                 if (dt.Rows.Count > 0)
                 {

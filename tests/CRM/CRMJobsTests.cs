@@ -1,0 +1,187 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using JALRABEX.Tests.WinApp;
+using JALRABEX.Utility;
+using JALRABEX.Utility.DataGridViewCustomColumn;
+using JALRABEX.WinApp;
+using JALRABEX.WinApp.frmCRM;
+using Xunit;
+
+namespace JALRABEX.Tests.CRM
+{
+    public class CRMSession
+    {
+        public CRMSession() { AppSession.Start("crm_jobs"); }
+    }
+
+    /// <summary>
+    /// The CRM jobs (issue 14) behind the licence check: each form opened through frmMenu's own
+    /// click handler on its Menu.xml entry, worked through its buttons; message boxes answered.
+    /// </summary>
+    public class CRMJobsTests : IClassFixture<CRMSession>, IDisposable
+    {
+        readonly List<string> shown = new List<string>();
+        readonly Timer timer = new Timer { Interval = 100 };
+
+        public CRMJobsTests()
+        {
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form m in Application.OpenForms.Cast<Form>().Where(m => m.Modal && m.Visible && !(m is frmTaskEdit)).ToList())
+                {
+                    shown.Add(m.Text + ": " + m.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(m));
+                    m.DialogResult = DialogResult.Yes;
+                    m.Close();
+                }
+            };
+            timer.Start();
+        }
+
+        public void Dispose()
+        {
+            foreach (Form f in CurrentApp.fMain.MdiChildren.Where(c => c != CurrentApp.fMenu)) f.Close();
+            Pump();
+            timer.Dispose();
+        }
+
+        static DataTable Rows(string s) { return JALRABEXUtility.getDataTable(s, false); }
+
+        static void Pump() { for (int i = 0; i < 5; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); } }
+
+        Form Open(string sCode)
+        {
+            if (CurrentApp.fMain == null || CurrentApp.fMain.IsDisposed || CurrentApp.fMenu == null || CurrentApp.fMenu.IsDisposed) AppSession.MainWindow();
+            DataRow row = CurrentApp.dsMenu.Tables["SubMenu"].Rows.Cast<DataRow>().First(r => r["Code"] + "" == sCode);
+            var label = new ToolStripLabel { Name = sCode, Tag = new List<string> { sCode.Substring(0, 2), row["Form"] + "" } };
+            AppSession.Call(CurrentApp.fMenu, "ToolStripLabel_Click", label, EventArgs.Empty);
+            Pump();
+            Form f = CurrentApp.fMain.MdiChildren.FirstOrDefault(c => c.Name == row["Form"] + "");
+            Assert.True(f != null, string.Join(" | ", shown));
+            return f;
+        }
+
+        static void Press(Form f, string sButton)
+        {
+            Button b = AppSession.Ctl<Button>(f, sButton);
+            Assert.True(b.Enabled, sButton + " is disabled");
+            b.Focus();
+            b.PerformClick();
+            Pump();
+        }
+
+        static void Type(Form f, string sBox, string sText)
+        {
+            Control c = AppSession.Ctl<Control>(f, sBox);
+            c.Focus();
+            c.Text = sText;
+        }
+
+        static void Pick(Form f, string sText)
+        {
+            DataGridView g = AppSession.Ctl<DataGridView>(f, "grdList");
+            g.CurrentCell = g.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).First(c => c.Visible && c.Value + "" == sText);
+            for (int i = 0; i < 4; i++) { Pump(); System.Threading.Thread.Sleep(100); }
+        }
+
+        // A code register: a blank name refused, two added, one renamed, one deleted.
+        [Theory]
+        [InlineData("CRCMT", "jalrabexCampaignType", "sCampaignType")]
+        [InlineData("CRLST", "jalrabexLeadsStatus", "sLeadsStatus")]
+        [InlineData("CRNT", "jalrabexNoteType", "sNoteType")]
+        [InlineData("CRTST", "jalrabexTaskStatus", "sTaskStatus")]
+        public void CodeRegisterAddEditDelete(string sCode, string sTable, string sColumn)
+        {
+            string q = "SELECT " + sColumn + " FROM " + sTable + " WHERE sCompanyCode = '" + AppSession.CompanyCode + "' ORDER BY " + sColumn;
+            Form f = Open(sCode);
+            Press(f, "btnNew");
+            Press(f, "btnSave");
+            Assert.Contains(shown, m => m.Contains("Mandatory"));
+            Press(f, "btnUndo");
+            foreach (string s in new[] { "Alpha", "Beta" })
+            {
+                Press(f, "btnNew");
+                Type(f, "txtName", s);
+                Press(f, "btnSave");
+            }
+            Pick(f, "Beta");
+            Press(f, "btnEdit");
+            Type(f, "txtName", "Gamma");
+            Press(f, "btnSave");
+            Pick(f, "Alpha");
+            Press(f, "btnDelete");
+            Assert.Equal(new[] { "Gamma" }, Rows(q).Rows.Cast<DataRow>().Select(r => r[0] + ""));
+        }
+
+        [Fact]
+        public void CampaignAddEditDelete()
+        {
+            JALRABEXUtility.executeSqlQuery("INSERT INTO jalrabexCampaignType (iCampaignType_id, sCompanyCode, sCampaignType, iConcurrency_id) VALUES (90, '" + AppSession.CompanyCode + "', 'Mail', 1)");
+            Form f = Open("CRCMP");
+            Press(f, "btnNew");
+            Type(f, "txtName", "no code");
+            Press(f, "btnSave");
+            Assert.Contains(shown, m => m.Contains("Mandatory"));
+            Press(f, "btnUndo");
+            foreach (string s in new[] { "SPRING", "AUTUMN" })
+            {
+                Press(f, "btnNew");
+                Type(f, "txtCode", s);
+                Type(f, "txtName", s + " sale");
+                AppSession.Ctl<ComboBox>(f, "cboType").SetSelectedValue("Mail");
+                Type(f, "txtBudget", "1500");
+                Press(f, "btnSave");
+            }
+            Pick(f, "AUTUMN");
+            Press(f, "btnEdit");
+            Type(f, "txtName", "Autumn fair");
+            Press(f, "btnSave");
+            Pick(f, "SPRING");
+            Press(f, "btnDelete");
+            DataTable dt = Rows("SELECT sCampaignCode, sCampaignName, sCampaignType, nCampaignBudget FROM jalrabexCampaign");
+            Assert.Equal(1, dt.Rows.Count);
+            Assert.Equal(new object[] { "AUTUMN", "Autumn fair", "Mail", 1500m }, dt.Rows[0].ItemArray.Select(v => v is decimal ? (object)decimal.Round((decimal)v, 2) : v));
+        }
+
+        // A lead saved with a note and a task, then seen in the task list, edited there and closed.
+        [Fact]
+        public void LeadWithNoteAndTaskThenTaskList()
+        {
+            Form f = Open("CRLD");
+            Press(f, "btnNew");
+            Press(f, "btnSave");
+            Assert.Contains(shown, m => m.Contains("Mandatory"));
+            Type(f, "txtName", "Big order");
+            DataGridView notes = AppSession.Ctl<DataGridView>(f, "grdNotes"), tasks = AppSession.Ctl<DataGridView>(f, "grdTask");
+            int n = notes.Rows.Add();
+            notes.Rows[n].Cells["cNoteDate"].Value = DateTime.Today;
+            notes.Rows[n].Cells["cNoteDescription"].Value = "Called the buyer";
+            int t = tasks.Rows.Add();
+            tasks.Rows[t].Cells["cTaskDate"].Value = DateTime.Today;
+            tasks.Rows[t].Cells["cTaskDue"].Value = DateTime.Today.AddDays(7);
+            tasks.Rows[t].Cells["cTaskDescription"].Value = "Send a quotation";
+            Press(f, "btnSave");
+            string sId = Rows("SELECT sLeadsId FROM jalrabexLeads WHERE sLeadsName = 'Big order'").Rows[0][0] + "";
+            Assert.Equal("Called the buyer", Rows("SELECT sNoteDescription FROM jalrabexLeadsNote WHERE sLeadsId = '" + sId + "'").Rows[0][0]);
+            Assert.Equal("Send a quotation", Rows("SELECT sTaskDescription FROM jalrabexLeadsTask WHERE sLeadsId = '" + sId + "'").Rows[0][0]);
+
+            Form l = Open("CRTSK");
+            DataGridView list = AppSession.Ctl<DataGridView>(l, "grdTask");
+            Assert.Equal("Send a quotation", list.Rows[0].Cells["cTaskDescription"].Value);
+            int iTask = Convert.ToInt32(list.Rows[0].Cells["cTaskDate"].Tag);
+            using (var e = new frmTaskEdit(iTask))
+            {
+                AppSession.Call(e, "frmTaskEdit_Load", e, EventArgs.Empty);
+                AppSession.Ctl<TextBox>(e, "txtDescription").Text = "Send the revised quotation";
+                AppSession.Call(e, "btnOK_Click", e, EventArgs.Empty);
+            }
+            Assert.Equal("Send the revised quotation", Rows("SELECT sTaskDescription FROM jalrabexLeadsTask WHERE iTask_id = " + iTask).Rows[0][0]);
+            AppSession.Call(l, "closeTaskToolStripMenuItem_Click", l, EventArgs.Empty);
+            Assert.Equal(0, list.Rows.Count);
+            Assert.True(Convert.ToBoolean(Rows("SELECT isTaskClosed FROM jalrabexLeadsTask WHERE iTask_id = " + iTask).Rows[0][0]));
+        }
+    }
+}
