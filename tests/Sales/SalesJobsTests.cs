@@ -246,6 +246,43 @@ namespace JALRABEX.Tests.Sales
         }
 
         [Fact]
+        public void RecurringInvoiceIsGeneratedWhenDueAtStartUp()
+        {
+            Start();
+            frmRecur r;
+            string num;
+            using (var iv = NewDocument<frmIV>("C002", "WIDGET", 1m))
+            {
+                Assert.Empty(Save(iv));
+                AnswerMessages(() => Handler(iv, "btnEdit_Click"));
+                num = iv.sRecurNum;
+                Assert.StartsWith("IV.", num);
+                // Tools > Recur Transaction on the invoice opened for editing, as frmMain.mRecur_Click opens it.
+                r = new frmRecur(iv.dtRecurDate, iv.sRecurType, iv.sRecurNum, iv.sRecurName);
+            }
+            using (r)
+            {
+                r.Show();
+                JALRABEXCombobox.SetSelectedValue(AppSession.Ctl<ComboBox>(r, "cboFrequency"), "M1");
+                JALRABEXCombobox.SetSelectedValue(AppSession.Ctl<ComboBox>(r, "cboType"), "A");
+                AppSession.Ctl<DateTimePicker>(r, "dtpNext").Value = DateTime.Today;
+                AppSession.Ctl<RadioButton>(r, "radRecur").Checked = true;
+                AppSession.Ctl<TextBox>(r, "txtRecur").Text = "2";
+                AppSession.Call(r, "btnSave_Click", r, EventArgs.Empty);
+            }
+            // The start-up (frmMain.DisplayMenu) runs the due automatic entries through frmLoading("Recurring").
+            JALRABEXRecur.recurAutomateTransaction();
+            DataRow made = Q("SELECT sIVNum, dtIVDate FROM jalrabexIV ORDER BY iIV_id DESC").Rows[0];
+            Assert.NotEqual(num, made["sIVNum"]);
+            Assert.Equal(DateTime.Today, JALRABEXConvert.ToDateTime(made["dtIVDate"]).Date);
+            Assert.Equal(10m, Num("SELECT nGLAAmt FROM jalrabexGL WHERE sDocuNum = '" + made["sIVNum"] + "' AND sChartCode = '1100' AND isGLDebit = 1"));
+            DataRow rec = Q("SELECT dtNextDate, iRecurCount, sRecurDocus FROM jalrabexRecur WHERE sDocuNum = '" + num + "'").Rows[0];
+            Assert.Equal(DateTime.Today.AddMonths(1), JALRABEXConvert.ToDateTime(rec["dtNextDate"]).Date);
+            Assert.Equal(1, JALRABEXConvert.ToInt32(rec["iRecurCount"]));
+            Assert.Contains("'" + made["sIVNum"] + "'", rec["sRecurDocus"] + "");
+        }
+
+        [Fact]
         public void DebitNoteDebitsTheCustomer()
         {
             Start();
