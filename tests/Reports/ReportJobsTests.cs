@@ -190,6 +190,16 @@ namespace JALRABEX.Tests.Reports
             Assert.Equal(300m, Sum(dt, "nDebit", r => (string)r["sBPCode"] == "C001"));
         }
 
+        // Preview only: a new company's default row has no SOA layout properties, which the print reads.
+        [Fact]
+        public void StatementOfAccountListsTheOpenInvoice()
+        {
+            Start();
+            AppSession.Call(Open("SOA"), "FormShow");
+            DataTable dt = CurrentApp.fMain.MdiChildren.OfType<frmCommonPreview>().Single().PreviewDataTable;
+            Assert.Equal(100m, Sum(dt, "Outstanding", r => r["Document"].ToString().StartsWith("IV")));
+        }
+
         [Fact]
         public void AgeingShowsTheOpenInvoice()
         {
