@@ -154,6 +154,7 @@ namespace JALRABEX.WinApp
                 {
                     frmDataBaseSetup configFile = new frmDataBaseSetup();
                     configFile.ShowDialog();
+                    configFile.Dispose();
                     return;
                 }
 
