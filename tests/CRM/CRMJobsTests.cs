@@ -141,9 +141,23 @@ namespace JALRABEX.Tests.CRM
             Press(f, "btnSave");
             Pick(f, "SPRING");
             Press(f, "btnDelete");
-            DataTable dt = Rows("SELECT sCampaignCode, sCampaignName, sCampaignType, nCampaignBudget FROM jalrabexCampaign");
+            DataTable dt = Rows("SELECT sCampaignCode, sCampaignName, sCampaignType, nCampaignBudget FROM jalrabexCampaign WHERE sCampaignCode IN ('SPRING', 'AUTUMN')");
             Assert.Equal(1, dt.Rows.Count);
             Assert.Equal(new object[] { "AUTUMN", "Autumn fair", "Mail", 1500m }, dt.Rows[0].ItemArray.Select(v => v is decimal ? (object)decimal.Round((decimal)v, 2) : v));
+        }
+
+        // A campaign a lead names stays.
+        [Fact]
+        public void CampaignInUseIsNotDeleted()
+        {
+            string c = "'" + AppSession.CompanyCode + "'";
+            JALRABEXUtility.executeSqlQuery("INSERT INTO jalrabexCampaign (iCampaign_id, sCompanyCode, sCampaignCode, sCampaignName, dtCampaginStart, dtCampaginEnd, sCampaignType, nCampaignBudget, nCampaignActual, nCampaignEstimate, nCampaignSales, iCampaignOut, iCampaignResponse, iConcurrency_id) VALUES (91, " + c + ", 'FAIR', 'Trade fair', GETDATE(), GETDATE(), '', 0, 0, 0, 0, 0, 0, 1)");
+            JALRABEXUtility.executeSqlQuery("INSERT INTO jalrabexLeads (iLeads_id, sLeadsId, sCompanyCode, dtLeadsDate, sLeadsName, sLeadsStatus, sCampaignCode, dtLeadsClose, isLeadClosed, iConcurrency_id) VALUES (91, 'L91', " + c + ", GETDATE(), 'Visitor', '', 'FAIR', GETDATE(), 0, 1)");
+            Form f = Open("CRCMP");
+            Pick(f, "FAIR");
+            Press(f, "btnDelete");
+            Assert.Contains(shown, m => m.Contains("Campaign in use"));
+            Assert.Equal(1, Rows("SELECT * FROM jalrabexCampaign WHERE sCampaignCode = 'FAIR'").Rows.Count);
         }
 
         // A lead saved with a note and a task, then seen in the task list, edited there and closed.
