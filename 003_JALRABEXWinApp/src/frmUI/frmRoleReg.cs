@@ -184,6 +184,8 @@ namespace JALRABEX.WinApp.frmUI
             this.grdRights.Size = new System.Drawing.Size(971, 460);
             this.grdRights.TabIndex = 1;
             this.grdRights.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.grdRights_CellEnter);
+            // Mono enters the cell before it selects it: the boxes are read again once the selection is made.
+            this.grdRights.SelectionChanged += (s, e) => grdRights_CellEnter(s, null);
             this.grdRights.ColumnHeaderMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.grdRights_ColumnHeaderMouseClick);
             // 
             // ucAuditInfo

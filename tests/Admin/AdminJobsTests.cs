@@ -1,0 +1,252 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using JALRABEX.Tests.WinApp;
+using JALRABEX.Utility;
+using JALRABEX.WinApp;
+using JALRABEX.WinApp.Library;
+using Xunit;
+
+namespace JALRABEX.Tests.Admin
+{
+    /// <summary>
+    /// The administration jobs done as a user does them: the form opened through frmMenu's own
+    /// click handler (modal ones too), fields typed, buttons pressed. Modal dialogs are filled by
+    /// <see cref="OnDialog"/>; message boxes are recorded and answered OK (or from answers).
+    /// </summary>
+    public class AdminJobsTests : IDisposable
+    {
+        readonly List<string> shown = new List<string>();
+        readonly Queue<DialogResult> answers = new Queue<DialogResult>();
+        Action<Form> OnDialog;
+        readonly Timer timer = new Timer { Interval = 100 };
+
+        public AdminJobsTests()
+        {
+            if (CurrentAccess.cnPublic != null) CurrentAccess.cnPublic.Close(); // a fresh database for each test
+            AppSession.Start("adm_jobs");
+            CurrentApp.isSystemRegistered = CurrentApp.isPCRegistered = true; // behind the licence check
+            MainWindow();
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form m in Application.OpenForms.Cast<Form>().Where(m => m.Modal && m.Visible && m.Tag as string != "done").ToList())
+                {
+                    m.Tag = "done";
+                    object text = m.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(m);
+                    if (text == null && OnDialog != null) { Form d = m; d.BeginInvoke(new Action(() => OnDialog(d))); continue; }
+                    shown.Add(m.Text + ": " + text);
+                    m.DialogResult = answers.Count > 0 ? answers.Dequeue() : DialogResult.OK;
+                    m.Close();
+                }
+            };
+            timer.Start();
+        }
+
+        public void Dispose()
+        {
+            answers.Enqueue(DialogResult.No); answers.Enqueue(DialogResult.No);
+            foreach (Form f in CurrentApp.fMain.MdiChildren.Where(c => c != CurrentApp.fMenu)) f.Close();
+            Pump();
+            timer.Dispose();
+        }
+
+        // frmMain.DisplayMenu: the main window (its start-up is done), and the side menu anew
+        // (its Load reads the signed-in user's rights).
+        static void MainWindow()
+        {
+            if (CurrentApp.fMain == null || CurrentApp.fMain.IsDisposed)
+            {
+                CurrentApp.fMain = new frmMain();
+                typeof(Form).GetEvent("Load").RemoveEventHandler(CurrentApp.fMain, Delegate.CreateDelegate(typeof(EventHandler), CurrentApp.fMain, "Form_Load"));
+                CurrentApp.fMain.Show();
+            }
+            if (CurrentApp.fMenu != null && !CurrentApp.fMenu.IsDisposed) CurrentApp.fMenu.Close();
+            CurrentApp.fMenu = new frmMenu { MdiParent = CurrentApp.fMain, Dock = DockStyle.Left };
+            CurrentApp.fMenu.Show();
+            Pump();
+        }
+
+        // The menu entry (Menu.xml) clicked in frmMenu; modal forms return after they close.
+        static Form Open(string sCode)
+        {
+            DataRow row = CurrentApp.dsMenu.Tables["SubMenu"].Rows.Cast<DataRow>().First(r => r["Code"] + "" == sCode);
+            var label = new ToolStripLabel { Name = sCode, Tag = new List<string> { sCode.Substring(0, 2), row["Form"] + "" } };
+            AppSession.Call(CurrentApp.fMenu, "ToolStripLabel_Click", label, EventArgs.Empty);
+            Pump();
+            return CurrentApp.fMain.MdiChildren.FirstOrDefault(c => c.Name == row["Form"] + "");
+        }
+
+        static void Pump() { for (int i = 0; i < 5; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); } }
+
+        static void Press(Form f, string sButton)
+        {
+            Button b = Field<Button>(f, sButton);
+            Assert.True(b.Enabled, sButton + " is disabled");
+            b.Focus();
+            b.PerformClick();
+            Pump();
+        }
+
+        static T Field<T>(Form f, string sName) where T : class
+        {
+            for (Type t = f.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo fi = t.GetField(sName, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+                if (fi != null) return (T)fi.GetValue(f);
+            }
+            throw new MissingFieldException(sName);
+        }
+
+        static void Type(Form f, string sBox, string sText)
+        {
+            Control c = Field<Control>(f, sBox);
+            c.Focus();
+            c.Text = sText;
+        }
+
+        // A cell clicked with the mouse (scrolled into view first).
+        static void ClickCell(DataGridView g, DataGridViewCell cell)
+        {
+            g.FirstDisplayedScrollingRowIndex = cell.RowIndex;
+            Pump();
+            System.Drawing.Rectangle r = g.GetCellDisplayRectangle(cell.ColumnIndex, cell.RowIndex, false);
+            var e = new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0);
+            AppSession.Call(g, "OnMouseDown", e);
+            AppSession.Call(g, "OnMouseUp", e);
+            Pump();
+        }
+
+        static DataTable Rows(string s) { return JALRABEXUtility.getDataTable(s, false); }
+        static string Password(string sUser) { return JALRABEXEncrypt.Decrypt(Rows("SELECT sUserPassword FROM jalrabexUser WHERE sUserId = '" + sUser + "'").Rows[0][0] + ""); }
+        static void Sql(string s) { JALRABEXUtility.executeSqlQuery(s); }
+        const string Stamp = "N'Admin', GETDATE(), N'Admin', GETDATE(), 1";
+
+        static void SeedRole(string sRole, string sMenuCode, string sAction)
+        {
+            Sql("INSERT INTO jalrabexRole (iRole_id, sRoleId, sRoleName, sInsert_id, dtInsert_dt, sLastUpdate_id, dtLastUpdate_dt, iConcurrency_id) VALUES (901, N'" + sRole + "', N'" + sRole + "', " + Stamp + ")");
+            Sql("INSERT INTO jalrabexModule (iModule_id, sRoleId, sCompanyCode, sMenuCode, sModuleAction, sInsert_id, dtInsert_dt, sLastUpdate_id, dtLastUpdate_dt, iConcurrency_id) VALUES (901, N'" + sRole + "', N'" + AppSession.CompanyCode + "', N'" + sMenuCode + "', N'" + sAction + "', " + Stamp + ")");
+        }
+
+        // frmRoleReg: New, code and name, the Invoice cell of the company column picked and All
+        // ticked, Save: the grid's cell is stored as the role's rights for that menu and company.
+        [Fact]
+        public void RoleSavesTheRightsTickedInTheGrid()
+        {
+            Form f = Open("UAROL");
+            Press(f, "btnNew");
+            Type(f, "txtCode", "SALES");
+            Type(f, "txtName", "Sales clerk");
+            DataGridView g = Field<DataGridView>(f, "grdRights");
+            ClickCell(g, g.Rows.Cast<DataGridViewRow>().First(r => r.Cells["MenuCode"].Value + "" == "ARIV").Cells[AppSession.CompanyCode]);
+            CheckBox all = Field<CheckBox>(f, "chkAll");
+            all.Focus();
+            all.Checked = true;
+            Press(f, "btnSave");
+
+            DataTable dt = Rows("SELECT sCompanyCode, sMenuCode, sModuleAction FROM jalrabexModule WHERE sRoleId = 'SALES'");
+            Assert.Equal(1, dt.Rows.Count);
+            Assert.Equal("ARIV", dt.Rows[0]["sMenuCode"]);
+            Assert.Equal(AppSession.CompanyCode, dt.Rows[0]["sCompanyCode"]);
+            Assert.Equal("RNEDPHT", dt.Rows[0]["sModuleAction"]);
+            Assert.Equal("Sales clerk", Rows("SELECT sRoleName FROM jalrabexRole WHERE sRoleId = 'SALES'").Rows[0][0]);
+        }
+
+        // frmUserReg: New, code, name, password, a role ticked, Save; then an empty name is refused.
+        [Fact]
+        public void UserSavesWithItsRolesAndRefusesAnEmptyName()
+        {
+            SeedRole("SALES", "ARIV", "R......");
+            Form f = Open("UAUSR");
+            Press(f, "btnNew");
+            Type(f, "txtCode", "101");
+            Type(f, "txtName", "Clerk One");
+            Type(f, "txtPassword", "pw1");
+            CheckedListBox roles = Field<CheckedListBox>(f, "clbRole");
+            roles.SetItemChecked(roles.Items.Cast<JALRABEXListItemString>().ToList().FindIndex(i => i.Value == "SALES"), true);
+            Press(f, "btnSave");
+
+            Assert.Equal("Clerk One", Rows("SELECT sUserName FROM jalrabexUser WHERE sUserId = '101'").Rows[0][0]);
+            Assert.Equal("SALES", Rows("SELECT sRoleId FROM jalrabexUserRole WHERE sUserId = '101'").Rows[0][0]);
+            Assert.True(AppSession.Login("101", "pw1"));
+
+            Press(f, "btnNew");
+            Type(f, "txtCode", "102");
+            Type(f, "txtPassword", "pw2");
+            Press(f, "btnSave");
+            Assert.Equal(0, Rows("SELECT * FROM jalrabexUser WHERE sUserId = '102'").Rows.Count);
+            Assert.NotEmpty(shown);
+        }
+
+        // A Standard user signed in: the side menu keeps the entries the role grants (and the
+        // password and user-default entries everyone has), no others.
+        [Fact]
+        public void StandardUserSeesOnlyWhatTheRoleGrants()
+        {
+            SeedRole("SALES", "ARIV", "R......");
+            Sql("INSERT INTO jalrabexUser (iUser_id, sUserId, sUserName, sUserPassword, isUserTemplate, sInsert_id, dtInsert_dt, sLastUpdate_id, dtLastUpdate_dt, iConcurrency_id) VALUES (901, N'101', N'Clerk', N'" + JALRABEXEncrypt.Encrypt("pw1") + "', 0, " + Stamp + ")");
+            Sql("INSERT INTO jalrabexUserRole (iUR_id, sUserId, sRoleId, sInsert_id, dtInsert_dt, sLastUpdate_id, dtLastUpdate_dt, iConcurrency_id) VALUES (901, N'101', N'SALES', " + Stamp + ")");
+            Assert.True(AppSession.Login("101", "pw1"));
+            MainWindow();
+
+            var forms = CurrentApp.dsMenu.Tables["SubMenu"].Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted && r["Form"] + "" != "").Select(r => r["Form"] + "").OrderBy(s => s);
+            Assert.Equal(new[] { "frmChangePassword", "frmIV", "frmUserDefaultReg" }, forms);
+            Assert.True(cUserRights.getFormRight("frmIV").Readable);
+            Assert.False(cUserRights.getFormRight("frmIV").Newable);
+        }
+
+        // frmChangePassword from the menu: a wrong current password is refused, the right one
+        // changes it, and the login then takes only the new one.
+        [Fact]
+        public void ChangePasswordRefusesAWrongCurrentOneAndTakesTheRightOne()
+        {
+            string sCurrent = "wrong";
+            OnDialog = d =>
+            {
+                Type(d, "txtOld", sCurrent);
+                Type(d, "txtNew", "abc9");
+                Type(d, "txtConfirm", "abc9");
+                Press(d, "btnOK");
+                if (d.Visible) d.Close();
+            };
+            Open("UAPWD");
+            Assert.Contains(shown, s => s.Contains("Current password is incorrect!"));
+            Assert.Equal("12345", Password("Admin"));
+
+            sCurrent = "12345";
+            Open("UAPWD");
+            Assert.Equal("abc9", Password("Admin"));
+        }
+
+        // frmACReg: Edit, a lock date and a second period typed, Save: the lock and both periods
+        // are stored; a lock date after today is refused and nothing changes.
+        [Fact]
+        public void PeriodLockAndPeriodsSaveAndALockAfterTodayIsRefused()
+        {
+            Form f = Open("UAACR");
+            Press(f, "btnEdit");
+            DateTime start = JALRABEXDate.YearStart(JALRABEXDate.Now()), locked = JALRABEXDate.Now().AddDays(-10).Date;
+            object before = Rows("SELECT dtCloseDate FROM jalrabexPeriodControl").Rows[0][0];
+            Field<DateTimePicker>(f, "dtpCloseDate").Value = JALRABEXDate.Now().AddDays(1);
+            Press(f, "btnSave");
+            Assert.Contains(shown, s => s.Contains("should not be later than today"));
+            Assert.Equal(before, Rows("SELECT dtCloseDate FROM jalrabexPeriodControl").Rows[0][0]);
+
+            Field<DateTimePicker>(f, "dtpCloseDate").Value = locked;
+            DataGridView g = Field<DataGridView>(f, "grdPeriodDtl");
+            int row = g.Rows.Add();
+            g.Rows[row].Cells["StartDate"].Value = start.AddYears(1).ToString("yyyy-MM-dd");
+            g.Rows[row].Cells["EndDate"].Value = start.AddYears(2).AddDays(-1).ToString("yyyy-MM-dd");
+            JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)g.Rows[row].Cells["Status"], "O");
+            Press(f, "btnSave");
+
+            Assert.Equal(locked, Convert.ToDateTime(Rows("SELECT dtCloseDate FROM jalrabexPeriodControl").Rows[0][0]).Date);
+            DataTable periods = Rows("SELECT dtStartDate, sStatus FROM jalrabexPeriodControlDtl ORDER BY dtStartDate");
+            Assert.Equal(2, periods.Rows.Count);
+            Assert.Equal(start.AddYears(1), Convert.ToDateTime(periods.Rows[1]["dtStartDate"]));
+            Assert.False(Field<Button>(f, "btnSave").Enabled);
+        }
+    }
+}
