@@ -283,6 +283,26 @@ namespace JALRABEX.Tests.Sales
         }
 
         [Fact]
+        public void VoidedInvoiceTakesBackItsPostingAndStock()
+        {
+            Start();
+            decimal qty = Num("SELECT nStockQty FROM jalrabexStock WHERE sItemCode = 'WIDGET' AND sWarehouseCode = 'WH1'");
+            string num;
+            using (var f = NewDocument<frmIV>("C001", "WIDGET", 4m))
+            {
+                Assert.Empty(Save(f));
+                num = Q("SELECT sIVNum FROM jalrabexIV ORDER BY iIV_id DESC").Rows[0][0].ToString();
+                Assert.Equal(qty - 4, Num("SELECT nStockQty FROM jalrabexStock WHERE sItemCode = 'WIDGET' AND sWarehouseCode = 'WH1'"));
+                Assert.Equal(new[] { "Void this Invoice?" }, AnswerMessages(() => Handler(f, "btnDelete_Click")));
+            }
+            Assert.True(JALRABEXConvert.ToBoolean(Q("SELECT isIVVoid FROM jalrabexIV WHERE sIVNum = '" + num + "'").Rows[0][0], false));
+            Assert.Equal(qty, Num("SELECT nStockQty FROM jalrabexStock WHERE sItemCode = 'WIDGET' AND sWarehouseCode = 'WH1'"));
+            // The journal keeps the posting with its reversal beside it; the summary drops it.
+            Assert.Equal(0m, Num("SELECT COUNT(*) FROM (SELECT sChartCode FROM jalrabexGL WHERE sDocuNum = '" + num + "' GROUP BY sChartCode, isGLDebit HAVING SUM(nGLAAmt) <> 0) x"));
+            Assert.Equal(0m, Num("SELECT COUNT(*) FROM jalrabexGLSummary WHERE sDocuNum = '" + num + "'"));
+        }
+
+        [Fact]
         public void DebitNoteDebitsTheCustomer()
         {
             Start();
