@@ -248,5 +248,38 @@ namespace JALRABEX.Tests.Admin
             Assert.Equal(start.AddYears(1), Convert.ToDateTime(periods.Rows[1]["dtStartDate"]));
             Assert.False(Field<Button>(f, "btnSave").Enabled);
         }
+
+        // frmCompanySettingReg: Edit, two settings ticked, Save: the company's default row keeps them.
+        [Fact]
+        public void CompanySettingsSaveTheTickedOptions()
+        {
+            Form f = Open("UACST");
+            Press(f, "btnEdit");
+            Field<CheckBox>(f, "chkPosting").Checked = true;
+            Field<CheckBox>(f, "chkStock").Checked = true;
+            Press(f, "btnSave");
+
+            string xml = Rows("SELECT sOtherProperties FROM jalrabexDefault WHERE sCompanyCode = '" + AppSession.CompanyCode + "'").Rows[0][0] + "";
+            Assert.Contains("<PromptPost>True</PromptPost>", xml);
+            Assert.Contains("<CheckStock>True</CheckStock>", xml);
+            Assert.False(Field<Button>(f, "btnSave").Enabled);
+        }
+
+        // frmLoginUsers lists the signed-in session; frmAuditLog shows the audit database's rows
+        // (made as Program.cs makes it when auditing is on).
+        [Fact]
+        public void LoginUsersAndAuditLogListTheirRows()
+        {
+            DataGridView users = Field<DataGridView>(Open("UALGU"), "grdLoginUsers");
+            Assert.Contains(users.Rows.Cast<DataGridViewRow>(), r => r.Cells["sUserId"].Value + "" == "Admin");
+
+            if (!JALRABEXAudit.isAuditDataBaseExist()) Assert.True(JALRABEXAudit.CreateAuditDataBase());
+            else Sql("DELETE FROM " + JALRABEXDataBaseConnection.getAuditDataBaseName() + ".dbo.jalrabexAudit"); // left from an earlier run
+            CurrentAccess.isAuditEnable = JALRABEXAudit.isAuditDataBaseVaild();
+            JALRABEXAudit.InsertAuditInfo("Admin", JALRABEXDate.NowFormatted(), "Data Backup - one");
+            JALRABEXAudit.InsertAuditInfo("Admin", JALRABEXDate.NowFormatted(), "Data Backup - two");
+            DataGridView audit = Field<DataGridView>(Open("UAAUD"), "grdAudit");
+            Assert.Equal(new[] { "Data Backup - two", "Data Backup - one" }, audit.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["AuditDescription"].Value + ""));
+        }
     }
 }

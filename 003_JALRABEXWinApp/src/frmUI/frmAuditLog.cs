@@ -68,10 +68,10 @@ namespace JALRABEX.WinApp.frmUI
                 // Columns are looked up by designer name and bound to audit table fields by name,
                 // so renaming either side breaks these lines.
                 this.grdAudit.AutoGenerateColumns = false;
-                this.grdAudit.DataSource = theTable;
                 this.grdAudit.Columns["AuditDate"].DataPropertyName = "dtAuditDate";
                 this.grdAudit.Columns["AuditUser"].DataPropertyName = "sAuditUser";
                 this.grdAudit.Columns["AuditDescription"].DataPropertyName = "sAdjDescription";
+                this.grdAudit.DataSource = theTable;
             }
         }
 

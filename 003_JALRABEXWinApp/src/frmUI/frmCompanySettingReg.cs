@@ -118,16 +118,17 @@ namespace JALRABEX.WinApp.frmUI
             dt2.Rows.Add("PI", "Proforma Invoice");
             dt2.Rows.Add("IV", "Invoice");
 
-            // Only the designer columns are shown, and each is bound to a table column by name.
+            // Only the designer columns are shown, and each is bound to a table column by name
+            // before the data source is set (Mono fills the cells only when the source is set).
             grdGst.AutoGenerateColumns = false;
-            grdGst.DataSource = dt;
             grdGst.Columns["colCode"].DataPropertyName = "Code";
             grdGst.Columns["colDocu"].DataPropertyName = "Document";
+            grdGst.DataSource = dt;
 
             grdItem.AutoGenerateColumns = false;
-            grdItem.DataSource = dt2;
             grdItem.Columns["colCode2"].DataPropertyName = "Code";
             grdItem.Columns["colDocu2"].DataPropertyName = "Document";
+            grdItem.DataSource = dt2;
 
             List<JALRABEXListItemString> itemList = new List<JALRABEXListItemString>();
             itemList.Add(new JALRABEXListItemString("No", "No"));

@@ -39,12 +39,13 @@ namespace JALRABEX.WinApp.frmUI
             // Keeps only the four designer columns instead of adding generated ones.
             grdLoginUsers.AutoGenerateColumns = false;
 
-            grdLoginUsers.DataSource = dtLogin;
-            grdLoginUsers.DataMember = dtLogin.Tables[0].TableName;
             // Every column of the first table must share its name with a designer column, or the
-            // name lookup returns null and this throws.
+            // name lookup returns null and this throws. The columns are bound before the data
+            // source is set (Mono fills the cells only when the source is set).
             foreach (System.Data.DataColumn dc in dtLogin.Tables[0].Columns)
                 grdLoginUsers.Columns[dc.ColumnName].DataPropertyName = dc.ColumnName;
+            grdLoginUsers.DataSource = dtLogin;
+            grdLoginUsers.DataMember = dtLogin.Tables[0].TableName;
         }
     }
 }
