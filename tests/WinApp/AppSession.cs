@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Data.SqlClient;
+using System.Linq;
 using System.IO;
 using System.Reflection;
 using System.Runtime.CompilerServices;
@@ -64,6 +66,7 @@ namespace JALRABEX.Tests.WinApp
             CurrentAccess.iUserId = 0;
             CurrentAccess.iCompanyId = 0;
             CurrentAccess.sCompanyCode = "";
+            CurrentAccess.buffer = new JALRABEXBuffer();   // as a fresh program start has it
             // frmMain.Form_Load: the company buffer (same statement).
             string sSQLCompany = "SELECT iCompany_id, sCompanyCode, sCompanyName, sCompanyRegNum,";
             sSQLCompany += Environment.NewLine + "sCompanyAddr1, sCompanyAddr2, sCompanyAddr3,";
@@ -128,13 +131,18 @@ namespace JALRABEX.Tests.WinApp
         {
             string cs = LoadDatabase(db);
             Connect(cs);
-            if (!Login("Admin", "12345")) throw new InvalidOperationException("Admin login refused");
-            using (var l = new frmLoading("Patch"))
-                if (!(bool)Call(l, "runJob")) throw new InvalidOperationException("patch failed");
-            JALRABEXVersion.setProductVersionToDataBase(JALRABEXVersion.getProductVersion());
-            if (!CreateCompany(CompanyCode, "Demo Company")) throw new InvalidOperationException("company not created");
-            SelectCompany(CompanyCode);
-            CreateFinancialPeriod();
+            // A message box on the way is a failure, answered so that it fails instead of waiting.
+            List<string> said = Answer(() =>
+            {
+                if (!Login("Admin", "12345")) throw new InvalidOperationException("Admin login refused");
+                using (var l = new frmLoading("Patch"))
+                    if (!(bool)Call(l, "runJob")) throw new InvalidOperationException("patch failed");
+                JALRABEXVersion.setProductVersionToDataBase(JALRABEXVersion.getProductVersion());
+                if (!CreateCompany(CompanyCode, "Demo Company")) throw new InvalidOperationException("company not created");
+                SelectCompany(CompanyCode);
+                CreateFinancialPeriod();
+            });
+            if (said.Count > 0) throw new InvalidOperationException("start-up said: " + string.Join(" / ", said));
             // Behind the licence check: data entry as a registered system allows it.
             CurrentAccess.isAllowInput = true;
             return cs;
@@ -157,6 +165,32 @@ namespace JALRABEX.Tests.WinApp
             m.Show();
             CurrentApp.fMenu = m;
             return f;
+        }
+
+        /// <summary>
+        /// Runs <paramref name="act"/> while a timer answers what it shows modally, as a user would: a message box
+        /// with Yes/OK (its text is returned), another modal form once through <paramref name="onModal"/> when that
+        /// returns true, else it is closed (again each tick while it stays open, e.g. busy in its Load);
+        /// frmLoading closes itself.
+        /// </summary>
+        public static List<string> Answer(Action act, Func<Form, bool> onModal = null)
+        {
+            var seen = new List<string>();
+            var done = new HashSet<Form>();
+            var t = new Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.Modal && x.Visible && !done.Contains(x) && !(x is frmLoading)).ToList())
+                {
+                    FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                    if (text != null) { done.Add(f); seen.Add(Convert.ToString(text.GetValue(f))); f.DialogResult = DialogResult.Yes; f.Close(); }
+                    else if (onModal != null && onModal(f)) done.Add(f);
+                    else f.Close();
+                }
+            };
+            t.Start();
+            try { act(); } finally { t.Stop(); t.Dispose(); }
+            return seen;
         }
 
         public static T Ctl<T>(object form, string sName) where T : class
