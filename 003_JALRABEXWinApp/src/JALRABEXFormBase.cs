@@ -295,9 +295,9 @@ namespace JALRABEX.WinApp
                     var dtp = (JALRABEX.Utility.ccDateTimePicker) control;
                     if (dtp.Format != DateTimePickerFormat.Custom)
                         dtp.Format = DateTimePickerFormat.Custom;
-                    // A picker's own custom format wins. Only an empty one falls back to the
-                    // user's date format.
-                    if (dtp.CustomFormat == "")
+                    // A picker's own custom format wins. Only an empty or unset one falls back to
+                    // the user's date format.
+                    if (string.IsNullOrEmpty(dtp.CustomFormat))
                         dtp.CustomFormat = JALRABEX.Utility.CurrentAccess.sDateFormat;
                     break;
                 }
