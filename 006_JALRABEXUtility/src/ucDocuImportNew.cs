@@ -591,7 +591,6 @@ namespace JALRABEX.Utility
             // column are not shown, and a column with no field in dt causes a DataGridView binding
             // error.
             grdImport.AutoGenerateColumns = false;
-            grdImport.DataSource = dt;
             foreach (DataGridViewColumn c in grdImport.Columns)
             {
                 grdImport.Columns[c.Name].DataPropertyName = c.Name;
@@ -605,6 +604,8 @@ namespace JALRABEX.Utility
                 else if (c.Name == "ImportQty" || c.Name == "ImportOutstandQty")
                     grdImport.Columns[c.Name].DefaultCellStyle.Format = "0.######";
             }
+            // Bound after the columns get their fields (Mono fills the cells when the source is set).
+            grdImport.DataSource = dt;
             if (grdImport.RowCount == 0)
             {
                 btnImportDetails.Enabled = false;

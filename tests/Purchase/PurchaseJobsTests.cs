@@ -13,7 +13,8 @@ namespace JALRABEX.Tests.Purchase
 {
     /// <summary>
     /// Purchase documents done as a user does them: the form opened as frmMenu opens it (an MDI
-    /// child of the main window), New, a vendor, a line typed into the grid, Save.
+    /// child of the main window), New, a vendor, a line typed into the grid, Save. The company is not
+    /// GST-registered, so no tax lines post.
     /// </summary>
     public class PurchaseJobsTests
     {
@@ -22,11 +23,12 @@ namespace JALRABEX.Tests.Purchase
             if (CurrentAccess.cnPublic != null) CurrentAccess.cnPublic.Close(); // the database is made anew for each test
             AppSession.Start("purch_jobs");
             string stamp = "N'Admin', GETDATE(), N'Admin', GETDATE(), 1";
-            Sql("INSERT INTO jalrabexChart (iChart_id, sChartCode, sCategoryCode, sChartDescription, sCurrencyCode, isChartOpenItem, isChartInactive, sInsert_id, dtInsert_dt, sLastUpdate_id, dtLastUpdate_dt, iConcurrency_id) VALUES (11, N'2200', N'22', N'Trade Creditors', N'SGD', 0, 0, " + stamp + "), (12, N'4100', N'41', N'Purchases', N'SGD', 0, 0, " + stamp + "), (13, N'1300', N'13', N'Inventory', N'SGD', 0, 0, " + stamp + ")");
+            Sql("INSERT INTO jalrabexChart (iChart_id, sChartCode, sCategoryCode, sChartDescription, sCurrencyCode, isChartOpenItem, isChartInactive, sInsert_id, dtInsert_dt, sLastUpdate_id, dtLastUpdate_dt, iConcurrency_id) VALUES (11, N'2200', N'22', N'Trade Creditors', N'SGD', 0, 0, " + stamp + "), (12, N'4100', N'41', N'Purchases', N'SGD', 0, 0, " + stamp + "), (13, N'1300', N'13', N'Inventory', N'SGD', 0, 0, " + stamp + "), (14, N'1310', N'10', N'Unbilled Inventory', N'SGD', 0, 0, " + stamp + "), (15, N'9000', N'90', N'Bank', N'SGD', 0, 0, " + stamp + ")");
+            Sql("INSERT INTO jalrabexMode (iMode_id, sModeCode, sCompanyCode, sModeType, sModeDescription, sChartBank, isModeCheque, sInsert_id, dtInsert_dt, sLastUpdate_id, dtLastUpdate_dt, iConcurrency_id) VALUES (1, N'CHQ', N'" + AppSession.CompanyCode + "', N'P', N'Cheque', N'9000', 1, " + stamp + ")");
             Sql("INSERT INTO jalrabexBPVendorGrp (iBPVendorGrp_id, sBPVendorGrpName, sSIdebit, sSIcredit, sSDdebit, sSDcredit, sSCdebit, sSCcredit, sInsert_id, dtInsert_dt, sLastUpdate_id, dtLastUpdate_dt, iConcurrency_id) VALUES (1, N'LOCAL', N'4100', N'2200', N'4100', N'2200', N'2200', N'4100', " + stamp + ")");
             Sql("INSERT INTO jalrabexBP (iBP_id, sBPCode, sBPName, sInsert_id, dtInsert_dt, sLastUpdate_id, dtLastUpdate_dt, iConcurrency_id) VALUES (1, N'V001', N'Vendor One', " + stamp + ")");
             Sql("INSERT INTO jalrabexBPInfo (iBPInfo_id, sCompanyCode, sBPCode, sBPInfoVXml, sInsert_id, dtInsert_dt, sLastUpdate_id, dtLastUpdate_dt, iConcurrency_id) VALUES (1, N'" + AppSession.CompanyCode + "', N'V001', N'<Info><Group>LOCAL</Group><Currency>SGD</Currency><Tax>TX7</Tax></Info>', " + stamp + ")");
-            Sql("INSERT INTO jalrabexItemGroup (iItemGroup_id, sItemGroupCode, sItemGroupDescription, isItemGroupRemark, isItemGroupInventory, sItemGroupCost, sItemGroupStock, sItemGroupCOS, isItemGroupPriority, sInsert_id, dtInsert_dt, sLastUpdate_id, dtLastUpdate_dt, iConcurrency_id) VALUES (1, N'ST', N'Stock', 0, 1, N'AVG', N'1300', N'4100', 0, " + stamp + ")");
+            Sql("INSERT INTO jalrabexItemGroup (iItemGroup_id, sItemGroupCode, sItemGroupDescription, isItemGroupRemark, isItemGroupInventory, sItemGroupCost, sItemGroupStock, sItemGroupUnbill, sItemGroupCOS, isItemGroupPriority, sInsert_id, dtInsert_dt, sLastUpdate_id, dtLastUpdate_dt, iConcurrency_id) VALUES (1, N'ST', N'Stock', 0, 1, N'AVG', N'1300', N'1310', N'4100', 0, " + stamp + ")");
             Sql("INSERT INTO jalrabexItem (iItem_id, sItemCode, sItemDescription, sInsert_id, dtInsert_dt, sLastUpdate_id, dtLastUpdate_dt, iConcurrency_id) VALUES (1, N'WIDGET', N'Widget', " + stamp + ")");
             Sql("INSERT INTO jalrabexItemDtl (iItemDtl_id, sCompanyCode, sItemCode, sItemGroupCode, sItemDtlUOM, iItemQtyDecimal, nItemDtlCost, nItemDtlPrice, sInsert_id, dtInsert_dt, sLastUpdate_id, dtLastUpdate_dt, iConcurrency_id) VALUES (1, N'" + AppSession.CompanyCode + "', N'WIDGET', N'ST', N'PCS', 0, 10, 20, " + stamp + ")");
             AppSession.SelectCompany(AppSession.CompanyCode);
@@ -65,7 +67,7 @@ namespace JALRABEX.Tests.Purchase
         }
 
         // A button handler of the form or of JALRABEXFormBase (private there).
-        static void Click(Form f, string sHandler)
+        static void Click(object f, string sHandler)
         {
             for (Type t = f.GetType(); t != null; t = t.BaseType)
             {
@@ -74,6 +76,24 @@ namespace JALRABEX.Tests.Purchase
             }
             throw new MissingMethodException(sHandler);
         }
+
+        // The document's ledger lines as "chart D|C amount", the same in GL and GLSummary.
+        static string[] Ledger(string sDocuNum)
+        {
+            string[] gl = null;
+            foreach (string t in new[] { "jalrabexGL", "jalrabexGLSummary" })
+            {
+                DataTable dt = Rows("SELECT sChartCode, isGLDebit, nGLTAmt FROM " + t + " WHERE sDocuNum = '" + sDocuNum + "' ORDER BY iGL_id");
+                var lines = new string[dt.Rows.Count];
+                for (int i = 0; i < lines.Length; i++)
+                    lines[i] = dt.Rows[i]["sChartCode"] + (Convert.ToBoolean(dt.Rows[i]["isGLDebit"]) ? " D " : " C ") + Convert.ToDecimal(dt.Rows[i]["nGLTAmt"]).ToString("0.00");
+                if (gl != null) Assert.Equal(gl, lines);
+                gl = lines;
+            }
+            return gl;
+        }
+
+        static decimal StockQty() { return Convert.ToDecimal(Rows("SELECT SUM(nStockQty) FROM jalrabexStock WHERE sItemCode = 'WIDGET'").Rows[0][0]); }
 
         static Form NewDocument<T>() where T : Form, new()
         {
@@ -116,6 +136,75 @@ namespace JALRABEX.Tests.Purchase
             Assert.Equal(1, dtl.Rows.Count);
             Assert.Equal(70m, Convert.ToDecimal(dtl.Rows[0]["nPODtlTAmt"]));
             f.Close();
+        }
+
+        [Fact]
+        public void SupplierInvoicePostsPayableInventoryTaxAndStock()
+        {
+            Form f = NewDocument<frmSI>();
+            Click(f, "btnSave_Click");
+
+            Assert.Equal("V001", Rows("SELECT sBPCode FROM jalrabexSI WHERE sSINum = 'SI.00000001'").Rows[0][0]);
+            Assert.Equal(new[] { "2200 C 50.00", "1300 D 50.00" }, Ledger("SI.00000001"));
+            Assert.Equal(5m, StockQty());
+            f.Close();
+        }
+
+        [Fact]
+        public void GoodsReceiptTakesStockInAgainstUnbilled()
+        {
+            Form f = NewDocument<frmRO>();
+            Click(f, "btnSave_Click");
+
+            Assert.Equal(new[] { "1300 D 50.00", "1310 C 50.00" }, Ledger("RO.00000001"));
+            Assert.Equal(5m, StockQty());
+            Assert.Equal("RO", Rows("SELECT sStockTransType FROM jalrabexStockTrans WHERE sStockTransDocu = 'RO.00000001'").Rows[0][0]);
+            f.Close();
+        }
+
+        [Fact]
+        public void SupplierDebitNoteRaisesThePayable()
+        {
+            Form f = NewDocument<frmSD>();
+            Click(f, "btnSave_Click");
+
+            Assert.True(Convert.ToBoolean(Rows("SELECT isCDDebit FROM jalrabexCD WHERE sCDNum = 'SD.00000001'").Rows[0][0]));
+            Assert.Equal(new[] { "2200 C 50.00", "4100 D 50.00" }, Ledger("SD.00000001"));
+            f.Close();
+        }
+
+        [Fact]
+        public void SupplierCreditNoteLowersThePayable()
+        {
+            Form f = NewDocument<frmSC>();
+            Click(f, "btnSave_Click");
+
+            Assert.Equal(new[] { "2200 D 50.00", "4100 C 50.00" }, Ledger("SC.00000001"));
+            f.Close();
+        }
+
+        // The invoice is picked from the import panel's outstanding list (ucDocuImportNew), paid in full.
+        [Fact]
+        public void PaymentVoucherKnocksOffAPostedInvoice()
+        {
+            Form si = NewDocument<frmSI>();
+            Click(si, "btnSave_Click");
+            frmPV f = Open<frmPV>();
+            Click(f, "btnNew_Click");
+            AppSession.Ctl<ccComboBox>(f, "cboBP").SetSelectedValue("V001");
+            AppSession.Ctl<ccComboBox>(f, "cboMode").SetSelectedValue("CHQ");
+            Click(f, "btnImport_Click");
+            var import = AppSession.Ctl<ucDocuImportNew>(f, "ucImport");
+            AppSession.Ctl<ListBox>(import, "lstType").SelectedIndex = 0; // Docu Outstanding
+            Click(import, "btnImportDetails_Click");
+            Assert.Equal("SI.00000001", AppSession.Ctl<DataGridView>(f, "grdDetail").Rows[0].Cells["DetailDocu"].Value);
+            Click(f, "btnSave_Click");
+
+            Assert.Equal(new[] { "9000 C 50.00", "2200 D 50.00" }, Ledger("PV.00000001"));
+            // Nothing left owing on the invoice (what the voucher's outstanding list sums).
+            Assert.Equal(0m, Convert.ToDecimal(Rows("SELECT SUM(CASE WHEN isGLDebit = 0 THEN nGLTAmt ELSE -nGLTAmt END) FROM jalrabexGLSummary WHERE sGLRef_2 = 'SI.00000001'").Rows[0][0]));
+            f.Close();
+            si.Close();
         }
     }
 }
