@@ -149,7 +149,10 @@ namespace UpdateService
             // Updater R2 strips "NORSAVEX-AC10R2-" from its AConline.aspx answers, the others "NORSAVEX-AC10-".
             string status = "===NORSAVEX-" + (page.Equals("AConline.aspx", StringComparison.OrdinalIgnoreCase) && pdt == "AC10R2" ? "AC10R2" : "AC10") + "-";
             string[] spans;
-            if (job == null || !Packages.TryGetValue(job, out package))
+            // News (pdt=Notice/Notice2) is no licence question: there is none, which the program reads from an empty answer.
+            if (pdt != null && pdt.StartsWith("Notice"))
+                spans = new string[0];
+            else if (job == null || !Packages.TryGetValue(job, out package))
                 spans = new[] { status + "ERROR===", "" };
             else
             {
