@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Reflection;
 using System.Windows.Forms;
 using JALRABEX.Tests.WinApp;
 using JALRABEX.Utility;
@@ -32,24 +31,15 @@ namespace JALRABEX.Tests.Purchase
             Sql("INSERT INTO jalrabexItem (iItem_id, sItemCode, sItemDescription, sInsert_id, dtInsert_dt, sLastUpdate_id, dtLastUpdate_dt, iConcurrency_id) VALUES (1, N'WIDGET', N'Widget', " + stamp + ")");
             Sql("INSERT INTO jalrabexItemDtl (iItemDtl_id, sCompanyCode, sItemCode, sItemGroupCode, sItemDtlUOM, iItemQtyDecimal, nItemDtlCost, nItemDtlPrice, sInsert_id, dtInsert_dt, sLastUpdate_id, dtLastUpdate_dt, iConcurrency_id) VALUES (1, N'" + AppSession.CompanyCode + "', N'WIDGET', N'ST', N'PCS', 0, 10, 20, " + stamp + ")");
             AppSession.SelectCompany(AppSession.CompanyCode);
+            AppSession.MainWindow();
         }
 
         static void Sql(string s) { JALRABEXUtility.executeSqlQuery(s); }
         static DataTable Rows(string s) { return JALRABEXUtility.getDataTable(s, false); }
 
-        // As frmMain.DisplayMenu and frmMenu do it (to be taken from AppSession once it opens them).
+        // As frmMenu opens a document form: an MDI child of the main window.
         static T Open<T>() where T : Form, new()
         {
-            if (CurrentApp.fMain == null || CurrentApp.fMain.IsDisposed)
-            {
-                CurrentApp.fMain = new frmMain();
-                var load = (typeof(Form).GetField("LoadEvent", BindingFlags.Static | BindingFlags.NonPublic) ?? typeof(Form).GetField("EVENT_LOAD", BindingFlags.Static | BindingFlags.NonPublic)).GetValue(null);
-                var events = (System.ComponentModel.EventHandlerList)typeof(System.ComponentModel.Component).GetProperty("Events", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(CurrentApp.fMain);
-                events.RemoveHandler(load, events[load]);
-                CurrentApp.fMain.Show();
-                CurrentApp.fMenu = new frmMenu { MdiParent = CurrentApp.fMain, Dock = DockStyle.Left };
-                CurrentApp.fMenu.Show();
-            }
             var f = new T { MdiParent = CurrentApp.fMain };
             f.Show();
             Application.DoEvents();
@@ -69,12 +59,8 @@ namespace JALRABEX.Tests.Purchase
         // A button handler of the form or of JALRABEXFormBase (private there).
         static void Click(object f, string sHandler)
         {
-            for (Type t = f.GetType(); t != null; t = t.BaseType)
-            {
-                MethodInfo m = t.GetMethod(sHandler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
-                if (m != null) { m.Invoke(f, new object[] { null, EventArgs.Empty }); Application.DoEvents(); return; }
-            }
-            throw new MissingMethodException(sHandler);
+            AppSession.Call(f, sHandler, null, EventArgs.Empty);
+            Application.DoEvents();
         }
 
         // The document's ledger lines as "chart D|C amount", the same in GL and GLSummary.
