@@ -48,6 +48,7 @@ namespace JALRABEX.Tests.Admin
         public void Dispose()
         {
             answers.Enqueue(DialogResult.No); answers.Enqueue(DialogResult.No);
+            if (CurrentApp.fMain.IsDisposed) return;
             foreach (Form f in CurrentApp.fMain.MdiChildren.Where(c => c != CurrentApp.fMenu)) f.Close();
             Pump();
             timer.Dispose();
@@ -280,6 +281,23 @@ namespace JALRABEX.Tests.Admin
             JALRABEXAudit.InsertAuditInfo("Admin", JALRABEXDate.NowFormatted(), "Data Backup - two");
             DataGridView audit = Field<DataGridView>(Open("UAAUD"), "grdAudit");
             Assert.Equal(new[] { "Data Backup - two", "Data Backup - one" }, audit.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["AuditDescription"].Value + ""));
+        }
+
+        // frmBackup writes the database to a file on the server (the stand-in's pg_dump).
+        [Fact]
+        public void BackupWritesTheFile()
+        {
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "adm_jobs_" + Guid.NewGuid().ToString("N") + ".bak");
+            OnDialog = d =>
+            {
+                if (d.Name != "frmBackup") return;
+                Type(d, "txtLocation", file);
+                Press(d, "btnOK");
+                if (d.Visible) d.Close();
+            };
+            Open("UABCK");
+            Assert.True(System.IO.File.Exists(file), string.Join(" / ", shown));
+            System.IO.File.Delete(file);
         }
     }
 }
