@@ -18,4 +18,7 @@ errors=$(echo "$sum" | sed -nE 's/.*Errors: ([0-9]+).*/\1/p')
 if [ -z "$total" ]; then echo "0 passed, 1 failed"; exit 1; fi
 failed=$(( ${failed:-0} + ${errors:-0} ))
 echo "$(( total - failed - ${skipped:-0} )) passed, $failed failed"
-[ "$rc" -eq 0 ] && [ "$failed" -eq 0 ]
+# The summary decides: under Mono the runner can still fail on its way out (WinForms finalizers
+# measuring text once the display is gone) after every test has run and been counted.
+[ "$rc" -eq 0 ] || grep -q 'Finished:' "$out" || exit 1
+[ "$failed" -eq 0 ]
