@@ -150,7 +150,7 @@ namespace JALRABEX.WinApp.frmRpt {
             chkReason03.Enabled = bTrue;
         }
 
-        private string getURL(string sType, bool isSandbox, bool isUnauthenticated) {
+        internal static string getURL(string sType, bool isSandbox, bool isUnauthenticated) {
             string scope = "GSTReturnsSub+GSTTransListSub";
 
             if (isSandbox) {

@@ -661,30 +661,7 @@ namespace JALRABEX.WinApp.frmRpt
 
         // The same IRAS endpoints and client keys as frmGstSubmit.
         private string getURL(string sType, bool isSandbox, bool isUnauthenticated) {
-            string scope = "GSTReturnsSub+GSTTransListSub";
-
-            if (isSandbox) {
-                string callback_url = "https://callback.example/callback/iras";
-                if (sType == "submitF5Return") {
-                    if (isUnauthenticated) return "https://apisandbox.iras.gov.sg/iras/sb/gst/submitF5Return_UA";
-                    else return "https://apisandbox.iras.gov.sg/iras/sb/gst/submitF5Return";
-                }
-                else if (sType == "submitTransactionListing") {
-                    if (isUnauthenticated) return "https://apisandbox.iras.gov.sg/iras/sb/gst/submitTransactionListing_UA";
-                    else return "https://apisandbox.iras.gov.sg/iras/sb/gst/submitTransactionListing";
-                }
-                else if (sType == "SingPassAuth") return "https://apisandbox.iras.gov.sg/iras/sb/Authentication/SingPassAuth?scope=" + scope + "&callback_url=" + callback_url + "&state=[GUID]";
-                else if (sType == "SingPassToken") return "https://apisandbox.iras.gov.sg/iras/sb/Authentication/SingPassToken?scope=" + scope + "&callback_url=" + callback_url + "&code=[CODE]";
-            }
-            else {
-                string callback_url = "https://callback.example/callback_live/iras";
-                if (sType == "submitF5Return") return "https://apiservices.iras.gov.sg/iras/prod/gst/submitF5Return";
-                else if (sType == "submitTransactionListing") return "https://apiservices.iras.gov.sg/iras/prod/gst/submitTransactionListing";
-                else if (sType == "SingPassAuth") return "https://apiservices.iras.gov.sg/iras/prod/Authentication/SingPassAuth?scope=" + scope + "&callback_url=" + callback_url + "&state=[GUID]";
-                else if (sType == "SingPassToken") return "https://apiservices.iras.gov.sg/iras/prod/Authentication/SingPassToken?scope=" + scope + "&callback_url=" + callback_url + "&code=[CODE]";
-            }
-
-            return "";
+            return frmGstSubmit.getURL(sType, isSandbox, isUnauthenticated);
         }
 
         public string getClientId {
