@@ -9,6 +9,7 @@ using JALRABEX.Utility;
 using JALRABEX.Utility.DataGridViewCustomColumn;
 using JALRABEX.WinApp;
 using JALRABEX.WinApp.frmCRM;
+using Microsoft.Reporting.WinForms;
 using Xunit;
 
 namespace JALRABEX.Tests.CRM
@@ -25,6 +26,7 @@ namespace JALRABEX.Tests.CRM
     public class CRMJobsTests : IClassFixture<CRMSession>, IDisposable
     {
         readonly List<string> shown = new List<string>();
+        DataTable printed;
         readonly Timer timer = new Timer { Interval = 100 };
 
         public CRMJobsTests()
@@ -34,6 +36,7 @@ namespace JALRABEX.Tests.CRM
                 foreach (Form m in Application.OpenForms.Cast<Form>().Where(m => m.Modal && m.Visible && !(m is frmTaskEdit)).ToList())
                 {
                     shown.Add(m.Text + ": " + m.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(m));
+                    if (m is JALRABEXPrint) printed = (DataTable)AppSession.Ctl<ReportViewer>(m, "reportViewer").LocalReport.DataSources[0].Value;
                     m.DialogResult = DialogResult.Yes;
                     m.Close();
                 }
@@ -196,6 +199,26 @@ namespace JALRABEX.Tests.CRM
             AppSession.Call(l, "closeTaskToolStripMenuItem_Click", l, EventArgs.Empty);
             Assert.Equal(0, list.Rows.Count);
             Assert.True(Convert.ToBoolean(Rows("SELECT isTaskClosed FROM jalrabexLeadsTask WHERE iTask_id = " + iTask).Rows[0][0]));
+        }
+    
+        // The leads report: none chosen is refused; then the leads of the name filter, by lead date.
+        [Fact]
+        public void LeadsReportListsTheFilteredLeads()
+        {
+            string c = "'" + AppSession.CompanyCode + "'";
+            JALRABEXUtility.executeSqlQuery("INSERT INTO jalrabexLeads (iLeads_id, sLeadsId, sCompanyCode, dtLeadsDate, sLeadsName, sLeadsStatus, sCampaignCode, nLeadsAmount, dtLeadsClose, isLeadClosed, iConcurrency_id) VALUES "
+                + "(81, 'L81', " + c + ", '2026-03-02', 'Report lead two', '', '', 200, GETDATE(), 0, 1), (82, 'L82', " + c + ", '2026-03-01', 'Report lead one', '', '', 100, GETDATE(), 0, 1), (83, 'L83', " + c + ", '2026-03-01', 'Other', '', '', 50, GETDATE(), 0, 1)");
+            Form f = Open("CRRPT");
+            Press(f, "btnPrint");
+            Assert.Contains(shown, m => m.Contains("Select a report to print"));
+            AppSession.Ctl<ComboBox>(f, "cboPrint").SetSelectedValue("01");
+            Type(f, "txtName", "Report lead");
+            printed = null;
+            Press(f, "btnPrint");
+            for (int i = 0; i < 10 && printed == null; i++) Pump();
+            Assert.True(printed != null, string.Join(" | ", shown));
+            Assert.Equal(new[] { "Report lead one", "Report lead two" }, printed.Rows.Cast<DataRow>().Select(r => r["sLeadsName"] + ""));
+            Assert.Equal(300m, printed.Rows.Cast<DataRow>().Sum(r => Convert.ToDecimal(r["nLeadsAmount"])));
         }
     }
 }
