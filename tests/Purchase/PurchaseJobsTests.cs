@@ -169,12 +169,12 @@ namespace JALRABEX.Tests.Purchase
             f.Close();
         }
 
-        // The invoice is picked from the import panel's outstanding list (ucDocuImportNew), paid in full.
-        [Fact]
-        public void PaymentVoucherKnocksOffAPostedInvoice()
+        // A voucher paying the vendor's posted invoice, picked from the import panel's outstanding list (ucDocuImportNew).
+        static frmPV VoucherForInvoice()
         {
             Form si = NewDocument<frmSI>();
             Click(si, "btnSave_Click");
+            si.Close();
             frmPV f = Open<frmPV>();
             Click(f, "btnNew_Click");
             AppSession.Ctl<ccComboBox>(f, "cboBP").SetSelectedValue("V001");
@@ -184,13 +184,53 @@ namespace JALRABEX.Tests.Purchase
             AppSession.Ctl<ListBox>(import, "lstType").SelectedIndex = 0; // Docu Outstanding
             Click(import, "btnImportDetails_Click");
             Assert.Equal("SI.00000001", AppSession.Ctl<DataGridView>(f, "grdDetail").Rows[0].Cells["DetailDocu"].Value);
+            return f;
+        }
+
+        [Fact]
+        public void PaymentVoucherKnocksOffAPostedInvoice()
+        {
+            frmPV f = VoucherForInvoice();
             Click(f, "btnSave_Click");
 
             Assert.Equal(new[] { "9000 C 50.00", "2200 D 50.00" }, Ledger("PV.00000001"));
             // Nothing left owing on the invoice (what the voucher's outstanding list sums).
             Assert.Equal(0m, Convert.ToDecimal(Rows("SELECT SUM(CASE WHEN isGLDebit = 0 THEN nGLTAmt ELSE -nGLTAmt END) FROM jalrabexGLSummary WHERE sGLRef_2 = 'SI.00000001'").Rows[0][0]));
             f.Close();
-            si.Close();
+        }
+
+        // Print Cheque: the cheque dialog proposes the bank's first number, OK saves the voucher with it as
+        // reference and prints on the default layout of the schema (PLAIN, SGD bank charts); the counter moves on.
+        [Fact]
+        public void PaymentVoucherPrintsItsChequeAndMovesTheCounter()
+        {
+            frmPV f = VoucherForInvoice();
+            Assert.Equal("PLAIN", JALRABEXCombobox.GetSelectedValueString(AppSession.Ctl<ccComboBox>(f, "cboCheque")));
+            DataTable printed = null;
+            var said = AppSession.Answer(() => Click(f, "btnCheque_Click"), m =>
+            {
+                if (m is frmChequeDialog) AppSession.Call(m, "btnOK_Click", null, EventArgs.Empty);
+                else if (m is JALRABEXPrint)
+                {
+                    printed = (DataTable)AppSession.Ctl<Microsoft.Reporting.WinForms.ReportViewer>(m, "reportViewer").LocalReport.DataSources["dtCheque"].Value;
+                    m.Close();
+                }
+                return true;
+            });
+            Assert.Empty(said);
+
+            Assert.Equal("000001", Rows("SELECT sRPRef FROM jalrabexRP WHERE sRPNum = 'PV.00000001'").Rows[0][0]);
+            Assert.Equal(new[] { "9000 C 50.00", "2200 D 50.00" }, Ledger("PV.00000001"));
+            Assert.Equal("Vendor One", printed.Rows[0]["Payee1"]);
+            Assert.Equal("50.00", printed.Rows[0]["Amount"]);
+            Assert.StartsWith("Fifty", (string)printed.Rows[0]["TextAmount"], StringComparison.OrdinalIgnoreCase);
+            Assert.Equal(2, Convert.ToInt32(Rows("SELECT iChequeNum FROM jalrabexCheque WHERE sChartCode = '9000'").Rows[0][0]));
+            using (var next = new frmChequeDialog("9000", DateTime.Today))
+            {
+                AppSession.Call(next, "frmChequeDialog_Load", null, EventArgs.Empty);
+                Assert.Equal("000002", AppSession.Ctl<TextBox>(next, "txtNum").Text);
+            }
+            f.Close();
         }
     }
 }
