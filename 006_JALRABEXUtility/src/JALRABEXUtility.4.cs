@@ -549,6 +549,8 @@ namespace JALRABEX.Utility
                 BOdefault.sSCDocuTitle = "Supplier Credit Note";
                 BOdefault.sPVDocuTitle = "Payment Voucher";
                 BOdefault.sPCDocuTitle = "Petty Cash";
+                // The statement of account prints with the SOA layout of the seed (jalrabexDocuLayout of company '').
+                BOdefault.sSOADocuProperties = "<Properties><Layout>SOA</Layout></Properties>";
             }
 
             BOdefault.sCompanyCode = sCompany;

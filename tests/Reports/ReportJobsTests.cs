@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
@@ -99,7 +100,7 @@ namespace JALRABEX.Tests.Reports
         }
 
         // The catalogue as frmMenu opens it (an MDI child of the main window), and a click on the report of that type.
-        static Form Open(string sType)
+        internal static Form Open(string sType)
         {
             if (CurrentApp.fMain == null || CurrentApp.fMain.IsDisposed) AppSession.MainWindow();
             foreach (Form old in CurrentApp.fMain.MdiChildren) if (!(old is frmMenu)) old.Close();
@@ -114,14 +115,14 @@ namespace JALRABEX.Tests.Reports
         }
 
         // Preview (FormShow), then Print: the print window's bound table, read while it is open.
-        static DataTable Print(Form f)
+        internal static DataTable Print(Form f)
         {
             AppSession.Call(f, "FormShow");
             DataTable dt = null;
             var t = new Timer { Interval = 200 };
             t.Tick += (s, e) =>
             {
-                foreach (Form m in Application.OpenForms.Cast<Form>().Where(x => x.Modal).ToList())
+                foreach (Form m in Application.OpenForms.Cast<Form>().Where(x => x.Modal && !(x is frmLoading)).ToList())
                 {
                     var rv = m is JALRABEXPrint ? AppSession.Ctl<ReportViewer>(m, "reportViewer") : null;
                     if (rv != null && rv.GetTotalPages() > 0)
@@ -136,7 +137,7 @@ namespace JALRABEX.Tests.Reports
             return dt;
         }
 
-        static decimal Sum(DataTable dt, string sCol, Func<DataRow, bool> where = null)
+        internal static decimal Sum(DataTable dt, string sCol, Func<DataRow, bool> where = null)
         {
             return dt.Rows.Cast<DataRow>().Where(where ?? (r => true)).Sum(r => r[sCol] == DBNull.Value ? 0m : Convert.ToDecimal(r[sCol]));
         }
@@ -190,7 +191,6 @@ namespace JALRABEX.Tests.Reports
             Assert.Equal(300m, Sum(dt, "nDebit", r => (string)r["sBPCode"] == "C001"));
         }
 
-        // Preview only: a new company's default row has no SOA layout properties, which the print reads.
         [Fact]
         public void StatementOfAccountListsTheOpenInvoice()
         {
@@ -200,12 +200,117 @@ namespace JALRABEX.Tests.Reports
             Assert.Equal(100m, Sum(dt, "Outstanding", r => r["Document"].ToString().StartsWith("IV")));
         }
 
+        // Print: the new company's SOA layout (seeded) makes SOA.rdlc; the open invoice is on the statement.
+        [Fact]
+        public void StatementOfAccountPrintsTheDebtorsOpenItems()
+        {
+            Start();
+            DataTable dt = Print(Open("SOA"));
+            Assert.Equal(100m, Sum(dt, "Outstand", r => (string)r["BPCode"] == "C001" && r["Document"].ToString().StartsWith("IV")));
+        }
+
         [Fact]
         public void AgeingShowsTheOpenInvoice()
         {
             Start();
             DataTable dt = Print(Open("AA"));
             Assert.Equal(100m, Sum(dt, "Amount", r => r["BPCode"].ToString() == "C001"));
+        }
+    }
+
+    /// <summary>
+    /// GST jobs (issue 13) on a database of their own: two sales with SR8 output tax (100 + 8, 200 + 16) and a
+    /// purchase with TX8 input tax (50 + 4) journalled through JEBL as frmJE posts taxed lines; the GST F5 form
+    /// from the catalogue shows, commits, prints and uncommits the period; frmAnalysis shows the F5 boxes.
+    /// </summary>
+    public class GstJobsTests
+    {
+        static readonly object gate = new object();
+        static bool started;
+
+        static void Start()
+        {
+            lock (gate)
+            {
+                if (started) return;
+                AppSession.Start("rpt_gst");
+                int id = 10;
+                foreach (string ch in new[] { "1000|90|Bank", "4000|50|Sales", "5000|30|Purchases" })
+                {
+                    string[] p = ch.Split('|');
+                    JALRABEXUtility.executeSqlQuery("INSERT INTO jalrabexChart (iChart_id, sChartCode, sCategoryCode, sChartDescription, sCurrencyCode, isChartOpenItem, isChartInactive, iConcurrency_id) VALUES (" + id++ + ", '" + p[0] + "', '" + p[1] + "', '" + p[2] + "', 'SGD', 0, 0, 1)");
+                }
+                using (var l = new frmLoading("Buffer")) AppSession.Call(l, "loadBuffer");
+                Taxed(false, "4000", "SR8", 100m, 8m);
+                Taxed(false, "4000", "SR8", 200m, 16m);
+                Taxed(true, "5000", "TX8", 50m, 4m);
+                started = true;
+            }
+        }
+
+        // A journal entry as frmJE saves a taxed line: the net on its account, the tax on the tax code's chart, the total at the bank.
+        static void Taxed(bool isPurchase, string sChart, string sTax, decimal nAmt, decimal nGst)
+        {
+            var je = new JEBL(CurrentAccess.cnPublic)
+            {
+                sCompanyCode = CurrentAccess.sCompanyCode, dtJEDate = DateTime.Today.ToString("yyyy-MM-dd"), sJESubject = "GST", sJERemark = "", sJEComment = "",
+                isJEVoid = false, isJEOpen = false, isPrintLH = false, dtLastUpdate_dt = JALRABEXDate.NowFormatted(), sLastUpdate_id = CurrentAccess.sUserId
+            };
+            foreach (var l in new[] { new { c = sChart, d = isPurchase, a = nAmt, t = "", x = 0m }, new { c = JALRABEXUtility.getTaxChartCode(sTax, ""), d = isPurchase, a = nGst, t = sTax, x = nAmt }, new { c = "1000", d = !isPurchase, a = nAmt + nGst, t = "", x = 0m } })
+                je.DtlList.Add(new JEBL.DtlBO
+                {
+                    sChartCode = l.c, isDebit = l.d, sCurrencyCode = "SGD", nJEDtlExchange = 1, nJEDtlTAmt = l.a, nJEDtlAAmt = l.a, nJEDtlLAmt = l.a,
+                    nTaxTAmt = l.x, nTaxAAmt = l.x, nTaxLAmt = l.x, sTaxCode = l.t, sJobCode = "", sCostCode = "", sBPCode = "", sDocuType = "", sDocuNum = "", sJERef = "", sJEDescription = "GST"
+                });
+            je.tranInsert("Default");
+        }
+
+        static Form Show(string sRange)
+        {
+            Form f = ReportJobsTests.Open("GST");
+            ComboBox range = AppSession.Ctl<ComboBox>(f, "cboRange");
+            range.SelectedIndex = range.FindStringExact(sRange);
+            AppSession.Ctl<DateTimePicker>(f, "dtpFrom").Value = JALRABEXDate.MonthStart(DateTime.Today);
+            AppSession.Ctl<DateTimePicker>(f, "dtpTo").Value = JALRABEXDate.MonthEnd(DateTime.Today);
+            return f;
+        }
+
+        [Fact]
+        public void GstTrialCommitPrintAndUncommit()
+        {
+            Start();
+            Form f = Show("Trial Generation");
+            List<string> said = AppSession.Answer(() => ReportJobsTests.Print(f));
+            Assert.Contains("Previous uncommited transaction found", said);   // a trial is not printed
+            DataTable cur = CurrentApp.fMain.MdiChildren.OfType<frmRptGST_Preview>().First().CurrentPreviewTable;
+            Assert.Equal(24m, ReportJobsTests.Sum(cur, "Gst", r => (string)r["TaxType"] == "O"));
+            Assert.Equal(300m, ReportJobsTests.Sum(cur, "Amt", r => (string)r["TaxType"] == "O"));
+            Assert.Equal(4m, ReportJobsTests.Sum(cur, "Gst", r => (string)r["TaxType"] == "I"));
+
+            AppSession.Answer(() => AppSession.Call(f, "btnCommit_Click", f, EventArgs.Empty));
+            string sPeriod = JALRABEXDate.MonthStart(DateTime.Today).ToString("yyyy.MM.dd") + " - " + JALRABEXDate.MonthEnd(DateTime.Today).ToString("yyyy.MM.dd");
+            Assert.Equal(9, Convert.ToInt32(JALRABEXUtility.getDataTable("SELECT COUNT(*) FROM jalrabexGL WHERE sF5Date = '" + sPeriod + "'").Rows[0][0]));
+
+            f = Show(sPeriod);
+            DataTable dt = ReportJobsTests.Print(f);
+            Assert.Equal(24m, ReportJobsTests.Sum(dt, "Gst", r => (string)r["Category"] == "O"));
+            Assert.Equal(4m, ReportJobsTests.Sum(dt, "Gst", r => (string)r["Category"] == "I"));
+
+            using (var a = new frmAnalysis(sPeriod))
+            {
+                AppSession.Call(a, "FormInit");
+                var boxes = AppSession.Ctl<DataGridView>(a, "grdAnalysis").Rows.Cast<DataGridViewRow>().ToDictionary(r => r.Cells["colType"].Value.ToString().Substring(0, 8), r => r.Cells["colCurrent"].Value.ToString());
+                Assert.Equal("300", boxes["Box (1) "]);
+                Assert.Equal("50", boxes["Box (5) "]);
+                Assert.Equal("24.00", boxes["Box (6) "]);
+                Assert.Equal("4.00", boxes["Box (7) "]);
+                Assert.Equal("20.00", boxes["Box (8) "]);
+            }
+
+            AppSession.Ctl<ComboBox>(f, "cboRange").SelectedIndex = AppSession.Ctl<ComboBox>(f, "cboRange").FindStringExact(sPeriod);
+            AppSession.Call(f, "FormShow");
+            AppSession.Answer(() => AppSession.Call(f, "btnCommit_Click", f, EventArgs.Empty));
+            Assert.Equal(0, Convert.ToInt32(JALRABEXUtility.getDataTable("SELECT COUNT(*) FROM jalrabexGL WHERE sF5Date IS NOT NULL").Rows[0][0]));
         }
     }
 }

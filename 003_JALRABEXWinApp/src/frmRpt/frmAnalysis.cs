@@ -91,7 +91,7 @@ namespace JALRABEX.WinApp.frmRpt
             string sCompanySql = (CurrentAccess.sCompanyCode + "").Replace("'", "''");
 
             string sSql = "";
-            sSql = "SELECT gl.sTaxCode, isCommit, isTaxDisallow, isTaxSR, isTaxZR, isTaxES, isTaxTP, isTaxOT, isTaxIT, isTaxSS, sOtherProperties,";
+            sSql = "SELECT gl.sTaxCode, isCommit, sTaxSetting, sOtherProperties,";
             // Debits add and credits subtract. Supply boxes negate the total below so that
             // credited sales show as positive.
             sSql += Environment.NewLine + "SUM(CASE WHEN isGLDebit = 1 THEN nTaxLAmt ELSE -nTaxLAmt END) AS nTaxAmt,";
@@ -108,7 +108,7 @@ namespace JALRABEX.WinApp.frmRpt
             // return.
             sSql += Environment.NewLine + "  AND (sF5Date = '" + sDateSql + "' OR (sF5Date IS NULL AND dtGLDate <= '" + sToSql + "'))";
             sSql += Environment.NewLine + ") gl INNER JOIN jalrabexTax tax ON gl.sTaxCode = tax.sTaxCode";
-            sSql += Environment.NewLine + "GROUP BY gl.sTaxCode, isCommit, isTaxDisallow, isTaxSR, isTaxZR, isTaxES, isTaxTP, isTaxOT, isTaxIT, isTaxSS, sOtherProperties";
+            sSql += Environment.NewLine + "GROUP BY gl.sTaxCode, isCommit, sTaxSetting, sOtherProperties";
 
             DataTable dt = JALRABEXUtility.getDataTable(sSql, false);
             // Indexed by box number: slot 4 holds the box (4) total, and slots 0, 10, 11 and 12
@@ -122,6 +122,8 @@ namespace JALRABEX.WinApp.frmRpt
             foreach (DataRow r in dt.Rows)
             {
                 bool bF5Revenue = false;
+                // The boxes a code fills are its setting (sTaxSetting), as the F5 print reads them (CCGST.getF5Value).
+                NorsaVexTaxSetting tax = JALRABEXUtility.ConvertFromJson(r["sTaxSetting"].ToString());
 
                 try
                 {
@@ -136,19 +138,19 @@ namespace JALRABEX.WinApp.frmRpt
                 catch { }
 
                 // The flags are tested independently, so one tax code can add to several boxes.
-                if (JALRABEXConvert.ToBoolean(r["isTaxSR"]))
+                if (tax.totStdSupply)
                 {
                     if (JALRABEXConvert.ToInt32(r["isCommit"]) == 1) n[1] += -JALRABEXConvert.ToDecimal(r["nTaxAmt"]);
                     p[1] += -JALRABEXConvert.ToDecimal(r["nTaxAmt"]);
                 }
 
-                if (JALRABEXConvert.ToBoolean(r["isTaxZR"]))
+                if (tax.totZeroSupply)
                 {
                     if (JALRABEXConvert.ToInt32(r["isCommit"]) == 1) n[2] += -JALRABEXConvert.ToDecimal(r["nTaxAmt"]);
                     p[2] += -JALRABEXConvert.ToDecimal(r["nTaxAmt"]);
                 }
 
-                if (JALRABEXConvert.ToBoolean(r["isTaxES"]))
+                if (tax.totExemptSupply)
                 {
                     // Box (3) adds each tax code's magnitude, so a debit balance on one code
                     // raises the total instead of offsetting another.
@@ -156,26 +158,26 @@ namespace JALRABEX.WinApp.frmRpt
                     p[3] += Math.Abs(-JALRABEXConvert.ToDecimal(r["nTaxAmt"]));
                 }
 
-                if (JALRABEXConvert.ToBoolean(r["isTaxTP"]))
+                if (tax.totTaxPurchase)
                 {
                     if (JALRABEXConvert.ToInt32(r["isCommit"]) == 1) n[5] += JALRABEXConvert.ToDecimal(r["nTaxAmt"]);
                     p[5] += JALRABEXConvert.ToDecimal(r["nTaxAmt"]);
                 }
 
-                if (JALRABEXConvert.ToBoolean(r["isTaxOT"]))
+                if (tax.outputTaxDue)
                 {
                     // Boxes (6) and (7) sum nTaxGst, the summed nGLLAmt, and not nTaxAmt.
                     if (JALRABEXConvert.ToInt32(r["isCommit"]) == 1) n[6] += -JALRABEXConvert.ToDecimal(r["nTaxGst"]);
                     p[6] += -JALRABEXConvert.ToDecimal(r["nTaxGst"]);
                 }
 
-                if (JALRABEXConvert.ToBoolean(r["isTaxIT"]))
+                if (tax.inputTaxRefund)
                 {
                     if (JALRABEXConvert.ToInt32(r["isCommit"]) == 1) n[7] += +JALRABEXConvert.ToDecimal(r["nTaxGst"]);
                     p[7] += +JALRABEXConvert.ToDecimal(r["nTaxGst"]);
                 }
 
-                if (JALRABEXConvert.ToBoolean(r["isTaxSS"]))
+                if (tax.totValueScheme)
                 {
                     if (JALRABEXConvert.ToInt32(r["isCommit"]) == 1) n[9] += +JALRABEXConvert.ToDecimal(r["nTaxAmt"]);
                     p[9] += +JALRABEXConvert.ToDecimal(r["nTaxAmt"]);
