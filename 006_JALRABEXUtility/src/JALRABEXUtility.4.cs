@@ -551,6 +551,9 @@ namespace JALRABEX.Utility
                 BOdefault.sPCDocuTitle = "Petty Cash";
                 // The statement of account prints with the SOA layout of the seed (jalrabexDocuLayout of company '').
                 BOdefault.sSOADocuProperties = "<Properties><Layout>SOA</Layout></Properties>";
+                // The sales documents print with the STD layouts of the seed.
+                BOdefault.sQODocuProperties = BOdefault.sPIDocuProperties = BOdefault.sDODocuProperties = BOdefault.sIVDocuProperties =
+                    BOdefault.sDNDocuProperties = BOdefault.sCNDocuProperties = BOdefault.sRVDocuProperties = "<Properties><Layout>STD</Layout></Properties>";
             }
 
             BOdefault.sCompanyCode = sCompany;

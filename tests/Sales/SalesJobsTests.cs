@@ -8,6 +8,7 @@ using JALRABEX.Utility;
 using JALRABEX.Utility.DataGridViewCustomColumn;
 using JALRABEX.WinApp;
 using JALRABEX.WinApp.frmUI;
+using Microsoft.Reporting.WinForms;
 using Xunit;
 
 namespace JALRABEX.Tests.Sales
@@ -300,6 +301,45 @@ namespace JALRABEX.Tests.Sales
             // The journal keeps the posting with its reversal beside it; the summary drops it.
             Assert.Equal(0m, Num("SELECT COUNT(*) FROM (SELECT sChartCode FROM jalrabexGL WHERE sDocuNum = '" + num + "' GROUP BY sChartCode, isGLDebit HAVING SUM(nGLAAmt) <> 0) x"));
             Assert.Equal(0m, Num("SELECT COUNT(*) FROM jalrabexGLSummary WHERE sDocuNum = '" + num + "'"));
+        }
+
+        [Fact]
+        public void InvoicePrintsItsFiguresThroughTheStandardLayout()
+        {
+            Start();
+            using (var f = NewDocument<frmIV>("C002", "WIDGET", 2m))
+            {
+                Assert.Empty(Save(f));
+                string num = Q("SELECT sIVNum FROM jalrabexIV ORDER BY iIV_id DESC").Rows[0][0].ToString();
+                // Saved, the list selects it and the viewer shows it (Print mode) from the company's default layout STD.
+                LocalReport r = AppSession.Ctl<ReportViewer>(f, "reportViewer").LocalReport;
+                Assert.EndsWith("IVSTD.rdlc", r.ReportPath);
+                Assert.True(System.IO.File.Exists(r.ReportPath), r.ReportPath);
+                string text = System.Text.Encoding.UTF8.GetString(r.Render("Excel"));
+                Assert.Contains("|sDocuNum=" + num + "|", text);
+                Assert.Contains("|AmtTotal=20.00|", text);
+                Assert.Contains("WIDGET", text);
+            }
+        }
+
+        [Fact]
+        public void DocumentPropertiesSavedToTheInvoiceChooseItsPaper()
+        {
+            Start();
+            using (var f = NewDocument<frmIV>("C001", "WIDGET", 1m))
+            {
+                Assert.Empty(Save(f));
+                string num = Q("SELECT sIVNum FROM jalrabexIV ORDER BY iIV_id DESC").Rows[0][0].ToString();
+                AppSession.Answer(() => Handler(f, "btnDocumentProperties_Click"), d =>
+                {
+                    AppSession.Ctl<ComboBox>(d, "cboPaper").SelectedItem = "A5";
+                    AppSession.Ctl<CheckBox>(d, "chkUpdate").Checked = true;
+                    AppSession.Call(d, "btnOK_Click", d, EventArgs.Empty);
+                    return true;
+                });
+                Assert.Contains("<Paper>A5</Paper>", Q("SELECT sIVDocuProperties FROM jalrabexIV WHERE sIVNum = '" + num + "'").Rows[0][0] + "");
+                Assert.EndsWith("IVSTDA5.rdlc", AppSession.Ctl<ReportViewer>(f, "reportViewer").LocalReport.ReportPath);
+            }
         }
 
         [Fact]
