@@ -307,10 +307,19 @@ namespace JALRABEX.Tests.Reports
                 Assert.Equal("20.00", boxes["Box (8) "]);
             }
 
-            AppSession.Ctl<ComboBox>(f, "cboRange").SelectedIndex = AppSession.Ctl<ComboBox>(f, "cboRange").FindStringExact(sPeriod);
+            // GST analysis of the committed period: the GST accounts' postings against the committed F5 amounts.
+            Form ga = ReportJobsTests.Open("GSTA");
+            AppSession.Ctl<ComboBox>(ga, "cboRange").SelectedIndex = AppSession.Ctl<ComboBox>(ga, "cboRange").FindStringExact(sPeriod);
+            AppSession.Call(ga, "FormShow");
+            DataTable an = CurrentApp.fMain.MdiChildren.OfType<frmRptGSTAnalysis_Preview>().First().PreviewDataSet.Tables[0];
+            Assert.Equal(-24m, ReportJobsTests.Sum(an, "nF5Amt", r => (string)r["sChartCode"] == "2500"));
+            Assert.Equal(4m, ReportJobsTests.Sum(an, "nPostAmt", r => (string)r["sChartCode"] == "1500"));
+
+            f = Show(sPeriod);
             AppSession.Call(f, "FormShow");
             AppSession.Answer(() => AppSession.Call(f, "btnCommit_Click", f, EventArgs.Empty));
-            Assert.Equal(0, Convert.ToInt32(JALRABEXUtility.getDataTable("SELECT COUNT(*) FROM jalrabexGL WHERE sF5Date IS NOT NULL").Rows[0][0]));
+            foreach (string t in new[] { "jalrabexGL", "jalrabexGLSummary" })
+                Assert.Equal(0, Convert.ToInt32(JALRABEXUtility.getDataTable("SELECT COUNT(*) FROM " + t + " WHERE sF5Date IS NOT NULL").Rows[0][0]));
         }
     }
 }

@@ -876,6 +876,8 @@ AND dtGLDate <= '" + sTo + @"'";
 WHERE sCompanyCode = '" + CurrentAccess.sCompanyCode + @"'";
                 sSQL += @"
 AND sF5Date IS NULL AND dtGLDate <= '" + sTo + @"'";
+                // jalrabexGLSummary duplicates each GL line (AccountBL.duplicateGL), its sF5Date too (the GST analysis reads it there).
+                sSQL += Environment.NewLine + sSQL.Replace("UPDATE jalrabexGL SET", "UPDATE jalrabexGLSummary SET");
                 String sRptType = "CommitGst";
                 frmLoading nFrm = new frmLoading(sRptType, sSQL);
                 // The UPDATE runs inside the loading dialog. The log entry is written only after
@@ -921,6 +923,8 @@ ORDER BY MIN(iGL_id)";
 WHERE sCompanyCode = '" + CurrentAccess.sCompanyCode + @"'";
                 sSQL += @"
 AND sF5Date = '" + sDate + "'";
+                // jalrabexGLSummary duplicates each GL line (AccountBL.duplicateGL), its sF5Date too (the GST analysis reads it there).
+                sSQL += Environment.NewLine + sSQL.Replace("UPDATE jalrabexGL SET", "UPDATE jalrabexGLSummary SET");
                 frmLoading nFrm = new frmLoading("UncommitGst", sSQL);
                 nFrm.ShowDialog();
                 JALRABEXRegLog.InsertGSTLog("jalrabexGL", sDate, new DataTable(), "GstUncommit", sTempGL);
@@ -976,6 +980,8 @@ AND dtGLDate <= '" + sTo + @"'";
                 if(sTempGL != "")
                     sSQL += @"
 AND sDocuType + '|' + sDocuNum NOT IN (" + sTempGL + ")";
+                // jalrabexGLSummary duplicates each GL line (AccountBL.duplicateGL), its sF5Date too (the GST analysis reads it there).
+                sSQL += Environment.NewLine + sSQL.Replace("UPDATE jalrabexGL SET", "UPDATE jalrabexGLSummary SET");
                 frmLoading nFrm = new frmLoading("UpdateGst", sSQL);
                 nFrm.ShowDialog();
                 JALRABEXRegLog.InsertGSTLog("jalrabexGL", sDate, new DataTable(), "GstRecommit", "");
