@@ -537,7 +537,7 @@ namespace JALRABEX.BusinessLogic {
             BLacc.updateAccTransSIForPrescribedTax(this, Dtl, false, i, this.sCurrencyCode
                 , this.isSIInclusive, JALRABEXConvert.ToDateTime(this.dtSIDate), this.nSIExchange);
           else if(isReverseTax)
-            BLacc.updateAccTransSIForPrescribedTax(this, Dtl, false, i, this.sCurrencyCode
+            BLacc.updateAccTransSIForReverseCharge(this, Dtl, false, i, this.sCurrencyCode
               , this.isSIInclusive, JALRABEXConvert.ToDateTime(this.dtSIDate), this.nSIExchange);
           jalrabexBR.decreaseSI(BOmain, Dtl);
           i++;

@@ -169,6 +169,47 @@ namespace JALRABEX.Tests.Purchase
             f.Close();
         }
 
+        // The company GST-registered; two 0% purchase codes marked as JALRABEXPatch marks them (sOtherProperties): RC reverse
+        // charge and PG prescribed goods, each accounting its tax through TX9 (input, chart 1500) and SR9 (output, chart 2500).
+        static void GstCodes()
+        {
+            Sql("UPDATE jalrabexCompany SET isCompanyGstRegistered = 1, sCompanyGstNum = N'M9-0000001-X'");
+            foreach (var c in new[] { new[] { "101", "RC", "ReverseGST", "ReverseInputTax", "ReverseOutputTax" }, new[] { "102", "PG", "PrescribedTax", "PrescribedInputTax", "PrescribedOutputTax" } })
+                Sql("INSERT INTO jalrabexTax (iTax_id, sTaxCode, sTaxType, sTaxIras, sTaxDescription, nTaxPercent, sChartCode, sOtherProperties, iConcurrency_id) VALUES (" + c[0] + ", N'" + c[1] + "', N'I', N'" + c[1] + "', N'" + c[1] + "', 0, N'1500', N'<Properties><" + c[2] + ">True</" + c[2] + "><" + c[3] + ">TX9</" + c[3] + "><" + c[4] + ">SR9</" + c[4] + "></Properties>', 1)");
+            AppSession.SelectCompany(AppSession.CompanyCode);
+            AppSession.MainWindow();
+        }
+
+        static Form TaxedInvoice(string sTax)
+        {
+            GstCodes();
+            Form f = NewDocument<frmSI>();
+            Type(f, 0, "DetailTax", sTax);
+            Click(f, "btnSave_Click");
+            return f;
+        }
+
+        // Reverse charge: the vendor charges no GST; the 9% is accounted as input tax and output tax alike. Void takes
+        // back the same lines (the journal nets to nothing on every chart).
+        [Fact]
+        public void SupplierInvoiceWithReverseChargeAccountsInputAndOutputTaxAndVoidsThem()
+        {
+            Form f = TaxedInvoice("RC");
+            Assert.Equal(new[] { "2200 C 50.00", "1300 D 50.00", "1500 D 4.50", "2500 C 4.50" }, Ledger("SI.00000001"));
+            Assert.Equal(new[] { "Cancel this Supplier Invoice?" }, AppSession.Answer(() => Click(f, "btnDelete_Click")));
+            Assert.Equal(0, Rows("SELECT sChartCode FROM jalrabexGL WHERE sDocuNum = 'SI.00000001' GROUP BY sChartCode, isGLDebit HAVING SUM(nGLAAmt) <> 0").Rows.Count);
+            Assert.Equal(0, Rows("SELECT * FROM jalrabexGLSummary WHERE sDocuNum = 'SI.00000001'").Rows.Count);
+            f.Close();
+        }
+
+        [Fact]
+        public void SupplierInvoiceOfPrescribedGoodsAccountsInputAndOutputTax()
+        {
+            Form f = TaxedInvoice("PG");
+            Assert.Equal(new[] { "2200 C 50.00", "1300 D 50.00", "1500 D 4.50", "2500 C 4.50" }, Ledger("SI.00000001"));
+            f.Close();
+        }
+
         // A voucher paying the vendor's posted invoice, picked from the import panel's outstanding list (ucDocuImportNew).
         static frmPV VoucherForInvoice()
         {
