@@ -11,6 +11,11 @@ CREATE OR REPLACE FUNCTION sys.bool_eq_int(boolean, integer) RETURNS boolean LAN
 CREATE OR REPLACE FUNCTION sys.int_eq_bool(integer, boolean) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT $2 = ($1 <> 0)';
 CREATE OR REPLACE FUNCTION sys.bool_ne_int(boolean, integer) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT $1 <> ($2 <> 0)';
 CREATE OR REPLACE FUNCTION sys.int_ne_bool(integer, boolean) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT $2 <> ($1 <> 0)';
+-- An nvarchar compared with an int: SQL Server converts the text to int (IN (10, 20) on a code column).
+CREATE OR REPLACE FUNCTION sys.text_eq_int(citext, integer) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT $1::text::integer = $2';
+CREATE OR REPLACE FUNCTION sys.int_eq_text(integer, citext) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT $1 = $2::text::integer';
+CREATE OR REPLACE FUNCTION sys.text_ne_int(citext, integer) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT $1::text::integer <> $2';
+CREATE OR REPLACE FUNCTION sys.int_ne_text(integer, citext) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT $1 <> $2::text::integer';
 CREATE OR REPLACE FUNCTION sys.ts_add(timestamp, integer) RETURNS timestamp LANGUAGE sql IMMUTABLE AS 'SELECT $1 + $2 * interval ''1 day''';
 CREATE OR REPLACE FUNCTION sys.ts_sub(timestamp, integer) RETURNS timestamp LANGUAGE sql IMMUTABLE AS 'SELECT $1 - $2 * interval ''1 day''';
 CREATE OR REPLACE FUNCTION sys.ts_add(timestamp, numeric) RETURNS timestamp LANGUAGE sql IMMUTABLE AS 'SELECT $1 + $2 * interval ''1 day''';
@@ -22,12 +27,15 @@ BEGIN
       ('+', 'text', 'text', 'textcat', NULL),
       ('=', 'boolean', 'integer', 'sys.bool_eq_int', '='), ('=', 'integer', 'boolean', 'sys.int_eq_bool', '='),
       ('<>', 'boolean', 'integer', 'sys.bool_ne_int', '<>'), ('<>', 'integer', 'boolean', 'sys.int_ne_bool', '<>'),
+      ('=', 'citext', 'integer', 'sys.text_eq_int', '='), ('=', 'integer', 'citext', 'sys.int_eq_text', '='),
+      ('<>', 'citext', 'integer', 'sys.text_ne_int', '<>'), ('<>', 'integer', 'citext', 'sys.int_ne_text', '<>'),
       ('+', 'timestamp', 'integer', 'sys.ts_add', NULL), ('-', 'timestamp', 'integer', 'sys.ts_sub', NULL),
       ('+', 'timestamp', 'numeric', 'sys.ts_add', NULL), ('-', 'timestamp', 'numeric', 'sys.ts_sub', NULL))
       AS t(op, l, r, fn, com)
   LOOP
     IF NOT EXISTS (SELECT 1 FROM pg_operator WHERE oprname = o.op AND oprnamespace = 'sys'::regnamespace
-                   AND oprleft = o.l::regtype AND oprright = o.r::regtype) THEN
+                   AND oprleft = o.l::regtype AND oprright = o.r::regtype
+                   AND oprcode <> 0) THEN   -- a commutator's shell is filled in
       EXECUTE format('CREATE OPERATOR sys.%s (leftarg = %s, rightarg = %s, function = %s%s)', o.op, o.l, o.r, o.fn,
                      CASE WHEN o.com IS NULL THEN '' ELSE ', commutator = OPERATOR(sys.' || o.com || ')' END);
     END IF;
@@ -301,4 +309,4 @@ CREATE OR REPLACE VIEW sys.information_schema_columns AS
   FROM pg_attribute a JOIN pg_class c ON c.oid = a.attrelid LEFT JOIN pg_attrdef d ON d.adrelid = a.attrelid AND d.adnum = a.attnum
   WHERE a.attnum > 0 AND NOT a.attisdropped AND c.relnamespace = 'public'::regnamespace AND c.relkind IN ('r', 'v', 'p');
 
-CREATE OR REPLACE FUNCTION sys.prelude_version() RETURNS integer LANGUAGE sql IMMUTABLE AS 'SELECT 4';
+CREATE OR REPLACE FUNCTION sys.prelude_version() RETURNS integer LANGUAGE sql IMMUTABLE AS 'SELECT 6';
