@@ -1,0 +1,133 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using JALRABEX.Tests.WinApp;
+using JALRABEX.Utility;
+using JALRABEX.WinApp;
+using JALRABEX.WinApp.frmUI;
+using JALRABEX.WinApp.frmRpt;
+using Xunit;
+
+namespace JALRABEX.Tests.Tax
+{
+    /// <summary>
+    /// Tax submission and e-mail jobs (issue 16) through their forms, on the outside-server stand-ins
+    /// (stubs/IrasGateway, SignInRelay, EmailFunction, ClaimsService, FormCSService; started by
+    /// scripts/build-and-test.sh). Message boxes are answered Yes/OK and their texts kept.
+    /// </summary>
+    public class TaxJobsTests : IDisposable
+    {
+        readonly List<string> shown = new List<string>();
+        readonly Timer timer = new Timer { Interval = 100 };
+        static readonly string c = AppSession.CompanyCode;
+
+        public TaxJobsTests()
+        {
+            if (CurrentAccess.cnPublic != null) CurrentAccess.cnPublic.Close(); // a fresh database for each test
+            AppSession.Start("tax_jobs");
+            CurrentApp.isSystemRegistered = CurrentApp.isPCRegistered = true; // behind the licence check
+            CurrentAccess.isGstOptimise = true;  // frmMain.Form_Load: the schema has jalrabexGLTax
+            string stamp = "N'Admin', GETDATE(), N'Admin', GETDATE(), 1";
+            foreach (string sql in new[] {
+                "UPDATE jalrabexCompany SET isCompanyGstRegistered = 1, sCompanyGstNum = N'M90312345X', sCompanyRegNum = N'201912345A', sCompanyEmail = N'accounts@demo.example' WHERE sCompanyCode = N'" + c + "'",
+                "INSERT INTO jalrabexChart (iChart_id, sChartCode, sCategoryCode, sChartDescription, sCurrencyCode, isChartOpenItem, isChartInactive, sInsert_id, dtInsert_dt, sLastUpdate_id, dtLastUpdate_dt, iConcurrency_id) VALUES (11, N'1100', N'12', N'Trade Debtors', N'SGD', 0, 0, " + stamp + "), (13, N'2200', N'22', N'Trade Creditors', N'SGD', 0, 0, " + stamp + "), (15, N'4000', N'50', N'Sales', N'SGD', 0, 0, " + stamp + "), (16, N'7100', N'30', N'Travel', N'SGD', 0, 0, " + stamp + "), (17, N'7200', N'30', N'Meals', N'SGD', 0, 0, " + stamp + "), (18, N'1000', N'90', N'Petty Cash', N'SGD', 0, 0, " + stamp + ")",
+                "INSERT INTO jalrabexBPCustomerGrp (iBPCustomerGrp_id, sBPCustomerGrpName, sIVdebit, sIVcredit, sDNdebit, sDNcredit, sCNdebit, sCNcredit, isLastSellingPrice, iConcurrency_id) VALUES (1, 'LOCAL', '1100', '4000', '1100', '4000', '4000', '1100', 0, 1)",
+                "INSERT INTO jalrabexBPVendorGrp (iBPVendorGrp_id, sBPVendorGrpName, sSIdebit, sSIcredit, sSDdebit, sSDcredit, sSCdebit, sSCcredit, iConcurrency_id) VALUES (1, N'LOCAL', N'7100', N'2200', N'7100', N'2200', N'2200', N'7100', 1)",
+                "INSERT INTO jalrabexBP (iBP_id, sBPCode, sBPName, iConcurrency_id) VALUES (1, 'C001', 'Alpha Trading Pte Ltd', 1), (2, 'V001', 'Vendor One Pte Ltd', 1)",
+                "INSERT INTO jalrabexBPInfo (iBPInfo_id, sCompanyCode, sBPCode, sBPInfoCXml, sBPInfoVXml, iConcurrency_id) VALUES (1, N'" + c + "', 'C001', '<Info><Group>LOCAL</Group><Currency>SGD</Currency><Tax>SR9</Tax><CreditLimit>0</CreditLimit></Info>', NULL, 1), (2, N'" + c + "', 'V001', NULL, '<Info><Group>LOCAL</Group><Currency>SGD</Currency><Tax>TX9</Tax></Info>', 1)",
+                "INSERT INTO jalrabexBPLocation (iBPLocation_id, sBPCode, sBPLocationCode, sBPLocationName, sBPLocationEmail, iConcurrency_id) VALUES (1, 'V001', 'MAIN', 'Vera Ong', 'vera@vendorone.example', 1)",
+                "INSERT INTO jalrabexItemGroup (iItemGroup_id, sItemGroupCode, sItemGroupDescription, isItemGroupRemark, isItemGroupInventory, sItemGroupCost, sItemGroupStock, sItemGroupIncome, sItemGroupType, isItemGroupPriority, isItemGroupChartEdit, iConcurrency_id) VALUES (1, 'SVC', 'Services', 0, 0, '7100', '7100', '4000', 'S', 0, 0, 1)",
+                "INSERT INTO jalrabexItem (iItem_id, sItemCode, sItemDescription, iConcurrency_id) VALUES (1, 'SERVICE', 'Consulting', 1)",
+                "INSERT INTO jalrabexItemDtl (iItemDtl_id, sCompanyCode, sItemCode, sItemGroupCode, sItemDtlUOM, iItemQtyDecimal, nItemDtlCost, nItemDtlPrice, isItemDtlInactive, iConcurrency_id) VALUES (1, N'" + c + "', 'SERVICE', 'SVC', 'HR', 0, 0, 100, 0, 1)",
+                "INSERT INTO jalrabexMode (iMode_id, sModeCode, sCompanyCode, sModeType, sModeDescription, sChartBank, isModeCheque, iConcurrency_id) VALUES (1, 'CASH', N'" + c + "', 'C', 'Cash', '1000', 0, 1)" })
+                JALRABEXUtility.executeSqlQuery(sql);
+            AppSession.SelectCompany(c);
+            AppSession.MainWindow();
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form m in Application.OpenForms.Cast<Form>().Where(m => m.Modal && m.Visible).ToList())
+                {
+                    Func<string, object> field = n => m.GetType().GetField(n, BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(m);
+                    shown.Add(Convert.ToString(field("msgbox_text") ?? (field("lblMessage") is Label l ? l.Text + ": " + ((TextBox)field("txtLog")).Text : m.Text)));
+                    m.DialogResult = DialogResult.Yes;
+                    m.Close();
+                }
+            };
+            timer.Start();
+        }
+
+        public void Dispose()
+        {
+            foreach (Form f in CurrentApp.fMain.MdiChildren.Where(f => f != CurrentApp.fMenu)) f.Close();
+            timer.Dispose();
+            CurrentAccess.isGstOptimise = false;
+        }
+
+        static DataTable Rows(string s) { return JALRABEXUtility.getDataTable(s, false); }
+
+        static void Click(object f, string sHandler, params object[] args)
+        {
+            AppSession.Call(f, sHandler, args.Length > 0 ? args : new object[] { null, EventArgs.Empty });
+            Application.DoEvents();
+        }
+
+        /// <summary>A document as the sales and purchase tests make it: New, the partner, one service line typed, Save.</summary>
+        static Form Post<T>(string sBP, decimal nPrice) where T : Form, new()
+        {
+            var f = new T { MdiParent = CurrentApp.fMain };
+            f.Show();
+            Click(f, "btnNew_Click");
+            AppSession.Ctl<ComboBox>(f, "cboBP").SetSelectedValue(sBP);
+            var g = AppSession.Ctl<DataGridView>(f, "grdDetail");
+            foreach (var v in new[] { Tuple.Create("DetailItem", (object)"SERVICE"), Tuple.Create("DetailQty", (object)1m), Tuple.Create("DetailPrice", (object)nPrice) })
+            {
+                if (g.Rows[0].IsNewRow) g.Rows.Add();
+                DataGridViewCell cell = g.Rows[0].Cells[v.Item1];
+                if (cell is JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell) JALRABEXCombobox.SetSelectedValue(cell, (string)v.Item2); else cell.Value = v.Item2;
+                AppSession.Call(f, "grdDetail_CellValueChanged", g, new DataGridViewCellEventArgs(cell.ColumnIndex, 0));
+                AppSession.Call(f, "grdDetail_CellEndEdit", g, new DataGridViewCellEventArgs(cell.ColumnIndex, 0));
+            }
+            Click(f, "btnSave_Click");
+            return f;
+        }
+
+        /// <summary>The F5 of the quarter ending this month: two invoices (SR9) and a supplier invoice (TX9) posted, the
+        /// GST date locked at the month end (as frmRptGST's Lock does), the return loaded, CorpPass sign-in, submitted.</summary>
+        [Fact]
+        public void GstF5SubmittedToIrasWithTheLedgersFigures()
+        {
+            Post<frmIV>("C001", 1000m).Close();
+            Post<frmIV>("C001", 500m).Close();
+            Post<frmSI>("V001", 200m).Close();
+            DateTime monthEnd = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(1).AddDays(-1);
+            JALRABEXUtility.executeSqlQuery("INSERT INTO jalrabexGstLock (sCompanyCode, dtGstDate) VALUES (N'" + c + "', '" + monthEnd.ToString("yyyy-MM-dd") + "')");
+            Click(CurrentApp.fMain, "submitF5ToolStripMenuItem_Click");
+            Form f = CurrentApp.fMain.MdiChildren.First(m => m.Name == "frmGstSubmit3");
+            Click(f, "btnLoad_Click");
+            var uc = AppSession.Ctl<ucFormF5>(f, "ucForm5");
+            Assert.Equal(new[] { "1,500", "200", "135.00", "18.00", "117.00" }, new[] { "txtBox01", "txtBox05", "txtBox06", "txtBox07", "txtBox08" }.Select(b => AppSession.Ctl<TextBox>(uc, b).Text));
+            // CorpPass sign-in: the gateway gives the sign-in page, which the program opens in the browser (Process.Start
+            // of a URL fails under Mono: no browser here); the relay then hands the code of that sign-in.
+            Assert.Throws<System.ComponentModel.Win32Exception>(() => Click(f, "btnLogin_Click"));
+            foreach (var v in new[] { Tuple.Create("txtDesignation", "Director"), Tuple.Create("txtName", "Lim Mei Ling"), Tuple.Create("txtTel", "6123456"), Tuple.Create("txtEmail", "meiling@demo.example") })
+                AppSession.Ctl<TextBox>(uc, v.Item1).Text = v.Item2;
+            AppSession.Ctl<CheckBox>(uc, "chkDeclare").Checked = AppSession.Ctl<CheckBox>(uc, "chkUnderstand").Checked = true;
+            Click(f, "btnSubmit_Click");   // a seven-digit phone number: refused before anything is sent
+            Assert.Contains(shown, m => m.Contains("8-digit"));
+            Assert.Empty(Rows("SELECT * FROM jalrabexGSTSubmission").Rows);
+            AppSession.Ctl<TextBox>(uc, "txtTel").Text = "61234567";
+            Click(f, "btnSubmit_Click");
+            DataRow r = Rows("SELECT sSubmitPeriod, isSubmitSuccess, sSubmitResult FROM jalrabexGSTSubmission").Rows[0];
+            Assert.True(Convert.ToBoolean(r["isSubmitSuccess"]));
+            // The gateway's acknowledgement repeats the figures it received and the net GST it worked out.
+            var ack = Newtonsoft.Json.Linq.JObject.Parse(r["sSubmitResult"] + "")["data"];
+            Assert.Equal(new[] { 1500m, 200m, 135m, 18m }, new[] { "totalStandardRatedSupply", "totalTaxablePurchases", "outputTaxDue", "inputTaxRefund" }.Select(k => (decimal)ack["figures"][k]));
+            Assert.Equal(117m, (decimal)ack["netGSTPayable"]);
+            Assert.Equal("M90312345X", (string)ack["taxRefNo"]);
+        }
+    }
+}
