@@ -129,5 +129,36 @@ namespace JALRABEX.Tests.Tax
             Assert.Equal(117m, (decimal)ack["netGSTPayable"]);
             Assert.Equal("M90312345X", (string)ack["taxRefNo"]);
         }
+
+        /// <summary>The menu entry (Menu.xml) clicked in frmMenu.</summary>
+        static Form Open(string sCode)
+        {
+            DataRow row = CurrentApp.dsMenu.Tables["SubMenu"].Rows.Cast<DataRow>().First(r => r["Code"] + "" == sCode);
+            var label = new ToolStripLabel { Name = sCode, Tag = new List<string> { sCode.Substring(0, 2), row["Form"] + "" } };
+            Click(CurrentApp.fMenu, "ToolStripLabel_Click", label, EventArgs.Empty);
+            return CurrentApp.fMain.MdiChildren.First(m => m.Name == row["Form"] + "");
+        }
+
+        /// <summary>The GST check of the business partner register (shown for online-platform accounts): two registered
+        /// UENs, then one IRAS does not know.</summary>
+        [Fact]
+        public void GstRegisteredLookupAnswersFromTheRegister()
+        {
+            CurrentAccess.norsavexAccType = CurrentAccess.NorsaVexAccountType.OnlinePlatform;
+            try
+            {
+                Form f = Open("SUBP");
+                foreach (string uen in new[] { "200801234K", "T15LL0001B", "199900001Z" })
+                {
+                    AppSession.Ctl<TextBox>(f, "txtUEN").Text = uen;
+                    Click(f, "btnGSTCheck_Click");
+                }
+            }
+            finally { CurrentAccess.norsavexAccType = CurrentAccess.NorsaVexAccountType.Customer; }
+            Assert.Equal(3, shown.Count);
+            Assert.StartsWith("Company Name: ALPHA TRADING PTE. LTD.\r\nUEN: 200801234K\r\nGST No.: 200801234K\r\nState: Registered", shown[0].Replace(Environment.NewLine, "\r\n"));
+            Assert.Contains("State: Deregistered", shown[1]);
+            Assert.Equal("No GST registration found for 199900001Z", shown[2]);
+        }
     }
 }
