@@ -342,6 +342,97 @@ namespace JALRABEX.Tests.Sales
             }
         }
 
+        static string Printed(Form f)
+        {
+            return System.Text.Encoding.UTF8.GetString(AppSession.Ctl<ReportViewer>(f, "reportViewer").LocalReport.Render("Excel"));
+        }
+
+        static string LastIV() { return Q("SELECT sIVNum FROM jalrabexIV ORDER BY iIV_id DESC").Rows[0][0].ToString(); }
+
+        [Fact]
+        public void EditedInvoiceRepostsAndItsHistoryPrintsThePreviousVersion()
+        {
+            Start();
+            using (var f = NewDocument<frmIV>("C001", "WIDGET", 2m))
+            {
+                Assert.Empty(Save(f));
+                string num = LastIV();
+                AnswerMessages(() => Handler(f, "btnEdit_Click"));
+                Type(f, 0, "DetailQty", 3m);
+                Assert.Empty(Save(f));
+                // The journal keeps the first posting and its reversal beside the new one.
+                Assert.Equal(30m, Num("SELECT SUM(nGLAAmt) FROM jalrabexGL WHERE sDocuNum = '" + num + "' AND sChartCode = '1100' AND isGLDebit = 1"));
+                Assert.Contains("|AmtTotal=30.00|", Printed(f));
+                // History of the selected invoice: its earlier version, printed as it was.
+                AppSession.Ctl<CheckBox>(f, "chkHistory").Checked = true;
+                Handler(f, "chkHistory_Click");
+                Assert.Contains("|AmtTotal=20.00|", Printed(f));
+            }
+        }
+
+        [Fact]
+        public void CopiedInvoiceSavesUnderTheNextNumberWithTheSameLines()
+        {
+            Start();
+            using (var f = NewDocument<frmIV>("C002", "WIDGET", 1m))
+            {
+                Assert.Empty(Save(f));
+                string num = LastIV();
+                Handler(f, "btnCopy_Click");
+                Assert.Empty(Save(f));
+                string copy = LastIV();
+                Assert.NotEqual(num, copy);
+                Assert.Equal("C002:WIDGET:10", Q("SELECT d.sBPCode, t.sItemCode, t.nIVDtlTTotal FROM jalrabexIV d JOIN jalrabexIVDtl t ON t.sIVNum = d.sIVNum WHERE d.sIVNum = '" + copy + "'").Rows
+                    .Cast<DataRow>().Select(r => r[0] + ":" + r[1] + ":" + JALRABEXConvert.ToDecimal(r[2]).ToString("0.##")).Single());
+                Assert.Equal(10m, Num("SELECT nGLAAmt FROM jalrabexGL WHERE sDocuNum = '" + copy + "' AND sChartCode = '1100' AND isGLDebit = 1"));
+            }
+        }
+
+        [Fact]
+        public void GLViewOfAnInvoiceShowsItsPosting()
+        {
+            Start();
+            using (var f = NewDocument<frmIV>("C001", "WIDGET", 1m))
+            {
+                Assert.Empty(Save(f));
+                AnswerMessages(() => Handler(f, "btnEdit_Click"));
+                Assert.Empty(AnswerMessages(() => Handler(f, "btnGL_Click")));
+                Form gl = CurrentApp.fMain.MdiChildren.Single(x => x.Name == "frmRptGL");
+                Assert.Equal("14.00", AppSession.Ctl<TextBox>(gl, "txtDebit").Text);
+                Assert.Equal("14.00", AppSession.Ctl<TextBox>(gl, "txtCredit").Text);
+                gl.Close();
+                Handler(f, "btnUndo_Click");
+            }
+        }
+
+        [Fact]
+        public void InvoiceLineSoldByTheBoxTakesItsBaseQuantityOutOfStock()
+        {
+            Start();
+            if (Num("SELECT COUNT(*) FROM jalrabexItemUOM WHERE sUOMCode = 'BOX'") == 0)
+                JALRABEXUtility.executeSqlQuery("INSERT INTO jalrabexItemUOM (iUOM_id, sItemCode, sUOMCode, sUOMDescription, sUOMUnit, nUOMBaseQty, nUOMPrice) VALUES (1, 'WIDGET', 'BOX', 'Box of 10', 'BOX', 10, 95)");
+            decimal qty = Num("SELECT nStockQty FROM jalrabexStock WHERE sItemCode = 'WIDGET' AND sWarehouseCode = 'WH1'");
+            // Units of measure are a licensed module: the licence as a registered system with it holds it.
+            var lic = typeof(JALRABEXLicenseClient.LicenseData).GetField("mLicense", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+            var xml = new System.Xml.XmlDocument();
+            xml.LoadXml("<License><MultiUOM>Yes</MultiUOM></License>");
+            lic.SetValue(null, xml);
+            try
+            {
+                var f = NewDocument<frmIV>("C001", "WIDGET", 1m);
+                // A double click on the line's UOM cell, the box picked in the selector.
+                var g = AppSession.Ctl<DataGridView>(f, "grdDetail");
+                AppSession.Answer(() => AppSession.Call(f, "grdDetail_CellDoubleClick", g, new DataGridViewCellEventArgs(g.Columns["DetailUOMCode"].Index, 0)),
+                    d => { AppSession.Call(d, "btnOK_Click", d, EventArgs.Empty); return true; });
+                Assert.Equal("BOX", g.Rows[0].Cells["DetailUOMCode"].Value);
+                Assert.Empty(Save(f));
+                f.Dispose();
+            }
+            finally { lic.SetValue(null, null); }
+            Assert.Equal(95m, Num("SELECT nIVDtlTTotal FROM jalrabexIVDtl WHERE sIVNum = '" + LastIV() + "' AND sUOMCode = 'BOX'"));
+            Assert.Equal(qty - 10, Num("SELECT nStockQty FROM jalrabexStock WHERE sItemCode = 'WIDGET' AND sWarehouseCode = 'WH1'"));
+        }
+
         [Fact]
         public void DebitNoteDebitsTheCustomer()
         {
