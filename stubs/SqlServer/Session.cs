@@ -499,10 +499,87 @@ namespace SqlServerStandIn
                     foreach (var p in ps) if (p.NpgsqlDbType == NpgsqlDbType.Unknown) p.NpgsqlDbType = NpgsqlDbType.Text;
                     return Run(sql, ps, tr, curCmd, capture, true);
                 }
+                string typed = e.SqlState == "42804" && e.Position > 0 ? TypeCase(sql, e.Position - 1, e.MessageText) : null;
+                if (typed != null) return Run(typed, ps, tr, curCmd, capture, retried);
                 if (Environment.GetEnvironmentVariable("SQLSERVER_STANDIN_TRACE") != null) Console.Error.WriteLine("PG: " + e.Message + "\n  " + sql);
                 throw Map(e, conn, sql, tr);
             }
             finally { running = null; }
+        }
+
+        static readonly string[] NumericTypes = { "integer", "bigint", "smallint", "numeric", "real", "double precision" };
+        static readonly string[] TextTypes = { "text", "citext", "character varying", "character" };
+
+        /// <summary>
+        /// "CASE types X and Y cannot be matched": SQL Server types a CASE of number and text branches as the
+        /// number and converts the text branch taken. PostgreSQL names the ELSE's type first and points at the
+        /// branch that differs: a text branch there is cast to the number; a number branch there is cast to
+        /// text and the whole CASE to that number. Null where the statement is not of that shape.
+        /// </summary>
+        static string TypeCase(string sql, int at, string message)
+        {
+            var m = Regex.Match(message, "^CASE types (.+) and (.+) cannot be matched");
+            if (!m.Success || at >= sql.Length) return null;
+            string first = m.Groups[1].Value, here = m.Groups[2].Value;
+            int end = ExprEnd(sql, at);
+            if (end <= at) return null;
+            string expr = sql.Substring(at, end - at);
+            if (NumericTypes.Contains(first) && TextTypes.Contains(here))
+                return sql.Substring(0, at) + "CAST(" + expr + " AS " + first + ")" + sql.Substring(end);
+            if (!TextTypes.Contains(first) || !NumericTypes.Contains(here)) return null;
+            int depth = 0, nest = 0, start = -1;
+            for (int i = at - 1; i >= 0 && start < 0; i--)   // the CASE the branch belongs to
+            {
+                if (sql[i] == ')') depth++;
+                else if (sql[i] == '(') { if (depth-- == 0) return null; }
+                else if (depth == 0 && Word(sql, i, "END")) nest++;
+                else if (depth == 0 && Word(sql, i, "CASE")) { if (nest-- == 0) start = i; }
+            }
+            depth = 0; nest = 0;
+            int stop = -1;
+            for (int i = end; i < sql.Length && stop < 0; i++)
+            {
+                if (sql[i] == '\'') { i = ExprEnd(sql, i) - 1; continue; }
+                if (sql[i] == '(') depth++;
+                else if (sql[i] == ')') { if (depth-- == 0) return null; }
+                else if (depth == 0 && Word(sql, i, "CASE")) nest++;
+                else if (depth == 0 && Word(sql, i, "END")) { if (nest-- == 0) stop = i + 3; }
+            }
+            if (start < 0 || stop < 0) return null;
+            return sql.Substring(0, start) + "CAST(" + sql.Substring(start, at - start) + "CAST(" + expr + " AS text)"
+                + sql.Substring(end, stop - end) + " AS " + here + ")" + sql.Substring(stop);
+        }
+
+        static bool Word(string s, int i, string w)
+        {
+            return string.Compare(s, i, w, 0, w.Length, StringComparison.OrdinalIgnoreCase) == 0
+                && (i == 0 || !(char.IsLetterOrDigit(s[i - 1]) || s[i - 1] == '_'))
+                && (i + w.Length >= s.Length || !(char.IsLetterOrDigit(s[i + w.Length]) || s[i + w.Length] == '_'));
+        }
+
+        /// <summary>The end of the operand at `i`: a literal, a parenthesised expression, a (qualified) name or a call.</summary>
+        static int ExprEnd(string s, int i)
+        {
+            if (s[i] == '\'')
+            {
+                for (i++; i < s.Length; i++) if (s[i] == '\'') { if (i + 1 < s.Length && s[i + 1] == '\'') i++; else return i + 1; }
+                return s.Length;
+            }
+            if (s[i] != '(')
+            {
+                while (i < s.Length && (char.IsLetterOrDigit(s[i]) || "_.\"@#$".IndexOf(s[i]) >= 0)) i++;
+                int j = i;
+                while (j < s.Length && s[j] == ' ') j++;
+                if (j >= s.Length || s[j] != '(') return i;
+                i = j;
+            }
+            for (int depth = 0; i < s.Length; i++)
+            {
+                if (s[i] == '\'') { i = ExprEnd(s, i) - 1; continue; }
+                if (s[i] == '(') depth++;
+                else if (s[i] == ')' && --depth == 0) return i + 1;
+            }
+            return s.Length;
         }
 
         /// <summary>Result columns, named in the case the T-SQL was written in.</summary>
