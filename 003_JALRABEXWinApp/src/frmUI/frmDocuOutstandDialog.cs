@@ -102,12 +102,12 @@ namespace JALRABEX.WinApp.frmUI
             this.bindSource.DataSource = theTable;
 
             this.grdDcou.AutoGenerateColumns = false;
-            this.grdDcou.DataSource = this.bindSource;
             this.grdDcou.Columns["DocuType"].DataPropertyName = "sGLRef_1";
             this.grdDcou.Columns["DocuNum"].DataPropertyName = "sGLRef_2";
             this.grdDcou.Columns["DocuJob"].DataPropertyName = "sJobCode";
             this.grdDcou.Columns["DocuCurrency"].DataPropertyName = "sCurrencyCode";
             this.grdDcou.Columns["DocOutstanding"].DataPropertyName = "nTAmt";
+            this.grdDcou.DataSource = this.bindSource;
             // OK is enabled only when the query returned rows, because setValues reads the current
             // row.
             this.btnOK.Enabled = this.grdDcou.Rows.Count != 0;

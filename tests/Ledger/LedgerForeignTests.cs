@@ -1,0 +1,174 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using JALRABEX.Tests.WinApp;
+using JALRABEX.Utility;
+using JALRABEX.Utility.DataGridViewCustomColumn;
+using JALRABEX.WinApp;
+using JALRABEX.WinApp.frmUI;
+using Xunit;
+
+namespace JALRABEX.Tests.Ledger
+{
+    /// <summary>
+    /// Period-end jobs on foreign-currency documents (issue 11): a second currency (USD at 1.30 for the
+    /// year, as the exchange register keeps it), a USD customer and vendor, documents saved through their forms.
+    /// </summary>
+    public class LedgerForeignTests
+    {
+        static readonly object gate = new object();
+        static bool started;
+
+        static void Start()
+        {
+            lock (gate)
+            {
+                if (started) return;
+                AppSession.Start("ledger_fx");
+                AppSession.MainWindow();
+                string c = AppSession.CompanyCode, y = DateTime.Now.Year.ToString();
+                foreach (string sql in new[] {
+                    "INSERT INTO jalrabexCurrency (iCurrency_id, sCurrencyCode, sCurrencySymbol, sCurrencyISO, sCurrencyName, sCurrencyDecimals, iConcurrency_id) VALUES (2, 'USD', 'US$', 'USD', 'US Dollar', 2, 1)",
+                    "INSERT INTO jalrabexExchange (iExchange_id, sCompanyCode, sCurrencyCode, dtExchangeFrom, dtExchangeTo, nExchangeRate, nExchangeMultiply, isExchangeDivision, iConcurrency_id) VALUES (1, '" + c + "', 'USD', '" + y + "-01-01', '" + y + "-12-31', 1.3, 1, 0, 1)",
+                    "INSERT INTO jalrabexChart (iChart_id, sChartCode, sCategoryCode, sChartDescription, sCurrencyCode, isChartOpenItem, isChartInactive, iConcurrency_id) VALUES (11, '1000', '90', 'Bank', 'SGD', 0, 0, 1), (12, '1100', '12', 'Trade Debtors', 'SGD', 0, 0, 1), (13, '1200', '13', 'Inventory', 'SGD', 0, 0, 1), (14, '4000', '50', 'Sales', 'SGD', 0, 0, 1), (15, '5000', '40', 'Cost of Sales', 'SGD', 0, 0, 1), (16, '2200', '22', 'Trade Creditors', 'SGD', 0, 0, 1), (17, '1310', '10', 'Unbilled Inventory', 'SGD', 0, 0, 1), (18, '4100', '41', 'Purchases', 'SGD', 0, 0, 1)",
+                    "INSERT INTO jalrabexBPCustomerGrp (iBPCustomerGrp_id, sBPCustomerGrpName, sIVdebit, sIVcredit, sDNdebit, sDNcredit, sCNdebit, sCNcredit, isLastSellingPrice, iConcurrency_id) VALUES (1, 'LOCAL', '1100', '4000', '1100', '4000', '4000', '1100', 0, 1)",
+                    "INSERT INTO jalrabexBPVendorGrp (iBPVendorGrp_id, sBPVendorGrpName, sSIdebit, sSIcredit, sSDdebit, sSDcredit, sSCdebit, sSCcredit, iConcurrency_id) VALUES (1, 'LOCAL', '4100', '2200', '4100', '2200', '2200', '4100', 1)",
+                    "INSERT INTO jalrabexBP (iBP_id, sBPCode, sBPName, iConcurrency_id) VALUES (1, 'C001', 'Alpha Customer', 1), (2, 'C002', 'Beta Customer', 1), (3, 'V001', 'Vendor One', 1)",
+                    "INSERT INTO jalrabexBPInfo (iBPInfo_id, sCompanyCode, sBPCode, sBPInfoCXml, sBPInfoVXml, iConcurrency_id) VALUES (1, '" + c + "', 'C001', '<Info><Group>LOCAL</Group><Currency>USD</Currency><CreditLimit>0</CreditLimit></Info>', NULL, 1), (2, '" + c + "', 'C002', '<Info><Group>LOCAL</Group><Currency>USD</Currency><CreditLimit>0</CreditLimit></Info>', NULL, 1), (3, '" + c + "', 'V001', NULL, '<Info><Group>LOCAL</Group><Currency>USD</Currency></Info>', 1)",
+                    "INSERT INTO jalrabexItemGroup (iItemGroup_id, sItemGroupCode, sItemGroupDescription, isItemGroupRemark, isItemGroupInventory, sItemGroupCost, sItemGroupStock, sItemGroupIncome, sItemGroupType, isItemGroupPriority, isItemGroupChartEdit, iConcurrency_id) VALUES (1, 'GOODS', 'Goods', 0, 1, '5000', '1200', '4000', 'I', 0, 0, 1)",
+                    "INSERT INTO jalrabexItemGroup (iItemGroup_id, sItemGroupCode, sItemGroupDescription, isItemGroupRemark, isItemGroupInventory, sItemGroupCost, sItemGroupStock, sItemGroupUnbill, sItemGroupCOS, isItemGroupPriority, iConcurrency_id) VALUES (2, 'ST', 'Stock', 0, 1, 'AVG', '1200', '1310', '4100', 0, 1)",
+                    "INSERT INTO jalrabexItem (iItem_id, sItemCode, sItemDescription, iConcurrency_id) VALUES (1, 'WIDGET', 'Widget', 1), (2, 'PART', 'Part', 1)",
+                    "INSERT INTO jalrabexItemDtl (iItemDtl_id, sCompanyCode, sItemCode, sItemGroupCode, sItemDtlUOM, iItemQtyDecimal, nItemDtlCost, nItemDtlPrice, nItemDtlPriceTax, isItemDtlInactive, iConcurrency_id) VALUES (1, '" + c + "', 'WIDGET', 'GOODS', 'PCS', 0, 4, 10, 10, 0, 1), (2, '" + c + "', 'PART', 'ST', 'PCS', 0, 10, 20, 20, 0, 1)",
+                    "INSERT INTO jalrabexWarehouse (iWarehouse_id, sWarehouseCode, sWarehouseDescription, iConcurrency_id) VALUES (1, 'WH1', 'Main', 1)",
+                    "INSERT INTO jalrabexStock (iStock_id, sCompanyCode, sItemCode, nStockQty, nStockDOQty, nStockCost, sWarehouseCode, sStockLocation, sStockLot, iConcurrency_id) VALUES (1, '" + c + "', 'WIDGET', 100, 0, 400, 'WH1', '', '', 1)",
+                    "INSERT INTO jalrabexMode (iMode_id, sModeCode, sCompanyCode, sModeType, sModeDescription, sChartBank, isModeCheque, iConcurrency_id) VALUES (1, 'CASH', '" + c + "', 'P', 'Cash', '1000', 0, 1)" })
+                    JALRABEXUtility.executeSqlQuery(sql);
+                using (var l = new frmLoading("Buffer")) AppSession.Call(l, "loadBuffer");
+                started = true;
+            }
+        }
+
+        static T Open<T>() where T : Form, new()
+        {
+            var f = new T { MdiParent = CurrentApp.fMain };
+            f.Show();
+            Application.DoEvents();
+            return f;
+        }
+
+        static void Click(object f, string sHandler) { AppSession.Call(f, sHandler, null, EventArgs.Empty); }
+
+        /// <summary>A cell typed in by the user: value, then the grid's CellValueChanged/CellEndEdit handlers the form has.</summary>
+        static void Type(Form f, string sGrid, int iRow, string sCol, object value)
+        {
+            var g = AppSession.Ctl<DataGridView>(f, sGrid);
+            if (g.Rows[iRow].IsNewRow) g.Rows.Add();
+            DataGridViewCell c = g.Rows[iRow].Cells[sCol];
+            if (c is ccComboBoxCell) JALRABEXCombobox.SetSelectedValue(c, (string)value); else c.Value = value;
+            foreach (string h in new[] { "_CellValueChanged", "_CellEndEdit" })
+                if (f.GetType().GetMethod(sGrid + h, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic) != null)
+                    AppSession.Call(f, sGrid + h, g, new DataGridViewCellEventArgs(c.ColumnIndex, iRow));
+        }
+
+        static DataTable Q(string sql) { return JALRABEXUtility.getDataTable(sql, false); }
+
+        static decimal Num(string sql) { return JALRABEXConvert.ToDecimal(Q(sql).Rows[0][0]); }
+
+        /// <summary>A saved document of form T for BP with one line (item, qty, price); its number.</summary>
+        static string Document<T>(string sBP, string sItem, decimal nQty, decimal nPrice, string sTable, string sNumCol) where T : Form, new()
+        {
+            using (var f = Open<T>())
+            {
+                Click(f, "btnNew_Click");
+                JALRABEXCombobox.SetSelectedValue(AppSession.Ctl<ComboBox>(f, "cboBP"), sBP);
+                Type(f, "grdDetail", 0, "DetailItem", sItem);
+                Type(f, "grdDetail", 0, "DetailQty", nQty);
+                Type(f, "grdDetail", 0, "DetailPrice", nPrice);
+                if (AppSession.Ctl<DataGridView>(f, "grdDetail").Columns.Contains("DetailWarehouse")) Type(f, "grdDetail", 0, "DetailWarehouse", "WH1");
+                Assert.Empty(AppSession.Answer(() => Click(f, "btnSave_Click")));
+            }
+            return Q("SELECT " + sNumCol + " FROM " + sTable + " ORDER BY 1 DESC").Rows[0][0].ToString();
+        }
+
+        [Fact]
+        public void UnrealisedExchangeRevaluesForeignDebtorsAtTheMonthRate()
+        {
+            Start();
+            string iv = Document<frmIV>("C001", "WIDGET", 10m, 10m, "jalrabexIV", "sIVNum");   // 100 USD at 1.30: 130.00
+            Assert.Equal(130m, Num("SELECT nGLAAmt FROM jalrabexGL WHERE sDocuNum = '" + iv + "' AND sChartCode = '1100'"));
+            List<string> said;
+            using (var f = Open<frmUnrealise>())
+            {
+                Click(f, "btnNew_Click");
+                JALRABEXCombobox.SetSelectedValue(AppSession.Ctl<ComboBox>(f, "cboChart"), "3100");
+                var rate = AppSession.Ctl<DataGridView>(f, "grdRate");
+                int usd = rate.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RateCurrency"].Value + "" == "USD").Index;
+                Assert.Equal(1.3m, JALRABEXConvert.ToDecimal(rate.Rows[usd].Cells["RateValue"].Value));
+                Type(f, "grdRate", usd, "RateValue", 0m);          // a slip: zero is taken as 1
+                Assert.Equal(1m, JALRABEXConvert.ToDecimal(rate.Rows[usd].Cells["RateValue"].Value));
+                Type(f, "grdRate", usd, "RateValue", 1.4m);
+                said = AppSession.Answer(() => Click(f, "btnSave_Click"));
+                // The month's register opened again (Edit shows it), then posted.
+                Click(f, "btnEdit_Click");
+                Assert.Equal("3100", JALRABEXCombobox.GetSelectedValueString(AppSession.Ctl<ComboBox>(f, "cboChart")));
+                said.AddRange(AppSession.Answer(() => Click(f, "btnPost_Click")));
+                AppSession.Answer(() => Click(f, "btnSave_Click"));
+            }
+            Assert.Equal(new[] { "Confirm Post?", "Posting Complete" }, said);
+            string num = DateTime.Now.ToString("URXyyMM");
+            Assert.Equal(1, Q("SELECT * FROM jalrabexUnrealiseExchange WHERE sUnrealiseNum = '" + num + "' AND sUnrealiseCurrency = 'USD' AND nUnrealiseRate = 1.4").Rows.Count);
+            // 100 USD now worth 140.00: debtors up 10.00 against the invoice, unrealised account credited.
+            DataTable dr = Q("SELECT isGLDebit, nGLAAmt, nGLTAmt FROM jalrabexGL WHERE sDocuType = 'UR' AND sDocuNum = '" + num + "' AND sChartCode = '1100' AND sGLRef_2 = '" + iv + "'");
+            Assert.Equal(1, dr.Rows.Count);
+            Assert.True(Convert.ToBoolean(dr.Rows[0]["isGLDebit"]));
+            Assert.Equal(10m, Convert.ToDecimal(dr.Rows[0]["nGLAAmt"]));
+            Assert.Equal(0m, Convert.ToDecimal(dr.Rows[0]["nGLTAmt"]));
+            Assert.Equal(0m, Num("SELECT SUM(CASE WHEN isGLDebit = 1 THEN nGLAAmt ELSE -nGLAAmt END) FROM jalrabexGLSummary WHERE sDocuType = 'UR' AND sDocuNum = '" + num + "'"));
+            Assert.True(Num("SELECT COUNT(*) FROM jalrabexGL WHERE sDocuType = 'UR' AND sDocuNum = '" + num + "' AND sChartCode = '3100'") == 1);
+        }
+            [Fact]
+        public void ExchangeAdjustmentClearsTheLocalAmountLeftOnASettledInvoice()
+        {
+            Start();
+            string iv = Document<frmIV>("C002", "WIDGET", 10m, 10m, "jalrabexIV", "sIVNum");   // 100 USD at 1.30: 130.00
+            // A journal settles it: debtors picked with the customer's outstanding invoice, at 1.35 (135.00) into the bank.
+            using (var je = Open<frmJE>())
+            {
+                Click(je, "btnNew_Click");
+                Type(je, "grdDetail", 0, "DetailChart", "1100");
+                AppSession.Answer(() => Type(je, "grdDetail", 0, "DetailBP", "C002"), dlg =>
+                {
+                    var g = AppSession.Ctl<DataGridView>(dlg, "grdDcou");
+                    g.CurrentCell = g.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["DocuNum"].Value + "" == iv).Cells["DocuNum"];
+                    Click(dlg, "btnOK_Click");
+                    dlg.DialogResult = DialogResult.OK;
+                    return true;
+                });
+                Assert.Equal("100.00", AppSession.Ctl<DataGridView>(je, "grdDetail").Rows[0].Cells["DetailCredit"].Value);
+                Type(je, "grdDetail", 0, "DetailExchange", "1.35");
+                Type(je, "grdDetail", 1, "DetailChart", "1000");
+                Type(je, "grdDetail", 1, "DetailDebit", "135");
+                Assert.Empty(AppSession.Answer(() => Click(je, "btnSave_Click")));
+            }
+            decimal left = Num("SELECT SUM(CASE WHEN isGLDebit = 1 THEN nGLAAmt ELSE -nGLAAmt END) FROM jalrabexGLSummary WHERE sChartCode = '1100' AND sGLRef_2 = '" + iv + "'");
+            Assert.NotEqual(0m, left);
+            using (var f = Open<frmExchangeAdjustment>())
+            {
+                var g = AppSession.Ctl<DataGridView>(f, "grdDocument");
+                DataGridViewRow row = g.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["DtlDocuDocu"].Value + "" == iv);
+                Assert.Equal(left, JALRABEXConvert.ToDecimal(row.Cells["DtlDocuAamt"].Value));
+                row.Cells["DtlDocuPost"].Value = true;
+                var chart = AppSession.Ctl<ComboBox>(f, "cboChart");
+                chart.SelectedIndex = -1;                                                 // a slip: no account, nothing is posted
+                Assert.Empty(AppSession.Answer(() => Click(f, "btnPost_Click")));
+                JALRABEXCombobox.SetSelectedValue(chart, "3100");
+                Assert.Equal(new[] { "Posting Completed" }, AppSession.Answer(() => Click(f, "btnPost_Click")));
+            }
+            string xa = "XA" + DateTime.Now.ToString("yyyyMMdd");
+            Assert.Equal(0m, Num("SELECT SUM(CASE WHEN isGLDebit = 1 THEN nGLAAmt ELSE -nGLAAmt END) FROM jalrabexGLSummary WHERE sChartCode = '1100' AND sGLRef_2 = '" + iv + "'"));
+            Assert.Equal(left, Num("SELECT SUM(CASE WHEN isGLDebit = 1 THEN nGLAAmt ELSE -nGLAAmt END) FROM jalrabexGL WHERE sDocuType = 'XA' AND sDocuNum = '" + xa + "' AND sChartCode = '3100'"));
+        }
+    }
+}
