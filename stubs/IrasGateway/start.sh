@@ -1,7 +1,7 @@
 #!/usr/bin/env bash
 # Stand-in for the IRAS API gateway (see README.md "Stand-ins"): starts server.py on 127.0.0.3:443 in the
 # background (log /tmp/jalrabex-irasgateway.log, received returns in /tmp/jalrabex-iras). Idempotent: the /etc/hosts
-# line and a certificate for the two gateway hosts (trusted for Mono with cert-sync --user) are made when missing.
+# line and a certificate for the two gateway hosts (trusted for Mono) are made when missing.
 set -euo pipefail
 here=$(cd "$(dirname "$0")" && pwd)
 ip=127.0.0.3; hosts="apisandbox.iras.gov.sg apiservices.iras.gov.sg"
@@ -11,8 +11,11 @@ if [ ! -f "$here/bin/service.pem" ]; then
   openssl req -x509 -newkey rsa:2048 -nodes -days 3650 -subj "/CN=${hosts%% *}" -addext "subjectAltName=DNS:${hosts// /,DNS:}" \
     -keyout "$here/bin/service.key" -out "$here/bin/service.crt" 2>/dev/null
   cat "$here/bin/service.key" "$here/bin/service.crt" >"$here/bin/service.pem"
-  cert-sync --user "$here/bin/service.crt" >/dev/null
 fi
+# Trusted for Mono: added to the user's store under its subject hash, as cert-sync names it (cert-sync itself
+# would replace the store with this one certificate).
+trust=~/.config/.mono/new-certs/Trust; mkdir -p "$trust"
+cp "$here/bin/service.crt" "$trust/$(openssl x509 -in "$here/bin/service.crt" -noout -subject_hash).0"
 (exec 3<>"/dev/tcp/$ip/443") 2>/dev/null && exit 0
 nohup python3 "$here/server.py" "$ip" "$here/bin/service.pem" /tmp/jalrabex-iras >/tmp/jalrabex-irasgateway.log 2>&1 &
 sleep 1

@@ -38,8 +38,8 @@ namespace JALRABEX.Tests.Tax
                 "INSERT INTO jalrabexBPCustomerGrp (iBPCustomerGrp_id, sBPCustomerGrpName, sIVdebit, sIVcredit, sDNdebit, sDNcredit, sCNdebit, sCNcredit, isLastSellingPrice, iConcurrency_id) VALUES (1, 'LOCAL', '1100', '4000', '1100', '4000', '4000', '1100', 0, 1)",
                 "INSERT INTO jalrabexBPVendorGrp (iBPVendorGrp_id, sBPVendorGrpName, sSIdebit, sSIcredit, sSDdebit, sSDcredit, sSCdebit, sSCcredit, iConcurrency_id) VALUES (1, N'LOCAL', N'7100', N'2200', N'7100', N'2200', N'2200', N'7100', 1)",
                 "INSERT INTO jalrabexBP (iBP_id, sBPCode, sBPName, iConcurrency_id) VALUES (1, 'C001', 'Alpha Trading Pte Ltd', 1), (2, 'V001', 'Vendor One Pte Ltd', 1)",
-                "INSERT INTO jalrabexBPInfo (iBPInfo_id, sCompanyCode, sBPCode, sBPInfoCXml, sBPInfoVXml, iConcurrency_id) VALUES (1, N'" + c + "', 'C001', '<Info><Group>LOCAL</Group><Currency>SGD</Currency><Tax>SR9</Tax><CreditLimit>0</CreditLimit></Info>', NULL, 1), (2, N'" + c + "', 'V001', NULL, '<Info><Group>LOCAL</Group><Currency>SGD</Currency><Tax>TX9</Tax></Info>', 1)",
-                "INSERT INTO jalrabexBPLocation (iBPLocation_id, sBPCode, sBPLocationCode, sBPLocationName, sBPLocationEmail, iConcurrency_id) VALUES (1, 'V001', 'MAIN', 'Vera Ong', 'vera@vendorone.example', 1)",
+                "INSERT INTO jalrabexBPInfo (iBPInfo_id, sCompanyCode, sBPCode, sBPInfoCXml, sBPInfoVXml, iConcurrency_id) VALUES (1, N'" + c + "', 'C001', '<Info><Group>LOCAL</Group><Currency>SGD</Currency><Tax>SR9</Tax><CreditLimit>0</CreditLimit></Info>', NULL, 1), (2, N'" + c + "', 'V001', NULL, '<Info><Group>LOCAL</Group><Currency>SGD</Currency><Tax>TX9</Tax><DefaultLocation>MAIN</DefaultLocation></Info>', 1)",
+                "INSERT INTO jalrabexBPLocation (iBPLocation_id, sBPCode, sBPLocationCode, sBPLocationName, sBPLocationEmail, isBPLocationDefault, iConcurrency_id) VALUES (1, 'V001', 'MAIN', 'Vera Ong', 'vera@vendorone.example', 1, 1)",
                 "INSERT INTO jalrabexItemGroup (iItemGroup_id, sItemGroupCode, sItemGroupDescription, isItemGroupRemark, isItemGroupInventory, sItemGroupCost, sItemGroupStock, sItemGroupIncome, sItemGroupType, isItemGroupPriority, isItemGroupChartEdit, iConcurrency_id) VALUES (1, 'SVC', 'Services', 0, 0, '7100', '7100', '4000', 'S', 0, 0, 1)",
                 "INSERT INTO jalrabexItem (iItem_id, sItemCode, sItemDescription, iConcurrency_id) VALUES (1, 'SERVICE', 'Consulting', 1)",
                 "INSERT INTO jalrabexItemDtl (iItemDtl_id, sCompanyCode, sItemCode, sItemGroupCode, sItemDtlUOM, iItemQtyDecimal, nItemDtlCost, nItemDtlPrice, isItemDtlInactive, iConcurrency_id) VALUES (1, N'" + c + "', 'SERVICE', 'SVC', 'HR', 0, 0, 100, 0, 1)",
@@ -159,6 +159,34 @@ namespace JALRABEX.Tests.Tax
             Assert.StartsWith("Company Name: ALPHA TRADING PTE. LTD.\r\nUEN: 200801234K\r\nGST No.: 200801234K\r\nState: Registered", shown[0].Replace(Environment.NewLine, "\r\n"));
             Assert.Contains("State: Deregistered", shown[1]);
             Assert.Equal("No GST registration found for 199900001Z", shown[2]);
+        }
+
+        /// <summary>E-mail settings for documents and statements (the first without an address: refused), then a posted
+        /// supplier invoice e-mailed as PDF: one credit of the month's recorded 30 used, the mail in the mailbox with the PDF.</summary>
+        [Fact]
+        public void SupplierInvoiceEmailedAsPdfWithTheSettingsText()
+        {
+            Click(CurrentApp.fMain, "mEmailSetting_Click");
+            Form s = CurrentApp.fMain.MdiChildren.First(m => m.Name == "frmEmailSetting");
+            foreach (var v in new[] { new[] { "0", "", "", "" }, new[] { "0", "accounts@demo.example", "[Company] invoice [DocuNum]", "Dear [BPName], please find [DocuNum] of [DocuCurrency] [DocuAmt] attached." }, new[] { "1", "ar@demo.example", "Statement", "Your statement." } })
+            {
+                AppSession.Ctl<ComboBox>(s, "cboType").SelectedIndex = int.Parse(v[0]);
+                AppSession.Ctl<TextBox>(s, "txtAddress").Text = v[1];
+                AppSession.Ctl<TextBox>(s, "txtSubject").Text = v[2];
+                AppSession.Ctl<TextBox>(s, "txtContent").Text = v[3];
+                Click(s, "btnOK_Click");
+            }
+            Assert.Equal(new[] { "Mandatory", "Email Setting Saved", "Email Setting Saved" }, shown);
+            Assert.Equal(2, Rows("SELECT * FROM jalrabexEmailSetting").Rows.Count);
+            DateTime since = DateTime.Now;
+            Form f = Post<frmSI>("V001", 200m);
+            ((JALRABEXFormBase)f).SendEmail();
+            Assert.Equal(new[] { "Credit Left: 30\nCredit Using: 1\n\nSend Email?", "Email Sent" }, shown.Skip(3));
+            Assert.Equal(1, Convert.ToInt32(Rows("SELECT iUsageValue FROM jalrabexEmailUsage").Rows[0][0]));
+            string eml = Directory.GetFiles("/tmp/jalrabex-mailbox", "*-vera@vendorone.example.eml").Where(p => File.GetLastWriteTime(p) >= since.AddSeconds(-1)).Select(File.ReadAllText).Single();
+            Assert.Contains("Subject: Demo Company invoice SI.00000001", eml);
+            Assert.Contains("Dear Vendor One Pte Ltd, please find SI.00000001 of SGD 218.00 attached.", eml);
+            Assert.Contains("Content-Disposition: attachment; filename=\"SI.00000001.pdf\"\nMIME-Version: 1.0\n\nJVBER", eml.Replace("\r", ""));
         }
     }
 }

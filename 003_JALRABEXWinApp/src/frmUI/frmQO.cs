@@ -765,7 +765,7 @@ namespace JALRABEX.WinApp.frmUI
 
                 NorsaVexEmailAddress ToEmail = new NorsaVexEmailAddress();
                 dt = JALRABEXUtility.getDataTable("SELECT * FROM [jalrabexBP] WHERE sBPCode = '" + sqlText(doc.sBPCode) + "'", false);
-                ToEmail.Company = dt.Rows[0]["sCompanyName"] + "";
+                ToEmail.Company = dt.Rows[0]["sBPName"] + "";
                 // The recipient is the email of the location stored on the quotation.
                 dt = JALRABEXUtility.getDataTable("SELECT * FROM [jalrabexBPLocation] WHERE sBPCode = '" + sqlText(doc.sBPCode) + "' AND sBPLocationCode = '" + sqlText(doc.sBPLocationCode) + "'", false);
                 ToEmail.Email = dt.Rows[0]["sBPLocationEmail"] + "";

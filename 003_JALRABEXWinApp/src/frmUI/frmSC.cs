@@ -931,7 +931,7 @@ namespace JALRABEX.WinApp.frmUI
 
                 NorsaVexEmailAddress ReceiveBy = new NorsaVexEmailAddress();
                 dt = JALRABEXUtility.getDataTable("SELECT * FROM [jalrabexBP] WHERE sBPCode = '" + EscapeSql(BLdocu.sBPCode) + "'", false);
-                ReceiveBy.Company = dt.Rows[0]["sCompanyName"] + "";
+                ReceiveBy.Company = dt.Rows[0]["sBPName"] + "";
                 dt = JALRABEXUtility.getDataTable("SELECT * FROM [jalrabexBPLocation] WHERE sBPCode = '" + EscapeSql(BLdocu.sBPCode) + "' AND sBPLocationCode = '" + EscapeSql(BLdocu.sBPLocationCode) + "'", false);
                 ReceiveBy.Email = dt.Rows[0]["sBPLocationEmail"] + "";
                 ReceiveBy.Name = dt.Rows[0]["sBPLocationName"] + "";

@@ -401,7 +401,7 @@ namespace JALRABEX.WinApp.frmUI
                 // The recipient company comes from the business partner, while the address and
                 // name come from the invoice's selected location.
                 dt = JALRABEXUtility.getDataTable("SELECT * FROM [jalrabexBP] WHERE sBPCode = '" + (retrieveSI.sBPCode + "").Replace("'", "''") + "'", false);
-                toEmail.Company = dt.Rows[0]["sCompanyName"]+"";
+                toEmail.Company = dt.Rows[0]["sBPName"]+"";
                 dt = JALRABEXUtility.getDataTable("SELECT * FROM [jalrabexBPLocation] WHERE "+
                     "sBPCode = '" + (retrieveSI.sBPCode + "").Replace("'", "''") + "' "+
                     "AND sBPLocationCode = '"+(retrieveSI.sBPLocationCode + "").Replace("'", "''")+"'", false);
