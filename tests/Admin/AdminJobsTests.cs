@@ -48,25 +48,16 @@ namespace JALRABEX.Tests.Admin
         public void Dispose()
         {
             answers.Enqueue(DialogResult.No); answers.Enqueue(DialogResult.No);
-            if (CurrentApp.fMain.IsDisposed) return;
+            if (CurrentApp.fMain.IsDisposed) { timer.Dispose(); return; }
             foreach (Form f in CurrentApp.fMain.MdiChildren.Where(c => c != CurrentApp.fMenu)) f.Close();
             Pump();
             timer.Dispose();
         }
 
-        // frmMain.DisplayMenu: the main window (its start-up is done), and the side menu anew
-        // (its Load reads the signed-in user's rights).
+        // The main window with a new side menu (its Load reads the signed-in user's rights).
         static void MainWindow()
         {
-            if (CurrentApp.fMain == null || CurrentApp.fMain.IsDisposed)
-            {
-                CurrentApp.fMain = new frmMain();
-                typeof(Form).GetEvent("Load").RemoveEventHandler(CurrentApp.fMain, Delegate.CreateDelegate(typeof(EventHandler), CurrentApp.fMain, "Form_Load"));
-                CurrentApp.fMain.Show();
-            }
-            if (CurrentApp.fMenu != null && !CurrentApp.fMenu.IsDisposed) CurrentApp.fMenu.Close();
-            CurrentApp.fMenu = new frmMenu { MdiParent = CurrentApp.fMain, Dock = DockStyle.Left };
-            CurrentApp.fMenu.Show();
+            AppSession.MainWindow();
             Pump();
         }
 
@@ -297,6 +288,32 @@ namespace JALRABEX.Tests.Admin
             };
             Open("UABCK");
             Assert.True(System.IO.File.Exists(file), string.Join(" / ", shown));
+            System.IO.File.Delete(file);
+        }
+
+        // frmRestore: the backup file typed; a declined warning restores nothing; both confirmed,
+        // frmLoading "Restore" puts the database back as backed up (the deleted currency is back).
+        [Fact]
+        public void RestoreBringsTheBackedUpDataBack()
+        {
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "adm_jobs_" + Guid.NewGuid().ToString("N") + ".bak");
+            OnDialog = d =>
+            {
+                if (d.Name != "frmBackup" && d.Name != "frmRestore") return;
+                Type(d, "txtLocation", file);
+                Press(d, d.Name == "frmBackup" ? "btnOK" : "btnRestore");
+                if (d.Visible) d.Close();
+            };
+            Open("UABCK");
+            int before = Rows("SELECT * FROM jalrabexCurrency").Rows.Count;
+            Sql("DELETE FROM jalrabexCurrency");
+            answers.Enqueue(DialogResult.Yes); answers.Enqueue(DialogResult.No); // the second warning declined
+            Open("UARST");
+            Assert.Equal(0, Rows("SELECT * FROM jalrabexCurrency").Rows.Count);
+            answers.Enqueue(DialogResult.Yes); answers.Enqueue(DialogResult.Yes);
+            Open("UARST");
+            Assert.True(shown.Any(s => s.Contains("Restore Complete")), string.Join(" / ", shown));
+            Assert.Equal(before, Rows("SELECT * FROM jalrabexCurrency").Rows.Count);
             System.IO.File.Delete(file);
         }
     }

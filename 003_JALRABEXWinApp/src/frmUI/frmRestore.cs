@@ -71,7 +71,9 @@ namespace JALRABEX.WinApp.frmUI
             }
 
             // This is reached on success and failure alike, so the application always exits after
-            // a restore attempt.
+            // a restore attempt. The dialog ends its own modal loop first (Mono's Application.Exit
+            // from inside it leaves the program waiting for a quit that never comes).
+            this.Close();
             Application.Exit();
         }
 
