@@ -170,5 +170,42 @@ namespace JALRABEX.Tests.Ledger
             Assert.Equal(0m, Num("SELECT SUM(CASE WHEN isGLDebit = 1 THEN nGLAAmt ELSE -nGLAAmt END) FROM jalrabexGLSummary WHERE sChartCode = '1100' AND sGLRef_2 = '" + iv + "'"));
             Assert.Equal(left, Num("SELECT SUM(CASE WHEN isGLDebit = 1 THEN nGLAAmt ELSE -nGLAAmt END) FROM jalrabexGL WHERE sDocuType = 'XA' AND sDocuNum = '" + xa + "' AND sChartCode = '3100'"));
         }
+            [Fact]
+        public void UnbilledInventoryClearsWhatTheInvoiceLeftOnTheReceipt()
+        {
+            Start();
+            string ro = Document<frmRO>("V001", "PART", 5m, 10m, "jalrabexRO", "sRONum");   // 50 USD at 1.30: unbilled 65.00
+            // The supplier's invoice for the receipt, at 1.40 (70.00).
+            using (var f = Open<frmSI>())
+            {
+                Click(f, "btnNew_Click");
+                JALRABEXCombobox.SetSelectedValue(AppSession.Ctl<ComboBox>(f, "cboBP"), "V001");
+                Click(f, "btnImport_Click");
+                var imp = AppSession.Ctl<ucDocuImportNew>(f, "ucImport");
+                AppSession.Ctl<ListBox>(imp, "lstType").SelectedIndex = 0;   // Receive Order
+                var docs = AppSession.Ctl<ListBox>(imp, "lstDocu");
+                docs.SelectedItem = docs.Items.Cast<object>().Single(i => i.ToString().Contains(ro));
+                Click(imp, "btnImportDetails_Click");
+                var rate = AppSession.Ctl<TextBox>(f, "txtExchange");
+                Click(f, "txtExchange_Enter");
+                rate.Text = "1.4";
+                Click(f, "txtExchange_Leave");
+                Assert.Empty(AppSession.Answer(() => Click(f, "btnSave_Click")));
+            }
+            List<string> said;
+            using (var f = Open<frmUnbill>())
+            {
+                Click(f, "btnGenerate_Click");
+                var g = AppSession.Ctl<DataGridView>(f, "grdPostable");
+                Assert.Equal(new[] { "1310|" + ro + "|5.00" }, g.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["UnbillAcc"].Value + "|" + r.Cells["UnbillDocu"].Value + "|" + JALRABEXConvert.ToDecimal(r.Cells["UnbillAmt"].Value).ToString("0.00")));
+                said = AppSession.Answer(() => Click(f, "btnPost_Click"));            // a slip: no posting account
+                JALRABEXCombobox.SetSelectedValue(AppSession.Ctl<ComboBox>(f, "cboChart"), "3100");
+                said.AddRange(AppSession.Answer(() => Click(f, "btnPost_Click")));
+            }
+            Assert.Equal(new[] { "Posting A/C not selected", "Confirm POST Unbill?", "Post Done!" }, said);
+            DataTable ub = Q("SELECT sChartCode, isGLDebit, nGLAAmt, sGLRef_5 FROM jalrabexGL WHERE sDocuType = 'UB' ORDER BY sChartCode");
+            Assert.Equal(new[] { "1310 C 5.00 " + ro, "3100 D 5.00 " }, ub.Rows.Cast<DataRow>().Select(r => r[0] + (Convert.ToBoolean(r[1]) ? " D " : " C ") + Convert.ToDecimal(r[2]).ToString("0.00") + " " + r[3]));
+            Assert.Equal(0m, Num("SELECT SUM(CASE WHEN isGLDebit = 1 THEN nGLAAmt ELSE -nGLAAmt END) FROM jalrabexGLSummary WHERE sChartCode = '1310' AND sGLRef_5 = '" + ro + "'"));
+        }
     }
 }
