@@ -433,6 +433,77 @@ namespace JALRABEX.Tests.Sales
             Assert.Equal(qty - 10, Num("SELECT nStockQty FROM jalrabexStock WHERE sItemCode = 'WIDGET' AND sWarehouseCode = 'WH1'"));
         }
 
+        /// <summary>The receipt's bank amount typed in (enter, text, leave).</summary>
+        static void BankAmount(Form f, string sAmount)
+        {
+            var pamt = AppSession.Ctl<TextBox>(f, "txtPAmt");
+            AppSession.Call(f, "txtPAmt_Enter", pamt, EventArgs.Empty);
+            pamt.Text = sAmount;
+            AppSession.Call(f, "txtPAmt_Leave", pamt, EventArgs.Empty);
+        }
+
+        [Fact]
+        public void ReceiptAdvanceLineNeedsTheCustomerAndPostsToItsDebtorsAccount()
+        {
+            Start();
+            using (var f = NewDocument<frmRV>(null))
+            {
+                // Advance / over-payment before a customer is chosen: refused, no line.
+                Assert.Equal(new[] { "Business Partner Not Selected" }, AnswerMessages(() => Handler(f, "btnOther_Click")));
+                var g = AppSession.Ctl<DataGridView>(f, "grdDetail");
+                Assert.Equal(0, g.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+                JALRABEXCombobox.SetSelectedValue(AppSession.Ctl<ComboBox>(f, "cboBP"), "C002");
+                JALRABEXCombobox.SetSelectedValue(AppSession.Ctl<ComboBox>(f, "cboMode"), "CASH");
+                AppSession.Answer(() => Handler(f, "btnOther_Click"), d =>
+                {
+                    AppSession.Ctl<TextBox>(d, "txtDocument").Text = "ADV-1";
+                    AppSession.Call(d, "btnOK_Click", d, EventArgs.Empty);
+                    return true;
+                });
+                Type(f, 0, "DetailDocuTAmt", "50.00");
+                BankAmount(f, "50.00");
+                Assert.Empty(Save(f));
+            }
+            string rv = Q("SELECT sRPNum FROM jalrabexRP ORDER BY iRP_id DESC").Rows[0][0].ToString();
+            Assert.Equal("AO:ADV-1:50", Q("SELECT sRPDtlType, sRPDtlRef, nRPDtlPayTAmt FROM jalrabexRPDtl1 WHERE sRPNum = '" + rv + "'").Rows.Cast<DataRow>()
+                .Select(r => r[0] + ":" + r[1] + ":" + JALRABEXConvert.ToDecimal(r[2]).ToString("0.##")).Single());
+            Assert.Equal(50m, Num("SELECT nGLAAmt FROM jalrabexGL WHERE sDocuNum = '" + rv + "' AND sChartCode = '1000' AND isGLDebit = 1"));
+            Assert.Equal(50m, Num("SELECT nGLAAmt FROM jalrabexGL WHERE sDocuNum = '" + rv + "' AND sChartCode = '1100' AND isGLDebit = 0"));
+        }
+
+        [Fact]
+        public void ReceiptAutoDistributionPaysTheOutstandingInvoicesInTurn()
+        {
+            Start();
+            // A customer of its own, so that only its two invoices (10 and 20) are outstanding.
+            JALRABEXUtility.executeSqlQuery("INSERT INTO jalrabexBP (iBP_id, sBPCode, sBPName, iConcurrency_id) VALUES (3, 'C003', 'Gamma Customer', 1)");
+            JALRABEXUtility.executeSqlQuery("INSERT INTO jalrabexBPInfo (iBPInfo_id, sCompanyCode, sBPCode, sBPInfoCXml, iConcurrency_id) VALUES (3, '" + AppSession.CompanyCode + "', 'C003', '<Info><Group>LOCAL</Group><Currency>SGD</Currency><CreditLimit>0</CreditLimit></Info>', 1)");
+            using (var l = new frmLoading("Buffer")) AppSession.Call(l, "loadBuffer");
+            var ivs = new List<string>();
+            foreach (decimal q in new[] { 1m, 2m })
+                using (var iv = NewDocument<frmIV>("C003", "WIDGET", q)) { Assert.Empty(Save(iv)); ivs.Add(LastIV()); }
+            using (var f = NewDocument<frmRV>("C003"))
+            {
+                JALRABEXCombobox.SetSelectedValue(AppSession.Ctl<ComboBox>(f, "cboMode"), "CASH");
+                Handler(f, "btnImport_Click");
+                var imp = AppSession.Ctl<ucDocuImportNew>(f, "ucImport");
+                AppSession.Ctl<ListBox>(imp, "lstType").SelectedIndex = 0;
+                // Auto Distribution of 25.00 (frmAmountDialog).
+                AppSession.Answer(() => AppSession.Call(imp, "btnDistribution_Click", imp, EventArgs.Empty), d =>
+                {
+                    AppSession.Ctl<TextBox>(d, "txtAmount").Text = "25.00";
+                    AppSession.Call(d, "btnOK_Click", d, EventArgs.Empty);
+                    return true;
+                });
+                BankAmount(f, "25.00");
+                Assert.Empty(Save(f));
+            }
+            string rv = Q("SELECT sRPNum FROM jalrabexRP ORDER BY iRP_id DESC").Rows[0][0].ToString();
+            Assert.Equal(new[] { ivs[0] + ":10", ivs[1] + ":15" }, Q("SELECT sRPDtlRef, nRPDtlPayTAmt FROM jalrabexRPDtl1 WHERE sRPNum = '" + rv + "' ORDER BY sRPDtlRef").Rows.Cast<DataRow>()
+                .Select(r => r[0] + ":" + JALRABEXConvert.ToDecimal(r[1]).ToString("0.##")).ToArray());
+            Assert.Equal(25m, Num("SELECT SUM(nGLAAmt) FROM jalrabexGL WHERE sDocuNum = '" + rv + "' AND sChartCode = '1000' AND isGLDebit = 1"));
+        }
+
         [Fact]
         public void DebitNoteDebitsTheCustomer()
         {
