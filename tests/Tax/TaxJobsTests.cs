@@ -188,5 +188,38 @@ namespace JALRABEX.Tests.Tax
             Assert.Contains("Dear Vendor One Pte Ltd, please find SI.00000001 of SGD 218.00 attached.", eml);
             Assert.Contains("Content-Disposition: attachment; filename=\"SI.00000001.pdf\"\nMIME-Version: 1.0\n\nJVBER", eml.Replace("\r", ""));
         }
+
+        /// <summary>Form C-S: the year's ledger uploaded (first without a period: refused), two users added (first with
+        /// passwords that differ: refused), one disabled.</summary>
+        [Fact]
+        public void FormCSUploadsTheLedgerAndKeepsTheCompanysUsers()
+        {
+            Post<frmIV>("C001", 1000m).Close();
+            // A registration number of this run: the service keeps each company's users from run to run.
+            JALRABEXUtility.executeSqlQuery("UPDATE jalrabexCompany SET sCompanyRegNum = N'T" + DateTime.Now.Ticks % 1000000000 + "K'");
+            AppSession.SelectCompany(c);
+            Click(CurrentApp.fMain, "mFormCS_Click");
+            Form f = CurrentApp.fMain.MdiChildren.First(m => m.Name == "frmFormCS");
+            Click(f, "btnUpload_Click");
+            AppSession.Ctl<ComboBox>(f, "cboPeriod").SelectedIndex = 1;
+            Click(f, "btnUpload_Click");
+            string log = Rows("SELECT * FROM jalrabexFormCSLog").Rows[0][1] + "";
+            Assert.Contains("\"Result\": true", log);
+            Assert.Contains("3 records received", log);
+            Assert.Contains("debit 1090.00, credit 1090.00", log);
+            AppSession.Ctl<ComboBox>(f, "cboRole").SelectedIndex = 2;
+            foreach (var u in new[] { new[] { "Lim Mei Ling", "meiling@demo.example", "Secret123", "Secret124" }, new[] { "Lim Mei Ling", "meiling@demo.example", "Secret123", "Secret123" }, new[] { "Raj Kumar", "raj@demo.example", "Ledger2026", "Ledger2026" } })
+            {
+                foreach (var t in new[] { "txtName", "txtEmail", "txtPassword", "txtPassword2" }.Zip(u, Tuple.Create))
+                    AppSession.Ctl<TextBox>(f, t.Item1).Text = t.Item2;
+                Click(f, "btnAdd_Click");
+            }
+            var users = AppSession.Ctl<ListBox>(f, "lstUser");
+            Click(f, "btnLoad_Click");
+            users.SelectedItem = "raj@demo.example";
+            Click(f, "btnDisable_Click");
+            Assert.Equal(new[] { "Select A Financial Year Period.", "Data Uploaded", "Please make sure passwords match.", "User Created", "User Created", "User Disabled" }, shown);
+            Assert.Equal(new[] { "meiling@demo.example", "raj@demo.example [Inactive]" }, users.Items.Cast<string>());
+        }
     }
 }
