@@ -511,22 +511,23 @@ namespace SqlServerStandIn
         static readonly string[] TextTypes = { "text", "citext", "character varying", "character" };
 
         /// <summary>
-        /// "CASE types X and Y cannot be matched": SQL Server types a CASE of number and text branches as the
-        /// number and converts the text branch taken. PostgreSQL names the ELSE's type first and points at the
-        /// branch that differs: a text branch there is cast to the number; a number branch there is cast to
-        /// text and the whole CASE to that number. Null where the statement is not of that shape.
+        /// "CASE types X and Y cannot be matched": SQL Server types a CASE of number and text (or bit) branches as
+        /// the number and converts the text branch taken. PostgreSQL names the ELSE's type first and points at the
+        /// branch that differs: a text or bit branch there is cast to the number; a number branch there is cast to
+        /// text and the whole CASE to that number. A UNION column of a number and a bit (or text) is typed alike,
+        /// PostgreSQL pointing at the later branch's column. Null where the statement is not of that shape.
         /// </summary>
         static string TypeCase(string sql, int at, string message)
         {
-            var m = Regex.Match(message, "^CASE types (.+) and (.+) cannot be matched");
+            var m = Regex.Match(message, "^(CASE|UNION|INTERSECT|EXCEPT) types (.+) and (.+) cannot be matched");
             if (!m.Success || at >= sql.Length) return null;
-            string first = m.Groups[1].Value, here = m.Groups[2].Value;
+            string first = m.Groups[2].Value, here = m.Groups[3].Value;
             int end = ExprEnd(sql, at);
             if (end <= at) return null;
             string expr = sql.Substring(at, end - at);
-            if (NumericTypes.Contains(first) && TextTypes.Contains(here))
+            if (NumericTypes.Contains(first) && (TextTypes.Contains(here) || here == "boolean"))
                 return sql.Substring(0, at) + "CAST(" + expr + " AS " + first + ")" + sql.Substring(end);
-            if (!TextTypes.Contains(first) || !NumericTypes.Contains(here)) return null;
+            if (m.Groups[1].Value != "CASE" || !TextTypes.Contains(first) || !NumericTypes.Contains(here)) return null;
             int depth = 0, nest = 0, start = -1;
             for (int i = at - 1; i >= 0 && start < 0; i--)   // the CASE the branch belongs to
             {
