@@ -5,7 +5,8 @@
 # Usage: stubs/UpdateService/start.sh [port...]
 # The programs reach it through /etc/hosts lines (webservice.updates.example webservice2.updates.example
 # webservice.example webservice.vendor.example -> 127.0.0.1), or Config.xml <Proxy><ProxyAddress>; https
-# needs bin/service.crt trusted: cert-sync --user stubs/UpdateService/bin/service.crt
+# needs bin/service.crt in Mono's user trust store under its subject hash (see README.md; cert-sync --user would
+# replace the store with that one certificate)
 set -euo pipefail
 here=$(cd "$(dirname "$0")" && pwd)
 ports=${*:-80 443}
