@@ -516,6 +516,10 @@ GO
 -- 001_PridaFen frmLoad.cs: SELECT AppVersion / AppFile (the application package kept in the database)
 CREATE TABLE [jalrabexApplication] ([AppFile] [image] NULL, [AppVersion] [nvarchar](50) NULL)
 GO
+-- CCCashFlow.getCashFlowDS describes each bank movement by dbo.jalrabexBPName2(sBPCode, sGLName): the partner's name,
+-- else the name on the ledger line (no DDL in the code; written as JALRABEXPatch.checkFunction writes jalrabexChartDescription2)
+CREATE FUNCTION [dbo].[jalrabexBPName2] (@CODE NVARCHAR(20), @NAME NVARCHAR(200)) RETURNS NVARCHAR(200) AS BEGIN DECLARE @BPNAME NVARCHAR(200) SET @BPNAME = (SELECT TOP 1 sBPName FROM jalrabexBP WHERE sBPCode = @CODE) RETURN ISNULL(@BPNAME, @NAME) END
+GO
 
 -- Part 3: seed rows
 -- The database version JALRABEXVersion.getDataBaseVersion() expects.

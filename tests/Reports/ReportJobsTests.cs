@@ -18,7 +18,7 @@ namespace JALRABEX.Tests.Reports
 {
     /// <summary>
     /// Report jobs (issue 13): journal entries posted through JEBL (capital 1000 into the bank, cash
-    /// sales 300, rent 120 paid, 200 billed to debtor C001) and an invoice through frmIV (10 widgets
+    /// sales 300, rent 120 paid, 200 billed to debtor C001, 80 owed to creditor S001 for rent) and an invoice through frmIV (10 widgets
     /// at 10 to C001, cost 4 each), then each report opened from the catalogue (frmRptReports) and
     /// printed; its figures are read from the ReportViewer stand-in the print window binds.
     /// </summary>
@@ -27,6 +27,8 @@ namespace JALRABEX.Tests.Reports
         static readonly object gate = new object();
         static bool started;
 
+        internal static void StartPublic() { Start(); }
+
         static void Start()
         {
             lock (gate)
@@ -34,7 +36,7 @@ namespace JALRABEX.Tests.Reports
                 if (started) return;
                 AppSession.Start("rpt_reports");
                 int id = 10;
-                foreach (string ch in new[] { "1000|90|Bank", "4000|50|Sales", "5000|30|Rent", "6000|60|Capital", "1200|12|Trade Debtors", "1300|13|Inventory", "5100|40|Cost of Sales" })
+                foreach (string ch in new[] { "1000|90|Bank", "4000|50|Sales", "5000|30|Rent", "6000|60|Capital", "1200|12|Trade Debtors", "1300|13|Inventory", "5100|40|Cost of Sales", "2100|22|Trade Creditors" })
                 {
                     string[] p = ch.Split('|');
                     JALRABEXUtility.executeSqlQuery("INSERT INTO jalrabexChart (iChart_id, sChartCode, sCategoryCode, sChartDescription, sCurrencyCode, isChartOpenItem, isChartInactive, iConcurrency_id) VALUES (" + id++ + ", '" + p[0] + "', '" + p[1] + "', '" + p[2] + "', 'SGD', 0, 0, 1)");
@@ -42,6 +44,7 @@ namespace JALRABEX.Tests.Reports
                 string c = AppSession.CompanyCode;
                 foreach (string sql in new[] {
                     "INSERT INTO jalrabexBP (iBP_id, sBPCode, sBPName, iConcurrency_id) VALUES (1, 'C001', 'Alpha Pte Ltd', 1)",
+                    "INSERT INTO jalrabexBP (iBP_id, sBPCode, sBPName, iConcurrency_id) VALUES (2, 'S001', 'Beta Supplies', 1)",
                     "INSERT INTO jalrabexBPCustomerGrp (iBPCustomerGrp_id, sBPCustomerGrpName, sIVdebit, sIVcredit, sDNdebit, sDNcredit, sCNdebit, sCNcredit, isLastSellingPrice, iConcurrency_id) VALUES (1, 'LOCAL', '1200', '4000', '1200', '4000', '4000', '1200', 0, 1)",
                     "INSERT INTO jalrabexBPInfo (iBPInfo_id, sCompanyCode, sBPCode, sBPInfoCXml, iConcurrency_id) VALUES (1, '" + c + "', 'C001', '<Info><Group>LOCAL</Group><Currency>SGD</Currency><CreditLimit>0</CreditLimit></Info>', 1)",
                     "INSERT INTO jalrabexItemGroup (iItemGroup_id, sItemGroupCode, sItemGroupDescription, isItemGroupRemark, isItemGroupInventory, sItemGroupCost, sItemGroupStock, sItemGroupIncome, sItemGroupType, isItemGroupPriority, isItemGroupChartEdit, iConcurrency_id) VALUES (1, 'GOODS', 'Goods', 0, 1, '5100', '1300', '4000', 'I', 0, 0, 1)",
@@ -55,6 +58,7 @@ namespace JALRABEX.Tests.Reports
                 Post("1000", "4000", 300m);
                 Post("5000", "1000", 120m);
                 Post("1200", "4000", 200m, "C001");
+                Post("5000", "2100", 80m, "S001");
                 Invoice("C001", "WIDGET", 10m);
                 started = true;
             }
@@ -72,7 +76,7 @@ namespace JALRABEX.Tests.Reports
                 je.DtlList.Add(new JEBL.DtlBO
                 {
                     sChartCode = isDebit ? sDebit : sCredit, isDebit = isDebit, sCurrencyCode = "SGD", nJEDtlExchange = 1, nJEDtlTAmt = nAmt, nJEDtlAAmt = nAmt, nJEDtlLAmt = nAmt,
-                    nTaxTAmt = 0, nTaxAAmt = 0, nTaxLAmt = 0, sTaxCode = "", sJobCode = "", sCostCode = "", sBPCode = isDebit ? sBP : "", sDocuType = "", sDocuNum = "", sJERef = "", sJEDescription = "Test"
+                    nTaxTAmt = 0, nTaxAAmt = 0, nTaxLAmt = 0, sTaxCode = "", sJobCode = "", sCostCode = "", sBPCode = JALRABEXUtility.isChartBP(isDebit ? sDebit : sCredit) ? sBP : "", sDocuType = "", sDocuNum = "", sJERef = "", sJEDescription = "Test"
                 });
             je.tranInsert("Default");
         }
@@ -115,9 +119,10 @@ namespace JALRABEX.Tests.Reports
         }
 
         // Preview (FormShow), then Print: the print window's bound table, read while it is open.
-        internal static DataTable Print(Form f)
+        // (Forms with an OK button instead of Preview/Print: its click handler.)
+        internal static DataTable Print(Form f, string sOk = null)
         {
-            AppSession.Call(f, "FormShow");
+            if (sOk == null) AppSession.Call(f, "FormShow");
             DataTable dt = null;
             var t = new Timer { Interval = 200 };
             t.Tick += (s, e) =>
@@ -133,7 +138,7 @@ namespace JALRABEX.Tests.Reports
                 }
             };
             t.Start();
-            try { AppSession.Call(f, "ReportPrint"); } finally { t.Stop(); t.Dispose(); }
+            try { if (sOk == null) AppSession.Call(f, "ReportPrint"); else AppSession.Call(f, sOk, f, EventArgs.Empty); } finally { t.Stop(); t.Dispose(); }
             return dt;
         }
 
@@ -147,8 +152,8 @@ namespace JALRABEX.Tests.Reports
         {
             Start();
             DataTable dt = Print(Open("TB"));
-            Assert.Equal(1640m, Sum(dt, "Debit"));
-            Assert.Equal(1640m, Sum(dt, "Credit"));
+            Assert.Equal(1720m, Sum(dt, "Debit"));
+            Assert.Equal(1720m, Sum(dt, "Credit"));
             Assert.Equal(1180m, Sum(dt, "Debit", r => (string)r["Account"] == "1000"));
             Assert.Equal(600m, Sum(dt, "Credit", r => (string)r["Account"] == "4000"));
         }
@@ -160,7 +165,7 @@ namespace JALRABEX.Tests.Reports
             DataTable dt = Print(Open("BS"));
             Assert.Equal(1440m, Sum(dt, "Amount", r => r["Group"].ToString().StartsWith("A")));
             Assert.Equal(1000m, Sum(dt, "Amount", r => r["Group"].ToString() == "E1"));
-            Assert.Equal(440m, Sum(dt, "Amount", r => r["Group"].ToString() == "E3"));
+            Assert.Equal(360m, Sum(dt, "Amount", r => r["Group"].ToString() == "E3"));
         }
 
         [Fact]
@@ -170,7 +175,7 @@ namespace JALRABEX.Tests.Reports
             DataTable dt = Print(Open("PL"));
             Assert.Equal(600m, Sum(dt, "Amount", r => (string)r["Account"] == "4000"));
             Assert.Equal(40m, Sum(dt, "Amount", r => (string)r["Account"] == "5100"));
-            Assert.Equal(120m, Sum(dt, "Amount", r => (string)r["Account"] == "5000"));
+            Assert.Equal(200m, Sum(dt, "Amount", r => (string)r["Account"] == "5000"));
         }
 
         [Fact]
@@ -178,9 +183,9 @@ namespace JALRABEX.Tests.Reports
         {
             Start();
             DataTable dt = Print(Open("GL"));
-            Assert.Equal(12, dt.Rows.Count);
-            Assert.Equal(1760m, Sum(dt, "Debit"));
-            Assert.Equal(1760m, Sum(dt, "Credit"));
+            Assert.Equal(14, dt.Rows.Count);
+            Assert.Equal(1840m, Sum(dt, "Debit"));
+            Assert.Equal(1840m, Sum(dt, "Credit"));
         }
 
         [Fact]
@@ -207,6 +212,54 @@ namespace JALRABEX.Tests.Reports
             Start();
             DataTable dt = Print(Open("SOA"));
             Assert.Equal(100m, Sum(dt, "Outstand", r => (string)r["BPCode"] == "C001" && r["Document"].ToString().StartsWith("IV")));
+        }
+
+        [Fact]
+        public void CreditorLedgerShowsTheCreditorsPosting()
+        {
+            Start();
+            Form f = Open("DCL");
+            AppSession.Ctl<RadioButton>(f, "radCreditor").Checked = true;
+            DataTable dt = Print(f);
+            Assert.Equal(80m, Sum(dt, "nCredit", r => (string)r["sBPCode"] == "S001"));
+            Assert.Equal(0, dt.Rows.Cast<DataRow>().Count(r => (string)r["sBPCode"] == "C001"));
+        }
+
+        [Fact]
+        public void StockShowsWhatIsLeftAfterTheInvoice()
+        {
+            Start();
+            DataTable dt = Print(Open("STK"));
+            Assert.Equal(90m, Sum(dt, "Qty", r => (string)r["Item"] == "WIDGET"));
+            Assert.Equal(360m, Sum(dt, "Cost", r => (string)r["Item"] == "WIDGET"));
+        }
+
+        [Fact]
+        public void StockDetailShowsTheWarehouseStock()
+        {
+            Start();
+            DataTable dt = Print(Open("STKD"));
+            Assert.Equal(90m, Sum(dt, "Qty", r => (string)r["Warehouse"] == "WH1"));
+            Assert.Equal(360m, Sum(dt, "Cost", r => (string)r["Warehouse"] == "WH1"));
+        }
+
+        [Fact]
+        public void BankBalanceShowsTheBanksMovements()
+        {
+            Start();
+            DataTable dt = Print(Open("BB"));
+            Assert.Equal(1300m, Sum(dt, "Debit"));
+            Assert.Equal(120m, Sum(dt, "Credit"));
+            Assert.Equal(1180m, Sum(dt, "Value"));
+        }
+
+        [Fact]
+        public void CashFlowShowsMoneyInAndOut()
+        {
+            Start();
+            DataTable dt = Print(Open("CF"), "btnOk_Click");
+            Assert.Equal(1300m, Sum(dt, "AAmt", r => r["Type1"].ToString().StartsWith("1.")));
+            Assert.Equal(120m, Sum(dt, "AAmt", r => r["Type1"].ToString().StartsWith("2.") && (string)r["Description"] == "Rent"));
         }
 
         [Fact]
