@@ -221,5 +221,34 @@ namespace JALRABEX.Tests.Tax
             Assert.Equal(new[] { "Select A Financial Year Period.", "Data Uploaded", "Please make sure passwords match.", "User Created", "User Created", "User Disabled" }, shown);
             Assert.Equal(new[] { "meiling@demo.example", "raj@demo.example [Inactive]" }, users.Items.Cast<string>());
         }
+
+        /// <summary>Claims import: loaded before the service token is set (refused), the token saved through the settings
+        /// dialog, December's three claims of two claimants loaded and imported as two petty cash vouchers; loaded again,
+        /// the imported claims are locked.</summary>
+        [Fact]
+        public void ClaimsImportedAsPettyCashVouchersPerClaimant()
+        {
+            Form f = Open("AJCLM");
+            Click(f, "btnLoad_Click");
+            using (var setting = new frmClaimImportSetting())
+            {
+                AppSession.Ctl<TextBox>(setting, "txtToken").Text = "DEMO-CLAIMS-TOKEN";
+                Click(setting, "btnOK_Click");
+            }
+            AppSession.Ctl<DateTimePicker>(f, "dtpFrom").Value = new DateTime(2026, 12, 1);
+            AppSession.Ctl<DateTimePicker>(f, "dtpTo").Value = new DateTime(2026, 12, 31);
+            Click(f, "btnLoad_Click");
+            var g = AppSession.Ctl<DataGridView>(f, "grdImport");
+            Assert.Equal(new[] { "CLM-1001", "CLM-1002", "CLM-1003" }, g.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["cId"].Value + ""));
+            foreach (DataGridViewRow r in g.Rows) JALRABEXCombobox.SetSelectedValue(r.Cells["cModeSelect"], "CASH");
+            Click(f, "btnImport_Click");
+            Assert.Equal(new[] { "Import Setting not setted.", "Do you wish to post current transaction", "Do you wish to post current transaction", "Import Completed" }, shown);
+            DataTable pc = Rows("SELECT h.sPCName, d.sClaimId, d.sChartCode, d.sTaxCode, d.nPCDtlTAmt, d.nPCDtlTGst FROM jalrabexPC h JOIN jalrabexPCDtl d ON d.sPCNum = h.sPCNum ORDER BY d.sClaimId");
+            Assert.Equal(new[] { "Tan Wei Ming|CLM-1001|7100|TX9|25.00|2.25", "Tan Wei Ming|CLM-1002|7200|TX9|60.00|5.40", "Siti Rahman|CLM-1003|7100|TX9|18.00|1.62" },
+                pc.Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray.Select(v => v is decimal d ? d.ToString("0.00") : v + ""))));
+            Assert.Equal(2, Rows("SELECT * FROM jalrabexPC").Rows.Count);
+            Click(f, "btnLoad_Click");
+            Assert.All(g.Rows.Cast<DataGridViewRow>(), r => Assert.False((bool)r.Cells["cImport"].Value));
+        }
     }
 }
