@@ -331,11 +331,13 @@ namespace JALRABEX.WinApp
         }
 
         /// <summary>
-        /// Rebuilds the indexes of every table and refreshes the statistics of the database.
+        /// Rebuilds the indexes of every table and refreshes the statistics of the database. The
+        /// caller holds the system lock (an open update of jalrabexSystemLock) for the whole run,
+        /// so that table is left out: its rebuild would wait on that lock for ever.
         /// </summary>
         private bool optimiseDatabase()
         {
-            DataTable dt = JALRABEXUtility.getDataTable("SELECT QUOTENAME(SCHEMA_NAME(schema_id)) + '.' + QUOTENAME(name) AS sTable FROM sys.tables ORDER BY name", false);
+            DataTable dt = JALRABEXUtility.getDataTable("SELECT QUOTENAME(SCHEMA_NAME(schema_id)) + '.' + QUOTENAME(name) AS sTable FROM sys.tables WHERE name <> 'jalrabexSystemLock' ORDER BY name", false);
             if (dt == null) return false;
             foreach (DataRow dr in dt.Rows)
             {

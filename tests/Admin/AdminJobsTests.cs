@@ -47,6 +47,7 @@ namespace JALRABEX.Tests.Admin
 
         public void Dispose()
         {
+            CurrentAccess.sSystemStatus = "";
             answers.Enqueue(DialogResult.No); answers.Enqueue(DialogResult.No);
             if (CurrentApp.fMain.IsDisposed) { timer.Dispose(); return; }
             foreach (Form f in CurrentApp.fMain.MdiChildren.Where(c => c != CurrentApp.fMenu)) f.Close();
@@ -68,7 +69,7 @@ namespace JALRABEX.Tests.Admin
             var label = new ToolStripLabel { Name = sCode, Tag = new List<string> { sCode.Substring(0, 2), row["Form"] + "" } };
             AppSession.Call(CurrentApp.fMenu, "ToolStripLabel_Click", label, EventArgs.Empty);
             Pump();
-            return CurrentApp.fMain.MdiChildren.FirstOrDefault(c => c.Name == row["Form"] + "");
+            return Application.OpenForms.Cast<Form>().LastOrDefault(c => c.Name == row["Form"] + "");
         }
 
         static void Pump() { for (int i = 0; i < 5; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); } }
@@ -315,6 +316,88 @@ namespace JALRABEX.Tests.Admin
             Assert.True(shown.Any(s => s.Contains("Restore Complete")), string.Join(" / ", shown));
             Assert.Equal(before, Rows("SELECT * FROM jalrabexCurrency").Rows.Count);
             System.IO.File.Delete(file);
+        }
+    
+        static void Tick(Form f, string sBox)
+        {
+            CheckBox c = Field<CheckBox>(f, sBox);
+            c.Focus();
+            AppSession.Call(c, "OnClick", EventArgs.Empty);
+            Pump();
+        }
+
+        static void SeedGL(int id, string sCompany)
+        {
+            Sql("INSERT INTO jalrabexGLSummary (iGL_id, sCompanyCode, iGLGroup, dtGLPostDate, dtGLDate, sChartCode, isGLDebit, sCurrencyCode, nGLTAmt, nGLAAmt, sDocuType) VALUES (" + id + ", N'" + sCompany + "', 1, GETDATE(), GETDATE(), N'6100', 1, N'SGD', 10, 10, N'JE')");
+        }
+
+        // frmPurge: Purge with nothing ticked does nothing; transactions, running numbers and
+        // exchange rates ticked and confirmed: this company's rows go, another company's stay.
+        [Fact]
+        public void PurgeRemovesThisCompanysTransactionsNumbersAndRates()
+        {
+            SeedGL(901, AppSession.CompanyCode); SeedGL(902, AppSession.CompanyCode); SeedGL(903, "OTHR");
+            Sql("UPDATE jalrabexDocuNum SET iNumNext = 7");
+            Sql("INSERT INTO jalrabexExchange (iExchange_id, sCompanyCode, sCurrencyCode, dtExchangeFrom, dtExchangeTo, nExchangeRate) VALUES (901, N'" + AppSession.CompanyCode + "', N'USD', GETDATE(), GETDATE(), 1.3)");
+            Form f = Open("UAPRG");
+            Press(f, "btnPurge");
+            Assert.Empty(shown);
+            Tick(f, "chkTransaction"); Tick(f, "chkRunReset"); Tick(f, "chkExchangeRate");
+            answers.Enqueue(DialogResult.Yes);
+            Press(f, "btnPurge");
+
+            Assert.Contains(shown, s => s.Contains("Data Purged"));
+            Assert.Equal("OTHR", Rows("SELECT sCompanyCode FROM jalrabexGLSummary").Rows.Cast<DataRow>().Single()[0]);
+            Assert.Equal(0, Rows("SELECT * FROM jalrabexDocuNum WHERE iNumNext <> 1 AND sCompanyCode = '" + AppSession.CompanyCode + "'").Rows.Count);
+            Assert.Equal(0, Rows("SELECT * FROM jalrabexExchange").Rows.Count);
+        }
+
+        // frmDataViewer: a query shows its rows; a change typed there is rolled back; a wrong
+        // query shows the server's message.
+        [Fact]
+        public void DataViewerShowsRowsAndChangesNothing()
+        {
+            Form f = Open("UADBV");
+            Type(f, "txtQuery", "SELECT sCurrencyCode FROM jalrabexCurrency");
+            Press(f, "btnOK");
+            Assert.Equal("SGD", Field<DataGridView>(f, "grdResult").Rows[0].Cells[0].Value);
+            Type(f, "txtQuery", "DELETE FROM jalrabexCurrency");
+            Press(f, "btnOK");
+            Assert.Equal(1, Rows("SELECT * FROM jalrabexCurrency").Rows.Count);
+            Type(f, "txtQuery", "SELECT * FROM jalrabexNoSuchTable");
+            Press(f, "btnOK");
+            Assert.Contains("jalrabexNoSuchTable", Field<Label>(f, "lblResult").Text, StringComparison.OrdinalIgnoreCase);
+            f.Close();
+        }
+
+        // Behind the licence check (status OK, as the update server gives it): frmArchiveData from
+        // frmMain keeps the closed period in <database>_<year> and marks it archived; an open
+        // earliest period cannot be archived.
+        [Fact]
+        public void ArchiveCopiesTheClosedPeriodAndMarksIt()
+        {
+            CurrentAccess.sSystemStatus = "OK";
+            string year = Convert.ToDateTime(Rows("SELECT dtEndDate FROM jalrabexPeriodControlDtl").Rows[0][0]).ToString("yyyy");
+            OnDialog = d => { if (d is JALRABEX.WinApp.frmUI.frmArchiveData) { Assert.False(Field<Button>(d, "btnArchive").Enabled); d.Close(); } };
+            AppSession.Call(CurrentApp.fMain, "mArchive_Click", null, EventArgs.Empty);
+            Sql("UPDATE jalrabexPeriodControlDtl SET sStatus = 'C'");
+            answers.Enqueue(DialogResult.Yes);
+            OnDialog = d => { if (d is JALRABEX.WinApp.frmUI.frmArchiveData) { Press(d, "btnArchive"); d.Close(); } };
+            AppSession.Call(CurrentApp.fMain, "mArchive_Click", null, EventArgs.Empty);
+
+            Assert.Equal("A", Rows("SELECT sStatus FROM jalrabexPeriodControlDtl").Rows[0][0]);
+            Assert.Equal("DEMO", Rows("SELECT sCompanyCode FROM adm_jobs_" + year + ".dbo.jalrabexCompany").Rows[0][0]);
+        }
+
+        // Behind the licence check: Optimise Database (frmMain) rebuilds and reports completion.
+        [Fact]
+        public void OptimiseDatabaseCompletes()
+        {
+            CurrentAccess.sSystemStatus = "OK";
+            answers.Enqueue(DialogResult.Yes);
+            AppSession.Call(CurrentApp.fMain, "mOptimise_Click", null, EventArgs.Empty);
+            Pump();
+            Assert.Contains(shown, s => s.Contains("Database Optimsation Completed."));
         }
     }
 }
