@@ -13,8 +13,8 @@ using Xunit;
 namespace JALRABEX.Tests.Ledger
 {
     /// <summary>
-    /// Period-end jobs on foreign-currency documents (issue 11): a second currency (USD at 1.30 for the
-    /// year, as the exchange register keeps it), a USD customer and vendor, documents saved through their forms.
+    /// Period-end jobs (issue 11) on their own database: a second currency (USD at 1.30 for the year, as the
+    /// exchange register keeps it), a USD customer and vendor, documents saved through their forms.
     /// </summary>
     public class LedgerForeignTests
     {
@@ -206,6 +206,54 @@ namespace JALRABEX.Tests.Ledger
             DataTable ub = Q("SELECT sChartCode, isGLDebit, nGLAAmt, sGLRef_5 FROM jalrabexGL WHERE sDocuType = 'UB' ORDER BY sChartCode");
             Assert.Equal(new[] { "1310 C 5.00 " + ro, "3100 D 5.00 " }, ub.Rows.Cast<DataRow>().Select(r => r[0] + (Convert.ToBoolean(r[1]) ? " D " : " C ") + Convert.ToDecimal(r[2]).ToString("0.00") + " " + r[3]));
             Assert.Equal(0m, Num("SELECT SUM(CASE WHEN isGLDebit = 1 THEN nGLAAmt ELSE -nGLAAmt END) FROM jalrabexGLSummary WHERE sChartCode = '1310' AND sGLRef_5 = '" + ro + "'"));
+        }
+            [Fact]
+        public void PostDateAdjustmentTakesAnEditedJournalsOldLinesBackToTheirDate()
+        {
+            Start();
+            var jan1 = new DateTime(DateTime.Now.Year, 1, 1);
+            DataRow lockRow = Q("SELECT dtCloseDate, iType FROM jalrabexPeriodControl").Rows[0];
+            // The period locked to 1 January, postings into it moved to today (lock type 2), as the period lock register leaves it.
+            JALRABEXUtility.executeSqlQuery("UPDATE jalrabexPeriodControl SET dtCloseDate = '" + jan1.ToString("yyyy-MM-dd") + "', iType = 2");
+            CurrentAccess.buffer.bfPeriodControl.Refresh();
+            string num;
+            try
+            {
+                using (var je = Open<frmJE>())
+                {
+                    Click(je, "btnNew_Click");
+                    AppSession.Ctl<DateTimePicker>(je, "dtpDate").Value = jan1;
+                    Type(je, "grdDetail", 0, "DetailChart", "1000");
+                    Type(je, "grdDetail", 0, "DetailDebit", "20");
+                    Type(je, "grdDetail", 1, "DetailChart", "4000");
+                    Type(je, "grdDetail", 1, "DetailCredit", "20");
+                    AppSession.Answer(() => Click(je, "btnSave_Click"));
+                    num = Q("SELECT sJENum FROM jalrabexJE ORDER BY iJE_id DESC").Rows[0][0].ToString();
+                    Assert.Equal(DateTime.Now.Date, Convert.ToDateTime(Q("SELECT MAX(dtGLPostDate) FROM jalrabexGL WHERE sDocuNum = '" + num + "'").Rows[0][0]).Date);
+                    // The lock lifted, the journal edited: the new version posts on its own date.
+                    JALRABEXUtility.executeSqlQuery("UPDATE jalrabexPeriodControl SET dtCloseDate = '1900-01-01'");
+                    CurrentAccess.buffer.bfPeriodControl.Refresh();
+                    Click(je, "btnEdit_Click");
+                    Type(je, "grdDetail", 0, "DetailDebit", "25");
+                    Type(je, "grdDetail", 1, "DetailCredit", "25");
+                    AppSession.Answer(() => Click(je, "btnSave_Click"));
+                }
+            }
+            finally
+            {
+                JALRABEXUtility.executeSqlQuery("UPDATE jalrabexPeriodControl SET dtCloseDate = '" + Convert.ToDateTime(lockRow[0]).ToString("yyyy-MM-dd") + "', iType = " + JALRABEXConvert.ToInt32(lockRow[1]));
+                CurrentAccess.buffer.bfPeriodControl.Refresh();
+            }
+            using (var f = Open<frmGLPostDateAdjustment>())
+            {
+                var g = AppSession.Ctl<DataGridView>(f, "grdGL");
+                Assert.Contains(g.Rows.Cast<DataGridViewRow>(), r => r.Cells["GLDocument"].Value + "" == num);
+                AppSession.Answer(() => Click(f, "btnAdjust_Click"));
+                Assert.DoesNotContain(g.Rows.Cast<DataGridViewRow>(), r => r.Cells["GLDocument"].Value + "" == num);
+            }
+            // The first version's lines (posted today) now stand on their date; the latest version is left as it is.
+            Assert.Equal(0, Q("SELECT * FROM jalrabexGL WHERE sDocuNum = '" + num + "' AND iGLVersion = 1 AND dtGLPostDate <> dtGLDate").Rows.Count);
+            Assert.Equal(25m, Num("SELECT SUM(CASE WHEN isGLDebit = 1 THEN nGLAAmt ELSE -nGLAAmt END) FROM jalrabexGLSummary WHERE sDocuNum = '" + num + "' AND sChartCode = '1000'"));
         }
     }
 }
