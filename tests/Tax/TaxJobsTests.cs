@@ -23,6 +23,7 @@ namespace JALRABEX.Tests.Tax
     {
         readonly List<string> shown = new List<string>();
         readonly Timer timer = new Timer { Interval = 100 };
+        Func<Form, bool> dialog;  // other modal forms, filled as the user would; true when dealt with
         static readonly string c = AppSession.CompanyCode;
 
         public TaxJobsTests()
@@ -51,6 +52,7 @@ namespace JALRABEX.Tests.Tax
             {
                 foreach (Form m in Application.OpenForms.Cast<Form>().Where(m => m.Modal && m.Visible).ToList())
                 {
+                    if (dialog != null && dialog(m)) continue;
                     Func<string, object> field = n => m.GetType().GetField(n, BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(m);
                     shown.Add(Convert.ToString(field("msgbox_text") ?? (field("lblMessage") is Label l ? l.Text + ": " + ((TextBox)field("txtLog")).Text : m.Text)));
                     m.DialogResult = DialogResult.Yes;
@@ -249,6 +251,29 @@ namespace JALRABEX.Tests.Tax
             Assert.Equal(2, Rows("SELECT * FROM jalrabexPC").Rows.Count);
             Click(f, "btnLoad_Click");
             Assert.All(g.Rows.Cast<DataGridViewRow>(), r => Assert.False((bool)r.Cells["cImport"].Value));
+        }
+
+        /// <summary>The ministry list of the Peppol buyer reference (ucPeppol's Ministry button): OK with nothing picked
+        /// keeps the list open, then a unit picked.</summary>
+        [Fact]
+        public void MinistryListPicksTheBuyerReference()
+        {
+            var listed = new List<string>();
+            int okCount = 0;
+            dialog = m =>
+            {
+                var l = AppSession.Ctl<ListBox>(m, "lstMinistry");
+                if (okCount++ == 1) { listed.AddRange(l.Items.Cast<string>()); l.SelectedItem = "Inland Revenue Authority of Singapore"; }
+                m.DialogResult = DialogResult.OK;
+                return true;
+            };
+            using (var uc = new JALRABEX.Utility.Resources.ucPeppol())
+            {
+                Click(uc, "btnMinistry_Click");
+                Assert.Equal(2, okCount);
+                Assert.Equal(new[] { "Ministry of Finance", "Accountant-General's Department", "Inland Revenue Authority of Singapore", "Ministry of Health", "Health Promotion Board" }, listed);
+                Assert.Equal("Inland Revenue Authority of Singapore", AppSession.Ctl<TextBox>(uc, "txtBuyerRef").Text);
+            }
         }
     }
 }
