@@ -185,6 +185,10 @@ namespace JALRABEX.Tests.Tax
             ((JALRABEXFormBase)f).SendEmail();
             Assert.Equal(new[] { "Credit Left: 30\nCredit Using: 1\n\nSend Email?", "Email Sent" }, shown.Skip(3));
             Assert.Equal(1, Convert.ToInt32(Rows("SELECT iUsageValue FROM jalrabexEmailUsage").Rows[0][0]));
+            Click(CurrentApp.fMain, "mEmailCredit_Click");
+            Form credit = CurrentApp.fMain.MdiChildren.First(m => m.Name == "frmEmailCredit");
+            Assert.Equal("30", AppSession.Ctl<TextBox>(credit, "txtRecur").Text);
+            Assert.Equal(DateTime.Today.ToString("yyyy/MM"), AppSession.Ctl<ComboBox>(credit, "cboPeriod").Items[0].ToString());
             string eml = Directory.GetFiles("/tmp/jalrabex-mailbox", "*-vera@vendorone.example.eml").Where(p => File.GetLastWriteTime(p) >= since.AddSeconds(-1)).Select(File.ReadAllText).Single();
             Assert.Contains("Subject: Demo Company invoice SI.00000001", eml);
             Assert.Contains("Dear Vendor One Pte Ltd, please find SI.00000001 of SGD 218.00 attached.", eml);
