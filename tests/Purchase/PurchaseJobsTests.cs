@@ -210,6 +210,53 @@ namespace JALRABEX.Tests.Purchase
             f.Close();
         }
 
+        // The invoice's import panel (Import Docu): the vendor's open documents of the type picked, the first one's lines
+        // brought in (Import All), then Save. The source's boxes named are ticked before it is saved.
+        static frmSI InvoicePulledFrom<T>(int iType, params string[] ticks) where T : Form, new()
+        {
+            Form src = NewDocument<T>();
+            foreach (string t in ticks) AppSession.Ctl<CheckBox>(src, t).Checked = true;
+            Click(src, "btnSave_Click");
+            src.Close();
+            frmSI f = Open<frmSI>();
+            Click(f, "btnNew_Click");
+            AppSession.Ctl<ccComboBox>(f, "cboBP").SetSelectedValue("V001");
+            Click(f, "btnImport_Click");
+            var import = AppSession.Ctl<ucDocuImportNew>(f, "ucImport");
+            AppSession.Ctl<ListBox>(import, "lstType").SelectedIndex = iType;
+            AppSession.Ctl<ListBox>(import, "lstDocu").SelectedIndex = 0;
+            Click(import, "btnImportDetails_Click");
+            Click(f, "btnSave_Click");
+            return f;
+        }
+
+        [Fact]
+        public void SupplierInvoicePulledFromAnOrderTakesItsLineAndClosesIt()
+        {
+            frmSI f = InvoicePulledFrom<frmPO>(2, "chkContract", "chkApproved", "chkInvoice"); // Purchase Order [Contract], approved, to be invoiced
+            DataTable dtl = Rows("SELECT nSIDtlQty, sSIDtlRefNum FROM jalrabexSIDtl WHERE sSINum = 'SI.00000001'");
+            Assert.Equal("PO.00000001", dtl.Rows[0]["sSIDtlRefNum"]);
+            Assert.Equal(5m, Convert.ToDecimal(dtl.Rows[0]["nSIDtlQty"]));
+            Assert.Equal(new[] { "2200 C 50.00", "1300 D 50.00" }, Ledger("SI.00000001"));
+            Click(f, "btnNew_Click");
+            AppSession.Ctl<ccComboBox>(f, "cboBP").SetSelectedValue("V001");
+            Assert.Empty(f.lstType1_Click("PO1", "")); // nothing left to invoice on the order: it is listed as completed
+            Assert.Equal("PO.00000001", f.lstType1_Click("PO2", "")[0].Text);
+            Click(f, "btnUndo_Click");
+            f.Close();
+        }
+
+        // Goods already received: the invoice clears the unbilled account and takes no stock in again.
+        [Fact]
+        public void SupplierInvoicePulledFromAGoodsReceiptClearsUnbilledWithoutStockingAgain()
+        {
+            frmSI f = InvoicePulledFrom<frmRO>(0); // Receive Order
+            Assert.Equal("RO.00000001", Rows("SELECT sSIDtlRefNum FROM jalrabexSIDtl WHERE sSINum = 'SI.00000001'").Rows[0][0]);
+            Assert.Equal(new[] { "2200 C 50.00", "1310 D 50.00" }, Ledger("SI.00000001"));
+            Assert.Equal(5m, StockQty());
+            f.Close();
+        }
+
         // A voucher paying the vendor's posted invoice, picked from the import panel's outstanding list (ucDocuImportNew).
         static frmPV VoucherForInvoice()
         {
