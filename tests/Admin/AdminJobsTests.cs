@@ -399,5 +399,35 @@ namespace JALRABEX.Tests.Admin
             Pump();
             Assert.Contains(shown, s => s.Contains("Database Optimsation Completed."));
         }
+            static void SeedQuotation(int id, string sNum, params string[] sUsers)
+        {
+            Sql("INSERT INTO jalrabexQO (iQO_id, sCompanyCode, sQONum, sQORevise, dtQODate, sBPCode, sCurrencyCode, nQOExchange, iConcurrency_id) VALUES (" + id + ", N'" + AppSession.CompanyCode + "', N'" + sNum + "', N'0', GETDATE(), N'C001', N'SGD', 1, " + sUsers.Length + ")");
+            for (int v = 1; v <= sUsers.Length; v++)
+                Sql("INSERT INTO jalrabexQO_Log (iQO_id, sCompanyCode, sQONum, sQORevise, dtQODate, sBPCode, sCurrencyCode, nQOExchange, iModify_id, sLastUpdate_id, dtLastUpdate_dt) VALUES (" + (id + v) + ", N'" + AppSession.CompanyCode + "', N'" + sNum + "', N'0', GETDATE(), N'C001', N'SGD', 1, " + v + ", N'" + sUsers[v - 1] + "', GETDATE())");
+        }
+
+        // Behind the licence check: frmCompactData, Quotation: Compact with no document picked does
+        // nothing; QO-1, saved three times by one user today, keeps one version; QO-2 (two users) stays.
+        [Fact]
+        public void CompactKeepsOneVersionOfADocumentSavedThriceByOneUserToday()
+        {
+            CurrentAccess.sSystemStatus = "OK";
+            SeedQuotation(900, "QO-1", "Admin", "Admin", "Admin");
+            SeedQuotation(910, "QO-2", "Admin", "101");
+            Form f = Open("CFCMP");
+            ListBox type = Field<ListBox>(f, "lstType"), docs = Field<ListBox>(f, "lstDocu");
+            type.SelectedIndex = 0;
+            Pump();
+            Assert.Equal(new[] { "QO-1", "QO-2" }, docs.Items.Cast<string>());
+            Press(f, "btnCompact");
+            Assert.Empty(shown);
+            docs.SelectedIndex = 0;
+            Press(f, "btnCompact");
+
+            Assert.Contains(shown, s => s.Contains("Completed"));
+            Assert.Equal("1", Rows("SELECT iModify_id FROM jalrabexQO_Log WHERE sQONum = 'QO-1'").Rows.Cast<DataRow>().Single()[0] + "");
+            Assert.Equal("1", Rows("SELECT iConcurrency_id FROM jalrabexQO WHERE sQONum = 'QO-1'").Rows[0][0] + "");
+            Assert.Equal(2, Rows("SELECT * FROM jalrabexQO_Log WHERE sQONum = 'QO-2'").Rows.Count);
+        }
     }
 }
