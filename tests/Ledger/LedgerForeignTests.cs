@@ -45,6 +45,10 @@ namespace JALRABEX.Tests.Ledger
                     "INSERT INTO jalrabexStock (iStock_id, sCompanyCode, sItemCode, nStockQty, nStockDOQty, nStockCost, sWarehouseCode, sStockLocation, sStockLot, iConcurrency_id) VALUES (1, '" + c + "', 'WIDGET', 100, 0, 400, 'WH1', '', '', 1)",
                     "INSERT INTO jalrabexMode (iMode_id, sModeCode, sCompanyCode, sModeType, sModeDescription, sChartBank, isModeCheque, iConcurrency_id) VALUES (1, 'CASH', '" + c + "', 'P', 'Cash', '1000', 0, 1)" })
                     JALRABEXUtility.executeSqlQuery(sql);
+                // The opening-adjustment account, as Company Account Setting sets it (frmMenu opens no frmOpen* form without it).
+                JALRABEXUtility.executeSqlQuery("UPDATE jalrabexCompany SET sChartAdjustment = '6100'");
+                CurrentAccess.buffer.bfCompany.Refresh();
+                CurrentAccess.drCompany = CurrentAccess.buffer.bfCompany.getRowByPK(c);
                 using (var l = new frmLoading("Buffer")) AppSession.Call(l, "loadBuffer");
                 started = true;
             }
@@ -254,6 +258,31 @@ namespace JALRABEX.Tests.Ledger
             // The first version's lines (posted today) now stand on their date; the latest version is left as it is.
             Assert.Equal(0, Q("SELECT * FROM jalrabexGL WHERE sDocuNum = '" + num + "' AND iGLVersion = 1 AND dtGLPostDate <> dtGLDate").Rows.Count);
             Assert.Equal(25m, Num("SELECT SUM(CASE WHEN isGLDebit = 1 THEN nGLAAmt ELSE -nGLAAmt END) FROM jalrabexGLSummary WHERE sDocuNum = '" + num + "' AND sChartCode = '1000'"));
+        }
+            static string Lines(string sType, string sNum)
+        {
+            return string.Join(", ", Q("SELECT sChartCode, isGLDebit, nGLTAmt, nGLAAmt FROM jalrabexGL WHERE sDocuType = '" + sType + "' AND sDocuNum = '" + sNum + "' ORDER BY sChartCode").Rows.Cast<DataRow>()
+                .Select(r => r[0] + (Convert.ToBoolean(r[1]) ? " D " : " C ") + Convert.ToDecimal(r[2]).ToString("0.00") + "/" + Convert.ToDecimal(r[3]).ToString("0.00")));
+        }
+
+        [Fact]
+        public void OpeningInvoiceAndSupplierInvoicePostAgainstTheAdjustmentAccount()
+        {
+            Start();
+            using (var f = Open<frmOpenIV>())
+            {
+                Click(f, "btnNew_Click");
+                Type(f, "grdDetail", 0, "DetailItem", "WIDGET");
+                Type(f, "grdDetail", 0, "DetailQty", 2m);
+                var said = AppSession.Answer(() => Click(f, "btnSave_Click"));         // a slip: no customer
+                Assert.NotEmpty(said);
+                AppSession.Answer(() => Click(f, "btnUndo_Click"));
+            }
+            Assert.Equal(0, Q("SELECT * FROM jalrabexIV WHERE isIVOpen = 1").Rows.Count);
+            string oi = Document<frmOpenIV>("C001", "WIDGET", 2m, 50m, "jalrabexIV", "sIVNum");
+            Assert.Equal("1100 D 100.00/130.00, 6100 C 100.00/130.00", Lines("OI", oi));
+            string os = Document<frmOpenSI>("V001", "PART", 4m, 10m, "jalrabexSI", "sSINum");
+            Assert.Equal("2200 C 40.00/52.00, 6100 D 40.00/52.00", Lines("OS", os));
         }
     }
 }
