@@ -257,6 +257,36 @@ namespace JALRABEX.Tests.Purchase
             f.Close();
         }
 
+        // The vendor left empty: Save and Import Docu both say so; nothing is saved, the running number stays.
+        [Fact]
+        public void SupplierInvoiceWithoutVendorIsNeitherSavedNorImported()
+        {
+            Form f = Open<frmSI>();
+            Click(f, "btnNew_Click");
+            Type(f, 0, "DetailItem", "WIDGET");
+            Type(f, 0, "DetailQty", 5m);
+            Assert.Equal(new[] { "Business Partner Not Selected" }, AppSession.Answer(() => Click(f, "btnSave_Click")));
+            Assert.Single(AppSession.Answer(() => Click(f, "btnImport_Click")));
+            Assert.False(AppSession.Ctl<ucDocuImportNew>(f, "ucImport").Visible);
+            Assert.Equal(0, Rows("SELECT * FROM jalrabexSI").Rows.Count);
+            Assert.Equal(0, Rows("SELECT * FROM jalrabexDocuNum WHERE sNumType = 'SI' AND iNumNext > 1").Rows.Count);
+            Click(f, "btnUndo_Click");
+            f.Close();
+        }
+
+        // Void of a goods receipt: the stock goes out again and the journal nets to nothing.
+        [Fact]
+        public void VoidedGoodsReceiptTakesItsStockAndPostingBack()
+        {
+            Form f = NewDocument<frmRO>();
+            Click(f, "btnSave_Click");
+            Assert.Single(AppSession.Answer(() => Click(f, "btnDelete_Click")));
+            Assert.True(Convert.ToBoolean(Rows("SELECT isROVoid FROM jalrabexRO WHERE sRONum = 'RO.00000001'").Rows[0][0]));
+            Assert.Equal(0m, StockQty());
+            Assert.Equal(0, Rows("SELECT sChartCode FROM jalrabexGL WHERE sDocuNum = 'RO.00000001' GROUP BY sChartCode, isGLDebit HAVING SUM(nGLAAmt) <> 0").Rows.Count);
+            f.Close();
+        }
+
         // A voucher paying the vendor's posted invoice, picked from the import panel's outstanding list (ucDocuImportNew).
         static frmPV VoucherForInvoice()
         {
