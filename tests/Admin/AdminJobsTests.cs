@@ -48,6 +48,7 @@ namespace JALRABEX.Tests.Admin
         public void Dispose()
         {
             CurrentAccess.sSystemStatus = "";
+            JALRABEXLicenseClient.LicenseData.LoadLicenseData(); // the licence as stored (none)
             answers.Enqueue(DialogResult.No); answers.Enqueue(DialogResult.No);
             if (CurrentApp.fMain.IsDisposed) { timer.Dispose(); return; }
             foreach (Form f in CurrentApp.fMain.MdiChildren.Where(c => c != CurrentApp.fMenu)) f.Close();
@@ -428,6 +429,43 @@ namespace JALRABEX.Tests.Admin
             Assert.Equal("1", Rows("SELECT iModify_id FROM jalrabexQO_Log WHERE sQONum = 'QO-1'").Rows.Cast<DataRow>().Single()[0] + "");
             Assert.Equal("1", Rows("SELECT iConcurrency_id FROM jalrabexQO WHERE sQONum = 'QO-1'").Rows[0][0] + "");
             Assert.Equal(2, Rows("SELECT * FROM jalrabexQO_Log WHERE sQONum = 'QO-2'").Rows.Count);
+        }
+            static string JobXml(string sCode)
+        {
+            string x = "<sJobCode>" + sCode + "</sJobCode><sJobDescription>Job " + sCode + "</sJobDescription>";
+            foreach (string t in new[] { "sJobRemark", "sJobType", "sJobLocation", "sJobPerson" }) x += "<" + t + "/>";
+            x += "<dtJobStart>2026-01-01</dtJobStart><dtJobEnd>2026-12-31</dtJobEnd><nJobAmount>100</nJobAmount><nJobCost>40</nJobCost><nJobPercent>0</nJobPercent><isJobComplete>0</isJobComplete>";
+            foreach (string t in new[] { "sInsert_id", "dtInsert_dt", "sLastUpdate_id", "dtLastUpdate_dt" }) x += "<" + t + " Recalculate=\"Yes\"/>";
+            return "<Interface><jalrabexJob>" + x + "</jalrabexJob></Interface>";
+        }
+
+        // Behind the licence check (a corporate licence): frmImportData makes the interface
+        // database, Load finds the waiting records, Import brings two jobs in and marks them
+        // Pass; a record without its job code is marked Fail with the reason.
+        [Fact]
+        public void ImportBringsInTheInterfaceJobsAndFailsOneWithoutCode()
+        {
+            typeof(JALRABEXLicenseClient.LicenseData).GetField("mLicense", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, new System.Xml.XmlDocument { InnerXml = "<L><CorporateVersion>Yes</CorporateVersion></L>" });
+            string db = JALRABEXDataBaseConnection.getInterfaceDataBaseName(), feedback = "";
+            OnDialog = d =>
+            {
+                if (d.Name != "frmImportData") return;
+                Sql("DELETE FROM " + db + ".dbo.jalrabexInterface");
+                int id = 1;
+                foreach (string x in new[] { JobXml("J001"), JobXml("J002"), JobXml("") })
+                    Sql("INSERT INTO " + db + ".dbo.jalrabexInterface (iInterface_id, sInterfaceSystem, sInterfaceType, sInterfaceData, dtInterfaceInsertDate) VALUES (" + id++ + ", N'POS', N'Job', N'" + x + "', GETDATE())");
+                Press(d, "btnLoad");
+                Press(d, "btnImport");
+                feedback = Field<TextBox>(d, "txtFeedback").Text;
+                d.Close();
+            };
+            Open("UAIPD");
+
+            Assert.Contains("Success(2)   Fail (1)", feedback);
+            Assert.Equal(new[] { "J001", "J002" }, Rows("SELECT sJobCode FROM jalrabexJob ORDER BY sJobCode").Rows.Cast<DataRow>().Select(r => r[0] + ""));
+            DataTable st = Rows("SELECT sInterfaceStatus, sInterfaceMessage FROM " + db + ".dbo.jalrabexInterface ORDER BY iInterface_id");
+            Assert.Equal(new[] { "Pass", "Pass", "Fail" }, st.Rows.Cast<DataRow>().Select(r => r[0] + ""));
+            Assert.Contains("sJobCode", st.Rows[2][1] + "");
         }
     }
 }
