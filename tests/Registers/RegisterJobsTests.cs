@@ -4,9 +4,11 @@ using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Xml;
 using JALRABEX.Tests.WinApp;
 using JALRABEX.Utility;
 using JALRABEX.WinApp;
+using JALRABEX.WinApp.frmUI;
 using Xunit;
 
 namespace JALRABEX.Tests.Registers
@@ -26,6 +28,7 @@ namespace JALRABEX.Tests.Registers
         readonly List<string> shown = new List<string>();
         readonly Queue<DialogResult> answers = new Queue<DialogResult>();
         DialogResult otherwise = DialogResult.OK;
+        Func<Form, bool> dialog = m => false;   // a modal form other than a message box, filled in by the test
         readonly Timer timer = new Timer { Interval = 100 };
 
         public RegisterJobsTests()
@@ -34,6 +37,7 @@ namespace JALRABEX.Tests.Registers
             {
                 foreach (Form m in Application.OpenForms.Cast<Form>().Where(m => m.Modal && m.Visible).ToList())
                 {
+                    if (dialog(m)) continue;
                     shown.Add(m.Text + ": " + m.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(m));
                     m.DialogResult = answers.Count > 0 ? answers.Dequeue() : otherwise;
                     m.Close();
@@ -51,6 +55,15 @@ namespace JALRABEX.Tests.Registers
                 foreach (Form f in CurrentApp.fMain.MdiChildren.Where(c => c != CurrentApp.fMenu)) f.Close();
             Pump();
             timer.Dispose();
+            JALRABEXLicenseClient.LicenseData.LoadLicenseData();
+        }
+
+        // The licence as an Enhanced Version licence reads (set in the test only; Dispose reads the stored one again).
+        static void Enhanced()
+        {
+            var doc = new XmlDocument();
+            doc.LoadXml("<License><EnhancedVersion>Yes</EnhancedVersion></License>");
+            typeof(JALRABEXLicenseClient.LicenseData).GetField("mLicense", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, doc);
         }
 
         static DataTable Rows(string s) { return JALRABEXUtility.getDataTable(s, false); }
@@ -214,6 +227,69 @@ namespace JALRABEX.Tests.Registers
             Press(f, "btnDelete");
             Assert.Contains(shown, m => m.Contains("at least one is need"));
             Assert.Equal(before, Rows("SELECT * FROM jalrabexDocuNum").Rows.Count);
+        }
+    
+        // The multi-level chart is an Enhanced Version module: refused while unregistered, then
+        // (licence set in the test) a layout with a group holding an account is saved and found.
+        [Fact]
+        public void MultiLevelChartWithAGroup()
+        {
+            Form f = Open("SUMLC");
+            Assert.Contains(shown, m => m.Contains("Enhanced Version"));
+            Pump();
+            Assert.True(f.IsDisposed);
+
+            Enhanced();
+            f = Open("SUMLC");
+            Press(f, "btnNew");
+            Type(f, "txtCode", "MGT");
+            Press(f, "btnSave");
+            Assert.Contains(shown, m => m.Contains("Mandatory"));
+            Type(f, "txtDesc", "Management");
+            dialog = m =>
+            {
+                var d = m as frmMLGroupDialog;
+                if (d == null) return false;
+                Field<TextBox>(d, "txtCode").Text = "CA";
+                Field<ComboBox>(d, "cboCategory").SelectedIndex = 1;
+                AppSession.Call(d, "btnOK_Click", d, EventArgs.Empty);
+                return true;
+            };
+            TreeView tree = Field<TreeView>(f, "treeML");
+            tree.SelectedNode = tree.Nodes["tRoot"];
+            AppSession.Call(f, "mAddGroup_Click", f, EventArgs.Empty);
+            Pump();
+            TreeNode group = tree.Nodes["tRoot"].Nodes[0];
+            tree.SelectedNode = group;
+            ListView list = Field<ListView>(f, "lstViewTreeList2");
+            ListViewItem account = list.Items[0];
+            string code = account.Name;
+            AppSession.Call(f, "lstViewTreeList2_MouseDoubleClick", list, new MouseEventArgs(MouseButtons.Left, 2, account.Bounds.X + 2, account.Bounds.Y + 2, 0));
+            Press(f, "btnSave");
+            string xml = Rows("SELECT sMLChartXml FROM jalrabexMLChart WHERE sMLChartCode = 'MGT'").Rows[0][0] + "";
+            Assert.Contains("Code=\"CA\"", xml);
+            Assert.Contains("Code=\"" + code + "\"", xml);
+        }
+    
+        // Document settings: Open2 on the invoice row, the copy dialog answered with a blank start,
+        // opens the layout designer (frmDocuEditorNew) on a blank custom body.
+        [Fact]
+        public void LayoutDesignerOpensOnABlankInvoiceLayout()
+        {
+            Form f = Open("SUDOC");
+            dialog = m =>
+            {
+                if (!(m is frmDocumentSettingCopy)) return false;
+                AppSession.Call(m, "btnOK_Click", m, EventArgs.Empty);
+                return true;
+            };
+            var uc = Field<JALRABEX.Utility.ucDocuSetting>(f, "ucIV");
+            AppSession.Call(uc, "lblOpen2_Click", uc, EventArgs.Empty);
+            Pump();
+            Form ed = CurrentApp.fMain.MdiChildren.First(c => c is frmDocuEditorNew);
+            Assert.True(shown.Count == 0, string.Join("\n", shown));
+            Assert.Equal("Document Setting - Invoice [New]", ed.Text);
+            Assert.True(Field<Button>(ed, "btnSave").Enabled);
         }
     }
 }

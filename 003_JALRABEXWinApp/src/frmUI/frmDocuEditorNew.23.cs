@@ -493,9 +493,9 @@ namespace JALRABEX.WinApp.frmUI
                     {
                         // Switches the private isReadOnly field of the ReadOnlyAttribute through
                         // reflection. The attribute comes from the type-level descriptors, so the
-                        // change reaches every PaperSize shown, not only this one. If the field is
-                        // not found, GetField returns null and SetValue throws.
-                        FieldInfo fieldinfo = attribute.GetType().GetField("isReadOnly", BindingFlags.NonPublic | BindingFlags.Instance);
+                        // change reaches every PaperSize shown, not only this one. The field is
+                        // isReadOnly on .NET and the property's backing field on Mono.
+                        FieldInfo fieldinfo = attribute.GetType().GetField("isReadOnly", BindingFlags.NonPublic | BindingFlags.Instance) ?? attribute.GetType().GetField("<IsReadOnly>k__BackingField", BindingFlags.NonPublic | BindingFlags.Instance);
                         fieldinfo.SetValue(attribute, (mType != "CUSTOM2"));
                     }
 
@@ -503,7 +503,7 @@ namespace JALRABEX.WinApp.frmUI
                     attribute = descriptor.Attributes[typeof(ReadOnlyAttribute)] as ReadOnlyAttribute;
                     if (attribute != null)
                     {
-                        FieldInfo fieldinfo = attribute.GetType().GetField("isReadOnly", BindingFlags.NonPublic | BindingFlags.Instance);
+                        FieldInfo fieldinfo = attribute.GetType().GetField("isReadOnly", BindingFlags.NonPublic | BindingFlags.Instance) ?? attribute.GetType().GetField("<IsReadOnly>k__BackingField", BindingFlags.NonPublic | BindingFlags.Instance);
                         fieldinfo.SetValue(attribute, (mType != "CUSTOM2"));
                     }
 
@@ -511,7 +511,7 @@ namespace JALRABEX.WinApp.frmUI
                     attribute = descriptor.Attributes[typeof(ReadOnlyAttribute)] as ReadOnlyAttribute;
                     if (attribute != null)
                     {
-                        FieldInfo fieldinfo = attribute.GetType().GetField("isReadOnly", BindingFlags.NonPublic | BindingFlags.Instance);
+                        FieldInfo fieldinfo = attribute.GetType().GetField("isReadOnly", BindingFlags.NonPublic | BindingFlags.Instance) ?? attribute.GetType().GetField("<IsReadOnly>k__BackingField", BindingFlags.NonPublic | BindingFlags.Instance);
                         fieldinfo.SetValue(attribute, (mType != "CUSTOM2"));
                     }
 
@@ -519,7 +519,7 @@ namespace JALRABEX.WinApp.frmUI
                     attribute = descriptor.Attributes[typeof(ReadOnlyAttribute)] as ReadOnlyAttribute;
                     if (attribute != null)
                     {
-                        FieldInfo fieldinfo = attribute.GetType().GetField("isReadOnly", BindingFlags.NonPublic | BindingFlags.Instance);
+                        FieldInfo fieldinfo = attribute.GetType().GetField("isReadOnly", BindingFlags.NonPublic | BindingFlags.Instance) ?? attribute.GetType().GetField("<IsReadOnly>k__BackingField", BindingFlags.NonPublic | BindingFlags.Instance);
                         fieldinfo.SetValue(attribute, (mType != "CUSTOM2"));
                     }
 
@@ -527,7 +527,7 @@ namespace JALRABEX.WinApp.frmUI
                     attribute = descriptor.Attributes[typeof(ReadOnlyAttribute)] as ReadOnlyAttribute;
                     if (attribute != null)
                     {
-                        FieldInfo fieldinfo = attribute.GetType().GetField("isReadOnly", BindingFlags.NonPublic | BindingFlags.Instance);
+                        FieldInfo fieldinfo = attribute.GetType().GetField("isReadOnly", BindingFlags.NonPublic | BindingFlags.Instance) ?? attribute.GetType().GetField("<IsReadOnly>k__BackingField", BindingFlags.NonPublic | BindingFlags.Instance);
                         fieldinfo.SetValue(attribute, (mType != "CUSTOM2"));
                     }
 
@@ -535,7 +535,7 @@ namespace JALRABEX.WinApp.frmUI
                     attribute = descriptor.Attributes[typeof(ReadOnlyAttribute)] as ReadOnlyAttribute;
                     if (attribute != null)
                     {
-                        FieldInfo fieldinfo = attribute.GetType().GetField("isReadOnly", BindingFlags.NonPublic | BindingFlags.Instance);
+                        FieldInfo fieldinfo = attribute.GetType().GetField("isReadOnly", BindingFlags.NonPublic | BindingFlags.Instance) ?? attribute.GetType().GetField("<IsReadOnly>k__BackingField", BindingFlags.NonPublic | BindingFlags.Instance);
                         fieldinfo.SetValue(attribute, (mType != "CUSTOM2"));
                     }
                 }
@@ -852,7 +852,7 @@ namespace JALRABEX.WinApp.frmUI
                     ReadOnlyAttribute attribute = descriptor.Attributes[typeof(ReadOnlyAttribute)] as ReadOnlyAttribute;
                     if (attribute != null)
                     {
-                        FieldInfo fieldinfo = attribute.GetType().GetField("isReadOnly", BindingFlags.NonPublic | BindingFlags.Instance);
+                        FieldInfo fieldinfo = attribute.GetType().GetField("isReadOnly", BindingFlags.NonPublic | BindingFlags.Instance) ?? attribute.GetType().GetField("<IsReadOnly>k__BackingField", BindingFlags.NonPublic | BindingFlags.Instance);
                         if (mAgeingFormat == "Day")
                         {
                             fieldinfo.SetValue(attribute, false);
@@ -883,7 +883,7 @@ namespace JALRABEX.WinApp.frmUI
                     attribute = descriptor.Attributes[typeof(ReadOnlyAttribute)] as ReadOnlyAttribute;
                     if (attribute != null)
                     {
-                        FieldInfo fieldinfo = attribute.GetType().GetField("isReadOnly", BindingFlags.NonPublic | BindingFlags.Instance);
+                        FieldInfo fieldinfo = attribute.GetType().GetField("isReadOnly", BindingFlags.NonPublic | BindingFlags.Instance) ?? attribute.GetType().GetField("<IsReadOnly>k__BackingField", BindingFlags.NonPublic | BindingFlags.Instance);
                         if (mAgeingFormat == "Day")
                         {
                             fieldinfo.SetValue(attribute, false);

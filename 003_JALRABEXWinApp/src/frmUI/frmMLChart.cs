@@ -129,7 +129,7 @@ namespace JALRABEX.WinApp.frmUI
                     // reflects the GroupName read last. This throws if tNode has no parent.
                     PropertyDescriptor descriptor = TypeDescriptor.GetProperties(GetType())["Category"];
                     ReadOnlyAttribute attribute = (ReadOnlyAttribute)descriptor.Attributes[typeof(ReadOnlyAttribute)];
-                    System.Reflection.FieldInfo fieldToChange = attribute.GetType().GetField("isReadOnly", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                    System.Reflection.FieldInfo fieldToChange = attribute.GetType().GetField("isReadOnly", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance) ?? attribute.GetType().GetField("<IsReadOnly>k__BackingField", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
                     fieldToChange.SetValue(attribute, tNode.Parent.Name != "tRoot");
 
                     // A nested group reports the category of its top-level ancestor, the group
