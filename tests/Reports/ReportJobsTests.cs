@@ -47,6 +47,8 @@ namespace JALRABEX.Tests.Reports
                     "INSERT INTO jalrabexBP (iBP_id, sBPCode, sBPName, iConcurrency_id) VALUES (2, 'S001', 'Beta Supplies', 1)",
                     "INSERT INTO jalrabexBPCustomerGrp (iBPCustomerGrp_id, sBPCustomerGrpName, sIVdebit, sIVcredit, sDNdebit, sDNcredit, sCNdebit, sCNcredit, isLastSellingPrice, iConcurrency_id) VALUES (1, 'LOCAL', '1200', '4000', '1200', '4000', '4000', '1200', 0, 1)",
                     "INSERT INTO jalrabexBPInfo (iBPInfo_id, sCompanyCode, sBPCode, sBPInfoCXml, iConcurrency_id) VALUES (1, '" + c + "', 'C001', '<Info><Group>LOCAL</Group><Currency>SGD</Currency><CreditLimit>0</CreditLimit></Info>', 1)",
+                    "INSERT INTO jalrabexBPVendorGrp (iBPVendorGrp_id, sBPVendorGrpName, sSIdebit, sSIcredit, sSDdebit, sSDcredit, sSCdebit, sSCcredit, iConcurrency_id) VALUES (1, 'LOCAL', '5000', '2100', '5000', '2100', '2100', '5000', 1)",
+                    "INSERT INTO jalrabexBPInfo (iBPInfo_id, sCompanyCode, sBPCode, sBPInfoVXml, iConcurrency_id) VALUES (2, '" + c + "', 'S001', '<Info><Group>LOCAL</Group><Currency>SGD</Currency></Info>', 1)",
                     "INSERT INTO jalrabexItemGroup (iItemGroup_id, sItemGroupCode, sItemGroupDescription, isItemGroupRemark, isItemGroupInventory, sItemGroupCost, sItemGroupStock, sItemGroupIncome, sItemGroupType, isItemGroupPriority, isItemGroupChartEdit, iConcurrency_id) VALUES (1, 'GOODS', 'Goods', 0, 1, '5100', '1300', '4000', 'I', 0, 0, 1)",
                     "INSERT INTO jalrabexItem (iItem_id, sItemCode, sItemDescription, iConcurrency_id) VALUES (1, 'WIDGET', 'Widget', 1)",
                     "INSERT INTO jalrabexItemDtl (iItemDtl_id, sCompanyCode, sItemCode, sItemGroupCode, sItemDtlUOM, iItemQtyDecimal, nItemDtlCost, nItemDtlPrice, nItemDtlPriceTax, isItemDtlInactive, iConcurrency_id) VALUES (1, '" + c + "', 'WIDGET', 'GOODS', 'PCS', 0, 4, 10, 10.7, 0, 1)",
@@ -60,6 +62,9 @@ namespace JALRABEX.Tests.Reports
                 Post("1200", "4000", 200m, "C001");
                 Post("5000", "2100", 80m, "S001");
                 Invoice("C001", "WIDGET", 10m);
+                Document<frmQO>("C001", "WIDGET", 3m);
+                Document<frmDO>("C001", "WIDGET", 5m);
+                Document<frmPO>("S001", "WIDGET", 7m);
                 started = true;
             }
         }
@@ -82,17 +87,21 @@ namespace JALRABEX.Tests.Reports
         }
 
         // An invoice as frmIV saves it: New, the customer, a typed line (item, qty, warehouse), Save.
-        static void Invoice(string sBP, string sItem, decimal nQty)
+        static void Invoice(string sBP, string sItem, decimal nQty) { Document<frmIV>(sBP, sItem, nQty); }
+
+        // A document as its form saves it (quotation, delivery order, purchase order likewise).
+        static void Document<T>(string sBP, string sItem, decimal nQty) where T : Form, new()
         {
             if (CurrentApp.fMain == null || CurrentApp.fMain.IsDisposed) AppSession.MainWindow();
-            using (var f = new frmIV { MdiParent = CurrentApp.fMain })
+            using (var f = new T { MdiParent = CurrentApp.fMain })
             {
                 f.Show();
                 AppSession.Call(f, "btnNew_Click", f, EventArgs.Empty);
                 JALRABEXCombobox.SetSelectedValue(AppSession.Ctl<ComboBox>(f, "cboBP"), sBP);
                 var g = AppSession.Ctl<DataGridView>(f, "grdDetail");
-                foreach (var v in new object[] { "DetailItem", sItem, "DetailQty", nQty, "DetailWarehouse", "WH1" }.Select((o, i) => new { o, i }).GroupBy(x => x.i / 2, x => x.o))
+                foreach (var v in new object[] { "DetailItem", sItem, "DetailQty", nQty, "DetailPrice", 10m, "DetailWarehouse", "WH1" }.Select((o, i) => new { o, i }).GroupBy(x => x.i / 2, x => x.o))
                 {
+                    if (!g.Columns.Contains((string)v.First())) continue;
                     if (g.Rows[0].IsNewRow) g.Rows.Add();
                     DataGridViewCell cell = g.Rows[0].Cells[(string)v.First()];
                     if (cell is ccComboBoxCell) JALRABEXCombobox.SetSelectedValue(cell, (string)v.Last()); else cell.Value = v.Last();
@@ -104,14 +113,14 @@ namespace JALRABEX.Tests.Reports
         }
 
         // The catalogue as frmMenu opens it (an MDI child of the main window), and a click on the report of that type.
-        internal static Form Open(string sType)
+        internal static Form Open(string sType, int iReport = 0)
         {
             if (CurrentApp.fMain == null || CurrentApp.fMain.IsDisposed) AppSession.MainWindow();
             foreach (Form old in CurrentApp.fMain.MdiChildren) if (!(old is frmMenu)) old.Close();
             var rep = new frmRptReports { MdiParent = CurrentApp.fMain };
             rep.Show();
             Application.DoEvents();
-            TreeNode leaf = AppSession.Ctl<TreeView>(rep, "trvReportsView").Nodes.Cast<TreeNode>().Where(n => n.Name == sType).Select(n => n.Nodes[0].Nodes[0]).First();
+            TreeNode leaf = AppSession.Ctl<TreeView>(rep, "trvReportsView").Nodes.Cast<TreeNode>().Where(n => n.Name == sType).Select(n => n.Nodes[0].Nodes[iReport]).First();
             AppSession.Call(rep, "trvReportsView_NodeMouseClick", null, new TreeNodeMouseClickEventArgs(leaf, MouseButtons.Left, 1, 0, 0));
             Form f = AppSession.Ctl<Panel>(rep, "pnlShow").Controls.OfType<Form>().Single();
             Application.DoEvents();
@@ -262,6 +271,25 @@ namespace JALRABEX.Tests.Reports
             Assert.Equal(120m, Sum(dt, "AAmt", r => r["Type1"].ToString().StartsWith("2.") && (string)r["Description"] == "Rent"));
         }
 
+        // Each outstanding report (quotation, delivery order, purchase order, receive order) previewed and printed;
+        // contract/approval filters set to ALL (the quotation and the purchase order are neither).
+        [Fact]
+        public void OutstandingDocumentsListTheOpenOrders()
+        {
+            Start();
+            var qty = new decimal[4];
+            for (int i = 0; i < 4; i++)
+            {
+                Form f = Open("OUT", i);
+                foreach (string c in new[] { "cboContract", "cboApproved" })
+                    if (f.GetType().GetField(c, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic) != null) AppSession.Ctl<ComboBox>(f, c).SelectedIndex = 2;
+                DataTable dt = Print(f);
+                Assert.Equal(dt.Rows.Count, CurrentApp.fMain.MdiChildren.OfType<frmCommonPreview>().Single().PreviewDataTable.Rows.Count);
+                qty[i] = Sum(dt, "Qty", r => (string)r["Item"] == "WIDGET" && Convert.ToDecimal(r["Qty2"]) == 0);
+            }
+            Assert.Equal(new[] { 3m, 5m, 7m, 0m }, qty);
+        }
+
         [Fact]
         public void AgeingShowsTheOpenInvoice()
         {
@@ -328,6 +356,17 @@ namespace JALRABEX.Tests.Reports
             return f;
         }
 
+        // The save dialog (Mono's file dialog form): the file name typed into its name box, then Save.
+        static bool SaveAs(Form m, string sFile)
+        {
+            if (!m.GetType().FullName.Contains("CommonDialog")) return false;
+            Func<Control, System.Collections.Generic.IEnumerable<Control>> all = null;
+            all = c => c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(all(k)));
+            all(m).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = sFile;
+            all(m).OfType<Button>().First(b => b.Text.Replace("&", "") == "Save").PerformClick();
+            return true;
+        }
+
         [Fact]
         public void GstTrialCommitPrintAndUncommit()
         {
@@ -367,6 +406,25 @@ namespace JALRABEX.Tests.Reports
             DataTable an = CurrentApp.fMain.MdiChildren.OfType<frmRptGSTAnalysis_Preview>().First().PreviewDataSet.Tables[0];
             Assert.Equal(-24m, ReportJobsTests.Sum(an, "nF5Amt", r => (string)r["sChartCode"] == "2500"));
             Assert.Equal(4m, ReportJobsTests.Sum(an, "nPostAmt", r => (string)r["sChartCode"] == "1500"));
+
+            // The audit file of the committed period (frmMenu opens frmRptIAF2 while GST data is not optimised):
+            // first OK with no period (refused), then the period, saved through the save dialog as a user types it.
+            using (var iaf = new frmRptIAF2())
+            {
+                AppSession.Call(iaf, "Form_Load", iaf, EventArgs.Empty);
+                Assert.Contains("No Range Selected", AppSession.Answer(() => AppSession.Call(iaf, "btnOk_Click", iaf, EventArgs.Empty)));
+                AppSession.Ctl<ComboBox>(iaf, "cboPeriodFrom").SelectedIndex = 0;
+                string sFile = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "rpt_iaf_" + Guid.NewGuid().ToString("N") + ".xml");
+                Assert.Contains("IAF file generated", AppSession.Answer(() => AppSession.Call(iaf, "btnOk_Click", iaf, EventArgs.Empty), m => SaveAs(m, sFile)));
+                var x = System.Xml.Linq.XDocument.Load(sFile).Root;
+                Assert.Equal("50.00", (string)x.Element("Purchase").Attribute("PurchaseTotalSGD"));
+                Assert.Equal("4.00", (string)x.Element("Purchase").Attribute("GSTTotalSGD"));
+                Assert.Equal("300.00", (string)x.Element("Supply").Attribute("SupplyTotalSGD"));
+                Assert.Equal("24.00", (string)x.Element("Supply").Attribute("GSTTotalSGD"));
+                Assert.Equal(378m, decimal.Parse((string)x.Element("GLData").Attribute("TotalDebit")));
+                Assert.Equal(378m, decimal.Parse((string)x.Element("GLData").Attribute("TotalCredit")));
+                System.IO.File.Delete(sFile);
+            }
 
             f = Show(sPeriod);
             AppSession.Call(f, "FormShow");

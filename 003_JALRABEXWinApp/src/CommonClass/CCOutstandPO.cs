@@ -139,6 +139,11 @@ namespace JALRABEX.WinApp.CommonClass
                 }
             }
 
+            // The source rows go on as table "Total": the preview sums their quantities and amounts (frmCommonPreview.TotalDataTable).
+            if (dsRpt.Tables.Contains("Total")) dsRpt.Tables.Remove("Total");
+            DataTable dtTotal = ds.Tables[0].Copy();
+            dtTotal.TableName = "Total";
+            dsRpt.Tables.Add(dtTotal);
             return dsRpt;
 
         }

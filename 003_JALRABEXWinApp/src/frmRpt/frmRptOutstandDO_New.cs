@@ -136,6 +136,7 @@ namespace JALRABEX.WinApp.frmRpt {
             // passed in supplies the column schema.
             dsRpt = CCOutstandDO.GetDataSet(txtDocument.Text, radPeriod.Checked,
                         cboBase.SelectedIndex, dtpFrom.Value, dtpTo.Value, cboCompleted.SelectedIndex, JALRABEXCombobox.GetSelectedValueString(cboEmployee), dsRpt);
+            mTotalDataTable = dsRpt.Tables["Total"];
 
             // Rebuilt on every load. If no table comes back, the list stays empty and OpenPreview
             // does nothing.

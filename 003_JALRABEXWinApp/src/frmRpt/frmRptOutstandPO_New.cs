@@ -153,6 +153,7 @@ namespace JALRABEX.WinApp.frmRpt
                 dtpTo.Value,
                 JALRABEXCombobox.GetSelectedValueString(cboEmployee), 
                 dsRpt);
+            mTotalDataTable = dsRpt.Tables["Total"];
 
             mCommonColumnInfoList = new List<CommonColumnInfo>();
             if (dsRpt.Tables.Count > 0)

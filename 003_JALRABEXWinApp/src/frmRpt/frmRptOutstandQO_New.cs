@@ -140,6 +140,7 @@ namespace JALRABEX.WinApp.frmRpt
             // combo items is part of the filter. For example, cboType index 2 is "ALL".
             dsRpt = CCOutstandQO.GetDataSet(cboType.SelectedIndex, txtDocument.Text, radPeriod.Checked, dtpFrom.Value, dtpTo.Value, cboContract.SelectedIndex, cboApproved.SelectedIndex,cboBase.SelectedIndex,
                 cboClosed.SelectedIndex, JALRABEXCombobox.GetSelectedValueString(cboEmployee), dsRpt);
+            mTotalDataTable = dsRpt.Tables["Total"];
 
             mCommonColumnInfoList = new List<CommonColumnInfo>();
 

@@ -124,6 +124,7 @@ namespace JALRABEX.WinApp.frmRpt {
             // Both combo indexes are passed as numbers. For cboCompleted, 0 is Open, 1 is
             // Completed and 2 is ALL, so the designer item order must not change.
             dsRpt = CCOutstandRO.GetDataSet(txtDocument.Text, radPeriod.Checked, dtpFrom.Value, dtpTo.Value, cboBase.SelectedIndex,cboCompleted.SelectedIndex,JALRABEX.Utility.JALRABEXCombobox.GetSelectedValueString(cboEmployee),dsRpt);
+            mTotalDataTable = dsRpt.Tables["Total"];
             mCommonColumnInfoList = new List<CommonColumnInfo>();
             if (dsRpt.Tables.Count > 0) {
                 DataTable lDataTable;
