@@ -441,18 +441,20 @@ namespace JALRABEX.Tests.Admin
 
         // Behind the licence check (a corporate licence): frmImportData makes the interface
         // database, Load finds the waiting records, Import brings two jobs in and marks them
-        // Pass; a record without its job code is marked Fail with the reason.
+        // Pass; a record without its job code is marked Fail with the reason, mended in
+        // frmImportDataReg and imported next time.
         [Fact]
-        public void ImportBringsInTheInterfaceJobsAndFailsOneWithoutCode()
+        public void ImportBringsInInterfaceJobsAndAFailedOneOnceMended()
         {
             typeof(JALRABEXLicenseClient.LicenseData).GetField("mLicense", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, new System.Xml.XmlDocument { InnerXml = "<L><CorporateVersion>Yes</CorporateVersion></L>" });
             string db = JALRABEXDataBaseConnection.getInterfaceDataBaseName(), feedback = "";
+            bool seed = true;
             OnDialog = d =>
             {
                 if (d.Name != "frmImportData") return;
-                Sql("DELETE FROM " + db + ".dbo.jalrabexInterface");
+                if (seed) Sql("DELETE FROM " + db + ".dbo.jalrabexInterface");
                 int id = 1;
-                foreach (string x in new[] { JobXml("J001"), JobXml("J002"), JobXml("") })
+                foreach (string x in seed ? new[] { JobXml("J001"), JobXml("J002"), JobXml("") } : new string[0])
                     Sql("INSERT INTO " + db + ".dbo.jalrabexInterface (iInterface_id, sInterfaceSystem, sInterfaceType, sInterfaceData, dtInterfaceInsertDate) VALUES (" + id++ + ", N'POS', N'Job', N'" + x + "', GETDATE())");
                 Press(d, "btnLoad");
                 Press(d, "btnImport");
@@ -466,6 +468,22 @@ namespace JALRABEX.Tests.Admin
             DataTable st = Rows("SELECT sInterfaceStatus, sInterfaceMessage FROM " + db + ".dbo.jalrabexInterface ORDER BY iInterface_id");
             Assert.Equal(new[] { "Pass", "Pass", "Fail" }, st.Rows.Cast<DataRow>().Select(r => r[0] + ""));
             Assert.Contains("sJobCode", st.Rows[2][1] + "");
+
+            // frmImportDataReg: the failed record picked, its code typed into the data, its status
+            // cleared, saved: the next import takes it.
+            Form r = Open("UAIPM");
+            DataGridView g = Field<DataGridView>(r, "grdList");
+            g.CurrentCell = g.Rows.Cast<DataGridViewRow>().First(x => x.Cells["Id"].Value + "" == "3").Cells["System"];
+            Pump();
+            Press(r, "btnEdit");
+            Type(r, "txtData", JobXml("J003"));
+            Field<ComboBox>(r, "cboStatus").SetSelectedValue("");
+            Press(r, "btnSave");
+            r.Close();
+            seed = false;
+            Open("UAIPD");
+            Assert.Contains("Success(1)   Fail (0)", feedback);
+            Assert.Equal(1, Rows("SELECT * FROM jalrabexJob WHERE sJobCode = 'J003'").Rows.Count);
         }
     }
 }
