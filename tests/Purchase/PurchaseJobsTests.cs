@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using JALRABEX.Tests.WinApp;
 using JALRABEX.Utility;
@@ -121,6 +122,45 @@ namespace JALRABEX.Tests.Purchase
             DataTable dtl = Rows("SELECT nPODtlQty, nPODtlTAmt FROM jalrabexPODtl");
             Assert.Equal(1, dtl.Rows.Count);
             Assert.Equal(70m, Convert.ToDecimal(dtl.Rows[0]["nPODtlTAmt"]));
+            f.Close();
+        }
+
+        [Fact]
+        public void PurchaseOrderCopySavesUnderTheNextNumberWithTheSameLine()
+        {
+            Form f = NewDocument<frmPO>();
+            Click(f, "btnSave_Click");
+            Click(f, "btnCopy_Click");
+            Click(f, "btnSave_Click");
+
+            DataTable dtl = Rows("SELECT sItemCode, nPODtlTAmt FROM jalrabexPODtl WHERE sPONum = 'PO.00000002'");
+            Assert.Equal("WIDGET", dtl.Rows[0]["sItemCode"]);
+            Assert.Equal(50m, Convert.ToDecimal(dtl.Rows[0]["nPODtlTAmt"]));
+            Assert.Equal("V001", Rows("SELECT sBPCode FROM jalrabexPO WHERE sPONum = 'PO.00000002'").Rows[0][0]);
+            f.Close();
+        }
+
+        [Fact]
+        public void VoidedPurchaseOrderIsMarkedVoid()
+        {
+            Form f = NewDocument<frmPO>();
+            Click(f, "btnSave_Click");
+            Assert.Single(AppSession.Answer(() => Click(f, "btnDelete_Click")));
+            Assert.True(Convert.ToBoolean(Rows("SELECT isPOVoid FROM jalrabexPO WHERE sPONum = 'PO.00000001'").Rows[0][0]));
+            f.Close();
+        }
+
+        // GL view of a saved invoice: the ledger report opened on its document, debits and credits of its posting.
+        [Fact]
+        public void GLViewOfASupplierInvoiceShowsItsPosting()
+        {
+            Form f = NewDocument<frmSI>();
+            Click(f, "btnSave_Click");
+            Assert.Empty(AppSession.Answer(() => Click(f, "btnGL_Click")));
+            Form gl = CurrentApp.fMain.MdiChildren.Single(x => x.Name == "frmRptGL");
+            Assert.Equal("50.00", AppSession.Ctl<TextBox>(gl, "txtDebit").Text);
+            Assert.Equal("50.00", AppSession.Ctl<TextBox>(gl, "txtCredit").Text);
+            gl.Close();
             f.Close();
         }
 
@@ -314,6 +354,17 @@ namespace JALRABEX.Tests.Purchase
             Assert.Equal(new[] { "9000 C 50.00", "2200 D 50.00" }, Ledger("PV.00000001"));
             // Nothing left owing on the invoice (what the voucher's outstanding list sums).
             Assert.Equal(0m, Convert.ToDecimal(Rows("SELECT SUM(CASE WHEN isGLDebit = 0 THEN nGLTAmt ELSE -nGLTAmt END) FROM jalrabexGLSummary WHERE sGLRef_2 = 'SI.00000001'").Rows[0][0]));
+            f.Close();
+        }
+
+        // Void of the voucher: the invoice it paid is owing again.
+        [Fact]
+        public void VoidedPaymentVoucherLeavesTheInvoiceOwingAgain()
+        {
+            frmPV f = VoucherForInvoice();
+            Click(f, "btnSave_Click");
+            Assert.Single(AppSession.Answer(() => Click(f, "btnDelete_Click")));
+            Assert.Equal(50m, Convert.ToDecimal(Rows("SELECT SUM(CASE WHEN isGLDebit = 0 THEN nGLTAmt ELSE -nGLTAmt END) FROM jalrabexGLSummary WHERE sGLRef_2 = 'SI.00000001'").Rows[0][0]));
             f.Close();
         }
 
