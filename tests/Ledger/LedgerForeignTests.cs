@@ -284,5 +284,46 @@ namespace JALRABEX.Tests.Ledger
             string os = Document<frmOpenSI>("V001", "PART", 4m, 10m, "jalrabexSI", "sSINum");
             Assert.Equal("2200 C 40.00/52.00, 6100 D 40.00/52.00", Lines("OS", os));
         }
+            [Fact]
+        public void OpeningStockLinesAreCheckedAndOpenItemsCleared()
+        {
+            Start();
+            int before = Q("SELECT * FROM jalrabexSA WHERE isSAOpen = 1").Rows.Count;
+            using (var f = Open<frmOpenSA>())
+            {
+                Click(f, "btnNew_Click");
+                AppSession.Ctl<RadioButton>(f, "radMulti").Checked = true;
+                Type(f, "grdDetail", 0, "DetailQty", "3");                   // a slip: a line without its item
+                Type(f, "grdDetail", 0, "DetailPrice", "4");
+                Assert.NotEmpty(AppSession.Answer(() => Click(f, "btnSave_Click")));
+                Assert.Equal(before, Q("SELECT * FROM jalrabexSA WHERE isSAOpen = 1").Rows.Count);
+                Type(f, "grdDetail", 0, "DetailItem", "PART");
+                Type(f, "grdDetail", 0, "DetailWarehouse", "WH1");
+                Type(f, "grdDetail", 1, "DetailItem", "WIDGET");
+                Type(f, "grdDetail", 1, "DetailQty", "2");
+                Type(f, "grdDetail", 1, "DetailPrice", "5");
+                Type(f, "grdDetail", 1, "DetailWarehouse", "WH1");
+                Assert.Empty(AppSession.Answer(() => Click(f, "btnSave_Click")));
+            }
+            Assert.Equal(before + 2, Q("SELECT * FROM jalrabexSA WHERE isSAOpen = 1").Rows.Count);
+            Assert.Equal(22m, Num("SELECT SUM(CASE WHEN isGLDebit = 1 THEN nGLAAmt ELSE -nGLAAmt END) FROM jalrabexGL WHERE sDocuType = 'OA' AND sChartCode = '1200'"));
+            // The opening check shows the stock lines and their total apart from the adjustment account.
+            using (var f = Open<frmOpenCheck>())
+            {
+                Assert.Equal(2, AppSession.Ctl<DataGridView>(f, "grdSA").Rows.Count);
+                Assert.Equal(22m, JALRABEXConvert.ToDecimal(AppSession.Ctl<TextBox>(f, "txtSA").Text));
+            }
+            // Open items left from earlier years: one ticked and deleted.
+            JALRABEXUtility.executeSqlQuery("INSERT INTO jalrabexOpenItem (iOpenItem_id, sCompanyCode, sChartCode, isDebit, dtGLPostDate, dtGLDate, sDocuType, sDocuNum, sCurrencyCode, nTAmt, nAAmt) VALUES (1, '" + AppSession.CompanyCode + "', '1000', 1, '2020-01-01', '2020-01-01', 'JE', 'JE.OLD1', 'SGD', 10, 10), (2, '" + AppSession.CompanyCode + "', '1000', 0, '2020-02-01', '2020-02-01', 'JE', 'JE.OLD2', 'SGD', 4, 4)");
+            using (var f = Open<frmOpenItem>())
+            {
+                var g = AppSession.Ctl<DataGridView>(f, "grdOpenItem");
+                Assert.Equal(new[] { "JE.OLD1", "JE.OLD2" }, g.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["DetailDocument"].Value + ""));
+                g.Rows[0].Cells["DetailDelete"].Value = true;
+                Click(f, "btnUpdate_Click");
+                Assert.Equal(new[] { "JE.OLD2" }, g.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["DetailDocument"].Value + ""));
+            }
+            Assert.Equal("JE.OLD2", Q("SELECT sDocuNum FROM jalrabexOpenItem").Rows[0][0]);
+        }
     }
 }
