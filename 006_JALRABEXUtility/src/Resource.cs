@@ -245,13 +245,14 @@ namespace JALRABEX.Utility
     }
 
     /// <summary>
-    /// The numbers fall into separate ranges: 1-4, 11-17 for peppol types and 21-24 for non-peppol
-    /// types. New members must not reuse a number in these ranges.
+    /// The numbers fall into ranges: 3-4, 11-17 for peppol types and 21-24 for non-peppol types.
+    /// Invoice and CreditNote, the names the document forms send and query by, are the peppol
+    /// invoice and credit note.
     /// </summary>
     public enum NorsaVexDatapostDocumentType
     {
-        Invoice = 1,
-        CreditNote = 2,
+        Invoice = 11,
+        CreditNote = 12,
         NP_Invoice = 3,
         NP_CreditNote = 4,
         peppolinvoice = 11,

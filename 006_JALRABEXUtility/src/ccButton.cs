@@ -26,7 +26,7 @@ namespace JALRABEX.Utility
             }
             set 
             {
-                sImageMouseEnter = value; 
+                sImageMouseEnter = value ?? ""; 
             }
         }
 
@@ -38,7 +38,7 @@ namespace JALRABEX.Utility
             }
             set
             {
-                sImageMouseLeave = value;
+                sImageMouseLeave = value ?? "";
             }
         }
 
@@ -50,7 +50,7 @@ namespace JALRABEX.Utility
             }
             set
             {
-                sImageDisabled = value;
+                sImageDisabled = value ?? "";
             }
         }
         

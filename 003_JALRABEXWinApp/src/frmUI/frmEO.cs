@@ -1557,7 +1557,9 @@ namespace JALRABEX.WinApp.frmUI
             eo.Insert();
             this.LoadTransationGridList();
 
-            // "AB" sends a message acknowledgement for the order just stored.
+            // "AB" sends a message acknowledgement for the order just stored, answering the order
+            // content that UpdateResponse reads from Tag (as FormShow leaves it).
+            this.Tag = frmpeppolinv.sContent;
             UpdateResponse("AB", eo.iEO_id); //message acknowledgement
             return true;
         }

@@ -1,0 +1,231 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using JALRABEX.Tests.WinApp;
+using JALRABEX.Utility;
+using JALRABEX.WinApp;
+using JALRABEX.WinApp.frmUI;
+using Xunit;
+
+namespace JALRABEX.Tests.EInvoice
+{
+    /// <summary>
+    /// Peppol jobs (issue 16) through their forms on the Datapost stand-in (stubs/Datapost/start.sh, which
+    /// scripts/build-and-test.sh runs), on one database.
+    /// </summary>
+    public class EInvoiceJobsTests
+    {
+        const string Own = "0195:SGEINV0000DEMO", Buyer = "0195:SGEINV0000C001";
+        static readonly string Store = "/tmp/jalrabex-datapost";
+        static readonly object gate = new object();
+        static bool started;
+
+        static void Start()
+        {
+            lock (gate)
+            {
+                if (started) return;
+                AppSession.Start("einv_jobs");
+                AppSession.MainWindow();
+                for (int i = 0; i < 5; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+                string c = AppSession.CompanyCode;
+                foreach (string sql in new[] {
+                    "INSERT INTO jalrabexChart (iChart_id, sChartCode, sCategoryCode, sChartDescription, sCurrencyCode, isChartOpenItem, isChartInactive, iConcurrency_id) VALUES (12, '1100', '12', 'Trade Debtors', 'SGD', 0, 0, 1)",
+                    "INSERT INTO jalrabexChart (iChart_id, sChartCode, sCategoryCode, sChartDescription, sCurrencyCode, isChartOpenItem, isChartInactive, iConcurrency_id) VALUES (14, '4000', '50', 'Sales', 'SGD', 0, 0, 1)",
+                    "INSERT INTO jalrabexBPCustomerGrp (iBPCustomerGrp_id, sBPCustomerGrpName, sIVdebit, sIVcredit, sDNdebit, sDNcredit, sCNdebit, sCNcredit, isLastSellingPrice, iConcurrency_id) VALUES (1, 'LOCAL', '1100', '4000', '1100', '4000', '4000', '1100', 0, 1)",
+                    "INSERT INTO jalrabexBP (iBP_id, sBPCode, sBPName, iConcurrency_id) VALUES (1, 'C001', 'Alpha Customer', 1)",
+                    "INSERT INTO jalrabexBP (iBP_id, sBPCode, sBPName, iConcurrency_id) VALUES (2, 'C002', 'Beta Customer', 1)",
+                    // C001 is on Peppol (its id in the partner info), C002 is not
+                    "INSERT INTO jalrabexBPInfo (iBPInfo_id, sCompanyCode, sBPCode, sBPInfoCXml, sBPInfoOthers, iConcurrency_id) VALUES (1, '" + c + "', 'C001', '<Info><Group>LOCAL</Group><Currency>SGD</Currency><CreditLimit>0</CreditLimit><DefaultLocation>MAIN</DefaultLocation></Info>', '" + Buyer + "', 1)",
+                    "INSERT INTO jalrabexBPInfo (iBPInfo_id, sCompanyCode, sBPCode, sBPInfoCXml, iConcurrency_id) VALUES (2, '" + c + "', 'C002', '<Info><Group>LOCAL</Group><Currency>SGD</Currency><CreditLimit>0</CreditLimit><DefaultLocation>MAIN</DefaultLocation></Info>', 1)",
+                    "INSERT INTO jalrabexBPLocation (iBPLocation_id, sBPCode, sBPLocationCode, sBPLocationName, sBPLocationAddr1, isBPLocationDefault, iConcurrency_id) VALUES (1, 'C001', 'MAIN', 'Main', '1 Alpha Road', 1, 1)",
+                    "INSERT INTO jalrabexBPLocation (iBPLocation_id, sBPCode, sBPLocationCode, sBPLocationName, sBPLocationAddr1, isBPLocationDefault, iConcurrency_id) VALUES (2, 'C002', 'MAIN', 'Main', '2 Beta Road', 1, 1)",
+                    // a running number for Peppol orders (Setup > Running No.; the new company has none for EO)
+                    "INSERT INTO jalrabexDocuNum (iNum_id, sCompanyCode, sNumType, sNumName, sNumFormat, iNumNext, iNumReset, iConcurrency_id) VALUES (900, '" + c + "', 'EO', 'Default', 'EO.[00000000]', 1, 0, 1)",
+                    "INSERT INTO jalrabexItemGroup (iItemGroup_id, sItemGroupCode, sItemGroupDescription, isItemGroupRemark, isItemGroupInventory, sItemGroupCost, sItemGroupStock, sItemGroupIncome, sItemGroupType, isItemGroupPriority, isItemGroupChartEdit, iConcurrency_id) VALUES (1, 'SERV', 'Services', 0, 0, '4000', '4000', '4000', 'S', 0, 0, 1)",
+                    "INSERT INTO jalrabexItem (iItem_id, sItemCode, sItemDescription, iConcurrency_id) VALUES (1, 'SUPPORT', 'Support hour', 1)",
+                    "INSERT INTO jalrabexItemDtl (iItemDtl_id, sCompanyCode, sItemCode, sItemGroupCode, sItemDtlUOM, iItemQtyDecimal, nItemDtlCost, nItemDtlPrice, nItemDtlPriceTax, isItemDtlInactive, iConcurrency_id) VALUES (1, '" + c + "', 'SUPPORT', 'SERV', 'HR', 0, 0, 50, 50, 0, 1)" })
+                    JALRABEXUtility.executeSqlQuery(sql);
+                using (var l = new frmLoading("Buffer")) AppSession.Call(l, "loadBuffer");
+                Assert.Empty(SavePeppolSetting("key-einv", "secret-einv", Own));
+                started = true;
+            }
+        }
+
+        /// <summary>Tools > PEPPOL Setting as frmMain opens it: key, secret and Peppol id typed, Save.</summary>
+        static List<string> SavePeppolSetting(string key, string secret, string id)
+        {
+            AppSession.Call(CurrentApp.fMain, "mPeppolApi_Click", null, EventArgs.Empty);
+            var f = CurrentApp.fMain.MdiChildren.OfType<frmPeppolApi>().Last();
+            AppSession.Ctl<TextBox>(f, "txtKey").Text = key;
+            AppSession.Ctl<TextBox>(f, "txtSecret").Text = secret;
+            AppSession.Ctl<TextBox>(f, "txtId").Text = id;
+            List<string> msgs = AppSession.Answer(() => AppSession.Call(f, "btnSave_Click", f, EventArgs.Empty));
+            f.Dispose();
+            return msgs;
+        }
+
+        /// <summary>A new document of the form (an MDI child as frmMenu opens it) for the customer with one line, saved.</summary>
+        static T Saved<T>(string sBP, decimal qty) where T : JALRABEXFormBase, new()
+        {
+            var f = new T { MdiParent = CurrentApp.fMain };
+            f.Show();
+            AppSession.Call(f, "btnNew_Click", f, EventArgs.Empty);
+            JALRABEXCombobox.SetSelectedValue(AppSession.Ctl<ComboBox>(f, "cboBP"), sBP);
+            var g = AppSession.Ctl<DataGridView>(f, "grdDetail");
+            if (g.Rows[0].IsNewRow) g.Rows.Add();
+            foreach (var cell in new[] { Tuple.Create("DetailItem", (object)"SUPPORT"), Tuple.Create("DetailQty", (object)qty) })
+            {
+                DataGridViewCell c = g.Rows[0].Cells[cell.Item1];
+                if (c is JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell) JALRABEXCombobox.SetSelectedValue(c, (string)cell.Item2); else c.Value = cell.Item2;
+                AppSession.Call(f, "grdDetail_CellValueChanged", g, new DataGridViewCellEventArgs(c.ColumnIndex, 0));
+                AppSession.Call(f, "grdDetail_CellEndEdit", g, new DataGridViewCellEventArgs(c.ColumnIndex, 0));
+            }
+            Assert.Empty(AppSession.Answer(() => AppSession.Call(f, "btnSave_Click", f, EventArgs.Empty)));
+            return f;
+        }
+
+        static DataTable Q(string sql) { return JALRABEXUtility.getDataTable(sql, false); }
+
+        /// <summary>The stand-in's copy of a sent document with this number (sent/kind/*.xml).</summary>
+        static XDocument Held(string kind, string no)
+        {
+            return Directory.GetFiles(Path.Combine(Store, "sent", kind), "*.xml").OrderBy(File.GetLastWriteTimeUtc).Select(XDocument.Load)
+                .Last(x => x.Root.Elements().First(e => e.Name.LocalName == "ID").Value == no);
+        }
+
+        static string Endpoint(XDocument x, string party)
+        {
+            XElement e = x.Root.Elements().First(p => p.Name.LocalName == party).Descendants().First(p => p.Name.LocalName == "EndpointID");
+            return e.Attribute("schemeID").Value + ":" + e.Value;
+        }
+
+        [Fact]
+        public void PeppolSettingIsKeptAndABlankKeyIsRefused()
+        {
+            Start();
+            Assert.Equal(new[] { "API Key / API Secret / PEPPOL Id cannot be blank." }, SavePeppolSetting("", "secret-einv", Own));
+            var s = new JALRABEXPeppolSetting();
+            s.Load();
+            Assert.Equal("key-einv|secret-einv|" + Own, s.ApiKey + "|" + s.ApiSecret + "|" + s.PeppolId);
+            Assert.True(CurrentAccess.isPeppolReady);
+        }
+
+        /// <summary>An invoice saved for the customer and sent with the viewer's Upload PEPPOL button (the credit question answered Yes).</summary>
+        static List<string> SendInvoice(string sBP, out string num)
+        {
+            using (var f = Saved<frmIV>(sBP, 3m))
+            {
+                num = Q("SELECT sIVNum FROM jalrabexIV ORDER BY iIV_id DESC").Rows[0][0].ToString();
+                return AppSession.Answer(() => f.UploadPEPPOL());
+            }
+        }
+
+        [Fact]
+        public void InvoiceIsSentAsPeppolUbl()
+        {
+            Start();
+            decimal used = JALRABEXConvert.ToDecimal(Q("SELECT SUM(iUsageValue) FROM jalrabexPeppolUsage").Rows[0][0]);
+            string num;
+            Assert.Equal("Invoice Sent", SendInvoice("C001", out num).Last());
+            XDocument built = XDocument.Load(CurrentAccess.sPeppolInvoice), held = Held("invoices", num);
+            Assert.Equal(built.ToString(), held.ToString());
+            Assert.Equal(Own + ">" + Buyer, Endpoint(held, "AccountingSupplierParty") + ">" + Endpoint(held, "AccountingCustomerParty"));
+            Assert.Equal("150.00", held.Root.Descendants().First(e => e.Name.LocalName == "PayableAmount").Value);
+            Assert.Equal(used + 1, JALRABEXConvert.ToDecimal(Q("SELECT SUM(iUsageValue) FROM jalrabexPeppolUsage").Rows[0][0]));
+        }
+
+        [Fact]
+        public void InvoiceToACustomerWithoutPeppolIdIsRefused()
+        {
+            Start();
+            decimal used = JALRABEXConvert.ToDecimal(Q("SELECT SUM(iUsageValue) FROM jalrabexPeppolUsage").Rows[0][0]);
+            string num;
+            Assert.Equal("Unable to create file. Business Partner is not or has yet to check for PEPPOL ready.", SendInvoice("C002", out num).Last());
+            string uuid = JALRABEXUtility.getDocumentUUID(Q("SELECT sPeppolData FROM jalrabexIV WHERE sIVNum = '" + num + "'").Rows[0][0] + "");
+            Assert.NotEqual("", uuid);
+            Assert.False(Directory.GetFiles(Path.Combine(Store, "sent", "invoices")).Any(x => File.ReadAllText(x).Contains(uuid)));
+            Assert.Equal(used, JALRABEXConvert.ToDecimal(Q("SELECT SUM(iUsageValue) FROM jalrabexPeppolUsage").Rows[0][0]));
+        }
+
+        [Fact]
+        public void CreditNoteIsSentAsPeppolUbl()
+        {
+            Start();
+            List<string> msgs;
+            string num;
+            using (var f = Saved<frmCN>("C001", 1m))
+            {
+                num = Q("SELECT sCDNum FROM jalrabexCD WHERE sCDNum LIKE 'CN%' ORDER BY iCD_id DESC").Rows[0][0].ToString();
+                msgs = AppSession.Answer(() => f.UploadPEPPOL());
+            }
+            Assert.Equal("Credit Note Sent", msgs.Last());
+            XDocument held = Held("credit-notes", num);
+            Assert.Equal(XDocument.Load(CurrentAccess.sPeppolCredit).ToString(), held.ToString());
+            Assert.Equal("CreditNote", held.Root.Name.LocalName);
+            Assert.Equal(Own + ">" + Buyer, Endpoint(held, "AccountingSupplierParty") + ">" + Endpoint(held, "AccountingCustomerParty"));
+        }
+
+        [Fact]
+        public void DocumentLogListsTheSentInvoice()
+        {
+            Start();
+            string num;
+            SendInvoice("C001", out num);
+            AppSession.Call(CurrentApp.fMain, "mPeppolReport_Click", null, EventArgs.Empty);
+            using (var f = CurrentApp.fMain.MdiChildren.OfType<frmPeppolReport>().Last())
+            {
+                // this week (the log keeps Singapore time)
+                AppSession.Ctl<DateTimePicker>(f, "dtpFrom").Value = DateTime.Today.AddDays(-3);
+                AppSession.Ctl<DateTimePicker>(f, "dtpTo").Value = DateTime.Today.AddDays(3);
+                AppSession.Call(f, "btnRefresh_Click", f, EventArgs.Empty);
+                var rows = AppSession.Ctl<DataGridView>(f, "grdData").Rows.Cast<DataGridViewRow>();
+                Assert.Contains(rows, r => r.Cells["sDocuType"].Value + ":" + r.Cells["sDocuNum"].Value + ":" + r.Cells["sPeppolType"].Value == "IV:" + num + ":Invoice");
+            }
+        }
+
+        [Fact]
+        public void OrderInTheInboxIsReceivedIntoPeppolOrders()
+        {
+            Start();
+            string no = "PO-" + DateTime.Now.Ticks;
+            Directory.CreateDirectory(Path.Combine(Store, "inbox", "orders"));
+            File.WriteAllText(Path.Combine(Store, "inbox", "orders", no + ".xml"),
+                "<Order xmlns=\"urn:oasis:names:specification:ubl:schema:xsd:Order-2\" xmlns:cac=\"urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2\" xmlns:cbc=\"urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2\">"
+                + "<cbc:CustomizationID>urn:fdc:peppol.eu:poacc:trns:order:3</cbc:CustomizationID><cbc:ID>" + no + "</cbc:ID><cbc:SalesOrderID>SO-1</cbc:SalesOrderID><cbc:IssueDate>" + DateTime.Today.ToString("yyyy-MM-dd") + "</cbc:IssueDate>"
+                + "<cbc:OrderTypeCode>220</cbc:OrderTypeCode><cbc:DocumentCurrencyCode>SGD</cbc:DocumentCurrencyCode>"
+                + "<cac:BuyerCustomerParty><cac:Party><cbc:EndpointID schemeID=\"0195\">SGEINV0000C001</cbc:EndpointID><cac:PartyName><cbc:Name>Alpha Customer</cbc:Name></cac:PartyName></cac:Party></cac:BuyerCustomerParty>"
+                + "<cac:SellerSupplierParty><cac:Party><cbc:EndpointID schemeID=\"0195\">SGEINV0000DEMO</cbc:EndpointID></cac:Party></cac:SellerSupplierParty>"
+                + "<cac:AnticipatedMonetaryTotal><cbc:PayableAmount currencyID=\"SGD\">100.00</cbc:PayableAmount></cac:AnticipatedMonetaryTotal>"
+                + "<cac:OrderLine><cac:LineItem><cbc:ID>1</cbc:ID><cbc:Quantity unitCode=\"HUR\">2</cbc:Quantity><cac:Price><cbc:PriceAmount currencyID=\"SGD\">50.00</cbc:PriceAmount></cac:Price><cac:Item><cbc:Name>Support hour</cbc:Name></cac:Item></cac:LineItem></cac:OrderLine></Order>");
+            List<string> msgs;
+            // Sales > Peppol Order, as the side menu opens it
+            DataRow entry = CurrentApp.dsMenu.Tables["SubMenu"].Rows.Cast<DataRow>().First(r => r["Code"] + "" == "AREO");
+            Assert.Empty(AppSession.Answer(() => AppSession.Call(CurrentApp.fMenu, "ToolStripLabel_Click", new ToolStripLabel { Name = "AREO", Tag = new List<string> { "AR", entry["Form"] + "" } }, EventArgs.Empty)));
+            using (var f = CurrentApp.fMain.MdiChildren.OfType<frmEO>().Single())
+            {
+                // Import Peppol: the received orders listed (Refresh), the order's Download link
+                msgs = AppSession.Answer(() => AppSession.Call(f, "lblImportPEPPOL_Click", f, EventArgs.Empty), m =>
+                {
+                    AppSession.Call(m, "btnRefresh_Click", m, EventArgs.Empty);
+                    var g = AppSession.Ctl<DataGridView>(m, "grdInvoice");
+                    DataGridViewRow row = g.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["cDocument"].Value + "" == no);
+                    Assert.Equal("Alpha Customer", row.Cells["cName"].Value);
+                    AppSession.Call(m, "grdInvoice_CellClick", g, new DataGridViewCellEventArgs(g.Columns["cDownload"].Index, row.Index));
+                    return true;
+                });
+            }
+            Assert.Equal(new[] { "Import Complete" }, msgs);
+            DataRow eo = Q("SELECT sEORef, sPeppolData FROM jalrabexEO WHERE sEONum = '" + no + "'").Rows[0];
+            Assert.Equal("SO-1", eo["sEORef"]);
+            Assert.Contains("<cbc:ID>" + no + "</cbc:ID>", eo["sPeppolData"] + "");
+            // the acknowledgement (order response AB) went back through the access point
+            Assert.Contains(Directory.GetFiles(Path.Combine(Store, "sent", "order-responses"), "*.xml").Select(XDocument.Load),
+                x => x.Descendants().Any(e => e.Name.LocalName == "OrderReference" && e.Elements().First().Value == no));
+        }
+    }
+}
