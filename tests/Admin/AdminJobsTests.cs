@@ -485,5 +485,66 @@ namespace JALRABEX.Tests.Admin
             Assert.Contains("Success(1)   Fail (0)", feedback);
             Assert.Equal(1, Rows("SELECT * FROM jalrabexJob WHERE sJobCode = 'J003'").Rows.Count);
         }
+            // A second copy of the program (another connection) holds the database token: this copy
+        // shows frmDataBaseToken and, past _TimeOut, says the server is busy; once the other copy
+        // lets go, the token is taken. The system lock likewise waits for the other copy's run.
+        [Fact]
+        public void LockTokensKeepASecondCopyWaiting()
+        {
+            using (var other = new System.Data.SqlClient.SqlConnection(CurrentAccess.ConnectString))
+            {
+                other.Open();
+                var tr = other.BeginTransaction();
+                new System.Data.SqlClient.SqlCommand("UPDATE jalrabexToken SET TokenDate = GETDATE() WHERE TokenId = 1", other, tr).ExecuteNonQuery();
+                bool waited = false;
+                OnDialog = d => waited |= d is frmDataBaseToken; // it closes itself
+                JALRABEXDataBaseToken._TimeOut = 2;
+                try { Assert.Equal("Server busy! Please try again!", Assert.Throws<Exception>(() => JALRABEXDataBaseToken.getDataBaseToken()).Message); }
+                finally { JALRABEXDataBaseToken._TimeOut = 120; }
+                Assert.True(waited);
+
+                using (new System.Threading.Timer(_ => tr.Rollback(), null, 1500, System.Threading.Timeout.Infinite))
+                    JALRABEXDataBaseToken.getDataBaseToken();
+                JALRABEXDataBaseToken.releaseDataBaseToken();
+
+                tr = other.BeginTransaction();
+                new System.Data.SqlClient.SqlCommand("UPDATE jalrabexSystemLock SET dtLockDate = GETDATE() WHERE iLockId = 1", other, tr).ExecuteNonQuery();
+                var watch = System.Diagnostics.Stopwatch.StartNew();
+                using (new System.Threading.Timer(_ => tr.Rollback(), null, 1500, System.Threading.Timeout.Infinite))
+                    JALRABEXSystemLock.getSystemLock();
+                Assert.True(watch.ElapsedMilliseconds >= 1400);
+                JALRABEXSystemLock.releaseSystemLock();
+            }
+        }
+
+        // frmPCIDReg on this unregistered system: the PC shows as not registered and Register
+        // stays off (no licence seats).
+        [Fact]
+        public void PCRegistrationShowsThisPCUnregisteredWithRegisterOff()
+        {
+            Form f = Open("UAPCR");
+            Assert.Equal("This PC is NOT Registered!", Field<TextBox>(f, "txtPCStatus").Text);
+            Assert.False(Field<Button>(f, "btnRegister").Enabled);
+        }
+
+        // Help, About: frmAbout, frmAboutSAM (SAM start) and frmAboutSuite (suite licence) each show
+        // the PC id, the expired maintenance of an unregistered system and the database size.
+        [Fact]
+        public void AboutWindowsShowPCIdMaintenanceAndSize()
+        {
+            foreach (string sKind in new[] { "", "SAM", "Suite" })
+            {
+                CurrentAccess.isSAM = sKind == "SAM";
+                if (sKind == "Suite") typeof(JALRABEXLicenseClient.LicenseData).GetField("mLicense", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, new System.Xml.XmlDocument { InnerXml = "<L><SuiteVersion>Yes</SuiteVersion></L>" });
+                try { AppSession.Call(CurrentApp.fMain, "mAbout_Click", null, EventArgs.Empty); }
+                finally { CurrentAccess.isSAM = false; }
+                Pump();
+                Form a = CurrentApp.fMain.MdiChildren.Single(c => c.Name == "frmAbout" + sKind);
+                Assert.StartsWith("P-", Field<TextBox>(a, "txtPCID").Text);
+                Assert.EndsWith("Maintenance: Expire", Field<TextBox>(a, "txtProductKey").Text);
+                Assert.NotEqual("", Field<Label>(a, "lblDBsize").Text);
+                a.Close();
+            }
+        }
     }
 }
