@@ -291,5 +291,42 @@ namespace JALRABEX.Tests.Registers
             Assert.Equal("Document Setting - Invoice [New]", ed.Text);
             Assert.True(Field<Button>(ed, "btnSave").Enabled);
         }
+    
+        // A code register as a user does it: a name without its code refused, two records saved,
+        // the second picked and renamed, then deleted.
+        [Theory]
+        [InlineData("SUIC1", "txtCode", "txtDescription", "jalrabexItemCat1", "sItemCatCode", "sItemCatDescription", "RED", "BLUE")]
+        [InlineData("SUIC2", "txtCode", "txtDescription", "jalrabexItemCat2", "sItemCatCode", "sItemCatDescription", "SMALL", "LARGE")]
+        [InlineData("SUIC3", "txtCode", "txtDescription", "jalrabexItemCat3", "sItemCatCode", "sItemCatDescription", "LOCAL", "IMPORT")]
+        [InlineData("SUWH", "txtCode", "txtDescription", "jalrabexWarehouse", "sWarehouseCode", "sWarehouseDescription", "MAIN", "EAST")]
+        [InlineData("SUCTY", "txtCode", "txtName", "jalrabexCountry", "sCountryCode", "sCountryName", "SX", "SY")]
+        [InlineData("SUEMP", "txtCode", "txtName", "jalrabexEmployee", "sEmployeeCode", "sEmployeeName", "E01", "E02")]
+        public void CodeRegisterAddEditDelete(string sMenu, string sCodeBox, string sNameBox, string sTable, string sCodeColumn, string sNameColumn, string sCode1, string sCode2)
+        {
+            Form f = Open(sMenu);
+            Press(f, "btnNew");
+            Type(f, sNameBox, sCode1 + " name");
+            Press(f, "btnSave");
+            Assert.Contains(shown, m => m.Contains("Mandatory"));
+            Type(f, sCodeBox, sCode1);
+            Press(f, "btnSave");
+            Press(f, "btnNew");
+            Type(f, sCodeBox, sCode2);
+            Type(f, sNameBox, sCode2 + " name");
+            Press(f, "btnSave");
+            string sql = "SELECT " + sNameColumn + " FROM " + sTable + " WHERE " + sCodeColumn + " = '";
+            Assert.Equal(sCode1 + " name", Rows(sql + sCode1 + "'").Rows[0][0]);
+
+            Pick(f, sCode2);
+            Press(f, "btnEdit");
+            Type(f, sNameBox, "renamed");
+            Press(f, "btnSave");
+            Assert.Equal("renamed", Rows(sql + sCode2 + "'").Rows[0][0]);
+
+            Pick(f, sCode2);
+            answers.Enqueue(DialogResult.Yes);
+            Press(f, "btnDelete");
+            Assert.Equal(0, Rows(sql + sCode2 + "'").Rows.Count);
+        }
     }
 }
