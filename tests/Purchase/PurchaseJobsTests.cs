@@ -164,6 +164,22 @@ namespace JALRABEX.Tests.Purchase
             f.Close();
         }
 
+        // Saved, the invoice shows in the viewer (print layout) with its figures.
+        [Fact]
+        public void SupplierInvoicePrintsItsFigures()
+        {
+            Form f = NewDocument<frmSI>();
+            Click(f, "btnSave_Click");
+            // The base form's viewer (frmSI declares an unused field of the same name).
+            var rv = (Microsoft.Reporting.WinForms.ReportViewer)typeof(JALRABEXFormBase).GetField("reportViewer", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(f);
+            var r = rv.LocalReport;
+            string text = System.Text.Encoding.UTF8.GetString(r.Render("Excel"));
+            Assert.Contains("|sDocuNum=SI.00000001|", text);
+            Assert.Contains("|AmtTotal=50.00|", text);
+            Assert.Contains("WIDGET", text);
+            f.Close();
+        }
+
         [Fact]
         public void SupplierInvoicePostsPayableInventoryTaxAndStock()
         {
