@@ -290,6 +290,33 @@ namespace JALRABEX.Tests.Reports
             Assert.Equal(new[] { 3m, 5m, 7m, 0m }, qty);
         }
 
+        // The budget report is an Enhanced Version module: refused under the stored (unregistered) licence; with an
+        // Enhanced licence read in the test only, budget B1 (100 a month on rent) against the rent posted this month.
+        [Fact]
+        public void BudgetComparesTheEstimateWithThePostings()
+        {
+            Start();
+            Assert.Contains("This is Enhanced Version module.", AppSession.Answer(() => Open("BUDG")));
+            var lic = new System.Xml.XmlDocument();
+            lic.LoadXml("<License><EnhancedVersion>Yes</EnhancedVersion></License>");
+            var mLicense = typeof(JALRABEXLicenseClient.LicenseData).GetField("mLicense", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+            mLicense.SetValue(null, lic);
+            try
+            {
+                string c = AppSession.CompanyCode;
+                JALRABEXUtility.executeSqlQuery("INSERT INTO jalrabexBudgetGrp (iBudgetGrp_id, sCompanyCode, sBudgetCode, sBudgetDescription, iConcurrency_id) VALUES (1, '" + c + "', 'B1', 'Rent', 1)");
+                JALRABEXUtility.executeSqlQuery("INSERT INTO jalrabexBudget (iBudget_id, sCompanyCode, sBudgetCode, sBudgetPeriod, iBudgetMonth, iConcurrency_id) VALUES (1, '" + c + "', 'B1', '" + DateTime.Today.Year + "/01', 12, 1)");
+                JALRABEXUtility.executeSqlQuery("INSERT INTO jalrabexBudgetDtl (iBudgetDtl_id, iBudget_id, sChartCode, " + string.Join(", ", Enumerable.Range(1, 12).Select(i => "nBudgetAmt" + i.ToString("00"))) + ", iConcurrency_id) VALUES (1, 1, '5000', " + string.Join(", ", Enumerable.Repeat("100", 12)) + ", 1)");
+                Form f = Open("BUDG");
+                Assert.Contains("No Budget Code Selected", AppSession.Answer(() => AppSession.Call(f, "FormShow")));
+                JALRABEXCombobox.SetSelectedValue(AppSession.Ctl<ComboBox>(f, "cboBudget"), "B1");
+                DataTable dt = Print(f);
+                Assert.Equal(1200m, Sum(dt, "Estimated", r => (string)r["Account"] == "5000"));
+                Assert.Equal(200m, Sum(dt, "Actual", r => (string)r["Account"] == "5000"));
+            }
+            finally { JALRABEXLicenseClient.LicenseData.LoadLicenseData(); }
+        }
+
         [Fact]
         public void AgeingShowsTheOpenInvoice()
         {
