@@ -328,5 +328,41 @@ namespace JALRABEX.Tests.Registers
             Press(f, "btnDelete");
             Assert.Equal(0, Rows(sql + sCode2 + "'").Rows.Count);
         }
+    
+        // A customer accounting group, then a partner in it with two addresses (a repeated address
+        // code refused first).
+        [Fact]
+        public void BusinessPartnerWithGroupAndAddresses()
+        {
+            Form g = Open("SUBPC");
+            Press(g, "btnNew");
+            Type(g, "txtName", "Trade");
+            foreach (string c in new[] { "cboIVdebit", "cboIVcredit", "cboDNdebit", "cboDNcredit", "cboCNdebit", "cboCNcredit" })
+                Field<ComboBox>(g, c).SelectedIndex = Field<ComboBox>(g, c).Items.Count - 1;
+            Press(g, "btnSave");
+            Assert.Single(Rows("SELECT * FROM jalrabexBPCustomerGrp WHERE sBPCustomerGrpName = 'Trade'").Rows);
+            g.Close();
+            Pump();
+
+            Form f = Open("SUBP");
+            Press(f, "btnNew");
+            Type(f, "txtCode", "C100");
+            Type(f, "txtName", "Acme Trading");
+            Field<ComboBox>(f, "cboCGroup").SetSelectedValue("Trade");
+            DataGridView grid = Field<DataGridView>(f, "grdLocation");
+            foreach (string[] a in new[] { new[] { "HQ", "Head office" }, new[] { "HQ", "Warehouse" } })
+            {
+                int r = grid.Rows.Add();
+                grid.Rows[r].Cells["DetailCode"].Value = a[0];
+                grid.Rows[r].Cells["DetailName"].Value = a[1];
+            }
+            Press(f, "btnSave");
+            Assert.Contains(shown, m => m.Contains("Address Code (HQ) cannot be duplicated!"));
+            grid.Rows[1].Cells["DetailCode"].Value = "WH";
+            Press(f, "btnSave");
+            Assert.Equal("Acme Trading", Rows("SELECT sBPName FROM jalrabexBP WHERE sBPCode = 'C100'").Rows[0][0]);
+            Assert.Contains("<Group>Trade</Group>", Rows("SELECT sBPInfoCXml FROM jalrabexBPInfo WHERE sBPCode = 'C100'").Rows[0][0] + "");
+            Assert.Equal(2, Rows("SELECT * FROM jalrabexBPLocation WHERE sBPCode = 'C100'").Rows.Count);
+        }
     }
 }
