@@ -32,7 +32,7 @@ namespace JALRABEX.Tests.Ledger
                 foreach (string sql in new[] {
                     "INSERT INTO jalrabexCurrency (iCurrency_id, sCurrencyCode, sCurrencySymbol, sCurrencyISO, sCurrencyName, sCurrencyDecimals, iConcurrency_id) VALUES (2, 'USD', 'US$', 'USD', 'US Dollar', 2, 1)",
                     "INSERT INTO jalrabexExchange (iExchange_id, sCompanyCode, sCurrencyCode, dtExchangeFrom, dtExchangeTo, nExchangeRate, nExchangeMultiply, isExchangeDivision, iConcurrency_id) VALUES (1, '" + c + "', 'USD', '" + y + "-01-01', '" + y + "-12-31', 1.3, 1, 0, 1)",
-                    "INSERT INTO jalrabexChart (iChart_id, sChartCode, sCategoryCode, sChartDescription, sCurrencyCode, isChartOpenItem, isChartInactive, iConcurrency_id) VALUES (11, '1000', '90', 'Bank', 'SGD', 0, 0, 1), (12, '1100', '12', 'Trade Debtors', 'SGD', 0, 0, 1), (13, '1200', '13', 'Inventory', 'SGD', 0, 0, 1), (14, '4000', '50', 'Sales', 'SGD', 0, 0, 1), (15, '5000', '40', 'Cost of Sales', 'SGD', 0, 0, 1), (16, '2200', '22', 'Trade Creditors', 'SGD', 0, 0, 1), (17, '1310', '10', 'Unbilled Inventory', 'SGD', 0, 0, 1), (18, '4100', '41', 'Purchases', 'SGD', 0, 0, 1)",
+                    "INSERT INTO jalrabexChart (iChart_id, sChartCode, sCategoryCode, sChartDescription, sCurrencyCode, isChartOpenItem, isChartInactive, iConcurrency_id) VALUES (11, '1000', '90', 'Bank', 'SGD', 0, 0, 1), (12, '1100', '12', 'Trade Debtors', 'SGD', 0, 0, 1), (13, '1200', '13', 'Inventory', 'SGD', 0, 0, 1), (14, '4000', '50', 'Sales', 'SGD', 0, 0, 1), (15, '5000', '40', 'Cost of Sales', 'SGD', 0, 0, 1), (16, '2200', '22', 'Trade Creditors', 'SGD', 0, 0, 1), (17, '1310', '10', 'Unbilled Inventory', 'SGD', 0, 0, 1), (18, '4100', '41', 'Purchases', 'SGD', 0, 0, 1), (19, '6200', '40', 'Salaries', 'SGD', 0, 0, 1)",
                     "INSERT INTO jalrabexBPCustomerGrp (iBPCustomerGrp_id, sBPCustomerGrpName, sIVdebit, sIVcredit, sDNdebit, sDNcredit, sCNdebit, sCNcredit, isLastSellingPrice, iConcurrency_id) VALUES (1, 'LOCAL', '1100', '4000', '1100', '4000', '4000', '1100', 0, 1)",
                     "INSERT INTO jalrabexBPVendorGrp (iBPVendorGrp_id, sBPVendorGrpName, sSIdebit, sSIcredit, sSDdebit, sSDcredit, sSCdebit, sSCcredit, iConcurrency_id) VALUES (1, 'LOCAL', '4100', '2200', '4100', '2200', '2200', '4100', 1)",
                     "INSERT INTO jalrabexBP (iBP_id, sBPCode, sBPName, iConcurrency_id) VALUES (1, 'C001', 'Alpha Customer', 1), (2, 'C002', 'Beta Customer', 1), (3, 'V001', 'Vendor One', 1)",
@@ -324,6 +324,68 @@ namespace JALRABEX.Tests.Ledger
                 Assert.Equal(new[] { "JE.OLD2" }, g.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["DetailDocument"].Value + ""));
             }
             Assert.Equal("JE.OLD2", Q("SELECT sDocuNum FROM jalrabexOpenItem").Rows[0][0]);
+        }
+            [Fact]
+        public void PayrollImportPostsAPayDayFileAsOneJournal()
+        {
+            Start();
+            // The PayDay settings, as Default Setting saves them: currency, journal subject, the journal number run.
+            string run = Q("SELECT sNumName FROM jalrabexDocuNum WHERE sNumType = 'JE'").Rows[0][0].ToString();
+            JALRABEXUtility.executeSqlQuery("UPDATE jalrabexDefault SET sSOAOtherProperties = '<PayDay><PayDayCurrency>SGD</PayDayCurrency><PayDaySubject>Payroll</PayDaySubject><PayDayDocuNum>" + run + "</PayDayDocuNum></PayDay>' WHERE sCompanyCode = '" + AppSession.CompanyCode + "'");
+            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "ledger_payday");
+            System.IO.Directory.CreateDirectory(dir);
+            string bad = System.IO.Path.Combine(dir, "bad.txt"), good = System.IO.Path.Combine(dir, "dec.txt");
+            System.IO.File.WriteAllLines(bad, new[] { "1,PD,DEMO,20261231,1,DEC-BAD", "2,PD,DEMO,1,6200,1500.00,1500.00,Salaries", "2,PD,DEMO,2,1000,-1400.00,-1400.00,Net pay" });
+            System.IO.File.WriteAllLines(good, new[] { "1,PD,DEMO,20261231,1,DEC", "2,PD,DEMO,1,6200,1500.00,1500.00,\"Salaries, December\"", "2,PD,DEMO,2,1000,-1500.00,-1500.00,Net pay" });
+            List<string> said;
+            using (var f = Open<frmPayrollImport>())
+            {
+                var import = AppSession.Ctl<Button>(f, "btnImport");
+                AppSession.Ctl<RadioButton>(f, "radPayday").Checked = true;
+                AppSession.Ctl<TextBox>(f, "txtLocation").Text = bad;      // a slip: the file does not balance
+                said = AppSession.Answer(() => Click(f, "btnLoad_Click"));
+                Assert.False(import.Enabled);
+                AppSession.Ctl<TextBox>(f, "txtLocation").Text = good;
+                said.AddRange(AppSession.Answer(() => Click(f, "btnLoad_Click")));
+                Assert.True(import.Enabled);
+                said.AddRange(AppSession.Answer(() => Click(f, "btnImport_Click")));
+                said.AddRange(AppSession.Answer(() => Click(f, "btnImport_Click")));   // the same file again
+            }
+            Assert.Equal(new[] { "Entry is not balance", "Import Completed", "Data has already been imported" }, said);
+            DataTable je = Q("SELECT sJENum FROM jalrabexJE WHERE sJESubject = 'Payroll - DEC'");
+            Assert.Equal(1, je.Rows.Count);
+            Assert.Equal("1000 C 1500.00/1500.00, 6200 D 1500.00/1500.00", Lines("JE", je.Rows[0][0].ToString()));
+            Assert.Equal("Salaries, December", Q("SELECT sGLDescription FROM jalrabexGL WHERE sDocuNum = '" + je.Rows[0][0] + "' AND sChartCode = '6200'").Rows[0][0]);
+        }
+            [Fact]
+        public void PayrollImportTakesACsvFileAndItsAccountIsPickedFromTheChart()
+        {
+            Start();
+            string run = Q("SELECT sNumName FROM jalrabexDocuNum WHERE sNumType = 'JE'").Rows[0][0].ToString();
+            JALRABEXUtility.executeSqlQuery("UPDATE jalrabexDefault SET sSOAOtherProperties = '<PayDay><PayDayCurrency>SGD</PayDayCurrency><PayDaySubject>Payroll</PayDaySubject><PayDayDocuNum>" + run + "</PayDayDocuNum></PayDay>' WHERE sCompanyCode = '" + AppSession.CompanyCode + "'");
+            string csv = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "ledger_pay_jan.csv");
+            System.IO.File.WriteAllLines(csv, new[] { "6200,Bonus,200,0,200,0,SGD,1,", "1000,Bonus paid,0,200,0,200,SGD,1," });
+            var said = new List<string>();
+            using (var f = Open<frmPayrollImport>())
+            {
+                AppSession.Ctl<RadioButton>(f, "radDefault").Checked = true;
+                // The outstanding account picked from the chart: OK with none chosen is refused, then 1000.
+                said.AddRange(AppSession.Answer(() => AppSession.Call(f, "txtOutstandingAcc_MouseDoubleClick", null, null), dlg =>
+                {
+                    if (!(dlg is frmChartDialog)) return false;
+                    said.AddRange(AppSession.Answer(() => Click(dlg, "btnOK_Click")));
+                    JALRABEXCombobox.SetSelectedValue(AppSession.Ctl<ComboBox>(dlg, "cboChart"), "1000");
+                    Click(dlg, "btnOK_Click");
+                    return true;
+                }));
+                Assert.Equal("1000", AppSession.Ctl<TextBox>(f, "txtOutstandingAcc").Text);
+                AppSession.Ctl<TextBox>(f, "txtLocation").Text = csv;
+                Click(f, "btnLoad_Click");
+                said.AddRange(AppSession.Answer(() => Click(f, "btnImport_Click")));
+            }
+            Assert.Equal(new[] { "No account is selected", "Import Completed" }, said);
+            string num = Q("SELECT sJENum FROM jalrabexJE WHERE sJESubject = 'Payroll - ledger_pay_jan'").Rows[0][0].ToString();
+            Assert.Equal("1000 C 200.00/200.00, 6200 D 200.00/200.00", Lines("JE", num));
         }
     }
 }
