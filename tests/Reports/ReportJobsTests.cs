@@ -317,6 +317,37 @@ namespace JALRABEX.Tests.Reports
             finally { JALRABEXLicenseClient.LicenseData.LoadLicenseData(); }
         }
 
+        // A custom report defined in frmRptSys (once saved without its code: refused), then its query run for one account.
+        [Fact]
+        public void CustomReportRunsItsQueryWithTheParameter()
+        {
+            Start();
+            if (CurrentApp.fMain == null || CurrentApp.fMain.IsDisposed) AppSession.MainWindow();
+            var f = new frmRptSys { MdiParent = CurrentApp.fMain };
+            f.Show();
+            AppSession.Call(f, "btnNew_Click", f, EventArgs.Empty);
+            AppSession.Ctl<TextBox>(f, "txtName").Text = "Account balance";
+            JALRABEXCombobox.SetSelectedValue(AppSession.Ctl<ComboBox>(f, "cboReportType"), "CUSTOM");
+            AppSession.Ctl<TextBox>(f, "txtParameter").Text = "<Parameters><Parameter><FilterName>Chart</FilterName><DisplayName>Account</DisplayName><DataType>Text</DataType></Parameter></Parameters>";
+            AppSession.Ctl<TextBox>(f, "txtQuery").Text = "<Queries><Query><Name>dtBalance</Name><SQL>SELECT sChartCode, SUM(CASE WHEN isGLDebit = 1 THEN nGLAAmt ELSE -nGLAAmt END) AS nBalance FROM jalrabexGL WHERE sCompanyCode = '@@Company' AND sChartCode = '@Chart' GROUP BY sChartCode</SQL></Query></Queries>";
+            Assert.NotEmpty(AppSession.Answer(() => AppSession.Call(f, "btnSave_Click", f, EventArgs.Empty)));
+            Assert.Equal(0, JALRABEXUtility.getDataTable("SELECT * FROM jalrabexCustomReport").Rows.Count);
+            AppSession.Ctl<TextBox>(f, "txtCode").Text = "BAL";
+            Assert.Empty(AppSession.Answer(() => AppSession.Call(f, "btnSave_Click", f, EventArgs.Empty)));
+            Assert.Equal("Account balance", JALRABEXUtility.getDataTable("SELECT sReportName FROM jalrabexCustomReport WHERE sReportCode = 'BAL'").Rows[0][0]);
+
+            f.Close();
+            // Its data as frmRptDialog.previewData gets it once the account is typed in (the dialog itself cannot open
+            // under Mono: its OnShown calls user32's ShowScrollBar).
+            var cr = new JALRABEX.BusinessLayer.CustomReport(CurrentAccess.cnPublic) { sReportCode = "BAL", WhereFilter = JALRABEX.BusinessLayer.CustomReport.WhereFilters.sReportCode };
+            cr.Open(false);
+            cr.Read();
+            var lstQuery = JALRABEXUtility.fillCustomQuery(cr.sReportQuery);
+            JALRABEXUtility.ReplaceCustomSqlValue(lstQuery, new System.Collections.Generic.List<JALRABEXListItemString> { new JALRABEXListItemString("Chart", "1000") });
+            DataTable dt = JALRABEXUtility.getCustomSqlDataset(lstQuery).Tables["dtBalance"];
+            Assert.Equal(1180m, Sum(dt, "nBalance", r => (string)r["sChartCode"] == "1000"));
+        }
+
         [Fact]
         public void AgeingShowsTheOpenInvoice()
         {
