@@ -546,5 +546,33 @@ namespace JALRABEX.Tests.Admin
                 a.Close();
             }
         }
+            // frmBackupAuto (audit on, as Program.cs has it): every 7 days into a folder, saved into the
+        // audit database's setting; on Exit the backup, never made yet, is offered into that folder.
+        [Fact]
+        public void AutoBackupSettingIsKeptAndExitOffersTheBackup()
+        {
+            if (!JALRABEXAudit.isAuditDataBaseExist()) Assert.True(JALRABEXAudit.CreateAuditDataBase());
+            else Sql("DELETE FROM " + JALRABEXDataBaseConnection.getAuditDataBaseName() + ".dbo.jalrabexDBSystem"); // left from an earlier run
+            CurrentAccess.isAuditEnable = JALRABEXAudit.isAuditDataBaseVaild();
+            JALRABEXAudit.SyncDBSystemTable();
+            CurrentAccess.SystemColor = CurrentAccess.StandardColor; // live mode, as Program.cs starts
+            string dir = System.IO.Path.GetTempPath().TrimEnd('/');
+
+            Form f = Open("UAABS");
+            Field<CheckBox>(f, "chkEnable").Checked = true;
+            Type(f, "txtDay", "7");
+            Field<ComboBox>(f, "cboType").SetSelectedValue("D");
+            Type(f, "txtLocation", dir);
+            Type(f, "txtName", "adm_auto_");
+            Press(f, "btnSave");
+            DataRow dr = JALRABEXAudit.getDBSystem();
+            Assert.Equal(new object[] { true, 7, "D", dir, "adm_auto_" }, new[] { dr["isBackupEnable"], dr["iBackupNum"], dr["sBackupType"], dr["sBackupLocation"], dr["sBackupName"] });
+
+            answers.Enqueue(DialogResult.Yes);
+            AppSession.Call(CurrentApp.fMain, "mExit_Click", null, EventArgs.Empty);
+            Assert.Contains(shown, s => s.Contains("Do you wish to do a backup?"));
+            Assert.Contains(shown, s => s.Contains(dir + "\\adm_auto_")); // the file the backup is made into (the stand-in takes no '\\' path yet)
+            Assert.True(CurrentApp.fMain.IsDisposed);
+        }
     }
 }

@@ -42,8 +42,8 @@ namespace JALRABEX.WinApp.frmUI
 
             DataRow odr = JALRABEXAudit.getDBSystem();
 
-            bool bebable = JALRABEXConvert.ToBoolean(odr["isBackupEnable"]);
-            string sBackupType = odr["sBackupType"] + "";
+            bool bebable = odr != null && JALRABEXConvert.ToBoolean(odr["isBackupEnable"]);
+            string sBackupType = odr == null ? "" : odr["sBackupType"] + "";
 
             tabBackup.SelectedIndex = 0;
 
@@ -161,10 +161,7 @@ namespace JALRABEX.WinApp.frmUI
             if (tabBackup.SelectedIndex == 1 && !radDisabled.Checked)
                 saveAdvance();
             else
-            {
-                deleteTask();
                 saveSimple();
-            }
 
             this.Cursor = Cursors.Default;
             this.Close();
@@ -180,6 +177,9 @@ namespace JALRABEX.WinApp.frmUI
                     JALRABEXAudit.setDBSystem(chkEnable.Checked, txtDay.Text, "", txtLocation.Text, txtName.Text);
 
                 JALRABEXAudit.SyncDBSystemTable();
+                // A scheduled task left by the advanced setting goes; where the server cannot run
+                // it (xp_cmdshell off or missing) the setting above is kept all the same.
+                deleteTask();
             }
             catch { }
         }
