@@ -1196,6 +1196,8 @@ namespace JALRABEX.WinApp
                 sSQL = sSQL + "\r\n" + "CONSTRAINT [PK_jalrabexC5Status] PRIMARY KEY CLUSTERED ([isC5Status_id] ASC))";
 
                 JALRABEXUtility.executeSqlQuery(sSQL);
+                // row 1, which GST InvoiceNow registration updates and reads
+                JALRABEXUtility.executeSqlQuery("INSERT INTO [jalrabexC5Status] VALUES (1, '', '')");
             }
         }
         private void Patch_10_25_8_20()

@@ -30,6 +30,8 @@ namespace JALRABEX.Tests.EInvoice
             {
                 if (started) return;
                 AppSession.Start("einv_jobs");
+                // the access point forgets an earlier run's InvoiceNow activation of this Peppol id
+                foreach (string f in Directory.Exists(Store + "/c5") ? Directory.GetFiles(Store + "/c5", "*SGEINV0000DEMO*") : new string[0]) File.Delete(f);
                 AppSession.MainWindow();
                 for (int i = 0; i < 5; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
                 string c = AppSession.CompanyCode;
@@ -186,6 +188,45 @@ namespace JALRABEX.Tests.EInvoice
                 var rows = AppSession.Ctl<DataGridView>(f, "grdData").Rows.Cast<DataGridViewRow>();
                 Assert.Contains(rows, r => r.Cells["sDocuType"].Value + ":" + r.Cells["sDocuNum"].Value + ":" + r.Cells["sPeppolType"].Value == "IV:" + num + ":Invoice");
             }
+        }
+
+        [Fact]
+        public void GstInvoiceNowLogListsTheSentInvoice()
+        {
+            Start();
+            string num;
+            SendInvoice("C001", out num);
+            string uuid = JALRABEXUtility.getDocumentUUID(Q("SELECT sPeppolData FROM jalrabexIV WHERE sIVNum = '" + num + "'").Rows[0][0] + "");
+            AppSession.Call(CurrentApp.fMain, "mGSTInvoiceNowLog_Click", null, EventArgs.Empty);
+            using (var f = CurrentApp.fMain.MdiChildren.OfType<frmC5Log>().Last())
+            {
+                AppSession.Ctl<RadioButton>(f, "radInvoice").Checked = true;
+                AppSession.Call(f, "btnRefresh_Click", f, EventArgs.Empty);
+                Assert.Contains(AppSession.Ctl<DataGridView>(f, "grdInvoice").Rows.Cast<DataGridViewRow>(),
+                    r => r.Cells["cDocument"].Value + ":" + r.Cells["cUUID"].Value + ":" + r.Cells["cStatus"].Value == num + ":" + uuid + ":SENT");
+            }
+        }
+
+        [Fact]
+        public void GstInvoiceNowIsActivatedForTheCompanysPeppolId()
+        {
+            Start();
+            AppSession.Call(CurrentApp.fMain, "mGSTInvoiceNowReg_Click", null, EventArgs.Empty);
+            List<string> msgs;
+            using (var f = CurrentApp.fMain.MdiChildren.OfType<frmGstInvoiceNow>().Last())
+            {
+                Assert.Equal(Own, AppSession.Ctl<TextBox>(f, "txtPeppol").Text);
+                AppSession.Ctl<TextBox>(f, "txtEmail").Text = "finance@demo.example";
+                AppSession.Ctl<TextBox>(f, "txtCName").Text = "Dee Mo";
+                AppSession.Ctl<TextBox>(f, "txtCNumber").Text = "60000000";
+                msgs = AppSession.Answer(() => AppSession.Call(f, "btnActivate_Click", f, EventArgs.Empty));
+            }
+            Assert.Contains(msgs, m => m.Contains("\"state\":\"ACTIVATED\""));
+            DataRow st = Q("SELECT sC5State, sC5StatusInfo FROM jalrabexC5Status WHERE isC5Status_id = 1").Rows[0];
+            Assert.Equal("Activate", st["sC5State"]);
+            Assert.Contains("finance@demo.example", st["sC5StatusInfo"] + "");
+            new JALRABEXPeppolSetting().Load();
+            Assert.True(CurrentAccess.isC5Ready);
         }
 
         [Fact]

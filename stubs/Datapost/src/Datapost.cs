@@ -255,14 +255,14 @@ namespace Datapost
             string reference = get("OrderReference/ID");
             if (reference == "") reference = get("DocumentResponse/DocumentReference/ID");
             return new Dictionary<string, object> {
-                { "documentNo", get("ID") }, { "documentType", documentType }, { "sender", sender = get(sender) }, { "receiver", get(receiver) },
+                { "documentNo", get("ID") }, { "documentUuid", get("UUID") }, { "documentType", documentType }, { "sender", sender = get(sender) }, { "receiver", get(receiver) },
                 { "amount", amount }, { "referenceNo", reference },
                 { "responseCode", name == "OrderResponse" ? get("OrderResponseCode") : get("DocumentResponse/Response/ResponseCode") } };
         }
 
         static string Info(Dictionary<string, object> d)
         {
-            return "{" + string.Join(",", new[] { "documentNo", "documentType", "uploadTime", "sender", "receiver", "amount", "status", "referenceNo", "responseCode", "clientRef" }
+            return "{" + string.Join(",", new[] { "documentNo", "documentUuid", "documentType", "uploadTime", "sender", "receiver", "amount", "status", "referenceNo", "responseCode", "clientRef" }
                 .Select(k => "\"" + k + "\":\"" + HttpUtility.JavaScriptStringEncode(d[k] + "") + "\""))
                 + ",\"statusMessage\":\"\",\"invalidated\":false,\"type\":" + d["type"] + ",\"nonPeppol\":" + d["nonPeppol"].ToString().ToLower() + "}";
         }
