@@ -425,6 +425,24 @@ namespace JALRABEX.Tests.Reports
             return true;
         }
 
+        // The menu's GST F5 form (frmMenu opens frmRptGST2 while GST data is not optimised): this month's trial totals.
+        [Fact]
+        public void GstF5FormTotalsTheMonthsTax()
+        {
+            Start();
+            if (CurrentApp.fMain == null || CurrentApp.fMain.IsDisposed) AppSession.MainWindow();
+            using (var f = new frmRptGST2 { MdiParent = CurrentApp.fMain })
+            {
+                f.Show();
+                AppSession.Ctl<DateTimePicker>(f, "dtpFrom").Value = JALRABEXDate.MonthStart(DateTime.Today);
+                AppSession.Ctl<DateTimePicker>(f, "dtpTo").Value = JALRABEXDate.MonthEnd(DateTime.Today);
+                AppSession.Call(f, "FormShow");
+                Assert.Equal(24m, decimal.Parse(AppSession.Ctl<TextBox>(f, "txtOutput").Text));
+                Assert.Equal(4m, decimal.Parse(AppSession.Ctl<TextBox>(f, "txtInput").Text));
+                Assert.Equal(20m, decimal.Parse(AppSession.Ctl<TextBox>(f, "txtTotal").Text));
+            }
+        }
+
         [Fact]
         public void GstTrialCommitPrintAndUncommit()
         {
