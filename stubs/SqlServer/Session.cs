@@ -730,7 +730,7 @@ namespace SqlServerStandIn
         void Backup(string db, string path)
         {
             string dir = Path.GetDirectoryName(path);
-            if (path.Contains('\\') || string.IsNullOrEmpty(dir) || !Directory.Exists(dir))
+            if (string.IsNullOrEmpty(dir) || !Directory.Exists(dir))
                 throw new Fail(3201, "Cannot open backup device '" + path + "'. Operating system error 3(The system cannot find the path specified.).");
             var started = DateTime.Now;
             var (code, _, err) = Tool("pg_dump", true, "-Fc", "-f", path, Server.PgName(db));
@@ -858,12 +858,12 @@ namespace SqlServerStandIn
         /// <summary>xp_dirtree / xp_subdirs / xp_create_subdir on the file system of this machine, the server's.</summary>
         void Files(string proc, object[] a)
         {
-            string path = a.Length > 0 ? Convert.ToString(a[0]) : "";
+            string path = a.Length > 0 ? Convert.ToString(a[0]).Replace('\\', '/') : "";   // Windows takes \ as /
             if (proc == "xp_create_subdir")
             {
                 try
                 {
-                    if (!Path.IsPathRooted(path) || path.Contains('\\')) throw new DirectoryNotFoundException();
+                    if (!Path.IsPathRooted(path)) throw new DirectoryNotFoundException();
                     Directory.CreateDirectory(path);
                 }
                 catch (Exception e) when (e is IOException || e is UnauthorizedAccessException)

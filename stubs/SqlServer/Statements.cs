@@ -123,7 +123,7 @@ namespace SqlServerStandIn
                         int to = Find(t, 2, "TO"), eq = to + 2;
                         if (to < 0 || !t[to + 1].Is("DISK") || !t[eq].Op("=")) break;
                         int end = eq + 1; while (end < t.Count && !t[end].Is("WITH") && !t[end].Op(",")) end++;
-                        Backup(NameOrVar(t[2], sc), Convert.ToString(Eval(t.GetRange(eq + 1, end - eq - 1), sc)));
+                        Backup(NameOrVar(t[2], sc), Convert.ToString(Eval(t.GetRange(eq + 1, end - eq - 1), sc)).Replace('\\', '/'));   // Windows takes \ as /
                         return;
                     }
                 case "RESTORE":
@@ -132,7 +132,7 @@ namespace SqlServerStandIn
                         int from = Find(t, 1, "FROM"), eq = from + 2;
                         if (!t[1].IsAny("DATABASE", "FILELISTONLY") || from < 0 || !t[from + 1].Is("DISK") || !t[eq].Op("=")) break;
                         int end = eq + 1; while (end < t.Count && !t[end].Is("WITH") && !t[end].Op(",")) end++;
-                        string path = Convert.ToString(Eval(t.GetRange(eq + 1, end - eq - 1), sc));
+                        string path = Convert.ToString(Eval(t.GetRange(eq + 1, end - eq - 1), sc)).Replace('\\', '/');
                         if (t[1].Is("FILELISTONLY")) { FileList(path); return; }
                         bool replace = false;
                         var moves = new List<string>();
