@@ -215,6 +215,18 @@ namespace JALRABEX.Tests.Purchase
             f.Close();
         }
 
+        // Void of a debit note: marked void, the journal nets to nothing.
+        [Fact]
+        public void VoidedSupplierDebitNoteTakesItsPostingBack()
+        {
+            Form f = NewDocument<frmSD>();
+            Click(f, "btnSave_Click");
+            Assert.Equal(new[] { "Cancel this Supplier Debit Note?" }, AppSession.Answer(() => Click(f, "btnDelete_Click")));
+            Assert.True(Convert.ToBoolean(Rows("SELECT isCDVoid FROM jalrabexCD WHERE sCDNum = 'SD.00000001'").Rows[0][0]));
+            Assert.Equal(0, Rows("SELECT sChartCode FROM jalrabexGL WHERE sDocuNum = 'SD.00000001' GROUP BY sChartCode, isGLDebit HAVING SUM(nGLAAmt) <> 0").Rows.Count);
+            f.Close();
+        }
+
         [Fact]
         public void SupplierCreditNoteLowersThePayable()
         {
@@ -414,6 +426,9 @@ namespace JALRABEX.Tests.Purchase
             {
                 AppSession.Call(next, "frmChequeDialog_Load", null, EventArgs.Empty);
                 Assert.Equal("000002", AppSession.Ctl<TextBox>(next, "txtNum").Text);
+                AppSession.Ctl<TextBox>(next, "txtNum").Text = "0"; // no number: the dialog says so and stays
+                Assert.Equal(new[] { "Please enter the cheque number." }, AppSession.Answer(() => AppSession.Call(next, "btnOK_Click", null, EventArgs.Empty)));
+                Assert.NotEqual(DialogResult.OK, next.DialogResult);
             }
             f.Close();
         }
