@@ -574,5 +574,35 @@ namespace JALRABEX.Tests.Admin
             Assert.Contains(shown, s => s.Contains(dir + "\\adm_auto_")); // the file the backup is made into (the stand-in takes no '\\' path yet)
             Assert.True(CurrentApp.fMain.IsDisposed);
         }
+            // frmSystemReg: Edit, password length 6 and an uppercase letter required, Save: stored as
+        // the PL/PP settings; a change of password to "abc9" is then refused, "Abcdef9" taken.
+        [Fact]
+        public void SystemSettingPasswordPolicyIsKeptAndApplied()
+        {
+            Form f = Open("UASYS");
+            Press(f, "btnEdit");
+            Type(f, "txtPwdLength", "6");
+            Field<CheckBox>(f, "chkPwdUpper").Checked = true;
+            Press(f, "btnSave");
+            Assert.Equal("6", Rows("SELECT sCategoryNature FROM jalrabexCategory WHERE sCategoryCode = 'PL'").Rows[0][0]);
+            Assert.Equal("1000", Rows("SELECT sCategoryNature FROM jalrabexCategory WHERE sCategoryCode = 'PP'").Rows[0][0]);
+            Assert.False(Field<Button>(f, "btnSave").Enabled);
+
+            string sNew = "abc9";
+            OnDialog = d =>
+            {
+                if (d.Name != "frmChangePassword") return;
+                Type(d, "txtOld", "12345");
+                Type(d, "txtNew", sNew);
+                Type(d, "txtConfirm", sNew);
+                Press(d, "btnOK");
+                if (d.Visible) d.Close();
+            };
+            Open("UAPWD");
+            Assert.Equal("12345", Password("Admin"));
+            sNew = "Abcdef9";
+            Open("UAPWD");
+            Assert.Equal("Abcdef9", Password("Admin"));
+        }
     }
 }
