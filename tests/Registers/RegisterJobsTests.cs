@@ -364,5 +364,74 @@ namespace JALRABEX.Tests.Registers
             Assert.Contains("<Group>Trade</Group>", Rows("SELECT sBPInfoCXml FROM jalrabexBPInfo WHERE sBPCode = 'C100'").Rows[0][0] + "");
             Assert.Equal(2, Rows("SELECT * FROM jalrabexBPLocation WHERE sBPCode = 'C100'").Rows.Count);
         }
+    
+        // A currency with two rate periods (overlapping periods refused first).
+        [Fact]
+        public void CurrencyWithExchangeRates()
+        {
+            Form f = Open("SUCUR");
+            Press(f, "btnNew");
+            Type(f, "txtCode", "MYR");
+            Type(f, "txtISO", "MYR");
+            Type(f, "txtName", "Ringgit");
+            Type(f, "txtDecimal", "2");
+            DataGridView grid = Field<DataGridView>(f, "grdExchange");
+            grid.Rows.Add(2);   // new rows take their rate from the current row, so they are filled afterwards
+            int r = 0;
+            foreach (string[] a in new[] { new[] { "2026-01-01", "2026-06-30", "0.3" }, new[] { "2026-06-01", "2026-12-31", "0.31" } })
+            {
+                r++;
+                grid.Rows[r - 1].Cells["ExchangeFrom"].Value = a[0];
+                grid.Rows[r - 1].Cells["ExchangeTo"].Value = a[1];
+                grid.Rows[r - 1].Cells["ExchangeRate"].Value = a[2];
+            }
+            Press(f, "btnSave");
+            Assert.Contains(shown, m => m.Contains("Date Conflict - Row 1 and Row 2"));
+            grid.Rows[1].Cells["ExchangeFrom"].Value = "2026-07-01";
+            Press(f, "btnSave");
+            Assert.Equal("Ringgit", Rows("SELECT sCurrencyName FROM jalrabexCurrency WHERE sCurrencyCode = 'MYR'").Rows[0][0]);
+            DataTable rates = Rows("SELECT nExchangeRate FROM jalrabexExchange WHERE sCurrencyCode = 'MYR' ORDER BY dtExchangeFrom");
+            Assert.Equal(new[] { 0.3m, 0.31m }, rates.Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r[0])));
+        }
+
+        // Payment mode (bank chart required), payment terms and terms and conditions.
+        [Fact]
+        public void PaymentModeTermsAndConditions()
+        {
+            Form c = Open("SUCHT");
+            Press(c, "btnNew");
+            Type(c, "txtCode", "1200");
+            Field<ComboBox>(c, "cboCategory").SetSelectedValue("90");
+            Type(c, "txtDescription", "Bank OCBC");
+            Field<ComboBox>(c, "cboCurrency").SetSelectedValue("SGD");
+            Press(c, "btnSave");
+
+            Form m = Open("SUMOD");
+            Press(m, "btnNew");
+            Type(m, "txtCode", "CHQ");
+            Press(m, "btnSave");
+            Assert.Contains(shown, x => x.Contains("Mandatory"));
+            Type(m, "txtDescription", "Cheque");
+            Field<ComboBox>(m, "cboAccount").SetSelectedValue("1200");
+            Press(m, "btnSave");
+            Assert.Equal("1200", Rows("SELECT sChartBank FROM jalrabexMode WHERE sModeCode = 'CHQ'").Rows[0][0]);
+
+            Form t = Open("SUTRM");
+            Press(t, "btnNew");
+            Type(t, "txtHeader", "Delivery");
+            Type(t, "txtContent", "Goods are delivered within 7 days.");
+            Press(t, "btnSave");
+            Assert.Equal("Goods are delivered within 7 days.", Rows("SELECT sTermsText FROM jalrabexTerms WHERE sTermsHeader = 'Delivery'").Rows[0][0]);
+
+            Form p = Open("SUPT");
+            Press(p, "btnNew");
+            Type(p, "txtCode", "N30");
+            Type(p, "txtName", "Net 30 days");
+            Field<ComboBox>(p, "cboBase").SelectedIndex = 0;
+            Field<ComboBox>(p, "cboMethod").SelectedIndex = 0;
+            Type(p, "txtDay", "30");
+            Press(p, "btnSave");
+            Assert.Equal("Net 30 days", Rows("SELECT sPayName FROM jalrabexPayTerm WHERE sPayCode = 'N30'").Rows[0][0]);
+        }
     }
 }
