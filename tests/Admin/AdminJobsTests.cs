@@ -604,5 +604,26 @@ namespace JALRABEX.Tests.Admin
             Open("UAPWD");
             Assert.Equal("Abcdef9", Password("Admin"));
         }
+            // frmCompanyReg, Delete: the company in use is refused, one with transactions is refused
+        // (purge first), one without is deleted once confirmed.
+        [Fact]
+        public void DeletingACompanyRefusesTheOneInUseAndOneWithTransactions()
+        {
+            Assert.True(AppSession.CreateCompany("SECO", "Second Co"));
+            Assert.True(AppSession.CreateCompany("THRD", "Third Co"));
+            SeedGL(901, "SECO");
+            Form f = Open("UACMP");
+            DataGridView g = Field<DataGridView>(f, "grdList");
+            foreach (string sCode in new[] { AppSession.CompanyCode, "SECO", "THRD" })
+            {
+                g.CurrentCell = g.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).First(c => c.Visible && c.Value + "" == sCode);
+                Pump();
+                answers.Enqueue(DialogResult.Yes);
+                Press(f, "btnDelete");
+            }
+            Assert.Contains(shown, s => s.Contains("Company is currently in use."));
+            Assert.Contains(shown, s => s.Contains("There are related transactions with this company."));
+            Assert.Equal(new[] { AppSession.CompanyCode, "SECO" }, Rows("SELECT sCompanyCode FROM jalrabexCompany ORDER BY sCompanyCode").Rows.Cast<DataRow>().Select(r => r[0] + ""));
+        }
     }
 }
