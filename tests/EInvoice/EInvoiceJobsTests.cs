@@ -173,6 +173,24 @@ namespace JALRABEX.Tests.EInvoice
         }
 
         [Fact]
+        public void DebitNoteIsSentAsPeppolInvoice()
+        {
+            Start();
+            List<string> msgs;
+            string num;
+            using (var f = Saved<frmDN>("C001", 2m))
+            {
+                num = Q("SELECT sCDNum FROM jalrabexCD WHERE sCDNum LIKE 'DN%' ORDER BY iCD_id DESC").Rows[0][0].ToString();
+                msgs = AppSession.Answer(() => f.UploadPEPPOL());
+            }
+            Assert.Equal("Debit Note Sent", msgs.Last());
+            XDocument held = Held("invoices", num);
+            Assert.Equal(XDocument.Load(CurrentAccess.sPeppolInvoice).ToString(), held.ToString());
+            Assert.Equal(Buyer, Endpoint(held, "AccountingCustomerParty"));
+            Assert.Equal("100.00", held.Root.Descendants().First(e => e.Name.LocalName == "PayableAmount").Value);
+        }
+
+        [Fact]
         public void DocumentLogListsTheSentInvoice()
         {
             Start();
