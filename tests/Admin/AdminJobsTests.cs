@@ -625,5 +625,21 @@ namespace JALRABEX.Tests.Admin
             Assert.Contains(shown, s => s.Contains("There are related transactions with this company."));
             Assert.Equal(new[] { AppSession.CompanyCode, "SECO" }, Rows("SELECT sCompanyCode FROM jalrabexCompany ORDER BY sCompanyCode").Rows.Cast<DataRow>().Select(r => r[0] + ""));
         }
+            // frmDefaultReg: Edit, the invoice's subject and remark (ucDefaultDocument) and the
+        // receipt's remark (ucDefaultVoucher) typed, Save: the company's default row keeps them.
+        [Fact]
+        public void DefaultSettingsKeepDocumentAndVoucherDefaults()
+        {
+            Form f = Open("UADEF");
+            Press(f, "btnEdit");
+            object iv = Field<object>(f, "ucDefaultIV"), rv = Field<object>(f, "ucDefaultRV");
+            AppSession.Ctl<Control>(iv, "txtSubject").Text = "Sales invoice";
+            AppSession.Ctl<Control>(iv, "txtRemark").Text = "Thank you";
+            AppSession.Ctl<Control>(rv, "txtRemark").Text = "Received with thanks";
+            Press(f, "btnSave");
+            DataRow dr = Rows("SELECT sIVSubject, sIVRemark, sRVRemark FROM jalrabexDefault WHERE sCompanyCode = '" + AppSession.CompanyCode + "'").Rows[0];
+            Assert.Equal(new object[] { "Sales invoice", "Thank you", "Received with thanks" }, dr.ItemArray);
+            Assert.False(Field<Button>(f, "btnSave").Enabled);
+        }
     }
 }
