@@ -164,19 +164,40 @@ namespace JALRABEX.Tests.Purchase
             f.Close();
         }
 
+        // What the print viewer shows: the base form's viewer (frmSI declares an unused field of the same name).
+        static string Printed(Form f)
+        {
+            var rv = (Microsoft.Reporting.WinForms.ReportViewer)typeof(JALRABEXFormBase).GetField("reportViewer", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(f);
+            return System.Text.Encoding.UTF8.GetString(rv.LocalReport.Render("Excel"));
+        }
+
         // Saved, the invoice shows in the viewer (print layout) with its figures.
         [Fact]
         public void SupplierInvoicePrintsItsFigures()
         {
             Form f = NewDocument<frmSI>();
             Click(f, "btnSave_Click");
-            // The base form's viewer (frmSI declares an unused field of the same name).
-            var rv = (Microsoft.Reporting.WinForms.ReportViewer)typeof(JALRABEXFormBase).GetField("reportViewer", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(f);
-            var r = rv.LocalReport;
-            string text = System.Text.Encoding.UTF8.GetString(r.Render("Excel"));
+            string text = Printed(f);
             Assert.Contains("|sDocuNum=SI.00000001|", text);
             Assert.Contains("|AmtTotal=50.00|", text);
             Assert.Contains("WIDGET", text);
+            f.Close();
+        }
+
+        // Edit reposts (the payable is the new amount); History shows the invoice as it was before.
+        [Fact]
+        public void EditedSupplierInvoiceRepostsAndItsHistoryShowsThePreviousVersion()
+        {
+            Form f = NewDocument<frmSI>();
+            Click(f, "btnSave_Click");
+            AppSession.Answer(() => Click(f, "btnEdit_Click"));
+            Type(f, 0, "DetailQty", 7m);
+            Assert.Empty(AppSession.Answer(() => Click(f, "btnSave_Click")));
+            Assert.Equal(70m, Convert.ToDecimal(Rows("SELECT SUM(CASE WHEN isGLDebit = 0 THEN nGLTAmt ELSE -nGLTAmt END) FROM jalrabexGLSummary WHERE sDocuNum = 'SI.00000001' AND sChartCode = '2200'").Rows[0][0]));
+            Assert.Equal(7m, StockQty());
+            AppSession.Ctl<CheckBox>(f, "chkHistory").Checked = true;
+            Click(f, "chkHistory_Click");
+            Assert.Contains("|AmtTotal=50.00|", Printed(f));
             f.Close();
         }
 
