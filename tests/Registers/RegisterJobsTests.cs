@@ -433,5 +433,55 @@ namespace JALRABEX.Tests.Registers
             Press(p, "btnSave");
             Assert.Equal("Net 30 days", Rows("SELECT sPayName FROM jalrabexPayTerm WHERE sPayCode = 'N30'").Rows[0][0]);
         }
+    
+        // Tax codes come with the schema: New stays off; a code is edited (a rate that is not a
+        // number refused first).
+        [Fact]
+        public void TaxCodeEdited()
+        {
+            Form f = Open("SUTAX");
+            Assert.False(Field<Button>(f, "btnNew").Enabled);
+            Pick(f, "SR7");
+            Press(f, "btnEdit");
+            Type(f, "txtDescription", "Standard-rated supplies");
+            Type(f, "txtPercent", "seven");
+            Press(f, "btnSave");
+            Assert.Contains(shown, m => m.Contains("umeric"));
+            Type(f, "txtPercent", "7");
+            Press(f, "btnSave");
+            DataRow tax = Rows("SELECT sTaxDescription, nTaxPercent FROM jalrabexTax WHERE sTaxCode = 'SR7'").Rows[0];
+            Assert.Equal("Standard-rated supplies", tax["sTaxDescription"]);
+            Assert.Equal(7m, Convert.ToDecimal(tax["nTaxPercent"]));
+        }
+
+        // A job with its contract amount (an amount that is not a number refused first), and a
+        // stock adjustment reason on a chart.
+        [Fact]
+        public void JobAndAdjustmentReason()
+        {
+            Form f = Open("SUJOB");
+            Press(f, "btnNew");
+            Type(f, "txtCode", "J001");
+            Type(f, "txtDescription", "Office fit-out");
+            Type(f, "txtAmount", "ten");
+            Press(f, "btnSave");
+            Assert.Contains(shown, m => m.Contains("umeric"));
+            Type(f, "txtAmount", "15000");
+            Press(f, "btnSave");
+            DataRow job = Rows("SELECT sJobDescription, nJobAmount FROM jalrabexJob WHERE sJobCode = 'J001'").Rows[0];
+            Assert.Equal("Office fit-out", job["sJobDescription"]);
+            Assert.Equal(15000m, Convert.ToDecimal(job["nJobAmount"]));
+
+            Form a = Open("SUADJ");
+            Press(a, "btnNew");
+            Type(a, "txtCode", "DMG");
+            Type(a, "txtDescription", "Damaged goods");
+            Field<ComboBox>(a, "cboType").SetSelectedValue("ADJ");
+            Field<ComboBox>(a, "cboChart").SetSelectedValue("2500");
+            Press(a, "btnSave");
+            DataRow adj = Rows("SELECT sAdjDescription, sAdjChart FROM jalrabexAdjustment WHERE sAdjCode = 'DMG'").Rows[0];
+            Assert.Equal("Damaged goods", adj["sAdjDescription"]);
+            Assert.Equal("2500", adj["sAdjChart"]);
+        }
     }
 }
