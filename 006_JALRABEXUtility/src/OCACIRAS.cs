@@ -197,7 +197,7 @@ namespace JALRABEX.Utility
             if (submitTL)
             {
                 if (SubmitTransList(sToken))
-                    JALRABEXUtility.executeSqlQuery("UPDATE jalrabexGSTPeriod SET isF5Submitted = 1 WHERE sCompanyCode = '" + SqlText(CurrentAccess.sCompanyCode) + "' AND sF5Date = '" + SqlText(sDate) + "'");
+                    JALRABEXUtility.executeSqlQuery("UPDATE jalrabexGSTPeriod SET isListSubmitted = 1 WHERE sCompanyCode = '" + SqlText(CurrentAccess.sCompanyCode) + "' AND sF5Date = '" + SqlText(sDate) + "'");
             }
 
         }

@@ -38,9 +38,20 @@ def number(v):
     try: return float(v)
     except (TypeError, ValueError): return None
 
+def from_boxes(form):
+    """The box layout of the older return (info, supplies ... Box01-Box17, contactDetails) in the layout above."""
+    i, c = form.get("info") or {}, form.get("contactDetails") or {}
+    box = lambda section, b: (form.get(section) or {}).get(b)
+    return {"returnPeriod": {"taxReferenceNumber": i.get("Client_ID"), "returnType": i.get("Form_Type"), "periodStart": i.get("Start_Date"), "periodEnd": i.get("End_Date")},
+            "salesSupply": {"totalStandardRatedSupply": box("supplies", "Box01"), "totalZeroRatedSupply": box("supplies", "Box02"), "totalExemptedSupply": box("supplies", "Box03")},
+            "purchase": {"totalTaxablePurchases": box("bankAccountNumber", "Box05")},
+            "tax": {"outputTaxDue": box("outputTax", "Box06"), "inputTaxRefund": box("outputTax", "Box07")},
+            "declaration": {"declareTrueCompleteChk": "TRUE", "contactPerson": c.get("ContactPerson"), "contactNumber": c.get("ContactNum"), "contactEmail": c.get("ContactEmail")}}
+
 def submit_return(form, anonymous, token_header):
     if not anonymous and token_header not in tokens:
         return fail(850303, "Access token is invalid or has expired")
+    if "info" in form: form = from_boxes(form)
     missing = []
     period = form.get("returnPeriod") or form.get("filingInfo") or {}
     for k in ("taxReferenceNumber", "returnType", "periodStart", "periodEnd"):

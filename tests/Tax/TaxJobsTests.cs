@@ -38,7 +38,7 @@ namespace JALRABEX.Tests.Tax
                 "INSERT INTO jalrabexChart (iChart_id, sChartCode, sCategoryCode, sChartDescription, sCurrencyCode, isChartOpenItem, isChartInactive, sInsert_id, dtInsert_dt, sLastUpdate_id, dtLastUpdate_dt, iConcurrency_id) VALUES (11, N'1100', N'12', N'Trade Debtors', N'SGD', 0, 0, " + stamp + "), (13, N'2200', N'22', N'Trade Creditors', N'SGD', 0, 0, " + stamp + "), (15, N'4000', N'50', N'Sales', N'SGD', 0, 0, " + stamp + "), (16, N'7100', N'30', N'Travel', N'SGD', 0, 0, " + stamp + "), (17, N'7200', N'30', N'Meals', N'SGD', 0, 0, " + stamp + "), (18, N'1000', N'90', N'Petty Cash', N'SGD', 0, 0, " + stamp + ")",
                 "INSERT INTO jalrabexBPCustomerGrp (iBPCustomerGrp_id, sBPCustomerGrpName, sIVdebit, sIVcredit, sDNdebit, sDNcredit, sCNdebit, sCNcredit, isLastSellingPrice, iConcurrency_id) VALUES (1, 'LOCAL', '1100', '4000', '1100', '4000', '4000', '1100', 0, 1)",
                 "INSERT INTO jalrabexBPVendorGrp (iBPVendorGrp_id, sBPVendorGrpName, sSIdebit, sSIcredit, sSDdebit, sSDcredit, sSCdebit, sSCcredit, iConcurrency_id) VALUES (1, N'LOCAL', N'7100', N'2200', N'7100', N'2200', N'2200', N'7100', 1)",
-                "INSERT INTO jalrabexBP (iBP_id, sBPCode, sBPName, iConcurrency_id) VALUES (1, 'C001', 'Alpha Trading Pte Ltd', 1), (2, 'V001', 'Vendor One Pte Ltd', 1)",
+                "INSERT INTO jalrabexBP (iBP_id, sBPCode, sBPName, sBPUEN, iConcurrency_id) VALUES (1, 'C001', 'Alpha Trading Pte Ltd', '200801234K', 1), (2, 'V001', 'Vendor One Pte Ltd', '199901234C', 1)",
                 "INSERT INTO jalrabexBPInfo (iBPInfo_id, sCompanyCode, sBPCode, sBPInfoCXml, sBPInfoVXml, iConcurrency_id) VALUES (1, N'" + c + "', 'C001', '<Info><Group>LOCAL</Group><Currency>SGD</Currency><Tax>SR9</Tax><CreditLimit>0</CreditLimit></Info>', NULL, 1), (2, N'" + c + "', 'V001', NULL, '<Info><Group>LOCAL</Group><Currency>SGD</Currency><Tax>TX9</Tax><DefaultLocation>MAIN</DefaultLocation></Info>', 1)",
                 "INSERT INTO jalrabexBPLocation (iBPLocation_id, sBPCode, sBPLocationCode, sBPLocationName, sBPLocationEmail, isBPLocationDefault, iConcurrency_id) VALUES (1, 'V001', 'MAIN', 'Vera Ong', 'vera@vendorone.example', 1, 1)",
                 "INSERT INTO jalrabexItemGroup (iItemGroup_id, sItemGroupCode, sItemGroupDescription, isItemGroupRemark, isItemGroupInventory, sItemGroupCost, sItemGroupStock, sItemGroupIncome, sItemGroupType, isItemGroupPriority, isItemGroupChartEdit, iConcurrency_id) VALUES (1, 'SVC', 'Services', 0, 0, '7100', '7100', '4000', 'S', 0, 0, 1)",
@@ -136,9 +136,10 @@ namespace JALRABEX.Tests.Tax
         static Form Open(string sCode)
         {
             DataRow row = CurrentApp.dsMenu.Tables["SubMenu"].Rows.Cast<DataRow>().First(r => r["Code"] + "" == sCode);
-            var label = new ToolStripLabel { Name = sCode, Tag = new List<string> { sCode.Substring(0, 2), row["Form"] + "" } };
+            string sForm = (row["Form"] + "").Split('|')[0];  // "A|B": A outside Malaysia, as frmMenu builds it
+            var label = new ToolStripLabel { Name = sCode, Tag = new List<string> { sCode.Substring(0, 2), sForm } };
             Click(CurrentApp.fMenu, "ToolStripLabel_Click", label, EventArgs.Empty);
-            return CurrentApp.fMain.MdiChildren.First(m => m.Name == row["Form"] + "");
+            return CurrentApp.fMain.MdiChildren.First(m => m.Name.StartsWith(sForm));
         }
 
         /// <summary>The GST check of the business partner register (shown for online-platform accounts): two registered
@@ -278,6 +279,40 @@ namespace JALRABEX.Tests.Tax
                 Assert.Equal(new[] { "Ministry of Finance", "Accountant-General's Department", "Inland Revenue Authority of Singapore", "Ministry of Health", "Health Promotion Board" }, listed);
                 Assert.Equal("Inland Revenue Authority of Singapore", AppSession.Ctl<TextBox>(uc, "txtBuyerRef").Text);
             }
+        }
+
+        /// <summary>The older GST path (no jalrabexGLTax): the quarter committed in the GST report (frmRptGST2), loaded in
+        /// frmGstSubmit2, SingPass sign-in, an F5 with a phone number that is not a local one refused, then submitted.</summary>
+        [Fact]
+        public void GstF5SubmittedWithSingPassOnTheOlderPath()
+        {
+            CurrentAccess.isGstOptimise = false;
+            // This path reads the older tax flags (isTaxSR, isTaxOT ...), which the base codes SR7/TX7 carry.
+            JALRABEXUtility.executeSqlQuery("UPDATE jalrabexBPInfo SET sBPInfoCXml = REPLACE(sBPInfoCXml, 'SR9', 'SR7'), sBPInfoVXml = REPLACE(sBPInfoVXml, 'TX9', 'TX7')");
+            AppSession.SelectCompany(c);
+            Post<frmIV>("C001", 1000m).Close();
+            Post<frmSI>("V001", 200m).Close();
+            Form r = Open("RPGST");
+            AppSession.Ctl<DateTimePicker>(r, "dtpFrom").Value = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(-2);
+            AppSession.Ctl<DateTimePicker>(r, "dtpTo").Value = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(1).AddDays(-1);
+            Click(r, "btnRefresh_Click");
+            Click(r, "btnCommit_Click");
+            Click(CurrentApp.fMain, "submitF5ToolStripMenuItem_Click");
+            Form f = CurrentApp.fMain.MdiChildren.First(m => m.Name == "frmGstSubmit2");
+            Click(f, "btnLoad_Click");
+            Assert.Equal(new[] { "1,000", "200", "70.00", "14.00" }, new[] { "txtBox01", "txtBox05", "txtBox06", "txtBox07" }.Select(b => AppSession.Ctl<TextBox>(f, b).Text));
+            Click(f, "btnLogin_Click");   // the SingPass page opens in the browser: none here (Mono: Win32Exception, shown)
+            AppSession.Ctl<CheckBox>(f, "chkF5").Checked = true;
+            foreach (var v in new[] { Tuple.Create("txtDesignation", "Director"), Tuple.Create("txtContactPerson", "Lim Mei Ling"), Tuple.Create("txtContactNum", "12345678"), Tuple.Create("txtContactEmail", "meiling@demo.example") })
+                AppSession.Ctl<TextBox>(f, v.Item1).Text = v.Item2;
+            Click(f, "btnSubmit_Click");
+            AppSession.Ctl<TextBox>(f, "txtContactNum").Text = "61234567";
+            Click(f, "btnSubmit_Click");
+            Assert.Equal(new[] { "Cannot find the specified file", "Contact Tel No. must be a 8-digit local number", "Submission completed." }, shown.Skip(shown.Count - 3));
+            DataRow sub = Rows("SELECT isSubmitSuccess, sSubmitResult FROM jalrabexGSTSubmission").Rows[0];
+            Assert.True(Convert.ToBoolean(sub["isSubmitSuccess"]));
+            Assert.Equal(56m, (decimal)Newtonsoft.Json.Linq.JObject.Parse(sub["sSubmitResult"] + "")["data"]["netGSTPayable"]);
+            Assert.Equal("F5 and Transaction List Submitted", AppSession.Ctl<Label>(f, "lblStatusResult").Text);  // the listing went too
         }
     }
 }
