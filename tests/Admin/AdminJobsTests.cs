@@ -641,5 +641,19 @@ namespace JALRABEX.Tests.Admin
             Assert.Equal(new object[] { "Sales invoice", "Thank you", "Received with thanks" }, dr.ItemArray);
             Assert.False(Field<Button>(f, "btnSave").Enabled);
         }
+            // frmUserDefaultReg: Edit, partners by code, charts and items by name, Save: the user's row
+        // for this company keeps them and the lists take the chart order at once.
+        [Fact]
+        public void UserDefaultsKeepTheSortOrders()
+        {
+            Form f = Open("UAUDS");
+            Press(f, "btnEdit");
+            foreach (string r in new[] { "rBPCode", "rCOAName", "rItemName" }) Field<RadioButton>(f, r).Checked = true;
+            Press(f, "btnSave");
+            DataRow dr = Rows("SELECT sEmployeeSort, sChartSort, sItemSort FROM jalrabexUserDefault WHERE sUserId = 'Admin' AND sCompanyCode = '" + AppSession.CompanyCode + "'").Rows.Cast<DataRow>().Single();
+            Assert.Equal(new object[] { "Code", "Name", "Name" }, dr.ItemArray);
+            Assert.Equal(JALRABEXCombobox.GetComboSortTypeEnum("Name"), CurrentAccess.eChartSort);
+            Assert.False(Field<Button>(f, "btnSave").Enabled);
+        }
     }
 }
