@@ -338,10 +338,10 @@ namespace JALRABEX.WinApp.frmUI
                     ReadOnlyAttribute b2 = o2.Attributes[typeof(ReadOnlyAttribute)] as ReadOnlyAttribute;
                     if (b2 != null)
                     {
-                        // ReadOnlyAttribute has no public setter, so its non-public isReadOnly
-                        // field is written through reflection. Each block below repeats this step
+                        // ReadOnlyAttribute has no public setter, so its non-public field (isReadOnly
+                        // on .NET, the property's backing field on Mono) is written through reflection. Each block below repeats this step
                         // for one property.
-                        FieldInfo f2 = b2.GetType().GetField("isReadOnly", BindingFlags.NonPublic | BindingFlags.Instance);
+                        FieldInfo f2 = b2.GetType().GetField("isReadOnly", BindingFlags.NonPublic | BindingFlags.Instance) ?? b2.GetType().GetField("<IsReadOnly>k__BackingField", BindingFlags.NonPublic | BindingFlags.Instance);
                         f2.SetValue(b2, mType != "CUSTOM2");
                     }
 
@@ -350,7 +350,7 @@ namespace JALRABEX.WinApp.frmUI
                     ReadOnlyAttribute b3 = o3.Attributes[typeof(ReadOnlyAttribute)] as ReadOnlyAttribute;
                     if (b3 != null)
                     {
-                        FieldInfo f3 = b3.GetType().GetField("isReadOnly", BindingFlags.NonPublic | BindingFlags.Instance);
+                        FieldInfo f3 = b3.GetType().GetField("isReadOnly", BindingFlags.NonPublic | BindingFlags.Instance) ?? b3.GetType().GetField("<IsReadOnly>k__BackingField", BindingFlags.NonPublic | BindingFlags.Instance);
                         f3.SetValue(b3, mType != "CUSTOM2");
                     }
 
@@ -360,7 +360,7 @@ namespace JALRABEX.WinApp.frmUI
                     ReadOnlyAttribute b4 = o4.Attributes[typeof(ReadOnlyAttribute)] as ReadOnlyAttribute;
                     if (b4 != null)
                     {
-                        FieldInfo f4 = b4.GetType().GetField("isReadOnly", BindingFlags.NonPublic | BindingFlags.Instance);
+                        FieldInfo f4 = b4.GetType().GetField("isReadOnly", BindingFlags.NonPublic | BindingFlags.Instance) ?? b4.GetType().GetField("<IsReadOnly>k__BackingField", BindingFlags.NonPublic | BindingFlags.Instance);
                         f4.SetValue(b4, mType != "CUSTOM2");
                     }
 
@@ -369,7 +369,7 @@ namespace JALRABEX.WinApp.frmUI
                     ReadOnlyAttribute b5 = o5.Attributes[typeof(ReadOnlyAttribute)] as ReadOnlyAttribute;
                     if (b5 != null)
                     {
-                        FieldInfo f5 = b5.GetType().GetField("isReadOnly", BindingFlags.NonPublic | BindingFlags.Instance);
+                        FieldInfo f5 = b5.GetType().GetField("isReadOnly", BindingFlags.NonPublic | BindingFlags.Instance) ?? b5.GetType().GetField("<IsReadOnly>k__BackingField", BindingFlags.NonPublic | BindingFlags.Instance);
                         f5.SetValue(b5, mType != "CUSTOM2");
                     }
 
@@ -378,7 +378,7 @@ namespace JALRABEX.WinApp.frmUI
                     ReadOnlyAttribute b6 = o6.Attributes[typeof(ReadOnlyAttribute)] as ReadOnlyAttribute;
                     if (b6 != null)
                     {
-                        FieldInfo f6 = b6.GetType().GetField("isReadOnly", BindingFlags.NonPublic | BindingFlags.Instance);
+                        FieldInfo f6 = b6.GetType().GetField("isReadOnly", BindingFlags.NonPublic | BindingFlags.Instance) ?? b6.GetType().GetField("<IsReadOnly>k__BackingField", BindingFlags.NonPublic | BindingFlags.Instance);
                         f6.SetValue(b6, mType != "CUSTOM2");
                     }
 
@@ -387,7 +387,7 @@ namespace JALRABEX.WinApp.frmUI
                     ReadOnlyAttribute b7 = o7.Attributes[typeof(ReadOnlyAttribute)] as ReadOnlyAttribute;
                     if (b7 != null)
                     {
-                        FieldInfo f7 = b7.GetType().GetField("isReadOnly", BindingFlags.NonPublic | BindingFlags.Instance);
+                        FieldInfo f7 = b7.GetType().GetField("isReadOnly", BindingFlags.NonPublic | BindingFlags.Instance) ?? b7.GetType().GetField("<IsReadOnly>k__BackingField", BindingFlags.NonPublic | BindingFlags.Instance);
                         f7.SetValue(b7, mType != "CUSTOM2");
                     }
 
@@ -415,7 +415,7 @@ namespace JALRABEX.WinApp.frmUI
                     ReadOnlyAttribute b2 = o2.Attributes[typeof(ReadOnlyAttribute)] as ReadOnlyAttribute;
                     if (b2 != null)
                     {
-                        FieldInfo f2 = b2.GetType().GetField("isReadOnly", BindingFlags.NonPublic | BindingFlags.Instance);
+                        FieldInfo f2 = b2.GetType().GetField("isReadOnly", BindingFlags.NonPublic | BindingFlags.Instance) ?? b2.GetType().GetField("<IsReadOnly>k__BackingField", BindingFlags.NonPublic | BindingFlags.Instance);
                         f2.SetValue(b2, !value);
                     }
 
@@ -424,7 +424,7 @@ namespace JALRABEX.WinApp.frmUI
                     ReadOnlyAttribute b3 = o3.Attributes[typeof(ReadOnlyAttribute)] as ReadOnlyAttribute;
                     if (b3 != null)
                     {
-                        FieldInfo f3 = b3.GetType().GetField("isReadOnly", BindingFlags.NonPublic | BindingFlags.Instance);
+                        FieldInfo f3 = b3.GetType().GetField("isReadOnly", BindingFlags.NonPublic | BindingFlags.Instance) ?? b3.GetType().GetField("<IsReadOnly>k__BackingField", BindingFlags.NonPublic | BindingFlags.Instance);
                         f3.SetValue(b3, !value);
                     }
                     
