@@ -505,6 +505,83 @@ namespace JALRABEX.Tests.Sales
         }
 
         [Fact]
+        public void EnvelopeForTheInvoiceCustomerPrintsItsAddress()
+        {
+            Start();
+            // The envelope print before any envelope layout exists: OK is refused.
+            string printed = null;
+            Exception failed = null;
+            Func<Form, Form, bool> print = (f, d) =>
+            {
+                if (d is JALRABEX.WinApp.frmEnvelopePrint)
+                {
+                    // Clicked once this tick is over: OK shows a message box or the print window in turn.
+                    d.BeginInvoke(new Action(() =>
+                    {
+                        try { AppSession.Call(d, "btnOK_Click", d, EventArgs.Empty); }
+                        catch (Exception ex) { failed = ex; }
+                        if (!d.IsDisposed) d.Close();
+                    }));
+                }
+                else
+                {
+                    printed = System.Text.Encoding.UTF8.GetString(AppSession.Ctl<ReportViewer>(d, "reportViewer").LocalReport.Render("Excel"));
+                    d.Close();
+                }
+                return true;
+            };
+            List<string> said;
+            using (var f = NewDocument<frmIV>("C001"))
+                said = AppSession.Answer(() => Handler(f, "btnPrintEnv_Click"), d => print(f, d));
+            Assert.Equal(new[] { "No envelope is selected" }, said);
+            Assert.Null(printed);
+            // An envelope layout as the register saves it, and an address of the customer.
+            using (var e = new frmEnvelopeRegNew { MdiParent = CurrentApp.fMain })
+            {
+                e.Show();
+                Handler(e, "btnNew_Click");
+                AppSession.Ctl<TextBox>(e, "txtCode").Text = "DL";
+                Assert.Empty(Save(e));
+            }
+            JALRABEXUtility.executeSqlQuery("INSERT INTO jalrabexBPLocation (iBPLocation_id, sBPCode, sBPLocationCode, sBPLocationName, sBPLocationAddr1, sBPLocationAddr2, sBPLocationAddr3, sBPLocationAttn, isBPLocationDefault, iConcurrency_id) VALUES (1, 'C001', 'HQ', 'Head Office', '1 Alpha Road', 'Singapore 100001', '', 'Mr Tan', 1, 1)");
+            using (var l = new frmLoading("Buffer")) AppSession.Call(l, "loadBuffer");
+            using (var f = NewDocument<frmIV>("C001"))
+                AppSession.Answer(() => Handler(f, "btnPrintEnv_Click"), d => print(f, d));
+            Assert.Null(failed);
+            Assert.Contains("Alpha Customer", printed);
+            Assert.Contains("1 Alpha Road", printed);
+        }
+
+        [Theory]
+        [InlineData(typeof(frmQO), "QO"), InlineData(typeof(frmPI), "PI"), InlineData(typeof(frmDO), "DO")]
+        [InlineData(typeof(frmDN), "DN"), InlineData(typeof(frmCN), "CN"), InlineData(typeof(frmRV), "RV")]
+        public void DocumentWithoutCustomerIsRefused(Type form, string sType)
+        {
+            Start();
+            decimal next = Num("SELECT iNumNext FROM jalrabexDocuNum WHERE sNumType = '" + sType + "'");
+            var f = (Form)typeof(SalesJobsTests).GetMethod("NewDocument", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)
+                .MakeGenericMethod(form).Invoke(null, new object[] { null, new object[0] });
+            Assert.Contains("Business Partner Not Selected", Save(f));
+            // Left open as the user leaves it (disposing the grid of an unsaved document recalculates its totals on disposed controls).
+            f.Hide();
+            Assert.Equal(next, Num("SELECT iNumNext FROM jalrabexDocuNum WHERE sNumType = '" + sType + "'"));
+        }
+
+        [Fact]
+        public void RecurrenceDaysInAdvanceBeyondAMonthAreCutTo30()
+        {
+            Start();
+            using (var r = new frmRecur(DateTime.Today, "IV", "IV.00000001", "Monthly"))
+            {
+                r.Show();
+                var days = AppSession.Ctl<TextBox>(r, "txtAdvance");
+                days.Text = "45";
+                Assert.Equal(new[] { "Invalid value. Value should only be between 0 to 30" }, AnswerMessages(() => AppSession.Call(r, "txtAdvance_Validated", days, EventArgs.Empty)));
+                Assert.Equal("30", days.Text);
+            }
+        }
+
+        [Fact]
         public void DebitNoteDebitsTheCustomer()
         {
             Start();
