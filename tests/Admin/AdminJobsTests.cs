@@ -547,7 +547,7 @@ namespace JALRABEX.Tests.Admin
             }
         }
             // frmBackupAuto (audit on, as Program.cs has it): every 7 days into a folder, saved into the
-        // audit database's setting; on Exit the backup, never made yet, is offered into that folder.
+        // audit database's setting; on Exit the backup, never made yet, is offered and made there.
         [Fact]
         public void AutoBackupSettingIsKeptAndExitOffersTheBackup()
         {
@@ -571,7 +571,8 @@ namespace JALRABEX.Tests.Admin
             answers.Enqueue(DialogResult.Yes);
             AppSession.Call(CurrentApp.fMain, "mExit_Click", null, EventArgs.Empty);
             Assert.Contains(shown, s => s.Contains("Do you wish to do a backup?"));
-            Assert.Contains(shown, s => s.Contains(dir + "\\adm_auto_")); // the file the backup is made into (the stand-in takes no '\\' path yet)
+            Assert.Contains(shown, s => s.Contains("Backup Finish!") && s.Contains(dir + "\\adm_auto_"));
+            foreach (string bak in System.IO.Directory.GetFiles(dir, "adm_auto_*.bak")) System.IO.File.Delete(bak);
             Assert.True(CurrentApp.fMain.IsDisposed);
         }
             // frmSystemReg: Edit, password length 6 and an uppercase letter required, Save: stored as
