@@ -387,5 +387,61 @@ namespace JALRABEX.Tests.Ledger
             string num = Q("SELECT sJENum FROM jalrabexJE WHERE sJESubject = 'Payroll - ledger_pay_jan'").Rows[0][0].ToString();
             Assert.Equal("1000 C 200.00/200.00, 6200 D 200.00/200.00", Lines("JE", num));
         }
+            /// <summary>Runs act and returns the table the print window's ReportViewer was given (the window is closed).</summary>
+        static DataTable Printed(Action act)
+        {
+            DataTable dt = null;
+            var t = new Timer { Interval = 200 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form m in Application.OpenForms.Cast<Form>().Where(x => x.Modal && x is JALRABEXPrint).ToList())
+                {
+                    var rv = AppSession.Ctl<Microsoft.Reporting.WinForms.ReportViewer>(m, "reportViewer");
+                    if (rv.GetTotalPages() > 0) dt = (DataTable)rv.LocalReport.DataSources[0].Value;
+                    m.Close();
+                }
+            };
+            t.Start();
+            try { act(); } finally { t.Stop(); t.Dispose(); }
+            return dt;
+        }
+
+        [Fact]
+        public void BatchEnvelopesPrintTheChosenCustomersAddresses()
+        {
+            Start();
+            System.IO.Directory.CreateDirectory(CurrentAccess.sConfigPath + "/Reports");   // the layouts folder of an installation, where the envelope layout is written
+            JALRABEXUtility.executeSqlQuery("INSERT INTO jalrabexBPLocation (iBPLocation_id, sBPCode, sBPLocationCode, sBPLocationName, sBPLocationAddr1, sBPLocationAddr2, sBPLocationAttn, iConcurrency_id) VALUES (1, 'C001', 'HQ', 'Head Office', '1 Alpha Road', 'Singapore 100001', 'Ann', 1), (2, 'C002', 'HQ', 'Head Office', '2 Beta Street', 'Singapore 200002', 'Ben', 1)");
+            CurrentAccess.buffer.bfBPLocation.Refresh();
+            using (var reg = Open<frmEnvelopeRegNew>())   // the envelope layout, as the register saves it
+            {
+                Click(reg, "btnNew_Click");
+                AppSession.Ctl<TextBox>(reg, "txtCode").Text = "DL";
+                AppSession.Answer(() => Click(reg, "btnSave_Click"));
+            }
+            List<string> said;
+            DataTable dt;
+            using (var f = Open<frmBatchPrintEnv>())
+            {
+                var sel = AppSession.Ctl<frmBatchPrintEnvSelection>(f, "frm");
+                Click(sel, "btnRefresh_Click");
+                var found = AppSession.Ctl<DataGridView>(sel, "grdContact");
+                Assert.Equal(2, found.Rows.Count);
+                found.SelectAll();
+                Click(sel, "btnAdd_Click");
+                var chosen = AppSession.Ctl<DataGridView>(f, "grdContact");
+                chosen.SelectAll();
+                var env = AppSession.Ctl<ComboBox>(f, "cboEnvelope");
+                env.SelectedIndex = -1;                                                   // a slip: no envelope chosen
+                said = AppSession.Answer(() => Click(f, "btnPrint_Click"));
+                JALRABEXCombobox.SetSelectedValue(env, Convert.ToInt32(Q("SELECT iEnvelope_id FROM jalrabexEnvelope WHERE sEnvelopeCode = 'DL'").Rows[0][0]));
+                dt = Printed(() => Click(f, "btnPrint_Click"));
+            }
+            Assert.Equal(new[] { "No envelope is selected" }, said);
+            Assert.Equal(2, dt.Rows.Count);
+            string text = string.Join("|", dt.Rows.Cast<DataRow>().SelectMany(r => r.ItemArray.Select(x => x + "")));
+            Assert.Contains("1 Alpha Road", text);
+            Assert.Contains("2 Beta Street", text);
+        }
     }
 }
