@@ -562,9 +562,14 @@ namespace JALRABEX.Tests.Sales
             var f = (Form)typeof(SalesJobsTests).GetMethod("NewDocument", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)
                 .MakeGenericMethod(form).Invoke(null, new object[] { null, new object[0] });
             Assert.Contains("Business Partner Not Selected", Save(f));
-            // Left open as the user leaves it (disposing the grid of an unsaved document recalculates its totals on disposed controls).
-            f.Hide();
             Assert.Equal(next, Num("SELECT iNumNext FROM jalrabexDocuNum WHERE sNumType = '" + sType + "'"));
+            // Closed without its row handler: under Mono, disposing the grid of an unsaved document removes its rows and
+            // the handler recalculates the totals on controls already disposed.
+            var g = AppSession.Ctl<DataGridView>(f, "grdDetail");
+            var h = form.GetMethod("grdDetail_RowsRemoved", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            if (h != null) g.RowsRemoved -= (DataGridViewRowsRemovedEventHandler)Delegate.CreateDelegate(typeof(DataGridViewRowsRemovedEventHandler), f, h);
+            f.Close();
+            f.Dispose();
         }
 
         [Fact]
