@@ -16,6 +16,8 @@ fi
 # would replace the store with this one certificate).
 trust=~/.config/.mono/new-certs/Trust; mkdir -p "$trust"
 cp "$here/bin/service.crt" "$trust/$(openssl x509 -in "$here/bin/service.crt" -noout -subject_hash).0"
+# a server left by another checkout serves that checkout's certificate, no longer the trusted one: replaced
+for p in $(pgrep -f "server.py $ip " || true); do grep -qF "$here/server.py" /proc/$p/cmdline || { kill $p; sleep 1; }; done
 (exec 3<>"/dev/tcp/$ip/443") 2>/dev/null && exit 0
 nohup python3 "$here/server.py" "$ip" "$here/bin/service.pem" >/tmp/jalrabex-claimsservice.log 2>&1 &
 sleep 1

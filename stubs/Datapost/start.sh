@@ -17,6 +17,8 @@ fi
 # would replace the store with this one certificate)
 trust=~/.config/.mono/new-certs/Trust; mkdir -p "$trust"
 cp "$here/bin/service.crt" "$trust/$(openssl x509 -in "$here/bin/service.crt" -noout -subject_hash).0"
+# a server left by another checkout serves that checkout's certificate, no longer the trusted one: replaced
+for p in $(pgrep -f "Datapost.exe .*--ip $ip " || true); do grep -qF "$here/bin/Release/Datapost.exe" /proc/$p/cmdline || { kill $p; sleep 1; }; done
 (exec 3<>/dev/tcp/$ip/443) 2>/dev/null && exit 0
 mkdir -p /tmp/jalrabex-datapost
 nohup mono "$here/bin/Release/Datapost.exe" /tmp/jalrabex-datapost --cert "$here/bin/service.pfx" --ip $ip 443 >/tmp/jalrabex-datapost.log 2>&1 &
