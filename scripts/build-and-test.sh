@@ -10,8 +10,16 @@ export MONO_IOMAP=all
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
 out=$(mktemp)
 tests_dll=${JALRABEX_BUILD_ROOT:+$JALRABEX_BUILD_ROOT/bin/JALRABEX.Tests/Release/JALRABEX.Tests.dll}
-xvfb-run -a mono "$runner" "${tests_dll:-tests/bin/Release/JALRABEX.Tests.dll}" -parallel none -noappdomain 2>&1 | tee "$out"
+# -verbose names each test as it starts; a run that outlives JALRABEX_TEST_TIMEOUT seconds is ended and
+# counted from those lines, the unfinished test as failed.
+timeout -k 30 "${JALRABEX_TEST_TIMEOUT:-3600}" xvfb-run -a mono "$runner" "${tests_dll:-tests/bin/Release/JALRABEX.Tests.dll}" \
+  -parallel none -noappdomain -verbose 2>&1 | tee "$out"
 rc=${PIPESTATUS[0]}
+if [ "$rc" -eq 124 ] || [ "$rc" -eq 137 ]; then
+  done_=$(grep -c '\[FINISHED\]' "$out"); failed=$(grep -c '\[FAIL\]' "$out")
+  echo "test run timed out in: $(grep '\[STARTING\]' "$out" | tail -1)"
+  echo "$(( done_ - failed )) passed, $(( failed + 1 )) failed"; exit 1
+fi
 sum=$(grep -E '=== TEST EXECUTION SUMMARY ===' -A 20 "$out" | grep -E 'Total: ' | tail -1)
 total=$(echo "$sum" | sed -nE 's/.*Total: ([0-9]+).*/\1/p')
 failed=$(echo "$sum" | sed -nE 's/.*Failed: ([0-9]+).*/\1/p')
