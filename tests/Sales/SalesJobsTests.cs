@@ -568,7 +568,7 @@ namespace JALRABEX.Tests.Sales
             var g = AppSession.Ctl<DataGridView>(f, "grdDetail");
             var h = form.GetMethod("grdDetail_RowsRemoved", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
             if (h != null) g.RowsRemoved -= (DataGridViewRowsRemovedEventHandler)Delegate.CreateDelegate(typeof(DataGridViewRowsRemovedEventHandler), f, h);
-            f.Close();
+            Assert.Equal(new[] { "Data has not been saved. Do you wish to save it?" }, AppSession.Answer(f.Close, null, DialogResult.No));
             f.Dispose();
         }
 

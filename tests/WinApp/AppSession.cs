@@ -131,6 +131,7 @@ namespace JALRABEX.Tests.WinApp
         {
             string cs = LoadDatabase(db);
             Connect(cs);
+            GuardModals();
             // A message box on the way is a failure, answered so that it fails instead of waiting.
             List<string> said = Answer(() =>
             {
@@ -167,13 +168,42 @@ namespace JALRABEX.Tests.WinApp
             return f;
         }
 
+        static System.Threading.Timer guard;
+
+        /// <summary>
+        /// A modal window that no test answers would wait for ever (and the whole run with it): one left open for two
+        /// minutes is closed (on its own thread) and named on the console, so that its test fails instead.
+        /// </summary>
+        static void GuardModals()
+        {
+            if (guard != null) return;
+            var since = new Dictionary<Form, DateTime>();
+            guard = new System.Threading.Timer(_ =>
+            {
+                try
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.Modal && x.Visible).ToList())
+                    {
+                        if (!since.ContainsKey(f)) since[f] = DateTime.Now;
+                        else if (DateTime.Now - since[f] > TimeSpan.FromMinutes(2))
+                        {
+                            Console.WriteLine("left open for two minutes, closed: " + f.GetType().Name);
+                            since.Remove(f);
+                            f.BeginInvoke((Action)f.Close);
+                        }
+                    }
+                }
+                catch (InvalidOperationException) { }   // the list changed meanwhile: looked at again next time
+            }, null, 5000, 5000);
+        }
+
         /// <summary>
         /// Runs <paramref name="act"/> while a timer answers what it shows modally, as a user would: a message box
-        /// with Yes/OK (its text is returned), another modal form once through <paramref name="onModal"/> when that
+        /// with <paramref name="reply"/>, Yes (OK) unless told (its text is returned), another modal form once through <paramref name="onModal"/> when that
         /// returns true, else it is closed (again each tick while it stays open, e.g. busy in its Load);
         /// frmLoading closes itself.
         /// </summary>
-        public static List<string> Answer(Action act, Func<Form, bool> onModal = null)
+        public static List<string> Answer(Action act, Func<Form, bool> onModal = null, DialogResult reply = DialogResult.Yes)
         {
             var seen = new List<string>();
             var done = new HashSet<Form>();
@@ -183,7 +213,7 @@ namespace JALRABEX.Tests.WinApp
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.Modal && x.Visible && !done.Contains(x) && !(x is frmLoading)).ToList())
                 {
                     FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                    if (text != null) { done.Add(f); seen.Add(Convert.ToString(text.GetValue(f))); f.DialogResult = DialogResult.Yes; f.Close(); }
+                    if (text != null) { done.Add(f); seen.Add(Convert.ToString(text.GetValue(f))); f.DialogResult = reply; f.Close(); }
                     else if (onModal != null && onModal(f)) done.Add(f);
                     else f.Close();
                 }
