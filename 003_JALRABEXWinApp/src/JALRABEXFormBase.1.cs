@@ -305,7 +305,8 @@ namespace JALRABEX.WinApp
         }
 
         /// <summary>
-        /// Fills the list from the first table; a width of 0 hides the column.
+        /// Fills the list from the first table; Id is hidden, a width of 0 takes the rest of the
+        /// grid (as the fixed layouts' last column does).
         /// </summary>
         protected void FillGrdList(DataSet ds, List<int> lstWidth)
         {
@@ -314,10 +315,12 @@ namespace JALRABEX.WinApp
             for (int i = 0; i < dt.Columns.Count; i++)
             {
                 grdList.Columns.Add(dt.Columns[i].ColumnName, dt.Columns[i].ColumnName);
-                if (i < lstWidth.Count)
+                if (dt.Columns[i].ColumnName == "Id")
+                    grdList.Columns[i].Visible = false;
+                else if (i < lstWidth.Count)
                 {
                     if (lstWidth[i] == 0)
-                        grdList.Columns[i].Visible = false;
+                        grdList.Columns[i].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
                     else
                         grdList.Columns[i].Width = lstWidth[i];
                 }

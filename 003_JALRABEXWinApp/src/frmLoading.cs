@@ -241,6 +241,8 @@ namespace JALRABEX.WinApp
             bf.bfWarehouse = new JALRABEXBufferItem("jalrabexLocation", "SELECT * FROM jalrabexWarehouse ORDER BY sWarehouseCode", new string[] { "sWarehouseCode" });
             bf.bfLocation = new JALRABEXBufferItem("jalrabexLocation", "SELECT * FROM jalrabexLocation ORDER BY sWarehouseCode, sLocationCode");
             bf.bfCompany.Refresh();
+            // The company's pictures as the files that layouts and the picture register use.
+            JALRABEXUtility.loadCompanyImageFromSqlToFolder();
         }
 
         #endregion

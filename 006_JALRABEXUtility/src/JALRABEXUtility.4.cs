@@ -263,12 +263,11 @@ namespace JALRABEX.Utility
                 pic = (byte[])row["imgPicture"];
                 ms = new MemoryStream(pic);
 
-                // Zero-length blobs are skipped, because Image.FromStream cannot read an empty
-                // stream.
+                // Zero-length blobs are skipped: they hold no picture. The bytes are written as
+                // they are (GDI+ under Mono takes no '\' paths).
                 if (ms.Length > 0)
                 {
-                    Image img = Image.FromStream(ms);
-                    img.Save(sPathJpg);
+                    File.WriteAllBytes(sPathJpg, pic);
                 }
             }
         }

@@ -345,7 +345,7 @@ namespace JALRABEX.WinApp.frmUI
             }
 
             string sPictureFile = CurrentAccess.sConfigPath + @"\CompanyImage\" + this.BOreg.sPictureCode + ".jpg";
-            this.picImage.Image.Save(sPictureFile);
+            File.WriteAllBytes(sPictureFile, pic);
 
             // The picture box image is disposed here and must not be drawn or saved after this
             // call.

@@ -90,8 +90,8 @@ namespace JALRABEX.WinApp.frmUI
             }
 
             System.Collections.Generic.List<int> colWidth = new System.Collections.Generic.List<int>();
-            // These widths follow the column order passed to createDataSet. A width of 0 hides Id
-            // and Status, so only System and Type show.
+            // These widths follow the column order passed to createDataSet. Id is hidden and
+            // Status, with a width of 0, takes the rest of the grid.
             colWidth.Add(0);
             colWidth.Add(100);
             colWidth.Add(50);

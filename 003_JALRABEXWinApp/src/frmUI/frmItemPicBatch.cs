@@ -146,7 +146,7 @@ namespace JALRABEX.WinApp.frmUI
         }
         private void InsertPicture(string sItem, string sLocation)
         {
-            Image image = Image.FromFile(sLocation);
+            Image image = Image.FromStream(new MemoryStream(File.ReadAllBytes(sLocation)));
             SqlCommand sqlQueryRecord = new SqlCommand("INSERT INTO jalrabexItemPic (sItemCode, imgPicture) VALUES(@Code, @Pic)", CurrentAccess.cnPublic);
             MemoryStream ms = new MemoryStream();
             // Saving in RawFormat stores the bytes in the image's own format instead of converting
@@ -167,7 +167,7 @@ namespace JALRABEX.WinApp.frmUI
         }
         private void UpdatePicture(string sItem, string sLocation)
         {
-            Image image = Image.FromFile(sLocation);
+            Image image = Image.FromStream(new MemoryStream(File.ReadAllBytes(sLocation)));
             SqlCommand sqlQueryRecord = new SqlCommand("UPDATE jalrabexItemPic SET imgPicture = @Pic " +
                 "WHERE sItemCode = @Code", CurrentAccess.cnPublic);
             MemoryStream ms = new MemoryStream();

@@ -41,11 +41,11 @@ namespace JALRABEX.WinApp.frmUI {
                                          sSQL += Environment.NewLine + "ORDER BY jalrabexItem.sItemCode";
             dtItem = JALRABEXUtility.getDataTable(sSQL);
             // Only the designer columns are shown, and they are bound to the query aliases by
-            // name.
+            // name (named before the source is set: Mono binds the columns only then).
             grdStock.AutoGenerateColumns = false;
-            grdStock.DataSource = dtItem;
             grdStock.Columns["StockItem"].DataPropertyName = "Item";
             grdStock.Columns["StockDescription"].DataPropertyName = "Description";
+            grdStock.DataSource = dtItem;
         }
         private static string EscapeSql(string value) {
             return value == null ? value : value.Replace("'", "''");
