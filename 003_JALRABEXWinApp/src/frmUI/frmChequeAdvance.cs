@@ -38,11 +38,11 @@ namespace JALRABEX.WinApp.frmUI
                 xmlAlign.LoadXml("<Alignment></Alignment>");
             }
             dtAlign.Columns.Add("Element");
-            foreach (XmlNode node in xmlAlign.DocumentElement.ChildNodes)
+            foreach (XmlNode node in xmlAlign.DocumentElement.GetElementsByTagName("*"))
                 if (node.Attributes != null)
                     foreach (XmlAttribute xa in node.Attributes)
                         if (!dtAlign.Columns.Contains(xa.Name)) dtAlign.Columns.Add(xa.Name);
-            foreach (XmlNode node in xmlAlign.DocumentElement.ChildNodes)
+            foreach (XmlNode node in xmlAlign.DocumentElement.GetElementsByTagName("*"))
             {
                 if (node.Attributes == null) continue;
                 DataRow dr = dtAlign.Rows.Add();
@@ -57,7 +57,7 @@ namespace JALRABEX.WinApp.frmUI
         {
             grdAlign.EndEdit();
             int i = 0;
-            foreach (XmlNode node in xmlAlign.DocumentElement.ChildNodes)
+            foreach (XmlNode node in xmlAlign.DocumentElement.GetElementsByTagName("*"))
             {
                 if (node.Attributes == null) continue;
                 DataRow dr = dtAlign.Rows[i++];

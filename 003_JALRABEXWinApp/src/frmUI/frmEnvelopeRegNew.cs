@@ -178,6 +178,7 @@ namespace JALRABEX.WinApp.frmUI
                 // document order, so only a root-level match is taken as the envelope size.
                 if (node.ParentNode.Name == "Properties")
                 {
+                    envelopesize.PaperSize.sizevalue = node.Attributes["Name"].Value;
                     if (node.Attributes["Name"].Value == "Custom")
                     {
                         envelopesize.Width = JALRABEXConvert.ToInt32(node.Attributes["Width"].Value);
