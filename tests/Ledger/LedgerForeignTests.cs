@@ -443,5 +443,116 @@ namespace JALRABEX.Tests.Ledger
             Assert.Contains("1 Alpha Road", text);
             Assert.Contains("2 Beta Street", text);
         }
+
+        /// <summary>The menu entry (Menu.xml) clicked in frmMenu: the form it opens.</summary>
+        static Form Menu(string sCode)
+        {
+            DataRow row = CurrentApp.dsMenu.Tables["SubMenu"].Rows.Cast<DataRow>().First(r => r["Code"] + "" == sCode);
+            AppSession.Call(CurrentApp.fMenu, "ToolStripLabel_Click", new ToolStripLabel { Name = sCode, Tag = new List<string> { sCode.Substring(0, 2), row["Form"] + "" } }, EventArgs.Empty);
+            Application.DoEvents();
+            return CurrentApp.fMain.MdiChildren.Last(m => m.Name == row["Form"] + "");
+        }
+
+        /// <summary>Picks the rows of the selection window whose sCol is one of docs, and Add.</summary>
+        static void Choose(Form sel, string sGrid, string sCol, string[] docs)
+        {
+            var g = AppSession.Ctl<DataGridView>(sel, sGrid);
+            foreach (DataGridViewRow r in g.Rows) r.Selected = docs.Contains(r.Cells[sCol].Value + "");
+            Click(sel, "btnAdd_Click");
+        }
+
+        [Fact]
+        public void BatchDocumentsExportTheChosenInvoicesOnTheStandardLayout()
+        {
+            Start();
+            string[] ivs = { Document<frmIV>("C001", "WIDGET", 1m, 10m, "jalrabexIV", "sIVNum"), Document<frmIV>("C002", "WIDGET", 3m, 10m, "jalrabexIV", "sIVNum") };
+            // The second printed on letterhead, as Document Properties saves it to the invoice (Update ticked).
+            JALRABEXUtility.executeSqlQuery("UPDATE jalrabexIV SET sIVDocuProperties = '<Properties><Layout>STD</Layout><Letterhead>True</Letterhead></Properties>' WHERE sIVNum = '" + ivs[1] + "'");
+            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "ledger_batch");
+            if (System.IO.Directory.Exists(dir)) System.IO.Directory.Delete(dir, true);
+            System.IO.Directory.CreateDirectory(dir);
+            var opened = new List<string>();
+            List<string> said;
+            using (var f = Menu("AJBPD"))
+            {
+                said = AppSession.Answer(() => Click(f, "btnPrint_Click"), m => { opened.Add(m.Text); return false; });   // a slip: nothing listed yet
+                Assert.Empty(opened);
+                var sel = AppSession.Ctl<Form>(f, "frm");
+                Click(sel, "btnRefresh_Click");
+                Choose(sel, "grdDocu", "cDocument", ivs);
+                var chosen = AppSession.Ctl<DataGridView>(f, "grdDocument");
+                Assert.Equal(ivs, chosen.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["cDocument"].Value + ""));
+                chosen.SelectAll();
+                AppSession.Answer(() => Click(f, "btnPrint_Click"), m => { opened.Add(m.Text); return false; });   // the printer dialog, cancelled
+                said.AddRange(AppSession.Answer(() => Click(f, "btnExport_Click"), m =>
+                {
+                    ((FolderBrowserDialog)AppSession.Ctl<CommonDialog>(m, "owner")).SelectedPath = dir;
+                    m.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
+                    return true;
+                }));
+                f.Close();                                                                  // its selection window with it
+            }
+            Assert.Equal(new[] { "Print" }, opened);
+            Assert.Equal(new[] { "Export Completed" }, said);
+            for (int i = 0; i < 2; i++)
+            {
+                string pdf = System.IO.File.ReadAllText(System.IO.Path.Combine(dir, ivs[i] + ".pdf"), System.Text.Encoding.GetEncoding(1252));
+                Assert.Contains("|sDocuNum=" + ivs[i] + "|", pdf);
+                Assert.Contains("(IVSTD)", pdf);
+                Assert.Contains("(Hidden = " + (i == 0 ? "110" : "010") + ")", pdf);   // as the invoice's own print: letterhead hidden / printed, item images hidden
+                Assert.Contains("|AmtTotal=" + (i == 0 ? "10.00" : "30.00") + "|", pdf);
+                Assert.Contains("WIDGET", pdf);
+            }
+        }
+
+        /// <summary>A miscellaneous payment voucher by cheque (mode CHQ) to payee for nAmt of salaries; its number.</summary>
+        static string ChequeVoucher(string sPayee, decimal nAmt)
+        {
+            using (var f = Open<frmPV>())
+            {
+                Click(f, "btnNew_Click");
+                AppSession.Ctl<RadioButton>(f, "radMisc").Checked = true;
+                Click(f, "radMisc_Click");
+                JALRABEXCombobox.SetSelectedValue(AppSession.Ctl<ComboBox>(f, "cboMode"), "CHQ");
+                AppSession.Ctl<TextBox>(f, "txtBP").Text = sPayee;
+                AppSession.Ctl<TextBox>(f, "txtChqName").Text = sPayee;
+                Type(f, "grdDetail2", 0, "DetailAccount", "6200");
+                Type(f, "grdDetail2", 0, "DetailTAmt", nAmt);
+                Assert.Empty(AppSession.Answer(() => Click(f, "btnSave_Click")));
+            }
+            return Q("SELECT sRPNum FROM jalrabexRP ORDER BY iRP_id DESC").Rows[0][0].ToString();
+        }
+
+        [Fact]
+        public void BatchChequesPrintTheChosenVouchersOnThePlainLayout()
+        {
+            Start();
+            if (Q("SELECT * FROM jalrabexMode WHERE sModeCode = 'CHQ'").Rows.Count == 0)   // a cheque mode on the SGD bank, as the mode register saves it
+                JALRABEXUtility.executeSqlQuery("INSERT INTO jalrabexMode (iMode_id, sModeCode, sCompanyCode, sModeType, sModeDescription, sChartBank, isModeCheque, iConcurrency_id) VALUES (2, 'CHQ', '" + AppSession.CompanyCode + "', 'P', 'Cheque', '1000', 1, 1)");
+            CurrentAccess.buffer.bfMode.Refresh();
+            string[] pvs = { ChequeVoucher("Payee A", 30m), ChequeVoucher("Payee B", 45.5m) };
+            var opened = new List<string>();
+            DataTable dt = null;
+            using (var f = Menu("AJBPC"))
+            {
+                JALRABEXCombobox.SetSelectedValue(AppSession.Ctl<ComboBox>(f, "cboMode"), "CHQ");
+                Assert.Equal("PLAIN", JALRABEXCombobox.GetSelectedValueString(AppSession.Ctl<ComboBox>(f, "cboCheque")));
+                AppSession.Answer(() => Click(f, "btnPrint_Click"), m => { opened.Add(m.Text); return false; });   // a slip: no cheque listed yet
+                Choose(AppSession.Ctl<Form>(f, "frm"), "grdCheque", "DtlVoucher", pvs);
+                var chosen = AppSession.Ctl<DataGridView>(f, "grdCheque");
+                Assert.Equal(2, chosen.Rows.Count);
+                chosen.SelectAll();
+                Assert.Empty(AppSession.Answer(() => Click(f, "btnPrint_Click"), m =>
+                {
+                    var rv = AppSession.Ctl<Microsoft.Reporting.WinForms.ReportViewer>(m, "reportViewer");
+                    dt = (DataTable)rv.LocalReport.DataSources["dtCheque"].Value;
+                    m.Close();
+                    return true;
+                }));
+                f.Close();
+            }
+            Assert.Empty(opened);
+            Assert.Equal(new[] { "Payee A 30.00", "Payee B 45.50" }, dt.Rows.Cast<DataRow>().Select(r => r["Payee1"] + " " + r["Amount"]).OrderBy(x => x));
+        }
     }
 }

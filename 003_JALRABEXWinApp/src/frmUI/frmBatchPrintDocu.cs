@@ -572,10 +572,10 @@ namespace JALRABEX.WinApp.frmUI
                 {
                 }
             }
-            // The empty-line flag is passed negated. Every output of LoadReportDocument must be
+            // The flags go in as the document forms pass them (letterhead, item negated, local GST). Every output of LoadReportDocument must be
             // filled in before this call, and the result goes into the parameters field that the
             // button loop reads.
-            parameters = JALRABEXReportLayout.GetDocumentParameter(lstParameter, ccode, bReportPageNumberOnFirstPage, !bReportEmptyLine, bReportFlexibleColumn);
+            parameters = JALRABEXReportLayout.GetDocumentParameter(lstParameter, ccode, bReportEmptyLine, !bReportFlexibleColumn, bReportPageNumberOnFirstPage);
             return dsData;
         }
         
@@ -633,7 +633,7 @@ namespace JALRABEX.WinApp.frmUI
                 {
                 }
             }
-            parameters = JALRABEXReportLayout.GetDocumentParameter(lstParameter, ccode, bReportPageNumberOnFirstPage, !bReportEmptyLine, bReportFlexibleColumn);
+            parameters = JALRABEXReportLayout.GetDocumentParameter(lstParameter, ccode, bReportEmptyLine, !bReportFlexibleColumn, bReportPageNumberOnFirstPage);
             return dsData;
         }
         
@@ -671,7 +671,7 @@ namespace JALRABEX.WinApp.frmUI
             // No column swap happens here, so bReportTabAfterTotalAmount is read but has no effect
             // for these types.
             JALRABEXReportLayout.filterDatasetRemarkStatus(dsData);
-            parameters = JALRABEXReportLayout.GetDocumentParameter(lstParameter, ccode, bReportPageNumberOnFirstPage, !bReportEmptyLine, bReportFlexibleColumn);
+            parameters = JALRABEXReportLayout.GetDocumentParameter(lstParameter, ccode, bReportEmptyLine, !bReportFlexibleColumn, bReportPageNumberOnFirstPage);
             return dsData;
         }
         
@@ -727,7 +727,7 @@ namespace JALRABEX.WinApp.frmUI
             }
 
             JALRABEXReportLayout.filterDatasetRemarkStatus(dsData);
-            parameters = JALRABEXReportLayout.GetDocumentParameter(lstParameter, ccode, bReportPageNumberOnFirstPage, !bReportEmptyLine, bReportFlexibleColumn);
+            parameters = JALRABEXReportLayout.GetDocumentParameter(lstParameter, ccode, bReportEmptyLine, !bReportFlexibleColumn, bReportPageNumberOnFirstPage);
             return dsData;
         }
         
