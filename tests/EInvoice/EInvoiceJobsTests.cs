@@ -41,9 +41,12 @@ namespace JALRABEX.Tests.EInvoice
                     "INSERT INTO jalrabexBPCustomerGrp (iBPCustomerGrp_id, sBPCustomerGrpName, sIVdebit, sIVcredit, sDNdebit, sDNcredit, sCNdebit, sCNcredit, isLastSellingPrice, iConcurrency_id) VALUES (1, 'LOCAL', '1100', '4000', '1100', '4000', '4000', '1100', 0, 1)",
                     "INSERT INTO jalrabexBP (iBP_id, sBPCode, sBPName, iConcurrency_id) VALUES (1, 'C001', 'Alpha Customer', 1)",
                     "INSERT INTO jalrabexBP (iBP_id, sBPCode, sBPName, iConcurrency_id) VALUES (2, 'C002', 'Beta Customer', 1)",
+                    "INSERT INTO jalrabexBP (iBP_id, sBPCode, sBPName, iConcurrency_id) VALUES (3, 'C003', 'Gamma Customer', 1)",
                     // C001 is on Peppol (its id in the partner info), C002 is not
                     "INSERT INTO jalrabexBPInfo (iBPInfo_id, sCompanyCode, sBPCode, sBPInfoCXml, sBPInfoOthers, iConcurrency_id) VALUES (1, '" + c + "', 'C001', '<Info><Group>LOCAL</Group><Currency>SGD</Currency><CreditLimit>0</CreditLimit><DefaultLocation>MAIN</DefaultLocation></Info>', '" + Buyer + "', 1)",
                     "INSERT INTO jalrabexBPInfo (iBPInfo_id, sCompanyCode, sBPCode, sBPInfoCXml, iConcurrency_id) VALUES (2, '" + c + "', 'C002', '<Info><Group>LOCAL</Group><Currency>SGD</Currency><CreditLimit>0</CreditLimit><DefaultLocation>MAIN</DefaultLocation></Info>', 1)",
+                    // C003 has no address
+                    "INSERT INTO jalrabexBPInfo (iBPInfo_id, sCompanyCode, sBPCode, sBPInfoCXml, sBPInfoOthers, iConcurrency_id) VALUES (3, '" + c + "', 'C003', '<Info><Group>LOCAL</Group><Currency>SGD</Currency><CreditLimit>0</CreditLimit></Info>', '0195:SGEINV0000C003', 1)",
                     "INSERT INTO jalrabexBPLocation (iBPLocation_id, sBPCode, sBPLocationCode, sBPLocationName, sBPLocationAddr1, isBPLocationDefault, iConcurrency_id) VALUES (1, 'C001', 'MAIN', 'Main', '1 Alpha Road', 1, 1)",
                     "INSERT INTO jalrabexBPLocation (iBPLocation_id, sBPCode, sBPLocationCode, sBPLocationName, sBPLocationAddr1, isBPLocationDefault, iConcurrency_id) VALUES (2, 'C002', 'MAIN', 'Main', '2 Beta Road', 1, 1)",
                     // a running number for Peppol orders (Setup > Running No.; the new company has none for EO)
@@ -141,6 +144,25 @@ namespace JALRABEX.Tests.EInvoice
             Assert.Equal(used + 1, JALRABEXConvert.ToDecimal(Q("SELECT SUM(iUsageValue) FROM jalrabexPeppolUsage").Rows[0][0]));
         }
 
+        /// <summary>Tools > PEPPOL Credit: the prepaid credit record, which each newly sent document uses up (none is bought here).</summary>
+        [Fact]
+        public void PeppolCreditWindowShowsTheCreditThatSendingUses()
+        {
+            Start();
+            Func<string> shown = () =>
+            {
+                AppSession.Call(CurrentApp.fMain, "mPeppolCredit_Click", null, EventArgs.Empty);
+                var f = CurrentApp.fMain.MdiChildren.OfType<frmPeppolCredit>().Last();
+                string t = AppSession.Ctl<TextBox>(f, "txtCredit").Text + "|" + AppSession.Ctl<TextBox>(f, "txtStatus").Text;
+                f.Close();
+                return t;
+            };
+            int before = int.Parse(shown().Split('|')[0], System.Globalization.NumberStyles.AllowLeadingSign | System.Globalization.NumberStyles.AllowThousands);
+            string num;
+            SendInvoice("C001", out num);
+            Assert.Equal((before - 1).ToString("#,##0") + "|No credit", shown());
+        }
+
         [Fact]
         public void InvoiceToACustomerWithoutPeppolIdIsRefused()
         {
@@ -225,20 +247,25 @@ namespace JALRABEX.Tests.EInvoice
             }
         }
 
-        [Fact]
-        public void GstInvoiceNowIsActivatedForTheCompanysPeppolId()
+        /// <summary>Tools > GST InvoiceNow Registration: the signer typed in, Activate (Deactivate once it is active).</summary>
+        static List<string> InvoiceNowButton()
         {
-            Start();
             AppSession.Call(CurrentApp.fMain, "mGSTInvoiceNowReg_Click", null, EventArgs.Empty);
-            List<string> msgs;
             using (var f = CurrentApp.fMain.MdiChildren.OfType<frmGstInvoiceNow>().Last())
             {
                 Assert.Equal(Own, AppSession.Ctl<TextBox>(f, "txtPeppol").Text);
                 AppSession.Ctl<TextBox>(f, "txtEmail").Text = "finance@demo.example";
                 AppSession.Ctl<TextBox>(f, "txtCName").Text = "Dee Mo";
                 AppSession.Ctl<TextBox>(f, "txtCNumber").Text = "60000000";
-                msgs = AppSession.Answer(() => AppSession.Call(f, "btnActivate_Click", f, EventArgs.Empty));
+                return AppSession.Answer(() => AppSession.Call(f, "btnActivate_Click", f, EventArgs.Empty));
             }
+        }
+
+        [Fact]
+        public void GstInvoiceNowIsActivatedForTheCompanysPeppolId()
+        {
+            Start();
+            List<string> msgs = InvoiceNowButton();
             Assert.Contains(msgs, m => m.Contains("\"state\":\"ACTIVATED\""));
             DataRow st = Q("SELECT sC5State, sC5StatusInfo FROM jalrabexC5Status WHERE isC5Status_id = 1").Rows[0];
             Assert.Equal("Activate", st["sC5State"]);
@@ -247,11 +274,43 @@ namespace JALRABEX.Tests.EInvoice
             Assert.True(CurrentAccess.isC5Ready);
         }
 
+        /// <summary>
+        /// Invoices saved once InvoiceNow is active are listed NEW in Tools > GST InvoiceNow Report (Refresh) and sent by
+        /// Batch Send; one whose customer has no address is marked FAILED with the reason instead.
+        /// </summary>
         [Fact]
-        public void OrderInTheInboxIsReceivedIntoPeppolOrders()
+        public void GstInvoiceNowReportBatchSendsNewInvoices()
         {
             Start();
-            string no = "PO-" + DateTime.Now.Ticks;
+            InvoiceNowButton();
+            new JALRABEXPeppolSetting().Load();   // as the program reads the activation on its next start
+            string a, b;
+            using (Saved<frmIV>("C001", 1m)) a = Q("SELECT sIVNum FROM jalrabexIV ORDER BY iIV_id DESC").Rows[0][0].ToString();
+            using (Saved<frmIV>("C003", 2m)) b = Q("SELECT sIVNum FROM jalrabexIV ORDER BY iIV_id DESC").Rows[0][0].ToString();
+            AppSession.Call(CurrentApp.fMain, "mGSTInvoiceNowReport_Click", null, EventArgs.Empty);
+            using (var f = CurrentApp.fMain.MdiChildren.OfType<frmC5Report>().Last())
+            {
+                var g = AppSession.Ctl<DataGridView>(f, "grdInvoice");
+                Func<string, string> status = n => g.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["cDocument"].Value + "" == n).Cells["cStatus"].Value + "";
+                AppSession.Call(f, "btnRefresh_Click", f, EventArgs.Empty);
+                Assert.Equal("NEW|NEW", status(a) + "|" + status(b));
+                Assert.Empty(AppSession.Answer(() => AppSession.Call(f, "btnBatch_Click", f, EventArgs.Empty)));
+                Assert.Equal("FAILED", status(b));
+            }
+            // the InvoiceNow copy names the buyer by UEN (C5UID...), B2C for a customer without one
+            Assert.Equal(Own + ">0195:B2C", Endpoint(Held("invoices", a), "AccountingSupplierParty") + ">" + Endpoint(Held("invoices", a), "AccountingCustomerParty"));
+            Assert.Equal("Unable to create file. Business Partner Address cannot be blank.", Q("SELECT sC5ReconInfo FROM jalrabexC5Recon WHERE sC5ReconDocuNum = '" + b + "'").Rows[0][0]);
+            InvoiceNowButton();   // Deactivate: off again, as the other tests begin
+            new JALRABEXPeppolSetting().Load();
+            Assert.False(CurrentAccess.isC5Ready);
+        }
+
+        /// <summary>
+        /// A buyer's order put in the access point's inbox, then Sales > Peppol Order (as the side menu opens it), Import
+        /// Peppol: the received orders listed (Refresh), the order's Download link. The form stays open.
+        /// </summary>
+        static frmEO ReceiveOrder(string no, out List<string> msgs)
+        {
             Directory.CreateDirectory(Path.Combine(Store, "inbox", "orders"));
             File.WriteAllText(Path.Combine(Store, "inbox", "orders", no + ".xml"),
                 "<Order xmlns=\"urn:oasis:names:specification:ubl:schema:xsd:Order-2\" xmlns:cac=\"urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2\" xmlns:cbc=\"urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2\">"
@@ -261,30 +320,63 @@ namespace JALRABEX.Tests.EInvoice
                 + "<cac:SellerSupplierParty><cac:Party><cbc:EndpointID schemeID=\"0195\">SGEINV0000DEMO</cbc:EndpointID></cac:Party></cac:SellerSupplierParty>"
                 + "<cac:AnticipatedMonetaryTotal><cbc:PayableAmount currencyID=\"SGD\">100.00</cbc:PayableAmount></cac:AnticipatedMonetaryTotal>"
                 + "<cac:OrderLine><cac:LineItem><cbc:ID>1</cbc:ID><cbc:Quantity unitCode=\"HUR\">2</cbc:Quantity><cac:Price><cbc:PriceAmount currencyID=\"SGD\">50.00</cbc:PriceAmount></cac:Price><cac:Item><cbc:Name>Support hour</cbc:Name></cac:Item></cac:LineItem></cac:OrderLine></Order>");
-            List<string> msgs;
-            // Sales > Peppol Order, as the side menu opens it
             DataRow entry = CurrentApp.dsMenu.Tables["SubMenu"].Rows.Cast<DataRow>().First(r => r["Code"] + "" == "AREO");
             Assert.Empty(AppSession.Answer(() => AppSession.Call(CurrentApp.fMenu, "ToolStripLabel_Click", new ToolStripLabel { Name = "AREO", Tag = new List<string> { "AR", entry["Form"] + "" } }, EventArgs.Empty)));
-            using (var f = CurrentApp.fMain.MdiChildren.OfType<frmEO>().Single())
+            var f = CurrentApp.fMain.MdiChildren.OfType<frmEO>().Last();
+            msgs = AppSession.Answer(() => AppSession.Call(f, "lblImportPEPPOL_Click", f, EventArgs.Empty), m =>
             {
-                // Import Peppol: the received orders listed (Refresh), the order's Download link
-                msgs = AppSession.Answer(() => AppSession.Call(f, "lblImportPEPPOL_Click", f, EventArgs.Empty), m =>
-                {
-                    AppSession.Call(m, "btnRefresh_Click", m, EventArgs.Empty);
-                    var g = AppSession.Ctl<DataGridView>(m, "grdInvoice");
-                    DataGridViewRow row = g.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["cDocument"].Value + "" == no);
-                    Assert.Equal("Alpha Customer", row.Cells["cName"].Value);
-                    AppSession.Call(m, "grdInvoice_CellClick", g, new DataGridViewCellEventArgs(g.Columns["cDownload"].Index, row.Index));
-                    return true;
-                });
-            }
+                AppSession.Call(m, "btnRefresh_Click", m, EventArgs.Empty);
+                var g = AppSession.Ctl<DataGridView>(m, "grdInvoice");
+
+                DataGridViewRow row = g.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["cDocument"].Value + "" == no);
+                Assert.Equal("Alpha Customer", row.Cells["cName"].Value);
+                AppSession.Call(m, "grdInvoice_CellClick", g, new DataGridViewCellEventArgs(g.Columns["cDownload"].Index, row.Index));
+                return true;
+            });
+            return f;
+        }
+
+        /// <summary>The order responses the stand-in holds for order <paramref name="no"/>, their response codes.</summary>
+        static IEnumerable<string> Responses(string no)
+        {
+            return Directory.GetFiles(Path.Combine(Store, "sent", "order-responses"), "*.xml").Select(XDocument.Load)
+                .Where(x => x.Descendants().Any(e => e.Name.LocalName == "OrderReference" && e.Elements().First().Value == no))
+                .Select(x => x.Descendants().First(e => e.Name.LocalName == "OrderResponseCode").Value);
+        }
+
+        /// <summary>
+        /// An order received from the inbox (acknowledged with AB), then answered with Update Response: Select without
+        /// a code is refused, then Accepted (AP) goes back through the access point.
+        /// </summary>
+        [Fact]
+        public void OrderInTheInboxIsReceivedAndAccepted()
+        {
+            Start();
+            string no = "PO-" + DateTime.Now.Ticks;
+            List<string> msgs;
+            var f = ReceiveOrder(no, out msgs);
             Assert.Equal(new[] { "Import Complete" }, msgs);
             DataRow eo = Q("SELECT sEORef, sPeppolData FROM jalrabexEO WHERE sEONum = '" + no + "'").Rows[0];
             Assert.Equal("SO-1", eo["sEORef"]);
             Assert.Contains("<cbc:ID>" + no + "</cbc:ID>", eo["sPeppolData"] + "");
-            // the acknowledgement (order response AB) went back through the access point
-            Assert.Contains(Directory.GetFiles(Path.Combine(Store, "sent", "order-responses"), "*.xml").Select(XDocument.Load),
-                x => x.Descendants().Any(e => e.Name.LocalName == "OrderReference" && e.Elements().First().Value == no));
+            Assert.Equal(new[] { "AB" }, Responses(no));
+            msgs = AppSession.Answer(() => AppSession.Call(f, "btnUpdateResponse_Click", f, EventArgs.Empty), m =>
+            {
+                // clicked in the dialog's own loop, so that its message box is answered as well
+                m.BeginInvoke((Action)(() =>
+                {
+                    // the hidden action list of invoice responses fails when Mono validates it on closing: left out
+                    AppSession.Ctl<ComboBox>(m, "ccComboBox2").SelectedIndexChanged -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), m, "ccComboBox2_SelectedIndexChanged");
+                    AppSession.Call(m, "btnSelect_Click", m, EventArgs.Empty);
+                    var code = AppSession.Ctl<ComboBox>(m, "ccComboBox1");
+                    code.SelectedIndex = code.Items.Cast<JALRABEXListItemString>().ToList().FindIndex(i => i.Value == "AP");
+                    AppSession.Call(m, "btnSelect_Click", m, EventArgs.Empty);
+                }));
+                return true;
+            });
+            f.Close();
+            Assert.Equal(new[] { "No response code selected." }, msgs);
+            Assert.Equal(new[] { "AB", "AP" }, Responses(no).OrderBy(c => c));
         }
     }
 }
