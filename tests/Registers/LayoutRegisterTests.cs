@@ -143,6 +143,9 @@ namespace JALRABEX.Tests.Registers
             string layout = Rows("SELECT sChequeLayout FROM jalrabexChequeLayout WHERE sChequeCode = 'PLAIN'").Rows[0][0] + "";
             Assert.Equal("17mm", LeftOf(layout, "txtPayee"));                    // 15 mm on the cheque + 2
             Assert.Contains("<PageWidth>210mm</PageWidth>", layout);                // the printer's A4 paper
+            Pick(f, "PLAIN");                                                       // the register's print of the layout picked
+            var viewer = (ReportViewer)typeof(JALRABEXFormBase).GetField("reportViewer", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(f);
+            Assert.Contains("Plain cheque", System.Text.Encoding.UTF8.GetString(viewer.LocalReport.Render("EXCEL")));
 
             // A new layout with a printer but no cheque settings to take the cheque from: refused.
             Press(f, "btnNew");
