@@ -436,6 +436,7 @@ namespace JALRABEX.Tests.Ledger
                 said = AppSession.Answer(() => Click(f, "btnPrint_Click"));
                 JALRABEXCombobox.SetSelectedValue(env, Convert.ToInt32(Q("SELECT iEnvelope_id FROM jalrabexEnvelope WHERE sEnvelopeCode = 'DL'").Rows[0][0]));
                 dt = Printed(() => Click(f, "btnPrint_Click"));
+                f.Close();                                                                  // its selection window with it
             }
             Assert.Equal(new[] { "No envelope is selected" }, said);
             Assert.Equal(2, dt.Rows.Count);
