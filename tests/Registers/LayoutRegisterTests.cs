@@ -143,6 +143,10 @@ namespace JALRABEX.Tests.Registers
             string layout = Rows("SELECT sChequeLayout FROM jalrabexChequeLayout WHERE sChequeCode = 'PLAIN'").Rows[0][0] + "";
             Assert.Equal("17mm", LeftOf(layout, "txtPayee"));                    // 15 mm on the cheque + 2
             Assert.Contains("<PageWidth>210mm</PageWidth>", layout);                // the printer's A4 paper
+            string sheet = null;                                                    // the alignment sheet on the printer's paper
+            Assert.Empty(Press(f, "btnCheck", m => { sheet = System.IO.File.ReadAllText(AppSession.Ctl<ReportViewer>(m, "reportViewer").LocalReport.ReportPath); m.Close(); return true; }));
+            Assert.Equal("7mm", LeftOf(sheet, "txtTL"));
+            Assert.Contains("<PageHeight>297mm</PageHeight>", sheet);
             Pick(f, "PLAIN");                                                       // the register's print of the layout picked
             var viewer = (ReportViewer)typeof(JALRABEXFormBase).GetField("reportViewer", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(f);
             Assert.Contains("Plain cheque", System.Text.Encoding.UTF8.GetString(viewer.LocalReport.Render("EXCEL")));
