@@ -179,6 +179,9 @@ namespace JALRABEX.Tests.Registers
             Assert.Equal("32mm", LeftOf(wide["sChequeLayout"] + "", "txtPayee"));
             Assert.Equal("17mm", LeftOf(Rows("SELECT sChequeLayout FROM jalrabexChequeLayout WHERE sChequeCode = 'PLAIN'").Rows[0][0] + "", "txtPayee"));
             Assert.Equal(0, Rows("SELECT * FROM jalrabexChequeLayout WHERE sChequeCode = 'NEW'").Rows.Count);
+            Pick(f, "WIDE");
+            Assert.Equal(new[] { "Delete this Cheque Layout Registration?" }, Press(f, "btnDelete"));
+            Assert.Equal(0, Rows("SELECT * FROM jalrabexChequeLayout WHERE sChequeCode = 'WIDE'").Rows.Count);
         }
 
         // A supplier invoice paid by cheque: Print Cheque prints on the PLAIN layout as the register saved it.
@@ -270,6 +273,9 @@ namespace JALRABEX.Tests.Registers
             Assert.Contains("<Size Name=\"C5\" Width=\"229\" Height=\"162\" />", props);
             Assert.Contains("<Size>14</Size>", props);
             Assert.Contains("<Size Name=\"DL\"", Rows("SELECT sEnvelopeProperties FROM jalrabexEnvelope WHERE sEnvelopeCode = 'DL'").Rows[0][0] + "");
+            Pick(f, "DL");
+            Assert.Equal(new[] { "Delete this Envelope Registration?" }, Press(f, "btnDelete"));
+            Assert.Equal(0, Rows("SELECT * FROM jalrabexEnvelope WHERE sEnvelopeCode = 'DL'").Rows.Count);
 
             using (var l = new frmLoading("Buffer")) AppSession.Call(l, "loadBuffer");
             using (var p = new frmEnvelopePrint(1))
