@@ -377,6 +377,8 @@ namespace JALRABEX.Tests.EInvoice
             f.Close();
             Assert.Equal(new[] { "No response code selected." }, msgs);
             Assert.Equal(new[] { "AB", "AP" }, Responses(no).OrderBy(c => c));
+            // both kept in the Peppol document log under the order's number
+            Assert.Equal(2, Q("SELECT sDocuNum FROM jalrabexPeppolDocu WHERE sDocuType = 'OP' AND sDocuNum = '" + no + "'").Rows.Count);
         }
     }
 }

@@ -78,13 +78,18 @@ namespace JALRABEX.WinApp.frmUI
 
             DataTable dt = new DataTable();
             dt.Columns.AddRange(new DataColumn[] {
+                new DataColumn("Id", typeof(int)),
                 new DataColumn("dtDate", typeof(string)),
                 new DataColumn("sDocu", typeof(string)),
                 new DataColumn("sRef", typeof(string)),
                 new DataColumn("sStatus", typeof(string))
             });
+            // The list's hidden Id is the order's record once imported (0 before), which UpdateResponse loads.
+            DataTable dtEO = JALRABEXUtility.getDataTable("SELECT iEO_id, sEONum, sCompanyCode FROM jalrabexEO", false);
             foreach (ReceivedInvoiceInfo info in receivedInvoice.info) {
                 DataRow dr = dt.Rows.Add();
+                foreach (DataRow eo in dtEO.Rows)
+                    if (eo["sEONum"] + "" == info.documentNo && eo["sCompanyCode"] + "" == CurrentAccess.sCompanyCode) dr["Id"] = eo["iEO_id"];
                 dr["dtDate"] = info.uploadTime;
                 dr["sDocu"] = info.documentNo;
                 dr["sRef"] = info.referenceNo;
