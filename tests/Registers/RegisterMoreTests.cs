@@ -482,6 +482,8 @@ namespace JALRABEX.Tests.Registers
             Func<string, byte[]> stored = c => (byte[])Rows("SELECT imgPicture FROM jalrabexCompanyPicture WHERE sPictureCode = '" + c + "'").Rows[0][0];
             byte[] before = stored("STAMP");
 
+            Find(f, "STA");
+            Assert.Equal(new[] { "STAMP" }, Listed(f));
             Pick(f, "STAMP");
             Assert.NotNull(pic.Image);
             Press(f, "btnEdit");

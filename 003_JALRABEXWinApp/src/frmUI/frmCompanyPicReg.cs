@@ -40,12 +40,11 @@ namespace JALRABEX.WinApp.frmUI
         }
         protected override void LoadTransationGridList()
         {
-            string sSearchWhere = "";
+            // Single quotes are doubled so a quote in the company code stays inside the literal.
+            string sSearchWhere = "sCompanyCode = '" + (CurrentAccess.sCompanyCode ?? "").Replace("'", "''") + "'";
             sSearchWhere = this.getSearchWhere(sSearchWhere);
 
-            // Single quotes are doubled so a quote in the company code stays inside the literal.
-            string strSQL = "SELECT iPicture_id, sPictureCode FROM jalrabexCompanyPicture " +
-                    "WHERE sCompanyCode = '" + (CurrentAccess.sCompanyCode ?? "").Replace("'", "''") + "' ORDER BY sPictureCode";
+            string strSQL = "SELECT iPicture_id, sPictureCode FROM jalrabexCompanyPicture" + sSearchWhere + " ORDER BY sPictureCode";
 
 
             DataTable dtb = JALRABEXUtility.getDataTable(strSQL, false);
