@@ -368,7 +368,7 @@ namespace JALRABEX.WinApp
             string sCols = "[iGL_id], [sCompanyCode], [dtGLPostDate], [dtGLDate], [sChartCode], [isGLDebit], [sCurrencyCode], [nExchange]," +
                 " [nGLTAmt], [nGLAAmt], [nGLLAmt], [sBPCode], [sGLName], [sGLDescription], [sDocuType], [sDocuNum], [sDocuRef], [sTaxCode]," +
                 " [nTaxTAmt], [nTaxTTotal], [nTaxAAmt], [nTaxATotal], [nTaxLAmt], [nTaxLTotal], [sIAFName], [sIAFUEN], [dtIAFDate]," +
-                " [sIAFInvoice], [sIAFPermit], [sIAFDescription], [sIAFSourceDocID], [sGLRef_9], [sF5Date]";
+                " [sIAFInvoice], [sIAFPermit], [sIAFDescription], [sIAFSourceDocID], [sGLRef_9], [sF5Date], [iGLGroup]";
             string sSQL = "DELETE FROM jalrabexGLTax;" + Environment.NewLine;
             sSQL += "INSERT INTO jalrabexGLTax (" + sCols + ", [dtGstDate])" + Environment.NewLine;
             sSQL += "SELECT " + sCols + ", [dtGLPostDate] FROM jalrabexGL" + Environment.NewLine;

@@ -37,6 +37,7 @@ namespace JALRABEX.BusinessLayer
 		sSQL += "[dtGLPostDate] datetime NOT NULL, ";
 		sSQL += "[dtGLDate] datetime NOT NULL, ";
 		sSQL += "[dtGstDate] datetime NOT NULL, ";
+		sSQL += "[iGLGroup] int NULL, ";
 		sSQL += "[sChartCode] nvarchar(20) NOT NULL, ";
 		sSQL += "[isGLDebit] bit NOT NULL, ";
 		sSQL += "[sCurrencyCode] nvarchar(3) NOT NULL, ";

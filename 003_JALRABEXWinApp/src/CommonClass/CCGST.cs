@@ -745,7 +745,7 @@ SUM(CASE WHEN isGLDebit = 1 THEN nGLLAmt ELSE -nGLLAmt END) AS nTaxGst";
             sSQL += @"
 FROM (";
             sSQL += @"
-  SELECT sTaxCode, nTaxLAmt, nGLLAmt, isGLDebit FROM jalrabexGL";
+  SELECT sTaxCode, sGLRef_9, nTaxLAmt, nGLLAmt, isGLDebit FROM jalrabexGL";
             sSQL += @"
   WHERE sCompanyCode = '" + CurrentAccess.sCompanyCode + @"' AND sTaxCode IS NOT NULL AND sF5Date = '" + sDate + @"'";
             sSQL += @"
@@ -1394,7 +1394,7 @@ SUM(CASE WHEN isGLDebit = 1 THEN nGLLAmt ELSE -nGLLAmt END) AS nTaxGst";
             sSQL += @"
 FROM (";
             sSQL += @"
-  SELECT sTaxCode, nTaxLAmt, nGLLAmt, isGLDebit FROM jalrabexGLTax";
+  SELECT sTaxCode, sGLRef_9, nTaxLAmt, nGLLAmt, isGLDebit FROM jalrabexGLTax";
             sSQL += @"
   WHERE sCompanyCode = '" + CurrentAccess.sCompanyCode + @"' AND dtGstDate >= '" + sFrom + @"' AND dtGstDate <= '" + sTo + @"'";
             sSQL += @"
