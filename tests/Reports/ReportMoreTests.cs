@@ -92,7 +92,7 @@ namespace JALRABEX.Tests.Reports
         }
 
         // The parameters of the print window that act opens (read while it is open, then it is closed).
-        static Dictionary<string, string> Printed(Action act)
+        static Dictionary<string, string> Printed(Action act, Func<Form, bool> onModal = null)
         {
             var res = new Dictionary<string, string>();
             var t = new Timer { Interval = 200 };
@@ -100,6 +100,7 @@ namespace JALRABEX.Tests.Reports
             {
                 foreach (Form m in Application.OpenForms.Cast<Form>().Where(x => x.Modal && !(x is frmLoading)).ToList())
                 {
+                    if (onModal != null && onModal(m)) continue;
                     var rv = m is JALRABEXPrint ? AppSession.Ctl<ReportViewer>(m, "reportViewer") : null;
                     if (rv != null && rv.GetTotalPages() > 0)
                         foreach (var p in (Dictionary<string, ReportParameter>)typeof(LocalReport).GetField("parameters", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(rv.LocalReport))
@@ -124,7 +125,8 @@ namespace JALRABEX.Tests.Reports
         static string TempFile() { return System.IO.Path.Combine(System.IO.Path.GetTempPath(), "rptm_gaf_" + Guid.NewGuid().ToString("N") + ".xml"); }
 
         // GST-03 as the menu opens it while GST data is not optimised (frmRptGST_MY2): printing before a range is
-        // shown is refused; last month's trial totals, committed; then the audit file of that period (frmRptGAF2).
+        // shown is refused; last month's trial totals, committed, its GST-03 return printed; then the audit file of
+        // that period (frmRptGAF2).
         [Fact]
         public void GstMyReturnCommittedAndItsAuditFileWritten()
         {
@@ -147,6 +149,23 @@ namespace JALRABEX.Tests.Reports
                     sPeriod = JALRABEXDate.MonthStart(dtLast).ToString("yyyy.MM.dd") + " - " + JALRABEXDate.MonthEnd(dtLast).ToString("yyyy.MM.dd");
                     // The commit stamps every ledger line of the period (the jobs' postings of last month too).
                     Assert.Equal(13, Convert.ToInt32(JALRABEXUtility.getDataTable("SELECT COUNT(*) FROM jalrabexGL WHERE sF5Date = '" + sPeriod + "'").Rows[0][0]));
+
+                    // The committed period's GST-03 return: the printout GST-03, its return picked in the print options.
+                    ComboBox range = AppSession.Ctl<ComboBox>(f, "cboRange");
+                    range.SelectedIndex = range.FindStringExact(sPeriod);
+                    AppSession.Answer(() => AppSession.Call(f, "FormShow"));
+                    JALRABEXCombobox.SetSelectedValue(AppSession.Ctl<ComboBox>(f, "cboPrint"), "S00");
+                    Form first = null;
+                    var p = Printed(() => AppSession.Call(f, "ReportPrint"), m =>
+                    {
+                        if (!(m is frmRptPrintOption)) return false;
+                        if (first != null) return m == first;
+                        first = m;
+                        JALRABEXCombobox.SetSelectedValue(AppSession.Ctl<ComboBox>(m, "cboSubReport"), "03");
+                        AppSession.Ctl<Button>(m, "btnOK").PerformClick();
+                        return true;
+                    });
+                    Assert.Equal(new[] { "300.00", "18.00", "50.00", "3.00", "15.00" }, new[] { "Value5a", "Value5b", "Value6a", "Value6b", "Value7" }.Select(k => p.ContainsKey(k) ? p[k] : string.Join("; ", p.Values)));
                 }
 
                 using (var gaf = new frmRptGAF2())
