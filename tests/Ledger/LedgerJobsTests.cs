@@ -271,6 +271,47 @@ namespace JALRABEX.Tests.Ledger
             Assert.Equal(300m, Convert.ToDecimal(adj.Rows[0]["nGLAAmt"]));
         }
 
+        // A saved voucher set in Document Properties to print on letterhead (and GST in local currency where offered):
+        // the viewer's Hidden parameter as the other document forms give it (letterhead, item image, local).
+        [Theory]
+        [InlineData(typeof(frmPC), "011")]
+        [InlineData(typeof(frmJE), "010")]
+        [InlineData(typeof(frmOpenJE), "010")]
+        public void DocumentSetToLetterheadPrintsItsLetterhead(Type form, string sHidden)
+        {
+            Start();
+            using (var f = (Form)Activator.CreateInstance(form))
+            {
+                f.MdiParent = CurrentApp.fMain;
+                f.Show();
+                Base(f, "btnNew_Click");
+                if (f is frmPC)
+                {
+                    JALRABEXCombobox.SetSelectedValue(AppSession.Ctl<ComboBox>(f, "cboMode"), "CASH");
+                    Type(f, "grdDetail", 0, "DetailAccount", "6200");
+                    Type(f, "grdDetail", 0, "DetailTAmt", "10");
+                }
+                else
+                {
+                    Type(f, "grdDetail", 0, "DetailChart", "1500");
+                    Type(f, "grdDetail", 0, "DetailDebit", "10");
+                    Type(f, "grdDetail", 1, "DetailChart", "2500");
+                    Type(f, "grdDetail", 1, "DetailCredit", "10");
+                }
+                Assert.Empty(AnswerMessages(() => Base(f, "btnSave_Click")));
+                AppSession.Answer(() => Base(f, "btnDocumentProperties_Click"), d =>
+                {
+                    AppSession.Ctl<CheckBox>(d, "chkLetterhead").Checked = true;
+                    AppSession.Ctl<CheckBox>(d, "chkLocalGst").Checked = true;   // kept only where shown (not for journals)
+                    AppSession.Ctl<CheckBox>(d, "chkUpdate").Checked = true;
+                    AppSession.Call(d, "btnOK_Click", d, EventArgs.Empty);
+                    return true;
+                });
+                var rv = (Microsoft.Reporting.WinForms.ReportViewer)typeof(JALRABEXFormBase).GetField("reportViewer", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(f);
+                Assert.Contains("Hidden = " + sHidden, System.Text.Encoding.UTF8.GetString(rv.LocalReport.Render("Excel")));
+            }
+        }
+
         [Fact]
         public void PettyCashWithoutModeIsNotSaved()
         {

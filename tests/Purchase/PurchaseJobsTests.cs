@@ -201,6 +201,27 @@ namespace JALRABEX.Tests.Purchase
             f.Close();
         }
 
+        // Set in Document Properties to print on letterhead with GST in local currency, the viewer gets the Hidden flags
+        // as the purchase order's print gives them (letterhead printed, item images hidden, local flag).
+        [Theory]
+        [InlineData(typeof(frmRO))]
+        [InlineData(typeof(frmSI))]
+        public void DocumentSetToLetterheadPrintsItsLetterhead(Type form)
+        {
+            var f = (Form)typeof(PurchaseJobsTests).GetMethod("NewDocument", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).MakeGenericMethod(form).Invoke(null, null);
+            Click(f, "btnSave_Click");
+            AppSession.Answer(() => Click(f, "btnDocumentProperties_Click"), d =>
+            {
+                AppSession.Ctl<CheckBox>(d, "chkLetterhead").Checked = true;
+                AppSession.Ctl<CheckBox>(d, "chkLocalGst").Checked = true;
+                AppSession.Ctl<CheckBox>(d, "chkUpdate").Checked = true;
+                AppSession.Call(d, "btnOK_Click", d, EventArgs.Empty);
+                return true;
+            });
+            Assert.Contains("Hidden = 011", Printed(f));
+            f.Close();
+        }
+
         [Fact]
         public void SupplierInvoicePostsPayableInventoryTaxAndStock()
         {

@@ -586,6 +586,27 @@ namespace JALRABEX.Tests.Sales
             }
         }
 
+        // Set in Document Properties to print on letterhead with GST in local currency, the credit note's viewer gets the
+        // Hidden flags as the invoice's print gives them (letterhead printed, item images hidden, local flag).
+        [Fact]
+        public void CreditNoteSetToLetterheadPrintsItsLetterhead()
+        {
+            Start();
+            using (var f = NewDocument<frmCN>("C001", "WIDGET", 1m))
+            {
+                Assert.Empty(Save(f));
+                AppSession.Answer(() => Handler(f, "btnDocumentProperties_Click"), d =>
+                {
+                    AppSession.Ctl<CheckBox>(d, "chkLetterhead").Checked = true;
+                    AppSession.Ctl<CheckBox>(d, "chkLocalGst").Checked = true;
+                    AppSession.Ctl<CheckBox>(d, "chkUpdate").Checked = true;
+                    AppSession.Call(d, "btnOK_Click", d, EventArgs.Empty);
+                    return true;
+                });
+                Assert.Contains("Hidden = 011", Printed(f));
+            }
+        }
+
         [Fact]
         public void DebitNoteDebitsTheCustomer()
         {

@@ -182,7 +182,7 @@ namespace JALRABEX.WinApp.frmUI
 
             JALRABEXReportLayout.filterDatasetRemarkStatus(ds);
 
-            if (isShowSignature)
+            if (isShowRemarks)
             {
                 try
                 {
@@ -208,7 +208,7 @@ namespace JALRABEX.WinApp.frmUI
             if (FormState == FormStateEnum.Preview) sLayoutPath = "PreviewCN";
 
             LoadReportViewer(sLayoutPath, ds, "jalrabexDetail_dtDetail", sRptLayoutCode,
-                JALRABEXReportLayout.GetDocumentParameter(parm, sCurrency, isShowRemarks, !isShowProductImage, isShowAttachment));
+                JALRABEXReportLayout.GetDocumentParameter(parm, sCurrency, isShowAttachment, !isShowProductImage, isShowSignature));
         }
 
         protected override void SetProperties()

@@ -190,7 +190,7 @@ namespace JALRABEX.WinApp.frmUI
             if (FormState == JALRABEXFormBase.FormStateEnum.Preview)
                 sReportLayoutCode = "PreviewJE";
 
-            LoadReportViewer(sReportLayoutCode, dsReport, "dtJE", sFieldType, JALRABEXReportLayout.GetDocumentParameter(ReportParameterList, sCurrency, bShowModelFAcc, !bShowModelDb, bLastUpdated));
+            LoadReportViewer(sReportLayoutCode, dsReport, "dtJE", sFieldType, JALRABEXReportLayout.GetDocumentParameter(ReportParameterList, sCurrency, bShowModelDesc, !bShowModelDb, bShowModelFAcc));
         }
 
         /// <summary>

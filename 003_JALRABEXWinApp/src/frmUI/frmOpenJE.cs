@@ -146,9 +146,9 @@ namespace JALRABEX.WinApp.frmUI
             if (FormState == FormStateEnum.Preview)
                 sDocumentCode = "PreviewJE";
 
-            // The logo and remark flags are passed negated, as hide flags.
+            // The item flag is passed negated, as the image-hidden flag.
             LoadReportViewer(sDocumentCode, ds, "dtJE", sDocumentCode,
-                             JALRABEXReportLayout.GetDocumentParameter(alParam, gsCurrency, !isShowLogo, !isShowRemark, isCondensedFormat));
+                             JALRABEXReportLayout.GetDocumentParameter(alParam, gsCurrency, isShowRemark, !isCondensedFormat, isAttachment));
         }
 
         // ==================================================================================

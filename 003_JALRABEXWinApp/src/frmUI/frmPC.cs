@@ -196,7 +196,7 @@ namespace JALRABEX.WinApp.frmUI
 			                 dsRpt,
 			                 "jalrabexDetail_dtDetail",
 			                 sCompany,
-			                 JALRABEXReportLayout.GetDocumentParameter(params1, sCurrencyCode, bLocal, !bMultiCurrency, bAlternateCurr));
+			                 JALRABEXReportLayout.GetDocumentParameter(params1, sCurrencyCode, bMultiCurrency, !bLocal, bFcurr));
 		}
 		
 		protected override void SetProperties()

@@ -296,7 +296,7 @@ namespace JALRABEX.WinApp.frmUI
 
             LoadReportViewer(sDocLayoutCode, dsDetail,
                 "jalrabexDetail_dtDetail", sPrintProperty,
-                JALRABEXReportLayout.GetDocumentParameter(sHeader, sCurrency, bShowLogo, !bNewPage, bHasRemark));
+                JALRABEXReportLayout.GetDocumentParameter(sHeader, sCurrency, bNewPage, !bHasRemark, bShowLogo));
         }
 
         #endregion

@@ -249,15 +249,15 @@ namespace JALRABEX.WinApp.frmUI
                 sCurrencyCode = BLpo.sCurrencyCode;
             }
             
-            // This runs before the note renames, so the filter sees the columns under their loaded
+            // This runs before the inclusive-GST renames, so the filter sees the columns under their loaded
             // names.
             JALRABEXReportLayout.filterDatasetRemarkStatus(ds);
 
-            if (bNote)
+            if (bCopyTo)
             {
                 try
                 {
-                    // When bNote is set, each pair below swaps names so the GST-inclusive values
+                    // When bCopyTo is set, each pair below swaps names so the GST-inclusive values
                     // sit under the names the report binds to (DetailPrice, DetailAmount,
                     // DetailDiscountTotal) and the exclusive values take the IncGst names. A
                     // DataTable cannot hold two columns with the same name, so each swap goes
@@ -283,7 +283,7 @@ namespace JALRABEX.WinApp.frmUI
             // "jalrabexDetail_dtDetail" is the data source name passed to the viewer for the
             // detail dataset. Footer is passed inverted.
             this.LoadReportViewer(sFormPreviewName, ds, "jalrabexDetail_dtDetail", sReportData,
-               JALRABEX.Utility.JALRABEXReportLayout.GetDocumentParameter(paraList, sCurrencyCode, bLandscape, !bFooter, bCopyTo));
+               JALRABEX.Utility.JALRABEXReportLayout.GetDocumentParameter(paraList, sCurrencyCode, bLandscape, !bFooter, bNote));
 
         }
 
