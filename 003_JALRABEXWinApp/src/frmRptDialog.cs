@@ -27,8 +27,9 @@ namespace JALRABEX.WinApp
 
         protected override void OnShown(EventArgs e)
         {
-            // Take out horizontal scrollbar
-            ShowScrollBar(pnlFormated.Handle, SB_HORZ, false);
+            // Take out horizontal scrollbar. Its result is not checked: where the call fails, or
+            // user32 lacks it (Mono: DllNotFound/EntryPointNotFound), the panel keeps its scroll bars.
+            try { ShowScrollBar(pnlFormated.Handle, SB_HORZ, false); } catch (TypeLoadException) { }
             base.OnShown(e);
         }
 

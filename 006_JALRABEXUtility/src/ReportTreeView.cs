@@ -27,7 +27,9 @@ namespace JALRABEX.Utility
             // nodes draw with the defaults.
             if (e.Node.ImageKey == "DownArrow.jpg" || e.Node.ImageKey == "RightArrow.jpg")
             {
-                using (Graphics nodeGraphic = e.Graphics)
+                // e.Graphics belongs to the tree view, which draws the rest of the node (and the
+                // nodes after it) with it: it is used here, not disposed.
+                Graphics nodeGraphic = e.Graphics;
                 {
                     nodeGraphic.FillRectangle(Brushes.LightGray, new Rectangle(0, e.Node.Bounds.Y, this.Width, e.Node.Bounds.Height));
 

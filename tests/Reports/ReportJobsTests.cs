@@ -70,7 +70,7 @@ namespace JALRABEX.Tests.Reports
         }
 
         // A journal entry as frmJE saves it: one debit and one credit line.
-        static void Post(string sDebit, string sCredit, decimal nAmt, string sBP = "")
+        internal static void Post(string sDebit, string sCredit, decimal nAmt, string sBP = "")
         {
             var je = new JEBL(CurrentAccess.cnPublic)
             {
@@ -337,8 +337,8 @@ namespace JALRABEX.Tests.Reports
             Assert.Equal("Account balance", JALRABEXUtility.getDataTable("SELECT sReportName FROM jalrabexCustomReport WHERE sReportCode = 'BAL'").Rows[0][0]);
 
             f.Close();
-            // Its data as frmRptDialog.previewData gets it once the account is typed in (the dialog itself cannot open
-            // under Mono: its OnShown calls user32's ShowScrollBar).
+            // Its data as frmRptDialog.previewData gets it once the account is typed in (the dialog itself is run in
+            // CustomReportTests).
             var cr = new JALRABEX.BusinessLayer.CustomReport(CurrentAccess.cnPublic) { sReportCode = "BAL", WhereFilter = JALRABEX.BusinessLayer.CustomReport.WhereFilters.sReportCode };
             cr.Open(false);
             cr.Read();
