@@ -360,6 +360,11 @@ namespace JALRABEX.Tests.EInvoice
             Assert.Equal("SO-1", eo["sEORef"]);
             Assert.Contains("<cbc:ID>" + no + "</cbc:ID>", eo["sPeppolData"] + "");
             Assert.Equal(new[] { "AB" }, Responses(no));
+            // the order opened from the list (double click), then Update Response
+            var list = AppSession.Ctl<DataGridView>(f, "grdList");
+            Assert.Equal(no, list.SelectedRows[0].Cells["sDocu"].Value);
+            Assert.Empty(AppSession.Answer(() => AppSession.Call(f, "grdList_CellDoubleClick", list, new DataGridViewCellEventArgs(1, 0))));
+            string header = null;
             msgs = AppSession.Answer(() => AppSession.Call(f, "btnUpdateResponse_Click", f, EventArgs.Empty), m =>
             {
                 // clicked in the dialog's own loop, so that its message box is answered as well
@@ -368,13 +373,17 @@ namespace JALRABEX.Tests.EInvoice
                     // the hidden action list of invoice responses fails when Mono validates it on closing: left out
                     AppSession.Ctl<ComboBox>(m, "ccComboBox2").SelectedIndexChanged -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), m, "ccComboBox2_SelectedIndexChanged");
                     AppSession.Call(m, "btnSelect_Click", m, EventArgs.Empty);
+                    header = AppSession.Ctl<Control>(m, "txtOrder").Text + " / " + AppSession.Ctl<Control>(m, "txtCustomer").Text;
                     var code = AppSession.Ctl<ComboBox>(m, "ccComboBox1");
                     code.SelectedIndex = code.Items.Cast<JALRABEXListItemString>().ToList().FindIndex(i => i.Value == "AP");
                     AppSession.Call(m, "btnSelect_Click", m, EventArgs.Empty);
                 }));
                 return true;
             });
-            f.Close();
+            // Undo, then the form closed with its lines gone (Mono validates the currency box on closing, whose
+            // recalculation needs a DetailLAmt column that this grid lacks)
+            AppSession.Answer(() => { AppSession.Call(f, "btnUndo_Click", f, EventArgs.Empty); f.Close(); });
+            Assert.Equal("Order : " + no + " / Buyer : Alpha Customer", header);
             Assert.Equal(new[] { "No response code selected." }, msgs);
             Assert.Equal(new[] { "AB", "AP" }, Responses(no).OrderBy(c => c));
             // both kept in the Peppol document log under the order's number

@@ -1772,7 +1772,7 @@ namespace JALRABEX.WinApp.frmUI
         /// </summary>
         private void btnUpdateResponse_Click(object sender, EventArgs e)
         {
-            frmPeppolResponse frmTemp = new frmPeppolResponse("OR", JALRABEXUtility.getBPName(JALRABEXCombobox.GetSelectedValueString(cboBP)), txtNum.Text);
+            frmPeppolResponse frmTemp = new frmPeppolResponse("OR", txtNum.Text, JALRABEXUtility.getBPName(JALRABEXCombobox.GetSelectedValueString(cboBP)));
             if (frmTemp.ShowDialog() == DialogResult.OK)
                 UpdateResponse(frmTemp.sCode, this.CurrentId);
         }
