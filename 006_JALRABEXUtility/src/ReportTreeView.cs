@@ -37,8 +37,9 @@ namespace JALRABEX.Utility
                     if (nodeFont == null) nodeFont = this.Font;
 
                     // The node back colour is set as well, so default drawing fills the node text
-                    // area in the same gray as the band.
-                    e.Node.BackColor = Color.LightGray;
+                    // area in the same gray as the band. Set once: under Mono each set repaints the
+                    // node, which drew it again without end.
+                    if (e.Node.BackColor != Color.LightGray) e.Node.BackColor = Color.LightGray;
                 }
             }
             base.OnDrawNode(e);
