@@ -1,0 +1,84 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using JALRABEX.Tests.WinApp;
+using JALRABEX.Utility;
+using JALRABEX.WinApp;
+using JALRABEX.WinApp.frmUI;
+using Xunit;
+
+namespace JALRABEX.Tests.Registers
+{
+    /// <summary>Document settings and the layout designer (issue 12), opened from the menu's Document Setting entry.</summary>
+    public class LayoutEditorTests
+    {
+        static readonly object gate = new object();
+        static bool started;
+
+        static void Start()
+        {
+            lock (gate)
+            {
+                if (started) return;
+                AppSession.Start("regle_jobs");
+                AppSession.MainWindow();
+                started = true;
+            }
+        }
+
+        static void Pump() { for (int i = 0; i < 5; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); } }
+
+        // The Document Setting entry of the side menu (Menu.xml SUDOC).
+        static frmDocumentSetting Settings()
+        {
+            DataRow row = CurrentApp.dsMenu.Tables["SubMenu"].Rows.Cast<DataRow>().First(r => r["Code"] + "" == "SUDOC");
+            var label = new ToolStripLabel { Name = "SUDOC", Tag = new List<string> { "SU", row["Form"] + "" } };
+            AppSession.Call(CurrentApp.fMenu, "ToolStripLabel_Click", label, EventArgs.Empty);
+            Pump();
+            return (frmDocumentSetting)CurrentApp.fMain.MdiChildren.First(c => c is frmDocumentSetting);
+        }
+
+        // The designer on a new invoice layout (blank start in the copy dialog): a text tool double-clicked before a
+        // section is chosen is refused; with the header clicked, the text box lands in the header.
+        [Fact]
+        public void DesignerAddsATextBoxToTheChosenSection()
+        {
+            Start();
+            frmDocumentSetting s = null;
+            frmDocuEditorNew ed = null;
+            Panel header = null;
+            List<string> said = AppSession.Answer(() =>
+            {
+                s = Settings();
+                var uc = AppSession.Ctl<ucDocuSetting>(s, "ucIV");
+                AppSession.Call(uc, "lblOpen2_Click", uc, EventArgs.Empty);
+                Pump();
+                ed = (frmDocuEditorNew)CurrentApp.fMain.MdiChildren.First(c => c is frmDocuEditorNew);
+                header = AppSession.Ctl<Panel>(ed, "pnlHeader");
+                TreeView tools = AppSession.Ctl<TreeView>(ed, "trvFields");
+                var text = new TreeNodeMouseClickEventArgs(tools.Nodes[0].Nodes[0], MouseButtons.Left, 2, 0, 0);
+                AppSession.Call(ed, "trvFields_NodeMouseDoubleClick", tools, text);
+                Assert.Empty(header.Controls.OfType<ReportTextBox>());
+                AppSession.Call(ed, "pnlHeader_MouseClick", header, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                AppSession.Call(ed, "trvFields_NodeMouseDoubleClick", tools, text);
+                Pump();
+            }, d =>
+            {
+                if (!(d is frmDocumentSettingCopy)) return false;
+                AppSession.Call(d, "btnOK_Click", d, EventArgs.Empty);
+                return true;
+            });
+            try
+            {
+                Assert.Equal(new[] { "Please select header or footer to add control!" }, said);
+                Assert.Equal("TextBox1", header.Controls.OfType<ReportTextBox>().Single().Name);
+            }
+            finally
+            {
+                AppSession.Answer(() => { ed.Close(); s.Close(); Pump(); });
+            }
+        }
+    }
+}
