@@ -80,5 +80,32 @@ namespace JALRABEX.Tests.Registers
                 AppSession.Answer(() => { ed.Close(); s.Close(); Pump(); });
             }
         }
+
+        // Document Setting: the invoice's layout STD picked in its list previews in the settings window (A4, the sample data).
+        [Fact]
+        public void InvoiceLayoutPreviewsInTheSettings()
+        {
+            Start();
+            frmDocumentSetting s = null;
+            List<string> said = AppSession.Answer(() =>
+            {
+                s = Settings();
+                var uc = AppSession.Ctl<ucDocuSetting>(s, "ucIV");
+                JALRABEXCombobox.SetSelectedValue(AppSession.Ctl<ccComboBox>(uc, "cboTemplate"), "STD");
+                Pump();
+            });
+            try
+            {
+                Assert.Empty(said);
+                var r = AppSession.Ctl<Microsoft.Reporting.WinForms.ReportViewer>(s, "reportViewer").LocalReport;
+                Assert.EndsWith("IVSTDA4.rdlc", r.ReportPath);
+                Assert.True(System.IO.File.Exists(r.ReportPath), r.ReportPath);
+                Assert.Contains("|sDocuNum=[Number]|", System.Text.Encoding.UTF8.GetString(r.Render("Excel")));
+            }
+            finally
+            {
+                AppSession.Answer(() => { s.Close(); Pump(); });
+            }
+        }
     }
 }
