@@ -90,6 +90,7 @@ namespace JALRABEX.Tests.Reports
         {
             Start();
             if (CurrentApp.fMain == null || CurrentApp.fMain.IsDisposed) AppSession.MainWindow();
+            foreach (frmRptSysNew old in CurrentApp.fMain.MdiChildren.OfType<frmRptSysNew>()) Close(old);  // left by a failed test: the menu would only activate it
             var label = new ToolStripLabel { Name = "RPSYS", Tag = new List<string> { "RP", "frmRptSysNew" } };
             Assert.Contains("Would you like to use New Report System?", Run(() => AppSession.Call(CurrentApp.fMenu, "ToolStripLabel_Click", label, EventArgs.Empty), new Dictionary<Type, Action<Form>>()));
             var f = CurrentApp.fMain.MdiChildren.OfType<frmRptSysNew>().Last();
