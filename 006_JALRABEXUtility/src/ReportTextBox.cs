@@ -243,14 +243,15 @@ namespace JALRABEX.Utility
         protected override void OnMouseDown(MouseEventArgs e)
         {
             // The caret is hidden on mouse down and on focus, so the read-only box never shows a
-            // text cursor in the designer.
-            HideCaret(Handle);
+            // text cursor in the designer. Where user32 lacks the call (Mono: DllNotFound/EntryPointNotFound),
+            // the caret stays.
+            try { HideCaret(Handle); } catch (TypeLoadException) { }
             base.OnMouseDown(e);
         }
 
         protected override void OnGotFocus(EventArgs e)
         {
-            HideCaret(Handle);
+            try { HideCaret(Handle); } catch (TypeLoadException) { }
             base.OnGotFocus(e);
         }
 

@@ -107,5 +107,52 @@ namespace JALRABEX.Tests.Registers
                 AppSession.Answer(() => { s.Close(); Pump(); });
             }
         }
+        // A new invoice layout gets a text box in its header, is previewed (the preview window closed) and saved under the
+        // code the designer offers (CUS.IV.01); the saved layout holds the text box and the body table's cells.
+        [Fact]
+        public void InvoiceLayoutSavedInTheDesignerKeepsItsTextBox()
+        {
+            Start();
+            frmDocumentSetting s = null;
+            string code = null;
+            List<string> said = AppSession.Answer(() =>
+            {
+                s = Settings();
+                var uc = AppSession.Ctl<ucDocuSetting>(s, "ucIV");
+                AppSession.Call(uc, "lblOpen2_Click", uc, EventArgs.Empty);
+                Pump();
+                var ed = (frmDocuEditorNew)CurrentApp.fMain.MdiChildren.First(c => c is frmDocuEditorNew);
+                Panel header = AppSession.Ctl<Panel>(ed, "pnlHeader");
+                TreeView tools = AppSession.Ctl<TreeView>(ed, "trvFields");
+                AppSession.Call(ed, "pnlHeader_MouseClick", header, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                AppSession.Call(ed, "trvFields_NodeMouseDoubleClick", tools, new TreeNodeMouseClickEventArgs(tools.Nodes[0].Nodes[0], MouseButtons.Left, 2, 0, 0));
+                Pump();
+                AppSession.Call(ed, "btnPreview_Click", ed, EventArgs.Empty);
+                AppSession.Call(ed, "btnSave_Click", ed, EventArgs.Empty);
+                Pump();
+            }, d =>
+            {
+                if (d is frmInputDialog)
+                {
+                    code = AppSession.Ctl<TextBox>(d, "txtCode").Text;
+                    AppSession.Ctl<TextBox>(d, "txtDescription").Text = "With thanks";
+                }
+                else if (!(d is frmDocumentSettingCopy)) { d.Close(); return true; }
+                AppSession.Call(d, "btnOK_Click", d, EventArgs.Empty);
+                return true;
+            });
+            try
+            {
+                Assert.Empty(said);
+                Assert.Equal("CUS.IV.01", code);
+                string rdlc = JALRABEXUtility.getDataTable("SELECT sLayoutDocument FROM jalrabexDocuLayout WHERE sLayoutCode = 'CUS.IV.01'", false).Rows[0][0] + "";
+                Assert.Contains("<Textbox Name=\"TextBox1\">", rdlc);
+                Assert.Contains("<Textbox Name=\"TABLETEXT1\">", rdlc);
+            }
+            finally
+            {
+                AppSession.Answer(() => { s.Close(); Pump(); });
+            }
+        }
     }
 }

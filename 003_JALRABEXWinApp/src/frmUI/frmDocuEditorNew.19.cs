@@ -615,13 +615,13 @@ namespace JALRABEX.WinApp.frmUI
                     {
                         int kv = 0;
                         if (column.Index == 0)
-                            kv = JALRABEXConvert.ToInt32(Math.Round(mUnit.UnitConvertTo(ssps.Size.Width * mPaperSize.ZoomFactor, UnitTypes.Px, UnitTypes.Cm).Value - sizeFactor));
+                            kv = JALRABEXConvert.ToInt32(Math.Round(mUnit.UnitConvertTo(ssps.Size.Width * mPaperSize.ZoomFactor, UnitTypes.Mm, UnitTypes.Px).Value - sizeFactor));
                         else
-                            kv = JALRABEXConvert.ToInt32(Math.Round(mUnit.UnitConvertTo(ssps.Size.Width * mPaperSize.ZoomFactor, UnitTypes.Px, UnitTypes.Cm).Value));
+                            kv = JALRABEXConvert.ToInt32(Math.Round(mUnit.UnitConvertTo(ssps.Size.Width * mPaperSize.ZoomFactor, UnitTypes.Mm, UnitTypes.Px).Value));
                         column.Width = kv;
 
                         // Height is rounded here, so a converted 24.6 gives 25.
-                        int c = JALRABEXConvert.ToInt32(Math.Round(mUnit.UnitConvertTo(ssps.Size.Height * mPaperSize.ZoomFactor, UnitTypes.Px, UnitTypes.Cm).Value));
+                        int c = JALRABEXConvert.ToInt32(Math.Round(mUnit.UnitConvertTo(ssps.Size.Height * mPaperSize.ZoomFactor, UnitTypes.Mm, UnitTypes.Px).Value));
                         row.Height = c;
                     }
                 }

@@ -30,7 +30,7 @@ namespace JALRABEX.WinApp.frmUI
                 obj.FooterHeight = (obj.Height - (obj.HeaderHeight + obj.FooterAdjHeight + obj.FooterAdjHeight)) - (obj.Top + obj.Bottom);
 
             // A custom paper keeps its size inside the Paper string, as name|width|height in
-            // millimetres. The panel is sized from Width and Height, which are in inches.
+            // millimetres. The panel is sized from Width and Height, also in millimetres.
             if (obj.Paper.Contains("Custom"))
             {
                 // The name is already followed by old dimensions. Only the name is kept, so
@@ -38,25 +38,25 @@ namespace JALRABEX.WinApp.frmUI
                 if (obj.Paper.Contains("|"))
                 {
                     string[] spliter = obj.Paper.Split('|');
-                    obj.Paper = spliter[0] + "|" + mUnit.UnitConvertTo((decimal)obj.Width, UnitTypes.In, UnitTypes.Mm).Value.ToString() + "|" + mUnit.UnitConvertTo((decimal)obj.Height, UnitTypes.In, UnitTypes.Mm).Value.ToString();
+                    obj.Paper = spliter[0] + "|" + mUnit.UnitConvertTo((decimal)obj.Width, UnitTypes.Mm, UnitTypes.Mm).Value.ToString() + "|" + mUnit.UnitConvertTo((decimal)obj.Height, UnitTypes.Mm, UnitTypes.Mm).Value.ToString();
                 }
                 else
                 {
                     // This is the first refresh of a custom paper. The size is appended in
                     // millimetres, so 8.5 by 11 inches becomes roughly "Custom|215.9|279.4".
-                    obj.Paper += "|" + mUnit.UnitConvertTo((decimal)obj.Width, UnitTypes.In, UnitTypes.Mm).Value.ToString() + "|" + mUnit.UnitConvertTo((decimal)obj.Height, UnitTypes.In, UnitTypes.Mm).Value.ToString();
+                    obj.Paper += "|" + mUnit.UnitConvertTo((decimal)obj.Width, UnitTypes.Mm, UnitTypes.Mm).Value.ToString() + "|" + mUnit.UnitConvertTo((decimal)obj.Height, UnitTypes.Mm, UnitTypes.Mm).Value.ToString();
                 }
 
-                pnlPaper.Width = Convert.ToInt32(mUnit.UnitConvertTo((decimal)obj.Width, UnitTypes.In, UnitTypes.Px).Value * mPaperSize.ZoomFactor);
-                pnlPaper.Height = Convert.ToInt32(mUnit.UnitConvertTo((decimal)obj.Height, UnitTypes.In, UnitTypes.Px).Value * mPaperSize.ZoomFactor);
+                pnlPaper.Width = Convert.ToInt32(mUnit.UnitConvertTo((decimal)obj.Width, UnitTypes.Mm, UnitTypes.Px).Value * mPaperSize.ZoomFactor);
+                pnlPaper.Height = Convert.ToInt32(mUnit.UnitConvertTo((decimal)obj.Height, UnitTypes.Mm, UnitTypes.Px).Value * mPaperSize.ZoomFactor);
             }
             else
             {
-                // Named papers take their size from the paper list, in whole inches. An unknown
+                // Named papers take their size from the paper list, in whole millimetres. An unknown
                 // name gives 0 by 0 and collapses the panel.
                 Point cpPaper = getPaperSize(obj.Paper, mPaperSizeNodeList);
-                pnlPaper.Width = Convert.ToInt32(mUnit.UnitConvertTo((decimal)cpPaper.X, UnitTypes.In, UnitTypes.Px).Value * mPaperSize.ZoomFactor);
-                pnlPaper.Height = Convert.ToInt32(mUnit.UnitConvertTo((decimal)cpPaper.Y, UnitTypes.In, UnitTypes.Px).Value * mPaperSize.ZoomFactor);
+                pnlPaper.Width = Convert.ToInt32(mUnit.UnitConvertTo((decimal)cpPaper.X, UnitTypes.Mm, UnitTypes.Px).Value * mPaperSize.ZoomFactor);
+                pnlPaper.Height = Convert.ToInt32(mUnit.UnitConvertTo((decimal)cpPaper.Y, UnitTypes.Mm, UnitTypes.Px).Value * mPaperSize.ZoomFactor);
 
                 // The list size overwrites the stored size, so the margin and section maths below
                 // use the catalogue dimensions.
@@ -64,7 +64,7 @@ namespace JALRABEX.WinApp.frmUI
                 obj.Height = cpPaper.Y;
             }
 
-            // Margins are scaled by zoom here but stay in inches until they are converted below.
+            // Margins are scaled by zoom here but stay in millimetres until they are converted below.
             decimal dblLeft = obj.Left * mPaperSize.ZoomFactor;
             decimal dblRight = obj.Right * mPaperSize.ZoomFactor;
             decimal dblTop = obj.Top * mPaperSize.ZoomFactor;
@@ -74,38 +74,38 @@ namespace JALRABEX.WinApp.frmUI
             {
                 // Statement layouts also subtract the statement header and footer from the body.
                 mBodyHeight = (obj.Height * mPaperSize.ZoomFactor) - (obj.HeaderHeight * mPaperSize.ZoomFactor) - (obj.FooterHeight * mPaperSize.ZoomFactor) - (obj.SOAHeaderHeight * mPaperSize.ZoomFactor) - (obj.SOAFooterHeight * mPaperSize.ZoomFactor) - (dblBottom + dblTop);
-                splInnerCotainer.Location = new Point(mUnit.UnitConvertTo(dblLeft * mPaperSize.ZoomFactor, UnitTypes.In, UnitTypes.Px).ToInt32(), mUnit.UnitConvertTo(dblTop * mPaperSize.ZoomFactor, UnitTypes.In, UnitTypes.Px).ToInt32());
+                splInnerCotainer.Location = new Point(mUnit.UnitConvertTo(dblLeft * mPaperSize.ZoomFactor, UnitTypes.Mm, UnitTypes.Px).ToInt32(), mUnit.UnitConvertTo(dblTop * mPaperSize.ZoomFactor, UnitTypes.Mm, UnitTypes.Px).ToInt32());
 
                 splInnerCotainer.Height = mUnit.UnitConvertTo((obj.HeaderHeight * mPaperSize.ZoomFactor) +
                         mBodyHeight +
-                        (obj.FooterHeight * mPaperSize.ZoomFactor) + (obj.SOAHeaderHeight * mPaperSize.ZoomFactor) + (obj.SOAFooterHeight * mPaperSize.ZoomFactor), UnitTypes.In, UnitTypes.Px).ToInt32();
+                        (obj.FooterHeight * mPaperSize.ZoomFactor) + (obj.SOAHeaderHeight * mPaperSize.ZoomFactor) + (obj.SOAFooterHeight * mPaperSize.ZoomFactor), UnitTypes.Mm, UnitTypes.Px).ToInt32();
 
                 // The first splitter sits below both the page header and the statement header,
                 // plus 4 pixels. A negative sum gives 0 instead, without the 4. For example, 96
                 // and 48 pixels give 148.
                 splInnerCotainer.SplitterDistance =
-                      Convert.ToInt32(Math.Round(mUnit.UnitConvertTo(obj.HeaderHeight * mPaperSize.ZoomFactor, UnitTypes.In, UnitTypes.Px).Value + mUnit.UnitConvertTo(obj.SOAHeaderHeight * mPaperSize.ZoomFactor, UnitTypes.In, UnitTypes.Px).Value, 2)) < 0 ? 0 : JALRABEXConvert.ToInt32(Math.Round(mUnit.UnitConvertTo(obj.HeaderHeight * mPaperSize.ZoomFactor, UnitTypes.In, UnitTypes.Px).Value + mUnit.UnitConvertTo(obj.SOAHeaderHeight * mPaperSize.ZoomFactor, UnitTypes.In, UnitTypes.Px).Value, 2)) + 4;
+                      Convert.ToInt32(Math.Round(mUnit.UnitConvertTo(obj.HeaderHeight * mPaperSize.ZoomFactor, UnitTypes.Mm, UnitTypes.Px).Value + mUnit.UnitConvertTo(obj.SOAHeaderHeight * mPaperSize.ZoomFactor, UnitTypes.Mm, UnitTypes.Px).Value, 2)) < 0 ? 0 : JALRABEXConvert.ToInt32(Math.Round(mUnit.UnitConvertTo(obj.HeaderHeight * mPaperSize.ZoomFactor, UnitTypes.Mm, UnitTypes.Px).Value + mUnit.UnitConvertTo(obj.SOAHeaderHeight * mPaperSize.ZoomFactor, UnitTypes.Mm, UnitTypes.Px).Value, 2)) + 4;
 
                 // The nested header split takes the whole first panel. It then divides that space
                 // between the page header and the statement header.
                 splSOAHeader.Height= splInnerCotainer.SplitterDistance;
-                splSOAHeader.SplitterDistance = Convert.ToInt32(mUnit.UnitConvertTo(obj.HeaderHeight * mPaperSize.ZoomFactor, UnitTypes.In, UnitTypes.Px).Value) < 0 ? 0 : Convert.ToInt32(mUnit.UnitConvertTo(obj.HeaderHeight * mPaperSize.ZoomFactor, UnitTypes.In, UnitTypes.Px).Value);
+                splSOAHeader.SplitterDistance = Convert.ToInt32(mUnit.UnitConvertTo(obj.HeaderHeight * mPaperSize.ZoomFactor, UnitTypes.Mm, UnitTypes.Px).Value) < 0 ? 0 : Convert.ToInt32(mUnit.UnitConvertTo(obj.HeaderHeight * mPaperSize.ZoomFactor, UnitTypes.Mm, UnitTypes.Px).Value);
 
                 // Each Height is set before its SplitterDistance. WinForms rejects a splitter
                 // distance that falls outside the container's current size.
                 splInnerContainer2.Height = splInnerCotainer.Height - splInnerCotainer.SplitterDistance;
-                splInnerContainer2.SplitterDistance = mUnit.UnitConvertTo(mBodyHeight, UnitTypes.In, UnitTypes.Px).ToInt32() < 0 ? 0 : mUnit.UnitConvertTo(mBodyHeight, UnitTypes.In, UnitTypes.Px).ToInt32();
+                splInnerContainer2.SplitterDistance = mUnit.UnitConvertTo(mBodyHeight, UnitTypes.Mm, UnitTypes.Px).ToInt32() < 0 ? 0 : mUnit.UnitConvertTo(mBodyHeight, UnitTypes.Mm, UnitTypes.Px).ToInt32();
 
                 splSOAFooter.Height = splInnerContainer2.Height - splInnerContainer2.SplitterDistance;
-                splSOAFooter.SplitterDistance = Convert.ToInt32(mUnit.UnitConvertTo(obj.SOAFooterHeight * mPaperSize.ZoomFactor, UnitTypes.In, UnitTypes.Px).Value) < 0 ? 0 : Convert.ToInt32(mUnit.UnitConvertTo(obj.SOAFooterHeight * mPaperSize.ZoomFactor, UnitTypes.In, UnitTypes.Px).Value);
+                splSOAFooter.SplitterDistance = Convert.ToInt32(mUnit.UnitConvertTo(obj.SOAFooterHeight * mPaperSize.ZoomFactor, UnitTypes.Mm, UnitTypes.Px).Value) < 0 ? 0 : Convert.ToInt32(mUnit.UnitConvertTo(obj.SOAFooterHeight * mPaperSize.ZoomFactor, UnitTypes.Mm, UnitTypes.Px).Value);
 
                 //Width of the inner container
-                splInnerCotainer.Width = JALRABEXConvert.ToInt32(mUnit.UnitConvertTo(((obj.Width * mPaperSize.ZoomFactor) - (dblRight + dblLeft)), UnitTypes.In, UnitTypes.Px).Value);
-                splInnerContainer2.Width = JALRABEXConvert.ToInt32(mUnit.UnitConvertTo(((obj.Width * mPaperSize.ZoomFactor) - (dblRight + dblLeft)), UnitTypes.In, UnitTypes.Px).Value);
+                splInnerCotainer.Width = JALRABEXConvert.ToInt32(mUnit.UnitConvertTo(((obj.Width * mPaperSize.ZoomFactor) - (dblRight + dblLeft)), UnitTypes.Mm, UnitTypes.Px).Value);
+                splInnerContainer2.Width = JALRABEXConvert.ToInt32(mUnit.UnitConvertTo(((obj.Width * mPaperSize.ZoomFactor) - (dblRight + dblLeft)), UnitTypes.Mm, UnitTypes.Px).Value);
 
                 if(this.MdiParent!=null)
                 {
-                    Size sNewEditorSize = new Size(mUnit.UnitConvertTo(obj.Width, UnitTypes.In, UnitTypes.Px).ToInt32() + propGrid.Width + 42, mUnit.UnitConvertTo(obj.Height, UnitTypes.In, UnitTypes.Px).ToInt32() + 250);
+                    Size sNewEditorSize = new Size(mUnit.UnitConvertTo(obj.Width, UnitTypes.Mm, UnitTypes.Px).ToInt32() + propGrid.Width + 42, mUnit.UnitConvertTo(obj.Height, UnitTypes.Mm, UnitTypes.Px).ToInt32() + 250);
                     if (sNewEditorSize.Height > this.MdiParent.Size.Height && this.Size.Width > this.MdiParent.Width)
                     {
                         this.Size = this.MdiParent.Size;
@@ -113,11 +113,11 @@ namespace JALRABEX.WinApp.frmUI
 
                     if (sNewEditorSize.Height > this.MdiParent.Height - 50)
                     {
-                        this.Size = new Size(mUnit.UnitConvertTo(obj.Width, UnitTypes.In, UnitTypes.Px).ToInt32() + propGrid.Width + 42, this.MdiParent.Height - 80);
+                        this.Size = new Size(mUnit.UnitConvertTo(obj.Width, UnitTypes.Mm, UnitTypes.Px).ToInt32() + propGrid.Width + 42, this.MdiParent.Height - 80);
                     }
                     else if (sNewEditorSize.Width > this.MdiParent.Width)
                     {
-                        this.Size = new Size(this.MdiParent.Width, mUnit.UnitConvertTo(obj.Height, UnitTypes.In, UnitTypes.Px).ToInt32() + 50);
+                        this.Size = new Size(this.MdiParent.Width, mUnit.UnitConvertTo(obj.Height, UnitTypes.Mm, UnitTypes.Px).ToInt32() + 50);
                     }
                     else
                     {
@@ -131,36 +131,36 @@ namespace JALRABEX.WinApp.frmUI
             else
             {
                 // The body height is the page minus header, footer, top and bottom margins, all
-                // scaled by zoom and still in inches. For example, 11 − 1.5 − 1 − 0.5 − 0.5 = 7.5
+                // scaled by zoom and still in millimetres. For example, 297 − 80 − 55 − 10 − 10 = 142
                 // at zoom 1.
                 mBodyHeight = (obj.Height * mPaperSize.ZoomFactor) - (obj.HeaderHeight * mPaperSize.ZoomFactor) - (obj.FooterHeight * mPaperSize.ZoomFactor) - (dblBottom + dblTop);
-                splInnerCotainer.Location = new Point(mUnit.UnitConvertTo(dblLeft, UnitTypes.In, UnitTypes.Px).ToInt32(), mUnit.UnitConvertTo(dblTop, UnitTypes.In, UnitTypes.Px).ToInt32());
+                splInnerCotainer.Location = new Point(mUnit.UnitConvertTo(dblLeft, UnitTypes.Mm, UnitTypes.Px).ToInt32(), mUnit.UnitConvertTo(dblTop, UnitTypes.Mm, UnitTypes.Px).ToInt32());
 
                 splInnerCotainer.Height = mUnit.UnitConvertTo((obj.HeaderHeight * mPaperSize.ZoomFactor) +
                         mBodyHeight +
-                        (obj.FooterHeight * mPaperSize.ZoomFactor), UnitTypes.In, UnitTypes.Px).ToInt32();
+                        (obj.FooterHeight * mPaperSize.ZoomFactor), UnitTypes.Mm, UnitTypes.Px).ToInt32();
 
                 // A negative header height would be rejected as a splitter distance, so it is
                 // clamped to 0.
-                splInnerCotainer.SplitterDistance = Convert.ToInt32(mUnit.UnitConvertTo(obj.HeaderHeight * mPaperSize.ZoomFactor, UnitTypes.In, UnitTypes.Px).Value) < 0 ? 0 : Convert.ToInt32(mUnit.UnitConvertTo(obj.HeaderHeight * mPaperSize.ZoomFactor, UnitTypes.In, UnitTypes.Px).Value);
+                splInnerCotainer.SplitterDistance = Convert.ToInt32(mUnit.UnitConvertTo(obj.HeaderHeight * mPaperSize.ZoomFactor, UnitTypes.Mm, UnitTypes.Px).Value) < 0 ? 0 : Convert.ToInt32(mUnit.UnitConvertTo(obj.HeaderHeight * mPaperSize.ZoomFactor, UnitTypes.Mm, UnitTypes.Px).Value);
 
                 splInnerContainer2.Height = splInnerCotainer.Height - splInnerCotainer.SplitterDistance;
                 // The body splitter is the body height in pixels minus 4. If the rounded body
                 // height is zero or less, it is 0. For example, 720 pixels gives 716.
-                splInnerContainer2.SplitterDistance = JALRABEXConvert.ToInt32(Math.Round(mUnit.UnitConvertTo(Math.Round(mBodyHeight), UnitTypes.In, UnitTypes.Px).Value)) <= 0 ? 0 : mUnit.UnitConvertTo(mBodyHeight, UnitTypes.In, UnitTypes.Px).ToInt32() - 4;
+                splInnerContainer2.SplitterDistance = JALRABEXConvert.ToInt32(Math.Round(mUnit.UnitConvertTo(Math.Round(mBodyHeight), UnitTypes.Mm, UnitTypes.Px).Value)) <= 0 ? 0 : mUnit.UnitConvertTo(mBodyHeight, UnitTypes.Mm, UnitTypes.Px).ToInt32() - 4;
 
                 //Width of the inner container
-                splInnerCotainer.Width = JALRABEXConvert.ToInt32(mUnit.UnitConvertTo(((obj.Width * mPaperSize.ZoomFactor) - (dblRight + dblLeft)), UnitTypes.In, UnitTypes.Px).Value);
+                splInnerCotainer.Width = JALRABEXConvert.ToInt32(mUnit.UnitConvertTo(((obj.Width * mPaperSize.ZoomFactor) - (dblRight + dblLeft)), UnitTypes.Mm, UnitTypes.Px).Value);
                 // Both containers share one width: the paper width minus the left and right
-                // margins. For example, 8.5 − 0.75 − 0.75 = 7 inches.
-                splInnerContainer2.Width = JALRABEXConvert.ToInt32(mUnit.UnitConvertTo(((obj.Width * mPaperSize.ZoomFactor) - (dblRight + dblLeft)), UnitTypes.In, UnitTypes.Px).Value);
+                // margins. For example, 210 − 10 − 10 = 190 millimetres.
+                splInnerContainer2.Width = JALRABEXConvert.ToInt32(mUnit.UnitConvertTo(((obj.Width * mPaperSize.ZoomFactor) - (dblRight + dblLeft)), UnitTypes.Mm, UnitTypes.Px).Value);
 
                 // Only a form inside an MDI parent is resized. A stand-alone form keeps its size.
                 if (this.MdiParent != null)
                 {
                     // The editor asks for the paper in pixels plus the property grid and 42 pixels
                     // in width, and the paper plus 250 pixels in height.
-                    Size sNewEditorSize = new Size(mUnit.UnitConvertTo(obj.Width, UnitTypes.In, UnitTypes.Px).ToInt32() + propGrid.Width + 42, mUnit.UnitConvertTo(obj.Height, UnitTypes.In, UnitTypes.Px).ToInt32() + 250);
+                    Size sNewEditorSize = new Size(mUnit.UnitConvertTo(obj.Width, UnitTypes.Mm, UnitTypes.Px).ToInt32() + propGrid.Width + 42, mUnit.UnitConvertTo(obj.Height, UnitTypes.Mm, UnitTypes.Px).ToInt32() + 250);
                     if (sNewEditorSize.Height > this.MdiParent.Size.Height && this.Size.Width > this.MdiParent.Width)
                     {
                         this.Size = this.MdiParent.Size;
@@ -170,11 +170,11 @@ namespace JALRABEX.WinApp.frmUI
                     // the width stays as requested.
                     if (sNewEditorSize.Height > this.MdiParent.Height - 50)
                     {
-                        this.Size = new Size(mUnit.UnitConvertTo(obj.Width, UnitTypes.In, UnitTypes.Px).ToInt32() + propGrid.Width + 42, this.MdiParent.Height - 80);
+                        this.Size = new Size(mUnit.UnitConvertTo(obj.Width, UnitTypes.Mm, UnitTypes.Px).ToInt32() + propGrid.Width + 42, this.MdiParent.Height - 80);
                     }
                     else if (sNewEditorSize.Width > this.MdiParent.Width)
                     {
-                        this.Size = new Size(this.MdiParent.Width, mUnit.UnitConvertTo(obj.Height, UnitTypes.In, UnitTypes.Px).ToInt32() + 50);
+                        this.Size = new Size(this.MdiParent.Width, mUnit.UnitConvertTo(obj.Height, UnitTypes.Mm, UnitTypes.Px).ToInt32() + 50);
                     }
                     else
                     {

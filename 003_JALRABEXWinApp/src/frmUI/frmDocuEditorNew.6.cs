@@ -128,8 +128,6 @@ namespace JALRABEX.WinApp.frmUI
 
             BindingSource bsource = new BindingSource();
             bsource.DataSource = mDataTable;
-            dgvView.DataSource = bsource;
-
             // Handlers are attached on every call, so this should run once per grid to avoid
             // duplicate subscriptions.
             dgvView.DataBindingComplete += mDataGridView_DataBindingComplete;
@@ -183,6 +181,8 @@ namespace JALRABEX.WinApp.frmUI
             // Built after BodyColumns is settled, since the SOA captions depend on it.
             this.CreateContextMenuForDataGrid();
             pnlBody.Controls.Add(dgvView);
+            // Bound last, with its handlers attached and its Tag set: DataBindingComplete builds each cell's settings.
+            dgvView.DataSource = bsource;
 
             this.propGrid.SelectedObject = dgvView.Tag;
             this.propGrid.Refresh();

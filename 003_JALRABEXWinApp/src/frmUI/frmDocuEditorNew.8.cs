@@ -546,8 +546,8 @@ namespace JALRABEX.WinApp.frmUI
 
                 decimal dHeightRowRemainSize = 0;
 
-                // Each row's height is the tallest textbox in it, converted from pixels to
-                // millimetres. A cell without a textbox counts as 6.61 px. The heights are summed
+                // Each row's height is the tallest textbox in it, converted from millimetres to
+                // pixels. A cell without a textbox counts as 6.61 mm. The heights are summed
                 // so the last row can take the remainder.
                 foreach (DataGridViewRow row in dgvView.Rows)
                 {
@@ -557,13 +557,13 @@ namespace JALRABEX.WinApp.frmUI
                         if ((ReportDataGridViewTextBox)row.Cells[i].Tag != null)
                         {
                             var tag = (ReportDataGridViewTextBox)row.Cells[i].Tag;
-                            int iHeight = mUnit.UnitConvertTo(tag.Size.Height, UnitTypes.Px, UnitTypes.Mm).ToInt32();
+                            int iHeight = mUnit.UnitConvertTo(tag.Size.Height, UnitTypes.Mm, UnitTypes.Px).ToInt32();
                             if (iHeight > row.Height)
                                 row.Height = iHeight;
                         }
                         else
                         {
-                            int iHeight = mUnit.UnitConvertTo(6.61M, UnitTypes.Px, UnitTypes.Mm).ToInt32();
+                            int iHeight = mUnit.UnitConvertTo(6.61M, UnitTypes.Mm, UnitTypes.Px).ToInt32();
                             if (iHeight > row.Height)
                                 row.Height = iHeight;
                         }
@@ -627,7 +627,7 @@ namespace JALRABEX.WinApp.frmUI
                                 WrapDataGrid(col.Index, row.Index);
                                 cell.Font.FontFamily = row.Cells[col.Index].Style.Font.FontFamily.Name;
                                 cell.Font.FontSize = (decimal)row.Cells[col.Index].Style.Font.Size;
-                                cell.Size = new SizeClass(mUnit.UnitConvertTo(dgvView.Columns[col.Index].Width, UnitTypes.Mm, UnitTypes.Px).Value, Math.Round(mUnit.UnitConvertTo(row.Height, UnitTypes.Mm, UnitTypes.Px).Value, 2));
+                                cell.Size = new SizeClass(mUnit.UnitConvertTo(dgvView.Columns[col.Index].Width, UnitTypes.Px, UnitTypes.Mm).Value, Math.Round(mUnit.UnitConvertTo(row.Height, UnitTypes.Px, UnitTypes.Mm).Value, 2));
                                 cell.Text = row.Cells[col.Index].Value.ToString();
                                 // Only header cells built without a stored textbox get a solid
                                 // border.
