@@ -183,7 +183,7 @@ namespace JALRABEX.Tests.Reports
         }
 
         // Preview: the filter dialog asks for the account; printed for 1000 the report holds its balance,
-        // printed with no account it holds every account's.
+        // printed with no account it holds every account's; no message box (the body template's placeholders are filled).
         [Fact]
         public void PreviewRunsTheReportWithTheFilterTyped()
         {
@@ -204,9 +204,9 @@ namespace JALRABEX.Tests.Reports
                     p.Close();
                 }
             };
-            Run(() => AppSession.Call(f, "btnPreview_Click", f, EventArgs.Empty), on);
+            Assert.Empty(Run(() => AppSession.Call(f, "btnPreview_Click", f, EventArgs.Empty), on));
             sAccount = "";
-            Run(() => AppSession.Call(f, "btnPreview_Click", f, EventArgs.Empty), on);
+            Assert.Empty(Run(() => AppSession.Call(f, "btnPreview_Click", f, EventArgs.Empty), on));
             Close(f);
 
             Assert.Equal(2, balances.Count);
