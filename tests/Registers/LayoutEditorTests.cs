@@ -7,6 +7,7 @@ using JALRABEX.Tests.WinApp;
 using JALRABEX.Utility;
 using JALRABEX.WinApp;
 using JALRABEX.WinApp.frmUI;
+using Microsoft.Reporting.WinForms;
 using Xunit;
 
 namespace JALRABEX.Tests.Registers
@@ -108,9 +109,10 @@ namespace JALRABEX.Tests.Registers
             }
         }
         // A new invoice layout gets a text box in its header, is previewed (the preview window closed) and saved under the
-        // code the designer offers (CUS.IV.01); the saved layout holds the text box and the body table's cells.
+        // code the designer offers (CUS.IV.01); the saved layout holds the text box and the body table's cells, and an
+        // invoice set to it in its document properties prints through it (the viewer's report holds the text box).
         [Fact]
-        public void InvoiceLayoutSavedInTheDesignerKeepsItsTextBox()
+        public void InvoicePrintsTheLayoutSavedInTheDesigner()
         {
             Start();
             frmDocumentSetting s = null;
@@ -148,6 +150,49 @@ namespace JALRABEX.Tests.Registers
                 string rdlc = JALRABEXUtility.getDataTable("SELECT sLayoutDocument FROM jalrabexDocuLayout WHERE sLayoutCode = 'CUS.IV.01'", false).Rows[0][0] + "";
                 Assert.Contains("<Textbox Name=\"TextBox1\">", rdlc);
                 Assert.Contains("<Textbox Name=\"TABLETEXT1\">", rdlc);
+                // An invoice (data as the registers leave it) saved, then set to the layout in its document properties.
+                string c = AppSession.CompanyCode;
+                foreach (string sql in new[] {
+                    "INSERT INTO jalrabexChart (iChart_id, sChartCode, sCategoryCode, sChartDescription, sCurrencyCode, isChartOpenItem, isChartInactive, iConcurrency_id) VALUES (12, '1100', '12', 'Trade Debtors', 'SGD', 0, 0, 1)",
+                    "INSERT INTO jalrabexChart (iChart_id, sChartCode, sCategoryCode, sChartDescription, sCurrencyCode, isChartOpenItem, isChartInactive, iConcurrency_id) VALUES (14, '4000', '50', 'Sales', 'SGD', 0, 0, 1)",
+                    "INSERT INTO jalrabexBPCustomerGrp (iBPCustomerGrp_id, sBPCustomerGrpName, sIVdebit, sIVcredit, sDNdebit, sDNcredit, sCNdebit, sCNcredit, isLastSellingPrice, iConcurrency_id) VALUES (1, 'LOCAL', '1100', '4000', '1100', '4000', '4000', '1100', 0, 1)",
+                    "INSERT INTO jalrabexBP (iBP_id, sBPCode, sBPName, iConcurrency_id) VALUES (1, 'C001', 'Alpha Customer', 1)",
+                    "INSERT INTO jalrabexBPInfo (iBPInfo_id, sCompanyCode, sBPCode, sBPInfoCXml, iConcurrency_id) VALUES (1, '" + c + "', 'C001', '<Info><Group>LOCAL</Group><Currency>SGD</Currency><CreditLimit>0</CreditLimit></Info>', 1)",
+                    "INSERT INTO jalrabexItemGroup (iItemGroup_id, sItemGroupCode, sItemGroupDescription, isItemGroupRemark, isItemGroupInventory, sItemGroupCost, sItemGroupStock, sItemGroupIncome, sItemGroupType, isItemGroupPriority, isItemGroupChartEdit, iConcurrency_id) VALUES (1, 'FEES', 'Fees', 0, 0, '4000', '4000', '4000', 'S', 0, 0, 1)",
+                    "INSERT INTO jalrabexItem (iItem_id, sItemCode, sItemDescription, iConcurrency_id) VALUES (1, 'FEE', 'Fee', 1)",
+                    "INSERT INTO jalrabexItemDtl (iItemDtl_id, sCompanyCode, sItemCode, sItemGroupCode, sItemDtlUOM, iItemQtyDecimal, nItemDtlCost, nItemDtlPrice, nItemDtlPriceTax, isItemDtlInactive, iConcurrency_id) VALUES (1, '" + c + "', 'FEE', 'FEES', 'PCS', 0, 0, 10, 10.7, 0, 1)" })
+                    JALRABEXUtility.executeSqlQuery(sql);
+                using (var l = new frmLoading("Buffer")) AppSession.Call(l, "loadBuffer");
+                var iv = new frmIV { MdiParent = CurrentApp.fMain };
+                string printed = null;
+                Assert.Empty(AppSession.Answer(() =>
+                {
+                    iv.Show();
+                    AppSession.Call(iv, "btnNew_Click", iv, EventArgs.Empty);
+                    JALRABEXCombobox.SetSelectedValue(AppSession.Ctl<ComboBox>(iv, "cboBP"), "C001");
+                    var g = AppSession.Ctl<DataGridView>(iv, "grdDetail");
+                    g.Rows.Add();
+                    foreach (var v in new[] { Tuple.Create("DetailItem", (object)"FEE"), Tuple.Create("DetailQty", (object)1m) })
+                    {
+                        DataGridViewCell cell = g.Rows[0].Cells[v.Item1];
+                        if (cell is JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell) JALRABEXCombobox.SetSelectedValue(cell, (string)v.Item2); else cell.Value = v.Item2;
+                        AppSession.Call(iv, "grdDetail_CellValueChanged", g, new DataGridViewCellEventArgs(cell.ColumnIndex, 0));
+                        AppSession.Call(iv, "grdDetail_CellEndEdit", g, new DataGridViewCellEventArgs(cell.ColumnIndex, 0));
+                    }
+                    AppSession.Call(iv, "btnSave_Click", iv, EventArgs.Empty);
+                    AppSession.Call(iv, "btnDocumentProperties_Click", iv, EventArgs.Empty);
+                    LocalReport r = AppSession.Ctl<ReportViewer>(iv, "reportViewer").LocalReport;
+                    printed = r.ReportPath + "|" + System.IO.File.ReadAllText(r.ReportPath);
+                    iv.Close();
+                }, d =>
+                {
+                    JALRABEXCombobox.SetSelectedValue(AppSession.Ctl<ccComboBox>(d, "cboLayout"), "CUS.IV.01");
+                    AppSession.Ctl<CheckBox>(d, "chkUpdate").Checked = true;
+                    AppSession.Call(d, "btnOK_Click", d, EventArgs.Empty);
+                    return true;
+                }));
+                Assert.Contains("IVCUS.IV.01A4.rdlc|", printed);
+                Assert.Contains("<Textbox Name=\"TextBox1\">", printed);
             }
             finally
             {
