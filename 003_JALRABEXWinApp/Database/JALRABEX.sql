@@ -596,6 +596,10 @@ GO
 INSERT INTO jalrabexDocuLayout (iLayout_id, sCompanyCode, sDocuType, sLayoutCode, sLayoutType, sLayoutName, sLayoutDocument, isLayoutHide, sInsert_id, dtInsert_dt, sLastUpdate_id, dtLastUpdate_dt, iConcurrency_id)
 SELECT 26, sCompanyCode, N'RV', sLayoutCode, sLayoutType, sLayoutName, sLayoutDocument, isLayoutHide, sInsert_id, dtInsert_dt, sLastUpdate_id, dtLastUpdate_dt, iConcurrency_id FROM jalrabexDocuLayout WHERE iLayout_id = 20
 GO
+-- The older editor (frmDocuEditor) reads a layout's header and footer as <Page Height HeightAdj/> followed by its boxes:
+-- the STD layouts carry the plain empty ones, so a copy of STD opens there.
+UPDATE jalrabexDocuLayout SET sLayoutMetaHeader = N'<Page Height="1" HeightAdj="0.02"/>', sLayoutMetaFooter = N'<Page Height="1" HeightAdj="0.02"/>' WHERE sLayoutCode = N'STD'
+GO
 -- The master body of the layout designer (frmDocuEditorNew lists the MDOCUMENT bodies; a customised body is built into
 -- MDOCUMENT_2R_2S, JALRABEXReportTemplateWriter.createDragAndDropRDLCFromMeta): a plain
 -- RDLC with an empty table1 on dataset jalrabexDetail_dtDetail, whose fields, columns, rows and images the writer fills,
@@ -607,4 +611,8 @@ GO
 -- reads MDOCUMENT_1R_0S): the same plain RDLC, in no document designer's list.
 INSERT INTO jalrabexBodyTemplate (iBody_id, sBodyCode, sBodyType, sBodyDocu, sBodyName, sBodyFile, sInsert_id, dtInsert_dt, sLastUpdate_id, dtLastUpdate_dt, iConcurrency_id)
 SELECT 2, N'MDOCUMENT_1R_0S', sBodyType, NULL, sBodyName, sBodyFile, sInsert_id, dtInsert_dt, sLastUpdate_id, dtLastUpdate_dt, iConcurrency_id FROM jalrabexBodyTemplate WHERE sBodyCode = N'MDOCUMENT_2R_2S'
+GO
+-- The older editor's document body (frmDocuEditor lists the DOCUMENT bodies; CreateDocumentRDLC fills its placeholders).
+INSERT INTO jalrabexBodyTemplate (iBody_id, sBodyCode, sBodyType, sBodyDocu, sBodyName, sBodyFile, sInsert_id, dtInsert_dt, sLastUpdate_id, dtLastUpdate_dt, iConcurrency_id)
+SELECT 3, N'DOCUMENT', sBodyType, N'DOCUMENT', N'Plain table', sBodyFile, sInsert_id, dtInsert_dt, sLastUpdate_id, dtLastUpdate_dt, iConcurrency_id FROM jalrabexBodyTemplate WHERE sBodyCode = N'MDOCUMENT_2R_2S'
 GO

@@ -1,0 +1,92 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using JALRABEX.Tests.WinApp;
+using JALRABEX.Utility;
+using JALRABEX.WinApp;
+using JALRABEX.WinApp.frmUI;
+using Xunit;
+
+namespace JALRABEX.Tests.Registers
+{
+    /// <summary>Document settings (issue 12): a layout copied in the older editor, opened from the menu's Document Setting entry.</summary>
+    public class DocumentSettingTests
+    {
+        static readonly object gate = new object();
+        static bool started;
+
+        static void Start()
+        {
+            lock (gate)
+            {
+                if (started) return;
+                AppSession.Start("regds_jobs");
+                AppSession.MainWindow();
+                started = true;
+            }
+        }
+
+        static void Pump() { for (int i = 0; i < 5; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); } }
+
+        static frmDocumentSetting Settings()
+        {
+            DataRow row = CurrentApp.dsMenu.Tables["SubMenu"].Rows.Cast<DataRow>().First(r => r["Code"] + "" == "SUDOC");
+            var label = new ToolStripLabel { Name = "SUDOC", Tag = new List<string> { "SU", row["Form"] + "" } };
+            AppSession.Call(CurrentApp.fMenu, "ToolStripLabel_Click", label, EventArgs.Empty);
+            Pump();
+            return (frmDocumentSetting)CurrentApp.fMain.MdiChildren.First(c => c is frmDocumentSetting);
+        }
+
+        // The invoice's Open with no layout chosen asks (frmDocumentSettingCopy) which layout to start from: the seeded STD.
+        // The older editor refuses to save it without a code; with code COPY1 and a body it is saved for the company,
+        // listed in the invoice's layouts and previewed through its own report.
+        [Fact]
+        public void LayoutCopiedInTheEditorIsListedAndPrints()
+        {
+            Start();
+            frmDocumentSetting s = null;
+            string offered = null;
+            List<string> said = AppSession.Answer(() =>
+            {
+                s = Settings();
+                var uc = AppSession.Ctl<ucDocuSetting>(s, "ucIV");
+                AppSession.Call(uc, "lblOpen_Click", uc, EventArgs.Empty);
+                Pump();
+                var ed = (frmDocuEditor)CurrentApp.fMain.MdiChildren.First(c => c is frmDocuEditor);
+                AppSession.Call(ed, "btnSave_Click", ed, EventArgs.Empty);
+                AppSession.Ctl<TextBox>(ed, "txtCode").Text = "COPY1";
+                AppSession.Ctl<TextBox>(ed, "txtName").Text = "Copied";
+                var body = AppSession.Ctl<ComboBox>(ed, "cboBody");
+                JALRABEXCombobox.SetSelectedValue(body, "DOCUMENT");
+                AppSession.Call(ed, "btnSave_Click", ed, EventArgs.Empty);
+                Pump();
+                JALRABEXCombobox.SetSelectedValue(AppSession.Ctl<ccComboBox>(uc, "cboTemplate"), "COPY1");
+                Pump();
+            }, d =>
+            {
+                if (!(d is frmDocumentSettingCopy)) return false;
+                var cbo = AppSession.Ctl<ComboBox>(d, "cboLayout");
+                offered = string.Join(",", cbo.Items.Cast<object>());
+                JALRABEXCombobox.SetSelectedValue(cbo, "STD");
+                AppSession.Call(d, "btnOK_Click", d, EventArgs.Empty);
+                return true;
+            });
+            try
+            {
+                Assert.Equal(new[] { "Layout Code cannot be blank." }, said);
+                Assert.Contains("STD", offered);
+                DataTable dt = JALRABEXUtility.getDataTable("SELECT sLayoutName, sLayoutType FROM jalrabexDocuLayout WHERE sCompanyCode = 'DEMO' AND sDocuType = 'IV' AND sLayoutCode = 'COPY1'", false);
+                Assert.Equal("Copied|CUSTOM", dt.Rows[0][0] + "|" + dt.Rows[0][1]);
+                var r = AppSession.Ctl<Microsoft.Reporting.WinForms.ReportViewer>(s, "reportViewer").LocalReport;
+                Assert.EndsWith("IVCOPY1A4.rdlc", r.ReportPath);
+                Assert.NotEmpty(r.Render("Excel"));
+            }
+            finally
+            {
+                AppSession.Answer(() => { s.Close(); Pump(); });
+            }
+        }
+    }
+}
