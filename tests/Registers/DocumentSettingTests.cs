@@ -88,5 +88,50 @@ namespace JALRABEX.Tests.Registers
                 AppSession.Answer(() => { s.Close(); Pump(); });
             }
         }
+            // Open with the blank start: the older editor saves BLANK1 (a CUSTOM layout of the company). Export (frmDocuCustomExport)
+        // lists the company's custom layouts checked and writes them to the chosen file.
+        [Fact]
+        public void CustomLayoutsExportToTheFile()
+        {
+            Start();
+            frmDocumentSetting s = null;
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "regds_export.xml");
+            System.IO.File.Delete(file);
+            List<string> said = AppSession.Answer(() =>
+            {
+                s = Settings();
+                var uc = AppSession.Ctl<ucDocuSetting>(s, "ucIV");
+                AppSession.Call(uc, "lblOpen_Click", uc, EventArgs.Empty);
+                Pump();
+                var ed = (frmDocuEditor)CurrentApp.fMain.MdiChildren.First(c => c is frmDocuEditor);
+                AppSession.Ctl<TextBox>(ed, "txtCode").Text = "BLANK1";
+                AppSession.Ctl<TextBox>(ed, "txtName").Text = "Blank start";
+                JALRABEXCombobox.SetSelectedValue(AppSession.Ctl<ComboBox>(ed, "cboBody"), "DOCUMENT");
+                AppSession.Call(ed, "btnSave_Click", ed, EventArgs.Empty);
+                Pump();
+                AppSession.Call(s, "btnExport_Click", s, EventArgs.Empty);
+            }, d =>
+            {
+                if (d is frmDocumentSettingCopy) AppSession.Call(d, "btnOK_Click", d, EventArgs.Empty);
+                else if (d is frmDocuCustomExport)
+                {
+                    AppSession.Ctl<TextBox>(d, "txtFilePath").Text = file;
+                    AppSession.Ctl<Button>(d, "btnOK").PerformClick();
+                }
+                else return false;
+                return true;
+            });
+            try
+            {
+                Assert.Equal(new[] { "Export Document Setting Completed" }, said);
+                var xml = new System.Xml.XmlDocument();
+                xml.Load(file);
+                Assert.Contains("BLANK1", xml.SelectNodes("/Documents/Document[DocuType='IV']/Code").Cast<System.Xml.XmlNode>().Select(n => n.InnerText));
+            }
+            finally
+            {
+                AppSession.Answer(() => { s.Close(); Pump(); });
+            }
+        }
     }
 }
