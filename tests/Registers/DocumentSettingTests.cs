@@ -133,5 +133,52 @@ namespace JALRABEX.Tests.Registers
                 AppSession.Answer(() => { s.Close(); Pump(); });
             }
         }
+            // The older editor's header: a text box added (its Textbox menu entry) gets its value in frmValueEditor, as the
+        // property grid's Value button opens it; the layout saved as TXT1 keeps the text box and its report shows the value.
+        [Fact]
+        public void HeaderTextBoxValueFromTheValueEditorIsSaved()
+        {
+            Start();
+            frmDocumentSetting s = null;
+            List<string> said = AppSession.Answer(() =>
+            {
+                s = Settings();
+                var uc = AppSession.Ctl<ucDocuSetting>(s, "ucIV");
+                AppSession.Call(uc, "lblOpen_Click", uc, EventArgs.Empty);
+                Pump();
+                var ed = (frmDocuEditor)CurrentApp.fMain.MdiChildren.First(c => c is frmDocuEditor);
+                AppSession.Ctl<TextBox>(ed, "txtCode").Text = "TXT1";
+                JALRABEXCombobox.SetSelectedValue(AppSession.Ctl<ComboBox>(ed, "cboBody"), "DOCUMENT");
+                var header = AppSession.Ctl<ucDocuEditor>(ed, "ucDEHeader");
+                AppSession.Call(header, "mTextbox_Click", header, EventArgs.Empty);
+                object box = AppSession.Ctl<PropertyGrid>(header, "propertyGrid1").SelectedObject;
+                System.ComponentModel.PropertyDescriptor value = System.ComponentModel.TypeDescriptor.GetProperties(box)["Value"];
+                var editor = (System.Drawing.Design.UITypeEditor)value.GetEditor(typeof(System.Drawing.Design.UITypeEditor));
+                value.SetValue(box, editor.EditValue(null, null, value.GetValue(box)));
+                AppSession.Call(ed, "btnSave_Click", ed, EventArgs.Empty);
+                Pump();
+            }, d =>
+            {
+                if (d is frmDocumentSettingCopy) AppSession.Call(d, "btnOK_Click", d, EventArgs.Empty);
+                else if (d is frmValueEditor)
+                {
+                    AppSession.Ctl<TextBox>(d, "txtValue").Text = "Thank you";
+                    AppSession.Ctl<Button>(d, "btnOK").PerformClick();
+                }
+                else return false;
+                return true;
+            });
+            try
+            {
+                Assert.Empty(said);
+                DataTable dt = JALRABEXUtility.getDataTable("SELECT sLayoutMetaHeader, sLayoutDocument FROM jalrabexDocuLayout WHERE sCompanyCode = 'DEMO' AND sDocuType = 'IV' AND sLayoutCode = 'TXT1'", false);
+                Assert.Contains("Thank you", dt.Rows[0][0] + "");
+                Assert.Contains("Thank you", dt.Rows[0][1] + "");
+            }
+            finally
+            {
+                AppSession.Answer(() => { s.Close(); Pump(); });
+            }
+        }
     }
 }
