@@ -111,6 +111,7 @@ namespace JALRABEX.Tests.Registers
         // A new invoice layout gets a text box in its header, is previewed (the preview window closed) and saved under the
         // code the designer offers (CUS.IV.01); the saved layout holds the text box and the body table's cells, and an
         // invoice set to it in its document properties prints through it (the viewer's report holds the text box).
+        // Reopened from Document Setting, its text box changed and saved again, the next invoice prints the change.
         [Fact]
         public void InvoicePrintsTheLayoutSavedInTheDesigner()
         {
@@ -163,8 +164,7 @@ namespace JALRABEX.Tests.Registers
                     "INSERT INTO jalrabexItemDtl (iItemDtl_id, sCompanyCode, sItemCode, sItemGroupCode, sItemDtlUOM, iItemQtyDecimal, nItemDtlCost, nItemDtlPrice, nItemDtlPriceTax, isItemDtlInactive, iConcurrency_id) VALUES (1, '" + c + "', 'FEE', 'FEES', 'PCS', 0, 0, 10, 10.7, 0, 1)" })
                     JALRABEXUtility.executeSqlQuery(sql);
                 using (var l = new frmLoading("Buffer")) AppSession.Call(l, "loadBuffer");
-                var iv = new frmIV { MdiParent = CurrentApp.fMain };
-                string printed = null;
+                Func<string> print = () => { string printed = null; var iv = new frmIV { MdiParent = CurrentApp.fMain };
                 Assert.Empty(AppSession.Answer(() =>
                 {
                     iv.Show();
@@ -190,9 +190,23 @@ namespace JALRABEX.Tests.Registers
                     AppSession.Ctl<CheckBox>(d, "chkUpdate").Checked = true;
                     AppSession.Call(d, "btnOK_Click", d, EventArgs.Empty);
                     return true;
-                }));
-                Assert.Contains("IVCUS.IV.01A4.rdlc|", printed);
-                Assert.Contains("<Textbox Name=\"TextBox1\">", printed);
+                })); return printed; };
+                string first = print();
+                Assert.Contains("IVCUS.IV.01A4.rdlc|", first);
+                Assert.Contains("<Textbox Name=\"TextBox1\">", first);
+                // Reopened from the list, its header text box given a text and saved again: the next invoice prints it.
+                Assert.Empty(AppSession.Answer(() =>
+                {
+                    var uc = AppSession.Ctl<ucDocuSetting>(s, "ucIV");
+                    JALRABEXCombobox.SetSelectedValue(AppSession.Ctl<ccComboBox>(uc, "cboTemplate"), "CUS.IV.01");
+                    AppSession.Call(uc, "lblOpen2_Click", uc, EventArgs.Empty);
+                    Pump();
+                    var ed = (frmDocuEditorNew)CurrentApp.fMain.MdiChildren.First(c => c is frmDocuEditorNew);
+                    AppSession.Ctl<Panel>(ed, "pnlHeader").Controls.OfType<ReportTextBox>().Single().Text = "Paid with thanks";
+                    AppSession.Call(ed, "btnSave_Click", ed, EventArgs.Empty);
+                    Pump();
+                }, d => { d.Close(); return true; }));
+                Assert.Contains("Paid with thanks", print());
             }
             finally
             {

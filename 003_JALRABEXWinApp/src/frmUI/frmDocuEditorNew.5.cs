@@ -535,7 +535,6 @@ namespace JALRABEX.WinApp.frmUI
 
             BindingSource bs = new BindingSource();
             bs.DataSource = mDataTable;
-            dgvView.DataSource = bs;
             dgvView.DataBindingComplete += this.mDataGridView_DataBindingComplete;
             dgvView.CellDoubleClick += this.mDataGridView_CellDoubleClick;
             dgvView.MouseClick += this.mDataGridView_MouseClick;
@@ -611,6 +610,8 @@ namespace JALRABEX.WinApp.frmUI
             dgvView.Tag = GridRdlc;
 
             CreateContextMenuForDataGrid();
+            // Bound last, with its handlers attached and its Tag set: DataBindingComplete builds each cell's settings.
+            dgvView.DataSource = bs;
 
             propGrid.SelectedObject = dgvView.Tag;
             propGrid.Refresh();

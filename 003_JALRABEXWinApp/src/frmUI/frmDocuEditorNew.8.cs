@@ -37,7 +37,7 @@ namespace JALRABEX.WinApp.frmUI
                 {
                     foreach (DataGridViewTextBoxColumn item in dgvView.Columns)
                     {
-                        item.Width = 0;
+                        item.Width = item.MinimumWidth;
                     }
 
                     XmlDocument xmlDoc = new XmlDocument();
@@ -392,13 +392,10 @@ namespace JALRABEX.WinApp.frmUI
                                 }
                                 else if (att.Name == "Width")
                                 {
-                                    // The stored width is in centimetres. It goes to pixels, then
-                                    // to millimetres, and the millimetre count becomes the grid
-                                    // column width. Across this form, grid widths and heights are
-                                    // millimetre numbers, and they are converted back to pixels
-                                    // wherever a textbox size is set.
-                                    decimal dWidthPixel = mUnit.UnitConvertTo(Convert.ToDecimal(att.Value), UnitTypes.Cm, UnitTypes.Px).Value;
-                                    dgvView.Columns[columnIndex].Width = JALRABEXConvert.ToInt32(Math.Round(mUnit.UnitConvertTo(dWidthPixel, UnitTypes.Px, UnitTypes.Mm).Value));
+                                    // The stored width is the cell's textbox width in millimetres; the
+                                    // grid column width is its pixel count.
+                                    decimal dWidthPixel = mUnit.UnitConvertTo(Convert.ToDecimal(att.Value), UnitTypes.Mm, UnitTypes.Px).Value;
+                                    dgvView.Columns[columnIndex].Width = JALRABEXConvert.ToInt32(Math.Round(dWidthPixel));
                                 }
                             }
 
@@ -512,7 +509,7 @@ namespace JALRABEX.WinApp.frmUI
 
                     // Despite its name, this counter is a column index that advances once per Row
                     // element. Every textbox already tagged in that column gets the Row's width in
-                    // centimetres, converted to pixels.
+                    // millimetres.
                     int iHeightOfAllRow = 0;
                     foreach (XmlNode node in xmlDoc.ChildNodes[0].ChildNodes)
                     {
@@ -523,7 +520,7 @@ namespace JALRABEX.WinApp.frmUI
                                 if (item.Cells[iHeightOfAllRow].Tag != null)
                                 {
                                     ReportDataGridViewTextBox textBox = (ReportDataGridViewTextBox)item.Cells[iHeightOfAllRow].Tag;
-                                    decimal dWidth = mUnit.UnitConvertTo(JALRABEXConvert.ToDecimal(JALRABEXXml.GetAttributes(node, "Width")), UnitTypes.Cm, UnitTypes.Px).Value;
+                                    decimal dWidth = JALRABEXConvert.ToDecimal(JALRABEXXml.GetAttributes(node, "Width"));
                                     textBox.Size = new SizeClass(dWidth, textBox.Size.Height);
                                 }
                             }
