@@ -26,6 +26,8 @@ if ! as_pg "$bin/pg_ctl" -D "$pgdata" status >/dev/null 2>&1; then
     -o "-p $pgport -k /tmp -c listen_addresses=''" start >/dev/null
 fi
 up() { (exec 3<>"/dev/tcp/127.0.0.1/$port") 2>/dev/null; }
+# a listener left by another checkout may run from a folder since deleted (its pg_dump/pg_restore then fail): replaced
+for p in $(pgrep -f "SqlServer.dll --port $port" || true); do grep -qF "$here/bin/Release/SqlServer.dll" /proc/$p/cmdline || { kill $p; sleep 1; }; done
 if ! up; then
   [ -f "$here/bin/Release/SqlServer.dll" ] || JALRABEX_BUILD_ROOT= dotnet build "$here/SqlServer.csproj" -c Release -nologo -v q >/dev/null
   PATH="$bin:$PATH" nohup dotnet "$here/bin/Release/SqlServer.dll" --port "$port" \
