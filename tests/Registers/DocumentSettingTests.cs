@@ -8,6 +8,7 @@ using JALRABEX.Utility;
 using JALRABEX.WinApp;
 using JALRABEX.WinApp.frmUI;
 using Xunit;
+using static JALRABEX.Tests.Registers.RegisterJobsTests;
 
 namespace JALRABEX.Tests.Registers
 {
@@ -28,7 +29,6 @@ namespace JALRABEX.Tests.Registers
             }
         }
 
-        static void Pump() { for (int i = 0; i < 5; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); } }
 
         static frmDocumentSetting Settings()
         {

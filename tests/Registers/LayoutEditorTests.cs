@@ -9,6 +9,7 @@ using JALRABEX.WinApp;
 using JALRABEX.WinApp.frmUI;
 using Microsoft.Reporting.WinForms;
 using Xunit;
+using static JALRABEX.Tests.Registers.RegisterJobsTests;
 
 namespace JALRABEX.Tests.Registers
 {
@@ -29,7 +30,6 @@ namespace JALRABEX.Tests.Registers
             }
         }
 
-        static void Pump() { for (int i = 0; i < 5; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); } }
 
         // The Document Setting entry of the side menu (Menu.xml SUDOC).
         static frmDocumentSetting Settings()

@@ -10,6 +10,7 @@ using JALRABEX.WinApp;
 using JALRABEX.WinApp.frmUI;
 using Microsoft.Reporting.WinForms;
 using Xunit;
+using static JALRABEX.Tests.Registers.RegisterJobsTests;
 
 namespace JALRABEX.Tests.Registers
 {
@@ -60,8 +61,6 @@ namespace JALRABEX.Tests.Registers
             });
         }
 
-        static DataTable Rows(string s) { return JALRABEXUtility.getDataTable(s, false); }
-        static void Pump() { for (int i = 0; i < 5; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); } }
 
         // The menu entry (Menu.xml) clicked in frmMenu.
         static Form Open(string sCode)
@@ -82,13 +81,6 @@ namespace JALRABEX.Tests.Registers
             return AppSession.Answer(() => { AppSession.Call(f, sButton + "_Click", b, EventArgs.Empty); Pump(); }, onModal);
         }
 
-        // A row of the list clicked.
-        static void Pick(Form f, string sText)
-        {
-            DataGridView g = AppSession.Ctl<DataGridView>(f, "grdList");
-            g.CurrentCell = g.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).First(c => c.Visible && c.Value + "" == sText);
-            for (int i = 0; i < 4; i++) { Pump(); System.Threading.Thread.Sleep(100); }
-        }
 
         // Printer Advance: a printer the cheque settings do not list, brand Generic, on portrait A4 at the left (LL).
         static bool AddPrinter(Form m)

@@ -66,10 +66,10 @@ namespace JALRABEX.Tests.Registers
             typeof(JALRABEXLicenseClient.LicenseData).GetField("mLicense", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, doc);
         }
 
-        static DataTable Rows(string s) { return JALRABEXUtility.getDataTable(s, false); }
+        internal static DataTable Rows(string s) { return JALRABEXUtility.getDataTable(s, false); }
 
         // frmMain.DisplayMenu: the main window (its start-up is done) and the side menu.
-        static void MainWindow()
+        internal static void MainWindow()
         {
             if (CurrentApp.fMain != null && !CurrentApp.fMain.IsDisposed && CurrentApp.fMenu != null && !CurrentApp.fMenu.IsDisposed) return;
             CurrentApp.fMain = new frmMain();
@@ -80,7 +80,7 @@ namespace JALRABEX.Tests.Registers
         }
 
         // The menu entry (Menu.xml) clicked in frmMenu.
-        static Form Open(string sCode)
+        internal static Form Open(string sCode)
         {
             MainWindow();
             DataRow row = CurrentApp.dsMenu.Tables["SubMenu"].Rows.Cast<DataRow>().First(r => r["Code"] + "" == sCode);
@@ -91,10 +91,10 @@ namespace JALRABEX.Tests.Registers
             return f;
         }
 
-        static void Pump() { for (int i = 0; i < 5; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); } }
+        internal static void Pump() { for (int i = 0; i < 5; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); } }
 
         // A button pressed: it takes the focus, then its click.
-        static void Press(Form f, string sButton)
+        internal static void Press(Form f, string sButton)
         {
             Button b = Field<Button>(f, sButton);
             Assert.True(b.Enabled, sButton + " is disabled");
@@ -103,7 +103,7 @@ namespace JALRABEX.Tests.Registers
             Pump();
         }
 
-        static T Field<T>(Form f, string sName) where T : class
+        internal static T Field<T>(Form f, string sName) where T : class
         {
             for (Type t = f.GetType(); t != null; t = t.BaseType)
             {
@@ -113,7 +113,7 @@ namespace JALRABEX.Tests.Registers
             throw new MissingFieldException(sName);
         }
 
-        static void Type(Form f, string sBox, string sText)
+        internal static void Type(Form f, string sBox, string sText)
         {
             Control c = Field<Control>(f, sBox);
             c.Focus();
@@ -121,7 +121,7 @@ namespace JALRABEX.Tests.Registers
         }
 
         // A row of the list clicked.
-        static void Pick(Form f, string sText)
+        internal static void Pick(Form f, string sText)
         {
             DataGridView g = Field<DataGridView>(f, "grdList");
             DataGridViewCell cell = g.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).First(c => c.Visible && c.Value + "" == sText);

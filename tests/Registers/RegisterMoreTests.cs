@@ -15,6 +15,7 @@ using JALRABEX.Utility.DataGridViewCustomColumn;
 using JALRABEX.WinApp;
 using JALRABEX.WinApp.frmUI;
 using Xunit;
+using static JALRABEX.Tests.Registers.RegisterJobsTests;
 
 namespace JALRABEX.Tests.Registers
 {
@@ -69,37 +70,8 @@ namespace JALRABEX.Tests.Registers
             typeof(JALRABEXLicenseClient.LicenseData).GetField("mLicense", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, doc);
         }
 
-        static DataTable Rows(string s) { return JALRABEXUtility.getDataTable(s, false); }
 
-        static Form Open(string sCode)
-        {
-            if (CurrentApp.fMain == null || CurrentApp.fMain.IsDisposed || CurrentApp.fMenu == null || CurrentApp.fMenu.IsDisposed)
-                AppSession.MainWindow();
-            DataRow row = CurrentApp.dsMenu.Tables["SubMenu"].Rows.Cast<DataRow>().First(r => r["Code"] + "" == sCode);
-            var label = new ToolStripLabel { Name = sCode, Tag = new List<string> { sCode.Substring(0, 2), row["Form"] + "" } };
-            AppSession.Call(CurrentApp.fMenu, "ToolStripLabel_Click", label, EventArgs.Empty);
-            Form f = CurrentApp.fMain.MdiChildren.First(c => c.Name == row["Form"] + "");
-            Pump();
-            return f;
-        }
 
-        static void Pump() { for (int i = 0; i < 5; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); } }
-
-        static void Press(Form f, string sButton)
-        {
-            Button b = AppSession.Ctl<Button>(f, sButton);
-            Assert.True(b.Enabled, sButton + " is disabled");
-            b.Focus();
-            b.PerformClick();
-            Pump();
-        }
-
-        static void Type(Form f, string sBox, string sText)
-        {
-            Control c = AppSession.Ctl<Control>(f, sBox);
-            c.Focus();
-            c.Text = sText;
-        }
 
         static void Choose(Form f, string sCombo, string value) { JALRABEXCombobox.SetSelectedValue(AppSession.Ctl<ComboBox>(f, sCombo), value); }
         static void Choose(Form f, string sCombo, int value) { JALRABEXCombobox.SetSelectedValue(AppSession.Ctl<ComboBox>(f, sCombo), value); }
@@ -116,12 +88,6 @@ namespace JALRABEX.Tests.Registers
             Press(f, "btnSearch");
         }
 
-        static void Pick(Form f, string sText)
-        {
-            DataGridView g = AppSession.Ctl<DataGridView>(f, "grdList");
-            g.CurrentCell = g.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).First(c => c.Visible && c.Value + "" == sText);
-            for (int i = 0; i < 4; i++) { Pump(); System.Threading.Thread.Sleep(100); }
-        }
 
         void Delete(Form f, string sText)
         {
