@@ -253,7 +253,6 @@ namespace JALRABEX.Utility
             var sPathJpg = "";
             DataTable dt = getDataTable("SELECT * FROM jalrabexCompanyPicture WHERE sCompanyCode = '" + (CurrentAccess.sCompanyCode ?? "").Replace("'", "''") + "'", false);
             Byte[] pic;
-            MemoryStream ms;
 
             foreach (DataRow row in dt.Rows)
             {
@@ -261,11 +260,10 @@ namespace JALRABEX.Utility
 
                 sPathJpg = sPath + @"\" + row["sPictureCode"] + ".jpg";
                 pic = (byte[])row["imgPicture"];
-                ms = new MemoryStream(pic);
 
                 // Zero-length blobs are skipped: they hold no picture. The bytes are written as
                 // they are (GDI+ under Mono takes no '\' paths).
-                if (ms.Length > 0)
+                if (pic.Length > 0)
                 {
                     File.WriteAllBytes(sPathJpg, pic);
                 }
