@@ -166,8 +166,8 @@ namespace JALRABEX.WinApp.frmUI
         private string GetStringMetaFooter()
         {
             string sBody;
-            // Heights are stored in cm and written in Nm units for the template writer.
-            sBody = "<Page Height=\""+ mUnit.UnitConvertTo(l_ReportFooterHeight,UnitTypes.Cm,UnitTypes.Cm).ToString()+"\" HeightAdj=\"" + mUnit.UnitConvertTo(mPaperSize.FooterAdjHeight, UnitTypes.Cm, UnitTypes.Cm).ToString() + "\"/>" +
+            // The editor's millimetres are written in centimetres for the template writer.
+            sBody = "<Page Height=\""+ mUnit.UnitConvertTo(l_ReportFooterHeight,UnitTypes.Mm,UnitTypes.Cm).ToString()+"\" HeightAdj=\"" + mUnit.UnitConvertTo(mPaperSize.FooterAdjHeight, UnitTypes.Mm, UnitTypes.Cm).ToString() + "\"/>" +
                   getXml(pnlFooter);
 
             return sBody;
@@ -192,10 +192,10 @@ namespace JALRABEX.WinApp.frmUI
                     }
                 }
                 if(bIsLargerThanZero)
-                l_ReportHeaderHeight = Math.Round(mPaperSize.HeaderHeight + mUnit.UnitConvertTo((decimal)dgvView.Rows[0].Height / mPaperSize.ZoomFactor, UnitTypes.Px, UnitTypes.Cm).Value, 2);
+                l_ReportHeaderHeight = Math.Round(mPaperSize.HeaderHeight + mUnit.UnitConvertTo((decimal)dgvView.Rows[0].Height / mPaperSize.ZoomFactor, UnitTypes.Px, UnitTypes.Mm).Value, 2);
                 else l_ReportHeaderHeight = mPaperSize.HeaderHeight;
             }
-            sBody = "<Page Height=\"" + mUnit.UnitConvertTo(l_ReportHeaderHeight, UnitTypes.Cm, UnitTypes.Cm).Value.ToString() + "\" HeightAdj=\"" + mUnit.UnitConvertTo(mPaperSize.HeaderAdjHeight, UnitTypes.Cm, UnitTypes.Cm) + "\"" + GetPapoerSizeString() + "/>" +
+            sBody = "<Page Height=\"" + mUnit.UnitConvertTo(l_ReportHeaderHeight, UnitTypes.Mm, UnitTypes.Cm).Value.ToString() + "\" HeightAdj=\"" + mUnit.UnitConvertTo(mPaperSize.HeaderAdjHeight, UnitTypes.Mm, UnitTypes.Cm) + "\"" + GetPapoerSizeString() + "/>" +
                     getXml(pnlHeader);
             // Non-SOA types append the report header, sized to the height just computed.
             if (sType != "SOA") sBody += getReportHeader(l_ReportHeaderHeight);

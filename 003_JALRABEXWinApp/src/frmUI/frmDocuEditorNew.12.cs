@@ -64,7 +64,7 @@ namespace JALRABEX.WinApp.frmUI
 
                 decimal mMaxControlLocation = 0;
 
-                if (Math.Round(mUnit.UnitConvertTo(mDesignDefaultFooterHeight, UnitTypes.Px, UnitTypes.In).Value, 2) + pPaper.HeaderHeight * mPaperSize.ZoomFactor < pPaper.Height * mPaperSize.ZoomFactor)
+                if (Math.Round(mUnit.UnitConvertTo(mDesignDefaultFooterHeight, UnitTypes.Px, UnitTypes.Mm).Value, 2) + pPaper.HeaderHeight * mPaperSize.ZoomFactor < pPaper.Height * mPaperSize.ZoomFactor)
                 {
 
 
@@ -78,9 +78,9 @@ namespace JALRABEX.WinApp.frmUI
                     }
 
                     if (mDesignDefaultFooterHeight < mMaxControlLocation)
-                        pPaper.FooterHeight = Math.Round(mUnit.UnitConvertTo(mMaxControlLocation / mPaperSize.ZoomFactor, UnitTypes.Px, UnitTypes.In).Value, 5);
+                        pPaper.FooterHeight = Math.Round(mUnit.UnitConvertTo(mMaxControlLocation / mPaperSize.ZoomFactor, UnitTypes.Px, UnitTypes.Mm).Value, 5);
                     else
-                        pPaper.FooterHeight = Math.Round(mUnit.UnitConvertTo(mDesignDefaultFooterHeight / mPaperSize.ZoomFactor, UnitTypes.Px, UnitTypes.In).Value, 5);
+                        pPaper.FooterHeight = Math.Round(mUnit.UnitConvertTo(mDesignDefaultFooterHeight / mPaperSize.ZoomFactor, UnitTypes.Px, UnitTypes.Mm).Value, 5);
 
                     // With no body section the header takes all remaining height. A paper of 11
                     // with footer 2 and adjustments 0.5 and 0.5 gives a header of 8.

@@ -482,18 +482,19 @@ namespace JALRABEX.WinApp.frmUI
 
         private string GetMargin()
         {
-            Decimal Left = this.mUnit.UnitConvertTo(this.mPaperSize.Left, UnitTypes.Cm, UnitTypes.In).Value;
-            Decimal Right = this.mUnit.UnitConvertTo(this.mPaperSize.Right, UnitTypes.Cm, UnitTypes.In).Value;
+            Decimal Left = this.mUnit.UnitConvertTo(this.mPaperSize.Left, UnitTypes.Mm, UnitTypes.Cm).Value;
+            Decimal Right = this.mUnit.UnitConvertTo(this.mPaperSize.Right, UnitTypes.Mm, UnitTypes.Cm).Value;
 
             string sMaring = string.Empty;
             sMaring += " LeftMargin=\"" + Left.ToString() + "\"";
             sMaring += " RightMargin=\"" + Right.ToString() + "\"";
-            sMaring += " TopMargin=\"" + (this.mUnit.UnitConvertTo(this.mPaperSize.Top, UnitTypes.Cm, UnitTypes.In).Value).ToString() + "\"";
-            sMaring += " BottomMargin=\"" + (this.mUnit.UnitConvertTo(this.mPaperSize.Bottom, UnitTypes.Cm, UnitTypes.In).Value).ToString() + "\"";
+            sMaring += " TopMargin=\"" + (this.mUnit.UnitConvertTo(this.mPaperSize.Top, UnitTypes.Mm, UnitTypes.Cm).Value).ToString() + "\"";
+            sMaring += " BottomMargin=\"" + (this.mUnit.UnitConvertTo(this.mPaperSize.Bottom, UnitTypes.Mm, UnitTypes.Cm).Value).ToString() + "\"";
             sMaring += " IsNoBody=\"" + this.mPaperSize.IsNoBody.ToString() + "\"";
-            // PreviewPageWidth is the page width minus both margins, all in inches. For example,
-            // 8.5 in with 0.5 in margins gives 7.5.
-            sMaring += " PreviewPageWidth=\"" + Convert.ToString((this.mUnit.UnitConvertTo(this.mPaperSize.Width, UnitTypes.Cm, UnitTypes.In).Value) - Left - Right) + "\"";
+            // The editor's millimetres are written in centimetres, the unit the template writer gives
+            // the page margins. PreviewPageWidth is the page width minus both margins: 210 mm with
+            // 10 mm margins gives 19.
+            sMaring += " PreviewPageWidth=\"" + Convert.ToString((this.mUnit.UnitConvertTo(this.mPaperSize.Width, UnitTypes.Mm, UnitTypes.Cm).Value) - Left - Right) + "\"";
             return sMaring;
         }
 
@@ -502,11 +503,11 @@ namespace JALRABEX.WinApp.frmUI
             string sHeightList = string.Empty;
 
             // Header height is l_ReportHeaderHeight plus HeaderAdjHeight, converted from
-            // centimetres to inches and rounded to 5 places. The footer follows the same rule.
-            sHeightList += " HeaderHeight=\"" + Math.Round((this.mUnit.UnitConvertTo((l_ReportHeaderHeight + this.mPaperSize.HeaderAdjHeight), UnitTypes.Cm, UnitTypes.In).Value), 5) + "\"";
-            sHeightList += " FooterHeight=\"" + Math.Round((this.mUnit.UnitConvertTo((l_ReportFooterHeight + this.mPaperSize.FooterAdjHeight), UnitTypes.Cm, UnitTypes.In).Value), 5) + "\"";
-            sHeightList += " SOAHeaderHeight=\"" + Math.Round((this.mUnit.UnitConvertTo(this.mPaperSize.SOAHeaderHeight, UnitTypes.Cm, UnitTypes.In).Value), 5) + "\"";
-            sHeightList += " SOAFooterHeight=\"" + Math.Round((this.mUnit.UnitConvertTo(this.mPaperSize.SOAFooterHeight, UnitTypes.Cm, UnitTypes.In).Value), 5) + "\"";
+            // millimetres to centimetres and rounded to 5 places. The footer follows the same rule.
+            sHeightList += " HeaderHeight=\"" + Math.Round((this.mUnit.UnitConvertTo((l_ReportHeaderHeight + this.mPaperSize.HeaderAdjHeight), UnitTypes.Mm, UnitTypes.Cm).Value), 5) + "\"";
+            sHeightList += " FooterHeight=\"" + Math.Round((this.mUnit.UnitConvertTo((l_ReportFooterHeight + this.mPaperSize.FooterAdjHeight), UnitTypes.Mm, UnitTypes.Cm).Value), 5) + "\"";
+            sHeightList += " SOAHeaderHeight=\"" + Math.Round((this.mUnit.UnitConvertTo(this.mPaperSize.SOAHeaderHeight, UnitTypes.Mm, UnitTypes.Cm).Value), 5) + "\"";
+            sHeightList += " SOAFooterHeight=\"" + Math.Round((this.mUnit.UnitConvertTo(this.mPaperSize.SOAFooterHeight, UnitTypes.Mm, UnitTypes.Cm).Value), 5) + "\"";
 
             return sHeightList;
         }

@@ -178,28 +178,28 @@ namespace JALRABEX.WinApp.frmUI
             {
                 foreach (XmlNode Node in NODE[0].ChildNodes)
                 {
-                    // Margins are stored as GetMargin wrote them (the editor's margin over 2.54) with a
-                    // "cm" suffix and read back times 2.54, so "3.94cm" becomes 10.00. Convert.ToDecimal follows the current
+                    // Margins are stored as GetMargin wrote them, in centimetres with a "cm" suffix, and
+                    // read back in the editor's millimetres, so "1cm" becomes 10.00. Convert.ToDecimal follows the current
                     // culture and throws on non-numeric text. A margin element that is absent
                     // leaves the existing value on ps.
-                    if (Node.Name == "LeftMargin") ps.Left = Math.Round(mUnit.UnitConvertTo(Convert.ToDecimal(Node.InnerText.Replace("cm", "")), UnitTypes.In, UnitTypes.Cm).Value, 2);
-                    else if (Node.Name == "RightMargin") ps.Right = Math.Round(mUnit.UnitConvertTo(Convert.ToDecimal(Node.InnerText.Replace("cm", "")), UnitTypes.In, UnitTypes.Cm).Value, 2);
-                    else if (Node.Name == "TopMargin") ps.Top = Math.Round(mUnit.UnitConvertTo(Convert.ToDecimal(Node.InnerText.Replace("cm", "")), UnitTypes.In, UnitTypes.Cm).Value, 2);
-                    else if (Node.Name == "BottomMargin") ps.Bottom = Math.Round(mUnit.UnitConvertTo(Convert.ToDecimal(Node.InnerText.Replace("cm", "")), UnitTypes.In, UnitTypes.Cm).Value, 2);
+                    if (Node.Name == "LeftMargin") ps.Left = Math.Round(mUnit.UnitConvertTo(Convert.ToDecimal(Node.InnerText.Replace("cm", "")), UnitTypes.Cm, UnitTypes.Mm).Value, 2);
+                    else if (Node.Name == "RightMargin") ps.Right = Math.Round(mUnit.UnitConvertTo(Convert.ToDecimal(Node.InnerText.Replace("cm", "")), UnitTypes.Cm, UnitTypes.Mm).Value, 2);
+                    else if (Node.Name == "TopMargin") ps.Top = Math.Round(mUnit.UnitConvertTo(Convert.ToDecimal(Node.InnerText.Replace("cm", "")), UnitTypes.Cm, UnitTypes.Mm).Value, 2);
+                    else if (Node.Name == "BottomMargin") ps.Bottom = Math.Round(mUnit.UnitConvertTo(Convert.ToDecimal(Node.InnerText.Replace("cm", "")), UnitTypes.Cm, UnitTypes.Mm).Value, 2);
                 }
             }
 
             // The stored header and footer are wrapped in a single root element so they can be
             // read as one XML document.
-            ps.HeaderAdjHeight = Math.Round(mUnit.UnitConvertTo(JALRABEXConvert.ToDecimal(getDocuCmAttribute("<PageHeader>" + BOlayout.sLayoutMetaHeader + "</PageHeader>", "HeightAdj")), UnitTypes.Cm, UnitTypes.Cm).Value, 2);
-            ps.FooterHeight = Math.Round(mUnit.UnitConvertTo(JALRABEXConvert.ToDecimal(getDocuCmAttribute("<PageFooter>" + BOlayout.sLayoutMetaFooter + "</PageFooter>", "Height")), UnitTypes.Cm, UnitTypes.Cm).Value, 2);
-            ps.FooterAdjHeight = Math.Round(mUnit.UnitConvertTo(JALRABEXConvert.ToDecimal(getDocuCmAttribute("<PageFooter>" + BOlayout.sLayoutMetaFooter + "</PageFooter>", "HeightAdj")), UnitTypes.Cm, UnitTypes.Cm).Value, 2);
+            ps.HeaderAdjHeight = Math.Round(mUnit.UnitConvertTo(JALRABEXConvert.ToDecimal(getDocuCmAttribute("<PageHeader>" + BOlayout.sLayoutMetaHeader + "</PageHeader>", "HeightAdj")), UnitTypes.Cm, UnitTypes.Mm).Value, 2);
+            ps.FooterHeight = Math.Round(mUnit.UnitConvertTo(JALRABEXConvert.ToDecimal(getDocuCmAttribute("<PageFooter>" + BOlayout.sLayoutMetaFooter + "</PageFooter>", "Height")), UnitTypes.Cm, UnitTypes.Mm).Value, 2);
+            ps.FooterAdjHeight = Math.Round(mUnit.UnitConvertTo(JALRABEXConvert.ToDecimal(getDocuCmAttribute("<PageFooter>" + BOlayout.sLayoutMetaFooter + "</PageFooter>", "HeightAdj")), UnitTypes.Cm, UnitTypes.Mm).Value, 2);
             // btnProperties.Tag must be set, or ToString throws. Line breaks are removed before
             // the paper size is parsed.
             ps.Paper = getPaperSizeFromXML(btnProperties.Tag.ToString().Replace(Environment.NewLine, ""));
             // The header's Paper attribute overrides the size taken from btnProperties.Tag unless
-            // it reads "0". PaperHeight and PaperWidth are used as stored, without the cm-to-inch
-            // conversion applied to the other values.
+            // it reads "0". PaperHeight and PaperWidth are used as stored (millimetres), without the
+            // cm-to-mm conversion applied to the other values.
             if (getDocuCmAttribute("<PageHeader>" + BOlayout.sLayoutMetaHeader + "</PageHeader>", "Paper") != "0")
             {
                 ps.Paper = getDocuCmAttribute("<PageHeader>" + BOlayout.sLayoutMetaHeader + "</PageHeader>", "Paper");
@@ -208,7 +208,7 @@ namespace JALRABEX.WinApp.frmUI
             }
             // This full header height is used by the first RefreshLayout and is replaced further
             // down once the header controls are loaded.
-            ps.HeaderHeight = Math.Round(mUnit.UnitConvertTo(JALRABEXConvert.ToDecimal(getDocuCmAttribute("<PageHeader>" + BOlayout.sLayoutMetaHeader + "</PageHeader>", "Height")), UnitTypes.Cm, UnitTypes.Cm).Value, 2);
+            ps.HeaderHeight = Math.Round(mUnit.UnitConvertTo(JALRABEXConvert.ToDecimal(getDocuCmAttribute("<PageHeader>" + BOlayout.sLayoutMetaHeader + "</PageHeader>", "Height")), UnitTypes.Cm, UnitTypes.Mm).Value, 2);
 
             ps.SOAHeaderHeight = 20;
             ps.SOAFooterHeight = 20;
@@ -226,8 +226,8 @@ namespace JALRABEX.WinApp.frmUI
 
             // Recomputed only after LoadControl has added to toaddedHeight, so the header height
             // shrinks by that amount. The subtraction happens in cm, before conversion: a Height
-            // of 5 with 1.19 added gives 3.81 cm, which becomes 1.50 inches.
-            ps.HeaderHeight = Math.Round(mUnit.UnitConvertTo(JALRABEXConvert.ToDecimal(getDocuCmAttribute("<PageHeader>" + BOlayout.sLayoutMetaHeader + "</PageHeader>", "Height"))-toaddedHeight, UnitTypes.Cm, UnitTypes.Cm).Value, 2);
+            // of 5 with 1.19 added gives 3.81 cm, which becomes 38.1 mm.
+            ps.HeaderHeight = Math.Round(mUnit.UnitConvertTo(JALRABEXConvert.ToDecimal(getDocuCmAttribute("<PageHeader>" + BOlayout.sLayoutMetaHeader + "</PageHeader>", "Height"))-toaddedHeight, UnitTypes.Cm, UnitTypes.Mm).Value, 2);
 
             pnlPaper.Tag = ps;
 
