@@ -180,5 +180,116 @@ namespace JALRABEX.Tests.Registers
                 AppSession.Answer(() => { s.Close(); Pump(); });
             }
         }
+
+        // The older editor's body on a copy of STD: the plain DOCUMENT body opened with its body button (frmBodyEditor, the
+        // columns of its table), two columns retitled and one narrowed, OK makes it "Customize...", Title puts the titles in
+        // the header; saved with no code it is refused, then saved as CBODY, previewed, and an invoice set to it prints
+        // through the layout's report: it holds the titles, the narrowed column and the body's cells over the invoice lines
+        // that the viewer is handed.
+        [Fact]
+        public void CustomisedBodyIsSavedAndPrintsItsColumns()
+        {
+            Start();
+            frmDocumentSetting s = null;
+            string preview = null, columns = null;
+            List<string> said = AppSession.Answer(() =>
+            {
+                s = Settings();
+                var uc = AppSession.Ctl<ucDocuSetting>(s, "ucIV");
+                AppSession.Call(uc, "lblOpen_Click", uc, EventArgs.Empty);
+                Pump();
+                var ed = (frmDocuEditor)CurrentApp.fMain.MdiChildren.First(c => c is frmDocuEditor);
+                JALRABEXCombobox.SetSelectedValue(AppSession.Ctl<ComboBox>(ed, "cboBody"), "DOCUMENT");
+                AppSession.Call(ed, "btnBT_Click", ed, EventArgs.Empty);
+                AppSession.Call(ed, "btnCreateTitle_Click", ed, EventArgs.Empty);
+                AppSession.Call(ed, "btnSave_Click", ed, EventArgs.Empty);
+                AppSession.Ctl<TextBox>(ed, "txtCode").Text = "CBODY";
+                AppSession.Call(ed, "btnPreview_Click", ed, EventArgs.Empty);
+                AppSession.Call(ed, "btnSave_Click", ed, EventArgs.Empty);
+                Pump();
+            }, d =>
+            {
+                if (d is frmDocumentSettingCopy)
+                {
+                    JALRABEXCombobox.SetSelectedValue(AppSession.Ctl<ComboBox>(d, "cboLayout"), "STD");
+                    AppSession.Call(d, "btnOK_Click", d, EventArgs.Empty);
+                }
+                else if (d is frmBodyEditor)
+                {
+                    var g = AppSession.Ctl<DataGridView>(d, "grdRows");
+                    columns = string.Join(",", g.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["Cell_1"].Value + "/" + r.Cells["Width"].Value));
+                    g.Rows[0].Cells["Title"].Value = "Code";
+                    g.Rows[1].Cells["Title"].Value = "Particulars";
+                    g.Rows[1].Cells["Width"].Value = "6.5";
+                    AppSession.Call(d, "btnOK_Click", d, EventArgs.Empty);
+                }
+                else if (d is JALRABEXPrint)
+                {
+                    preview = System.IO.File.ReadAllText(AppSession.Ctl<Microsoft.Reporting.WinForms.ReportViewer>(d, "reportViewer").LocalReport.ReportPath);
+                    d.Close();
+                }
+                else return false;
+                return true;
+            });
+            try
+            {
+                Assert.Equal(new[] { "Layout Code cannot be blank." }, said);
+                Assert.Equal("=[DetailItem]/3.048,=[DetailDescription]/7.112,=[DetailQty]/2.032,=[DetailPrice]/2.54,=[DetailAmount]/3.048", columns);
+                Assert.Contains("<Width>6.5cm</Width>", preview);
+                DataTable dt = JALRABEXUtility.getDataTable("SELECT sLayoutBody, sLayoutMetaBody, sLayoutDocument FROM jalrabexDocuLayout WHERE sCompanyCode = 'DEMO' AND sDocuType = 'IV' AND sLayoutCode = 'CBODY'", false);
+                Assert.Equal("__CUSTOM__", dt.Rows[0][0]);
+                Assert.Contains("Particulars", dt.Rows[0][1] + "");
+                // An invoice (customer and item as the registers leave them) saved and set to CBODY in its document properties.
+                string c = AppSession.CompanyCode;
+                foreach (string sql in new[] {
+                    "INSERT INTO jalrabexChart (iChart_id, sChartCode, sCategoryCode, sChartDescription, sCurrencyCode, isChartOpenItem, isChartInactive, iConcurrency_id) VALUES (12, '1100', '12', 'Trade Debtors', 'SGD', 0, 0, 1)",
+                    "INSERT INTO jalrabexChart (iChart_id, sChartCode, sCategoryCode, sChartDescription, sCurrencyCode, isChartOpenItem, isChartInactive, iConcurrency_id) VALUES (14, '4000', '50', 'Sales', 'SGD', 0, 0, 1)",
+                    "INSERT INTO jalrabexBPCustomerGrp (iBPCustomerGrp_id, sBPCustomerGrpName, sIVdebit, sIVcredit, sDNdebit, sDNcredit, sCNdebit, sCNcredit, isLastSellingPrice, iConcurrency_id) VALUES (1, 'LOCAL', '1100', '4000', '1100', '4000', '4000', '1100', 0, 1)",
+                    "INSERT INTO jalrabexBP (iBP_id, sBPCode, sBPName, iConcurrency_id) VALUES (1, 'C001', 'Alpha Customer', 1)",
+                    "INSERT INTO jalrabexBPInfo (iBPInfo_id, sCompanyCode, sBPCode, sBPInfoCXml, iConcurrency_id) VALUES (1, '" + c + "', 'C001', '<Info><Group>LOCAL</Group><Currency>SGD</Currency><CreditLimit>0</CreditLimit></Info>', 1)",
+                    "INSERT INTO jalrabexItemGroup (iItemGroup_id, sItemGroupCode, sItemGroupDescription, isItemGroupRemark, isItemGroupInventory, sItemGroupCost, sItemGroupStock, sItemGroupIncome, sItemGroupType, isItemGroupPriority, isItemGroupChartEdit, iConcurrency_id) VALUES (1, 'FEES', 'Fees', 0, 0, '4000', '4000', '4000', 'S', 0, 0, 1)",
+                    "INSERT INTO jalrabexItem (iItem_id, sItemCode, sItemDescription, iConcurrency_id) VALUES (1, 'FEE', 'Fee', 1)",
+                    "INSERT INTO jalrabexItemDtl (iItemDtl_id, sCompanyCode, sItemCode, sItemGroupCode, sItemDtlUOM, iItemQtyDecimal, nItemDtlCost, nItemDtlPrice, nItemDtlPriceTax, isItemDtlInactive, iConcurrency_id) VALUES (1, '" + c + "', 'FEE', 'FEES', 'PCS', 0, 0, 10, 10.7, 0, 1)" })
+                    JALRABEXUtility.executeSqlQuery(sql);
+                using (var l = new frmLoading("Buffer")) AppSession.Call(l, "loadBuffer");
+                string printed = null;
+                var iv = new frmIV { MdiParent = CurrentApp.fMain };
+                Assert.Empty(AppSession.Answer(() =>
+                {
+                    iv.Show();
+                    AppSession.Call(iv, "btnNew_Click", iv, EventArgs.Empty);
+                    JALRABEXCombobox.SetSelectedValue(AppSession.Ctl<ComboBox>(iv, "cboBP"), "C001");
+                    var g = AppSession.Ctl<DataGridView>(iv, "grdDetail");
+                    g.Rows.Add();
+                    JALRABEXCombobox.SetSelectedValue(g.Rows[0].Cells["DetailItem"], "FEE");
+                    g.Rows[0].Cells["DetailQty"].Value = 2m;
+                    foreach (string col in new[] { "DetailItem", "DetailQty" })
+                    {
+                        AppSession.Call(iv, "grdDetail_CellValueChanged", g, new DataGridViewCellEventArgs(g.Columns[col].Index, 0));
+                        AppSession.Call(iv, "grdDetail_CellEndEdit", g, new DataGridViewCellEventArgs(g.Columns[col].Index, 0));
+                    }
+                    AppSession.Call(iv, "btnSave_Click", iv, EventArgs.Empty);
+                    AppSession.Call(iv, "btnDocumentProperties_Click", iv, EventArgs.Empty);
+                    var r = AppSession.Ctl<Microsoft.Reporting.WinForms.ReportViewer>(iv, "reportViewer").LocalReport;
+                    printed = r.ReportPath + "|" + System.IO.File.ReadAllText(r.ReportPath) + "|" + System.Text.Encoding.UTF8.GetString(r.Render("Excel"));
+                    iv.Close();
+                }, d =>
+                {
+                    JALRABEXCombobox.SetSelectedValue(AppSession.Ctl<ccComboBox>(d, "cboLayout"), "CBODY");
+                    AppSession.Ctl<CheckBox>(d, "chkUpdate").Checked = true;
+                    AppSession.Call(d, "btnOK_Click", d, EventArgs.Empty);
+                    return true;
+                }));
+                Assert.Contains("IVCBODYA4.rdlc|", printed);
+                Assert.Contains("<Value>Particulars</Value>", printed);
+                Assert.Contains("<Width>6.5cm</Width>", printed);
+                Assert.Contains("<Value>=Fields!DetailUOM.Value</Value>", printed);
+                Assert.Contains("\tFee\t", printed);
+            }
+            finally
+            {
+                AppSession.Answer(() => { s.Close(); Pump(); });
+            }
+        }
     }
 }
