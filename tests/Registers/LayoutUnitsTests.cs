@@ -46,6 +46,12 @@ namespace JALRABEX.Tests.Registers
             return Math.Round(decimal.Parse(n.InnerText.Replace("cm", ""), System.Globalization.CultureInfo.InvariantCulture), 3);
         }
 
+        // The body table's column widths in the designer (its title cells' millimetres).
+        static List<decimal> Widths(DataGridView g)
+        {
+            return g.Columns.Cast<DataGridViewColumn>().OrderBy(c => c.DisplayIndex).Select(c => ((ReportDataGridViewTextBox)g.Rows[0].Cells[c.Index].Tag).Size.Width).ToList();
+        }
+
         // A new invoice layout given margins left 20 mm and top 15 mm and a 40 mm header in the paper's properties (the
         // property grid's millimetres), its footer dragged 38 px (10 mm) taller, a text box in its header, previewed and
         // saved: an invoice printed through it has those margins, header and footer (plus their 0.27 and 0.1 mm
@@ -56,6 +62,7 @@ namespace JALRABEX.Tests.Registers
             Start();
             frmDocumentSetting s = null;
             decimal top = 0, left = 0, footer = 0;
+        List<decimal> columns = null;
             List<string> said = AppSession.Answer(() =>
             {
                 s = Settings();
@@ -79,6 +86,7 @@ namespace JALRABEX.Tests.Registers
                 Pump();
                 ReportTextBox box = header.Controls.OfType<ReportTextBox>().Single();
                 top = box.Location.Top; left = box.Location.Left;
+                columns = Widths(AppSession.Ctl<DataGridView>(ed, "dgvView"));
                 AppSession.Call(ed, "btnPreview_Click", ed, EventArgs.Empty);
                 AppSession.Call(ed, "btnSave_Click", ed, EventArgs.Empty);
                 Pump();
@@ -132,6 +140,7 @@ namespace JALRABEX.Tests.Registers
                 var tb = rdl.GetElementsByTagName("Textbox").Cast<System.Xml.XmlElement>().Single(x => x.GetAttribute("Name") == "TextBox1");
                 Assert.Equal(Math.Round(top / 10, 3), Cm(tb, "Textbox", "Top"));
                 Assert.Equal(Math.Round(left / 10 + 0.02m, 3), Cm(tb, "Textbox", "Left"));
+                Assert.Equal(new[] { 0.02m }.Concat(columns.Select(w => Math.Round(w / 10, 3))), rdl.SelectNodes("//*[local-name()='TablixColumn']").Cast<System.Xml.XmlNode>().Select(n => Cm(n, "TablixColumn", "Width")));
                 // Reopened from the list, the designer reads back the millimetres it saved.
                 frmDocuEditorNew.PaperSize back = null;
                 Assert.Empty(AppSession.Answer(() =>
@@ -142,6 +151,7 @@ namespace JALRABEX.Tests.Registers
                     Pump();
                     var ed = (frmDocuEditorNew)CurrentApp.fMain.MdiChildren.First(f => f is frmDocuEditorNew);
                     back = (frmDocuEditorNew.PaperSize)AppSession.Ctl<Panel>(ed, "pnlPaper").Tag;
+                    Assert.Equal(columns.Select(w => Math.Round(w, 2)), Widths(AppSession.Ctl<DataGridView>(ed, "dgvView")).Select(w => Math.Round(w, 2)));
                     ed.Close();
                     Pump();
                 }, d => { d.Close(); return true; }));

@@ -431,14 +431,14 @@ namespace JALRABEX.WinApp.frmUI
                         }
 
                         decimal w3 = 0;
-                        // A title textbox supplies the width in cm directly. Otherwise the grid
-                        // column width is unscaled by the zoom factor, treated as points and
+                        // A title textbox supplies its width in mm, written in cm. Otherwise the grid
+                        // column width is unscaled by the zoom factor, treated as pixels and
                         // converted to cm, rounded to 2 places.
                         if (dgvView.Rows[0].Cells[dgvcol.Index].Tag != null)
                         {
                             ReportDataGridViewTextBox dgvR0 =
                                 (ReportDataGridViewTextBox)dgvView.Rows[0].Cells[dgvcol.Index].Tag;
-                            w3 = dgvR0.Size.Width;
+                            w3 = mUnit.UnitConvertTo(dgvR0.Size.Width, UnitTypes.Mm, UnitTypes.Cm).Value;
                             // w1 is the running total column width, which sizes the SOA filler
                             // column below.
                             w1 = w1 + w3;

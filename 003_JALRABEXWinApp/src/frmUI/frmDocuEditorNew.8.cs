@@ -392,9 +392,9 @@ namespace JALRABEX.WinApp.frmUI
                                 }
                                 else if (att.Name == "Width")
                                 {
-                                    // The stored width is the cell's textbox width in millimetres; the
-                                    // grid column width is its pixel count.
-                                    decimal dWidthPixel = mUnit.UnitConvertTo(Convert.ToDecimal(att.Value), UnitTypes.Mm, UnitTypes.Px).Value;
+                                    // The stored width is in centimetres; the grid column width is its
+                                    // pixel count.
+                                    decimal dWidthPixel = mUnit.UnitConvertTo(Convert.ToDecimal(att.Value), UnitTypes.Cm, UnitTypes.Px).Value;
                                     dgvView.Columns[columnIndex].Width = JALRABEXConvert.ToInt32(Math.Round(dWidthPixel));
                                 }
                             }
@@ -520,7 +520,7 @@ namespace JALRABEX.WinApp.frmUI
                                 if (item.Cells[iHeightOfAllRow].Tag != null)
                                 {
                                     ReportDataGridViewTextBox textBox = (ReportDataGridViewTextBox)item.Cells[iHeightOfAllRow].Tag;
-                                    decimal dWidth = JALRABEXConvert.ToDecimal(JALRABEXXml.GetAttributes(node, "Width"));
+                                    decimal dWidth = mUnit.UnitConvertTo(JALRABEXConvert.ToDecimal(JALRABEXXml.GetAttributes(node, "Width")), UnitTypes.Cm, UnitTypes.Mm).Value;
                                     textBox.Size = new SizeClass(dWidth, textBox.Size.Height);
                                 }
                             }
