@@ -225,8 +225,8 @@ namespace JALRABEX.Tests.Registers
                 }
                 else if (d is JALRABEXPrint)
                 {
-                    preview = System.IO.File.ReadAllText(AppSession.Ctl<Microsoft.Reporting.WinForms.ReportViewer>(d, "reportViewer").LocalReport.ReportPath);
-                    d.Close();
+                    try { preview = System.IO.File.ReadAllText(AppSession.Ctl<Microsoft.Reporting.WinForms.ReportViewer>(d, "reportViewer").LocalReport.ReportPath); }
+                    finally { d.Close(); }
                 }
                 else return false;
                 return true;
