@@ -157,8 +157,15 @@ namespace JALRABEX.WinApp
             bPreview = false;
         }
 
+        /// <summary>
+        /// The layout editor opened by EditDocument is closing: the form leaves the Preview state,
+        /// goes back where it stood and may open the editor again.
+        /// </summary>
         public void ReportRefresh(bool bRefresh)
         {
+            frmEditor = null;
+            Location = ptOriginal;
+            FormState = FormStateEnum.Normal;
             if (!bRefresh)
                 return;
             bRecreateReport = true;
@@ -362,6 +369,7 @@ namespace JALRABEX.WinApp
             if (!File.Exists(sPath))
                 sPath = CurrentAccess.sBinPath + "\\Reports\\" + sRpt + ".rdlc";
             reportViewer.Reset();
+            reportViewer.Tag = sLayout;   // the layout code EditDocument opens
             reportViewer.LocalReport.ReportPath = sPath;
             BindReportViewer(ds, sSource, p);
         }

@@ -31,6 +31,47 @@ namespace JALRABEX.Tests.Registers
         }
 
 
+        static bool seeded;
+
+        // Accounts, a customer group and customer, and a service item, as the registers leave them (once per database).
+        static void SeedInvoiceData()
+        {
+            if (seeded) return;
+            string c = AppSession.CompanyCode;
+            foreach (string sql in new[] {
+                "INSERT INTO jalrabexChart (iChart_id, sChartCode, sCategoryCode, sChartDescription, sCurrencyCode, isChartOpenItem, isChartInactive, iConcurrency_id) VALUES (12, '1100', '12', 'Trade Debtors', 'SGD', 0, 0, 1)",
+                "INSERT INTO jalrabexChart (iChart_id, sChartCode, sCategoryCode, sChartDescription, sCurrencyCode, isChartOpenItem, isChartInactive, iConcurrency_id) VALUES (14, '4000', '50', 'Sales', 'SGD', 0, 0, 1)",
+                "INSERT INTO jalrabexBPCustomerGrp (iBPCustomerGrp_id, sBPCustomerGrpName, sIVdebit, sIVcredit, sDNdebit, sDNcredit, sCNdebit, sCNcredit, isLastSellingPrice, iConcurrency_id) VALUES (1, 'LOCAL', '1100', '4000', '1100', '4000', '4000', '1100', 0, 1)",
+                "INSERT INTO jalrabexBP (iBP_id, sBPCode, sBPName, iConcurrency_id) VALUES (1, 'C001', 'Alpha Customer', 1)",
+                "INSERT INTO jalrabexBPInfo (iBPInfo_id, sCompanyCode, sBPCode, sBPInfoCXml, iConcurrency_id) VALUES (1, '" + c + "', 'C001', '<Info><Group>LOCAL</Group><Currency>SGD</Currency><CreditLimit>0</CreditLimit></Info>', 1)",
+                "INSERT INTO jalrabexItemGroup (iItemGroup_id, sItemGroupCode, sItemGroupDescription, isItemGroupRemark, isItemGroupInventory, sItemGroupCost, sItemGroupStock, sItemGroupIncome, sItemGroupType, isItemGroupPriority, isItemGroupChartEdit, iConcurrency_id) VALUES (1, 'FEES', 'Fees', 0, 0, '4000', '4000', '4000', 'S', 0, 0, 1)",
+                "INSERT INTO jalrabexItem (iItem_id, sItemCode, sItemDescription, iConcurrency_id) VALUES (1, 'FEE', 'Fee', 1)",
+                "INSERT INTO jalrabexItemDtl (iItemDtl_id, sCompanyCode, sItemCode, sItemGroupCode, sItemDtlUOM, iItemQtyDecimal, nItemDtlCost, nItemDtlPrice, nItemDtlPriceTax, isItemDtlInactive, iConcurrency_id) VALUES (1, '" + c + "', 'FEE', 'FEES', 'PCS', 0, 0, 10, 10.7, 0, 1)" })
+                JALRABEXUtility.executeSqlQuery(sql);
+            using (var l = new frmLoading("Buffer")) AppSession.Call(l, "loadBuffer");
+            seeded = true;
+        }
+
+        // frmIV as frmMenu opens it: New, customer C001, one line of FEE, Save (the viewer then shows the saved invoice).
+        static frmIV SavedInvoice()
+        {
+            var iv = new frmIV { MdiParent = CurrentApp.fMain };
+            iv.Show();
+            AppSession.Call(iv, "btnNew_Click", iv, EventArgs.Empty);
+            JALRABEXCombobox.SetSelectedValue(AppSession.Ctl<ComboBox>(iv, "cboBP"), "C001");
+            var g = AppSession.Ctl<DataGridView>(iv, "grdDetail");
+            g.Rows.Add();
+            foreach (var v in new[] { Tuple.Create("DetailItem", (object)"FEE"), Tuple.Create("DetailQty", (object)1m) })
+            {
+                DataGridViewCell cell = g.Rows[0].Cells[v.Item1];
+                if (cell is JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell) JALRABEXCombobox.SetSelectedValue(cell, (string)v.Item2); else cell.Value = v.Item2;
+                AppSession.Call(iv, "grdDetail_CellValueChanged", g, new DataGridViewCellEventArgs(cell.ColumnIndex, 0));
+                AppSession.Call(iv, "grdDetail_CellEndEdit", g, new DataGridViewCellEventArgs(cell.ColumnIndex, 0));
+            }
+            AppSession.Call(iv, "btnSave_Click", iv, EventArgs.Empty);
+            return iv;
+        }
+
         // The Document Setting entry of the side menu (Menu.xml SUDOC).
         static frmDocumentSetting Settings()
         {
@@ -147,58 +188,35 @@ namespace JALRABEX.Tests.Registers
             try
             {
                 Assert.Empty(said);
-                Assert.Equal("CUS.IV.01", code);
-                string rdlc = JALRABEXUtility.getDataTable("SELECT sLayoutDocument FROM jalrabexDocuLayout WHERE sLayoutCode = 'CUS.IV.01'", false).Rows[0][0] + "";
+                Assert.StartsWith("CUS.IV.", code);   // CUS.IV.01 unless another test of the class saved one first
+                string rdlc = Rows("SELECT sLayoutDocument FROM jalrabexDocuLayout WHERE sLayoutCode = '" + code + "'").Rows[0][0] + "";
                 Assert.Contains("<Textbox Name=\"TextBox1\">", rdlc);
                 Assert.Contains("<Textbox Name=\"TABLETEXT1\">", rdlc);
                 // An invoice (data as the registers leave it) saved, then set to the layout in its document properties.
-                string c = AppSession.CompanyCode;
-                foreach (string sql in new[] {
-                    "INSERT INTO jalrabexChart (iChart_id, sChartCode, sCategoryCode, sChartDescription, sCurrencyCode, isChartOpenItem, isChartInactive, iConcurrency_id) VALUES (12, '1100', '12', 'Trade Debtors', 'SGD', 0, 0, 1)",
-                    "INSERT INTO jalrabexChart (iChart_id, sChartCode, sCategoryCode, sChartDescription, sCurrencyCode, isChartOpenItem, isChartInactive, iConcurrency_id) VALUES (14, '4000', '50', 'Sales', 'SGD', 0, 0, 1)",
-                    "INSERT INTO jalrabexBPCustomerGrp (iBPCustomerGrp_id, sBPCustomerGrpName, sIVdebit, sIVcredit, sDNdebit, sDNcredit, sCNdebit, sCNcredit, isLastSellingPrice, iConcurrency_id) VALUES (1, 'LOCAL', '1100', '4000', '1100', '4000', '4000', '1100', 0, 1)",
-                    "INSERT INTO jalrabexBP (iBP_id, sBPCode, sBPName, iConcurrency_id) VALUES (1, 'C001', 'Alpha Customer', 1)",
-                    "INSERT INTO jalrabexBPInfo (iBPInfo_id, sCompanyCode, sBPCode, sBPInfoCXml, iConcurrency_id) VALUES (1, '" + c + "', 'C001', '<Info><Group>LOCAL</Group><Currency>SGD</Currency><CreditLimit>0</CreditLimit></Info>', 1)",
-                    "INSERT INTO jalrabexItemGroup (iItemGroup_id, sItemGroupCode, sItemGroupDescription, isItemGroupRemark, isItemGroupInventory, sItemGroupCost, sItemGroupStock, sItemGroupIncome, sItemGroupType, isItemGroupPriority, isItemGroupChartEdit, iConcurrency_id) VALUES (1, 'FEES', 'Fees', 0, 0, '4000', '4000', '4000', 'S', 0, 0, 1)",
-                    "INSERT INTO jalrabexItem (iItem_id, sItemCode, sItemDescription, iConcurrency_id) VALUES (1, 'FEE', 'Fee', 1)",
-                    "INSERT INTO jalrabexItemDtl (iItemDtl_id, sCompanyCode, sItemCode, sItemGroupCode, sItemDtlUOM, iItemQtyDecimal, nItemDtlCost, nItemDtlPrice, nItemDtlPriceTax, isItemDtlInactive, iConcurrency_id) VALUES (1, '" + c + "', 'FEE', 'FEES', 'PCS', 0, 0, 10, 10.7, 0, 1)" })
-                    JALRABEXUtility.executeSqlQuery(sql);
-                using (var l = new frmLoading("Buffer")) AppSession.Call(l, "loadBuffer");
-                Func<string> print = () => { string printed = null; var iv = new frmIV { MdiParent = CurrentApp.fMain };
+                SeedInvoiceData();
+                Func<string> print = () => { string printed = null;
                 Assert.Empty(AppSession.Answer(() =>
                 {
-                    iv.Show();
-                    AppSession.Call(iv, "btnNew_Click", iv, EventArgs.Empty);
-                    JALRABEXCombobox.SetSelectedValue(AppSession.Ctl<ComboBox>(iv, "cboBP"), "C001");
-                    var g = AppSession.Ctl<DataGridView>(iv, "grdDetail");
-                    g.Rows.Add();
-                    foreach (var v in new[] { Tuple.Create("DetailItem", (object)"FEE"), Tuple.Create("DetailQty", (object)1m) })
-                    {
-                        DataGridViewCell cell = g.Rows[0].Cells[v.Item1];
-                        if (cell is JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell) JALRABEXCombobox.SetSelectedValue(cell, (string)v.Item2); else cell.Value = v.Item2;
-                        AppSession.Call(iv, "grdDetail_CellValueChanged", g, new DataGridViewCellEventArgs(cell.ColumnIndex, 0));
-                        AppSession.Call(iv, "grdDetail_CellEndEdit", g, new DataGridViewCellEventArgs(cell.ColumnIndex, 0));
-                    }
-                    AppSession.Call(iv, "btnSave_Click", iv, EventArgs.Empty);
+                    frmIV iv = SavedInvoice();
                     AppSession.Call(iv, "btnDocumentProperties_Click", iv, EventArgs.Empty);
                     LocalReport r = AppSession.Ctl<ReportViewer>(iv, "reportViewer").LocalReport;
                     printed = r.ReportPath + "|" + System.IO.File.ReadAllText(r.ReportPath);
                     iv.Close();
                 }, d =>
                 {
-                    JALRABEXCombobox.SetSelectedValue(AppSession.Ctl<ccComboBox>(d, "cboLayout"), "CUS.IV.01");
+                    JALRABEXCombobox.SetSelectedValue(AppSession.Ctl<ccComboBox>(d, "cboLayout"), code);
                     AppSession.Ctl<CheckBox>(d, "chkUpdate").Checked = true;
                     AppSession.Call(d, "btnOK_Click", d, EventArgs.Empty);
                     return true;
                 })); return printed; };
                 string first = print();
-                Assert.Contains("IVCUS.IV.01A4.rdlc|", first);
+                Assert.Contains("IV" + code + "A4.rdlc|", first);
                 Assert.Contains("<Textbox Name=\"TextBox1\">", first);
                 // Reopened from the list, its header text box given a text and saved again: the next invoice prints it.
                 Assert.Empty(AppSession.Answer(() =>
                 {
                     var uc = AppSession.Ctl<ucDocuSetting>(s, "ucIV");
-                    JALRABEXCombobox.SetSelectedValue(AppSession.Ctl<ccComboBox>(uc, "cboTemplate"), "CUS.IV.01");
+                    JALRABEXCombobox.SetSelectedValue(AppSession.Ctl<ccComboBox>(uc, "cboTemplate"), code);
                     AppSession.Call(uc, "lblOpen2_Click", uc, EventArgs.Empty);
                     Pump();
                     var ed = (frmDocuEditorNew)CurrentApp.fMain.MdiChildren.First(c => c is frmDocuEditorNew);
@@ -211,6 +229,150 @@ namespace JALRABEX.Tests.Registers
             finally
             {
                 AppSession.Answer(() => { s.Close(); Pump(); });
+            }
+        }
+
+        static bool docAdmin;
+
+        // Admin given the DOCADMIN role (a user role row, as frmUserReg saves it), signed off as frmMain.UserLogin does and
+        // in again through frmLogin, which reads the role; input allowed again as a registered system has it.
+        static void DocAdmin()
+        {
+            if (docAdmin) return;
+            JALRABEXUtility.executeSqlQuery("INSERT INTO jalrabexUserRole (iUR_id, sUserId, sRoleId, iConcurrency_id) VALUES (77, N'Admin', N'DOCADMIN', 1)");
+            CurrentAccess.jalrabexLicenseLogin.Logout();
+            Assert.Empty(AppSession.Answer(() => Assert.True(AppSession.Login("Admin", "12345"))));
+            CurrentAccess.isAllowInput = true;
+            docAdmin = true;
+        }
+
+        // The viewer's Edit Layout button (ccReportViewer.setDocType adds it for a DOCADMIN user).
+        static void EditLayout(Form f)
+        {
+            ToolStrip bar = (ToolStrip)AppSession.Ctl<ReportViewer>(f, "reportViewer").Controls.Find("toolStrip1", true)[0];
+            bar.Items.OfType<ToolStripButton>().Single(b => b.ToolTipText == "Edit Layout").PerformClick();
+            Pump();
+        }
+
+        static readonly string Unsupported = "Warning! You are about to use the Document Layout Editor. This function is UNSUPPORTED." + Environment.NewLine + "Do you want to continue?";
+
+        // Edit Layout on an invoice set to the seeded STD (SYSTEM, a layout of the older editor): duplicating is
+        // offered, the designer refuses the old layout and closes, and the invoice leaves Preview (title, buttons, its
+        // viewer back on IVSTD); a second Edit Layout asks again (the form knows its editor closed).
+        [Fact]
+        public void EditLayoutOfTheStandardLayoutIsRefusedByTheDesignerAndCanBeAskedAgain()
+        {
+            Start();
+            SeedInvoiceData();
+            DocAdmin();
+            frmIV iv = null;
+            List<string> said = AppSession.Answer(() =>
+            {
+                iv = SavedInvoice();
+                AppSession.Call(iv, "btnDocumentProperties_Click", iv, EventArgs.Empty);
+                EditLayout(iv);
+                EditLayout(iv);
+            }, d =>
+            {
+                JALRABEXCombobox.SetSelectedValue(AppSession.Ctl<ccComboBox>(d, "cboLayout"), "STD");
+                AppSession.Ctl<CheckBox>(d, "chkUpdate").Checked = true;
+                AppSession.Call(d, "btnOK_Click", d, EventArgs.Empty);
+                return true;
+            });
+            try
+            {
+                string[] once = { Unsupported, "This is a System Standard Document Layout. Not modification is allowed." + Environment.NewLine + Environment.NewLine + "Do You Want To Duplicate This Layout?", "This old document layout cannot use in new document layout editor!" };
+                Assert.Equal(once.Concat(once), said);
+                Assert.DoesNotContain(CurrentApp.fMain.MdiChildren, c => c is frmDocuEditorNew);
+                Assert.Equal("Invoice", iv.Text);
+                Assert.Contains("IVSTD", AppSession.Ctl<ReportViewer>(iv, "reportViewer").LocalReport.ReportPath);
+            }
+            finally
+            {
+                AppSession.Answer(() => { iv.Close(); Pump(); });
+            }
+        }
+
+        // A layout made in the designer from Document Setting is set on an invoice; from the invoice's viewer Edit Layout
+        // duplicates it, a header text box gets "Thank you", and frmDocuEditorDialog first refuses a code with a special
+        // character, then saves CUS.IV.xx as the default; the invoice's viewer is refreshed, and the next invoice prints it.
+        [Fact]
+        public void EditLayoutFromTheInvoiceViewerSavesACopyAsTheDefault()
+        {
+            Start();
+            SeedInvoiceData();
+            DocAdmin();
+            string first = null, copy = null;
+            frmDocumentSetting s = null;
+            frmIV iv = null;
+            var codes = new Queue<string>(new[] { "CUS/IV" });
+            List<string> said = AppSession.Answer(() =>
+            {
+                s = Settings();
+                var uc = AppSession.Ctl<ucDocuSetting>(s, "ucIV");
+                AppSession.Call(uc, "lblOpen2_Click", uc, EventArgs.Empty);
+                Pump();
+                var ed = (frmDocuEditorNew)CurrentApp.fMain.MdiChildren.First(c => c is frmDocuEditorNew);
+                AppSession.Call(ed, "btnPreview_Click", ed, EventArgs.Empty);
+                AppSession.Call(ed, "btnSave_Click", ed, EventArgs.Empty);
+                Pump();
+                s.Close();
+                iv = SavedInvoice();
+                AppSession.Call(iv, "btnDocumentProperties_Click", iv, EventArgs.Empty);
+                EditLayout(iv);
+                ed = (frmDocuEditorNew)CurrentApp.fMain.MdiChildren.First(c => c is frmDocuEditorNew);
+                Panel header = AppSession.Ctl<Panel>(ed, "pnlHeader");
+                TreeView tools = AppSession.Ctl<TreeView>(ed, "trvFields");
+                AppSession.Call(ed, "pnlHeader_MouseClick", header, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                AppSession.Call(ed, "trvFields_NodeMouseDoubleClick", tools, new TreeNodeMouseClickEventArgs(tools.Nodes[0].Nodes[0], MouseButtons.Left, 2, 0, 0));
+                header.Controls.OfType<ReportTextBox>().Single().Text = "Thank you";
+                AppSession.Call(ed, "btnPreview_Click", ed, EventArgs.Empty);
+                AppSession.Call(ed, "btnSave_Click", ed, EventArgs.Empty);
+                Pump();
+            }, d =>
+            {
+                if (d is frmDocumentSettingCopy) AppSession.Call(d, "btnOK_Click", d, EventArgs.Empty);
+                else if (d is frmInputDialog) { first = AppSession.Ctl<TextBox>(d, "txtCode").Text; AppSession.Ctl<TextBox>(d, "txtDescription").Text = "Plain"; AppSession.Call(d, "btnOK_Click", d, EventArgs.Empty); }
+                else if (d is frmDocuProperty)
+                {
+                    JALRABEXCombobox.SetSelectedValue(AppSession.Ctl<ccComboBox>(d, "cboLayout"), first);
+                    AppSession.Ctl<CheckBox>(d, "chkUpdate").Checked = true;
+                    AppSession.Call(d, "btnOK_Click", d, EventArgs.Empty);
+                }
+                else if (d is frmDocuEditorDialog)
+                {
+                    copy = AppSession.Ctl<TextBox>(d, "txtCode").Text;
+                    if (codes.Count > 0) AppSession.Ctl<TextBox>(d, "txtCode").Text = codes.Dequeue();
+                    AppSession.Ctl<TextBox>(d, "txtName").Text = "With thanks";
+                    AppSession.Ctl<CheckBox>(d, "chkDefault").Checked = true;
+                    AppSession.Call(d, "btnOK_Click", d, EventArgs.Empty);
+                }
+                else d.Close();
+                return true;
+            });
+            try
+            {
+                Assert.Equal(new[] { Unsupported, "Do You Want To Duplicate This Layout?\nClick 'Yes' for Duplicate.\nClick 'No' for Edit.", "Special character cannot use!" }, said);
+                DataRow row = Rows("SELECT sLayoutType, sLayoutName, sLayoutDocument FROM jalrabexDocuLayout WHERE sLayoutCode = '" + copy + "'").Rows[0];
+                Assert.Equal(new object[] { "CUSTOM2", "With thanks" }, new[] { row[0], row[1] });
+                Assert.Contains("Thank you", row[2] + "");
+                // The invoice left Preview and its viewer was refreshed through its own layout.
+                Assert.Equal("Invoice", iv.Text);
+                Assert.Contains("IV" + first, AppSession.Ctl<ReportViewer>(iv, "reportViewer").LocalReport.ReportPath);
+                string printed = null;
+                Assert.Empty(AppSession.Answer(() =>
+                {
+                    frmIV next = SavedInvoice();
+                    LocalReport r = AppSession.Ctl<ReportViewer>(next, "reportViewer").LocalReport;
+                    printed = r.ReportPath + "|" + System.IO.File.ReadAllText(r.ReportPath);
+                    next.Close();
+                }));
+                Assert.Contains("IV" + copy + ".rdlc|", printed);
+                Assert.Contains("Thank you", printed);
+            }
+            finally
+            {
+                AppSession.Answer(() => { iv.Close(); Pump(); });
             }
         }
     }

@@ -59,12 +59,9 @@ namespace JALRABEX.WinApp.frmUI
                     MessageBox.Show("This old document layout cannot use in new document layout editor!", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                     // Close is queued with BeginInvoke, so it runs only after the current message
-                    // has been handled. The rest of ShowBody still builds a body from sLayoutBody
-                    // before the form closes.
+                    // has been handled. No body is built for a layout this editor refuses.
                     BeginInvoke(new MethodInvoker(Close));
-
-                    JALRABEXReportTemplateWriter.createTemplateRDLC(BOlayout.sLayoutBody, "BodyTemplate.rdlc");
-                    xdLayout.Load(JALRABEXUtility.getLocalFolder("Reports") + "\\" + "BodyTemplate.rdlc");
+                    return;
                 }
 
                 // Counts the rows of the row hierarchy. Example: members H1, H2, a group with D1
