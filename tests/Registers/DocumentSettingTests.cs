@@ -291,5 +291,51 @@ namespace JALRABEX.Tests.Registers
                 AppSession.Answer(() => { s.Close(); Pump(); });
             }
         }
+
+        // "Customize..." picked on a blank start, with no body to begin from: the column added in frmBodyEditor is saved
+        // into the layout's report (the editor's empty meta named no master, and the save failed).
+        [Fact]
+        public void BodyCustomisedFromNothingIsSaved()
+        {
+            Start();
+            frmDocumentSetting s = null;
+            List<string> said = AppSession.Answer(() =>
+            {
+                s = Settings();
+                var uc = AppSession.Ctl<ucDocuSetting>(s, "ucIV");
+                AppSession.Call(uc, "lblOpen_Click", uc, EventArgs.Empty);
+                Pump();
+                var ed = (frmDocuEditor)CurrentApp.fMain.MdiChildren.First(c => c is frmDocuEditor);
+                AppSession.Ctl<TextBox>(ed, "txtCode").Text = "CNEW";
+                JALRABEXCombobox.SetSelectedValue(AppSession.Ctl<ComboBox>(ed, "cboBody"), "__CUSTOM__");
+                AppSession.Call(ed, "btnBT_Click", ed, EventArgs.Empty);
+                AppSession.Call(ed, "btnSave_Click", ed, EventArgs.Empty);
+                Pump();
+            }, d =>
+            {
+                if (d is frmDocumentSettingCopy) AppSession.Call(d, "btnOK_Click", d, EventArgs.Empty);
+                else if (d is frmBodyEditor)
+                {
+                    DataRow r = ((DataTable)AppSession.Ctl<DataGridView>(d, "grdRows").DataSource).Rows.Add();
+                    r["Title"] = "Item";
+                    r["Cell_1"] = "=[DetailItem]";
+                    r["Width"] = "5";
+                    AppSession.Call(d, "btnOK_Click", d, EventArgs.Empty);
+                }
+                else return false;
+                return true;
+            });
+            try
+            {
+                Assert.Empty(said);
+                string rdlc = JALRABEXUtility.getDataTable("SELECT sLayoutDocument FROM jalrabexDocuLayout WHERE sCompanyCode = 'DEMO' AND sDocuType = 'IV' AND sLayoutCode = 'CNEW'", false).Rows[0][0] + "";
+                Assert.Contains("<TablixColumn><Width>5cm</Width></TablixColumn>", rdlc);
+                Assert.Contains("<Value>=Fields!DetailItem.Value</Value>", rdlc);
+            }
+            finally
+            {
+                AppSession.Answer(() => { s.Close(); Pump(); });
+            }
+        }
     }
 }

@@ -39,7 +39,9 @@ namespace JALRABEX.WinApp.frmUI
             }
             catch
             {
-                xmlMeta.LoadXml("<Rows LineWidthPx=\"1\" StartCm=\"0.02\" StartPx=\"0\"></Rows>");
+                // A document body customised from nothing gets the master that createMetaFromTemplateRDLC names
+                // for two rows of cells (Cell_1, Cell_2): createRDLCFromMeta builds the report from it.
+                xmlMeta.LoadXml("<Rows Master=\"MDOCUMENT_2R_0S\" LineWidthPx=\"1\" StartCm=\"0.02\" StartPx=\"0\"></Rows>");
             }
             XmlElement root = xmlMeta.DocumentElement;
             txtStart.Text = root.GetAttribute("StartCm");
