@@ -202,5 +202,55 @@ namespace JALRABEX.Tests.Registers
                 AppSession.Answer(() => { ed.Close(); s.Close(); Pump(); });
             }
         }
+
+        // A4Landscape picked in the designer's Document Properties gives a 297 x 210 mm paper, previewed on a 29.7 x 21 cm
+        // page; a custom paper of 200 x 250 mm set in the paper's properties is previewed on a 20 x 25 cm page.
+        [Fact]
+        public void PaperSetInTheDesignerIsPreviewedAtThatSize()
+        {
+            Start();
+            frmDocumentSetting s = null;
+            frmDocuEditorNew ed = null;
+            frmDocuEditorNew.PaperSize ps = null;
+            var pages = new List<decimal>();
+            Func<Form, bool> answer = d =>
+            {
+                if (d is JALRABEXPrint)
+                {
+                    var rdl = new System.Xml.XmlDocument();
+                    try { rdl.Load(JALRABEXUtility.getLocalFolder("Reports") + "\\Preview.rdlc"); } catch (Exception) { }   // a failure is told by the pages
+                    if (rdl.DocumentElement != null) pages.AddRange(new[] { Cm(rdl, "Page", "PageWidth"), Cm(rdl, "Page", "PageHeight") });
+                }
+                else if (d is frmDocuProperty) AppSession.Ctl<ComboBox>(d, "cboPaper").SelectedItem = "A4Landscape";
+                if (d is frmDocumentSettingCopy || d is frmDocuProperty) AppSession.Call(d, "btnOK_Click", d, EventArgs.Empty);
+                else d.Close();
+                return true;
+            };
+            List<string> said = AppSession.Answer(() =>
+            {
+                s = Settings();
+                var uc = AppSession.Ctl<ucDocuSetting>(s, "ucIV");
+                AppSession.Call(uc, "lblOpen2_Click", uc, EventArgs.Empty);
+                Pump();
+                ed = (frmDocuEditorNew)CurrentApp.fMain.MdiChildren.First(c => c is frmDocuEditorNew);
+                ps = (frmDocuEditorNew.PaperSize)AppSession.Ctl<Panel>(ed, "pnlPaper").Tag;
+                AppSession.Call(ed, "btnProperties_Click", ed, EventArgs.Empty);
+                pages.AddRange(new[] { ps.Width, ps.Height });
+                AppSession.Call(ed, "btnPreview_Click", ed, EventArgs.Empty);
+                ps.Paper = "Custom"; ps.Width = 200; ps.Height = 250;
+                AppSession.Ctl<PropertyGrid>(ed, "propGrid").SelectedObject = ps;
+                AppSession.Call(ed, "propGrid_PropertyValueChanged", null, null);
+                AppSession.Call(ed, "btnPreview_Click", ed, EventArgs.Empty);
+            }, answer);
+            try
+            {
+                Assert.Empty(said);
+                Assert.Equal(new[] { 297m, 210m, 29.7m, 21m, 20m, 25m }, pages);
+            }
+            finally
+            {
+                AppSession.Answer(() => { ed.Close(); s.Close(); Pump(); });
+            }
+        }
     }
 }

@@ -590,14 +590,14 @@ namespace JALRABEX.WinApp.frmUI
             pnlPaper.Paper=getPaperSizeFromXML(btnProperties.Tag.ToString());
             if (pnlPaper.Paper.Contains("Custom"))
             {
-                // A custom paper given as "Custom|width|height" carries Nm values, which are
-                // converted to cm for the panel. A custom entry without "|" keeps the current
+                // A custom paper given as "Custom|width|height" carries centimetres, which are
+                // converted to the panel's millimetres. A custom entry without "|" keeps the current
                 // size.
                 if (pnlPaper.Paper.Contains("|"))
                 {
                     string[] arrPage = pnlPaper.Paper.Split('|');
-                    pnlPaper.Width = mUnit.UnitConvertTo(JALRABEXConvert.ToDecimal(arrPage[1]), UnitTypes.Cm, UnitTypes.Cm).Value;
-                    pnlPaper.Height = mUnit.UnitConvertTo(JALRABEXConvert.ToDecimal(arrPage[2]), UnitTypes.Cm, UnitTypes.Cm).Value;
+                    pnlPaper.Width = mUnit.UnitConvertTo(JALRABEXConvert.ToDecimal(arrPage[1]), UnitTypes.Cm, UnitTypes.Mm).Value;
+                    pnlPaper.Height = mUnit.UnitConvertTo(JALRABEXConvert.ToDecimal(arrPage[2]), UnitTypes.Cm, UnitTypes.Mm).Value;
                 }
             }
 

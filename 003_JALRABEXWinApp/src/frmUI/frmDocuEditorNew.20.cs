@@ -30,7 +30,7 @@ namespace JALRABEX.WinApp.frmUI
                 obj.FooterHeight = (obj.Height - (obj.HeaderHeight + obj.FooterAdjHeight + obj.FooterAdjHeight)) - (obj.Top + obj.Bottom);
 
             // A custom paper keeps its size inside the Paper string, as name|width|height in
-            // millimetres. The panel is sized from Width and Height, also in millimetres.
+            // centimetres (as ReplaceReportSize reads it). The panel is sized from Width and Height, in millimetres.
             if (obj.Paper.Contains("Custom"))
             {
                 // The name is already followed by old dimensions. Only the name is kept, so
@@ -38,13 +38,13 @@ namespace JALRABEX.WinApp.frmUI
                 if (obj.Paper.Contains("|"))
                 {
                     string[] spliter = obj.Paper.Split('|');
-                    obj.Paper = spliter[0] + "|" + mUnit.UnitConvertTo((decimal)obj.Width, UnitTypes.Mm, UnitTypes.Mm).Value.ToString() + "|" + mUnit.UnitConvertTo((decimal)obj.Height, UnitTypes.Mm, UnitTypes.Mm).Value.ToString();
+                    obj.Paper = spliter[0] + "|" + mUnit.UnitConvertTo((decimal)obj.Width, UnitTypes.Mm, UnitTypes.Cm).Value.ToString() + "|" + mUnit.UnitConvertTo((decimal)obj.Height, UnitTypes.Mm, UnitTypes.Cm).Value.ToString();
                 }
                 else
                 {
                     // This is the first refresh of a custom paper. The size is appended in
-                    // millimetres, so 8.5 by 11 inches becomes roughly "Custom|215.9|279.4".
-                    obj.Paper += "|" + mUnit.UnitConvertTo((decimal)obj.Width, UnitTypes.Mm, UnitTypes.Mm).Value.ToString() + "|" + mUnit.UnitConvertTo((decimal)obj.Height, UnitTypes.Mm, UnitTypes.Mm).Value.ToString();
+                    // centimetres, so 210 by 297 mm becomes "Custom|21|29.7".
+                    obj.Paper += "|" + mUnit.UnitConvertTo((decimal)obj.Width, UnitTypes.Mm, UnitTypes.Cm).Value.ToString() + "|" + mUnit.UnitConvertTo((decimal)obj.Height, UnitTypes.Mm, UnitTypes.Cm).Value.ToString();
                 }
 
                 pnlPaper.Width = Convert.ToInt32(mUnit.UnitConvertTo((decimal)obj.Width, UnitTypes.Mm, UnitTypes.Px).Value * mPaperSize.ZoomFactor);
