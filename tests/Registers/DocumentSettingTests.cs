@@ -39,6 +39,27 @@ namespace JALRABEX.Tests.Registers
             return (frmDocumentSetting)CurrentApp.fMain.MdiChildren.First(c => c is frmDocumentSetting);
         }
 
+        static bool seeded;
+
+        // The customer and item an invoice is saved with, as the registers leave them (once per database).
+        static void SeedInvoiceParties()
+        {
+            if (seeded) return;
+            string c = AppSession.CompanyCode;
+            foreach (string sql in new[] {
+                "INSERT INTO jalrabexChart (iChart_id, sChartCode, sCategoryCode, sChartDescription, sCurrencyCode, isChartOpenItem, isChartInactive, iConcurrency_id) VALUES (12, '1100', '12', 'Trade Debtors', 'SGD', 0, 0, 1)",
+                "INSERT INTO jalrabexChart (iChart_id, sChartCode, sCategoryCode, sChartDescription, sCurrencyCode, isChartOpenItem, isChartInactive, iConcurrency_id) VALUES (14, '4000', '50', 'Sales', 'SGD', 0, 0, 1)",
+                "INSERT INTO jalrabexBPCustomerGrp (iBPCustomerGrp_id, sBPCustomerGrpName, sIVdebit, sIVcredit, sDNdebit, sDNcredit, sCNdebit, sCNcredit, isLastSellingPrice, iConcurrency_id) VALUES (1, 'LOCAL', '1100', '4000', '1100', '4000', '4000', '1100', 0, 1)",
+                "INSERT INTO jalrabexBP (iBP_id, sBPCode, sBPName, iConcurrency_id) VALUES (1, 'C001', 'Alpha Customer', 1)",
+                "INSERT INTO jalrabexBPInfo (iBPInfo_id, sCompanyCode, sBPCode, sBPInfoCXml, iConcurrency_id) VALUES (1, '" + c + "', 'C001', '<Info><Group>LOCAL</Group><Currency>SGD</Currency><CreditLimit>0</CreditLimit></Info>', 1)",
+                "INSERT INTO jalrabexItemGroup (iItemGroup_id, sItemGroupCode, sItemGroupDescription, isItemGroupRemark, isItemGroupInventory, sItemGroupCost, sItemGroupStock, sItemGroupIncome, sItemGroupType, isItemGroupPriority, isItemGroupChartEdit, iConcurrency_id) VALUES (1, 'FEES', 'Fees', 0, 0, '4000', '4000', '4000', 'S', 0, 0, 1)",
+                "INSERT INTO jalrabexItem (iItem_id, sItemCode, sItemDescription, iConcurrency_id) VALUES (1, 'FEE', 'Fee', 1)",
+                "INSERT INTO jalrabexItemDtl (iItemDtl_id, sCompanyCode, sItemCode, sItemGroupCode, sItemDtlUOM, iItemQtyDecimal, nItemDtlCost, nItemDtlPrice, nItemDtlPriceTax, isItemDtlInactive, iConcurrency_id) VALUES (1, '" + c + "', 'FEE', 'FEES', 'PCS', 0, 0, 10, 10.7, 0, 1)" })
+                JALRABEXUtility.executeSqlQuery(sql);
+            using (var l = new frmLoading("Buffer")) AppSession.Call(l, "loadBuffer");
+            seeded = true;
+        }
+
         // The invoice's Open with no layout chosen asks (frmDocumentSettingCopy) which layout to start from: the seeded STD.
         // The older editor refuses to save it without a code; with code COPY1 and a body it is saved for the company,
         // listed in the invoice's layouts and previewed through its own report.
@@ -240,18 +261,7 @@ namespace JALRABEX.Tests.Registers
                 Assert.Equal("__CUSTOM__", dt.Rows[0][0]);
                 Assert.Contains("Particulars", dt.Rows[0][1] + "");
                 // An invoice (customer and item as the registers leave them) saved and set to CBODY in its document properties.
-                string c = AppSession.CompanyCode;
-                foreach (string sql in new[] {
-                    "INSERT INTO jalrabexChart (iChart_id, sChartCode, sCategoryCode, sChartDescription, sCurrencyCode, isChartOpenItem, isChartInactive, iConcurrency_id) VALUES (12, '1100', '12', 'Trade Debtors', 'SGD', 0, 0, 1)",
-                    "INSERT INTO jalrabexChart (iChart_id, sChartCode, sCategoryCode, sChartDescription, sCurrencyCode, isChartOpenItem, isChartInactive, iConcurrency_id) VALUES (14, '4000', '50', 'Sales', 'SGD', 0, 0, 1)",
-                    "INSERT INTO jalrabexBPCustomerGrp (iBPCustomerGrp_id, sBPCustomerGrpName, sIVdebit, sIVcredit, sDNdebit, sDNcredit, sCNdebit, sCNcredit, isLastSellingPrice, iConcurrency_id) VALUES (1, 'LOCAL', '1100', '4000', '1100', '4000', '4000', '1100', 0, 1)",
-                    "INSERT INTO jalrabexBP (iBP_id, sBPCode, sBPName, iConcurrency_id) VALUES (1, 'C001', 'Alpha Customer', 1)",
-                    "INSERT INTO jalrabexBPInfo (iBPInfo_id, sCompanyCode, sBPCode, sBPInfoCXml, iConcurrency_id) VALUES (1, '" + c + "', 'C001', '<Info><Group>LOCAL</Group><Currency>SGD</Currency><CreditLimit>0</CreditLimit></Info>', 1)",
-                    "INSERT INTO jalrabexItemGroup (iItemGroup_id, sItemGroupCode, sItemGroupDescription, isItemGroupRemark, isItemGroupInventory, sItemGroupCost, sItemGroupStock, sItemGroupIncome, sItemGroupType, isItemGroupPriority, isItemGroupChartEdit, iConcurrency_id) VALUES (1, 'FEES', 'Fees', 0, 0, '4000', '4000', '4000', 'S', 0, 0, 1)",
-                    "INSERT INTO jalrabexItem (iItem_id, sItemCode, sItemDescription, iConcurrency_id) VALUES (1, 'FEE', 'Fee', 1)",
-                    "INSERT INTO jalrabexItemDtl (iItemDtl_id, sCompanyCode, sItemCode, sItemGroupCode, sItemDtlUOM, iItemQtyDecimal, nItemDtlCost, nItemDtlPrice, nItemDtlPriceTax, isItemDtlInactive, iConcurrency_id) VALUES (1, '" + c + "', 'FEE', 'FEES', 'PCS', 0, 0, 10, 10.7, 0, 1)" })
-                    JALRABEXUtility.executeSqlQuery(sql);
-                using (var l = new frmLoading("Buffer")) AppSession.Call(l, "loadBuffer");
+                SeedInvoiceParties();
                 string printed = null;
                 var iv = new frmIV { MdiParent = CurrentApp.fMain };
                 Assert.Empty(AppSession.Answer(() =>
@@ -331,6 +341,88 @@ namespace JALRABEX.Tests.Registers
                 string rdlc = JALRABEXUtility.getDataTable("SELECT sLayoutDocument FROM jalrabexDocuLayout WHERE sCompanyCode = 'DEMO' AND sDocuType = 'IV' AND sLayoutCode = 'CNEW'", false).Rows[0][0] + "";
                 Assert.Contains("<TablixColumn><Width>5cm</Width></TablixColumn>", rdlc);
                 Assert.Contains("<Value>=Fields!DetailItem.Value</Value>", rdlc);
+            }
+            finally
+            {
+                AppSession.Answer(() => { s.Close(); Pump(); });
+            }
+        }
+    
+
+        // A header text box whose value is an expression: "=[sDocuNum]" typed in frmValueEditor on an STD copy (saved once with
+        // no body, refused) becomes Code.f(Parameters, "sDocuNum") in the layout's report (the keywords of bin\XML\EditorValue.xml),
+        // and an invoice printed with it hands the viewer its number under that key in the Info parameter.
+        [Fact]
+        public void HeaderKeywordPrintsTheInvoiceNumber()
+        {
+            Start();
+            frmDocumentSetting s = null;
+            List<string> said = AppSession.Answer(() =>
+            {
+                s = Settings();
+                var uc = AppSession.Ctl<ucDocuSetting>(s, "ucIV");
+                AppSession.Call(uc, "lblOpen_Click", uc, EventArgs.Empty);
+                Pump();
+                var ed = (frmDocuEditor)CurrentApp.fMain.MdiChildren.First(c => c is frmDocuEditor);
+                AppSession.Ctl<TextBox>(ed, "txtCode").Text = "KEYW";
+                var body = AppSession.Ctl<ComboBox>(ed, "cboBody");
+                body.NullValue();
+                AppSession.Call(ed, "btnSave_Click", ed, EventArgs.Empty);
+                JALRABEXCombobox.SetSelectedValue(body, "DOCUMENT");
+                var header = AppSession.Ctl<ucDocuEditor>(ed, "ucDEHeader");
+                AppSession.Call(header, "mTextbox_Click", header, EventArgs.Empty);
+                object box = AppSession.Ctl<PropertyGrid>(header, "propertyGrid1").SelectedObject;
+                System.ComponentModel.PropertyDescriptor value = System.ComponentModel.TypeDescriptor.GetProperties(box)["Value"];
+                var editor = (System.Drawing.Design.UITypeEditor)value.GetEditor(typeof(System.Drawing.Design.UITypeEditor));
+                value.SetValue(box, editor.EditValue(null, null, value.GetValue(box)));
+                AppSession.Call(ed, "btnSave_Click", ed, EventArgs.Empty);
+                Pump();
+            }, d =>
+            {
+                if (d is frmDocumentSettingCopy)
+                {
+                    JALRABEXCombobox.SetSelectedValue(AppSession.Ctl<ComboBox>(d, "cboLayout"), "STD");
+                    AppSession.Call(d, "btnOK_Click", d, EventArgs.Empty);
+                }
+                else if (d is frmValueEditor)
+                {
+                    AppSession.Ctl<TextBox>(d, "txtValue").Text = "=[sDocuNum]";
+                    AppSession.Ctl<Button>(d, "btnOK").PerformClick();
+                }
+                else return false;
+                return true;
+            });
+            try
+            {
+                Assert.Equal(new[] { "Please select document body." }, said);
+                SeedInvoiceParties();
+                string printed = null, num = null;
+                var iv = new frmIV { MdiParent = CurrentApp.fMain };
+                Assert.Empty(AppSession.Answer(() =>
+                {
+                    iv.Show();
+                    AppSession.Call(iv, "btnNew_Click", iv, EventArgs.Empty);
+                    JALRABEXCombobox.SetSelectedValue(AppSession.Ctl<ComboBox>(iv, "cboBP"), "C001");
+                    var g = AppSession.Ctl<DataGridView>(iv, "grdDetail");
+                    g.Rows.Add();
+                    JALRABEXCombobox.SetSelectedValue(g.Rows[0].Cells["DetailItem"], "FEE");
+                    AppSession.Call(iv, "grdDetail_CellValueChanged", g, new DataGridViewCellEventArgs(g.Columns["DetailItem"].Index, 0));
+                    AppSession.Call(iv, "btnSave_Click", iv, EventArgs.Empty);
+                    num = JALRABEXUtility.getDataTable("SELECT sIVNum FROM jalrabexIV ORDER BY iIV_id DESC", false).Rows[0][0] + "";
+                    AppSession.Call(iv, "btnDocumentProperties_Click", iv, EventArgs.Empty);
+                    var r = AppSession.Ctl<Microsoft.Reporting.WinForms.ReportViewer>(iv, "reportViewer").LocalReport;
+                    printed = System.IO.File.ReadAllText(r.ReportPath) + "|" + System.Text.Encoding.UTF8.GetString(r.Render("Excel"));
+                    iv.Close();
+                }, d =>
+                {
+                    JALRABEXCombobox.SetSelectedValue(AppSession.Ctl<ccComboBox>(d, "cboLayout"), "KEYW");
+                    AppSession.Ctl<CheckBox>(d, "chkUpdate").Checked = true;
+                    AppSession.Call(d, "btnOK_Click", d, EventArgs.Empty);
+                    return true;
+                }));
+                Assert.Contains("<Value>=Code.f(Parameters, \"sDocuNum\")</Value>", printed);
+                Assert.Contains("|sDocuNum=" + num + "|", printed);
+                Assert.NotEmpty(num);
             }
             finally
             {
