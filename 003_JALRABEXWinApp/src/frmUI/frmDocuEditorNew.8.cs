@@ -706,22 +706,22 @@ namespace JALRABEX.WinApp.frmUI
             // Column 0 is measured as its width plus 2, and the 2 is taken off again when the
             // clamped width is written back, so both directions use the same adjustment.
             if (e.Column.Index == 0)
-                dColumnWidthPixel = mUnit.UnitConvertTo(e.Column.Width + 2, UnitTypes.Mm, UnitTypes.Px).Value;
+                dColumnWidthPixel = mUnit.UnitConvertTo(e.Column.Width + 2, UnitTypes.Px, UnitTypes.Mm).Value;
             else
-                dColumnWidthPixel = mUnit.UnitConvertTo(e.Column.Width, UnitTypes.Mm, UnitTypes.Px).Value;
-            // The printable width is the paper width less the left and right margins. It is
-            // compared with pixel textbox widths, so mPaperSize uses pixels here. With 700
-            // printable, 500 used by the other columns and a new width of 250, the column is cut
-            // to 200 px and then written back in millimetres.
+                dColumnWidthPixel = mUnit.UnitConvertTo(e.Column.Width, UnitTypes.Px, UnitTypes.Mm).Value;
+            // The printable width is the paper width less the left and right margins, in the
+            // millimetres of the textbox widths and the column's pixels converted to them. With
+            // 190 printable, 150 used by the other columns and a new width of 50, the column is
+            // cut to 40 mm and then written back in pixels.
             if (dRemainSize + dColumnWidthPixel > dCanUseWidthValue)
             {
                 dColumnWidthPixel = dCanUseWidthValue - dRemainSize;
                 // Setting Width here raises ColumnWidthChanged again. On that second pass the
                 // width fits, so the clamp does not repeat.
                 if (e.Column.Index == 0)
-                    e.Column.Width = JALRABEXConvert.ToInt32(mUnit.UnitConvertTo(dColumnWidthPixel, UnitTypes.Px, UnitTypes.Mm).Value) - 2;
+                    e.Column.Width = JALRABEXConvert.ToInt32(mUnit.UnitConvertTo(dColumnWidthPixel, UnitTypes.Mm, UnitTypes.Px).Value) - 2;
                 else
-                    e.Column.Width = JALRABEXConvert.ToInt32(mUnit.UnitConvertTo(dColumnWidthPixel, UnitTypes.Px, UnitTypes.Mm).Value);
+                    e.Column.Width = JALRABEXConvert.ToInt32(mUnit.UnitConvertTo(dColumnWidthPixel, UnitTypes.Mm, UnitTypes.Px).Value);
             }
 
             // During the first bind this flag is false, so only the clamp above applies.
