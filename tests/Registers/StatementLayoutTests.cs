@@ -39,14 +39,18 @@ namespace JALRABEX.Tests.Registers
             return (frmDocumentSetting)CurrentApp.fMain.MdiChildren.First(c => c is frmDocumentSetting);
         }
 
-        [Fact]
-        public void NewStatementLayoutOpensInTheDesignerAndSaves()
+        static string previewed;
+        static List<string> said;
+
+        // A new statement layout made in the designer from Document Setting (the SOA type): the SOAOUTSTANDAGE body it
+        // offers, a text box in the header, previewed, saved as CUS.SOA.01 (once per run).
+        static void SaveNewLayout()
         {
             Start();
+            if (said != null) return;
             frmDocumentSetting s = null;
             frmDocuEditorNew ed = null;
-            string previewed = "";
-            List<string> said = AppSession.Answer(() =>
+            said = AppSession.Answer(() =>
             {
                 s = Settings();
                 var uc = AppSession.Ctl<ucDocuSetting>(s, "ucSOA");
@@ -62,6 +66,9 @@ namespace JALRABEX.Tests.Registers
                 AppSession.Call(ed, "btnPreview_Click", ed, EventArgs.Empty);
                 AppSession.Call(ed, "btnSave_Click", ed, EventArgs.Empty);
                 Pump();
+                ed.Close();
+                s.Close();
+                Pump();
             }, d =>
             {
                 if (d is JALRABEXPrint) previewed = System.IO.File.ReadAllText(JALRABEXUtility.getLocalFolder("Reports") + "\\Preview.rdlc");
@@ -70,17 +77,99 @@ namespace JALRABEX.Tests.Registers
                 AppSession.Call(d, "btnOK_Click", d, EventArgs.Empty);
                 return true;
             });
+        }
+
+        // The preview shows the text box over the outstanding body's fields (the statement's page break names its own
+        // fields), and the saved layout holds the text box.
+        [Fact]
+        public void NewStatementLayoutOpensInTheDesignerAndSaves()
+        {
+            SaveNewLayout();
+            Assert.Empty(said);
+            Assert.Contains("Statement E", previewed);
+            Assert.Contains("=Format(Fields!Outstand.Value,Fields!sCurrencyFormat.Value)", previewed);
+            Assert.Contains("=Code.IsNewPage(Fields!sBPCode.Value &amp; \"|\" &amp; Fields!sCurrencyCode.Value &amp; \"|\" &amp; Fields!sJobCode.Value ,  Count(Fields!DocuNum.Value))", previewed);
+            Assert.Contains("Statement E", Rows("SELECT sLayoutDocument FROM jalrabexDocuLayout WHERE sCompanyCode = '" + AppSession.CompanyCode + "' AND sDocuType = 'SOA' AND sLayoutCode = 'CUS.SOA.01'").Rows[0][0] + "");
+        }
+
+        // A debtor's posting, printed through frmRptSOA (Statement of Account of the menu) with CUS.SOA.01 picked in its
+        // Layout dialog: the print window gets the layout's report and the debtor's outstanding line. Print before
+        // Preview is refused with "No Record".
+        [Fact]
+        public void StatementPrintedWithTheDesignerLayoutShowsIt()
+        {
+            SaveNewLayout();
+            if (Rows("SELECT sChartCode FROM jalrabexChart WHERE sChartCode = '1100'").Rows.Count == 0)
+            {
+                string c = AppSession.CompanyCode;
+                foreach (string sql in new[] {
+                    "INSERT INTO jalrabexChart (iChart_id, sChartCode, sCategoryCode, sChartDescription, sCurrencyCode, isChartOpenItem, isChartInactive, iConcurrency_id) VALUES (12, '1100', '12', 'Trade Debtors', 'SGD', 0, 0, 1)",
+                    "INSERT INTO jalrabexChart (iChart_id, sChartCode, sCategoryCode, sChartDescription, sCurrencyCode, isChartOpenItem, isChartInactive, iConcurrency_id) VALUES (14, '4000', '50', 'Sales', 'SGD', 0, 0, 1)",
+                    "INSERT INTO jalrabexBPCustomerGrp (iBPCustomerGrp_id, sBPCustomerGrpName, sIVdebit, sIVcredit, sDNdebit, sDNcredit, sCNdebit, sCNcredit, isLastSellingPrice, iConcurrency_id) VALUES (1, 'LOCAL', '1100', '4000', '1100', '4000', '4000', '1100', 0, 1)",
+                    "INSERT INTO jalrabexBP (iBP_id, sBPCode, sBPName, iConcurrency_id) VALUES (1, 'C001', 'Alpha Customer', 1)",
+                    "INSERT INTO jalrabexBPInfo (iBPInfo_id, sCompanyCode, sBPCode, sBPInfoCXml, iConcurrency_id) VALUES (1, '" + c + "', 'C001', '<Info><Group>LOCAL</Group><Currency>SGD</Currency><CreditLimit>0</CreditLimit></Info>', 1)",
+                    "INSERT INTO jalrabexItemGroup (iItemGroup_id, sItemGroupCode, sItemGroupDescription, isItemGroupRemark, isItemGroupInventory, sItemGroupCost, sItemGroupStock, sItemGroupIncome, sItemGroupType, isItemGroupPriority, isItemGroupChartEdit, iConcurrency_id) VALUES (1, 'FEES', 'Fees', 0, 0, '4000', '4000', '4000', 'S', 0, 0, 1)",
+                    "INSERT INTO jalrabexItem (iItem_id, sItemCode, sItemDescription, iConcurrency_id) VALUES (1, 'FEE', 'Fee', 1)",
+                    "INSERT INTO jalrabexItemDtl (iItemDtl_id, sCompanyCode, sItemCode, sItemGroupCode, sItemDtlUOM, iItemQtyDecimal, nItemDtlCost, nItemDtlPrice, nItemDtlPriceTax, isItemDtlInactive, iConcurrency_id) VALUES (1, '" + c + "', 'FEE', 'FEES', 'PCS', 0, 0, 10, 10.7, 0, 1)" })
+                    JALRABEXUtility.executeSqlQuery(sql);
+                using (var l = new frmLoading("Buffer")) AppSession.Call(l, "loadBuffer");
+                // An invoice of one FEE (10.00) to C001, as frmIV saves it.
+                var iv = new frmIV { MdiParent = CurrentApp.fMain };
+                Assert.Empty(AppSession.Answer(() =>
+                {
+                    iv.Show();
+                    AppSession.Call(iv, "btnNew_Click", iv, EventArgs.Empty);
+                    JALRABEXCombobox.SetSelectedValue(AppSession.Ctl<ComboBox>(iv, "cboBP"), "C001");
+                    var g = AppSession.Ctl<DataGridView>(iv, "grdDetail");
+                    g.Rows.Add();
+                    JALRABEXCombobox.SetSelectedValue(g.Rows[0].Cells["DetailItem"], "FEE");
+                    g.Rows[0].Cells["DetailQty"].Value = 1m;
+                    foreach (string col in new[] { "DetailItem", "DetailQty" })
+                    {
+                        AppSession.Call(iv, "grdDetail_CellValueChanged", g, new DataGridViewCellEventArgs(g.Columns[col].Index, 0));
+                        AppSession.Call(iv, "grdDetail_CellEndEdit", g, new DataGridViewCellEventArgs(g.Columns[col].Index, 0));
+                    }
+                    AppSession.Call(iv, "btnSave_Click", iv, EventArgs.Empty);
+                    iv.Close();
+                }, d => { d.Close(); return true; }));
+            }
+            var f = new JALRABEX.WinApp.frmRpt.frmRptSOA { MdiParent = CurrentApp.fMain };
+            string rdlc = "";
+            DataTable dt = null;
             try
             {
-                Assert.Empty(said);
-                Assert.Contains("Statement E", previewed);
-                Assert.Contains("=Format(Fields!Outstand.Value,Fields!sCurrencyFormat.Value)", previewed);
-                Assert.Contains("=Code.IsNewPage(Fields!sBPCode.Value &amp; \"|\" &amp; Fields!sCurrencyCode.Value &amp; \"|\" &amp; Fields!sJobCode.Value ,  Count(Fields!DocuNum.Value))", previewed);
-                Assert.Contains("Statement E", Rows("SELECT sLayoutDocument FROM jalrabexDocuLayout WHERE sCompanyCode = '" + AppSession.CompanyCode + "' AND sDocuType = 'SOA' AND sLayoutCode = 'CUS.SOA.01'").Rows[0][0] + "");
+                Assert.Equal(new[] { "No Record" }, AppSession.Answer(() => { f.Show(); AppSession.Call(f, "ReportPrint"); }));
+                List<string> told = AppSession.Answer(() =>
+                {
+                    AppSession.Call(f, "btnDocuProperties_Click", f, EventArgs.Empty);
+                    AppSession.Call(f, "FormShow");
+                    AppSession.Call(f, "ReportPrint");
+                }, d =>
+                {
+                    if (d is frmDocuProperty)
+                    {
+                        JALRABEXCombobox.SetSelectedValue(AppSession.Ctl<ccComboBox>(d, "cboLayout"), "CUS.SOA.01");
+                        AppSession.Call(d, "btnOK_Click", d, EventArgs.Empty);
+                        return true;
+                    }
+                    if (d is JALRABEXPrint)
+                    {
+                        var rv = AppSession.Ctl<ReportViewer>(d, "reportViewer");
+                        rdlc = System.IO.File.ReadAllText(rv.LocalReport.ReportPath);
+                        dt = (DataTable)rv.LocalReport.DataSources[0].Value;
+                    }
+                    d.Close();
+                    return true;
+                });
+                Assert.Empty(told);
+                Assert.Contains("Statement E", rdlc);
+                // Every field the layout's report names is a column the statement fills.
+                Assert.Empty(System.Text.RegularExpressions.Regex.Matches(rdlc, "<DataField>(\\w+)</DataField>").Cast<System.Text.RegularExpressions.Match>().Select(m => m.Groups[1].Value).Where(n => !dt.Columns.Contains(n)));
+                Assert.Equal(10m, dt.Rows.Cast<DataRow>().Where(r => r["sBPCode"] + "" == "C001").Sum(r => Convert.ToDecimal(r["Outstand"])));
             }
             finally
             {
-                AppSession.Answer(() => { ed?.Close(); s?.Close(); Pump(); });
+                AppSession.Answer(() => { f.Close(); Pump(); });
             }
         }
     }
