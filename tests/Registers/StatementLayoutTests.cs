@@ -41,6 +41,7 @@ namespace JALRABEX.Tests.Registers
 
         static string previewed;
         static List<string> said;
+        static int footer, headerPx;
 
         // A new statement layout made in the designer from Document Setting (the SOA type): the SOAOUTSTANDAGE body it
         // offers, a text box in the header, previewed, saved as CUS.SOA.01 (once per run).
@@ -63,6 +64,18 @@ namespace JALRABEX.Tests.Registers
                 AppSession.Call(ed, "trvFields_NodeMouseDoubleClick", tools, new TreeNodeMouseClickEventArgs(tools.Nodes[0].Nodes[0], MouseButtons.Left, 2, 0, 0));
                 Pump();
                 header.Controls.OfType<ReportTextBox>().Single().Text = "Statement E";
+                // The footer's splitter dragged 38 px (10 mm) up: the footer panel's height is the footer printed.
+                var split = AppSession.Ctl<SplitContainer>(ed, "splSOAFooter");
+                AppSession.Call(ed, "splSOAFooter_MouseDown", split, new MouseEventArgs(MouseButtons.Left, 1, 5, split.SplitterDistance, 0));
+                AppSession.Call(ed, "splSOAFooter_MouseMove", split, new MouseEventArgs(MouseButtons.Left, 1, 5, split.SplitterDistance - 38, 0));
+                footer = split.Panel2.Height;
+                AppSession.Call(ed, "splSOAFooter_MouseUp", split, new MouseEventArgs(MouseButtons.Left, 1, 5, split.SplitterDistance, 0));
+                // The header's splitter dragged 38 px down likewise.
+                split = AppSession.Ctl<SplitContainer>(ed, "splSOAHeader");
+                AppSession.Call(ed, "splSOAHeader_MouseDown", split, new MouseEventArgs(MouseButtons.Left, 1, 5, split.SplitterDistance, 0));
+                AppSession.Call(ed, "splSOAHeader_MouseMove", split, new MouseEventArgs(MouseButtons.Left, 1, 5, split.SplitterDistance + 38, 0));
+                headerPx = split.Panel1.Height;
+                AppSession.Call(ed, "splSOAHeader_MouseUp", split, new MouseEventArgs(MouseButtons.Left, 1, 5, split.SplitterDistance, 0));
                 AppSession.Call(ed, "btnPreview_Click", ed, EventArgs.Empty);
                 AppSession.Call(ed, "btnSave_Click", ed, EventArgs.Empty);
                 Pump();
@@ -87,6 +100,12 @@ namespace JALRABEX.Tests.Registers
             SaveNewLayout();
             Assert.Empty(said);
             Assert.Contains("Statement E", previewed);
+            string pageFooter = previewed.Substring(previewed.IndexOf("<PageFooter>"));
+            string printed = System.Text.RegularExpressions.Regex.Matches(pageFooter.Substring(0, pageFooter.IndexOf("</PageFooter>")), "<Height>([0-9.]+)cm</Height>").Cast<System.Text.RegularExpressions.Match>().Last().Groups[1].Value;
+            Assert.Equal(Math.Round(footer / 96m * 2.54m + 0.01m, 2), Math.Round(decimal.Parse(printed, System.Globalization.CultureInfo.InvariantCulture), 2));
+            string pageHeader = previewed.Substring(previewed.IndexOf("<PageHeader>"));
+            printed = System.Text.RegularExpressions.Regex.Matches(pageHeader.Substring(0, pageHeader.IndexOf("</PageHeader>")), "<Height>([0-9.]+)cm</Height>").Cast<System.Text.RegularExpressions.Match>().Last().Groups[1].Value;
+            Assert.Equal(Math.Round(headerPx / 96m * 2.54m + 0.027m, 2), Math.Round(decimal.Parse(printed, System.Globalization.CultureInfo.InvariantCulture), 2));
             Assert.Contains("=Format(Fields!Outstand.Value,Fields!sCurrencyFormat.Value)", previewed);
             Assert.Contains("=Code.IsNewPage(Fields!sBPCode.Value &amp; \"|\" &amp; Fields!sCurrencyCode.Value &amp; \"|\" &amp; Fields!sJobCode.Value ,  Count(Fields!DocuNum.Value))", previewed);
             Assert.Contains("Statement E", Rows("SELECT sLayoutDocument FROM jalrabexDocuLayout WHERE sCompanyCode = '" + AppSession.CompanyCode + "' AND sDocuType = 'SOA' AND sLayoutCode = 'CUS.SOA.01'").Rows[0][0] + "");

@@ -192,7 +192,7 @@ namespace JALRABEX.WinApp.frmUI
 
             decimal mMaxControlLocation = 0;
 
-            if (Math.Round(mUnit.UnitConvertTo(mDesignFooterHeight, UnitTypes.Px, UnitTypes.In).Value, 2) + pPaper.HeaderHeight * mPaperSize.ZoomFactor < pPaper.Height * mPaperSize.ZoomFactor)
+            if (Math.Round(mUnit.UnitConvertTo(mDesignFooterHeight, UnitTypes.Px, UnitTypes.Mm).Value, 2) + pPaper.HeaderHeight * mPaperSize.ZoomFactor < pPaper.Height * mPaperSize.ZoomFactor)
             {
                 foreach (Control rControl in this.pnlFooter.Controls)
                 {
@@ -205,7 +205,7 @@ namespace JALRABEX.WinApp.frmUI
                 }
 
                 decimal mNewFooterHeight = mDesignFooterHeight < mMaxControlLocation ? mMaxControlLocation : mDesignFooterHeight;
-                pPaper.FooterHeight = Math.Round(mUnit.UnitConvertTo(mNewFooterHeight / mPaperSize.ZoomFactor, UnitTypes.Px, UnitTypes.In).Value, 5);
+                pPaper.FooterHeight = Math.Round(mUnit.UnitConvertTo(mNewFooterHeight / mPaperSize.ZoomFactor, UnitTypes.Px, UnitTypes.Mm).Value, 5);
             }
 
             propGrid.SelectedObject = this.pnlPaper.Tag;
@@ -231,7 +231,7 @@ namespace JALRABEX.WinApp.frmUI
             decimal mDesignHeaderHeight = (decimal)this.splSOAHeader.Panel1.Height;
 
             // The fit check here adds the footer height, because this splitter resizes the header.
-            if (Math.Round(mUnit.UnitConvertTo(mDesignHeaderHeight, UnitTypes.Px, UnitTypes.In).Value, 2) + pPaper.FooterHeight * mPaperSize.ZoomFactor < pPaper.Height * mPaperSize.ZoomFactor)
+            if (Math.Round(mUnit.UnitConvertTo(mDesignHeaderHeight, UnitTypes.Px, UnitTypes.Mm).Value, 2) + pPaper.FooterHeight * mPaperSize.ZoomFactor < pPaper.Height * mPaperSize.ZoomFactor)
             {
                 foreach (Control rControl in this.pnlHeader.Controls)
                 {
@@ -244,9 +244,9 @@ namespace JALRABEX.WinApp.frmUI
                 }
 
                 // The header grows to the lowest report control when that lies below the splitter.
-                // The result is divided by the zoom and stored in inches to 5 decimals.
+                // The result is divided by the zoom and stored in millimetres to 5 decimals.
                 decimal mNewHeaderHeight = mDesignHeaderHeight < mMaxControlLocation ? mMaxControlLocation : mDesignHeaderHeight;
-                pPaper.HeaderHeight = Math.Round(mUnit.UnitConvertTo(mNewHeaderHeight / mPaperSize.ZoomFactor, UnitTypes.Px, UnitTypes.In).Value, 5);
+                pPaper.HeaderHeight = Math.Round(mUnit.UnitConvertTo(mNewHeaderHeight / mPaperSize.ZoomFactor, UnitTypes.Px, UnitTypes.Mm).Value, 5);
             }
 
             propGrid.SelectedObject = this.pnlPaper.Tag;
