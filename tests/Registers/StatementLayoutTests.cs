@@ -39,6 +39,15 @@ namespace JALRABEX.Tests.Registers
             return (frmDocumentSetting)CurrentApp.fMain.MdiChildren.First(c => c is frmDocumentSetting);
         }
 
+        // A PageFooter's or PageHeader's own (last) Height in a report, in centimetres to 2 places.
+        static decimal Height(string rdl, string sSection)
+        {
+            string part = rdl.Substring(rdl.IndexOf("<" + sSection + ">"));
+            part = part.Substring(0, part.IndexOf("</" + sSection + ">"));
+            string cm = System.Text.RegularExpressions.Regex.Matches(part, "<Height>([0-9.]+)cm</Height>").Cast<System.Text.RegularExpressions.Match>().Last().Groups[1].Value;
+            return Math.Round(decimal.Parse(cm, System.Globalization.CultureInfo.InvariantCulture), 2);
+        }
+
         static string previewed;
         static List<string> said;
         static int footer, headerPx;
@@ -93,25 +102,21 @@ namespace JALRABEX.Tests.Registers
         }
 
         // The preview shows the text box over the outstanding body's fields (the statement's page break names its own
-        // fields), and the saved layout holds the text box.
+        // fields) with the footer and header as high as they were dragged, and the saved layout holds the text box.
         [Fact]
         public void NewStatementLayoutOpensInTheDesignerAndSaves()
         {
             SaveNewLayout();
             Assert.Empty(said);
             Assert.Contains("Statement E", previewed);
-            string pageFooter = previewed.Substring(previewed.IndexOf("<PageFooter>"));
-            string printed = System.Text.RegularExpressions.Regex.Matches(pageFooter.Substring(0, pageFooter.IndexOf("</PageFooter>")), "<Height>([0-9.]+)cm</Height>").Cast<System.Text.RegularExpressions.Match>().Last().Groups[1].Value;
-            Assert.Equal(Math.Round(footer / 96m * 2.54m + 0.01m, 2), Math.Round(decimal.Parse(printed, System.Globalization.CultureInfo.InvariantCulture), 2));
-            string pageHeader = previewed.Substring(previewed.IndexOf("<PageHeader>"));
-            printed = System.Text.RegularExpressions.Regex.Matches(pageHeader.Substring(0, pageHeader.IndexOf("</PageHeader>")), "<Height>([0-9.]+)cm</Height>").Cast<System.Text.RegularExpressions.Match>().Last().Groups[1].Value;
-            Assert.Equal(Math.Round(headerPx / 96m * 2.54m + 0.027m, 2), Math.Round(decimal.Parse(printed, System.Globalization.CultureInfo.InvariantCulture), 2));
+            // The dragged panels' pixels in centimetres, plus the footer's and header's 0.1 and 0.27 mm adjustments.
+            Assert.Equal(new[] { Math.Round(footer / 96m * 2.54m + 0.01m, 2), Math.Round(headerPx / 96m * 2.54m + 0.027m, 2) }, new[] { Height(previewed, "PageFooter"), Height(previewed, "PageHeader") });
             Assert.Contains("=Format(Fields!Outstand.Value,Fields!sCurrencyFormat.Value)", previewed);
             Assert.Contains("=Code.IsNewPage(Fields!sBPCode.Value &amp; \"|\" &amp; Fields!sCurrencyCode.Value &amp; \"|\" &amp; Fields!sJobCode.Value ,  Count(Fields!DocuNum.Value))", previewed);
             Assert.Contains("Statement E", Rows("SELECT sLayoutDocument FROM jalrabexDocuLayout WHERE sCompanyCode = '" + AppSession.CompanyCode + "' AND sDocuType = 'SOA' AND sLayoutCode = 'CUS.SOA.01'").Rows[0][0] + "");
         }
 
-        // A debtor's posting, printed through frmRptSOA (Statement of Account of the menu) with CUS.SOA.01 picked in its
+        // Two invoices of a debtor, printed through frmRptSOA (Statement of Account of the menu) with CUS.SOA.01 picked in its
         // Layout dialog: the print window gets the layout's report and the debtor's outstanding line. Print before
         // Preview is refused with "No Record".
         [Fact]
@@ -132,25 +137,28 @@ namespace JALRABEX.Tests.Registers
                     "INSERT INTO jalrabexItemDtl (iItemDtl_id, sCompanyCode, sItemCode, sItemGroupCode, sItemDtlUOM, iItemQtyDecimal, nItemDtlCost, nItemDtlPrice, nItemDtlPriceTax, isItemDtlInactive, iConcurrency_id) VALUES (1, '" + c + "', 'FEE', 'FEES', 'PCS', 0, 0, 10, 10.7, 0, 1)" })
                     JALRABEXUtility.executeSqlQuery(sql);
                 using (var l = new frmLoading("Buffer")) AppSession.Call(l, "loadBuffer");
-                // An invoice of one FEE (10.00) to C001, as frmIV saves it.
-                var iv = new frmIV { MdiParent = CurrentApp.fMain };
-                Assert.Empty(AppSession.Answer(() =>
+                // Two invoices of one FEE (10.00) each to C001, as frmIV saves them.
+                for (int n = 0; n < 2; n++)
                 {
-                    iv.Show();
-                    AppSession.Call(iv, "btnNew_Click", iv, EventArgs.Empty);
-                    JALRABEXCombobox.SetSelectedValue(AppSession.Ctl<ComboBox>(iv, "cboBP"), "C001");
-                    var g = AppSession.Ctl<DataGridView>(iv, "grdDetail");
-                    g.Rows.Add();
-                    JALRABEXCombobox.SetSelectedValue(g.Rows[0].Cells["DetailItem"], "FEE");
-                    g.Rows[0].Cells["DetailQty"].Value = 1m;
-                    foreach (string col in new[] { "DetailItem", "DetailQty" })
+                    var iv = new frmIV { MdiParent = CurrentApp.fMain };
+                    Assert.Empty(AppSession.Answer(() =>
                     {
-                        AppSession.Call(iv, "grdDetail_CellValueChanged", g, new DataGridViewCellEventArgs(g.Columns[col].Index, 0));
-                        AppSession.Call(iv, "grdDetail_CellEndEdit", g, new DataGridViewCellEventArgs(g.Columns[col].Index, 0));
-                    }
-                    AppSession.Call(iv, "btnSave_Click", iv, EventArgs.Empty);
-                    iv.Close();
-                }, d => { d.Close(); return true; }));
+                        iv.Show();
+                        AppSession.Call(iv, "btnNew_Click", iv, EventArgs.Empty);
+                        JALRABEXCombobox.SetSelectedValue(AppSession.Ctl<ComboBox>(iv, "cboBP"), "C001");
+                        var g = AppSession.Ctl<DataGridView>(iv, "grdDetail");
+                        g.Rows.Add();
+                        JALRABEXCombobox.SetSelectedValue(g.Rows[0].Cells["DetailItem"], "FEE");
+                        g.Rows[0].Cells["DetailQty"].Value = 1m;
+                        foreach (string col in new[] { "DetailItem", "DetailQty" })
+                        {
+                            AppSession.Call(iv, "grdDetail_CellValueChanged", g, new DataGridViewCellEventArgs(g.Columns[col].Index, 0));
+                            AppSession.Call(iv, "grdDetail_CellEndEdit", g, new DataGridViewCellEventArgs(g.Columns[col].Index, 0));
+                        }
+                        AppSession.Call(iv, "btnSave_Click", iv, EventArgs.Empty);
+                        iv.Close();
+                    }, d => { d.Close(); return true; }));
+                }
             }
             var f = new JALRABEX.WinApp.frmRpt.frmRptSOA { MdiParent = CurrentApp.fMain };
             string rdlc = "";
@@ -184,7 +192,7 @@ namespace JALRABEX.Tests.Registers
                 Assert.Contains("Statement E", rdlc);
                 // Every field the layout's report names is a column the statement fills.
                 Assert.Empty(System.Text.RegularExpressions.Regex.Matches(rdlc, "<DataField>(\\w+)</DataField>").Cast<System.Text.RegularExpressions.Match>().Select(m => m.Groups[1].Value).Where(n => !dt.Columns.Contains(n)));
-                Assert.Equal(10m, dt.Rows.Cast<DataRow>().Where(r => r["sBPCode"] + "" == "C001").Sum(r => Convert.ToDecimal(r["Outstand"])));
+                Assert.Equal(new[] { 10m, 10m }, dt.Rows.Cast<DataRow>().Where(r => r["sBPCode"] + "" == "C001").Select(r => Convert.ToDecimal(r["Outstand"])));
             }
             finally
             {
