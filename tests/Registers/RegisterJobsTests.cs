@@ -334,15 +334,8 @@ namespace JALRABEX.Tests.Registers
         [Fact]
         public void BusinessPartnerWithGroupAndAddresses()
         {
-            Form g = Open("SUBPC");
-            Press(g, "btnNew");
-            Type(g, "txtName", "Trade");
-            foreach (string c in new[] { "cboIVdebit", "cboIVcredit", "cboDNdebit", "cboDNcredit", "cboCNdebit", "cboCNcredit" })
-                Field<ComboBox>(g, c).SelectedIndex = Field<ComboBox>(g, c).Items.Count - 1;
-            Press(g, "btnSave");
+            CustomerGroup("Trade");
             Assert.Single(Rows("SELECT * FROM jalrabexBPCustomerGrp WHERE sBPCustomerGrpName = 'Trade'").Rows);
-            g.Close();
-            Pump();
 
             Form f = Open("SUBP");
             Press(f, "btnNew");
@@ -363,6 +356,57 @@ namespace JALRABEX.Tests.Registers
             Assert.Equal("Acme Trading", Rows("SELECT sBPName FROM jalrabexBP WHERE sBPCode = 'C100'").Rows[0][0]);
             Assert.Contains("<Group>Trade</Group>", Rows("SELECT sBPInfoCXml FROM jalrabexBPInfo WHERE sBPCode = 'C100'").Rows[0][0] + "");
             Assert.Equal(2, Rows("SELECT * FROM jalrabexBPLocation WHERE sBPCode = 'C100'").Rows.Count);
+        }
+
+        // A customer accounting group made in its register (SUBPC).
+        static void CustomerGroup(string sName)
+        {
+            Form g = Open("SUBPC");
+            Press(g, "btnNew");
+            Type(g, "txtName", sName);
+            foreach (string c in new[] { "cboIVdebit", "cboIVcredit", "cboDNdebit", "cboDNcredit", "cboCNdebit", "cboCNcredit" })
+                Field<ComboBox>(g, c).SelectedIndex = Field<ComboBox>(g, c).Items.Count - 1;
+            Press(g, "btnSave");
+            g.Close();
+            Pump();
+        }
+
+        // Check PEPPOL on the Datapost stand-in's directory (stubs/Datapost/start.sh): refused without a UEN; a UEN it
+        // lists gives its Peppol ID, saved with the partner; one it does not list leaves OK disabled.
+        [Fact]
+        public void BusinessPartnerPeppolIdFromTheDirectory()
+        {
+            string listed = "/tmp/jalrabex-datapost/directory/0195:SGUEN201900001R";
+            System.IO.Directory.CreateDirectory("/tmp/jalrabex-datapost/directory");
+            System.IO.File.WriteAllText(listed, "");
+            CustomerGroup("Peppol");
+            Form f = Open("SUBP");
+            Press(f, "btnNew");
+            Type(f, "txtCode", "C200");
+            Type(f, "txtName", "Peppol Trading");
+            Field<ComboBox>(f, "cboCGroup").SetSelectedValue("Peppol");   // a company info row holds the Peppol ID
+            Press(f, "btnCheckPeppol");
+            Assert.Contains(shown, m => m.Contains("UEN is Empty"));
+            var found = new List<string>();
+            dialog = m =>
+            {
+                var d = m as frmPeppolCheck;
+                if (d == null) return false;
+                bool ok = Field<Control>(d, "btnOK").Enabled;
+                found.Add(Field<Control>(d, "txtResult").Text + " OK " + ok);
+                if (ok) AppSession.Call(d, "btnOK_Click", d, EventArgs.Empty);
+                else AppSession.Call(d, "btnCancel_Click", d, EventArgs.Empty);
+                return true;
+            };
+            Type(f, "txtUEN", "201900002R");
+            Press(f, "btnCheckPeppol");
+            Type(f, "txtUEN", "201900001R");
+            Press(f, "btnCheckPeppol");
+            System.IO.File.Delete(listed);
+            Assert.Equal(new[] { "Not found on the InvoiceNow network. OK False", "Found on the InvoiceNow network. OK True" }, found);
+            Assert.Equal("0195:SGUEN201900001R", Field<Control>(f, "txtPeppolID").Text);
+            Press(f, "btnSave");
+            Assert.StartsWith("0195:SGUEN201900001R", Rows("SELECT sBPInfoOthers FROM jalrabexBPInfo WHERE sBPCode = 'C200'").Rows[0][0] + "");
         }
     
         // A currency with two rate periods (overlapping periods refused first).

@@ -4,6 +4,9 @@
 // holds, sent ones (type=1) and those put in its inbox folder (inbox/<kind>/*.xml, type=2), reading number,
 // parties and amount from the UBL itself, and keeps the IRAS C5 (InvoiceNow) state per Peppol id.
 // Nothing is billed: it keeps no credit. TLS (with a certificate) or plain HTTP on the ports given.
+// It also answers for the public PEPPOL directory (directory.peppol.eu, 003/Utility/NorsaVexPeppolDirectory.cs): a search
+// for a participant counts it as listed when directory/<Peppol id> exists (e.g. directory/0195:SGUEN201912345A,
+// made by a test, like the inbox files) or when a document in its inbox was sent by that Peppol id.
 // Usage: Datapost.exe <data folder> [--cert <file.pfx>] [--ip <address>] <port>...
 using System;
 using System.Collections.Generic;
@@ -108,6 +111,7 @@ namespace Datapost
             string credentials = auth.StartsWith("Basic ") ? Encoding.UTF8.GetString(Convert.FromBase64String(auth.Substring(6))) : "";
             bool basic = credentials.Split(':')[0] != "" && credentials.IndexOf(':') < credentials.Length - 1;
 
+            if (path == "/search/1.0/json" && method == "GET") return DirectorySearch(q["participant"] ?? "");
             if (path.EndsWith("/app/services/rest/auth/token") && method == "POST")
             {
                 if (!basic) return Error(ref status, 401, "Invalid client credentials");
@@ -173,6 +177,19 @@ namespace Datapost
             if (doc == null) return Error(ref status, 404, "Document " + no + " not found");
             type = ext == "xml" ? "application/xml" : "text/plain";
             return File.ReadAllBytes((string)doc["file"]);
+        }
+
+        /// <summary>The directory's search for one participant (scheme::Peppol id): the participants it lists of that id.</summary>
+        byte[] DirectorySearch(string participant)
+        {
+            string id = participant.Substring(participant.IndexOf("::") < 0 ? 0 : participant.IndexOf("::") + 2);
+            string dir = Path.Combine(data, "directory");
+            string inbox = Path.Combine(data, "inbox");
+            bool listed = id != "" && (Directory.Exists(dir) && Directory.GetFiles(dir).Any(f => string.Equals(Path.GetFileName(f), id, StringComparison.OrdinalIgnoreCase))
+                || Directory.Exists(inbox) && Directory.GetDirectories(inbox).SelectMany(k => Documents(Path.GetFileName(k)))
+                    .Any(d => (int)d["type"] == 2 && string.Equals((string)d["sender"], id, StringComparison.OrdinalIgnoreCase)));
+            return Json("{\"version\":\"1.0\",\"total-result-count\":" + (listed ? 1 : 0) + ",\"matches\":[" + (listed ? "{\"participantID\":{\"scheme\":\"iso6523-actorid-upis\",\"value\":\""
+                + HttpUtility.JavaScriptStringEncode(id.ToLowerInvariant()) + "\"}}" : "") + "]}");
         }
 
         /// <summary>A PUT document: the multipart part "document" kept under sent/kind/ as client reference.xml.</summary>
