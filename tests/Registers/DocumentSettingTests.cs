@@ -30,36 +30,6 @@ namespace JALRABEX.Tests.Registers
         }
 
 
-        static frmDocumentSetting Settings()
-        {
-            DataRow row = CurrentApp.dsMenu.Tables["SubMenu"].Rows.Cast<DataRow>().First(r => r["Code"] + "" == "SUDOC");
-            var label = new ToolStripLabel { Name = "SUDOC", Tag = new List<string> { "SU", row["Form"] + "" } };
-            AppSession.Call(CurrentApp.fMenu, "ToolStripLabel_Click", label, EventArgs.Empty);
-            Pump();
-            return (frmDocumentSetting)CurrentApp.fMain.MdiChildren.First(c => c is frmDocumentSetting);
-        }
-
-        static bool seeded;
-
-        // The customer and item an invoice is saved with, as the registers leave them (once per database).
-        static void SeedInvoiceParties()
-        {
-            if (seeded) return;
-            string c = AppSession.CompanyCode;
-            foreach (string sql in new[] {
-                "INSERT INTO jalrabexChart (iChart_id, sChartCode, sCategoryCode, sChartDescription, sCurrencyCode, isChartOpenItem, isChartInactive, iConcurrency_id) VALUES (12, '1100', '12', 'Trade Debtors', 'SGD', 0, 0, 1)",
-                "INSERT INTO jalrabexChart (iChart_id, sChartCode, sCategoryCode, sChartDescription, sCurrencyCode, isChartOpenItem, isChartInactive, iConcurrency_id) VALUES (14, '4000', '50', 'Sales', 'SGD', 0, 0, 1)",
-                "INSERT INTO jalrabexBPCustomerGrp (iBPCustomerGrp_id, sBPCustomerGrpName, sIVdebit, sIVcredit, sDNdebit, sDNcredit, sCNdebit, sCNcredit, isLastSellingPrice, iConcurrency_id) VALUES (1, 'LOCAL', '1100', '4000', '1100', '4000', '4000', '1100', 0, 1)",
-                "INSERT INTO jalrabexBP (iBP_id, sBPCode, sBPName, iConcurrency_id) VALUES (1, 'C001', 'Alpha Customer', 1)",
-                "INSERT INTO jalrabexBPInfo (iBPInfo_id, sCompanyCode, sBPCode, sBPInfoCXml, iConcurrency_id) VALUES (1, '" + c + "', 'C001', '<Info><Group>LOCAL</Group><Currency>SGD</Currency><CreditLimit>0</CreditLimit></Info>', 1)",
-                "INSERT INTO jalrabexItemGroup (iItemGroup_id, sItemGroupCode, sItemGroupDescription, isItemGroupRemark, isItemGroupInventory, sItemGroupCost, sItemGroupStock, sItemGroupIncome, sItemGroupType, isItemGroupPriority, isItemGroupChartEdit, iConcurrency_id) VALUES (1, 'FEES', 'Fees', 0, 0, '4000', '4000', '4000', 'S', 0, 0, 1)",
-                "INSERT INTO jalrabexItem (iItem_id, sItemCode, sItemDescription, iConcurrency_id) VALUES (1, 'FEE', 'Fee', 1)",
-                "INSERT INTO jalrabexItemDtl (iItemDtl_id, sCompanyCode, sItemCode, sItemGroupCode, sItemDtlUOM, iItemQtyDecimal, nItemDtlCost, nItemDtlPrice, nItemDtlPriceTax, isItemDtlInactive, iConcurrency_id) VALUES (1, '" + c + "', 'FEE', 'FEES', 'PCS', 0, 0, 10, 10.7, 0, 1)" })
-                JALRABEXUtility.executeSqlQuery(sql);
-            using (var l = new frmLoading("Buffer")) AppSession.Call(l, "loadBuffer");
-            seeded = true;
-        }
-
         // The invoice's Open with no layout chosen asks (frmDocumentSettingCopy) which layout to start from: the seeded STD.
         // The older editor refuses to save it without a code; with code COPY1 and a body it is saved for the company,
         // listed in the invoice's layouts and previewed through its own report.
@@ -71,7 +41,7 @@ namespace JALRABEX.Tests.Registers
             string offered = null;
             List<string> said = AppSession.Answer(() =>
             {
-                s = Settings();
+                s = (frmDocumentSetting)Open("SUDOC");
                 var uc = AppSession.Ctl<ucDocuSetting>(s, "ucIV");
                 AppSession.Call(uc, "lblOpen_Click", uc, EventArgs.Empty);
                 Pump();
@@ -120,7 +90,7 @@ namespace JALRABEX.Tests.Registers
             System.IO.File.Delete(file);
             List<string> said = AppSession.Answer(() =>
             {
-                s = Settings();
+                s = (frmDocumentSetting)Open("SUDOC");
                 var uc = AppSession.Ctl<ucDocuSetting>(s, "ucIV");
                 AppSession.Call(uc, "lblOpen_Click", uc, EventArgs.Empty);
                 Pump();
@@ -163,7 +133,7 @@ namespace JALRABEX.Tests.Registers
             frmDocumentSetting s = null;
             List<string> said = AppSession.Answer(() =>
             {
-                s = Settings();
+                s = (frmDocumentSetting)Open("SUDOC");
                 var uc = AppSession.Ctl<ucDocuSetting>(s, "ucIV");
                 AppSession.Call(uc, "lblOpen_Click", uc, EventArgs.Empty);
                 Pump();
@@ -215,7 +185,7 @@ namespace JALRABEX.Tests.Registers
             string preview = null, columns = null;
             List<string> said = AppSession.Answer(() =>
             {
-                s = Settings();
+                s = (frmDocumentSetting)Open("SUDOC");
                 var uc = AppSession.Ctl<ucDocuSetting>(s, "ucIV");
                 AppSession.Call(uc, "lblOpen_Click", uc, EventArgs.Empty);
                 Pump();
@@ -311,7 +281,7 @@ namespace JALRABEX.Tests.Registers
             frmDocumentSetting s = null;
             List<string> said = AppSession.Answer(() =>
             {
-                s = Settings();
+                s = (frmDocumentSetting)Open("SUDOC");
                 var uc = AppSession.Ctl<ucDocuSetting>(s, "ucIV");
                 AppSession.Call(uc, "lblOpen_Click", uc, EventArgs.Empty);
                 Pump();
@@ -359,7 +329,7 @@ namespace JALRABEX.Tests.Registers
             frmDocumentSetting s = null;
             List<string> said = AppSession.Answer(() =>
             {
-                s = Settings();
+                s = (frmDocumentSetting)Open("SUDOC");
                 var uc = AppSession.Ctl<ucDocuSetting>(s, "ucIV");
                 AppSession.Call(uc, "lblOpen_Click", uc, EventArgs.Empty);
                 Pump();

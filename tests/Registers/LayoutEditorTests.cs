@@ -31,27 +31,6 @@ namespace JALRABEX.Tests.Registers
         }
 
 
-        static bool seeded;
-
-        // Accounts, a customer group and customer, and a service item, as the registers leave them (once per database).
-        static void SeedInvoiceData()
-        {
-            if (seeded) return;
-            string c = AppSession.CompanyCode;
-            foreach (string sql in new[] {
-                "INSERT INTO jalrabexChart (iChart_id, sChartCode, sCategoryCode, sChartDescription, sCurrencyCode, isChartOpenItem, isChartInactive, iConcurrency_id) VALUES (12, '1100', '12', 'Trade Debtors', 'SGD', 0, 0, 1)",
-                "INSERT INTO jalrabexChart (iChart_id, sChartCode, sCategoryCode, sChartDescription, sCurrencyCode, isChartOpenItem, isChartInactive, iConcurrency_id) VALUES (14, '4000', '50', 'Sales', 'SGD', 0, 0, 1)",
-                "INSERT INTO jalrabexBPCustomerGrp (iBPCustomerGrp_id, sBPCustomerGrpName, sIVdebit, sIVcredit, sDNdebit, sDNcredit, sCNdebit, sCNcredit, isLastSellingPrice, iConcurrency_id) VALUES (1, 'LOCAL', '1100', '4000', '1100', '4000', '4000', '1100', 0, 1)",
-                "INSERT INTO jalrabexBP (iBP_id, sBPCode, sBPName, iConcurrency_id) VALUES (1, 'C001', 'Alpha Customer', 1)",
-                "INSERT INTO jalrabexBPInfo (iBPInfo_id, sCompanyCode, sBPCode, sBPInfoCXml, iConcurrency_id) VALUES (1, '" + c + "', 'C001', '<Info><Group>LOCAL</Group><Currency>SGD</Currency><CreditLimit>0</CreditLimit></Info>', 1)",
-                "INSERT INTO jalrabexItemGroup (iItemGroup_id, sItemGroupCode, sItemGroupDescription, isItemGroupRemark, isItemGroupInventory, sItemGroupCost, sItemGroupStock, sItemGroupIncome, sItemGroupType, isItemGroupPriority, isItemGroupChartEdit, iConcurrency_id) VALUES (1, 'FEES', 'Fees', 0, 0, '4000', '4000', '4000', 'S', 0, 0, 1)",
-                "INSERT INTO jalrabexItem (iItem_id, sItemCode, sItemDescription, iConcurrency_id) VALUES (1, 'FEE', 'Fee', 1)",
-                "INSERT INTO jalrabexItemDtl (iItemDtl_id, sCompanyCode, sItemCode, sItemGroupCode, sItemDtlUOM, iItemQtyDecimal, nItemDtlCost, nItemDtlPrice, nItemDtlPriceTax, isItemDtlInactive, iConcurrency_id) VALUES (1, '" + c + "', 'FEE', 'FEES', 'PCS', 0, 0, 10, 10.7, 0, 1)" })
-                JALRABEXUtility.executeSqlQuery(sql);
-            using (var l = new frmLoading("Buffer")) AppSession.Call(l, "loadBuffer");
-            seeded = true;
-        }
-
         // frmIV as frmMenu opens it: New, customer C001, one line of FEE, Save (the viewer then shows the saved invoice).
         static frmIV SavedInvoice()
         {
@@ -73,15 +52,6 @@ namespace JALRABEX.Tests.Registers
         }
 
         // The Document Setting entry of the side menu (Menu.xml SUDOC).
-        static frmDocumentSetting Settings()
-        {
-            DataRow row = CurrentApp.dsMenu.Tables["SubMenu"].Rows.Cast<DataRow>().First(r => r["Code"] + "" == "SUDOC");
-            var label = new ToolStripLabel { Name = "SUDOC", Tag = new List<string> { "SU", row["Form"] + "" } };
-            AppSession.Call(CurrentApp.fMenu, "ToolStripLabel_Click", label, EventArgs.Empty);
-            Pump();
-            return (frmDocumentSetting)CurrentApp.fMain.MdiChildren.First(c => c is frmDocumentSetting);
-        }
-
         // The designer on a new invoice layout (blank start in the copy dialog): a text tool double-clicked before a
         // section is chosen is refused; with the header clicked, the text box lands in the header.
         [Fact]
@@ -93,7 +63,7 @@ namespace JALRABEX.Tests.Registers
             Panel header = null;
             List<string> said = AppSession.Answer(() =>
             {
-                s = Settings();
+                s = (frmDocumentSetting)Open("SUDOC");
                 var uc = AppSession.Ctl<ucDocuSetting>(s, "ucIV");
                 AppSession.Call(uc, "lblOpen2_Click", uc, EventArgs.Empty);
                 Pump();
@@ -131,7 +101,7 @@ namespace JALRABEX.Tests.Registers
             frmDocumentSetting s = null;
             List<string> said = AppSession.Answer(() =>
             {
-                s = Settings();
+                s = (frmDocumentSetting)Open("SUDOC");
                 var uc = AppSession.Ctl<ucDocuSetting>(s, "ucIV");
                 JALRABEXCombobox.SetSelectedValue(AppSession.Ctl<ccComboBox>(uc, "cboTemplate"), "STD");
                 Pump();
@@ -161,7 +131,7 @@ namespace JALRABEX.Tests.Registers
             string code = null;
             List<string> said = AppSession.Answer(() =>
             {
-                s = Settings();
+                s = (frmDocumentSetting)Open("SUDOC");
                 var uc = AppSession.Ctl<ucDocuSetting>(s, "ucIV");
                 AppSession.Call(uc, "lblOpen2_Click", uc, EventArgs.Empty);
                 Pump();
@@ -193,7 +163,7 @@ namespace JALRABEX.Tests.Registers
                 Assert.Contains("<Textbox Name=\"TextBox1\">", rdlc);
                 Assert.Contains("<Textbox Name=\"TABLETEXT1\">", rdlc);
                 // An invoice (data as the registers leave it) saved, then set to the layout in its document properties.
-                SeedInvoiceData();
+                SeedInvoiceParties();
                 Func<string> print = () => { string printed = null;
                 Assert.Empty(AppSession.Answer(() =>
                 {
@@ -263,7 +233,7 @@ namespace JALRABEX.Tests.Registers
         public void EditLayoutOfTheStandardLayoutIsRefusedByTheDesignerAndCanBeAskedAgain()
         {
             Start();
-            SeedInvoiceData();
+            SeedInvoiceParties();
             DocAdmin();
             frmIV iv = null;
             List<string> said = AppSession.Answer(() =>
@@ -300,7 +270,7 @@ namespace JALRABEX.Tests.Registers
         public void EditLayoutFromTheInvoiceViewerSavesACopyAsTheDefault()
         {
             Start();
-            SeedInvoiceData();
+            SeedInvoiceParties();
             DocAdmin();
             string first = null, copy = null;
             frmDocumentSetting s = null;
@@ -308,7 +278,7 @@ namespace JALRABEX.Tests.Registers
             var codes = new Queue<string>(new[] { "CUS/IV" });
             List<string> said = AppSession.Answer(() =>
             {
-                s = Settings();
+                s = (frmDocumentSetting)Open("SUDOC");
                 var uc = AppSession.Ctl<ucDocuSetting>(s, "ucIV");
                 AppSession.Call(uc, "lblOpen2_Click", uc, EventArgs.Empty);
                 Pump();

@@ -30,15 +30,6 @@ namespace JALRABEX.Tests.Registers
             }
         }
 
-        static frmDocumentSetting Settings()
-        {
-            DataRow row = CurrentApp.dsMenu.Tables["SubMenu"].Rows.Cast<DataRow>().First(r => r["Code"] + "" == "SUDOC");
-            var label = new ToolStripLabel { Name = "SUDOC", Tag = new List<string> { "SU", row["Form"] + "" } };
-            AppSession.Call(CurrentApp.fMenu, "ToolStripLabel_Click", label, EventArgs.Empty);
-            Pump();
-            return (frmDocumentSetting)CurrentApp.fMain.MdiChildren.First(c => c is frmDocumentSetting);
-        }
-
         // A Page or PageHeader size of the printed report, in centimetres.
         static decimal Cm(System.Xml.XmlNode rdl, string sParent, string sName)
         {
@@ -65,7 +56,7 @@ namespace JALRABEX.Tests.Registers
         List<decimal> columns = null;
             List<string> said = AppSession.Answer(() =>
             {
-                s = Settings();
+                s = (frmDocumentSetting)Open("SUDOC");
                 var uc = AppSession.Ctl<ucDocuSetting>(s, "ucIV");
                 AppSession.Call(uc, "lblOpen2_Click", uc, EventArgs.Empty);
                 Pump();
@@ -175,7 +166,7 @@ namespace JALRABEX.Tests.Registers
             int before = Rows("SELECT sLayoutCode FROM jalrabexDocuLayout").Rows.Count;
             List<string> said = AppSession.Answer(() =>
             {
-                s = Settings();
+                s = (frmDocumentSetting)Open("SUDOC");
                 var uc = AppSession.Ctl<ucDocuSetting>(s, "ucIV");
                 AppSession.Call(uc, "lblOpen2_Click", uc, EventArgs.Empty);
                 Pump();
@@ -228,7 +219,7 @@ namespace JALRABEX.Tests.Registers
             };
             List<string> said = AppSession.Answer(() =>
             {
-                s = Settings();
+                s = (frmDocumentSetting)Open("SUDOC");
                 var uc = AppSession.Ctl<ucDocuSetting>(s, "ucIV");
                 AppSession.Call(uc, "lblOpen2_Click", uc, EventArgs.Empty);
                 Pump();

@@ -30,15 +30,6 @@ namespace JALRABEX.Tests.Registers
             }
         }
 
-        static frmDocumentSetting Settings()
-        {
-            DataRow row = CurrentApp.dsMenu.Tables["SubMenu"].Rows.Cast<DataRow>().First(r => r["Code"] + "" == "SUDOC");
-            var label = new ToolStripLabel { Name = "SUDOC", Tag = new List<string> { "SU", row["Form"] + "" } };
-            AppSession.Call(CurrentApp.fMenu, "ToolStripLabel_Click", label, EventArgs.Empty);
-            Pump();
-            return (frmDocumentSetting)CurrentApp.fMain.MdiChildren.First(c => c is frmDocumentSetting);
-        }
-
         // A PageFooter's or PageHeader's own (last) Height in a report, in centimetres to 2 places.
         static decimal Height(string rdl, string sSection)
         {
@@ -62,7 +53,7 @@ namespace JALRABEX.Tests.Registers
             frmDocuEditorNew ed = null;
             said = AppSession.Answer(() =>
             {
-                s = Settings();
+                s = (frmDocumentSetting)Open("SUDOC");
                 var uc = AppSession.Ctl<ucDocuSetting>(s, "ucSOA");
                 AppSession.Call(uc, "lblOpen2_Click", uc, EventArgs.Empty);
                 Pump();
