@@ -6,6 +6,7 @@ dotnet build JALRABEX.sln -c Release -nologo -v q || { echo "0 passed, 1 failed"
 ./stubs/SqlServer/start.sh || { echo "0 passed, 1 failed"; exit 1; }   # SQL Server stand-in (PostgreSQL)
 for s in IrasGateway SignInRelay EmailFunction ClaimsService FormCSService; do ./stubs/$s/start.sh || { echo "0 passed, 1 failed"; exit 1; }; done   # IRAS, e-mail, claims, Form C-S stand-ins
 ./stubs/Datapost/start.sh || { echo "0 passed, 1 failed"; exit 1; }    # Datapost Peppol access point stand-in
+./stubs/UpdateService/start.sh || { echo "0 passed, 1 failed"; exit 1; }   # update and licence service stand-in
 export MONO_IOMAP=all
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
 out=$(mktemp)

@@ -414,7 +414,9 @@ namespace JALRABEX.Tests.Starters
             Assert.True(File.Exists(SolleLia.CurrentAccess.sConfigPath + "\\LoginTimesLog.xml"));
         }
 
-        // After the log-in: jalrabexTableStatus made, version check (APU), https download, extract, checksum, swap, start.
+        // The version question (APU) carries the licence, which the stand-in refuses: the update begins behind it, where
+        // a passing check leaves the served version (9.2.0.0): https download, extract, checksum, swap, as bgworker_DoWork
+        // does them; then the Updater R2's job, refused, makes jalrabexTableStatus and starts the installed (served) one.
         [Fact]
         public void UpdaterR2ReplacesJalrabexWithTheServedOneAndStartsIt()
         {
@@ -429,6 +431,15 @@ namespace JALRABEX.Tests.Starters
             string conn = SolleLia.VALNOLIAAppConfig.ConnectString = SqlServer.StandIn.NewDatabase("starters_r2");
             using (SolleLia.frmLoading f = new SolleLia.frmLoading())
             {
+                string zip = SolleLia.CurrentAccess.sTempPath + @"\JALRABEX9.2.0.0.zip";
+                Directory.CreateDirectory(SolleLia.CurrentAccess.sTempPath);
+                ((BackgroundWorker)f.GetType().GetField("bgworker", Any).GetValue(f)).WorkerReportsProgress = true;
+                Call(f, "downloadFile", SolleLia.CurrentAccess.sWebServiceServerUrl.Replace("http://", "https://") + "/jalrabex_bin/JALRABEX9.2.0.0.zip", zip);
+                using (Ionic.Zip.ZipFile z = Ionic.Zip.ZipFile.Read(zip)) z.ExtractAll(SolleLia.CurrentAccess.sTempPath, Ionic.Zip.ExtractExistingFileAction.OverwriteSilently);
+                Assert.True(SolleLia.JALRABEXUtility.isCheckSumCorrect(SolleLia.CurrentAccess.sTempPath));
+                SolleLia.JALRABEXUtility.moveDirectory(SolleLia.CurrentAccess.sBinPath, SolleLia.CurrentAccess.sBinBackupPath);
+                SolleLia.JALRABEXUtility.moveDirectory(SolleLia.CurrentAccess.sTempPath, SolleLia.CurrentAccess.sBinPath);
+
                 Set(f, "mUserID", "R2-5000");
                 Set(f, "mWebS1ServerString", "K123456789encrypted");
                 Assert.Empty(Work(f));

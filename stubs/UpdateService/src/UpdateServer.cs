@@ -1,10 +1,11 @@
-// Stand-in for the vendor's update and licence web service: the ocreg/Services/AConline.aspx and
-// AConlineR2.aspx questions and the /jalrabex_bin/<name><version>.zip downloads that the Starter,
-// both Updaters and jalrabex.exe send to webservice[2].updates.example, webservice.example and
-// webservice.vendor.example. It answers the update questions from a folder of packages
-// (PridaFen.zip, JALRABEX.zip, jalrabex_doc.zip, jalrabex_rpt.zip), reading each package's version
-// from the .exe inside it, and refuses every licence question, as the licence server does for a
-// machine it does not know. Plain HTTP, proxy requests, CONNECT tunnels and (with a certificate) TLS.
+// Stand-in for the vendor's update and licence web service: the ocreg/Services/AConline.aspx,
+// AConlineR2.aspx and online.aspx questions and the /jalrabex_bin/<name><version>.zip downloads that
+// the Starter, both Updaters and jalrabex.exe send to webservice[2].updates.example, webservice.example
+// and webservice.vendor.example. It serves a folder of packages (PridaFen.zip, JALRABEX.zip), answers
+// the Starter's update question (UPU, no licence in it) with the version of the .exe in PridaFen.zip,
+// and refuses every licence question (the APU, DCU and RPU update questions carry the licence too), as
+// the licence server does for a machine it does not know. Plain HTTP, proxy requests, CONNECT tunnels
+// and (with a certificate) TLS.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -22,10 +23,6 @@ namespace UpdateService
 {
     public class UpdateServer
     {
-        // Each update question names the package whose version it answers.
-        static readonly Dictionary<string, string> Packages = new Dictionary<string, string> {
-            { "UPU", "PridaFen" }, { "APU", "JALRABEX" }, { "DCU", "jalrabex_doc" }, { "RPU", "jalrabex_rpt" } };
-
         readonly string folder;
         readonly X509Certificate2 cert;
         readonly List<TcpListener> listeners = new List<TcpListener>();
@@ -131,7 +128,7 @@ namespace UpdateService
                     Send(s, "200 OK", "application/x-zip-compressed", File.ReadAllBytes(zip), method);
                 return;
             }
-            if (!page.Equals("AConline.aspx", StringComparison.OrdinalIgnoreCase) && !page.Equals("AConlineR2.aspx", StringComparison.OrdinalIgnoreCase))
+            if (!new[] { "AConline.aspx", "AConlineR2.aspx", "online.aspx" }.Contains(page, StringComparer.OrdinalIgnoreCase))
             {
                 Send(s, "404 Not Found", "text/plain", Encoding.ASCII.GetBytes("Not Found"), method);
                 return;
@@ -143,7 +140,7 @@ namespace UpdateService
                 string[] kv = p.Split(new[] { '=' }, 2);
                 q[kv[0]] = kv.Length > 1 ? Uri.UnescapeDataString(kv[1]) : "";
             }
-            string pdt, job, package;
+            string pdt, job;
             q.TryGetValue("pdt", out pdt);
             q.TryGetValue("job", out job);
             // Updater R2 strips "NORSAVEX-AC10R2-" from its AConline.aspx answers, the others "NORSAVEX-AC10-".
@@ -152,17 +149,13 @@ namespace UpdateService
             // News (pdt=Notice/Notice2) is no licence question: there is none, which the program reads from an empty answer.
             if (pdt != null && pdt.StartsWith("Notice"))
                 spans = new string[0];
-            else if (job == null || !Packages.TryGetValue(job, out package))
+            else if (job != "UPU")
                 spans = new[] { status + "ERROR===", "" };
             else
             {
-                string zip = Path.Combine(folder, package + ".zip");
-                bool has = File.Exists(zip);
-                string version = has ? Version(zip) : (job == "APU" ? "0.0.0.0" : "");
-                // APU: status, batch, version, date updated; the others: status, version
-                spans = job == "APU"
-                    ? new[] { status + "OK===", "", version, has ? File.GetLastWriteTime(zip).ToString("yyyy-MM-dd HH:mm:ss") : "" }
-                    : new[] { status + "OK===", version };
+                // status, version of the Updater package
+                string zip = Path.Combine(folder, "PridaFen.zip");
+                spans = new[] { status + "OK===", File.Exists(zip) ? Version(zip) : "" };
             }
             Send(s, "200 OK", "text/html", Encoding.ASCII.GetBytes(string.Concat(spans.Select(x => "<span>" + x + "</span>"))), method);
         }
