@@ -3,7 +3,7 @@
 the SingPass/CorpPass authorisation and token calls, the GST F5/F7/F8 and transaction-listing submissions
 (checks what a submission must hold, acknowledges it, keeps it in the spool folder) and the GST-registered
 lookup (answered from register.json). Usage: server.py ADDRESS CERT.pem SPOOL_DIR"""
-import json, os, ssl, sys, time, uuid
+import base64, json, os, ssl, sys, time, uuid
 from datetime import date
 from http.server import ThreadingHTTPServer, BaseHTTPRequestHandler
 from urllib.parse import urlsplit, parse_qs, quote
@@ -81,6 +81,55 @@ def submit_return(form, anonymous, token_header):
             "periodStart": period["periodStart"], "periodEnd": period["periodEnd"], "figures": figures,
             "netGSTPayable": net}, "info": {}}
 
+def submit_listing(req, anonymous, token_header):
+    """A transaction listing page: who files and the period (Request), the page (TransHeader) and its Base64 IAF text,
+    a purchase and a supply section (start, header, lines of 13 fields) each closed by the sums of its value and GST
+    columns and its line count. Errors name the line (recordID, counted over both sections)."""
+    if not anonymous and token_header not in tokens:
+        return fail(850303, "Access token is invalid or has expired")
+    filing, page, errors = req.get("Request") or {}, req.get("TransHeader") or {}, []
+    for k in ("GstRegNum", "TaxPayerRegNum", "Period_FromDate", "Period_ToDate"):
+        if not filing.get(k): errors.append((0, "Request." + k, "is required"))
+    try:
+        if date.fromisoformat(filing.get("Period_ToDate", "")) <= date.fromisoformat(filing.get("Period_FromDate", "")):
+            errors.append((0, "Request.Period_ToDate", "must be after Period_FromDate"))
+    except ValueError:
+        errors.append((0, "Request", "Period_FromDate and Period_ToDate must be yyyy-MM-dd dates"))
+    for k in ("SessionGuid", "jsonPage", "TransPage", "jsonContent"):
+        if not page.get(k): errors.append((0, "TransHeader." + k, "is required"))
+    try:
+        text = base64.b64decode(page.get("jsonContent") or "", validate=True).decode("utf-8")
+    except ValueError:
+        text = ""; errors.append((0, "TransHeader.jsonContent", "must be Base64 text"))
+    sections, current, rec = {}, None, 0
+    for line in text.splitlines():
+        f = line.strip().split("|")
+        if f[0] in ("PurcDataStart", "SuppDataStart"):
+            current = f[0][:4]; sections[current] = {"lines": 0, "value": 0.0, "gst": 0.0, "header": True}
+        elif f[0] in ("PurcDataEnd", "SuppDataEnd") and f[0][:4] == current:
+            s = sections[current]
+            if [number(v) for v in f[1:4]] != [round(s["value"], 2), round(s["gst"], 2), s["lines"]]:
+                errors.append((0, f[0], "totals must be %.2f|%.2f|%d, the sums and count of its lines" % (s["value"], s["gst"], s["lines"])))
+            s["closed"], current = True, None
+        elif current and line.strip():
+            s = sections[current]
+            if s.pop("header", False): continue
+            rec += 1
+            amounts = [number(v) for v in (f[7:9] if current == "Purc" else f[6:8])]
+            if len(f) != 14: errors.append((rec, current + "Data", "has %d fields, not 13" % (len(f) - 1)))
+            elif None in amounts or not f[0] or not f[3]: errors.append((rec, current + "Data", "needs a name, an invoice number and numeric value and GST"))
+            else: s["lines"] += 1; s["value"] += amounts[0]; s["gst"] += amounts[1]
+    if text and not all(sections.get(k, {}).get("closed") for k in ("Purc", "Supp")):
+        errors.append((0, "TransHeader.jsonContent", "must hold a closed purchase and a closed supply section"))
+    if errors:
+        r = fail(850307, "The transaction listing is invalid")
+        r["info"]["fieldInfoList"] = [{"recordID": i, "field": f, "message": m} for i, f, m in errors]
+        return r
+    ack = "IRAS-TL-" + uuid.uuid4().hex[:12].upper()
+    with open(os.path.join(SPOOL, ack + ".json"), "w") as f: json.dump(dict(req, listing=text), f)
+    totals = {("purchases" if k == "Purc" else "supplies"): {"lines": s["lines"], "value": round(s["value"], 2), "gst": round(s["gst"], 2)} for k, s in sections.items()}
+    return {"returnCode": 10, "data": dict(totals, ackNo=ack, SessionGuid=page["SessionGuid"], jsonPage=page["jsonPage"], TransPage=page["TransPage"]), "info": {}}
+
 def lookup(req):
     reg = (req.get("registrationId") or req.get("message") or "").strip().upper()
     if not reg: return fail(850305, "registrationId is required", [("registrationId", "is required")])
@@ -115,7 +164,7 @@ class Handler(BaseHTTPRequestHandler):
         elif name.startswith("gst/submit") and name != "gst/submitTransactionListing":
             r = submit_return(req, name.endswith("_UA"), self.headers.get("access_token"))
         elif name.startswith("gst/submitTransactionListing"):
-            r = {"returnCode": 10, "info": {}} if name.endswith("_UA") or self.headers.get("access_token") in tokens else fail(850303, "Access token is invalid or has expired")
+            r = submit_listing(req, name.endswith("_UA"), self.headers.get("access_token"))
         elif name == "GSTListing/SearchGSTRegistered": r = lookup(req)
         else: return self.answer(404, {"message": "no such API " + name})
         self.answer(200, r)

@@ -2,7 +2,8 @@
 // see README.md "Stand-ins"): the REST calls that 006/NorsaVexDatapost.cs makes. It issues tokens for Basic
 // credentials, keeps every document PUT to it on disk (sent/<kind>/), lists and hands back the documents it
 // holds, sent ones (type=1) and those put in its inbox folder (inbox/<kind>/*.xml, type=2), reading number,
-// parties and amount from the UBL itself, and keeps the IRAS C5 (InvoiceNow) state per Peppol id.
+// parties and amount from the UBL itself, and keeps the IRAS C5 (InvoiceNow) state per Peppol id. Its GST search
+// answers REGISTERED for a number listed in gst-register.txt (one a line), NOT FOUND otherwise.
 // Nothing is billed: it keeps no credit. TLS (with a certificate) or plain HTTP on the ports given.
 // It also answers for the public PEPPOL directory (directory.peppol.eu, 003/Utility/NorsaVexPeppolDirectory.cs): a search
 // for a participant counts it as listed when directory/<Peppol id> exists (e.g. directory/0195:SGUEN201912345A,
@@ -133,8 +134,11 @@ namespace Datapost
                 if (seg[1] == "c5status") return C5State(q["peppolId"], null, null, null);
                 if (seg[1] == "gst")
                 {
-                    string gst = (string)JsonValue(Encoding.UTF8.GetString(body), "gstNum");
-                    return Json("{\"gstNum\":\"" + gst + "\",\"status\":\"" + (string.IsNullOrWhiteSpace(gst) ? "NOT FOUND" : "REGISTERED") + "\"}");
+                    // registered when listed in gst-register.txt (one GST number a line, put there like the inbox files)
+                    string gst = (string)JsonValue(Encoding.UTF8.GetString(body), "gstNum"), register = Path.Combine(data, "gst-register.txt");
+                    bool registered = !string.IsNullOrWhiteSpace(gst) && File.Exists(register)
+                        && File.ReadAllLines(register).Any(l => string.Equals(l.Trim(), gst.Trim(), StringComparison.OrdinalIgnoreCase));
+                    return Json("{\"gstNum\":\"" + gst + "\",\"status\":\"" + (registered ? "REGISTERED" : "NOT FOUND") + "\"}");
                 }
                 string json = Encoding.UTF8.GetString(body);
                 string email = (string)JsonValue(json, "signerEmail"), name = (string)JsonValue(json, "signerName");
