@@ -77,16 +77,17 @@ namespace JALRABEX.Tests.Tax
             Application.DoEvents();
         }
 
-        /// <summary>A document as the sales and purchase tests make it: New, the partner, one service line typed, Save.</summary>
-        static Form Post<T>(string sBP, decimal nPrice) where T : Form, new()
+        /// <summary>A document as the sales and purchase tests make it: New, the partner, one service line typed (on a job when given), Save.</summary>
+        static Form Post<T>(string sBP, decimal nPrice, string sJob = null) where T : Form, new()
         {
             var f = new T { MdiParent = CurrentApp.fMain };
             f.Show();
             Click(f, "btnNew_Click");
             AppSession.Ctl<ComboBox>(f, "cboBP").SetSelectedValue(sBP);
             var g = AppSession.Ctl<DataGridView>(f, "grdDetail");
-            foreach (var v in new[] { Tuple.Create("DetailItem", (object)"SERVICE"), Tuple.Create("DetailQty", (object)1m), Tuple.Create("DetailPrice", (object)nPrice) })
+            foreach (var v in new[] { Tuple.Create("DetailItem", (object)"SERVICE"), Tuple.Create("DetailQty", (object)1m), Tuple.Create("DetailPrice", (object)nPrice), Tuple.Create("DetailJob", (object)sJob) })
             {
+                if (v.Item2 == null) continue;
                 if (g.Rows[0].IsNewRow) g.Rows.Add();
                 DataGridViewCell cell = g.Rows[0].Cells[v.Item1];
                 if (cell is JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell) JALRABEXCombobox.SetSelectedValue(cell, (string)v.Item2); else cell.Value = v.Item2;
@@ -130,6 +131,46 @@ namespace JALRABEX.Tests.Tax
             Assert.Equal(new[] { 1500m, 200m, 135m, 18m }, new[] { "totalStandardRatedSupply", "totalTaxablePurchases", "outputTaxDue", "inputTaxRefund" }.Select(k => (decimal)ack["figures"][k]));
             Assert.Equal(117m, (decimal)ack["netGSTPayable"]);
             Assert.Equal("M90312345X", (string)ack["taxRefNo"]);
+        }
+
+        /// <summary>Tools > Maldives GST (an addon's menu, hidden without it: its handler called as the menu does): two
+        /// invoices and a supplier invoice on two jobs whose remarks are their registration numbers, then the month's
+        /// return and summary printed with the totals the form works out.</summary>
+        [Fact]
+        public void MaldivesGstReturnAndSummaryOfTwoJobs()
+        {
+            // the 7% codes carry the standard-rated (SR) and claimable input (TP) flags the form reads
+            JALRABEXUtility.executeSqlQuery("UPDATE jalrabexBPInfo SET sBPInfoCXml = REPLACE(sBPInfoCXml, 'SR9', 'SR7'), sBPInfoVXml = REPLACE(sBPInfoVXml, 'TX9', 'TX7')");
+            JALRABEXUtility.executeSqlQuery("INSERT INTO jalrabexJob (iJob_id, sJobCode, sJobDescription, sJobRemark, isJobComplete, iConcurrency_id) VALUES (1, 'J1', 'Male shop', 'TIN-1001', 0, 1), (2, 'J2', 'Addu shop', 'TIN-1002', 0, 1)");
+            AppSession.SelectCompany(c);
+            Post<frmIV>("C001", 1000m, "J1").Close();
+            Post<frmIV>("C001", 500m, "J2").Close();
+            Post<frmSI>("V001", 200m, "J1").Close();
+            var printed = new List<string[]>();
+            dialog = m =>
+            {
+                if (!(m is JALRABEXPrint)) return false;
+                var r = AppSession.Ctl<Microsoft.Reporting.WinForms.ReportViewer>(m, "reportViewer").LocalReport;
+                printed.Add(System.Text.Encoding.UTF8.GetString(r.Render("Excel")).Split(new[] { Environment.NewLine }, StringSplitOptions.None));
+                m.Close();
+                return true;
+            };
+            Click(CurrentApp.fMain, "mMaldives_Click");
+            Form f = CurrentApp.fMain.MdiChildren.First(m => m.Name == "frmGstMaldives");
+            AppSession.Ctl<DateTimePicker>(f, "dtpFrom").Value = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+            Click(f, "btnReturn_Click");
+            Click(f, "btnSummary_Click");
+            Assert.Empty(shown);
+            Assert.Equal(2, printed.Count);
+            // the return: both jobs' registration numbers, 1,000 + 500 sales with 7% GST (1,605, output 105), input 14
+            string[] ret = printed[0], sum = printed[1];
+            Assert.Equal("rptMaldivesReturn", ret[0]);
+            Assert.Equal(new[] { "TIN-1001", "TIN-1002" }, ret[2].Replace("RegNum = ", "").Split(new[] { ", " }, StringSplitOptions.None).OrderBy(x => x));
+            Assert.Equal(new[] { "Value1 = 1,605", "Value2 = 0", "Value3 = 0", "Value4 = 0", "Value5 = 1,605", "Value6 = 105", "Value7 = 14", "Value8 = 0", "Value9 = 91" }, ret.Skip(5));
+            // the summary: a row per job and tax code (standard-rated with GST, output GST, input GST)
+            Assert.Equal(new[] { "rptMaldivesSummary", "Company = Demo Company", "RegNum = TIN-1001, TIN-1002" }, sum.Take(3));
+            Assert.Equal(new[] { "TIN-1001 Male shop SR7 1070 70 0", "TIN-1001 Male shop TX7 0 0 14", "TIN-1002 Addu shop SR7 535 35 0" },
+                sum.SkipWhile(l => l != "[dtSummary]").Skip(2).Select(l => l.Split('\t')).Select(v => string.Join(" ", v.Take(3).Concat(new[] { v[3], v[7], v[8] }.Select(n => decimal.Parse(n).ToString("0.##"))))));
         }
 
         /// <summary>The menu entry (Menu.xml) clicked in frmMenu.</summary>
@@ -313,6 +354,9 @@ namespace JALRABEX.Tests.Tax
             Assert.True(Convert.ToBoolean(sub["isSubmitSuccess"]));
             Assert.Equal(56m, (decimal)Newtonsoft.Json.Linq.JObject.Parse(sub["sSubmitResult"] + "")["data"]["netGSTPayable"]);
             Assert.Equal("F5 and Transaction List Submitted", AppSession.Ctl<Label>(f, "lblStatusResult").Text);  // the listing went too
+            // acknowledged with the supply and purchase totals the gateway summed from the listing's lines
+            var tl = Newtonsoft.Json.Linq.JObject.Parse(Rows("SELECT sSubmitResult FROM jalrabexGSTSubmission WHERE sSubmitType = 'TL'").Rows[0][0] + "")["data"];
+            Assert.Equal(new[] { 1000m, 70m, 200m, 14m }, new[] { tl["supplies"]["value"], tl["supplies"]["gst"], tl["purchases"]["value"], tl["purchases"]["gst"] }.Select(v => (decimal)v));
         }
     }
 }
