@@ -12,7 +12,7 @@ namespace JALRABEX.Utility
     /// </summary>
     public class frmProgressBarMultithreadDialog : Form
     {
-        public BackgroundWorker backgroundWorker = new BackgroundWorker();
+        public BackgroundWorker backgroundWorker = new BackgroundWorker { WorkerReportsProgress = true };
         public string Result = "";
 
         public frmProgressBarMultithreadDialog()

@@ -32,7 +32,7 @@ namespace JALRABEX.Tests.Registers
 
 
         // frmIV as frmMenu opens it: New, customer C001, one line of FEE, Save (the viewer then shows the saved invoice).
-        static frmIV SavedInvoice()
+        internal static frmIV SavedInvoice()
         {
             var iv = new frmIV { MdiParent = CurrentApp.fMain };
             iv.Show();
