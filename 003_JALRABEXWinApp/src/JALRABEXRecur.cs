@@ -163,9 +163,9 @@ namespace JALRABEX.WinApp
             getSQL = getSQL + Environment.NewLine + "  AS isComplete,";
             getSQL = getSQL + Environment.NewLine + "  CASE";
             getSQL = getSQL + Environment.NewLine + "    WHEN sRecurFrequency = 'D1' THEN 'Daily'";
-            getSQL = getSQL + Environment.NewLine + "    WHEN sRecurFrequency = 'W1' THEN 'Weekly'";
-            getSQL = getSQL + Environment.NewLine + "    WHEN sRecurFrequency = 'W2' THEN 'Every 2 Weeks'";
-            getSQL = getSQL + Environment.NewLine + "    WHEN sRecurFrequency = 'W4' THEN 'Every 4 Weeks'";
+            getSQL = getSQL + Environment.NewLine + "    WHEN sRecurFrequency = 'D7' THEN 'Weekly'";
+            getSQL = getSQL + Environment.NewLine + "    WHEN sRecurFrequency = 'D14' THEN 'Every 2 Weeks'";
+            getSQL = getSQL + Environment.NewLine + "    WHEN sRecurFrequency = 'D28' THEN 'Every 4 Weeks'";
             getSQL = getSQL + Environment.NewLine + "    WHEN sRecurFrequency = 'M1' THEN 'Monthly'";
             getSQL = getSQL + Environment.NewLine + "    WHEN sRecurFrequency = 'M2' THEN 'Every 2 Months'";
             getSQL = getSQL + Environment.NewLine + "    WHEN sRecurFrequency = 'M3' THEN 'Quarterly'";

@@ -35,7 +35,6 @@ namespace JALRABEX.WinApp
 
             // This is set before binding so that only the designer's columns are shown.
             grdList.AutoGenerateColumns = false;
-            grdList.DataSource = mResultTable;
 
             grdList.Columns["cId"].DataPropertyName = "iRecur_Id";
             grdList.Columns["cComplete"].DataPropertyName = "isComplete";
@@ -49,6 +48,7 @@ namespace JALRABEX.WinApp
             grdList.Columns["cUntil"].DataPropertyName = "sRecurUntil";
             grdList.Columns["cUser"].DataPropertyName = "sRecurUser";
             grdList.Columns["cRType"].DataPropertyName = "sRecurType";
+            grdList.DataSource = mResultTable;
         }
 
         private void loadRecurDetail()
@@ -85,10 +85,10 @@ namespace JALRABEX.WinApp
                 grdTrans.Columns["cDocuAmt"].DefaultCellStyle.Format = "#,##0.00;(#,##0.00)";
 
                 grdTrans.AutoGenerateColumns = false;
-                grdTrans.DataSource = dtResult;
                 grdTrans.Columns["cDocuNum"].DataPropertyName = "DocuNum";
                 grdTrans.Columns["cDocuDate"].DataPropertyName = "DocuDate";
                 grdTrans.Columns["cDocuAmt"].DataPropertyName = "DocuAmt";
+                grdTrans.DataSource = dtResult;
             }
             else
             {

@@ -77,7 +77,7 @@ namespace JALRABEX.Tests.Sales
         }
 
         /// <summary>frmMenu's default case (an MDI child of the main window), New, the customer and typed lines (item, qty).</summary>
-        static T NewDocument<T>(string sBP, params object[] lines) where T : Form, new()
+        internal static T NewDocument<T>(string sBP, params object[] lines) where T : Form, new()
         {
             var f = new T { MdiParent = CurrentApp.fMain };
             f.Show();
@@ -104,7 +104,7 @@ namespace JALRABEX.Tests.Sales
         }
 
         /// <summary>A click on one of the form's buttons: its handler, which may sit in the base form (JALRABEXFormBase).</summary>
-        static void Handler(Form f, string sHandler)
+        internal static void Handler(Form f, string sHandler)
         {
             Type t = f.GetType();
             while (t.GetMethod(sHandler, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly) == null) t = t.BaseType;
@@ -112,7 +112,7 @@ namespace JALRABEX.Tests.Sales
             catch (System.Reflection.TargetInvocationException ex) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw(); }
         }
 
-        static List<string> Save(Form f) { return AnswerMessages(() => Handler(f, "btnSave_Click")); }
+        internal static List<string> Save(Form f) { return AnswerMessages(() => Handler(f, "btnSave_Click")); }
 
         static DataTable Q(string sql) { return JALRABEXUtility.getDataTable(sql, false); }
 
