@@ -595,6 +595,7 @@ namespace JALRABEX.Utility
                         pageContent.Append(tmpString);
                     }
                 } while (count > 0);
+                objResponse.Close();
 
                 XmlDocument xml = new XmlDocument();
                 xml.XmlResolver = null;
