@@ -15,7 +15,7 @@ pack() { # <package> <build folder> <exe>
   if [ "$3" = jalrabex.exe ]; then cp "$tmp/jalrabex.exe" "$tmp/JALRABEX.exe"; cp "$tmp/jalrabex.exe.config" "$tmp/JALRABEX.exe.config"; fi
   (cd "$tmp" && find . -type f | sed 's|^\./||' | while read -r f; do
      echo "$(md5sum < "$f" | cut -c1-32) \\${f//\//\\}"; done > "$tmp.txt" && mv "$tmp.txt" ocCheckSum.txt
-   rm -f "$out/$1.zip" && zip -qr "$out/$1.zip" .)
+   rm -f "$out/$1.zip" && python3 -m zipfile -c "$out/$1.zip" $(ls -A))
   rm -rf "$tmp"
   echo "$out/$1.zip"
 }
