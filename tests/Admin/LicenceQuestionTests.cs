@@ -10,7 +10,7 @@ namespace JALRABEX.Tests.Admin
 {
     public class LicenceQuestionSession
     {
-        public LicenceQuestionSession() { AppSession.Start("h1_licence_questions"); }
+        public LicenceQuestionSession() { AppSession.Start("adm_licence"); }
     }
 
     /// <summary>

@@ -28,7 +28,7 @@ namespace JALRABEX.Tests.Registers
             lock (gate)
             {
                 if (started) return;
-                AppSession.Start("h3_import");
+                AppSession.Start("regi_import");
                 AppSession.MainWindow();
                 started = true;
             }
@@ -41,7 +41,7 @@ namespace JALRABEX.Tests.Registers
         public void LayoutsOfAnExportedFileAreImportedAndPrint()
         {
             Start();
-            string file = Path.Combine(Path.GetTempPath(), "h3_layouts.xml");
+            string file = Path.Combine(Path.GetTempPath(), "regi_layouts.xml");
             File.Delete(file);
             Assert.Equal(new[] { "Export Document Setting Completed" }, AppSession.Answer(() =>
             {
@@ -136,7 +136,7 @@ namespace JALRABEX.Tests.Registers
         public void ReportsOfAFolderAreImportedAndPreviewed()
         {
             Start();
-            string dir = Path.Combine(Path.GetTempPath(), "h3_reports");
+            string dir = Path.Combine(Path.GetTempPath(), "regi_reports");
             if (Directory.Exists(dir)) Directory.Delete(dir, true);
             Directory.CreateDirectory(dir);
             foreach (string[] rpt in new[] {

@@ -35,7 +35,7 @@ namespace JALRABEX.Tests.WinApp
     {
         public ToolsRecurSession()
         {
-            AppSession.Start("h4_recur_list");
+            AppSession.Start("tools_recur");
             AppSession.MainWindow();
             RegisterJobsTests.SeedInvoiceParties();
         }
@@ -111,7 +111,7 @@ namespace JALRABEX.Tests.WinApp
 
         public ToolsDashboardSession()
         {
-            AppSession.Start("h4_tools_dash");
+            AppSession.Start("tools_dash");
             AppSession.MainWindow();
             RegisterJobsTests.SeedInvoiceParties();
             Start = JALRABEXUtility.getCompanyStartAccPeriod(DateTime.Now);
