@@ -261,7 +261,8 @@ namespace PridaFen
                         CurrentAccess.sTraceFlag = "0x010234";
                         this.bgworker.ReportProgress(50);
                         CurrentAccess.sTraceFlag = "0x010235";
-                        DownloadApp(sVersionWeb);
+                        if (!DownloadApp(sVersionWeb))
+                            throw new Exception(CurrentAccess.sErrorMsg);
                     }
                     else if (sbNewVersion[1])
                     {
