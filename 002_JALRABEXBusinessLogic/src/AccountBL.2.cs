@@ -114,9 +114,8 @@ namespace JALRABEX.BusinessLogic
             else
             {
                 #region Calculate Local
-                // Any exception from the lookups or conversions in this block is swallowed, so
-                // local GST and total stay at the zero they were given above, and the entries
-                // still post.
+                // Any exception from the lookups or conversions in this block is passed on to the
+                // caller, so no entries post with a local GST and total left at zero.
                 try
                 {
                     decimal nUpdatedLAmtX, nUpdatedLGstX;
@@ -158,7 +157,7 @@ namespace JALRABEX.BusinessLogic
                     nUpdatedLGst = nUpdatedLGstX;
                     nUpdatedLTotal = nUpdatedLTotalX;
                 }
-                catch { }
+                catch { throw; }
                 #endregion
             }
             decimal updatedLGst = nUpdatedLGst;
