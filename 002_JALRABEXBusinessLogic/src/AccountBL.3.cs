@@ -114,8 +114,8 @@ namespace JALRABEX.BusinessLogic
                 }
                 else
                 {
-                    // If any GST-currency lookup or conversion throws, nSgst and nSLTotal keep
-                    // their zero values and both tax entries are still posted.
+                    // If any GST-currency lookup or conversion throws, the error is passed on
+                    // to the caller and the tax entries are not posted.
                     try
                     {
                         Decimal amount_in_gst_currency = 0;
@@ -148,7 +148,7 @@ namespace JALRABEX.BusinessLogic
                         nSgst = gst_in_gst_currency;
                         nSLTotal = total_in_gst_currency;
                     }
-                    catch { };
+                    catch { throw; };
                 }
                 // ADDITIONAL CURRENCY FOR GST - END
 
