@@ -104,9 +104,8 @@ namespace JALRABEX.BusinessLogic
 
             // The base total is rebuilt from the separately converted amount and tax, so it always
             // equals their sum after rounding. Converting the document total directly could differ
-            // by a cent. It rounds to the document currency's decimal places, not the company
-            // currency's.
-            nBaseLTotal = JALRABEXUtility.calculateTotal(nBaseLAmt, nBaseLGst, iDecimalPlace);
+            // by a cent. It rounds to the company currency's decimal places.
+            nBaseLTotal = JALRABEXUtility.calculateTotal(nBaseLAmt, nBaseLGst, JALRABEXUtility.getDecimalPlace(CurrentAccess.sCompanyCurrency));
 
             decimal nBaseLGst1 = nBaseLGst;
             decimal nBaseLTotal1 = nBaseLTotal;
