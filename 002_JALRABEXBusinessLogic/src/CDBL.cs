@@ -609,7 +609,7 @@ namespace JALRABEX.BusinessLogic
 					else
 					{
 						//---------------------------------------------------------------
-						BLacc.updateAccTransCDForPrescribedTax(this, BOdtl, false, iCounter, this.sCurrencyCode, this.isCDInclusive, JALRABEXConvert.ToDateTime(this.dtCDDate), this.nCDExchange);
+						BLacc.updateAccTransCDForPrescribedTax(BOmain, BOdtl, false, iCounter, BOmain.sCurrencyCode, BOmain.isCDInclusive, JALRABEXConvert.ToDateTime(BOmain.dtCDDate), BOmain.nCDExchange);
 					}
 					// Add into Stock Query - Negative to reverse
 					if (sType == "CN" || sType == "SD") BLstock.updateStockTransCD(BOmain, BOdtl, iConcurrency_id, false);

@@ -320,6 +320,28 @@ namespace JALRABEX.Tests.Purchase
             f.Close();
         }
 
+        static decimal InputTax(string sDocuNum)
+        {
+            return Convert.ToDecimal(Rows("SELECT SUM(CASE WHEN isGLDebit = 1 THEN nGLTAmt ELSE -nGLTAmt END) FROM jalrabexGL WHERE sDocuNum = '" + sDocuNum + "' AND sChartCode = '1500'").Rows[0][0]);
+        }
+
+        // Made tax-inclusive on edit, the 50 line holds its 9% prescribed tax (4.13); the old posting is taken back as it
+        // was saved (4.50), not at the edited header's terms.
+        [Fact]
+        public void SupplierCreditNoteOfPrescribedGoodsMadeInclusiveRepostsItsTax()
+        {
+            GstCodes();
+            Form f = NewDocument<frmSC>();
+            Type(f, 0, "DetailTax", "PG");
+            Click(f, "btnSave_Click");
+            Assert.Equal(-4.50m, InputTax("SC.00000001"));
+            AppSession.Answer(() => Click(f, "btnEdit_Click"));
+            AppSession.Ctl<CheckBox>(f, "chkInclusive").Checked = true;
+            Assert.Empty(AppSession.Answer(() => Click(f, "btnSave_Click")));
+            Assert.Equal(-4.13m, InputTax("SC.00000001"));
+            f.Close();
+        }
+
         // The invoice's import panel (Import Docu): the vendor's open documents of the type picked, the first one's lines
         // brought in (Import All), then Save. The source's boxes named are ticked before it is saved.
         static frmSI InvoicePulledFrom<T>(int iType, params string[] ticks) where T : Form, new()
