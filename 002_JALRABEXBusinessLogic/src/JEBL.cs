@@ -707,7 +707,7 @@ namespace JALRABEX.BusinessLogic
             Sql = JALRABEXUtility.getQuerySql(sType, sQueryCode, true);
             if (Sql == "" || Sql == "_01_") return dsReportDetail(BOhead.iJE_id, true);
 
-            Sql = Sql.Replace("@Condition", " WHERE jalrabexJEDtl_Log.sCompanyCode = '" + sqlText(BOhead.sCompanyCode) + "' AND jalrabexJEDtl_Log.sJENum = '" + sqlText(BOhead.sJENum) + "' ");
+            Sql = Sql.Replace("@Condition", " WHERE jalrabexJEDtl_Log.sCompanyCode = '" + sqlText(BOhead.sCompanyCode) + "' AND jalrabexJEDtl_Log.sJENum = '" + sqlText(BOhead.sJENum) + "' AND jalrabexJEDtl_Log.iJE_id = " + BOhead.iJE_id + " ");
             return JALRABEXReportLayout.dsReportDetail(JALRABEXUtility.getDataSet(Sql, false), false, "");
         }
 
