@@ -244,10 +244,14 @@ namespace JALRABEX.BusinessLogic
             if (BOdtl.isIVItemRemark) return;
 
             // Receipt and Payment Handling
-            updateDsRPChanged(BOmain.sBPCode, BOmain.sIVNum, "IV", BOdtl.sJobCode,
+            string sRPType;
+            sRPType = "IV";
+            if (BOmain.isIVOpen) sRPType = "OI";
+
+            updateDsRPChanged(BOmain.sBPCode, BOmain.sIVNum, sRPType, BOdtl.sJobCode,
                 BOdtl.nIVDtlTTotal, 0, BOmain.sCurrencyCode);
 
-            updateDsCSet_RP(BOmain.sIVNum, "IV", BOdtl.sJobCode);
+            updateDsCSet_RP(BOmain.sIVNum, sRPType, BOdtl.sJobCode);
 
             // Contract Handling
             if (BOdtl.sIVDtlRefNum != "") // Referenced
@@ -294,8 +298,8 @@ namespace JALRABEX.BusinessLogic
             // Receipt and Payment Handling
             string sRPType;
             sRPType = "IV";
-            // Open invoices are tracked under type OI, but the increase path always uses IV. Such
-            // a pair does not cancel under the same key.
+            // Open invoices are tracked under type OI, and the increase path uses the same type,
+            // so such a pair cancels under the same key.
             if (BOmain.isIVOpen) sRPType = "OI";
 
             updateDsRPChanged(BOmain.sBPCode, BOmain.sIVNum, sRPType, BOdtl.sJobCode,

@@ -214,6 +214,45 @@ namespace JALRABEX.Tests.Sales
             Assert.Equal(qty + 1, Num("SELECT nStockQty FROM jalrabexStock WHERE sItemCode = 'WIDGET' AND sWarehouseCode = 'WH1'"));
         }
 
+        // A paid opening invoice raised on edit: its old amount is taken back under its own type (OI), so the receipt
+        // still stands against it and the save is not refused as an over-receipt.
+        [Fact]
+        public void PaidOpeningInvoiceIsEditedUp()
+        {
+            Start();
+            // The opening-adjustment account, as Company Account Setting sets it.
+            if (Q("SELECT * FROM jalrabexChart WHERE sChartCode = '6100'").Rows.Count == 0)
+                JALRABEXUtility.executeSqlQuery("INSERT INTO jalrabexChart (iChart_id, sChartCode, sCategoryCode, sChartDescription, sCurrencyCode, isChartOpenItem, isChartInactive, iConcurrency_id) VALUES (61, '6100', '61', 'Opening Adjustment', 'SGD', 0, 0, 1)");
+            JALRABEXUtility.executeSqlQuery("UPDATE jalrabexCompany SET sChartAdjustment = '6100'");
+            CurrentAccess.buffer.bfCompany.Refresh();
+            CurrentAccess.drCompany = CurrentAccess.buffer.bfCompany.getRowByPK(AppSession.CompanyCode);
+            using (var oi = NewDocument<frmOpenIV>("C001", "WIDGET", 3m))
+            {
+                Assert.Empty(Save(oi));
+                string num = Q("SELECT sIVNum FROM jalrabexIV WHERE isIVOpen = 1 ORDER BY iIV_id DESC").Rows[0][0].ToString();
+                using (var f = NewDocument<frmRV>("C001"))
+                {
+                    JALRABEXCombobox.SetSelectedValue(AppSession.Ctl<ComboBox>(f, "cboMode"), "CASH");
+                    Handler(f, "btnImport_Click");
+                    var imp = AppSession.Ctl<ucDocuImportNew>(f, "ucImport");
+                    AppSession.Ctl<ListBox>(imp, "lstType").SelectedIndex = 0;
+                    var g = AppSession.Ctl<DataGridView>(imp, "grdImport");
+                    g.ClearSelection();
+                    g.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["ImportDocu"].Value + "" == num).Selected = true;
+                    AppSession.Call(imp, "btnImportDetail_Click", imp, EventArgs.Empty);
+                    var pamt = AppSession.Ctl<TextBox>(f, "txtPAmt");
+                    AppSession.Call(f, "txtPAmt_Enter", pamt, EventArgs.Empty);
+                    pamt.Text = "30.00";
+                    AppSession.Call(f, "txtPAmt_Leave", pamt, EventArgs.Empty);
+                    Assert.Empty(Save(f));
+                }
+                AnswerMessages(() => Handler(oi, "btnEdit_Click"));
+                Type(oi, 0, "DetailQty", 4m);
+                Assert.Empty(Save(oi));
+                Assert.Equal(4m, Num("SELECT SUM(nIVDtlQty) FROM jalrabexIVDtl WHERE sIVNum = '" + num + "'"));
+            }
+        }
+
         [Fact]
         public void ReceiptKnocksOffTheImportedInvoice()
         {
