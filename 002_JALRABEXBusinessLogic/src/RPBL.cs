@@ -186,7 +186,7 @@ namespace JALRABEX.BusinessLogic
             sql += Environment.NewLine + "  FROM jalrabexRPDtl1_Log GROUP BY iRP_id";
             sql += Environment.NewLine + ") b1 ON a.iRP_id = b1.iRP_id";
             sql += Environment.NewLine + "LEFT OUTER JOIN (";
-            sql += Environment.NewLine + "  SELECT iRP_id, SUM(nRPDtlTAmt) AS nAmt";
+            sql += Environment.NewLine + "  SELECT iRP_id, SUM(nRPDtlTTotal) AS nAmt";
             sql += Environment.NewLine + "  FROM jalrabexRPDtl2_Log GROUP BY iRP_id";
             sql += Environment.NewLine + ") b2 ON a.iRP_id = b2.iRP_id";
             sql += Environment.NewLine + "LEFT OUTER JOIN (";
@@ -1386,6 +1386,7 @@ namespace JALRABEX.BusinessLogic
 
             DtlList.Clear();
             DtlList2.Clear();
+            DtlList3.Clear();
             int icount = 0;
 
             RPDtl2_Import Dtl2 = new RPDtl2_Import(cnSQL);
