@@ -108,6 +108,8 @@ namespace JALRABEX.BusinessLogic
         {
             dsGridList.Tables[0].Rows.Clear();
 
+            if (!dsGridList.Tables[0].Columns.Contains("Voided"))
+                dsGridList.Tables[0].Columns.Add("Voided");
             dsGridList.Tables[0].Columns["Voided"].Caption = "Version";
 
             #region ---------------Query String---------------
