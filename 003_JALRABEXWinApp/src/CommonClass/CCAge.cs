@@ -386,7 +386,7 @@ namespace JALRABEX.WinApp.CommonClass
             }
             else if (sAgeType == "Year")
             {
-                for (int iLoop = 0; iLoop <= iAgeRecur; iLoop++)
+                for (int iLoop = 0; iLoop <= iRecur; iLoop++)
                 {
                     sBackStartDate = JALRABEXDate.DateToDBString(dtFrom, true);
                     sBackEndDate = JALRABEXDate.DateToDBString(JALRABEXDate.MonthEnd(dtFrom), false);
@@ -571,7 +571,7 @@ namespace JALRABEX.WinApp.CommonClass
             }
             else if (sAgeType == "Year")
             {
-                for (int iLoop = 0; iLoop <= iAgeRecur; iLoop++)
+                for (int iLoop = 0; iLoop <= iRecur; iLoop++)
                 {
                     sBackStartDate = JALRABEXDate.DateToDBString(dtFrom, true);
                     sBackEndDate = JALRABEXDate.DateToDBString(JALRABEXDate.MonthEnd(dtFrom), false);
@@ -746,7 +746,7 @@ namespace JALRABEX.WinApp.CommonClass
             }
             else if (sAgeType == "Year")
             {
-                for (int iLoop = 0; iLoop <= iAgeRecur; iLoop++)
+                for (int iLoop = 0; iLoop <= iRecur; iLoop++)
                 {
                     sBackStartDate = JALRABEXDate.DateToDBString(dtFrom, true);
                     sBackEndDate = JALRABEXDate.DateToDBString(JALRABEXDate.MonthEnd(dtFrom), false);
@@ -1047,14 +1047,14 @@ namespace JALRABEX.WinApp.CommonClass
                 
                 if (sAgeType == "Day")
                 {
-                    // 45 days past the date with iAgeRange 30 gives 45/30+1 = 2, labelled 0231 -
+                    // 45 days past the date with iAgeRange 30 gives (45-1)/30+1 = 2, labelled 0231 -
                     // 60 Days. Not yet due gives 00Current. Values above iAgeRecur go into the
                     // last bucket.
                     int iJub = JALRABEXDate.DateDiff("D", dtFrom, dtTo);
                     if (iJub <= 0)
                         iCat = 0;
                     else
-                        iCat = (iJub / iAgeRange) + 1;
+                        iCat = ((iJub - 1) / iAgeRange) + 1;
                     if (iCat > iAgeRecur)
                         iCat = iAgeRecur;
 
