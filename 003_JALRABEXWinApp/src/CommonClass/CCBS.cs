@@ -437,6 +437,7 @@ namespace JALRABEX.WinApp.CommonClass
                     drNew["Depreciation2"] = 0;
                     drNew["PAmount2"] = 0;
                     l_Amount2 = 0;
+                    l_PAmount2 = 0;
                 }
 
 
@@ -484,7 +485,10 @@ namespace JALRABEX.WinApp.CommonClass
                             drNew1["PAmount"] = l_PAmount1;
                             drNew1["Depreciation"] = 0;
                             if (l_iGroup != 1)
+                            {
                                 l_Amount2 = 0;
+                                l_PAmount2 = 0;
+                            }
                             drNew1["Net"] = l_Amount2;
                             drNew1["PNet"] = l_PAmount2;
                             drNew1["Space"] = drNew["Space"];
