@@ -136,7 +136,8 @@ namespace JALRABEX.WinApp.CommonClass
                         + Environment.NewLine + " SUM(CASE WHEN isGLDebit = 1 AND nGLAAmt > 0 THEN 0 ELSE (CASE WHEN isGLDebit = 1 THEN -nGLAAmt ELSE nGLAAmt END) END) AS CreditAcc "
                         + Environment.NewLine + "FROM jalrabexGL gl"
                         + Environment.NewLine + "WHERE sCompanyCode = '" + SqlText(CurrentAccess.sCompanyCode) + "' AND sChartCode = '" + SqlText(sBankAccount) + "'"
-                        + Environment.NewLine + "AND " + strDate + " >= '" + strFDate + "' AND " + strDate + " <= '" + strTDate + "'";
+                        + Environment.NewLine + "AND " + strDate + " >= '" + strFDate + "' AND " + strDate + " <= '" + strTDate + "'"
+                        + Environment.NewLine + "GROUP BY iGL_id, dtGLPostDate, dtGLDate, sDocuNum, sDocuRef, sGLDescription, sGLRef_6, sGLRef_7, sDocuType";
             }
             else
             {
