@@ -102,13 +102,13 @@ namespace JALRABEX.WinApp.CommonClass
             sql += "ORDER BY sChartCode ";
 
             DataTable dt1 = JALRABEXUtility.getDataTable(sql, false);
-            JALRABEXUtility.replaceChartWithMLChart3(dt1, dtML);
             string sChartListString = "";
+            foreach (DataRow dr in dt1.Rows) sChartListString += "'" + sqlEscape(string.Concat(dr["sChartCode"])) + "', ";
+            JALRABEXUtility.replaceChartWithMLChart3(dt1, dtML);
             #region Budget
             foreach (DataRow dr in dt1.Rows)
             {
                 string sChart = string.Concat(dr["sChartCode"]);
-                sChartListString += "'" + sqlEscape(sChart) + "', ";
                 if (!isRpt) sChart = sChart + " - " + JALRABEXUtility.getChartDescription(sChart);
                 DateTime dtBudgetPeriodStart = JALRABEXConvert.ToDateTime(dr["sBudgetPeriod"] + "/01");
                 for (int i = 1; i <= JALRABEXConvert.ToInt32(dr["iBudgetMonth"]); i++)
@@ -139,6 +139,7 @@ namespace JALRABEX.WinApp.CommonClass
             sql += "GROUP BY CONVERT(CHAR(7), " + sDate + ", 120), sChartCode ";
 
             dt1 = JALRABEXUtility.getDataTable(sql, false);
+            JALRABEXUtility.replaceChartWithMLChart3(dt1, dtML);
             foreach (DataRow dr in dt1.Rows)
             {
                 string sChart = string.Concat(dr["sChartCode"]);
