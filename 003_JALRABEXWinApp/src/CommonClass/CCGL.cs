@@ -378,8 +378,8 @@ namespace JALRABEX.WinApp.CommonClass
                 if (JALRABEXConvert.ToDecimal(dr["nTAmt"]) < 0)
                 {
                     pannelc.DtlList[i].isDebit = false;
-                    pannelc.DtlList[i].nJEDtlTAmt = JALRABEXConvert.ToDecimal(dr["nTAmt"]);
-                    pannelc.DtlList[i].nJEDtlAAmt = JALRABEXConvert.ToDecimal(dr["nAAmt"]);
+                    pannelc.DtlList[i].nJEDtlTAmt = -JALRABEXConvert.ToDecimal(dr["nTAmt"]);
+                    pannelc.DtlList[i].nJEDtlAAmt = -JALRABEXConvert.ToDecimal(dr["nAAmt"]);
                 }
                 else
                 {
