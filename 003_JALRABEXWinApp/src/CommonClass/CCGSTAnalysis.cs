@@ -82,9 +82,10 @@ namespace JALRABEX.WinApp.CommonClass
                 // and nConvertAmt come out NULL rather than dropping the row.
                 CSSQL += Environment.NewLine + "  LEFT OUTER JOIN (SELECT * FROM jalrabexExchange WHERE sCompanyCode = '" + CurrentAccess.sCompanyCode + "' AND sCurrencyCode = '" + CurrentAccess.sCompanyGstCurrency + "') ex";
                 CSSQL += Environment.NewLine + "  ON gl.dtGLPostDate >= ex.dtExchangeFrom AND gl.dtGLPostDate <= ex.dtExchangeTo";
-                CSSQL += Environment.NewLine + "  WHERE gl.sCompanyCode = '" + CurrentAccess.sCompanyCode + "' AND sChartCode IN " + sChartCode;
+                CSSQL += Environment.NewLine + "  LEFT OUTER JOIN jalrabexTax tax ON gl.sTaxCode = tax.sTaxCode";
+                CSSQL += Environment.NewLine + "  WHERE gl.sCompanyCode = '" + CurrentAccess.sCompanyCode + "' AND gl.sChartCode IN " + sChartCode;
                 CSSQL += Environment.NewLine + "  AND (" + sCheckF5Amt + " OR (" + sPeriod + "))";
-                CSSQL += Environment.NewLine + "  GROUP BY CASE WHEN " + sCheckF5Amt + " THEN sF5Date ELSE '' END ,dtGLPostDate, dtGLDate, sDocuType, sDocuNum, sTaxCode, sChartCode, nExchangeRate, nExchangeMultiply, isExchangeDivision";
+                CSSQL += Environment.NewLine + "  GROUP BY CASE WHEN " + sCheckF5Amt + " THEN sF5Date ELSE '' END ,dtGLPostDate, dtGLDate, sDocuType, sDocuNum, gl.sTaxCode, gl.sChartCode, isTaxDisallow, nExchangeRate, nExchangeMultiply, isExchangeDivision";
             }
             CSSQL += Environment.NewLine + ") a";
             //Hide Checked//
