@@ -883,7 +883,7 @@ namespace JALRABEX.WinApp.CommonClass
             sSQL += Environment.NewLine + "SUM(CASE WHEN sCategory = 1 THEN -nAmt ELSE nAmt END) AS nAmt1,";
             sSQL += Environment.NewLine + "SUM(CASE WHEN sCategory = 1 THEN -nAmt ELSE -nAmt END) AS nAmt2,";
             // dtVDate is declared as text so that several dates can be stored in it, one per line.
-            sSQL += Environment.NewLine + "'' AS sSubject, 0 AS nRAmt, 0 AS nOAmt, '' AS sRAmt, '' AS sOAmt, '' AS dtVDate, '' AS sVRef, '' AS sVNum";
+            sSQL += Environment.NewLine + "'' AS sSubject, 0.00 AS nRAmt, 0.00 AS nOAmt, '' AS sRAmt, '' AS sOAmt, '' AS dtVDate, '' AS sVRef, '' AS sVNum";
             sSQL += Environment.NewLine + "FROM (";
             sSQL += Environment.NewLine + "SELECT";
             sSQL += Environment.NewLine + "  CASE WHEN sCategoryCode IN ('50', '51') THEN 1 ELSE 2 END AS sCategory, ";
@@ -1472,6 +1472,7 @@ namespace JALRABEX.WinApp.CommonClass
                 "    jalrabexJob d ON b.sJobCode = d.sJobCode" + Environment.NewLine +
                 "  WHERE" + Environment.NewLine +
                 "    a.sCompanyCode = '" + CurrentAccess.sCompanyCode + "'" + Environment.NewLine +
+                "    AND a.dtQODate <= '" + sDate + "'" + Environment.NewLine +
                 getAndJob(sJob).Replace("sJobCode", "b.sJobCode") + Environment.NewLine +
                 "  GROUP BY" + Environment.NewLine +
                 "    a.dtQODate, a.sQONum, c.sBPName, a.sQORef, b.sJobCode, d.sJobLocation" + Environment.NewLine +
@@ -1487,6 +1488,7 @@ namespace JALRABEX.WinApp.CommonClass
                 "  WHERE" + Environment.NewLine +
                 "    a.sCompanyCode = '" + CurrentAccess.sCompanyCode + "'" + Environment.NewLine +
                 "    AND a.sDocuType <> ISNULL(a.sGLRef_1, '')" + Environment.NewLine +
+                "    AND a.dtGLDate <= '" + sDate + "'" + Environment.NewLine +
                 getAndJob(sJob).Replace("sJobCode", "a.sJobCode") + Environment.NewLine +
                 "  GROUP BY" + Environment.NewLine +
                 "    a.dtGLDate, a.sDocuType, a.sDocuNum, a.sDocuRef, a.sGLRef_1, a.sGLRef_2, b.sCategoryCode" + Environment.NewLine +
