@@ -1294,7 +1294,7 @@ namespace JALRABEX.WinApp.CommonClass
             DataSet ds = JALRABEXUtility.createDataSet(new string[] { "Group", "Category", "Account", "Description", "Job", "JobStart", "JobEnd", "JobAmount", "DisplayAmount|Decimal", "DisplayAmountPercent|Decimal", "Amount|Double", "AmountPercent|Double", "Net|Double", "NetPercent|Double", "MLGroup", "Space" });
             Decimal nAmt;
             DataRow dr;
-            sSQLAdd = getAndJob(sJob, isCode);
+            sSQLAdd = getAndJob(sJob, isCode).Replace("ISNULL(sJobCode,", "ISNULL(gl.sJobCode,");
 
             sSQL = "SELECT gl.sChartCode, ISNULL(gl.sJobCode, '') AS sJobCode, job.dtJobStart, job.dtJobEnd, job.nJobAmount, SUM(CASE WHEN isGLDebit = 1 THEN nGLAAmt ELSE -nGLAAmt END) AS nAmt FROM jalrabexGLSummary gl";
             sSQL += Environment.NewLine + "LEFT OUTER JOIN jalrabexChart chart ON gl.sChartCode = chart.sChartCode";
@@ -1964,9 +1964,9 @@ namespace JALRABEX.WinApp.CommonClass
                     {
                         DateTime dt = JALRABEXConvert.ToDateTime(dtTemp.Rows[0]["dtStartDate"] + "");
                         sFrom = JALRABEXDate.DateToDBString(dt, true);
-                        sFromC = JALRABEXDate.DateToDBString(dt.AddYears(-1), false);
+                        sFromC = JALRABEXDate.DateToDBString(dt.AddYears(-1), true);
                         dt = JALRABEXConvert.ToDateTime(dtTemp.Rows[0]["dtEndDate"] + "");
-                        sTo = JALRABEXDate.DateToDBString(dt, true);
+                        sTo = JALRABEXDate.DateToDBString(dt, false);
                         sToC = JALRABEXDate.DateToDBString(dt.AddYears(-1), false);
                     }
                 }
