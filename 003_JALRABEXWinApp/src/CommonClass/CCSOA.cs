@@ -243,7 +243,7 @@ namespace JALRABEX.WinApp.CommonClass
                     sQuery2 += Environment.NewLine + " LEFT OUTER JOIN jalrabexBP bp ON doc.sBPCode = bp.sBPCode ";
                     // iOrder 0 puts each group's Balance B/F row before its period lines, which
                     // are iOrder 1.
-                    sQuery2 += Environment.NewLine + " ORDER BY bp.sBPName, doc.sBPCode, doc.sCurrencyCode, iOrder, dtGLDate, sDocuNum";
+                    sQuery2 += Environment.NewLine + " ORDER BY bp.sBPName, doc.sBPCode, doc.sCurrencyCode, doc.sJobCode, iOrder, dtGLDate, sDocuNum";
 
                     DataTable dt2 = JALRABEXUtility.getDataTable(sQuery2);
                     dsResult = getSOADetail2(dt2, dtTo, iAddrType, sQuery);
@@ -285,7 +285,7 @@ namespace JALRABEX.WinApp.CommonClass
                     sQuery2 += Environment.NewLine + "LEFT OUTER JOIN jalrabexBP bp ON a.sBPCode = bp.sBPCode";
                     sQuery2 += Environment.NewLine + "LEFT OUTER JOIN jalrabexJob job ON a.sJobCode = job.sJobCode";
                     sQuery2 += Environment.NewLine + "LEFT OUTER JOIN jalrabexCurrency cur ON a.sCurrencyCode = cur.sCurrencyCode";
-                    sQuery2 += Environment.NewLine + "ORDER BY bp.sBPName, a.sBPCode, a.sCurrencyCode, iOrder, dtGLDate, sDocuNum";
+                    sQuery2 += Environment.NewLine + "ORDER BY bp.sBPName, a.sBPCode, a.sCurrencyCode, a.sJobCode, iOrder, dtGLDate, sDocuNum";
 
                     DataTable dt2 = JALRABEXUtility.getDataTable(sQuery2);
                     dsResult = getSOADetail4(dt2, dtTo, iAddrType, sQuery);
@@ -378,7 +378,7 @@ namespace JALRABEX.WinApp.CommonClass
                         else
                         {
                             sSQL += Environment.NewLine + s + " (sBPInfoCXml LIKE '%<PersonInCharge></PersonInCharge>%' OR CHARINDEX('<PersonInCharge>',sBPInfoCXml) = 0)";
-                            sSQL += Environment.NewLine + s + " (sBPInfoVXml LIKE '%<PersonInCharge></PersonInCharge>%' OR CHARINDEX('<PersonInCharge>',sBPInfoVXml) = 0)";
+                            sSQL += Environment.NewLine + "OR" + " (sBPInfoVXml LIKE '%<PersonInCharge></PersonInCharge>%' OR CHARINDEX('<PersonInCharge>',sBPInfoVXml) = 0)";
                         }
                     }
                     else
@@ -388,7 +388,7 @@ namespace JALRABEX.WinApp.CommonClass
                         else
                         {
                             sSQL += Environment.NewLine + s + " sBPInfoCXml LIKE '%<PersonInCharge>" + sPIC[i] + "</PersonInCharge>%'";
-                            sSQL += Environment.NewLine + s + " sBPInfoVXml LIKE '%<PersonInCharge>" + sPIC[i] + "</PersonInCharge>%'";
+                            sSQL += Environment.NewLine + "OR" + " sBPInfoVXml LIKE '%<PersonInCharge>" + sPIC[i] + "</PersonInCharge>%'";
                         }
                     }
                 }
@@ -426,7 +426,7 @@ namespace JALRABEX.WinApp.CommonClass
 
         /// <summary>
         /// Body of the glao CTE, with the same grouping as getStatementQuery01's inner query. nTAmt
-        /// ignores sDebit: debit postings are always positive in it. Filtering happens in
+        /// takes its sign from sDebit. Filtering happens in
         /// getStatementQuery01b.
         /// </summary>
         public static string getStatementQuery01a(string sFrom, string sTo, string sChart, string sDebit, bool bZero, string sBP, string sPersonInCharge, int iAddrType, bool bJob, string sQuery)
@@ -440,7 +440,7 @@ namespace JALRABEX.WinApp.CommonClass
             sSQL += Environment.NewLine + "    sGLRef_1 AS sDocuType, sGLRef_2 AS sDocuNum," + (bJob ? " sJobCode," : " '' AS sJobCode,");
             sSQL += Environment.NewLine + "    SUM(CASE WHEN sDocuType = sGLRef_1 THEN (CASE WHEN isGLDebit = " + sDebit + " THEN nGLTAmt ELSE -nGLTAmt END) ELSE 0 END) AS nInvoiceAmt,";
             sSQL += Environment.NewLine + "    SUM(CASE WHEN sDocuType = sGLRef_1 THEN 0 ELSE (CASE WHEN isGLDebit = " + sDebit + " THEN nGLTAmt ELSE -nGLTAmt END) END) AS nPaidAmt";
-            sSQL += Environment.NewLine + "    ,SUM(CASE WHEN isGLDebit = 1 THEN nGLTAmt ELSE -nGLTAmt END) AS nTAmt";
+            sSQL += Environment.NewLine + "    ,SUM(CASE WHEN isGLDebit = " + sDebit + " THEN nGLTAmt ELSE -nGLTAmt END) AS nTAmt";
             sSQL += Environment.NewLine + "  FROM jalrabexGLSummary";
             sSQL += Environment.NewLine + "  WHERE sCompanyCode = '" + CurrentAccess.sCompanyCode + "' AND dtGLDate <= '" + sTo + "' AND sChartCode IN (" + sChart + ") AND sGLRef_1 IS NOT NULL";
             sSQL += Environment.NewLine + "  GROUP BY";
@@ -500,7 +500,7 @@ namespace JALRABEX.WinApp.CommonClass
                         else
                         {
                             sSQL += Environment.NewLine + s + " (sBPInfoCXml LIKE '%<PersonInCharge></PersonInCharge>%' OR CHARINDEX('<PersonInCharge>',sBPInfoCXml) = 0)";
-                            sSQL += Environment.NewLine + s + " (sBPInfoVXml LIKE '%<PersonInCharge></PersonInCharge>%' OR CHARINDEX('<PersonInCharge>',sBPInfoVXml) = 0)";
+                            sSQL += Environment.NewLine + "OR" + " (sBPInfoVXml LIKE '%<PersonInCharge></PersonInCharge>%' OR CHARINDEX('<PersonInCharge>',sBPInfoVXml) = 0)";
                         }
                     }
                     else
@@ -510,7 +510,7 @@ namespace JALRABEX.WinApp.CommonClass
                         else
                         {
                             sSQL += Environment.NewLine + s + " sBPInfoCXml LIKE '%<PersonInCharge>" + sPIC[i] + "</PersonInCharge>%'";
-                            sSQL += Environment.NewLine + s + " sBPInfoVXml LIKE '%<PersonInCharge>" + sPIC[i] + "</PersonInCharge>%'";
+                            sSQL += Environment.NewLine + "OR" + " sBPInfoVXml LIKE '%<PersonInCharge>" + sPIC[i] + "</PersonInCharge>%'";
                         }
                     }
                 }
@@ -658,7 +658,7 @@ namespace JALRABEX.WinApp.CommonClass
                         else
                         {
                             sSQL += Environment.NewLine + s + " (sBPInfoCXml LIKE '%<PersonInCharge></PersonInCharge>%' OR CHARINDEX('<PersonInCharge>',sBPInfoCXml) = 0)";
-                            sSQL += Environment.NewLine + s + " (sBPInfoVXml LIKE '%<PersonInCharge></PersonInCharge>%' OR CHARINDEX('<PersonInCharge>',sBPInfoVXml) = 0)";
+                            sSQL += Environment.NewLine + "OR" + " (sBPInfoVXml LIKE '%<PersonInCharge></PersonInCharge>%' OR CHARINDEX('<PersonInCharge>',sBPInfoVXml) = 0)";
                         }
                     }
                     else
@@ -668,7 +668,7 @@ namespace JALRABEX.WinApp.CommonClass
                         else
                         {
                             sSQL += Environment.NewLine + s + " sBPInfoCXml LIKE '%<PersonInCharge>" + sPIC[i] + "</PersonInCharge>%'";
-                            sSQL += Environment.NewLine + s + " sBPInfoVXml LIKE '%<PersonInCharge>" + sPIC[i] + "</PersonInCharge>%'";
+                            sSQL += Environment.NewLine + "OR" + " sBPInfoVXml LIKE '%<PersonInCharge>" + sPIC[i] + "</PersonInCharge>%'";
                         }
                     }
                 }
@@ -854,7 +854,7 @@ namespace JALRABEX.WinApp.CommonClass
                         else
                         {
                             sSQL += Environment.NewLine + s + " (sBPInfoCXml LIKE '%<PersonInCharge></PersonInCharge>%' OR CHARINDEX('<PersonInCharge>',sBPInfoCXml) = 0)";
-                            sSQL += Environment.NewLine + s + " (sBPInfoVXml LIKE '%<PersonInCharge></PersonInCharge>%' OR CHARINDEX('<PersonInCharge>',sBPInfoVXml) = 0)";
+                            sSQL += Environment.NewLine + "OR" + " (sBPInfoVXml LIKE '%<PersonInCharge></PersonInCharge>%' OR CHARINDEX('<PersonInCharge>',sBPInfoVXml) = 0)";
                         }
                     }
                     else
@@ -864,7 +864,7 @@ namespace JALRABEX.WinApp.CommonClass
                         else
                         {
                             sSQL += Environment.NewLine + s + " sBPInfoCXml LIKE '%<PersonInCharge>" + sPIC[i] + "</PersonInCharge>%'";
-                            sSQL += Environment.NewLine + s + " sBPInfoVXml LIKE '%<PersonInCharge>" + sPIC[i] + "</PersonInCharge>%'";
+                            sSQL += Environment.NewLine + "OR" + " sBPInfoVXml LIKE '%<PersonInCharge>" + sPIC[i] + "</PersonInCharge>%'";
                         }
                     }
                 }
@@ -1319,7 +1319,7 @@ namespace JALRABEX.WinApp.CommonClass
                     // The amount in words comes from AgeTotal on the first row of each BP,
                     // currency and job group. The ageing join gives every row of a group the same
                     // AgeTotal.
-                    sWords = JALRABEXConvert.ConvertNumberToWords(JALRABEXConvert.ToDecimal(dr["AgeTotal"]), sCurrencyCode);
+                    sWords = JALRABEXConvert.ConvertNumberToWords(JALRABEXConvert.ToDecimal(dr["AgeTotal"]), Convert.ToString(dr["sCurrencyCode"]));
                     if (sBPCode != Convert.ToString(dr["sBPCode"]))
                     {
                         sBPCode = Convert.ToString(dr["sBPCode"]);
