@@ -795,9 +795,9 @@ namespace JALRABEX.WinApp.CommonClass
         + " BFQTY = (CASE WHEN ST." + sColumn + "< '" + sFrom + "' THEN ST.nStockTransQty ELSE 0 END ), " + Environment.NewLine
         + " BFDOQTY = (CASE WHEN ST." + sColumn + "< '" + sFrom + "' THEN ST.nStockDOQty ELSE 0 END ), " + Environment.NewLine
         + " BFTOTALCOST = (CASE WHEN ST." + sColumn + "< '" + sFrom + "' THEN ST.nStockTransCost ELSE 0 END ), " + Environment.NewLine
-        + " QTY = (CASE WHEN ST." + sColumn + " >= '" + sFrom + "' AND ST.dtInsert_dt  <= '" + sTo + "' THEN ST.nStockTransQty ELSE 0 END ), " + Environment.NewLine
-        + " DOQTY = (CASE WHEN ST." + sColumn + " >= '" + sFrom + "' AND ST.dtInsert_dt  <= '" + sTo + "' THEN ST.nStockDOQty ELSE 0 END ), " + Environment.NewLine
-        + " TOTALCOST = (CASE WHEN ST." + sColumn + " >= '" + sFrom + "' AND ST.dtInsert_dt  <= '" + sTo + "' THEN ST.nStockTransCost ELSE 0 END ) " + Environment.NewLine
+        + " QTY = (CASE WHEN ST." + sColumn + " >= '" + sFrom + "' AND ST." + sColumn + "  <= '" + sTo + "' THEN ST.nStockTransQty ELSE 0 END ), " + Environment.NewLine
+        + " DOQTY = (CASE WHEN ST." + sColumn + " >= '" + sFrom + "' AND ST." + sColumn + "  <= '" + sTo + "' THEN ST.nStockDOQty ELSE 0 END ), " + Environment.NewLine
+        + " TOTALCOST = (CASE WHEN ST." + sColumn + " >= '" + sFrom + "' AND ST." + sColumn + "  <= '" + sTo + "' THEN ST.nStockTransCost ELSE 0 END ) " + Environment.NewLine
         + " FROM jalrabexStockTrans AS ST " + Environment.NewLine
         + " LEFT OUTER JOIN jalrabexItem AS I on ST.sItemCode = I.sItemCode  " + Environment.NewLine
         + " LEFT OUTER JOIN jalrabexItemDtl AS IDtl on ST.sItemCode = IDtl.sItemCode AND ST.sCompanyCode = IDtl.sCompanyCode  " + Environment.NewLine
