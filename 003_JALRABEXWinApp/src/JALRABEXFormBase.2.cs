@@ -273,6 +273,7 @@ namespace JALRABEX.WinApp
                     break;
 
                 case "EnvelopeReg":
+                case "EnvelopeRegNew":
                     this.grdList.Columns.Add("sCode", "Code");
                     this.grdList.Columns["sCode"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
                     this.grdList.Columns["sCode"].Width = this.grdList.Width - 3;
