@@ -862,8 +862,12 @@ namespace JALRABEX.WinApp
                     if (response == DialogResult.Yes)
                     {
                         FormDisplay = FormDisplayEnum.Yes;
+                        if (!ItemSave())
+                        {
+                            FormDisplay = FormDisplayEnum.No;
+                            return false;
+                        }
                         FormState = JALRABEXFormBase.FormStateEnum.Normal;
-                        ItemSave();
                         grdList.Select();
                         FormDisplay = FormDisplayEnum.No;
                     }
