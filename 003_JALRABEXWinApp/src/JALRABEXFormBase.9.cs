@@ -360,8 +360,14 @@ namespace JALRABEX.WinApp
                     // The insert runs while holding the database token. BPInsert takes the same
                     // token around its own work.
                     JALRABEX.Utility.JALRABEXDataBaseToken.getDataBaseToken();
-                    BOI.tranInsert();
-                    JALRABEX.Utility.JALRABEXDataBaseToken.releaseDataBaseToken();
+                    try
+                    {
+                        BOI.tranInsert();
+                    }
+                    finally
+                    {
+                        JALRABEX.Utility.JALRABEXDataBaseToken.releaseDataBaseToken();
+                    }
                 }
                 catch (Exception ex)
                 {
