@@ -184,6 +184,8 @@ namespace JALRABEX.WinApp
                 // displayed.
                 if (ocFormBase.gotoRecord(sKeyValue))
                     ocFormBase.Show();
+                else
+                    ocFormBase.Dispose();
             }
             else
             {
