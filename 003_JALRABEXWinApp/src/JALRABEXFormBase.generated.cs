@@ -483,7 +483,7 @@ namespace JALRABEX.WinApp
 
 							try
 							{
-								boIVDetail.nIVDtlDiscPct = getRecalculateValue(xnID["nivdtlsiscpct"], 0m);
+								boIVDetail.nIVDtlDiscPct = getRecalculateValue(xnID["nivdtldiscpct"] ?? xnID["nivdtlsiscpct"], 0m);
 							}
 							catch
 							{
@@ -492,7 +492,7 @@ namespace JALRABEX.WinApp
 
 							try
 							{
-								boIVDetail.nIVDtlDiscAmt = getRecalculateValue(xnID["nivdtlsiscamt"], 0m);
+								boIVDetail.nIVDtlDiscAmt = getRecalculateValue(xnID["nivdtldiscamt"] ?? xnID["nivdtlsiscamt"], 0m);
 							}
 							catch
 							{
