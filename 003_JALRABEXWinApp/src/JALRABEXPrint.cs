@@ -8,6 +8,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Drawing.Printing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -436,21 +437,21 @@ namespace JALRABEX.WinApp
             {
                 writer.WriteElementString("PrintDpiX", defaultPageSettings.PrinterResolution.X.ToString());
                 writer.WriteElementString("PrintDpiY", defaultPageSettings.PrinterResolution.Y.ToString());
-                writer.WriteElementString("MarginTop", ((decimal)l_ReportPageSettings.Margins.Top / 100).ToString() + "in");
-                writer.WriteElementString("MarginLeft", ((decimal)l_ReportPageSettings.Margins.Left / 100).ToString() + "in");
-                writer.WriteElementString("MarginRight", ((decimal)l_ReportPageSettings.Margins.Right / 100).ToString() + "in");
-                writer.WriteElementString("MarginBottom", ((decimal)l_ReportPageSettings.Margins.Bottom / 100).ToString() + "in");
+                writer.WriteElementString("MarginTop", ((decimal)l_ReportPageSettings.Margins.Top / 100).ToString(CultureInfo.InvariantCulture) + "in");
+                writer.WriteElementString("MarginLeft", ((decimal)l_ReportPageSettings.Margins.Left / 100).ToString(CultureInfo.InvariantCulture) + "in");
+                writer.WriteElementString("MarginRight", ((decimal)l_ReportPageSettings.Margins.Right / 100).ToString(CultureInfo.InvariantCulture) + "in");
+                writer.WriteElementString("MarginBottom", ((decimal)l_ReportPageSettings.Margins.Bottom / 100).ToString(CultureInfo.InvariantCulture) + "in");
                 if (l_ReportPageSettings.IsLandscape)
                 {
                     // In landscape the paper's width and height are swapped, so its width becomes
                     // the page height.
-                    writer.WriteElementString("PageHeight", (((decimal)l_ReportPageSettings.PaperSize.Width / 100)).ToString("F2") + "in");
-                    writer.WriteElementString("PageWidth", (((decimal)l_ReportPageSettings.PaperSize.Height / 100)).ToString("F2") + "in");
+                    writer.WriteElementString("PageHeight", (((decimal)l_ReportPageSettings.PaperSize.Width / 100)).ToString("F2", CultureInfo.InvariantCulture) + "in");
+                    writer.WriteElementString("PageWidth", (((decimal)l_ReportPageSettings.PaperSize.Height / 100)).ToString("F2", CultureInfo.InvariantCulture) + "in");
                 }
                 else
                 {
-                    writer.WriteElementString("PageWidth", (((decimal)l_ReportPageSettings.PaperSize.Width / 100)).ToString("F2") + "in");
-                    writer.WriteElementString("PageHeight", (((decimal)l_ReportPageSettings.PaperSize.Height / 100)).ToString("F2") + "in");
+                    writer.WriteElementString("PageWidth", (((decimal)l_ReportPageSettings.PaperSize.Width / 100)).ToString("F2", CultureInfo.InvariantCulture) + "in");
+                    writer.WriteElementString("PageHeight", (((decimal)l_ReportPageSettings.PaperSize.Height / 100)).ToString("F2", CultureInfo.InvariantCulture) + "in");
                 }
             }
             writer.Close();
