@@ -151,7 +151,7 @@ namespace JALRABEX.WinApp
             // from the 7th. The complete cases must stay ahead of the date test.
             getSQL = getSQL + Environment.NewLine + "    WHEN iRecurCount = 0 THEN 0";
             getSQL = getSQL + Environment.NewLine + "    WHEN iRecurCount = -2 AND dtNextDate > dtEndDate THEN 0";
-            getSQL = getSQL + Environment.NewLine + "    WHEN DATEADD(d, iRecurAdvance, CONVERT(date, dtNextDate)) > CONVERT(date, GETDATE()) THEN 0";
+            getSQL = getSQL + Environment.NewLine + "    WHEN DATEADD(d, -iRecurAdvance, CONVERT(date, dtNextDate)) > CONVERT(date, GETDATE()) THEN 0";
             getSQL = getSQL + Environment.NewLine + "    ELSE 1 END";
             getSQL = getSQL + Environment.NewLine + "  AS isGenerate,";
             getSQL = getSQL + Environment.NewLine + "  CASE";
@@ -240,7 +240,7 @@ namespace JALRABEX.WinApp
             getSQL = getSQL + Environment.NewLine + "FROM jalrabexRecur";
             getSQL = getSQL + Environment.NewLine + "WHERE sCompanyCode = '" + CurrentAccess.sCompanyCode + "'";
             getSQL = getSQL + Environment.NewLine + "AND NOT (iRecurCount = 0 OR (iRecurCount = -2 AND dtNextDate > dtEndDate))";
-            getSQL = getSQL + Environment.NewLine + "AND sRecurType = 'A' AND DATEADD(d, iRecurAdvance, CONVERT(date, dtNextDate)) <= CONVERT(date, GETDATE())";
+            getSQL = getSQL + Environment.NewLine + "AND sRecurType = 'A' AND DATEADD(d, -iRecurAdvance, CONVERT(date, dtNextDate)) <= CONVERT(date, GETDATE())";
             getSQL = getSQL + Environment.NewLine + "ORDER BY dtNextDate";
             DataTable dt = JALRABEXUtility.getDataTable(getSQL, false);
 

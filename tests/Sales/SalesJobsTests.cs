@@ -322,6 +322,38 @@ namespace JALRABEX.Tests.Sales
             Assert.Contains("'" + made["sIVNum"] + "'", rec["sRecurDocus"] + "");
         }
 
+        // An automatic schedule due tomorrow with one day in advance: the start-up makes tomorrow's invoice today.
+        [Fact]
+        public void RecurringInvoiceIsGeneratedItsDaysInAdvance()
+        {
+            Start();
+            frmRecur r;
+            string num;
+            using (var iv = NewDocument<frmIV>("C001", "WIDGET", 2m))
+            {
+                Assert.Empty(Save(iv));
+                AnswerMessages(() => Handler(iv, "btnEdit_Click"));
+                num = iv.sRecurNum;
+                r = new frmRecur(iv.dtRecurDate, iv.sRecurType, iv.sRecurNum, iv.sRecurName);
+            }
+            using (r)
+            {
+                r.Show();
+                JALRABEXCombobox.SetSelectedValue(AppSession.Ctl<ComboBox>(r, "cboFrequency"), "M1");
+                JALRABEXCombobox.SetSelectedValue(AppSession.Ctl<ComboBox>(r, "cboType"), "A");
+                AppSession.Ctl<DateTimePicker>(r, "dtpNext").Value = DateTime.Today.AddDays(1);
+                AppSession.Ctl<TextBox>(r, "txtAdvance").Text = "1";
+                AppSession.Ctl<RadioButton>(r, "radRecur").Checked = true;
+                AppSession.Ctl<TextBox>(r, "txtRecur").Text = "1";
+                AppSession.Call(r, "btnSave_Click", r, EventArgs.Empty);
+            }
+            JALRABEXRecur.recurAutomateTransaction();
+            DataRow made = Q("SELECT sIVNum, dtIVDate FROM jalrabexIV ORDER BY iIV_id DESC").Rows[0];
+            Assert.NotEqual(num, made["sIVNum"]);
+            Assert.Equal(DateTime.Today.AddDays(1), JALRABEXConvert.ToDateTime(made["dtIVDate"]).Date);
+            Assert.Equal(0, JALRABEXConvert.ToInt32(Q("SELECT iRecurCount FROM jalrabexRecur WHERE sDocuNum = '" + num + "'").Rows[0][0]));
+        }
+
         [Fact]
         public void VoidedInvoiceTakesBackItsPostingAndStock()
         {
