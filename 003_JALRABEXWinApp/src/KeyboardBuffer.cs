@@ -191,6 +191,7 @@ namespace JALRABEX.WinApp
                                                                 else
                                                                     (cUndo[0] as Button).PerformClick();
                                                             }
+                                                            aHeaderControlItems.Clear();
                                                             isSave = true;
                                                             Control[] cNew = aForm.Controls.Find("btnNew", true);
                                                             if (cNew.Length != 0)
