@@ -274,6 +274,7 @@ namespace JALRABEX.WinApp
             }
             catch { }
 
+            GC.KeepAlive(mutex);
             return;
         }
     }
