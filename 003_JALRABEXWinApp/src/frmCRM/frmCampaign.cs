@@ -490,7 +490,7 @@ namespace JALRABEX.WinApp.frmCRM
             f.ShowDialog();
             // ShowDialog does not dispose the form when it closes, so it is disposed here.
             f.Dispose();
-            fillCombobox("Campaign");
+            fillCombobox("CampaignType");
         }
         #endregion
     }
