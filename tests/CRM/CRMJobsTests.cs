@@ -201,6 +201,20 @@ namespace JALRABEX.Tests.CRM
             Assert.True(Convert.ToBoolean(Rows("SELECT isTaskClosed FROM jalrabexLeadsTask WHERE iTask_id = " + iTask).Rows[0][0]));
         }
     
+        // A lead's amount with cents, the box left: shown and saved with its cents.
+        [Fact]
+        public void LeadAmountKeepsItsCents()
+        {
+            Form f = Open("CRLD");
+            Press(f, "btnNew");
+            Type(f, "txtName", "Cents order");
+            Type(f, "txtAmount", "1234.56");
+            AppSession.Call(f, "txtAmount_Validated", f, EventArgs.Empty);
+            Assert.Equal("1,234.56", AppSession.Ctl<Control>(f, "txtAmount").Text);
+            Press(f, "btnSave");
+            Assert.Equal(1234.56m, Convert.ToDecimal(Rows("SELECT nLeadsAmount FROM jalrabexLeads WHERE sLeadsName = 'Cents order'").Rows[0][0]));
+        }
+    
         // The leads report: none chosen is refused; then the leads of the name filter, by lead date.
         [Fact]
         public void LeadsReportListsTheFilteredLeads()

@@ -224,7 +224,7 @@ namespace JALRABEX.WinApp.frmCRM
             this.txtAmount.Name = "txtAmount";
             this.txtAmount.Size = new System.Drawing.Size(120, 23);
             this.txtAmount.TabIndex = 21;
-            this.txtAmount.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Number;
+            this.txtAmount.TextBoxType = JALRABEX.Utility.ccTextBox.TextBoxTypeEnum.Numeric;
             this.txtAmount.TextForeColor = System.Drawing.Color.Empty;
             this.txtAmount.WaterMarkForeColor = System.Drawing.Color.LightGray;
             this.txtAmount.WaterMarkText = "";

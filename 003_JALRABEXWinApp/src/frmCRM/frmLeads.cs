@@ -502,7 +502,7 @@ namespace JALRABEX.WinApp.frmCRM
 
         private void txtAmount_Validated(object sender, EventArgs e)
         {
-            decimal val = JALRABEXConvert.ToInt32(this.txtAmount.Text);
+            decimal val = JALRABEXConvert.ToDecimal(this.txtAmount.Text);
             // The value is shown with group separators and two decimals; 1234 displays as
             // "1,234.00".
             this.txtAmount.Text = val.ToString("#,##0.00");
@@ -512,12 +512,14 @@ namespace JALRABEX.WinApp.frmCRM
         {
             // The chance is clamped to 0..100. For example, 150 becomes 100 and -5 becomes 0.
             int val = JALRABEXConvert.ToInt32(this.txtPercent.Text);
+            int orig = val;
             if (val < 0)
                 val = 0;
             else if (val > 100)
                 val = 100;
 
-            this.txtPercent.Text = val.ToString();
+            if (val != orig)
+                this.txtPercent.Text = val.ToString();
         }
 
         private void chkClose_Click(object sender, EventArgs e)
