@@ -200,6 +200,7 @@ namespace JALRABEX.WinApp.frmRpt
                 httpWebRequest.Headers.Add("x-ibm-client-id", getClientId);
                 httpWebRequest.Headers.Add("x-ibm-client-secret", getClientSecret);
                 httpWebRequest.AllowWriteStreamBuffering = false;
+                httpWebRequest.ContentLength = Encoding.UTF8.GetByteCount(sJsonTransactionListing);
                 // 3000000 ms is 50 minutes, for both the whole request and each stream read or
                 // write.
                 httpWebRequest.Timeout = 3000000;
