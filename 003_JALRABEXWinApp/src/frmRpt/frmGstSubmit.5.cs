@@ -141,7 +141,7 @@ namespace JALRABEX.WinApp.frmRpt {
             chkReason02.Enabled = bTrue;
 
             if (boxApproves != 0 && boxTaxable < boxApproves) {
-                 // bTrue left as true
+                 bTrue = true;
             } else bTrue = false;
 
             label4.Enabled = bTrue;
