@@ -390,18 +390,18 @@ namespace JALRABEX.WinApp.frmRpt
                     chkCredit02.Enabled = hasReason02;
                     chkReason02.Enabled = hasReason02;
 
-                    // hasReason02 is only cleared here, never set, so the third reason group is
-                    // enabled only when one of the second group's checks matched and Box 9 is
-                    // nonzero and above Box 5.
+                    // The third reason group is enabled only when Box 9 is nonzero and above
+                    // Box 5.
+                    bool hasReason03 = true;
                     if (value_Scheme != 0 && value_TP < value_Scheme)
                     {
                         //value not equal, allow
                     }
-                    else hasReason02 = false;
-                    label4.Enabled = hasReason02;
-                    label10.Enabled = hasReason02;
-                    chkCredit03.Enabled = hasReason02;
-                    chkReason03.Enabled = hasReason02;
+                    else hasReason03 = false;
+                    label4.Enabled = hasReason03;
+                    label10.Enabled = hasReason03;
+                    chkCredit03.Enabled = hasReason03;
+                    chkReason03.Enabled = hasReason03;
 
                     if (isCorppass)
                         btnLogin.Text = "Corppass Login";
@@ -584,10 +584,9 @@ namespace JALRABEX.WinApp.frmRpt
             txtBox03.Text = JALRABEXMath.Round(values[3]).ToString("#,##0");
             txtBox03.Tag = JALRABEXMath.Round(values[3]);
 
-            // Box 4 adds the unrounded values and is not rounded first. Boxes 1 and 2 of 10.4 each
-            // show 10 and 10, but Box 4 shows 21, and its Tag keeps 20.8.
-            txtBox04.Text = (values[1] + values[2] + values[3]).ToString("#,##0");
-            txtBox04.Tag = (values[1] + values[2] + values[3]);
+            // Box 4 adds the rounded values of Boxes 1 to 3, so it matches the boxes shown.
+            txtBox04.Text = (JALRABEXMath.Round(values[1]) + JALRABEXMath.Round(values[2]) + JALRABEXMath.Round(values[3])).ToString("#,##0");
+            txtBox04.Tag = (JALRABEXMath.Round(values[1]) + JALRABEXMath.Round(values[2]) + JALRABEXMath.Round(values[3]));
 
             txtBox05.Text = JALRABEXMath.Round(values[5]).ToString("#,##0");
             txtBox05.Tag = JALRABEXMath.Round(values[5]);
@@ -676,6 +675,12 @@ namespace JALRABEX.WinApp.frmRpt
 
         private void btnLogin_Click(object sender, EventArgs e)
         {
+            if (iras == null || corppass == null)
+            {
+                JALRABEXMessageBox.Show("Please load a period before logging in.", "GST Submission");
+                return;
+            }
+
             if (isCorppass)
             {
                 // The tax agent choice is passed to the Corppass login.
