@@ -121,9 +121,10 @@ namespace JALRABEX.WinApp.frmRpt
                             sSql += Environment.NewLine + "VALUES ('" + sqlEscape(CurrentAccess.sCompanyCode) + "', GETDATE(), '" + sqlEscape(sDate) + "', 'TL', " + iSequenceNo.ToString() + ", " + iTotalCC.ToString() + ", 1, '" + sqlEscape(requestPayload) + "', '" + sqlEscape(serverResponse) + "')";
                             JALRABEXUtility.executeSqlQuery(sSql);
 
-                            // This runs after every accepted chunk, not just the last, so the
-                            // period is flagged as soon as any one chunk is accepted.
-                            JALRABEXUtility.executeSqlQuery("UPDATE jalrabexGSTPeriod SET isF5Submitted = 1 WHERE sCompanyCode = '" + sqlEscape(CurrentAccess.sCompanyCode) + "' AND sF5Date = '" + sqlEscape(sDate) + "'");
+                            // This runs only when the last chunk is accepted and no earlier
+                            // chunk was rejected, so the period is flagged once the whole listing is accepted.
+                            if (iSequenceNo == iTotalCC && isSubmitted)
+                                JALRABEXUtility.executeSqlQuery("UPDATE jalrabexGSTPeriod SET isF5Submitted = 1 WHERE sCompanyCode = '" + sqlEscape(CurrentAccess.sCompanyCode) + "' AND sF5Date = '" + sqlEscape(sDate) + "'");
                         }
                         else
                         {
