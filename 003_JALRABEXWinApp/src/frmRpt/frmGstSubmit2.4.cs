@@ -584,10 +584,10 @@ namespace JALRABEX.WinApp.frmRpt
             chkCredit02.Enabled = isEnabled;
             chkReason02.Enabled = isEnabled;
 
-            // isEnabled is only ever switched off, never back on. So this group is enabled only
-            // when the group above is enabled, box 9 is non-zero, and box 5 is below box 9. For
+            // isEnabled is set afresh here, so this group is enabled when box 9 is non-zero and
+            // box 5 is below box 9. For
             // example, with box 5 = 100, box 7 = 150 and box 9 = 200, both groups are enabled.
-            if ((dec8 != 0.00M) && (dcGIT < dec8)) { }
+            if ((dec8 != 0.00M) && (dcGIT < dec8)) isEnabled = true;
             else isEnabled = false;
             label4.Enabled = isEnabled;
             label10.Enabled = isEnabled;
