@@ -495,6 +495,11 @@ namespace JALRABEX.WinApp.frmRpt
 
         private void btnLogin_Click(object sender, EventArgs e)
         {
+            if (iras == null)
+            {
+                JALRABEXMessageBox.Show("No period loaded.", "GST Submission");
+                return;
+            }
             iras.SingPassLogin();
         }
 
