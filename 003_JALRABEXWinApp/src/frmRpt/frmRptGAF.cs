@@ -720,7 +720,7 @@ namespace JALRABEX.WinApp.frmRpt
             // running-balance loop uses.
             sSql += Environment.NewLine + "    SELECT sChartCode, SUM(CASE WHEN isGLDebit = 1 THEN nGLAAmt ELSE -nGLAAmt END) AS Balance FROM jalrabexGLSummary";
             sSql += Environment.NewLine + "    WHERE sCompanyCode = '" + sqlText(CurrentAccess.sCompanyCode) + "'";
-            sSql += Environment.NewLine + "    AND dtGLPostDate <= '" + JALRABEXDate.DateToDBString(dtFrom, false) + "'";
+            sSql += Environment.NewLine + "    AND dtGLPostDate < '" + JALRABEXDate.DateToDBString(dtFrom, true) + "'";
             sSql += Environment.NewLine + "    GROUP BY sChartCode";
             sSql += Environment.NewLine + "  ) gl ON coa.sChartCode = gl.sChartCode";
             sSql += Environment.NewLine + "  UNION ALL";
