@@ -276,7 +276,7 @@ namespace JALRABEX.WinApp.frmRpt
                     nLTotalCredit += Utility.JALRABEXConvert.ToDecimal(dr["Credit"]);
                     // Sums one closing balance per account. nBalance follows the Balance of the
                     // latest row of the current account and is added to the total when the next
-                    // AccountID begins. This depends on getGL keeping each account's rows
+                    // AccountID begins or the rows end. This depends on getGL keeping each account's rows
                     // together.
                     if (zCName == "")
                     {
@@ -294,6 +294,7 @@ namespace JALRABEX.WinApp.frmRpt
                         
                     iLCount++;
                 }
+                nLTotalBalance += nBalance;
                 xmlWriter.WriteEndElement();
 
                 xmlWriter.WriteStartElement("Footer");
@@ -492,6 +493,7 @@ namespace JALRABEX.WinApp.frmRpt
                 iCount++;
 
             }
+            nLTotalBalance += nBalance;
             // The ledger figures close the footer line, and the file is written only after all
             // three sections have been read.
             zFooter = zFooter + iCount.ToString() + "|" + nLTotalDebit.ToString("0.00") + "|" + nLTotalCredit.ToString("0.00") + "|" + nLTotalBalance.ToString("0.00") + "|";
