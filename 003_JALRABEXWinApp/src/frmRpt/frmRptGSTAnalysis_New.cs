@@ -95,6 +95,11 @@ namespace JALRABEX.WinApp.frmRpt
 
         private bool LoadDataSet()
         {
+            if (cboRange.SelectedIndex == 0)
+            {
+                JALRABEXMessageBox.Show("Please select a period.", "GST Analysis");
+                return false;
+            }
             sDate = cboRange.Text;
             // The period text must be two dates joined by one '-'. A date format that itself uses
             // '-' would split wrongly.
