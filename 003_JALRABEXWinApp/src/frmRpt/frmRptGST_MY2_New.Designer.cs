@@ -159,11 +159,11 @@ namespace JALRABEX.WinApp.frmRpt
 
             view = new DataView(dtCurrentPrevious);
             view.RowFilter = "isCurrent = 1";
-            dtCurrent = view.Table;
+            dtCurrent = view.ToTable();
 
             view = new DataView(dtCurrentPrevious);
             view.RowFilter = "isCurrent = 0";
-            dtPrevious = view.Table;
+            dtPrevious = view.ToTable();
         }
         private void OpenPreview()
         {
