@@ -176,6 +176,7 @@ namespace JALRABEX.WinApp.frmRpt
         protected override void FormShow()
         {    
             LoadDataSet();
+            if (iSelect == 0) return;
             OpenPreview();
         }
 
@@ -195,6 +196,7 @@ namespace JALRABEX.WinApp.frmRpt
                 // On failure nothing below runs, so the commit button and tables keep their
                 // earlier state.
                 JALRABEXMessageBox.Show("Invalid Period. Please make sure that you have selecet both the month and year for the period.", "GST Report");
+                iSelect = 0;
                 return;
             }            
 
