@@ -653,7 +653,7 @@ namespace JALRABEX.WinApp.frmRpt
             // by the running balance loop.
             s1 = s1 + Environment.NewLine + "    SELECT sChartCode, SUM(CASE WHEN isGLDebit = 1 THEN nGLAAmt ELSE -nGLAAmt END) AS Balance FROM jalrabexGLSummary";
             s1 = s1 + Environment.NewLine + "    WHERE sCompanyCode = '" + sqlText(CurrentAccess.sCompanyCode) + "'";
-            s1 = s1 + Environment.NewLine + "    AND dtGLPostDate <= '" + JALRABEXDate.DateToDBString(dtFrom, false) + "'";
+            s1 = s1 + Environment.NewLine + "    AND dtGLPostDate < '" + JALRABEXDate.DateToDBString(dtFrom, true) + "'";
             s1 = s1 + Environment.NewLine + "    GROUP BY sChartCode";
             s1 = s1 + Environment.NewLine + "  ) gl ON coa.sChartCode = gl.sChartCode";
             s1 = s1 + Environment.NewLine + "  UNION ALL";
