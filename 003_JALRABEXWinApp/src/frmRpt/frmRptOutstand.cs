@@ -736,8 +736,8 @@ namespace JALRABEX.WinApp.frmRpt
             }
             else
             {
-                if (cboCompleted.SelectedIndex == 0) sSQL += "AND nTotal <> nTotalAmt ";
-                else if (cboCompleted.SelectedIndex == 1) sSQL += "AND nTotal = nTotalAmt ";
+                if (cboCompleted.SelectedIndex == 0) sSQL += "AND nAmt <> nTotalAmt ";
+                else if (cboCompleted.SelectedIndex == 1) sSQL += "AND nAmt = nTotalAmt ";
             }
             // An empty employee selection means no employee filter. This clause comes last, so it
             // needs no trailing space.
