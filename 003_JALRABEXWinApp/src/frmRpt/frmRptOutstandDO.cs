@@ -283,10 +283,10 @@ namespace JALRABEX.WinApp.frmRpt
             info.radPeriodValue = this.radPeriod.Checked;
             info.dtpFromValue = this.dtpFrom.Value;
             info.dtpToValue = this.dtpTo.Value;
-            info.cboCompletedValue = this.cboCompleted.SelectedText;
+            info.cboCompletedValue = this.cboCompleted.Text;
             info.txtDocumentValue = this.txtDocument.Text;
             info.cboEmployeeValue = JALRABEXCombobox.GetSelectedValueString(this.cboEmployee);
-            info.cboBaseValue = this.cboBase.SelectedText;
+            info.cboBaseValue = this.cboBase.Text;
 
             return info;
         }
