@@ -249,10 +249,10 @@ namespace JALRABEX.WinApp.frmRpt {
                 radPeriod_Click(null, null);
                 dtpFrom.Value = OutDOFormInfo.dtpFromValue;
                 dtpTo.Value = OutDOFormInfo.dtpToValue;
-                cboCompleted.SelectedText = OutDOFormInfo.cboCompletedValue;
+                cboCompleted.Text = OutDOFormInfo.cboCompletedValue;
                 txtDocument.Text = OutDOFormInfo.txtDocumentValue;
                 JALRABEXCombobox.SetSelectedValue(cboEmployee, OutDOFormInfo.cboEmployeeValue);
-                cboBase.SelectedText = OutDOFormInfo.cboBaseValue;
+                cboBase.Text = OutDOFormInfo.cboBaseValue;
 
 
             }
