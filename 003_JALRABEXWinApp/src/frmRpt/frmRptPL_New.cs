@@ -318,7 +318,8 @@ namespace JALRABEX.WinApp.frmRpt
         protected override void FormShow()
         {
             // bindDateFilter must run before LoadDataSet, which reads dtFrom and dtTo.
-            bindDateFilter();
+            if (!bindDateFilter())
+                return;
             LoadDataSet();
             OpenPreview();
         }
