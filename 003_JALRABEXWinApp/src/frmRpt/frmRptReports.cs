@@ -381,7 +381,7 @@ namespace JALRABEX.WinApp.frmRpt
                 else if (node.Tag != null && node.Tag is ReportInfo)
                 {
                     ReportInfo oInfo = (ReportInfo)node.Tag;
-                    if (oInfo.Type.ToUpper() == mFormName.ToUpper())
+                    if (oInfo.Type != null && oInfo.Type.ToUpper() == mFormName.ToUpper())
                     {
                         node.ExpandAll();                       
                         if (node.Nodes.Count > 0)
@@ -706,11 +706,12 @@ namespace JALRABEX.WinApp.frmRpt
 
                 case "GL":
                     frmRptGL_New aGLForm = new frmRptGL_New();
-                    if (mParameterObjectInfo != null && mParameterObjectInfo is GLFormInfo)
-                        aGLForm.GLFormInfo = (GLFormInfo)mParameterObjectInfo;
                     // CheckForm close this form;
                     foreach (Form item in Application.OpenForms)
                         if (item is frmRptGL_New) aGLForm = (frmRptGL_New)item;
+
+                    if (mParameterObjectInfo != null && mParameterObjectInfo is GLFormInfo)
+                        aGLForm.GLFormInfo = (GLFormInfo)mParameterObjectInfo;
 
                     aGLForm.StartPosition = FormStartPosition.Manual;
                     aGLForm.TopLevel = false;
@@ -1472,7 +1473,7 @@ namespace JALRABEX.WinApp.frmRpt
                             // The parent's ReportInfo supplies the Type that picks the options
                             // form and the Code prefix of the report code. A leaf's own Type is
                             // empty.
-                            if (oNode.Parent.Tag is ReportInfo)
+                            if (oNode.Parent != null && oNode.Parent.Tag is ReportInfo)
                             {
                                 ReportInfo aParentInfo = (ReportInfo)oNode.Parent.Tag;
                                 aReportCode = aParentInfo.Code;
