@@ -563,6 +563,8 @@ namespace JALRABEX.WinApp.frmRpt
             else
                 pRptParameter.Add(new ReportParameter("DateTypeText", ""));
 
+            if (grdStock.SelectedRows.Count == 0) return;
+
             // Reads the first selected row of the stock grid.
             DataGridViewRow dgvr = grdStock.SelectedRows[0];
 
