@@ -91,7 +91,13 @@ namespace JALRABEX.WinApp
             
             if (lstParaNode.Count == 0)
             {                
-                this.printReport(false);
+                if (this.isDataPreview)
+                {
+                    this.previewData();
+                    this.BeginInvoke(new MethodInvoker(this.Close));
+                }
+                else
+                    this.printReport(false);
             }
             else
             {
