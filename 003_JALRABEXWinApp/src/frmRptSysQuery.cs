@@ -445,7 +445,7 @@ namespace JALRABEX.WinApp
             {
                 if (!string.IsNullOrEmpty(datarow.Text))
                 {
-                    string sMatch = @"\b" + datarow.Text.Replace(".", @"\.") + @"(?!\s)";
+                    string sMatch = @"\b" + datarow.Text.Replace(".", @"\.") + @"(?!\w)";
                     sReturn = Regex.Replace(sReturn, sMatch, "@" + datarow.Value);
                 }
             }
