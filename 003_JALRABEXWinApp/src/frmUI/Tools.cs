@@ -312,11 +312,13 @@ namespace JALRABEX.WinApp.frmUI
 
         private void btnUpdateUsage_Click(object sender, EventArgs e)
         {
-            int iUsageId = 0;
+            // Each period item holds its month's full date as its value.
+            if (this.cboPeriod.SelectedIndex < 0) return;
+            DateTime dtUsageDate = JALRABEXConvert.ToDateTime(this.cboPeriod.GetSelectedValueString());
             int iAddon = JALRABEXConvert.ToInt32(this.txtAddon.Text);
 
-            string sqlUpdate = "UPDATE [jalrabexEmailUsage] SET iAddonValue = " + iAddon.ToString() + " WHERE iUsage_id = "+ iUsageId.ToString();
-            JALRABEXUtility.executeSqlQuery(sqlUpdate);
+            string sqlUpdate = "UPDATE [jalrabexEmailUsage] SET iAddonValue = " + iAddon.ToString() + " WHERE dtUsageDate = @dtUsageDate";
+            JALRABEXUtility.executeSqlQuery(sqlUpdate, new[] { new System.Data.SqlClient.SqlParameter("@dtUsageDate", dtUsageDate) });
             JALRABEXMessageBox.Show("Addon Credit Updated");
         }
 
