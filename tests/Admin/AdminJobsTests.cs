@@ -243,6 +243,25 @@ namespace JALRABEX.Tests.Admin
             Assert.False(Field<Button>(f, "btnSave").Enabled);
         }
 
+        // frmACReg: a second period lying wholly inside this year's period is refused as a date
+        // conflict and not stored.
+        [Fact]
+        public void APeriodInsideAnotherIsRefused()
+        {
+            Form f = Open("UAACR");
+            Press(f, "btnEdit");
+            DateTime start = JALRABEXDate.YearStart(JALRABEXDate.Now());
+            DataGridView g = Field<DataGridView>(f, "grdPeriodDtl");
+            int row = g.Rows.Add();
+            g.Rows[row].Cells["StartDate"].Value = start.AddMonths(3).ToString("yyyy-MM-dd");
+            g.Rows[row].Cells["EndDate"].Value = start.AddMonths(4).AddDays(-1).ToString("yyyy-MM-dd");
+            JALRABEXCombobox.SetSelectedValue((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)g.Rows[row].Cells["Status"], "O");
+            Press(f, "btnSave");
+
+            Assert.Contains(shown, s => s.Contains("Date Conflict - Row 1 and Row 2"));
+            Assert.Equal(1, Rows("SELECT * FROM jalrabexPeriodControlDtl").Rows.Count);
+        }
+
         // frmCompanySettingReg: Edit, two settings ticked, Save: the company's default row keeps them.
         [Fact]
         public void CompanySettingsSaveTheTickedOptions()

@@ -88,7 +88,12 @@ namespace JALRABEX.WinApp.frmUI
                 DialogResult result = JALRABEXMessageBox.MsgboxYesNoCancel("Data has not been saved. Do you wish to save it?", DisplayString + " - Save Data");
 
                 if (result == DialogResult.Yes)
+                {
                     ItemUpdate();
+                    // ItemUpdate leaves edit mode only after a successful save.
+                    if (FormEditState)
+                        e.Cancel = true;
+                }
                 else if (result == DialogResult.Cancel)
                     e.Cancel = true;
             }
@@ -301,11 +306,12 @@ namespace JALRABEX.WinApp.frmUI
                 }
 
                 // Each pair of rows is tested once, with row i's start and end checked against row
-                // k's range.
+                // k's range, and row k's start checked against row i's range.
                 for (int k = i + 1; k < listArrCount; k++)
                 {
                     if (JALRABEXDate.isDateBetween(listArr[i].dtFrom, listArr[k].dtFrom, listArr[k].dtTo) ||
-                        JALRABEXDate.isDateBetween(listArr[i].dtTo, listArr[k].dtFrom, listArr[k].dtTo))
+                        JALRABEXDate.isDateBetween(listArr[i].dtTo, listArr[k].dtFrom, listArr[k].dtTo) ||
+                        JALRABEXDate.isDateBetween(listArr[k].dtFrom, listArr[i].dtFrom, listArr[i].dtTo))
                         {
                             JALRABEXMessageBox.Show("Date Conflict - Row " + listArr[i].iRow +  " and Row " + listArr[k].iRow, "Date Conflict");
                             return true;
