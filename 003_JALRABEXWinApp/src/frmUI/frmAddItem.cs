@@ -221,6 +221,8 @@ namespace JALRABEX.WinApp.frmUI
                     // The token is taken before the transaction and released after the image is
                     // saved, so it covers the insert, the log and the picture.
                     JALRABEXDataBaseToken.getDataBaseToken();
+                    try
+                    {
 
                     // Header and detail are written in one transaction; new rows start at
                     // concurrency id 1.
@@ -246,8 +248,11 @@ namespace JALRABEX.WinApp.frmUI
                     // The picture is written outside the transaction; its own errors are shown
                     // there and don't stop the dialog from closing.
                     SaveImageToSQL(_Item.sItemCode);
-
-                    JALRABEXDataBaseToken.releaseDataBaseToken();
+                    }
+                    finally
+                    {
+                        JALRABEXDataBaseToken.releaseDataBaseToken();
+                    }
 
                     // Mark the item table as changed and refresh the shared buffer before the main
                     // form reloads its item lists, so they see the new item.
