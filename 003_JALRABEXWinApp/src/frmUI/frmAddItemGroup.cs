@@ -29,6 +29,7 @@ namespace JALRABEX.WinApp.frmUI
         #region <<< form setting >>>
         private void FormInit()
         {
+            fillCombobox("");
 
             // This is the only costing method offered, so inventory groups always save "WAC" here.
             cboType.Items.Add(new JALRABEXListItemString("WAC", "WAC - Weighted Average Cost"));
