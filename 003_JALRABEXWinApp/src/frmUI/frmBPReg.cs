@@ -1421,6 +1421,10 @@ namespace JALRABEX.WinApp.frmUI
 		private void mDelete_Click(object sender, System.EventArgs e)
 		{
 			int iRow = JALRABEXConvert.ToInt32(cmsMenu.Tag);
+			DataGridViewRowCancelEventArgs ce = new DataGridViewRowCancelEventArgs(grdLocation.Rows[iRow]);
+			grdLocation_UserDeletingRow(grdLocation, ce);
+			if (ce.Cancel)
+				return;
 			grdLocation.Rows.RemoveAt(iRow);
 		}
 
