@@ -87,7 +87,7 @@ namespace JALRABEX.WinApp.frmUI
             sSQL += System.Environment.NewLine + "AND dtRPDate >= '" + JALRABEXDate.DateToDBString(dtpFrom.Value, true) + "' AND dtRPDate <= '" + JALRABEXDate.DateToDBString(dtpTo.Value, false) + "'";
             // Each text filter is added only when its box is non-empty, so blank boxes do not
             // narrow the list.
-            if (txtName.Text != "") sSQL += System.Environment.NewLine + "AND (sBPName LIKE '" + JALRABEXUtility.convertStringtoSQL(txtName.Text) + "' OR sRPName LIKE '" + JALRABEXUtility.convertStringtoSQL(txtName.Text) + "')";
+            if (txtName.Text != "") sSQL += System.Environment.NewLine + "AND (sBPName LIKE '" + JALRABEXUtility.getSQLLikeString(txtName.Text) + "' OR sRPName LIKE '" + JALRABEXUtility.getSQLLikeString(txtName.Text) + "')";
             if (txtVoucher.Text != "") sSQL += System.Environment.NewLine + "AND rp.sRPNum LIKE '" + JALRABEXUtility.getSQLLikeString(txtVoucher.Text) + "'";
             if (txtCheque.Text != "") sSQL += System.Environment.NewLine + "AND sRPRef LIKE '" + JALRABEXUtility.getSQLLikeString(txtCheque.Text) + "'";
             sSQL += System.Environment.NewLine + "ORDER BY sRPRef, dtRPDate, rp.sRPNum";
