@@ -973,6 +973,8 @@ namespace JALRABEX.WinApp.frmUI
                 frm.Hide();
             else
             {
+                if (bLoaded && !frm.Visible)
+                    frm.Show();
                 if (bDock)
                 {
                     // Errors while placing the form during a resize are ignored.
