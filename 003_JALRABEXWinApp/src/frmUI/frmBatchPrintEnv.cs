@@ -189,7 +189,7 @@ namespace JALRABEX.WinApp.frmUI
 
             DataTable dt = CurrentAccess.buffer.bfBPLocation.Data;
 
-            foreach (DataGridViewRow drg in grdContact.Rows)
+            foreach (DataGridViewRow drg in grdContact.SelectedRows)
             {
                 DataRow dr = ds.Tables[0].Rows.Add();
 
@@ -246,7 +246,7 @@ namespace JALRABEX.WinApp.frmUI
             {
                 bDuplicate = false;
 
-                if (!chkDuplicate.Checked)
+                if (chkDuplicate.Checked)
                 {
                     foreach (DataGridViewRow dgr in grdContact.Rows)
                     {
