@@ -194,13 +194,13 @@ namespace JALRABEX.WinApp.frmUI {
         }
 
         public override bool gotoRecord(string sCode) {
-            BudgetGrp oBudgetGrp = new BudgetGrp(CurrentAccess.cnPublic);
-            oBudgetGrp.sCompanyCode = CurrentAccess.sCompanyCode;
-            oBudgetGrp.sBudgetCode = sCode;
-            oBudgetGrp.WhereFilter = BudgetGrp.WhereFilters.IX_jalrabexBudgetGrp;
-            oBudgetGrp.Open(false);
-            if (oBudgetGrp.Read())
-                return gotoRecord(oBudgetGrp.iBudgetGrp_id);
+            Budget oBudget = new Budget(CurrentAccess.cnPublic);
+            oBudget.sCompanyCode = CurrentAccess.sCompanyCode;
+            oBudget.sBudgetCode = sCode;
+            oBudget.WhereFilter = Budget.WhereFilters.FK_jalrabexBudget_jalrabexBudgetGrp;
+            oBudget.Open(false);
+            if (oBudget.Read())
+                return gotoRecord(oBudget.iBudget_id);
             return true;
         }
 
