@@ -70,7 +70,7 @@ namespace JALRABEX.WinApp.frmUI
                     grdInvoice.Rows[n].Cells["cStatus"].Value = rdata.status;
                     // The message column is filled only when the status contains ERROR in any
                     // letter case. Otherwise it is left blank.
-                    if(rdata.status.ToUpper().Contains("ERROR")) grdInvoice.Rows[n].Cells["cMessage"].Value = rdata.statusMessage;
+                    if((rdata.status + "").ToUpper().Contains("ERROR")) grdInvoice.Rows[n].Cells["cMessage"].Value = rdata.statusMessage;
                     else grdInvoice.Rows[n].Cells["cMessage"].Value = "";
 
                     grdInvoice.Rows[n].Cells["cIrasStatus"].Value = rdata.irasStatus;
@@ -78,7 +78,10 @@ namespace JALRABEX.WinApp.frmUI
                     grdInvoice.Rows[n].Cells["cIrasMessage"].Value = rdata.irasStatusInfo;
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show($"Error loading log: {ex.Message}", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void grdInvoice_CellClick(object sender, DataGridViewCellEventArgs e)
@@ -189,7 +192,7 @@ namespace JALRABEX.WinApp.frmUI
                         "\"amount\": \"" + amount.ToString() + "\"," +
                         "\"status\": \"" + status + "\"," +
                         "\"statusMessage\": \"" + statusMessage + "\"," +
-                        "\"invalidated\": " + invalidated.ToString() + "," +
+                        "\"invalidated\": " + (invalidated ? "true" : "false") + "," +
                         "\"type\": " + type.ToString() +
                     "}";
         }
