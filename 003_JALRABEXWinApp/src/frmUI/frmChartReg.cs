@@ -401,6 +401,8 @@ namespace JALRABEX.WinApp.frmUI
             base.ItemCopy();
             // A copy takes a new code and shows no audit history.
             txtCode.Enabled = true;
+            // A copy has no ledger usage yet, so its category is editable.
+            isEnableCategory = true;
 
             ucAuditInfo.fillInfo("", "", "", "");
             
