@@ -9,6 +9,7 @@ namespace JALRABEX.WinApp.frmUI
     public partial class frmChequeImport : ccForm
     {
         private XmlNodeList xmlChqs;
+        private string strUpdateResult = "";
 
         public frmChequeImport()
         {
@@ -80,12 +81,14 @@ namespace JALRABEX.WinApp.frmUI
             dlg.Text = "Updating...";
             dlg.backgroundWorker.DoWork += Update_DoWork;
             dlg.FormClosed += frmProgressBar_FormClosed;
+            strUpdateResult = "";
             dlg.ShowDialog();
         }
         private void frmProgressBar_FormClosed(object sender, FormClosedEventArgs e)
         {
-            // Shown on every close of the dialog, without checking the worker's result.
-            MessageBox.Show("Update completed");
+            // Shows the result recorded by the worker, if any.
+            if (strUpdateResult != "")
+                MessageBox.Show(strUpdateResult);
         }
         private void Update_DoWork(object sender, DoWorkEventArgs e)
         {
@@ -95,6 +98,12 @@ namespace JALRABEX.WinApp.frmUI
             int lastProgress = 0;
             // Relies on xmlChqs having been filled by btnGetReport_Click; this runs on the
             // background worker thread.
+            if (xmlChqs == null)
+            {
+                strUpdateResult = "There is NO valid Information!";
+                e.Result = strUpdateResult;
+                return;
+            }
             decimal decTotal = xmlChqs.Count;
 
             // One timestamp is shared by every inserted row.
@@ -103,12 +112,18 @@ namespace JALRABEX.WinApp.frmUI
             {
                 // The table is emptied before any insert, so stopping mid-loop leaves only the
                 // rows inserted so far.
+                foreach (XmlNode x in xmlChqs)
+                {
+                    if (x.Attributes["Country"] == null || x.Attributes["Bank"] == null || x.Attributes["Currency"] == null || x.Attributes["Printer"] == null)
+                        throw new XmlException("Alignment entry is missing an attribute.");
+                }
                 JALRABEXUtility.executeSqlQuery("DELETE FROM jalrabexChequeWizard");
                 foreach(XmlNode x in xmlChqs)
                 {
                     if (bw.CancellationPending == true)
                     {
                         e.Cancel = true;
+                        strUpdateResult = "Update Cancelled!";
                         return;
                     }
                     // Progress is computed before the counter advances, so with 4 nodes it reports
@@ -154,10 +169,12 @@ namespace JALRABEX.WinApp.frmUI
                 }
 
                 e.Result = "Update Completed!";
+                strUpdateResult = "Update Completed!";
             }
             catch 
             {
                 e.Result = "Update Error!";
+                strUpdateResult = "Update Error!";
             }
 
         }
