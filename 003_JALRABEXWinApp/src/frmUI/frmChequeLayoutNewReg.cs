@@ -91,6 +91,7 @@ namespace JALRABEX.WinApp.frmUI
             this.cboType.NullValue();
             this.cboFont.Text = "Arial";
             this.chkNeg.Checked = false;
+            this.chkDefault.Checked = false;
             cboBrand.SetSelectedValue("");
             cboModel.SetSelectedValue("");
             cboCountry.SetSelectedValue("");
