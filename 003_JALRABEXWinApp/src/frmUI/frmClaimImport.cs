@@ -213,13 +213,13 @@ namespace JALRABEX.WinApp.frmUI
                     if (JALRABEXConvert.ToBoolean(dr.Cells["cImport"].Value) == true)
                     {
                         sName = dr.Cells["cName"].Value.ToString();
-                        sCurrencyCode = dr.Cells["cCurrency"].Value.ToString();
+                        sCurrencyCode = JALRABEXCombobox.GetSelectedValueString((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)dr.Cells["cCurrencySelect"]);
                         sPCMode = JALRABEXCombobox.GetSelectedValueString((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)dr.Cells["cModeSelect"]);
 
                         //Check existing voucher
                         foreach (PCBL lsPCbl in lsPC)
                         {
-                            if (lsPCbl.sPCName == sName && lsPCbl.sCurrencyCode == sCurrencyCode)
+                            if (lsPCbl.sPCName == sName && lsPCbl.sCurrencyCode == sCurrencyCode && lsPCbl.sPCMode == sPCMode)
                             {
                                 isExist = true;
 
