@@ -17,7 +17,7 @@ namespace JALRABEX.WinApp.frmUI
         /// </summary>
         private DataTable dtClosing;
         /// <summary>
-        /// Generate, Print and Remove all set these from the combo text, and Post reads them.
+        /// Generate sets these from the combo text, and Post reads them.
         /// </summary>
         private string sFmDate, sToDate;
 
@@ -175,8 +175,8 @@ namespace JALRABEX.WinApp.frmUI
 
             //Year End Report
 
-            sFmDate = JALRABEXCombobox.GetSelectedText(cboPeriod).Substring(0, 10);
-            sToDate = JALRABEXCombobox.GetSelectedText(cboPeriod).Substring(13, 10);
+            string sFmDate = JALRABEXCombobox.GetSelectedText(cboPeriod).Substring(0, 10);
+            string sToDate = JALRABEXCombobox.GetSelectedText(cboPeriod).Substring(13, 10);
 
             string sToDateE = JALRABEXCombobox.GetSelectedText(cboPeriod).Substring(13, 10);
 
@@ -345,8 +345,8 @@ namespace JALRABEX.WinApp.frmUI
 
             if (!JALRABEXMessageBox.MsgboxYesNo("Confirm REMOVE Closing Record For The Financial Year " + JALRABEXCombobox.GetSelectedText(cboPeriod) + "? \n This process may take a few minutes.", "Remove Post")) return;
 
-            sFmDate = JALRABEXCombobox.GetSelectedText(cboPeriod).Substring(0, 10);
-            sToDate = JALRABEXCombobox.GetSelectedText(cboPeriod).Substring(13, 10);
+            string sFmDate = JALRABEXCombobox.GetSelectedText(cboPeriod).Substring(0, 10);
+            string sToDate = JALRABEXCombobox.GetSelectedText(cboPeriod).Substring(13, 10);
 
 
             // Only YE documents dated exactly on the period end date are treated as this period's
