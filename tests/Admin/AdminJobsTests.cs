@@ -449,6 +449,36 @@ namespace JALRABEX.Tests.Admin
             Assert.Equal("1", Rows("SELECT iConcurrency_id FROM jalrabexQO WHERE sQONum = 'QO-1'").Rows[0][0] + "");
             Assert.Equal(2, Rows("SELECT * FROM jalrabexQO_Log WHERE sQONum = 'QO-2'").Rows.Count);
         }
+
+        // Behind the licence check: frmCompactData, Delivery Order: DO-1, saved thrice by one user
+        // today with one inventory line a version, whose revision 2 holds three stock rows instead
+        // of two, is left as it is, its versions and stock rows alike.
+        [Fact]
+        public void CompactLeavesADeliveryOrderWhoseStockRowsDoNotFitItsVersions()
+        {
+            CurrentAccess.sSystemStatus = "OK";
+            string c = "N'" + AppSession.CompanyCode + "'";
+            Sql("INSERT INTO jalrabexDO (iDO_id, sCompanyCode, sDONum, dtDODate, sBPCode, sCurrencyCode, nDOExchange, isDOVoid, isDOInclusive, dtPostDate, iConcurrency_id) VALUES (950, " + c + ", N'DO-1', GETDATE(), N'C001', N'SGD', 1, 0, 0, GETDATE(), 3)");
+            for (int v = 1; v <= 3; v++)
+            {
+                Sql("INSERT INTO jalrabexDO_Log (iDO_id, sCompanyCode, sDONum, dtDODate, sBPCode, sCurrencyCode, nDOExchange, isDOVoid, isDOInclusive, dtPostDate, iModify_id, sLastUpdate_id, dtLastUpdate_dt) VALUES (" + (950 + v) + ", " + c + ", N'DO-1', GETDATE(), N'C001', N'SGD', 1, 0, 0, GETDATE(), " + v + ", N'Admin', GETDATE())");
+                Sql("INSERT INTO jalrabexDODtl_Log (iDODtl_id, iDO_id, sCompanyCode, sDONum, iDODtlLine, isDOItemInventory) VALUES (" + (960 + v) + ", " + (950 + v) + ", " + c + ", N'DO-1', 1, 1)");
+            }
+            int id = 970;
+            foreach (int rev in new[] { 1, 2, 2, 2, 3, 3 })
+                Sql("INSERT INTO jalrabexStockTrans (iStockTrans_id, sCompanyCode, sItemCode, sStockTransType, sStockTransDocu, iStockRevision) VALUES (" + id++ + ", " + c + ", N'A100', N'DO', N'DO-1', " + rev + ")");
+            Form f = Open("CFCMP");
+            ListBox type = Field<ListBox>(f, "lstType"), docs = Field<ListBox>(f, "lstDocu");
+            type.SelectedIndex = 1;
+            Pump();
+            Assert.Equal(new[] { "DO-1" }, docs.Items.Cast<string>());
+            docs.SelectedIndex = 0;
+            Press(f, "btnCompact");
+
+            Assert.Contains(shown, s => s.Contains("Completed"));
+            Assert.Equal(3, Rows("SELECT * FROM jalrabexDO_Log WHERE sDONum = 'DO-1'").Rows.Count);
+            Assert.Equal("1,2,2,2,3,3", string.Join(",", Rows("SELECT iStockRevision FROM jalrabexStockTrans WHERE sStockTransDocu = 'DO-1' ORDER BY iStockTrans_id").Rows.Cast<DataRow>().Select(r => r[0] + "")));
+        }
             static string JobXml(string sCode)
         {
             string x = "<sJobCode>" + sCode + "</sJobCode><sJobDescription>Job " + sCode + "</sJobDescription>";

@@ -1226,7 +1226,7 @@ namespace JALRABEX.WinApp.frmUI
             DataTable dt1 = JALRABEXUtility.getDataTable(sSQL, false);
 
             bool bStock = checkStock(dt1);
-            if (!bChanges) return new List<string>();
+            if (!bStock) return new List<string>();
 
             int iStates = 0;
             List<string> lstQuery = new List<string>();
@@ -1294,7 +1294,7 @@ namespace JALRABEX.WinApp.frmUI
             DataTable dt1 = JALRABEXUtility.getDataTable(sSQL, false);
 
             bool bStock = checkStock(dt1);
-            if (!bChanges) return new List<string>();
+            if (!bStock) return new List<string>();
 
             int iStates = 0;
             List<string> lstQuery = new List<string>();
@@ -1361,7 +1361,7 @@ namespace JALRABEX.WinApp.frmUI
             DataTable dt1 = JALRABEXUtility.getDataTable(sSQL, false);
 
             bool bStock = checkStock(dt1);
-            if (!bChanges) return new List<string>();
+            if (!bStock) return new List<string>();
 
             int iStates = 0;
             List<string> lstQuery = new List<string>();
@@ -1497,7 +1497,7 @@ namespace JALRABEX.WinApp.frmUI
             DataTable dt1 = JALRABEXUtility.getDataTable(sSQL, false);
 
             bool bStock = checkStock(dt1);
-            if (!bChanges) return new List<string>();
+            if (!bStock) return new List<string>();
 
             int iStates = 0;
             List<string> lstQuery = new List<string>();
