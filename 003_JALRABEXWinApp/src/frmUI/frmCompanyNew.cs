@@ -225,7 +225,7 @@ namespace JALRABEX.WinApp.frmUI {
 
         private void btnSave_Click(object sender, EventArgs e) {
 
-            if (ItemInsert())
+            if (FormValidate() && ItemInsert())
                 Close();
 
         }
