@@ -463,6 +463,28 @@ namespace JALRABEX.Tests.Registers
             Assert.Single(Rows("SELECT * FROM jalrabexCompanyPicture WHERE sPictureCode = 'LOGO'").Rows);
         }
 
+        // A company picture cleared in Edit and saved: its stored picture and image file are gone.
+        [Fact]
+        public void CompanyPictureClearedIsRemoved()
+        {
+            Form f = Open("SUPIC");
+            PictureBox pic = AppSession.Ctl<PictureBox>(f, "picImage");
+            Press(f, "btnNew");
+            Type(f, "txtCode", "SEAL");
+            pic.Image = Image.FromFile(Jpeg(Path.Combine(Path.GetTempPath(), "regm_company"), "grey", Color.Gray));
+            Press(f, "btnSave");
+            string file = CurrentAccess.sConfigPath + @"\CompanyImage\SEAL.jpg";
+            Assert.True(File.Exists(file));
+
+            Find(f, "SEAL");
+            Pick(f, "SEAL");
+            Press(f, "btnEdit");
+            AppSession.Call(f, "lblClear_Click", f, EventArgs.Empty);
+            Press(f, "btnSave");
+            Assert.Equal(DBNull.Value, Rows("SELECT imgPicture FROM jalrabexCompanyPicture WHERE sPictureCode = 'SEAL'").Rows[0][0]);
+            Assert.False(File.Exists(file));
+        }
+
         // Item pictures in a batch: no folder refused; the pictures named after two items loaded,
         // one replaced, then one item's picture cleared.
         [Fact]

@@ -319,9 +319,15 @@ namespace JALRABEX.WinApp.frmUI
         // database
         private void UpdateImageToSQL()
         {
-            // With no image, neither the column nor the disk file is written.
+            // With no image, the column is set to NULL and the disk file is removed.
             if (this.picImage.Image == null)
+            {
+                SqlCommand cmdClear = new SqlCommand("UPDATE jalrabexCompanyPicture SET imgPicture = NULL WHERE iPicture_id = @Id", CurrentAccess.cnPublic);
+                cmdClear.Parameters.AddWithValue("@Id", this.BOreg.iPicture_id);
+                cmdClear.ExecuteNonQuery();
+                JALRABEXUtility.DeleteFile(CurrentAccess.sConfigPath + @"\CompanyImage\" + this.BOreg.sPictureCode + ".jpg");
                 return;
+            }
 
             SqlCommand cmd = new SqlCommand("UPDATE jalrabexCompanyPicture " +
                     "SET imgPicture = @Pic WHERE iPicture_id = " + this.BOreg.iPicture_id, CurrentAccess.cnPublic);
