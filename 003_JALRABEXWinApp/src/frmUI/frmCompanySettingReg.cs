@@ -75,7 +75,10 @@ namespace JALRABEX.WinApp.frmUI
                 DialogResult saveSelection = JALRABEXMessageBox.MsgboxYesNoCancel("Data has not been saved. Do you wish to save it?", DisplayString + " - Save Data");
 
                 if (saveSelection == DialogResult.Yes)
+                {
                     ItemUpdate();
+                    if (FormEditState) e.Cancel = true;
+                }
                 else if (saveSelection == DialogResult.Cancel)
                     e.Cancel = true;
             }
