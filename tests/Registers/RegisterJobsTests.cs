@@ -459,6 +459,31 @@ namespace JALRABEX.Tests.Registers
             Assert.Equal(new[] { 0.3m, 0.31m }, rates.Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r[0])));
         }
 
+        // A rate period lying wholly inside another one is refused too.
+        [Fact]
+        public void CurrencyRatePeriodInsideAnotherIsRefused()
+        {
+            Form f = Open("SUCUR");
+            Press(f, "btnNew");
+            Type(f, "txtCode", "THB");
+            Type(f, "txtISO", "THB");
+            Type(f, "txtName", "Baht");
+            Type(f, "txtDecimal", "2");
+            DataGridView grid = Field<DataGridView>(f, "grdExchange");
+            grid.Rows.Add(2);
+            int r = 0;
+            foreach (string[] a in new[] { new[] { "2026-01-01", "2026-12-31", "0.04" }, new[] { "2026-03-01", "2026-03-31", "0.05" } })
+            {
+                r++;
+                grid.Rows[r - 1].Cells["ExchangeFrom"].Value = a[0];
+                grid.Rows[r - 1].Cells["ExchangeTo"].Value = a[1];
+                grid.Rows[r - 1].Cells["ExchangeRate"].Value = a[2];
+            }
+            Press(f, "btnSave");
+            Assert.Contains(shown, m => m.Contains("Date Conflict - Row 1 and Row 2"));
+            Assert.Empty(Rows("SELECT * FROM jalrabexCurrency WHERE sCurrencyCode = 'THB'").Rows);
+        }
+
         // Payment mode (bank chart required), payment terms and terms and conditions.
         [Fact]
         public void PaymentModeTermsAndConditions()

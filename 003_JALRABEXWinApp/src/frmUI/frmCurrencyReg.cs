@@ -89,10 +89,10 @@ namespace JALRABEX.WinApp.frmUI
             sSQL += "jalrabexCurrency.sCurrencySymbol, jalrabexCurrency.sCurrencyDecimals, jalrabexCurrency.sCurrencyCent, jalrabexCurrency.sCurrencyCents, ";
             sSQL += "jalrabexExchange.dtExchangeFrom, jalrabexExchange.dtExchangeTo, jalrabexExchange.nExchangeRate, jalrabexExchange.nExchangeMultiply, jalrabexExchange.isExchangeDivision ";
             sSQL += "FROM jalrabexCurrency ";
-            sSQL += "LEFT OUTER JOIN jalrabexExchange ON jalrabexCurrency.sCurrencyCode = jalrabexExchange.sCurrencyCode ";
+            sSQL += "LEFT OUTER JOIN jalrabexExchange ON jalrabexCurrency.sCurrencyCode = jalrabexExchange.sCurrencyCode AND jalrabexExchange.sCompanyCode = '" + sqlText(CurrentAccess.sCompanyCode) + "' ";
             // Exchange rows are matched by currency code, not by id, and are limited to the
             // current company.
-            sSQL += "WHERE jalrabexCurrency.iCurrency_id = " + CurrentId + " AND jalrabexExchange.sCompanyCode = '" + sqlText(CurrentAccess.sCompanyCode) + "' ";
+            sSQL += "WHERE jalrabexCurrency.iCurrency_id = " + CurrentId + " ";
 
             LoadReportViewer(JALRABEXUtility.getDataSet(sSQL), "rptCurrencyReg_jalrabexVwCurrency");
         }
@@ -194,6 +194,9 @@ namespace JALRABEX.WinApp.frmUI
 
             ) return JALRABEXUtility.ShowMessage("MANDATORY");
 
+            short nDecimal;
+            if (!short.TryParse(txtDecimal.Text, out nDecimal)) return JALRABEXUtility.ShowMessage("Numeric");
+
             // Stops one short of RowCount to leave out the grid's trailing new-entry row, the same
             // row FormMoveToDataClass skips through IsNewRow.
             for (int iRow = 0; iRow < grdExchange.RowCount - 1; iRow++)
@@ -246,7 +249,8 @@ namespace JALRABEX.WinApp.frmUI
                 for (int y = x + 1; y < i; y++)
                 {
                     if (JALRABEXDate.isDateBetween(dc[x].dtFrom, dc[y].dtFrom, dc[y].dtTo) ||
-                        JALRABEXDate.isDateBetween(dc[x].dtTo, dc[y].dtFrom, dc[y].dtTo)
+                        JALRABEXDate.isDateBetween(dc[x].dtTo, dc[y].dtFrom, dc[y].dtTo) ||
+                        JALRABEXDate.isDateBetween(dc[y].dtFrom, dc[x].dtFrom, dc[x].dtTo)
                        )
                     {
                         JALRABEXMessageBox.Show("Date Conflict - Row " + dc[x].iRow + " and Row " + dc[y].iRow, "Date Conflict");
@@ -277,8 +281,8 @@ namespace JALRABEX.WinApp.frmUI
             BOreg.sCurrencyName = txtName.Text;
             BOreg.sCurrencyCent = txtCent.Text;
             BOreg.sCurrencyCents = txtCents.Text;
-            // FormValidate only checks that this field is filled. Text that is not a whole number
-            // within Int16 range makes Convert.ToInt16 throw here.
+            // FormValidate checks that this field holds a whole number within Int16 range before
+            // Convert.ToInt16 runs here.
             BOreg.sCurrencyDecimals = Convert.ToInt16(txtDecimal.Text);
 
             int i = 0;
