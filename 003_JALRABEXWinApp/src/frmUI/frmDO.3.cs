@@ -160,7 +160,7 @@ namespace JALRABEX.WinApp.frmUI
                 BLdocu.LoadByPK(this.CurrentId);
                 // The period check runs on the stored record before any prompt or lock. If it
                 // fails, nothing is changed.
-                if (JALRABEXUtility.validateDatePeriod("IV", BLdocu.sDONum, BLdocu.dtDODate, BLdocu.dtPostDate, false) == false)
+                if (JALRABEXUtility.validateDatePeriod("DO", BLdocu.sDONum, BLdocu.dtDODate, BLdocu.dtPostDate, false) == false)
                     return;
                 if (JALRABEXMessageBox.MsgboxYesNo2("Cancel this " + this.DisplayString + "?", "CANCEL"))
                 {
