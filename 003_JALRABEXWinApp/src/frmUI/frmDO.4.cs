@@ -39,6 +39,9 @@ namespace JALRABEX.WinApp.frmUI
             {
                 case "DetailItem":
                     JALRABEXUtility.validateDetailRow(grdDetail.Rows[e.RowIndex], FieldName);
+                    // A new item makes the old unit of measure meaningless. It is cleared before
+                    // the product info fill, so the fill supplies the new item's unit of measure.
+                    grdDetail.Rows[e.RowIndex].Cells["DetailUOMCode"].Value = null;
                     JALRABEXUtility.fillDetailWithProductInfo(grdDetail.Rows[e.RowIndex], chkInclusive.Checked, false, sCurrency, nExch, dtpDate.Value, sBP);
                     this.setGridRowRemark(grdDetail.Rows[e.RowIndex]);
                     JALRABEXUtility.calculateDetailPrice(grdDetail.Rows[e.RowIndex], sCurrency);
@@ -47,11 +50,6 @@ namespace JALRABEX.WinApp.frmUI
                     JALRABEXUtility.checkStockQuantity(grdDetail.Rows[e.RowIndex]);
                     JALRABEXUtility.calculateStockCost(grdDetail.Rows[e.RowIndex]);
                     JALRABEXUtility.calculateStockMargin(grdDetail.Rows[e.RowIndex]);
-
-                    // A new item makes the old unit of measure meaningless. It is cleared only
-                    // after the recalculation above, so those steps still ran with the previous
-                    // value.
-                    grdDetail.Rows[e.RowIndex].Cells["DetailUOMCode"].Value = null;
                     break;
                 case "DetailQty":
                     JALRABEXUtility.formatDetailQtyCell(grdDetail.Rows[e.RowIndex]);
@@ -269,6 +267,10 @@ namespace JALRABEX.WinApp.frmUI
                 JALRABEXUtility.calculateDetailPrice(dr, sCurrency);
                 JALRABEXUtility.calculateDetailT(dr, sCurrency, chkInclusive.Checked, grdDetail);
                 JALRABEXUtility.calculateDetailA(dr, sCurrency, nExch, dtpDate.Value);
+                JALRABEXUtility.checkStockQuantity(dr);
+                JALRABEXUtility.calculateStockCost(dr);
+                JALRABEXUtility.calculateStockMargin(dr);
+                this.CalculateTotal();
             }
         }
         public void updateGridPrice()
@@ -443,6 +445,7 @@ namespace JALRABEX.WinApp.frmUI
                 return;
 
             string sCurrency = JALRABEXCombobox.GetSelectedValueString(cboCurrency);
+            decimal nExch = JALRABEXConvert.ToDecimal(txtExchange.Text);
 
             foreach (DataGridViewRow dr in grdDetail.Rows)
             {
@@ -454,7 +457,10 @@ namespace JALRABEX.WinApp.frmUI
                 JALRABEXUtility.calculateDetailUnitPrice(dr, chkInclusive.Checked);
                 JALRABEXUtility.calculateDetailPrice(dr, sCurrency);
                 JALRABEXUtility.calculateDetailDiscount(dr, chkInclusive.Checked, sCurrency);
+                JALRABEXUtility.calculateDetailT(dr, sCurrency, chkInclusive.Checked, grdDetail);
+                JALRABEXUtility.calculateDetailA(dr, sCurrency, nExch, dtpDate.Value);
             }
+            this.CalculateTotal();
         }
 
         private void cboBP_SelectedIndexChanged(object sender, EventArgs e)
