@@ -107,7 +107,7 @@ namespace JALRABEX.WinApp.frmUI
             //Prompt UOM Form
             //----------------
             //Add the Code Logic =>> Cilck to open /Prompt up UOM Form
-            if (e.RowIndex < 0) return;
+            if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
             string skuCode = JALRABEXCombobox.GetSelectedValueString((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[e.RowIndex].Cells["DetailItem"]);
             string column = grdDetail.Columns[e.ColumnIndex].Name;
             // A row with no item has no units to offer, so no selector opens.
@@ -133,6 +133,7 @@ namespace JALRABEX.WinApp.frmUI
             //----------------
             //Add the Code Logic =>> Insert Key to open /Prompt up UOM Form
             //Add the Code Logic =>> Delete Key to clear up UOM cell column value
+            if (grdDetail.SelectedCells.Count == 0) return;
             int col = grdDetail.SelectedCells[0].ColumnIndex;
             int row = grdDetail.SelectedCells[0].RowIndex;
             string skuCode = JALRABEXCombobox.GetSelectedValueString((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[row].Cells["DetailItem"]);
