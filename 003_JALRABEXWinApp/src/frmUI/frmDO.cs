@@ -330,7 +330,7 @@ namespace JALRABEX.WinApp.frmUI
 
             if (isLogMode())
             {
-                DO_Log inv = new DO_Log(CurrentAccess.cnPublic);
+                DO inv = new DO(CurrentAccess.cnPublic);
                 inv.LoadByPK(TranId);
                 sDocuXML = inv.sDODocuProperties;
             }
