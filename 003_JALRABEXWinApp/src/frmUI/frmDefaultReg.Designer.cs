@@ -868,10 +868,10 @@ namespace JALRABEX.WinApp.frmUI
             // 
             // chkPVRemark
             // 
-            this.chkPVRemark.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.chkPVRemark.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)));
             this.chkPVRemark.AutoSize = true;
             this.chkPVRemark.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.chkPVRemark.Location = new System.Drawing.Point(15, 554);
+            this.chkPVRemark.Location = new System.Drawing.Point(15, 485);
             this.chkPVRemark.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.chkPVRemark.Name = "chkPVRemark";
             this.chkPVRemark.Size = new System.Drawing.Size(71, 20);
