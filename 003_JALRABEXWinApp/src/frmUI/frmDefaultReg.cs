@@ -92,10 +92,13 @@ namespace JALRABEX.WinApp.frmUI
             if (FormEditState)
             {
                 DialogResult result = JALRABEXMessageBox.MsgboxYesNoCancel("Data has not been saved. Do you wish to save it?", DisplayString + " - Save Data");
-                // Yes saves and then lets the form close, No discards the changes, and Cancel
-                // keeps the form open.
+                // Yes saves and lets the form close only if the save succeeds, No discards the
+                // changes, and Cancel keeps the form open.
                 if (result == DialogResult.Yes)
+                {
                     ItemUpdate();
+                    e.Cancel = FormEditState;
+                }
                 else if (result == DialogResult.Cancel)
                     e.Cancel = true;
             }
