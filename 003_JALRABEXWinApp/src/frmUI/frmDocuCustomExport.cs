@@ -405,7 +405,7 @@ namespace JALRABEX.WinApp.frmUI
                                     // the no-response branch.
                                     List<string> uploadInfo = getResponseInformation(request.GetResponse());
                                     string aResString = "";
-                                    if (uploadInfo != null) aResString = uploadInfo[0];
+                                    if (uploadInfo != null && uploadInfo.Count > 0) aResString = uploadInfo[0];
                                     string aErrorCode = (uploadInfo != null && uploadInfo.Count > 3) ? (uploadInfo[3] ?? "") : "";
                                     // The comparison ignores case, so "ok" and "Ok" count as
                                     // success.
@@ -417,7 +417,7 @@ namespace JALRABEX.WinApp.frmUI
                                         // Written back to the row so the ErrorCode column shows
                                         // it.
                                         item["ErrorCode"] = aErrorCode;
-                                        dgvView.Rows[mResultTable.Rows.IndexOf(item)].DefaultCellStyle.BackColor = Color.Red;
+                                        foreach (DataGridViewRow aGridRow in dgvView.Rows) if (aGridRow.DataBoundItem is DataRowView && ((DataRowView)aGridRow.DataBoundItem).Row == item) aGridRow.DefaultCellStyle.BackColor = Color.Red;
                                         // Selected rows draw in the selection colour, so the
                                         // selection is cleared to let the new back colour show.
                                         dgvView.ClearSelection();
@@ -426,7 +426,7 @@ namespace JALRABEX.WinApp.frmUI
                                     {
                                         aMarked.Add(new KeyValuePair<string, string>(aBOlayout.sDocuType, aBOlayout.sLayoutCode));
                                         item["ErrorCode"] = aErrorCode;
-                                        dgvView.Rows[mResultTable.Rows.IndexOf(item)].DefaultCellStyle.BackColor = Color.Yellow;
+                                        foreach (DataGridViewRow aGridRow in dgvView.Rows) if (aGridRow.DataBoundItem is DataRowView && ((DataRowView)aGridRow.DataBoundItem).Row == item) aGridRow.DefaultCellStyle.BackColor = Color.Yellow;
                                         dgvView.ClearSelection();
                                     }
                                 }
@@ -438,6 +438,9 @@ namespace JALRABEX.WinApp.frmUI
                                            aErrorHttpResponse.StatusDescription);
                                     else
                                         MessageBox.Show(ex.Message);
+                                    aMarked.Add(new KeyValuePair<string, string>(aBOlayout.sDocuType, aBOlayout.sLayoutCode));
+                                    foreach (DataGridViewRow aGridRow in dgvView.Rows) if (aGridRow.DataBoundItem is DataRowView && ((DataRowView)aGridRow.DataBoundItem).Row == item) aGridRow.DefaultCellStyle.BackColor = Color.Yellow;
+                                    dgvView.ClearSelection();
                                 }
                             }
                         }
@@ -674,7 +677,7 @@ namespace JALRABEX.WinApp.frmUI
         {
             if (this.dgvView.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn)
             {
-                if (mSelectedGridRow.Contains(this.dgvView.Rows[e.RowIndex]))
+                if (e.RowIndex >= 0 && mSelectedGridRow.Contains(this.dgvView.Rows[e.RowIndex]))
                 {
                     // Read the clicked value before any row changes, because the clicked row is
                     // usually one of the rows being flipped.
