@@ -556,6 +556,7 @@ namespace JALRABEX.WinApp.frmUI
 
         private void btnBT_Click(object sender, EventArgs e)
         {
+            if (cboBody.SelectedItem == null) return;
             string sValue = ((JALRABEXListItemString)cboBody.SelectedItem).Value;
             // A custom body is edited in place. Editing a built-in body starts from its template
             // and, on OK, switches the combo to "__CUSTOM__", which makes the layout a custom
