@@ -352,6 +352,7 @@ namespace JALRABEX.WinApp.frmUI
                 // The list is replaced for every row, so after the loop it holds only the entries
                 // added for the last row.
                 GlobalEditorValue.GNearByList = new List<decimal>();
+                totalWidthSum = 0;
 
                 foreach (DataGridViewColumn dgc in l_DataGridView.Columns)
                 {
