@@ -44,11 +44,11 @@ namespace JALRABEX.WinApp.frmUI
                         MyTxtNew.Size.Height = ((ReportTextBox)item).Size.Height;
                         MyTxtNew.Location = new LocationClass(MyTxtNew.Location.Left, MyTxtNew.Location.Top);
 
-                        // The header or footer is chosen by which panel has focus, not by the
-                        // stored parent name. The name lookup is used only when neither has focus.
-                        if (base.ActiveControl == this.pnlHeader)
+                        // The header or footer branch is taken only when that panel has focus and
+                        // is also the stored parent. Otherwise the stored parent name is looked up.
+                        if (base.ActiveControl == this.pnlHeader && item.Text.EndsWith("_C0ntr0lParent_" + this.pnlHeader.Name))
                             this.pnlHeader.Controls.Add(MyTxtNew);
-                        else if (base.ActiveControl == this.pnlFooter)
+                        else if (base.ActiveControl == this.pnlFooter && item.Text.EndsWith("_C0ntr0lParent_" + this.pnlFooter.Name))
                             this.pnlFooter.Controls.Add(MyTxtNew);
                         else
                         {
@@ -86,9 +86,9 @@ namespace JALRABEX.WinApp.frmUI
                         MyLblNew.Size.Height = ((ReportLabel)item).Size.Height;
                         MyLblNew.Location = new LocationClass(MyLblNew.Location.Left, MyLblNew.Location.Top);
 
-                        if (base.ActiveControl == this.pnlHeader)
+                        if (base.ActiveControl == this.pnlHeader && item.Text.EndsWith("_C0ntr0lParent_" + this.pnlHeader.Name))
                             this.pnlHeader.Controls.Add(MyLblNew);
-                        else if (base.ActiveControl == this.pnlFooter)
+                        else if (base.ActiveControl == this.pnlFooter && item.Text.EndsWith("_C0ntr0lParent_" + this.pnlFooter.Name))
                             this.pnlFooter.Controls.Add(MyLblNew);
                         else
                         {
@@ -121,9 +121,9 @@ namespace JALRABEX.WinApp.frmUI
                         MyPicNew.Size.Height = ((ReportImage)item).Size.Height;
                         MyPicNew.Location = new LocationClass(MyPicNew.Location.Left, MyPicNew.Location.Top);
 
-                        if (base.ActiveControl == this.pnlHeader)
+                        if (base.ActiveControl == this.pnlHeader && item.Text.EndsWith("_C0ntr0lParent_" + this.pnlHeader.Name))
                             this.pnlHeader.Controls.Add(MyPicNew);
-                        else if (base.ActiveControl == this.pnlFooter)
+                        else if (base.ActiveControl == this.pnlFooter && item.Text.EndsWith("_C0ntr0lParent_" + this.pnlFooter.Name))
                             this.pnlFooter.Controls.Add(MyPicNew);
                         else
                         {
@@ -155,9 +155,9 @@ namespace JALRABEX.WinApp.frmUI
                         MyLineNew.EndPoint.Horizontal = ((ReportLine)item).EndPoint.Horizontal;
                         MyLineNew.EndPoint.Vertical = ((ReportLine)item).EndPoint.Vertical;
                         MyLineNew.Location = new LocationClass(MyLineNew.Location.Left, MyLineNew.Location.Top);
-                        if (base.ActiveControl == this.pnlHeader)
+                        if (base.ActiveControl == this.pnlHeader && item.Text.EndsWith("_C0ntr0lParent_" + this.pnlHeader.Name))
                             this.pnlHeader.Controls.Add(MyLineNew);
-                        else if (base.ActiveControl == this.pnlFooter)
+                        else if (base.ActiveControl == this.pnlFooter && item.Text.EndsWith("_C0ntr0lParent_" + this.pnlFooter.Name))
                             this.pnlFooter.Controls.Add(MyLineNew);
                         else
                         {
@@ -254,7 +254,7 @@ namespace JALRABEX.WinApp.frmUI
                 GroupId = ((ReportImage)mSelectedControl).GroupID;
             }
 
-            // Only direct children of the header and footer panels are scanned.
+            // Only direct children of the header, footer and statement header panels are scanned.
             foreach (Control C in pnlHeader.Controls)
             {
                 Type CType = C.GetType();
@@ -279,7 +279,8 @@ namespace JALRABEX.WinApp.frmUI
                         ((ReportImage)C).GroupID = 0;
                 }
             }
-            foreach (Control C in pnlFooter.Controls)
+            foreach (Control P in new Control[] { pnlFooter, pnlSOAHeader })
+            foreach (Control C in P.Controls)
             {
                 Type CType = C.GetType();
                 if (CType == typeof(ReportTextBox))
