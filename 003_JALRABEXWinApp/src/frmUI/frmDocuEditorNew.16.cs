@@ -394,6 +394,9 @@ namespace JALRABEX.WinApp.frmUI
                         {
                             ReportDataGridViewTextBox txtBox = (ReportDataGridViewTextBox)propGrid.SelectedObject;
                             MessageBox.Show("Size cannot change except Header", "Data Entry Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            PropertyInfo propinfo = e.ChangedItem.PropertyDescriptor.ComponentType.GetProperty(e.ChangedItem.PropertyDescriptor.Name, typeof(SizeClass));
+                            propinfo.SetValue(txtBox, e.OldValue, null);
+                            propGrid.Refresh();
                             return;
                         }
                     }
