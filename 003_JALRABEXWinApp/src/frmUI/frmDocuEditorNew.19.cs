@@ -149,7 +149,7 @@ namespace JALRABEX.WinApp.frmUI
 
         /// <summary>
         /// Nothing changes when the file is missing. Otherwise the old background image is disposed
-        /// before the new one replaces it.
+        /// after the new one replaces it.
         /// </summary>
         private void SetControlBackground(Control l_Control, String aImageName)
         {
@@ -157,9 +157,12 @@ namespace JALRABEX.WinApp.frmUI
 
             if (File.Exists(picFile) == true)
             {
-                if (l_Control.BackgroundImage != null) { l_Control.BackgroundImage.Dispose(); }
+                Image lOldImage = l_Control.BackgroundImage;
 
-                using (FileStream lFileStream = new FileStream(picFile, FileMode.OpenOrCreate)) { l_Control.BackgroundImage = Image.FromStream(lFileStream); }
+                using (FileStream lFileStream = new FileStream(picFile, FileMode.Open, FileAccess.Read))
+                using (Image lImage = Image.FromStream(lFileStream)) { l_Control.BackgroundImage = new Bitmap(lImage); }
+
+                if (lOldImage != null) { lOldImage.Dispose(); }
             }
         }
 
