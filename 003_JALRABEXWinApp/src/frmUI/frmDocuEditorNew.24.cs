@@ -130,7 +130,7 @@ namespace JALRABEX.WinApp.frmUI
             {
                 bool groupRec = false;
                 int mainGID = 0;
-                if (mSelectedControl.GetType() == typeof(IReportControl))
+                if (mSelectedControl is IReportControl)
                 {
                     if (((IReportControl)mSelectedControl).GroupID != 0)
                     {
