@@ -107,7 +107,7 @@ namespace JALRABEX.WinApp.frmUI
                                 // Pushing the number of controls lets one undo step revert the
                                 // whole group of entries inserted below. A new edit makes the redo
                                 // history invalid, so it is cleared.
-                                UnDoObject._UndocommandLevels.Push(mSelectControlCount);
+                                UnDoObject._UndocommandLevels.Push(SelectedControls.Count);
                                 UnDoObject._RedocommandLevels.Clear();
                                 foreach (Control lControl in SelectedControls)
                                 {
@@ -463,7 +463,7 @@ namespace JALRABEX.WinApp.frmUI
                             }
                             // mIsParentMouseMove tells the mouse-up handler to record an undo
                             // step.
-                            if (lHeightGap > 0 || lWidthGap > 0 || lLeftGap > 0 || ltopGap > 0)
+                            if (lHeightGap != 0 || lWidthGap != 0 || lLeftGap != 0 || ltopGap != 0)
                                 mIsParentMouseMove = true;
                             // The other selected controls take the same gaps as the primary
                             // control, so the whole selection resizes together.
