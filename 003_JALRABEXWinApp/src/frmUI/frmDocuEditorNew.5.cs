@@ -206,7 +206,7 @@ namespace JALRABEX.WinApp.frmUI
                     int i1 = -1, iRepeatColCnt = 0, iSumColCnt = 0;
                     decimal decColLeftCm = 0;
 
-                    for (int i2 = 0; i2 < ((XmlElement)TablixRows).ChildNodes.Count - 1; i2++)
+                    for (int i2 = 0; i2 < ((XmlElement)TablixRows).ChildNodes.Count; i2++)
                     {
                         XmlNode TablixRow = ((XmlElement)TablixRows).ChildNodes[i2];
 
