@@ -20,9 +20,9 @@ namespace JALRABEX.WinApp.frmUI
         /// Shrinks column aColIndex in every row when the cell widths in row 0 add up to more than
         /// the printable width (paper width minus the left and right margins). Only row 0 is
         /// measured, and cells with no Tag count as zero width. The amount taken off is the total
-        /// minus the full paper width, not minus the printable width. For example, with widths 300
+        /// minus the printable width. For example, with widths 300
         /// + 250 + 200 = 750, paper width 700 and margins of 20 each, 750 &gt; 660 triggers the
-        /// shrink and removes 750 - 700 = 50 from the column.
+        /// shrink and removes 750 - 660 = 90 from the column.
         /// </summary>
         private void CheckDataGridViewWidthValue(int aColIndex)
         {
@@ -34,7 +34,7 @@ namespace JALRABEX.WinApp.frmUI
             }
             if (lDataGridTotalWidth > mPaperSize.Width - mPaperSize.Left - mPaperSize.Right)
             {
-                decimal lTempDGWidthval = lDataGridTotalWidth - mPaperSize.Width;
+                decimal lTempDGWidthval = lDataGridTotalWidth - (mPaperSize.Width - mPaperSize.Left - mPaperSize.Right);
                 foreach (DataGridViewRow mrow in dgvView.Rows)
                 {
                     // Rows whose cell in this column has no Tag keep their width; every other row
@@ -91,14 +91,14 @@ namespace JALRABEX.WinApp.frmUI
                         {
                             ReportDataGridViewTextBox ReportTextbox = (dg[e.ColumnIndex, e.RowIndex - 1].Tag as ReportDataGridViewTextBox);
 
-                            // The caption is the text between "=[" and the first "]", so
+                            // The caption is the text between "=[" and the first "]" after it, so
                             // "x=[Total]" gives "Total". Otherwise it is the text between the
-                            // first "[" and the first "]", so "[Qty]" gives "Qty". A value without
-                            // brackets is copied whole.
-                            if (vValueEditor.Value.Contains("=["))
-                                dg[e.ColumnIndex, e.RowIndex - 1].Value = vValueEditor.Value.Substring(vValueEditor.Value.IndexOf("=[") + 2, vValueEditor.Value.IndexOf("]") - vValueEditor.Value.IndexOf("=[") - 2);
-                            else if (vValueEditor.Value.Contains("[") && vValueEditor.Value.Contains("]"))
-                                dg[e.ColumnIndex, e.RowIndex - 1].Value = vValueEditor.Value.Substring(vValueEditor.Value.IndexOf("[") + 1, vValueEditor.Value.IndexOf("]") - vValueEditor.Value.IndexOf("[") - 1);
+                            // first "[" and the first "]" after it, so "[Qty]" gives "Qty". A value
+                            // without such brackets is copied whole.
+                            if (vValueEditor.Value.Contains("=[") && vValueEditor.Value.IndexOf("]", vValueEditor.Value.IndexOf("=[")) >= 0)
+                                dg[e.ColumnIndex, e.RowIndex - 1].Value = vValueEditor.Value.Substring(vValueEditor.Value.IndexOf("=[") + 2, vValueEditor.Value.IndexOf("]", vValueEditor.Value.IndexOf("=[")) - vValueEditor.Value.IndexOf("=[") - 2);
+                            else if (vValueEditor.Value.Contains("[") && vValueEditor.Value.IndexOf("]", vValueEditor.Value.IndexOf("[")) >= 0)
+                                dg[e.ColumnIndex, e.RowIndex - 1].Value = vValueEditor.Value.Substring(vValueEditor.Value.IndexOf("[") + 1, vValueEditor.Value.IndexOf("]", vValueEditor.Value.IndexOf("[")) - vValueEditor.Value.IndexOf("[") - 1);
                             else
                                 dg[e.ColumnIndex, e.RowIndex - 1].Value = vValueEditor.Value;
 
