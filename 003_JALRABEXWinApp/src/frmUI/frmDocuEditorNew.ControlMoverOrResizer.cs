@@ -346,10 +346,10 @@ namespace JALRABEX.WinApp.frmUI
 
                 // The right limit is judged on the control with the greatest Location.X, not the
                 // greatest right edge. It may travel until its midpoint reaches
-                // Parent.Bounds.Right. With width 40 and Bounds.Right 800, the furthest X is 780.
-                if (_MaxrightControl.Location.X + _X + _MaxrightControl.Width / 2 > _MaxrightControl.Parent.Bounds.Right)
+                // Parent.ClientSize.Width. With width 40 and ClientSize.Width 800, the furthest X is 780.
+                if (_MaxrightControl.Location.X + _X + _MaxrightControl.Width / 2 > _MaxrightControl.Parent.ClientSize.Width)
                 {
-                    aMovingX = _MaxrightControl.Parent.Bounds.Right - _MaxrightControl.Width / 2 - _MaxrightControl.Location.X;
+                    aMovingX = _MaxrightControl.Parent.ClientSize.Width - _MaxrightControl.Width / 2 - _MaxrightControl.Location.X;
                     return false;
                 }
                 return true;
@@ -357,7 +357,7 @@ namespace JALRABEX.WinApp.frmUI
             private static bool IsCanMoveOnY(Point nextPosition, out int aMovingY)
             {
                 // Same as the X check, but the top limit is 0, not -1, and the bottom limit uses
-                // half the height against Parent.Bounds.Bottom.
+                // half the height against Parent.ClientSize.Height.
                 int _Y = nextPosition.Y - mSelectedControl.Location.Y;
                 aMovingY = 0;
                 int locY = 0;
@@ -406,9 +406,9 @@ namespace JALRABEX.WinApp.frmUI
                     }
                 }
 
-                if (_MaxbottomControl.Location.Y + _Y + _MaxbottomControl.Height/2  > _MaxbottomControl.Parent.Bounds.Bottom)
+                if (_MaxbottomControl.Location.Y + _Y + _MaxbottomControl.Height/2  > _MaxbottomControl.Parent.ClientSize.Height)
                 {
-                    aMovingY = _MaxbottomControl.Parent.Bounds.Bottom - _MaxbottomControl.Height/2 - _MaxbottomControl.Location.Y;
+                    aMovingY = _MaxbottomControl.Parent.ClientSize.Height - _MaxbottomControl.Height/2 - _MaxbottomControl.Location.Y;
                     return false;
                 }
                 return true;
