@@ -184,6 +184,7 @@ namespace JALRABEX.WinApp.frmUI
                         }
                         else
                         {
+                            j = 0;
                             foreach (Control item in frmDocuEditorNew.SelectedControls)
                             {
                                 if (((IReportControl)item).GroupID == i)
@@ -232,7 +233,7 @@ namespace JALRABEX.WinApp.frmUI
                     LocationClass a = new LocationClass();
                     foreach (Control item in frmDocuEditorNew.SelectedControls)
                     {
-                        a = new LocationClass(((IReportControl)item).Location.Left, ((ReportTextBox)item).Location.Top);
+                        a = new LocationClass(((IReportControl)item).Location.Left, ((IReportControl)item).Location.Top);
                         ((IReportControl)item).Location = new LocationClass(((IReportControl)item).Location.Left, mUnit.UnitConvertTo((frmDocuEditorNew.mSelectedControl.Location.Y - (item.Height - frmDocuEditorNew.mSelectedControl.Height)) / ((IReportControl)item).RatioFactor, UnitTypes.Px, UnitTypes.Px).Value);
                         left = ((IReportControl)item).Location.Left - a.Left;
                         top = ((IReportControl)item).Location.Top - a.Top;
