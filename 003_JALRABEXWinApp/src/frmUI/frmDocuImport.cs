@@ -522,6 +522,12 @@ namespace JALRABEX.WinApp.frmUI
             // A cancelled download returns here without reading the zip or touching the dialog,
             // which DownLoadFiles has already dealt with through CancelAsync.
             if (e.Cancelled) return;
+            if (e.Error != null)
+            {
+                ProgressBarDialog.DialogResult = DialogResult.Cancel;
+                System.Windows.Forms.MessageBox.Show("Download Error. Please confirm this PC is connected to the Internet.");
+                return;
+            }
 
             string sExtractFolder = Path.GetFullPath(CurrentAccess.sConfigPath + "\\jalrabex_rpt");
             ZipFile zip = ZipFile.Read(CurrentAccess.sConfigPath + "\\jalrabex_doc.zip");
