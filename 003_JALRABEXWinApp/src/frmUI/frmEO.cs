@@ -1215,12 +1215,13 @@ namespace JALRABEX.WinApp.frmUI
                         if (pDocu.Controls[importDtl.sImportFieldTo] is JALRABEX.Utility.ccComboBox) {
                             if (importDtl.sImportFieldTo == "cboTerm") {
                                 // FormDisplay is lowered so that cboTerm_SelectedIndexChanged
-                                // fills the term name and due date. It is set back to Yes because
-                                // the detail-import callers hold it at Yes around this call.
+                                // fills the term name and due date. It is set back to its previous
+                                // value because the detail-import callers hold it at Yes around this call.
+                                FormDisplayEnum prevDisplay = FormDisplay;
                                 FormDisplay = FormDisplayEnum.No;
                                 JALRABEXCombobox.SetSelectedValue((ComboBox)pDocu.Controls[importDtl.sImportFieldTo],
                                                                                dsMain.Tables[0].Rows[0][importDtl.sImportFieldFrom] + "");
-                                FormDisplay = FormDisplayEnum.Yes;
+                                FormDisplay = prevDisplay;
                             }
                             else
                                 JALRABEXCombobox.SetSelectedValue((ComboBox)pDocu.Controls[importDtl.sImportFieldTo],
