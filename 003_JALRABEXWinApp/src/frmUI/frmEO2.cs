@@ -1584,7 +1584,7 @@ namespace JALRABEX.WinApp.frmUI
                 sql = "SELECT iPI_id AS ID, sPINum AS Document";
                 sql += Environment.NewLine + "FROM jalrabexPI";
                 sql += Environment.NewLine + "WHERE sCompanyCode = '" + CurrentAccess.sCompanyCode + "' AND sBPCode = '" + sBPCode + "' AND sCurrencyCode = '" + sCurrency + "'";
-                sql += Environment.NewLine + "AND isPEOoid = 0 AND isPIInclusive = " + Convert.ToByte(bInclusive);
+                sql += Environment.NewLine + "AND isPIVoid = 0 AND isPIInclusive = " + Convert.ToByte(bInclusive);
                 if (sSearch != "") sql += Environment.NewLine + "AND sPINum " + JALRABEXConvert.ToSQLLikeString(sSearch);
                 sql += Environment.NewLine + "ORDER BY sPINum DESC";
             }
@@ -1779,10 +1779,11 @@ namespace JALRABEX.WinApp.frmUI
                             {
                                 // cboTerm's handler returns early while FormDisplay is Yes. The
                                 // flag is dropped around this one selection so the terms text and
-                                // due date follow, then set back to Yes.
+                                // due date follow, then restored to its previous value.
+                                FormDisplayEnum eDisplay = FormDisplay;
                                 FormDisplay = FormDisplayEnum.No;
                                 ((ccComboBox)(pDocu.Controls[BLImport.sImportFieldTo])).SetSelectedValue(ds.Tables[0].Rows[0][BLImport.sImportFieldFrom].ToString());
-                                FormDisplay = FormDisplayEnum.Yes;
+                                FormDisplay = eDisplay;
                             }
                             else
                                 ((ccComboBox)(pDocu.Controls[BLImport.sImportFieldTo])).SetSelectedValue(ds.Tables[0].Rows[0][BLImport.sImportFieldFrom].ToString());
@@ -2089,7 +2090,7 @@ namespace JALRABEX.WinApp.frmUI
         private void grdDetail_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             // To change datasource of UOM cell
-            if (e.RowIndex < 0) return; // If click the header row
+            if (e.RowIndex < 0 || e.ColumnIndex < 0) return; // If click a header cell
 
             string sItemCode = ((ccComboBoxCell)grdDetail.Rows[e.RowIndex].Cells["DetailItem"]).GetSelectedValueString();
             string sColumnName = grdDetail.Columns[e.ColumnIndex].Name;
@@ -2185,9 +2186,8 @@ namespace JALRABEX.WinApp.frmUI
                 JALRABEXPeppolCredit bl2 = new JALRABEXPeppolCredit();
                 bl2.Load();
 
-                // The UUID comes from BLdocu's stored order data, so BLdocu must hold the same
-                // order as currentid.
-                string uuid = JALRABEXUtility.getDocumentUUID(BLdocu.sPeppolData);
+                // The UUID comes from the stored order data of the order with id currentid.
+                string uuid = JALRABEXUtility.getDocumentUUID(bl.sPeppolData);
 
                 // The response file path is shared, so the previous file is removed before the new
                 // one is written to it.
