@@ -52,8 +52,8 @@ public class frmFinancialPeriod : ccForm
         }
         else
         {
-            // Any exception while updating the close code is swallowed, so the period row below is
-            // still inserted.
+            // Any exception while updating the close code is reported and the period row below is
+            // not inserted.
             try
             {
                 var Control = new PeriodControl(CurrentAccess.cnPublic);
@@ -64,8 +64,10 @@ public class frmFinancialPeriod : ccForm
                 Control.sCloseCode = JALRABEXCombobox.GetSelectedValueString(cboChart);
                 Control.UpdateByPK(Control.iPeriodControl_id);
             }
-            catch
+            catch (Exception ex)
             {
+                JALRABEXMessageBox.Show(ex.Message);
+                return;
             }
             var Period = new PeriodControlDtl(CurrentAccess.cnPublic);
             Period.sCompanyCode = CurrentAccess.sCompanyCode;
