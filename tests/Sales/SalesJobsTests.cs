@@ -154,6 +154,40 @@ namespace JALRABEX.Tests.Sales
             Assert.Equal(0m, Num("SELECT COUNT(*) FROM jalrabexGL WHERE sDocuType = 'DO'"));
         }
 
+        // A delivery order of 5 and 3 widgets whose first line is invoiced (batch import, the second line taken
+        // out): a batch import grouping the same item brings in only the 3 still to invoice.
+        [Fact]
+        public void BatchImportGroupingTheSameItemTakesOnlyWhatIsStillToInvoice()
+        {
+            Start();
+            JALRABEXUtility.executeSqlQuery("INSERT INTO jalrabexBP (iBP_id, sBPCode, sBPName, iConcurrency_id) VALUES (4, 'C004', 'Delta Customer', 1)");
+            JALRABEXUtility.executeSqlQuery("INSERT INTO jalrabexBPInfo (iBPInfo_id, sCompanyCode, sBPCode, sBPInfoCXml, iConcurrency_id) VALUES (4, '" + AppSession.CompanyCode + "', 'C004', '<Info><Group>LOCAL</Group><Currency>SGD</Currency><CreditLimit>0</CreditLimit></Info>', 1)");
+            using (var l = new frmLoading("Buffer")) AppSession.Call(l, "loadBuffer");
+            using (var d = NewDocument<frmDO>("C004", "WIDGET", 5m, "WIDGET", 3m))
+                Assert.Empty(Save(d));
+            // frmDocuImportBatch: delivery orders listed, grouped or not, Import.
+            Func<bool, Func<Form, bool>> batch = group => m =>
+            {
+                AppSession.Ctl<CheckedListBox>(m, "clbType").SetItemChecked(0, true);
+                AppSession.Ctl<CheckBox>(m, "chkGroup").Checked = group;
+                AppSession.Call(m, "btnGenerate_Click", m, EventArgs.Empty);
+                AppSession.Call(m, "btnImport_Click", m, EventArgs.Empty);
+                return true;
+            };
+            using (var iv = NewDocument<frmIV>("C004"))
+            {
+                Assert.Empty(AppSession.Answer(() => AppSession.Call(iv, "btnBatch_Click"), batch(false)));
+                AppSession.Ctl<DataGridView>(iv, "grdDetail").Rows.RemoveAt(1);
+                Assert.Empty(Save(iv));
+            }
+            using (var iv = NewDocument<frmIV>("C004"))
+            {
+                Assert.Empty(AppSession.Answer(() => AppSession.Call(iv, "btnBatch_Click"), batch(true)));
+                Assert.Equal(new[] { "WIDGET:3" }, AppSession.Ctl<DataGridView>(iv, "grdDetail").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                    .Select(r => JALRABEXCombobox.GetSelectedValueString(r.Cells["DetailItem"]) + ":" + JALRABEXConvert.ToDecimal(r.Cells["DetailQty"].Value).ToString("0.##")).ToArray());
+            }
+        }
+
         [Fact]
         public void InvoiceWithoutCustomerIsRefused()
         {

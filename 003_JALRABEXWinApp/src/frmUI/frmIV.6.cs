@@ -347,7 +347,7 @@ namespace JALRABEX.WinApp.frmUI
                                 sQueries[0] += Environment.NewLine + "UNION ALL";
                                 sQueries[0] += Environment.NewLine + "SELECT jalrabexDODtl.sItemCode, -SUM(nIVDtlQty) AS nQty, nDODtlPrice, jalrabexDODtl.sTaxCode FROM jalrabexDO";
                                 sQueries[0] += Environment.NewLine + "LEFT OUTER JOIN jalrabexDODtl ON jalrabexDO.sCompanyCode = jalrabexDODtl.sCompanyCode AND jalrabexDO.sDONum = jalrabexDODtl.sDONum";
-                                sQueries[0] += Environment.NewLine + "LEFT OUTER JOIN jalrabexIVDtl ON jalrabexDODtl.sCompanyCode = jalrabexIVDtl.sCompanyCode AND jalrabexDODtl.sDONum = jalrabexIVDtl.sIVDtlRefNum AND jalrabexIVDtl.sDocuType = 'DO'";
+                                sQueries[0] += Environment.NewLine + "LEFT OUTER JOIN jalrabexIVDtl ON jalrabexDODtl.sCompanyCode = jalrabexIVDtl.sCompanyCode AND jalrabexDODtl.sDONum = jalrabexIVDtl.sIVDtlRefNum AND jalrabexIVDtl.sDocuType = 'DO' AND jalrabexDODtl.iDODtlLine = jalrabexIVDtl.iIVDtlRefLine";
                                 sQueries[0] += Environment.NewLine + "WHERE iDO_id IN (" + sNode + ")";
                                 // Groups with no invoice lines give a NULL sum and are dropped
                                 // here, so only invoiced quantities are subtracted.
@@ -377,7 +377,7 @@ namespace JALRABEX.WinApp.frmUI
                                 // lines with document type 'QO'.
                                 sQueries[1] += Environment.NewLine + "SELECT jalrabexQODtl.sItemCode, -SUM(nIVDtlQty) AS nQty, nQODtlPrice, jalrabexQODtl.sTaxCode FROM jalrabexQO";
                                 sQueries[1] += Environment.NewLine + "LEFT OUTER JOIN jalrabexQODtl ON jalrabexQO.sCompanyCode = jalrabexQODtl.sCompanyCode AND jalrabexQO.sQONum = jalrabexQODtl.sQONum";
-                                sQueries[1] += Environment.NewLine + "LEFT OUTER JOIN jalrabexIVDtl ON jalrabexQODtl.sCompanyCode = jalrabexIVDtl.sCompanyCode AND jalrabexQODtl.sQONum = jalrabexIVDtl.sIVDtlRefNum AND jalrabexIVDtl.sDocuType = 'QO'";
+                                sQueries[1] += Environment.NewLine + "LEFT OUTER JOIN jalrabexIVDtl ON jalrabexQODtl.sCompanyCode = jalrabexIVDtl.sCompanyCode AND jalrabexQODtl.sQONum = jalrabexIVDtl.sIVDtlRefNum AND jalrabexIVDtl.sDocuType = 'QO' AND jalrabexQODtl.iQODtlLine = jalrabexIVDtl.iIVDtlRefLine";
                                 sQueries[1] += Environment.NewLine + "WHERE iQO_id IN (" + sNode + ")";
                                 sQueries[1] += Environment.NewLine + "GROUP BY jalrabexQODtl.sItemCode, nQODtlPrice, jalrabexQODtl.sTaxCode HAVING SUM(nIVDtlQty) IS NOT NULL";
                             }
@@ -519,7 +519,7 @@ namespace JALRABEX.WinApp.frmUI
                                 // QOC and QO documents are both loaded as QO.
                                 DataTable dt = lstDocu_Click("QO", iId);
                                 ucImport.populateGrid(dt);
-                                ucImport.importDetails("DO", iId);
+                                ucImport.importDetails("QO", iId);
                             }
                         }
                         else if (node.Tag.ToString() == "PI")
@@ -529,7 +529,7 @@ namespace JALRABEX.WinApp.frmUI
                                 int iId = JALRABEXConvert.ToInt32(nodeD.Tag);
                                 DataTable dt = lstDocu_Click("PI", iId);
                                 ucImport.populateGrid(dt);
-                                ucImport.importDetails("DO", iId);
+                                ucImport.importDetails("PI", iId);
                             }
                         }
                     }
