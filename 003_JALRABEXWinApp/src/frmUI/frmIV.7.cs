@@ -271,6 +271,7 @@ namespace JALRABEX.WinApp.frmUI
         private void grdDetail_KeyDown(object sender, KeyEventArgs e)
         {
             // The key is applied to the first selected cell only.
+            if (grdDetail.SelectedCells.Count == 0) return;
             int iCol = grdDetail.SelectedCells[0].ColumnIndex;
             int iRow = grdDetail.SelectedCells[0].RowIndex;
             string sItemCode = JALRABEXCombobox.GetSelectedValueString(((ccComboBoxCell)grdDetail.Rows[iRow].Cells["DetailItem"]));
