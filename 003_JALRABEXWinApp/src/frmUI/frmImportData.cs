@@ -519,7 +519,7 @@ MAXSIZE = 2048GB , FILEGROWTH = 10%)";
                 // the transaction amounts.
                 Dtl.nIVDtlLAmt = getRecalculateValue( nDetail["nIVDtlLAmt"], JALRABEXUtility.convertAmountFromAccountCurrency(CurrentAccess.sCompanyGstCurrency, JALRABEXConvert.ToDateTime(BO.dtIVDate), nIVGstExchange, Dtl.nIVDtlAAmt, iLDecimal) );
                 Dtl.nIVDtlLGst = getRecalculateValue( nDetail["nIVDtlLGst"], JALRABEXUtility.convertAmountFromAccountCurrency(CurrentAccess.sCompanyGstCurrency, JALRABEXConvert.ToDateTime(BO.dtIVDate), nIVGstExchange, Dtl.nIVDtlAGst, iLDecimal) );
-                Dtl.nIVDtlLTotal = getRecalculateValue( nDetail["nIVDtlLTotal"], JALRABEXUtility.calculateTotal(Dtl.nIVDtlAAmt, Dtl.nIVDtlAGst, iADecimal) );
+                Dtl.nIVDtlLTotal = getRecalculateValue( nDetail["nIVDtlLTotal"], JALRABEXUtility.calculateTotal(Dtl.nIVDtlLAmt, Dtl.nIVDtlLGst, iLDecimal) );
 
                 Dtl.sJobCode = nDetail["sJobCode"].InnerText;
                 Dtl.sWarehouseCode = nDetail["sWarehouseCode"].InnerText;
@@ -837,7 +837,7 @@ MAXSIZE = 2048GB , FILEGROWTH = 10%)";
             BO.isPOInclusive = JALRABEXConvert.ToBoolean( nMaster["isPOInclusive"].InnerText );
 
             BO.isPOVoid = false;
-            BO.sDocuTitle = getRecalculateValue( nMaster["sDocuTitle"],  "" + CurrentAccess.drSystemDefault["sCNDocuTitle"] );
+            BO.sDocuTitle = getRecalculateValue( nMaster["sDocuTitle"],  "" + CurrentAccess.drSystemDefault["sPODocuTitle"] );
             BO.sDocuRef1 = nMaster["sDocuRef1"].InnerText;
             BO.sDocuRef2 = nMaster["sDocuRef2"].InnerText;
             BO.sDocuRef3 = nMaster["sDocuRef3"].InnerText;
