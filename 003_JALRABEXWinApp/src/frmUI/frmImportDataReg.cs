@@ -142,6 +142,7 @@ namespace JALRABEX.WinApp.frmUI
                     // This keeps the raw data for lblEdit_MouseClick, which writes it to
                     // sDataFile.
                     this.sDataInfo = "" + dr["sInterfaceData"];
+                    JALRABEX.Utility.JALRABEXUtility.DeleteFile(this.sDataFile);
                     this.dtpInsert.Value = JALRABEX.Utility.JALRABEXConvert.ToDateTime(dr["dtInterfaceInsertDate"]);
                     this.dtpImport.Value = JALRABEX.Utility.JALRABEXConvert.ToDateTime(dr["dtInterfaceImportDate"]);
                     JALRABEX.Utility.JALRABEXCombobox.SetSelectedValue(this.cboStatus, "" + dr["sInterfaceStatus"]);
