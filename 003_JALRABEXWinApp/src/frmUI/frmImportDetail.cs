@@ -1004,7 +1004,9 @@ namespace JALRABEX.WinApp.frmUI
                     // below.
                     try
                     {
-                        sItemValue = dr.Cells[sItemCol].Value.ToString().Trim();
+                        if (sItemCol == "Matrix_H") sItemValue = grdDataNew[e, 0].Value.ToString().Trim();
+                        else if (sItemCol == "Matrix_V") sItemValue = dr.Cells[e].Value.ToString().Trim();
+                        else sItemValue = dr.Cells[sItemCol].Value.ToString().Trim();
                     } catch {}
                     if (sItemValue == "")
                     {
