@@ -54,8 +54,11 @@ namespace JALRABEX.WinApp.frmUI
             {
                 DialogResult iResponse = JALRABEXMessageBox.MsgboxYesNoCancel("Data has not been saved. Do you wish to save it?",
                     DisplayString + " - Save Data");
-                // Yes saves, No closes without saving, and Cancel keeps the form open.
-                if (iResponse == DialogResult.Yes)
+                // Yes saves (or keeps the form open if validation fails), No closes without saving,
+                // and Cancel keeps the form open.
+                if (iResponse == DialogResult.Yes && !FormValidate())
+                    e.Cancel = true;
+                else if (iResponse == DialogResult.Yes)
                     ItemUpdate();
                 else if (iResponse == DialogResult.Cancel)
                     e.Cancel = true;
