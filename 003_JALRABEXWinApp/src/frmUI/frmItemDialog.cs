@@ -171,6 +171,7 @@ namespace JALRABEX.WinApp.frmUI
         {
             // DialogResult is set before Close so the caller sees OK after a double-click. The OK
             // button gets the same result from its designer setting.
+            if (e.RowIndex < 0) return;
             DialogResult = DialogResult.OK;
             GetValue();
             Close();
