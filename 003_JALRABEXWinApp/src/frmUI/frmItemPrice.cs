@@ -3,6 +3,7 @@ using JALRABEX.Utility;
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace JALRABEX.WinApp.frmUI
@@ -189,7 +190,7 @@ namespace JALRABEX.WinApp.frmUI
                     // Seq is not stored. A rule's priority is only its position among the inserted
                     // rows.
                     sql = "INSERT INTO [jalrabexPrice] (iPrice_id, sCompanyCode, sItemCode, sBPCode, sJobCode, sCurrencyCode, nMinQty, nMaxQty, nItemDtlCost, nItemDtlPrice, nItemDtlPriceTax, sInsert_id, dtInsert_dt, sLastUpdate_id, dtLastUpdate_dt, iConcurrency_id)";
-                    sql = sql + Environment.NewLine + "VALUES (" + iprice_id + ", '" + sqlText(CurrentAccess.sCompanyCode) + "', '" + sqlText(txtCode.Text) + "', '" + sqlText(scBPCode) + "', '" + sqlText(scJobCode) + "', '" + sqlText(scCurrency) + "', " + icnMin + ", " + icnMax + ", " + icnCost + ", " + icnPrice + ", " + icnTax + ", '" + sqlText(CurrentAccess.sUserId) + "', '" + sqlText(sdtNow) + "', '" + sqlText(CurrentAccess.sUserId) + "', '" + sqlText(sdtNow) + "', 1)";
+                    sql = sql + Environment.NewLine + "VALUES (" + iprice_id + ", '" + sqlText(CurrentAccess.sCompanyCode) + "', '" + sqlText(txtCode.Text) + "', '" + sqlText(scBPCode) + "', '" + sqlText(scJobCode) + "', '" + sqlText(scCurrency) + "', " + icnMin.ToString(CultureInfo.InvariantCulture) + ", " + icnMax.ToString(CultureInfo.InvariantCulture) + ", " + icnCost.ToString(CultureInfo.InvariantCulture) + ", " + icnPrice.ToString(CultureInfo.InvariantCulture) + ", " + icnTax.ToString(CultureInfo.InvariantCulture) + ", '" + sqlText(CurrentAccess.sUserId) + "', '" + sqlText(sdtNow) + "', '" + sqlText(CurrentAccess.sUserId) + "', '" + sqlText(sdtNow) + "', 1)";
                     lsql.Add(sql);
                 }
                 // Statements run one at a time in list order, so the delete always runs before the
