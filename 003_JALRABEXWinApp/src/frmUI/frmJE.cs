@@ -204,7 +204,7 @@ namespace JALRABEX.WinApp.frmUI
 
             if (isLogMode())
             {
-                BusinessLayer.JE_Log BLdocu = new BusinessLayer.JE_Log(JALRABEX.Utility.CurrentAccess.cnPublic);
+                BusinessLayer.JE BLdocu = new BusinessLayer.JE(JALRABEX.Utility.CurrentAccess.cnPublic);
 
                 BLdocu.LoadByPK(TranId);
                 sXml = BLdocu.sJEDocuProperties;
@@ -1096,6 +1096,7 @@ namespace JALRABEX.WinApp.frmUI
                         // number, currency, rate and amounts. These are then copied onto the tax
                         // line.
                         this.getDocument(grdDetail.Rows[e.RowIndex]);
+                        sCurrencyCode = JALRABEX.Utility.JALRABEXCombobox.GetSelectedValueString(dgvr.Cells["DetailCurrency"]);
 
                         if (dg != null)
                         {
