@@ -1198,8 +1198,9 @@ namespace JALRABEX.WinApp.frmUI
                 propertyGrid1.SelectedObject = nNode.Tag;
                 // The name is the count of named group nodes plus one. With Group1 to Group3 in
                 // the tree, the new node becomes "Group4". This name is the key used to find the
-                // group's element in mXmlDocument.
-                int iGroupCount = GetGroupCount(this.treeML.Nodes["tRoot"]) + 1;
+                // group's element in mXmlDocument. A number already taken by a remaining group is
+                // skipped.
+                int iGroupCount = GetUnusedGroupNumber(GetGroupCount(this.treeML.Nodes["tRoot"]) + 1);
                 nNode.Name = "Group" + iGroupCount;
                 grp.Code = frmDialog.GroupName.Code;
                 grp.Description = frmDialog.GroupName.Description;
@@ -1219,6 +1220,13 @@ namespace JALRABEX.WinApp.frmUI
                 }
             }
             else nNode.Remove();
+        }
+
+        private int GetUnusedGroupNumber(int iStart)
+        {
+            int i = iStart;
+            while (this.treeML.Nodes.Find("Group" + i, true).Length > 0 || mXmlDocument.GetElementsByTagName("Group" + i).Count > 0) i++;
+            return i;
         }
 
         /// <summary>
@@ -1258,7 +1266,7 @@ namespace JALRABEX.WinApp.frmUI
             if (frmDialog.ShowDialog() == DialogResult.OK)
             {
                 propertyGrid1.SelectedObject = nNode.Tag;
-                int iGroupCount = GetGroupCount(this.treeML.Nodes["tRoot"]) + 1;
+                int iGroupCount = GetUnusedGroupNumber(GetGroupCount(this.treeML.Nodes["tRoot"]) + 1);
                 nNode.Name = "Group" + iGroupCount;
                 grp.Code = frmDialog.GroupName.Code;
                 grp.Description = frmDialog.GroupName.Description;
@@ -1787,6 +1795,11 @@ namespace JALRABEX.WinApp.frmUI
                             {
                                 foreach (ListViewItem aListItem in aList)
                                 {
+                                    if (IsAlreadyUsed(aListItem.Name))
+                                    {
+                                        JALRABEXMessageBox.Show("Account Code '" + aListItem.Name + "' has already been use");
+                                        continue;
+                                    }
                                     XmlElement newNode = mXmlDocument.CreateElement("Chart");
                                     XmlAttribute xaName = mXmlDocument.CreateAttribute("Name");
                                     XmlAttribute xaDescription = mXmlDocument.CreateAttribute("Description");
@@ -1888,7 +1901,7 @@ namespace JALRABEX.WinApp.frmUI
 
                             if (this.treeML.SelectedNode.Tag is GroupName)
                             {
-                                ((GroupName)this.treeML.SelectedNode.Tag).tNode = this.treeML.SelectedNode;
+                                RebindGroupTags(this.treeML.SelectedNode);
                                 this.treeML.SelectedNode.ImageKey = "Group.png";
                                 this.treeML.SelectedNode.SelectedImageKey = "Group.png";
                             }
@@ -1903,6 +1916,12 @@ namespace JALRABEX.WinApp.frmUI
             
             treeML.ExpandAll();
             UpdateTreeViewImage(this.treeML.Nodes["tRoot"]);
+        }
+
+        private void RebindGroupTags(TreeNode aNode)
+        {
+            if (aNode.Tag is GroupName) ((GroupName)aNode.Tag).tNode = aNode;
+            foreach (TreeNode cNode in aNode.Nodes) RebindGroupTags(cNode);
         }
 
         private void ReGenerateXmlDocument()
@@ -2038,7 +2057,7 @@ namespace JALRABEX.WinApp.frmUI
                     else
                     {
                         if (TargetNode.Nodes.Count > 0) TargetNode.Expand();
-                        if (movingTreeNode == TargetNode) return;
+                        if (movingTreeNode == TargetNode) { NodeMap = ""; return; }
                         //---- prevent from self node drop ---- 
                         TreeNode temp = TargetNode;
                         while (temp.Parent != null)
@@ -2059,6 +2078,7 @@ namespace JALRABEX.WinApp.frmUI
                         DrawAddToFolderPlaceholder(TargetNode);
                     }
                 }
+                else NodeMap = "";
             }
         }
 
