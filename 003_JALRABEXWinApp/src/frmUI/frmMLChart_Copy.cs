@@ -828,7 +828,7 @@ namespace JALRABEX.WinApp.frmUI {
                                 if (tr.Tag.ToString() == code.Value) {
                                     int iUsed = ((JALRABEXListItem)tr.Tag).Value + 1;
                                     if (iUsed > 1) {
-                                        ((JALRABEXListItem)tr.Tag).Value = 0;
+                                        ((JALRABEXListItem)tr.Tag).Value = iUsed - 1;
                                         code = new JALRABEXListItemString("", "");
                                         iIndex = 0;
                                         JALRABEXMessageBox.Show("Account Code has already been use");
