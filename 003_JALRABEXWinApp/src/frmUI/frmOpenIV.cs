@@ -135,7 +135,7 @@ namespace JALRABEX.WinApp.frmUI {
         protected override void SetProperties() {
             string sDocuXML = "";
             if (isLogMode()) {
-                IV_Log dataClass = new IV_Log(CurrentAccess.cnPublic);
+                IV dataClass = new IV(CurrentAccess.cnPublic);
                 dataClass.LoadByPK(TranId);
                 sDocuXML = dataClass.sIVDocuProperties;
             } else {
@@ -790,7 +790,10 @@ namespace JALRABEX.WinApp.frmUI {
                 JALRABEXUtility.calculateDetailUnitPrice(dgr, chkInclusive.Checked);
                 JALRABEXUtility.calculateDetailPrice(dgr, sCurrency);
                 JALRABEXUtility.calculateDetailDiscount(dgr, chkInclusive.Checked, sCurrency);
+                JALRABEXUtility.calculateDetailT(dgr, sCurrency, chkInclusive.Checked, grdDetail);
+                JALRABEXUtility.calculateDetailA(dgr, sCurrency, txtExchange.Text.ToDecimal(), dtpDate.Value);
             }
+            CalculateTotal();
         }
 
         private void cboBP_SelectedIndexChanged(object sender, EventArgs e) {
