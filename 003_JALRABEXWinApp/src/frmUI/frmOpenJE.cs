@@ -158,7 +158,7 @@ namespace JALRABEX.WinApp.frmUI
 
             if (isLogMode())
             {
-                JE_Log BO = new JE_Log(CurrentAccess.cnPublic);
+                JE BO = new JE(CurrentAccess.cnPublic);
                 BO.LoadByPK(TranId);
                 sLayoutCode = BO.sJEDocuProperties;
             }
