@@ -198,7 +198,7 @@ namespace JALRABEX.WinApp.frmUI
 
             if (isLogMode())
             {
-                SI_Log BLlog = new SI_Log(CurrentAccess.cnPublic);
+                SI BLlog = new SI(CurrentAccess.cnPublic);
                 BLlog.LoadByPK(TranId);
 
                 sXml = BLlog.sSIDocuProperties;
@@ -401,7 +401,7 @@ namespace JALRABEX.WinApp.frmUI
                                                           BLdocu.DtlList[i].NullFlagGet(SIDtl_ImportDCSchema.nSIDtlPrice) == 0,
                                                           BLdocu.sBPCode);
 
-                    if (BLdocu.DtlList[i].NullFlagGet(IVDtl_ImportDCSchema.nIVDtlAmount) == 0)
+                    if (BLdocu.DtlList[i].NullFlagGet(SIDtl_ImportDCSchema.nSIDtlAmount) == 0)
                         JALRABEXUtility.calculateDetailPrice(grdDetail.Rows[i], BLdocu.sCurrencyCode);
 
                     // The three passes run in the same order as in the cell-edit handler: T
@@ -999,7 +999,11 @@ namespace JALRABEX.WinApp.frmUI
 
                 JALRABEXUtility.calculateDetailUnitPrice(r, chkInclusive.Checked);
                 JALRABEXUtility.calculateDetailPrice(r, sCurrency);
+                JALRABEXUtility.calculateDetailT(r, sCurrency, chkInclusive.Checked, grdDetail);
+                JALRABEXUtility.calculateDetailA(r, sCurrency, JALRABEXConvert.ToDecimal(txtExchange.Text), dtpDate.Value);
             }
+
+            CalculateTotal();
         }
 
         private void cboBP_SelectedIndexChanged(object sender, EventArgs e)
