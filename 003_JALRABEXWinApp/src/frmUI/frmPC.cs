@@ -205,7 +205,7 @@ namespace JALRABEX.WinApp.frmUI
 
 			if(isLogMode() == true)
 			{
-				PC_Log doD = new PC_Log(CurrentAccess.cnPublic);
+				PC doD = new PC(CurrentAccess.cnPublic);
 				doD.LoadByPK(TranId);
 				sXml = doD.sPCDocuProperties;
 			}
