@@ -190,7 +190,7 @@ namespace JALRABEX.WinApp.frmUI
             #region History mode
             if (isLogMode())
             {
-                JALRABEX.BusinessLayer.PO_Log doc = new JALRABEX.BusinessLayer.PO_Log(CurrentAccess.cnPublic);
+                JALRABEX.BusinessLayer.PO doc = new JALRABEX.BusinessLayer.PO(CurrentAccess.cnPublic);
                 doc.LoadByPK(TranId);
                 sProperty = doc.sPODocuProperties;
             }
@@ -1096,7 +1096,10 @@ namespace JALRABEX.WinApp.frmUI
                 // old basis.
                 JALRABEXUtility.calculateDetailUnitPrice(dr, chkInclusive.Checked);
                 JALRABEXUtility.calculateDetailPrice(dr, sCurrency);
+                JALRABEXUtility.calculateDetailT(dr, sCurrency, chkInclusive.Checked, grdDetail);
             }
+
+            CalculateTotal();
         }
 
         private void cboBP_SelectedIndexChanged(object sender, EventArgs e)
