@@ -238,7 +238,7 @@ namespace JALRABEX.WinApp.frmUI {
             string documentPropertyTag;
 
             if (isLogMode()) {
-                var rpd = new JALRABEX.BusinessLayer.RP_Log(CurrentAccess.cnPublic);
+                var rpd = new JALRABEX.BusinessLayer.RP(CurrentAccess.cnPublic);
                 rpd.LoadByPK(TranId);
                 documentPropertyTag = rpd.sRPDocuProperties;
             }
