@@ -310,7 +310,7 @@ namespace JALRABEX.WinApp.frmUI
 
         private void grdInvoice_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (grdInvoice.Columns[e.ColumnIndex].Name == "cDownload")
+            if (e.RowIndex >= 0 && grdInvoice.Columns[e.ColumnIndex].Name == "cDownload")
             {
                 var cell = grdInvoice.Rows[e.RowIndex].Cells[e.ColumnIndex];
 
@@ -533,7 +533,7 @@ namespace JALRABEX.WinApp.frmUI
         /// </summary>
         public string ToJsonString()
         {
-            return "{\"documentNo\": \"" + documentNo + "\",\"uploadTime\": \"" + uploadTime.ToString("yyyy-MM-dd HH:mm:ss") + "\",\"sender\": \"" + sender + "\",\"receiver\": \"" + receiver + "\",\"amount\": \"" + amount.ToString() + "\",\"status\": \"" + status + "\",\"statusMessage\": \""+ statusMessage + "\",\"invalidated\": " + invalidated.ToString() + ",\"type\": " + type.ToString() + "}";
+            return "{\"documentNo\": \"" + HttpUtility.JavaScriptStringEncode(documentNo) + "\",\"uploadTime\": \"" + uploadTime.ToString("yyyy-MM-dd HH:mm:ss") + "\",\"sender\": \"" + HttpUtility.JavaScriptStringEncode(sender) + "\",\"receiver\": \"" + HttpUtility.JavaScriptStringEncode(receiver) + "\",\"amount\": \"" + HttpUtility.JavaScriptStringEncode(amount) + "\",\"status\": \"" + HttpUtility.JavaScriptStringEncode(status) + "\",\"statusMessage\": \""+ HttpUtility.JavaScriptStringEncode(statusMessage) + "\",\"invalidated\": " + (invalidated ? "true" : "false") + ",\"type\": " + type.ToString() + "}";
         }
     }
 
