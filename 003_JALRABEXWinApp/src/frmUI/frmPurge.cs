@@ -286,6 +286,7 @@ namespace JALRABEX.WinApp.frmUI
             }
             catch (System.Exception ex)
             {
+                if (tr.Connection != null) tr.Rollback();
                 JALRABEXMessageBox.Show("System Error\n" + ex.Message);
             }
 
