@@ -181,7 +181,7 @@ namespace JALRABEX.WinApp.frmUI
             string sDocuXml = "";
             if (isLogMode())
             {
-                QO_Log docu = new QO_Log(CurrentAccess.cnPublic);
+                QO docu = new QO(CurrentAccess.cnPublic);
                 docu.LoadByPK(TranId);
                 sDocuXml = docu.sQODocuProperties;
             }
