@@ -1856,7 +1856,11 @@ namespace JALRABEX.WinApp.frmUI
                 // is recalculated from it.
                 JALRABEXUtility.calculateDetailUnitPrice(dr, chkInclusive.Checked);
                 JALRABEXUtility.calculateDetailPrice(dr, sCurrency);
+                JALRABEXUtility.calculateDetailT(dr, sCurrency, chkInclusive.Checked, grdDetail);
+                JALRABEXUtility.calculateDetailA(dr, sCurrency,
+                    JALRABEXConvert.ToDecimal(txtExchange.Text), dtpDate.Value);
             }
+            CalculateTotal();
         }
 
         /// <summary>
