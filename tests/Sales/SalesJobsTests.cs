@@ -576,6 +576,33 @@ namespace JALRABEX.Tests.Sales
             Assert.Equal(50m, Num("SELECT nGLAAmt FROM jalrabexGL WHERE sDocuNum = '" + rv + "' AND sChartCode = '1100' AND isGLDebit = 0"));
         }
 
+        // frmRV: a receipt whose GST is committed (GL rows with an F5 date and amounts) is refused when edited and saved.
+        [Fact]
+        public void ReceiptWithCommittedGstIsRefusedOnEdit()
+        {
+            Start();
+            using (var f = NewDocument<frmRV>("C002"))
+            {
+                JALRABEXCombobox.SetSelectedValue(AppSession.Ctl<ComboBox>(f, "cboMode"), "CASH");
+                AppSession.Answer(() => Handler(f, "btnOther_Click"), d =>
+                {
+                    AppSession.Ctl<TextBox>(d, "txtDocument").Text = "ADV-2";
+                    AppSession.Call(d, "btnOK_Click", d, EventArgs.Empty);
+                    return true;
+                });
+                Type(f, 0, "DetailDocuTAmt", "40.00");
+                BankAmount(f, "40.00");
+                Assert.Empty(Save(f));
+                string rv = Q("SELECT sRPNum FROM jalrabexRP ORDER BY iRP_id DESC").Rows[0][0].ToString();
+                JALRABEXUtility.executeSqlQuery("UPDATE jalrabexGL SET sF5Date = '2026-01', nGLLAmt = nGLAAmt WHERE sDocuNum = '" + rv + "'");
+                AnswerMessages(() => Handler(f, "btnEdit_Click"));
+                AppSession.Ctl<TextBox>(f, "txtRemark").Text = "Changed";
+                Assert.Contains(Save(f), s => s.Contains("already been commited"));
+                Handler(f, "btnUndo_Click");
+                Assert.NotEqual("Changed", Q("SELECT sRPRemark FROM jalrabexRP WHERE sRPNum = '" + rv + "'").Rows[0][0] + "");
+            }
+        }
+
         [Fact]
         public void ReceiptAutoDistributionPaysTheOutstandingInvoicesInTurn()
         {

@@ -138,7 +138,7 @@ namespace JALRABEX.WinApp.frmUI
             string sXml;
             if (isLogMode())
             {
-                RP_Log iBO = new RP_Log(CurrentAccess.cnPublic);
+                RP iBO = new RP(CurrentAccess.cnPublic);
                 iBO.LoadByPK(TranId);
                 sXml = iBO.sRPDocuProperties;
             }
@@ -722,7 +722,7 @@ namespace JALRABEX.WinApp.frmUI
                 _oldRP.LoadByPK(BLdocu.iRP_id);
                 // The period check uses both the new date and the stored date and post date, so a
                 // voucher cannot be moved into or out of a period that is not allowed.
-                if (!JALRABEXUtility.validateDatePeriod("RP", BLdocu.sRPNum, BLdocu.dtRPDate, _oldRP.dtRPDate, _oldRP.dtPostDate, false)) return false;
+                if (!JALRABEXUtility.validateDatePeriod("RV", BLdocu.sRPNum, BLdocu.dtRPDate, _oldRP.dtRPDate, _oldRP.dtPostDate, false)) return false;
                 JALRABEXDataBaseToken.getDataBaseToken();
                 BLdocu.tranUpdate();
                 ucDocuProperties.ucAttachment.UpdateAttachmentDatabase(BLdocu.sRPNum);
