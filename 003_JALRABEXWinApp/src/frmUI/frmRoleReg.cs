@@ -449,7 +449,7 @@ namespace JALRABEX.WinApp.frmUI
             sSql = "SELECT Id, sCode, sName FROM (";
             // Reserved roles are never listed, so they cannot be opened from this list. The
             // derived table lets the search condition refer to Id, sCode and sName.
-            sSql += Environment.NewLine + "SELECT iRole_id AS Id, sRoleId AS sCode, sRoleName AS sName FROM jalrabexRole WHERE sRoleId NOT IN ('SYSADMIN', 'DOCADMIN', 'MGTDASH', 'SALEDASH', 'F5SUBMIT', 'GSTADMIN', 'C5ADMIN', 'C5USER')";
+            sSql += Environment.NewLine + "SELECT iRole_id AS Id, sRoleId AS sCode, sRoleName AS sName FROM jalrabexRole WHERE sRoleId NOT IN ('SYSADMIN', 'DOCADMIN', 'MGTDASH', 'SALEDASH', 'CSADMIN', 'CSSUBMIT', 'F5SUBMIT', 'GSTADMIN', 'C5ADMIN', 'C5USER')";
             sSql += Environment.NewLine + ") a";
             sSql += Environment.NewLine + getSearchWhere("");
             sSql += Environment.NewLine + "ORDER BY sCode";
@@ -574,7 +574,7 @@ namespace JALRABEX.WinApp.frmUI
                 // The code is compared trimmed and upper-cased, so surrounding spaces or lower
                 // case cannot get a reserved code through.
                 string sCode = txtCode.Text.Trim().ToUpper();
-                if (sCode == "SYSADMIN" || sCode == "DOCADMIN" || sCode == "MGTDASH" || sCode == "SALEDASH" || sCode  == "CSADMIN" || sCode == "CSSUBMIT" || sCode == "GSTADMIN" || sCode == "C5ADMIN" || sCode == "C5USER")
+                if (sCode == "SYSADMIN" || sCode == "DOCADMIN" || sCode == "MGTDASH" || sCode == "SALEDASH" || sCode  == "CSADMIN" || sCode == "CSSUBMIT" || sCode == "F5SUBMIT" || sCode == "GSTADMIN" || sCode == "C5ADMIN" || sCode == "C5USER")
                 {
                     JALRABEXMessageBox.Show(sCode + " is a reserved role. Creation of " + sCode + " role is not allowed");
                     return false;
