@@ -348,6 +348,36 @@ namespace JALRABEX.Tests.Reports
             Assert.Equal(1180m, Sum(dt, "nBalance", r => (string)r["sChartCode"] == "1000"));
         }
 
+        // frmRptSys: a description with an ampersand is saved and shown again on Edit; a report made with New
+        // after that one was edited stores no template of its own.
+        [Fact]
+        public void CustomReportKeepsItsDescriptionAndANewOneTakesNoTemplate()
+        {
+            Start();
+            if (CurrentApp.fMain == null || CurrentApp.fMain.IsDisposed) AppSession.MainWindow();
+            var f = new frmRptSys { MdiParent = CurrentApp.fMain };
+            f.Show();
+            AppSession.Call(f, "btnNew_Click", f, EventArgs.Empty);
+            AppSession.Ctl<TextBox>(f, "txtCode").Text = "AMP";
+            AppSession.Ctl<TextBox>(f, "txtName").Text = "Sales and costs";
+            JALRABEXCombobox.SetSelectedValue(AppSession.Ctl<ComboBox>(f, "cboReportType"), "CUSTOM");
+            AppSession.Ctl<TextBox>(f, "txtDescription").Text = "Sales & costs";
+            Assert.Empty(AppSession.Answer(() => AppSession.Call(f, "btnSave_Click", f, EventArgs.Empty)));
+            JALRABEXUtility.executeSqlQuery("UPDATE jalrabexCustomReport SET sReportFile = 0x0102 WHERE sReportCode = 'AMP'");
+
+            AppSession.Answer(() => AppSession.Call(f, "btnEdit_Click", f, EventArgs.Empty));
+            Assert.Equal("Sales & costs", AppSession.Ctl<TextBox>(f, "txtDescription").Text);
+            AppSession.Answer(() => AppSession.Call(f, "btnUndo_Click", f, EventArgs.Empty));
+            AppSession.Call(f, "btnNew_Click", f, EventArgs.Empty);
+            AppSession.Ctl<TextBox>(f, "txtCode").Text = "NEWR";
+            AppSession.Ctl<TextBox>(f, "txtName").Text = "New report";
+            JALRABEXCombobox.SetSelectedValue(AppSession.Ctl<ComboBox>(f, "cboReportType"), "CUSTOM");
+            AppSession.Answer(() => AppSession.Call(f, "btnSave_Click", f, EventArgs.Empty));
+            f.Close();
+            Assert.Equal(DBNull.Value, JALRABEXUtility.getDataTable("SELECT sReportFile FROM jalrabexCustomReport WHERE sReportCode = 'NEWR'").Rows[0][0]);
+            JALRABEXUtility.executeSqlQuery("DELETE FROM jalrabexCustomReport WHERE sReportCode IN ('AMP', 'NEWR')");   // CustomReportRunsItsQueryWithTheParameter starts from none
+        }
+
         [Fact]
         public void AgeingShowsTheOpenInvoice()
         {

@@ -120,6 +120,7 @@ namespace JALRABEX.WinApp.frmUI
             txtQuery.Text = "<Queries>" + Environment.NewLine + "  <Query>" + Environment.NewLine + "    <Name>Dataset Name</Name>" + Environment.NewLine + "    <SQL>Query Code</SQL>" + Environment.NewLine + "  </Query>" + Environment.NewLine + "</Queries>";
             txtDescription.Text = "";
             txtRemark.Text = "";
+            bytes = null;
             ucAuditInfo.fillInfo("", "", "", "");
         }
 
@@ -152,8 +153,8 @@ namespace JALRABEX.WinApp.frmUI
                 // Wrapping it gives XmlDocument a single root. If the text doesn't parse, the
                 // catch leaves both boxes empty.
                 xml.LoadXml("<ReportEnquiry>" + BLreg.sReportEnquiry + "</ReportEnquiry>");
-                if (xml.GetElementsByTagName("ReportDescription").Count != 0) txtDescription.Text = xml.GetElementsByTagName("ReportDescription")[0].InnerXml;
-                if (xml.GetElementsByTagName("ReportRemark").Count != 0) txtRemark.Text = xml.GetElementsByTagName("ReportRemark")[0].InnerXml;
+                if (xml.GetElementsByTagName("ReportDescription").Count != 0) txtDescription.Text = xml.GetElementsByTagName("ReportDescription")[0].InnerText;
+                if (xml.GetElementsByTagName("ReportRemark").Count != 0) txtRemark.Text = xml.GetElementsByTagName("ReportRemark")[0].InnerText;
             }
             catch
             {
@@ -213,8 +214,8 @@ namespace JALRABEX.WinApp.frmUI
             string strEnquiry = "";
             // Each element is written only when its box has text, so two empty boxes store an
             // empty string.
-            if (txtDescription.Text != "") strEnquiry = strEnquiry + "<ReportDescription>" + txtDescription.Text + "</ReportDescription>";
-            if (txtRemark.Text != "") strEnquiry = strEnquiry + "<ReportRemark>" + txtRemark.Text + "</ReportRemark>";
+            if (txtDescription.Text != "") strEnquiry = strEnquiry + "<ReportDescription>" + System.Security.SecurityElement.Escape(txtDescription.Text) + "</ReportDescription>";
+            if (txtRemark.Text != "") strEnquiry = strEnquiry + "<ReportRemark>" + System.Security.SecurityElement.Escape(txtRemark.Text) + "</ReportRemark>";
             BLreg.sReportEnquiry = strEnquiry;
             BLreg.dtLastUpdate_dt = JALRABEXDate.NowFormatted();
             BLreg.sLastUpdate_id = CurrentAccess.sUserId;
