@@ -720,6 +720,13 @@ namespace JALRABEX.WinApp.frmUI
             if (e.Cancelled)
                 return;
 
+            if (e.Error != null)
+            {
+                this.ProgressBarDialog.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+                MessageBox.Show(JALRABEXUtility.getExceptionMessage(e.Error));
+                return;
+            }
+
             ZipFile zipFile = ZipFile.Read(CurrentAccess.sConfigPath + "\\jalrabex_rpt.zip");
             zipFile.ExtractAll(CurrentAccess.sConfigPath + "\\jalrabex_rpt", ExtractExistingFileAction.OverwriteSilently);
             zipFile.Dispose();
