@@ -242,13 +242,13 @@ namespace JALRABEX.WinApp.frmUI
             }
             else if (mSelectedControls.Count == 1)
             {
-                UnDoObject._UndocommandLevels.Push(1);
-                UnDoObject._RedocommandLevels.Clear();
                 l_ParentPanelName = mSelectedControls[0].Parent.Name;
                 mSelectedControls[0].Parent.Invalidate();
                 mSelectedControls[0].Parent.Update();
                 if (MessageBox.Show("Do you surely want to delete " + mSelectedControls[0].Name + " control?", "Confirmation for delete", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
+                    UnDoObject._UndocommandLevels.Push(1);
+                    UnDoObject._RedocommandLevels.Clear();
                     UnDoObject.InsertInUnDoRedoForDelete(mSelectedControls[0], (Panel)mSelectedControls[0].Parent);
                     // The tree is recreated if it was disposed, so Nodes.Clear below does not
                     // throw.
@@ -414,9 +414,9 @@ namespace JALRABEX.WinApp.frmUI
                         l_NewPictureBoxText.Size.Width = ((ReportLabel)l_Temp).Size.Width;
                         l_NewPictureBoxText.Size.Height = ((ReportLabel)l_Temp).Size.Height;
                         l_NewPictureBoxText.Location = new LocationClass(l_NewPictureBoxText.Location.Left + (decimal)5, l_NewPictureBoxText.Location.Top + (decimal)5);
-                        if (this.ActiveControl == pnlHeader)
+                        if (ActivePanel == pnlHeader)
                             pnlHeader.Controls.Add(l_NewPictureBoxText);
-                        else if (this.ActiveControl == pnlFooter)
+                        else if (ActivePanel == pnlFooter)
                             pnlFooter.Controls.Add(l_NewPictureBoxText);
                         else
                         {
@@ -457,9 +457,9 @@ namespace JALRABEX.WinApp.frmUI
                         l_NewPictureBox.Size.Width = ((ReportImage)l_Temp).Size.Width;
                         l_NewPictureBox.Size.Height = ((ReportImage)l_Temp).Size.Height;
                         l_NewPictureBox.Location = new LocationClass(l_NewPictureBox.Location.Left + (decimal)5, l_NewPictureBox.Location.Top + (decimal)5);
-                        if (this.ActiveControl == pnlHeader)
+                        if (ActivePanel == pnlHeader)
                             pnlHeader.Controls.Add(l_NewPictureBox);
-                        else if (this.ActiveControl == pnlFooter)
+                        else if (ActivePanel == pnlFooter)
                             pnlFooter.Controls.Add(l_NewPictureBox);
                         else
                         {
@@ -497,9 +497,9 @@ namespace JALRABEX.WinApp.frmUI
                         l_NewReportLine.EndPoint.Horizontal = ((ReportLine)l_Temp).EndPoint.Horizontal;
                         l_NewReportLine.EndPoint.Vertical = ((ReportLine)l_Temp).EndPoint.Vertical;
                         l_NewReportLine.Location = new LocationClass(l_NewReportLine.Location.Left + (decimal)5, l_NewReportLine.Location.Top + (decimal)5);
-                        if (this.ActiveControl == pnlHeader)
+                        if (ActivePanel == pnlHeader)
                             pnlHeader.Controls.Add(l_NewReportLine);
-                        else if (this.ActiveControl == pnlFooter)
+                        else if (ActivePanel == pnlFooter)
                             pnlFooter.Controls.Add(l_NewReportLine);
                         else
                         {
