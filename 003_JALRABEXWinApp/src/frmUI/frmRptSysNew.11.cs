@@ -483,8 +483,8 @@ namespace JALRABEX.WinApp.frmUI
 
             // mSelectedControl and every selected control must implement IReportControl or these
             // casts throw. The plain Control placed in mSelectedControl after an undone insert or
-            // a redone delete does not implement it.
-            if (((IReportControl)mSelectedControl).GroupID != 0)
+            // a redone delete does not implement it, so its group is taken as zero.
+            if (mSelectedControl is IReportControl && ((IReportControl)mSelectedControl).GroupID != 0)
                 primaryGroupId = ((IReportControl)mSelectedControl).GroupID;
 
             foreach (Control aControl in mSelectedControls)
@@ -695,6 +695,8 @@ namespace JALRABEX.WinApp.frmUI
                     if (aGroupId == primaryGroupId)
                         continue;
 
+                    second_maximum_right = 0;
+                    primaryGroupControl = new Control();
                     foreach (Control aControl in mSelectedControls)
                     {
                         if (((IReportControl)aControl).GroupID == aGroupId)
