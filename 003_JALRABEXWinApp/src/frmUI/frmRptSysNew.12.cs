@@ -63,7 +63,7 @@ namespace JALRABEX.WinApp.frmUI
                     foreach (Control item in mSelectedControls)
                     {
                         // Controls of group gp outside the anchor's group feed YMax, their topmost
-                        // Y. Every other control feeds YCordinate, the topmost Y seen outside gp.
+                        // Y. Controls of the anchor's group feed YCordinate, that group's topmost Y.
                         // For both values, 0 means "not set yet".
                         if (((IReportControl)item).GroupID != GroupID && ((IReportControl)item).GroupID == gp)
                         {
@@ -78,7 +78,7 @@ namespace JALRABEX.WinApp.frmUI
                                 }
                             }
                         }
-                        else
+                        else if (((IReportControl)item).GroupID == GroupID)
                         {
                             if (YCordinate == 0)
                                 YCordinate = item.Location.Y;
@@ -232,6 +232,9 @@ namespace JALRABEX.WinApp.frmUI
                 {
                     if (gp == GroupID)
                         continue;
+
+                    YMax = 0;
+                    YMaxControl = new Control();
 
                     foreach (Control item in mSelectedControls)
                     {
@@ -519,7 +522,7 @@ namespace JALRABEX.WinApp.frmUI
             bool IsAllLatel = false;
             int GroupID = 0;
 
-            if (mSelectedControl.GetType() == typeof(IReportControl))
+            if (mSelectedControl is IReportControl)
             {
                 if (((IReportControl)mSelectedControl).GroupID != 0)
                 {
@@ -546,6 +549,9 @@ namespace JALRABEX.WinApp.frmUI
                     int xMax = 0;
                     foreach (Control item in mSelectedControls)
                     {
+                        if (((IReportControl)item).GroupID != gp)
+                            continue;
+
                         if (xMax == 0)
                             xMax = item.Location.X;
                         else
@@ -558,7 +564,7 @@ namespace JALRABEX.WinApp.frmUI
                         }
                     }
 
-                    int k = XCordinate - xMax - 1;
+                    int k = XCordinate - xMax;
 
                     int Count = 0;
                     LocationClass DataToInsert = new LocationClass();
@@ -651,6 +657,8 @@ namespace JALRABEX.WinApp.frmUI
                 Control LeftControl = new Control();
                 foreach (int gp in listGroupIDs)
                 {
+                    xMax = 0;
+                    LeftControl = new Control();
                     foreach (Control item in mSelectedControls)
                     {
                         if (((IReportControl)item).GroupID != gp)
