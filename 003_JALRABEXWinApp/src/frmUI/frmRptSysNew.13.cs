@@ -88,6 +88,8 @@ namespace JALRABEX.WinApp.frmUI
         private void dgvView_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             DataGridView dgv = (DataGridView)sender;
+            if (e.RowIndex < 0 || dgvView.Rows[e.RowIndex].Tag == null)
+                return;
             if (dgvView.Rows[e.RowIndex].Tag.ToString() == "Details" || dgvView.Rows[e.RowIndex].Tag.ToString() == "Footer" || dgvView.Rows[e.RowIndex].Tag.ToString().Contains("Group"))
             {
                 // Double spaces are the wrap markers that WrapDataGrid puts in. They are removed
@@ -508,7 +510,7 @@ namespace JALRABEX.WinApp.frmUI
                         l_mnu.MenuItems[0].Enabled = false;
                     // The Group delete is offered only on group rows. The Column delete is turned
                     // off for the "GroupList" menu type.
-                    if (!dgvView.Rows[mDGViewRowIndex].Tag.ToString().Contains("Group"))
+                    if (!Convert.ToString(dgvView.Rows[mDGViewRowIndex].Tag).Contains("Group"))
                         l_mnu.MenuItems[2].Enabled = false;
                 }
                 else if (l_mnu.Text == "ReOrder Columns")
@@ -525,11 +527,11 @@ namespace JALRABEX.WinApp.frmUI
                     // Outside-Above, and a plain header or footer can add neither.
                     l_mnu.MenuItems[2].Enabled = true;
                     l_mnu.MenuItems[3].Enabled = true;
-                    if (dgvView.Rows[mDGViewRowIndex].Tag.ToString().Contains("GroupHeader"))
+                    if (Convert.ToString(dgvView.Rows[mDGViewRowIndex].Tag).Contains("GroupHeader"))
                         l_mnu.MenuItems[3].Enabled = false;
-                    else if (dgvView.Rows[mDGViewRowIndex].Tag.ToString().Contains("GroupFooter"))
+                    else if (Convert.ToString(dgvView.Rows[mDGViewRowIndex].Tag).Contains("GroupFooter"))
                         l_mnu.MenuItems[2].Enabled = false;
-                    else if (dgvView.Rows[mDGViewRowIndex].Tag.ToString().Contains("Header") || dgvView.Rows[mDGViewRowIndex].Tag.ToString().Contains("Footer"))
+                    else if (Convert.ToString(dgvView.Rows[mDGViewRowIndex].Tag).Contains("Header") || Convert.ToString(dgvView.Rows[mDGViewRowIndex].Tag).Contains("Footer"))
                     {
                         l_mnu.MenuItems[2].Enabled = false;
                         l_mnu.MenuItems[3].Enabled = false;
@@ -595,7 +597,7 @@ namespace JALRABEX.WinApp.frmUI
                     l_grdTextBox.Size = new SizeClass(mUnit.UnitConvertTo((decimal)dgvRow.Cells[mDGViewColIndex + 1].Size.Width, UnitTypes.Px, UnitTypes.Mm).Value, mUnit.UnitConvertTo((decimal)dgvRow.Cells[mDGViewColIndex + 1].Size.Height, UnitTypes.Px, UnitTypes.Mm).Value);
                     l_grdTextBox.Font.FontFamily = dgvRow.Cells[mDGViewColIndex + 1].Style.Font.FontFamily.Name;
                     l_grdTextBox.Font.FontSize = (decimal)dgvRow.Cells[mDGViewColIndex + 1].Style.Font.Size;
-                    l_grdTextBox.BorderStyle = l_grdLastTextBox.BorderStyle;
+                    l_grdTextBox.BorderStyle = new BorderStyleClass(l_grdLastTextBox.BorderStyle.Default, l_grdLastTextBox.BorderStyle.Left, l_grdLastTextBox.BorderStyle.Right, l_grdLastTextBox.BorderStyle.Top, l_grdLastTextBox.BorderStyle.Bottom);
                     l_grdTextBox.RowIndex = dgvRow.Index;
                     l_grdTextBox.ColumnIndex = mDGViewColIndex + 1;
                     dgvRow.Cells[mDGViewColIndex + 1].Tag = l_grdTextBox;
@@ -629,7 +631,7 @@ namespace JALRABEX.WinApp.frmUI
                 l_grdTextBox.Size = new SizeClass(mUnit.UnitConvertTo((decimal)dgvRow.Cells[mDGViewColIndex].Size.Width, UnitTypes.Px, UnitTypes.Mm).Value, mUnit.UnitConvertTo((decimal)dgvRow.Cells[mDGViewColIndex].Size.Height, UnitTypes.Px, UnitTypes.Mm).Value);
                 l_grdTextBox.Font.FontFamily = dgvRow.Cells[mDGViewColIndex].Style.Font.FontFamily.Name;
                 l_grdTextBox.Font.FontSize = (decimal)dgvRow.Cells[mDGViewColIndex].Style.Font.Size;
-                l_grdTextBox.BorderStyle = l_grdNextTextBox.BorderStyle;
+                l_grdTextBox.BorderStyle = new BorderStyleClass(l_grdNextTextBox.BorderStyle.Default, l_grdNextTextBox.BorderStyle.Left, l_grdNextTextBox.BorderStyle.Right, l_grdNextTextBox.BorderStyle.Top, l_grdNextTextBox.BorderStyle.Bottom);
                 l_grdTextBox.RowIndex = dgvRow.Index;
                 l_grdTextBox.ColumnIndex = mDGViewColIndex;
                 dgvRow.Cells[mDGViewColIndex].Tag = l_grdTextBox;
