@@ -103,7 +103,7 @@ namespace JALRABEX.WinApp.frmUI
                         aRowTag = "Header";
                     }
                 }
-                else if (this.mDGViewRowIndex == this.dgvView.Rows.Count)
+                else if (this.mDGViewRowIndex == this.dgvView.Rows.Count - 1)
                 {
                     if (this.dgvView.Rows[this.mDGViewRowIndex].Tag.ToString().Contains("Group"))
                     {
