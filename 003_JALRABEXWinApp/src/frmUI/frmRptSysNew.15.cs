@@ -268,7 +268,7 @@ namespace JALRABEX.WinApp.frmUI
                 {
                     // Each entry's Value lists the row indexes joined by "__", and its Text is the
                     // new tag.
-                    string[] l_ArrayRowIndex = l_RowListString.Value.Split(new string[] { "__" }, StringSplitOptions.None);
+                    string[] l_ArrayRowIndex = l_RowListString.Value.TrimEnd('_').Split(new string[] { "__" }, StringSplitOptions.None);
 
                     foreach (string l_StringArrayRowIndex in l_ArrayRowIndex)
                         dgvView.Rows[JALRABEX.Utility.JALRABEXConvert.ToInt32(l_StringArrayRowIndex)].Tag = l_RowListString.Text;
@@ -888,7 +888,7 @@ namespace JALRABEX.WinApp.frmUI
             {
                 foreach (TreeNode l_HeaderTreeNode in l_HeaderTreeNodeList)
                 {
-                    if (l_HeaderTreeNode.Index == l_HeaderTreeNodeList.Count - 1)
+                    if (l_HeaderTreeNodeList.IndexOf(l_HeaderTreeNode) == l_HeaderTreeNodeList.Count - 1)
                     {
                         TreeNode l_NewHeaderTreeNode = new TreeNode(l_HeaderTreeNode.Text);
                         l_NewHeaderTreeNode.Name = l_HeaderTreeNode.Name;
