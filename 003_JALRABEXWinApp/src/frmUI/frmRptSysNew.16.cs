@@ -2,6 +2,7 @@
 
 using System;
 using System.Data;
+using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Xml;
@@ -136,10 +137,10 @@ namespace JALRABEX.WinApp.frmUI
             {
                 case (Keys.Control | Keys.Shift | Keys.E):
                     {
-                        // One undo level is pushed per keystroke, holding the selected-cell count,
-                        // so one undo covers the whole selection. Redo is cleared because a new
-                        // edit ends the redo history.
-                        UnDoObject._UndocommandLevels.Push(dgvView.SelectedCells.Count);
+                        // One undo level is pushed per keystroke, holding the count of selected
+                        // cells that have a Tag, so one undo covers the whole selection. Redo is
+                        // cleared because a new edit ends the redo history.
+                        UnDoObject._UndocommandLevels.Push(dgvView.SelectedCells.Cast<DataGridViewCell>().Count(c => c.Tag != null));
                         UnDoObject._RedocommandLevels.Clear();
 
                         foreach (DataGridViewCell _objCell in dgvView.SelectedCells)
@@ -178,7 +179,7 @@ namespace JALRABEX.WinApp.frmUI
                     }
                 case (Keys.Control | Keys.Shift | Keys.R):
                     {
-                        UnDoObject._UndocommandLevels.Push(dgvView.SelectedCells.Count);
+                        UnDoObject._UndocommandLevels.Push(dgvView.SelectedCells.Cast<DataGridViewCell>().Count(c => c.Tag != null));
                         UnDoObject._RedocommandLevels.Clear();
 
                         foreach (DataGridViewCell _objCell in dgvView.SelectedCells)
@@ -208,7 +209,7 @@ namespace JALRABEX.WinApp.frmUI
                     }
                 case (Keys.Control | Keys.Shift | Keys.L):
                     {
-                        UnDoObject._UndocommandLevels.Push(dgvView.SelectedCells.Count);
+                        UnDoObject._UndocommandLevels.Push(dgvView.SelectedCells.Cast<DataGridViewCell>().Count(c => c.Tag != null));
                         UnDoObject._RedocommandLevels.Clear();
 
                         foreach (DataGridViewCell _objCell in dgvView.SelectedCells)
@@ -238,7 +239,7 @@ namespace JALRABEX.WinApp.frmUI
                     }
                 case (Keys.Control | Keys.Shift | Keys.OemPeriod):
                     {
-                        UnDoObject._UndocommandLevels.Push(dgvView.SelectedCells.Count);
+                        UnDoObject._UndocommandLevels.Push(dgvView.SelectedCells.Cast<DataGridViewCell>().Count(c => c.Tag != null));
                         UnDoObject._RedocommandLevels.Clear();
 
                         foreach (DataGridViewCell _objCell in dgvView.SelectedCells)
@@ -273,7 +274,7 @@ namespace JALRABEX.WinApp.frmUI
                     }
                 case (Keys.Control | Keys.Shift | Keys.Oemcomma):
                     {
-                        UnDoObject._UndocommandLevels.Push(dgvView.SelectedCells.Count);
+                        UnDoObject._UndocommandLevels.Push(dgvView.SelectedCells.Cast<DataGridViewCell>().Count(c => c.Tag != null));
                         UnDoObject._RedocommandLevels.Clear();
 
                         foreach (DataGridViewCell _objCell in dgvView.SelectedCells)
