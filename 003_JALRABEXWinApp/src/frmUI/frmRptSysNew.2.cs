@@ -41,9 +41,9 @@ namespace JALRABEX.WinApp.frmUI
             mBodyDataTable.Rows.Clear();
             mBodyDataTable.Columns.Clear();
             // The root has to be the document's first node, so the body string cannot start with
-            // an XML declaration or a comment. A root with no children means there is no body, and
-            // three empty rows with a single column are shown instead.
-            if (xTemp.ChildNodes[0].ChildNodes.Count == 0)
+            // an XML declaration or a comment. An empty body or a root with no children means there
+            // is no body, and three empty rows with a single column are shown instead.
+            if (xTemp.ChildNodes.Count == 0 || xTemp.ChildNodes[0].ChildNodes.Count == 0)
             {
                 aPaperSize.IsNoBody = true;
                 mBodyDataTable.Rows.Add(mBodyDataTable.NewRow());
@@ -82,7 +82,7 @@ namespace JALRABEX.WinApp.frmUI
             aBindingSource.DataSource = mBodyDataTable;
             dgvView.DataSource = aBindingSource;
 
-            if (!String.IsNullOrEmpty(aBodyXmlString))
+            if (!String.IsNullOrEmpty(aBodyXmlString) && xTemp.ChildNodes[0].ChildNodes.Count > 0)
             {
                 // The body is parsed again into a separate document with the same content as the
                 // one read above.
@@ -740,13 +740,15 @@ namespace JALRABEX.WinApp.frmUI
                 // The row check sits inside the loop, so a grid with no rows adds no edges.
                 if (dgvView.Rows.Count > 0)
                 {
-                    // Every column's row-0 cell must hold a ReportDataGridViewTextBox at this
+                    // A column's row-0 cell may hold a ReportDataGridViewTextBox at this
                     // point. It is set only from a non-empty title format or from a matched header
-                    // text box. A cell without one makes the cast yield null, and reading Size
-                    // then throws.
+                    // text box. A cell without one adds no edge.
                     ReportDataGridViewTextBox aReportDataGridViewTextBox = (ReportDataGridViewTextBox)dgvView.Rows[0].Cells[dc.Index].Tag;
-                    aTotal += aReportDataGridViewTextBox.Size.Width;
-                    GlobalEditorValue.GNearByList.Add(aTotal);
+                    if (aReportDataGridViewTextBox != null)
+                    {
+                        aTotal += aReportDataGridViewTextBox.Size.Width;
+                        GlobalEditorValue.GNearByList.Add(aTotal);
+                    }
                 }
             }
             this.mIsMouseMoveDataGridSize = true;
