@@ -415,7 +415,7 @@ namespace JALRABEX.WinApp.frmUI
                 System.Xml.XmlNode xmlNode = xmlDocument2.GetElementsByTagName("ReportParameters")[0];
                 // The existing parameters are replaced as a whole by the fixed Company, Info and
                 // Title entries. Custom parameters are then appended with Value as the Name and
-                // Text as the Prompt, without escaping. The template must contain a
+                // Text as the Prompt, with the Prompt text escaped. The template must contain a
                 // ReportParameters element.
                 xmlNode.InnerXml = "<ReportParameter Name=\"Company\">  <DataType>String</DataType>  <AllowBlank>true</AllowBlank>  <Nullable>true</Nullable> <Prompt>Company</Prompt>  </ReportParameter>  <ReportParameter Name=\"Info\">  <DataType>String</DataType>  <AllowBlank>true</AllowBlank>  <Nullable>true</Nullable> <Prompt>ReportParameter1</Prompt>  </ReportParameter>  <ReportParameter Name=\"Title\">  <DataType>String</DataType>  <AllowBlank>true</AllowBlank>  <Nullable>true</Nullable> <Prompt>ReportParameter1</Prompt>  </ReportParameter>";
                 System.Collections.Generic.List<JALRABEXListItemString>.Enumerator enumerator2 = mCustParametersList.GetEnumerator();
@@ -424,7 +424,7 @@ namespace JALRABEX.WinApp.frmUI
                     JALRABEXListItemString current = enumerator2.Current;
                     if (!string.IsNullOrEmpty(current.Value))
                     {
-                        xmlNode.InnerXml = xmlNode.InnerXml + " <ReportParameter Name=\"" + current.Value + "\">  <DataType>String</DataType>  <AllowBlank>true</AllowBlank>  <Nullable>true</Nullable> <Prompt>" + current.Text + "</Prompt>  </ReportParameter>";
+                        xmlNode.InnerXml = xmlNode.InnerXml + " <ReportParameter Name=\"" + current.Value + "\">  <DataType>String</DataType>  <AllowBlank>true</AllowBlank>  <Nullable>true</Nullable> <Prompt>" + System.Security.SecurityElement.Escape(current.Text) + "</Prompt>  </ReportParameter>";
                     }
                 }
                 System.Xml.XmlNodeList elementsByTagName = xmlDocument2.GetElementsByTagName("Code");
