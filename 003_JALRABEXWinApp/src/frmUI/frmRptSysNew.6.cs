@@ -276,7 +276,7 @@ namespace JALRABEX.WinApp.frmUI
                 MoveControl((Control) sender, l_MovingValueX, l_MovingValueY);
 
                 // MouseUp records an undo step only when this flag is set.
-                if (l_MovingValueX > 0 || l_MovingValueY > 0)
+                if (l_MovingValueX != 0 || l_MovingValueY != 0)
                     mIsMouseMove = true;
 
 
@@ -336,6 +336,8 @@ namespace JALRABEX.WinApp.frmUI
                             ((IReportControl) c).Location = new LocationClass(((IReportControl) c).Location.Left + l_LocationX,
                                 ((IReportControl) c).Location.Top);
                         }
+
+                        break;
                     }
                 }
             }
