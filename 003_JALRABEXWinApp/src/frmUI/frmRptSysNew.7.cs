@@ -187,7 +187,8 @@ namespace JALRABEX.WinApp.frmUI
             // The key is swallowed, and focus moves to the selected control so keystrokes reach
             // the designer instead of the tree.
             e.Handled = true;
-            mSelectedControl.Select();
+            if (mSelectedControl != null)
+                mSelectedControl.Select();
         }
 
         #region Tree Events
