@@ -305,7 +305,7 @@ namespace JALRABEX.WinApp.frmUI
                                     // "Qty", and "Total" is kept whole. IndexOf finds the first
                                     // "]", which must come after the opening bracket or Substring
                                     // throws ArgumentOutOfRangeException.
-                                    if (e.ChangedItem.Value.ToString().Contains("=["))
+                                    if (sText.Contains("=[") && sText.IndexOf("]") > sText.IndexOf("=["))
                                         dgvView[mDGViewColIndex, 0].Value = sText.Substring(sText.IndexOf("=[") + 2, sText.IndexOf("]") - sText.IndexOf("=[") - 2);
                                     else if (sText.Contains("[") && sText.Contains("]"))
                                         dgvView[mDGViewColIndex, 0].Value = sText.Substring(sText.IndexOf("[") + 1, sText.IndexOf("]") - sText.IndexOf("[") - 1);
