@@ -97,8 +97,8 @@ namespace JALRABEX.BusinessLogic
                 nUpdatedAGst = JALRABEXUtility.convertAmountToAccountCurrency(sCurrencyCode, dtSIDate, nSIExchange, nUpdatedAGst);
             }
             // The account total is rebuilt from the converted net and tax rather than converted
-            // itself, so it always equals their sum at the document's decimal places.
-            decimal nUpdatedATotal = JALRABEXUtility.calculateTotal(nUpdatedAAmt, nUpdatedAGst, iDecimalPlace);
+            // itself, so it always equals their sum at the company currency's decimal places.
+            decimal nUpdatedATotal = JALRABEXUtility.calculateTotal(nUpdatedAAmt, nUpdatedAGst, JALRABEXUtility.getDecimalPlace(CurrentAccess.sCompanyCurrency));
             decimal updatedAGst = nUpdatedAGst;
             decimal updatedATotal = nUpdatedATotal;
             int iDecimalPlaceLocal = JALRABEXUtility.getDecimalPlace(CurrentAccess.sCompanyGstCurrency);
@@ -151,9 +151,8 @@ namespace JALRABEX.BusinessLogic
                             nUpdatedLGstX = JALRABEXUtility.convertAmountFromAccountCurrency(CurrentAccess.sCompanyGstCurrency, dtSIDate, nNewExchangeRate, nUpdatedLGstX);
                         }
                     }
-                    // Rounded to the decimal places of the document currency (iDecimalPlace), not
-                    // iDecimalPlaceLocal, even though these are local tax-currency values.
-                    decimal nUpdatedLTotalX = JALRABEXUtility.calculateTotal(nUpdatedLAmtX, nUpdatedLGstX, iDecimalPlace);
+                    // Rounded to the decimal places of the local tax currency (iDecimalPlaceLocal).
+                    decimal nUpdatedLTotalX = JALRABEXUtility.calculateTotal(nUpdatedLAmtX, nUpdatedLGstX, iDecimalPlaceLocal);
                     nUpdatedLGst = nUpdatedLGstX;
                     nUpdatedLTotal = nUpdatedLTotalX;
                 }
