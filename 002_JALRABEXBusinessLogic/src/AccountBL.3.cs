@@ -97,7 +97,7 @@ namespace JALRABEX.BusinessLogic
                 }
                 // The company-currency total is rebuilt from the converted amount and tax, not
                 // converted directly. This keeps it equal to their sum after rounding.
-                Decimal nLGstAmt = JALRABEXUtility.calculateTotal(nLAmt, nLGst, iDecimalPlaces);
+                Decimal nLGstAmt = JALRABEXUtility.calculateTotal(nLAmt, nLGst, JALRABEXUtility.getDecimalPlace(CurrentAccess.sCompanyCurrency));
                 Decimal nAgst = nLGst;
                 Decimal nALTotal = nLGstAmt;
                 Int32 iDecimalPlace = JALRABEXUtility.getDecimalPlace(CurrentAccess.sCompanyGstCurrency);
@@ -144,7 +144,7 @@ namespace JALRABEX.BusinessLogic
                             amount_in_gst_currency = JALRABEXUtility.convertAmountFromAccountCurrency(CurrentAccess.sCompanyGstCurrency, dtSIDate, gst_rate, amount_in_gst_currency);
                             gst_in_gst_currency = JALRABEXUtility.convertAmountFromAccountCurrency(CurrentAccess.sCompanyGstCurrency, dtSIDate, gst_rate, gst_in_gst_currency);
                         }
-                        total_in_gst_currency = JALRABEXUtility.calculateTotal(amount_in_gst_currency, gst_in_gst_currency, iDecimalPlaces);
+                        total_in_gst_currency = JALRABEXUtility.calculateTotal(amount_in_gst_currency, gst_in_gst_currency, iDecimalPlace);
                         nSgst = gst_in_gst_currency;
                         nSLTotal = total_in_gst_currency;
                     }
