@@ -534,11 +534,11 @@ namespace JALRABEX.BusinessLogic {
           if (!isRCTax && !isReverseTax)
             BLacc.updateAccTransSI(BOmain, Dtl, false, i);
           else if(isRCTax)
-            BLacc.updateAccTransSIForPrescribedTax(this, Dtl, false, i, this.sCurrencyCode
-                , this.isSIInclusive, JALRABEXConvert.ToDateTime(this.dtSIDate), this.nSIExchange);
+            BLacc.updateAccTransSIForPrescribedTax(BOmain, Dtl, false, i, BOmain.sCurrencyCode
+                , BOmain.isSIInclusive, JALRABEXConvert.ToDateTime(BOmain.dtSIDate), BOmain.nSIExchange);
           else if(isReverseTax)
-            BLacc.updateAccTransSIForReverseCharge(this, Dtl, false, i, this.sCurrencyCode
-              , this.isSIInclusive, JALRABEXConvert.ToDateTime(this.dtSIDate), this.nSIExchange);
+            BLacc.updateAccTransSIForReverseCharge(BOmain, Dtl, false, i, BOmain.sCurrencyCode
+              , BOmain.isSIInclusive, JALRABEXConvert.ToDateTime(BOmain.dtSIDate), BOmain.nSIExchange);
           jalrabexBR.decreaseSI(BOmain, Dtl);
           i++;
         }

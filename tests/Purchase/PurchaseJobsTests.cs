@@ -342,6 +342,17 @@ namespace JALRABEX.Tests.Purchase
             f.Close();
         }
 
+        [Fact]
+        public void SupplierInvoiceOfPrescribedGoodsMadeInclusiveRepostsItsTax()
+        {
+            Form f = TaxedInvoice("PG");
+            AppSession.Answer(() => Click(f, "btnEdit_Click"));
+            AppSession.Ctl<CheckBox>(f, "chkInclusive").Checked = true;
+            Assert.Empty(AppSession.Answer(() => Click(f, "btnSave_Click")));
+            Assert.Equal(4.13m, InputTax("SI.00000001"));
+            f.Close();
+        }
+
         // The invoice's import panel (Import Docu): the vendor's open documents of the type picked, the first one's lines
         // brought in (Import All), then Save. The source's boxes named are ticked before it is saved.
         static frmSI InvoicePulledFrom<T>(int iType, params string[] ticks) where T : Form, new()
