@@ -424,7 +424,7 @@ namespace JALRABEX.WinApp
             string sSQL = "SELECT iRecur_Id, dtNextDate FROM jalrabexRecur";
             sSQL += Environment.NewLine + "WHERE sCompanyCode = @Company";
             sSQL += Environment.NewLine + "AND NOT (iRecurCount = 0 OR (iRecurCount = -2 AND dtNextDate > dtEndDate))";
-            sSQL += Environment.NewLine + "AND sRecurType = 'A' AND DATEADD(d, iRecurAdvance, CONVERT(date, dtNextDate)) <= CONVERT(date, GETDATE())";
+            sSQL += Environment.NewLine + "AND sRecurType = 'A' AND DATEADD(d, -iRecurAdvance, CONVERT(date, dtNextDate)) <= CONVERT(date, GETDATE())";
             sSQL += Environment.NewLine + "ORDER BY dtNextDate";
 
             Dictionary<int, DateTime> dicDone = new Dictionary<int, DateTime>();
