@@ -232,9 +232,10 @@ namespace JALRABEX.WinApp.frmRpt
                         sqlQuery = "INSERT INTO [jalrabexGSTSubmission] (sCompanyCode, dtSubmitDate, sSubmitPeriod, sSubmitType, iSubmitCC, iSubmitTC, isSubmitSuccess, sSubmitData, sSubmitResult)";
                         sqlQuery += System.Environment.NewLine + "VALUES ('" + sqlText(CurrentAccess.sCompanyCode) + "', GETDATE(), '" + sqlText(sDate) + "', 'TL', " + idxPart.ToString() + ", " + totalParts.ToString() + ", 1, '" + sqlText(sJsonTransactionListing) + "', '" + sqlText(responsePayload) + "')";
                         JALRABEXUtility.executeSqlQuery(sqlQuery);
-                        // This runs after every accepted part. The period is flagged as submitted
-                        // once any part returns 10, whatever later parts return.
-                        JALRABEXUtility.executeSqlQuery("UPDATE jalrabexGSTPeriod SET isF5Submitted = 1 WHERE sCompanyCode = '" + sqlText(CurrentAccess.sCompanyCode) + "' AND sF5Date = '" + sqlText(sDate) + "'");
+                        // This runs only when the last part is accepted and no earlier part was
+                        // rejected, so the period is flagged once the whole listing is accepted.
+                        if (idxPart == totalParts && resultPassed)
+                            JALRABEXUtility.executeSqlQuery("UPDATE jalrabexGSTPeriod SET isF5Submitted = 1 WHERE sCompanyCode = '" + sqlText(CurrentAccess.sCompanyCode) + "' AND sF5Date = '" + sqlText(sDate) + "'");
                     }
                     else
                     {
