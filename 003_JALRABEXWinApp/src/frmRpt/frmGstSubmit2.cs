@@ -412,10 +412,9 @@ namespace JALRABEX.WinApp.frmRpt
             txtBox03.Text = JALRABEXMath.Round(dArr[3]).ToString("#,##0");
             txtBox03.Tag = JALRABEXMath.Round(dArr[3]);
 
-            // Box 4 adds the unrounded sums, so it can differ from the shown Boxes 1-3. For
-            // example, 100.4, 200.4 and 300.4 display as 100, 200 and 300, yet Box 4 shows 601.
-            txtBox04.Text = ((dArr[1] + dArr[2] + dArr[3])).ToString("#,##0");
-            txtBox04.Tag = (dArr[1] + dArr[2] + dArr[3]);
+            // Box 4 adds the rounded values of Boxes 1 to 3, so it matches the boxes shown.
+            txtBox04.Text = (JALRABEXMath.Round(dArr[1]) + JALRABEXMath.Round(dArr[2]) + JALRABEXMath.Round(dArr[3])).ToString("#,##0");
+            txtBox04.Tag = (JALRABEXMath.Round(dArr[1]) + JALRABEXMath.Round(dArr[2]) + JALRABEXMath.Round(dArr[3]));
 
             txtBox05.Text = JALRABEXMath.Round(dArr[5]).ToString("#,##0");
             txtBox05.Tag = JALRABEXMath.Round(dArr[5]);
