@@ -176,6 +176,7 @@ namespace JALRABEX.WinApp.frmRpt
         protected override void FormShow()
         {
             this.LoadDataSet();
+            if (this.iSelect == 0) return;
             this.OpenPreview();
         }
 
