@@ -451,21 +451,21 @@ namespace JALRABEX.WinApp
                 l_writer.WriteElementString("PrintDpiX", defaultPageSettings.PrinterResolution.X.ToString());
                 l_writer.WriteElementString("PrintDpiY", defaultPageSettings.PrinterResolution.Y.ToString());
                 // These should always come from the default page settings of the report
-                l_writer.WriteElementString("MarginTop", ((decimal)l_ReportPageSettings.Margins.Top / 100).ToString() + "in");
-                l_writer.WriteElementString("MarginLeft", ((decimal)l_ReportPageSettings.Margins.Left / 100).ToString() + "in");
-                l_writer.WriteElementString("MarginRight", ((decimal)l_ReportPageSettings.Margins.Right / 100).ToString() + "in");
-                l_writer.WriteElementString("MarginBottom", ((decimal)l_ReportPageSettings.Margins.Bottom / 100).ToString() + "in");
+                l_writer.WriteElementString("MarginTop", ((decimal)l_ReportPageSettings.Margins.Top / 100).ToString(System.Globalization.CultureInfo.InvariantCulture) + "in");
+                l_writer.WriteElementString("MarginLeft", ((decimal)l_ReportPageSettings.Margins.Left / 100).ToString(System.Globalization.CultureInfo.InvariantCulture) + "in");
+                l_writer.WriteElementString("MarginRight", ((decimal)l_ReportPageSettings.Margins.Right / 100).ToString(System.Globalization.CultureInfo.InvariantCulture) + "in");
+                l_writer.WriteElementString("MarginBottom", ((decimal)l_ReportPageSettings.Margins.Bottom / 100).ToString(System.Globalization.CultureInfo.InvariantCulture) + "in");
                 // Landscape swaps the stored dimensions. For example, 850 x 1100 becomes PageWidth
                 // 11.00in and PageHeight 8.50in.
                 if (l_ReportPageSettings.IsLandscape)
                 {
-                    l_writer.WriteElementString("PageHeight", ((decimal)l_ReportPageSettings.PaperSize.Width / 100).ToString("F2") + "in");
-                    l_writer.WriteElementString("PageWidth", ((decimal)l_ReportPageSettings.PaperSize.Height / 100).ToString("F2") + "in");
+                    l_writer.WriteElementString("PageHeight", ((decimal)l_ReportPageSettings.PaperSize.Width / 100).ToString("F2", System.Globalization.CultureInfo.InvariantCulture) + "in");
+                    l_writer.WriteElementString("PageWidth", ((decimal)l_ReportPageSettings.PaperSize.Height / 100).ToString("F2", System.Globalization.CultureInfo.InvariantCulture) + "in");
                 }
                 else
                 {
-                    l_writer.WriteElementString("PageWidth", ((decimal)l_ReportPageSettings.PaperSize.Width / 100).ToString("F2") + "in");
-                    l_writer.WriteElementString("PageHeight", ((decimal)l_ReportPageSettings.PaperSize.Height / 100).ToString("F2") + "in");
+                    l_writer.WriteElementString("PageWidth", ((decimal)l_ReportPageSettings.PaperSize.Width / 100).ToString("F2", System.Globalization.CultureInfo.InvariantCulture) + "in");
+                    l_writer.WriteElementString("PageHeight", ((decimal)l_ReportPageSettings.PaperSize.Height / 100).ToString("F2", System.Globalization.CultureInfo.InvariantCulture) + "in");
                 }
             }
             // Close flushes the writer, and the builder is only complete after this call.
