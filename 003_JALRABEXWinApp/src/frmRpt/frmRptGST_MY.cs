@@ -259,6 +259,7 @@ namespace JALRABEX.WinApp.frmRpt
             catch
             {
                 JALRABEXMessageBox.Show("Invalid Period. Please make sure that you have selecet both the month and year for the period.", "GST Report");
+                iSelect = 0;
                 return;
             }
 
