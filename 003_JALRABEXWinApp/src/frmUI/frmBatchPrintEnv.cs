@@ -361,6 +361,8 @@ namespace JALRABEX.WinApp.frmUI
                 frm.Hide();
             else
             {
+                if (bLoaded)
+                    frm.Show();
                 if (bDock)
                     try
                     {
