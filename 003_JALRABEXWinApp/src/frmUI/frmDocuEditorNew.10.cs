@@ -400,6 +400,7 @@ namespace JALRABEX.WinApp.frmUI
             foreach (DataGridViewRow dgvr in (l_DataGridView.Rows))
             {
                 GlobalEditorValue.GNearByList = new List<decimal>();
+                totalWidthSum = 0;
 
                 foreach (DataGridViewColumn dgc in l_DataGridView.Columns)
                 {
