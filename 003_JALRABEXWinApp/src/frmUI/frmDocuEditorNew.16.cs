@@ -344,18 +344,18 @@ namespace JALRABEX.WinApp.frmUI
                         if (dgvView.Rows[mDGViewRowIndex - 1].Tag.ToString() == "Header")
                         {
                             string myString = e.ChangedItem.Value.ToString();
-                            if (e.ChangedItem.Value.ToString().Contains("=["))
+                            if (myString.Contains("=[") && myString.IndexOf("]", myString.IndexOf("=[")) >= 0)
                             {
                                 // "=[Amount]" gives "Amount": the start is 0 + 2 = 2, and the
                                 // length is 8 - 0 - 2 = 6.
-                                dgvView[mDGViewColIndex, 0].Value = myString.Substring(myString.IndexOf("=[") + 2, myString.IndexOf("]") - myString.IndexOf("=[") - 2);
+                                dgvView[mDGViewColIndex, 0].Value = myString.Substring(myString.IndexOf("=[") + 2, myString.IndexOf("]", myString.IndexOf("=[")) - myString.IndexOf("=[") - 2);
                             }
-                            else if (myString.Contains("[") && myString.Contains("]"))
+                            else if (myString.Contains("[") && myString.IndexOf("]", myString.IndexOf("[")) >= 0)
                             {
                                 // "Qty [Unit]" gives "Unit": the start is 4 + 1 = 5, and the
                                 // length is 9 - 4 - 1 = 4. Text without brackets is copied as it
                                 // is.
-                                dgvView[mDGViewColIndex, 0].Value = myString.Substring(myString.IndexOf("[") + 1, myString.IndexOf("]") - myString.IndexOf("[") - 1);
+                                dgvView[mDGViewColIndex, 0].Value = myString.Substring(myString.IndexOf("[") + 1, myString.IndexOf("]", myString.IndexOf("[")) - myString.IndexOf("[") - 1);
                             }
                             else
                             {
