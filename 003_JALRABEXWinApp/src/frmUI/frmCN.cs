@@ -216,7 +216,7 @@ namespace JALRABEX.WinApp.frmUI
             string sDocu = "";
             if (isLogMode())
             {
-                CD_Log hd = new CD_Log(CurrentAccess.cnPublic);
+                CD hd = new CD(CurrentAccess.cnPublic);
                 hd.LoadByPK(TranId);
                 sDocu = hd.sCDDocuProperties;
             }
