@@ -1300,7 +1300,7 @@ namespace JALRABEX.WinApp.frmUI {
 			string sCurrentXml = "";
 
 			if( isLogMode() ) {
-				var dt = new JALRABEX.BusinessLayer.CD_Log( CurrentAccess.cnPublic );
+				var dt = new JALRABEX.BusinessLayer.CD( CurrentAccess.cnPublic );
 				dt.LoadByPK( TranId );
 
 				sCurrentXml = dt.sCDDocuProperties;
