@@ -202,7 +202,7 @@ namespace JALRABEX.WinApp.frmUI
 
             if (isLogMode())
             {
-                PI_Log BO = new PI_Log(CurrentAccess.cnPublic);
+                PI BO = new PI(CurrentAccess.cnPublic);
                 BO.LoadByPK(TranId);
                 sXml = BO.sPIDocuProperties;
             }
