@@ -204,7 +204,7 @@ namespace JALRABEX.WinApp.frmUI
             string sXml;
             if (isLogMode())
             {
-                CD_Log BLdocu_Log = new CD_Log(CurrentAccess.cnPublic);
+                CD BLdocu_Log = new CD(CurrentAccess.cnPublic);
                 BLdocu_Log.LoadByPK(TranId);
                 sXml = BLdocu_Log.sCDDocuProperties;
             }
