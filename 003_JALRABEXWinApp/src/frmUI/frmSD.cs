@@ -204,7 +204,7 @@ namespace JALRABEX.WinApp.frmUI
             string sXml = "";
             if (isLogMode())
             {
-                CD_Log tranCD = new CD_Log(CurrentAccess.cnPublic);
+                CD tranCD = new CD(CurrentAccess.cnPublic);
                 tranCD.LoadByPK(TranId);
                 sXml = tranCD.sCDDocuProperties;
             }
