@@ -296,7 +296,7 @@ namespace JALRABEX.WinApp.frmUI
             if (isLogMode())
             {
                 // This local BLdocu hides the SIBL field of the same name inside this method.
-                SI_Log BLdocu = new SI_Log(JALRABEX.Utility.CurrentAccess.cnPublic);
+                SI BLdocu = new SI(JALRABEX.Utility.CurrentAccess.cnPublic);
                 BLdocu.LoadByPK(TranId);
                 sPropertyXML = BLdocu.sSIDocuProperties;
             }
