@@ -1744,7 +1744,7 @@ namespace JALRABEX.WinApp.frmUI
         {
 
             // Double-clicks on the header row (index -1) are ignored.
-            if (e.RowIndex < 0) return;
+            if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
 
             string ItemCode = JALRABEXCombobox.GetSelectedValueString(grdDetail.Rows[e.RowIndex].Cells["DetailItem"]);
             string Header = grdDetail.Columns[e.ColumnIndex].Name;
@@ -1766,6 +1766,7 @@ namespace JALRABEX.WinApp.frmUI
 
         private void grdDetail_KeyDown(object sender, KeyEventArgs e)
         {
+            if (grdDetail.SelectedCells.Count == 0) return;
             int c = grdDetail.SelectedCells[0].ColumnIndex;
             int r = grdDetail.SelectedCells[0].RowIndex;
             String sItemCode = JALRABEXCombobox.GetSelectedValueString(grdDetail.Rows[r].Cells["DetailItem"]);
