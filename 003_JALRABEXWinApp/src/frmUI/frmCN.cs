@@ -2016,7 +2016,7 @@ namespace JALRABEX.WinApp.frmUI
 
             // A header double-click gives RowIndex -1 and is ignored. A row without an item has no
             // UOM to choose.
-            if (e.RowIndex < 0) return;
+            if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
             string sCode = JALRABEXCombobox.GetSelectedValueString(grdDetail.Rows[e.RowIndex].Cells["DetailItem"]);
             string sColName = grdDetail.Columns[e.ColumnIndex].Name;
             if (sCode == "") return ;
@@ -2037,6 +2037,7 @@ namespace JALRABEX.WinApp.frmUI
         private void grdDetail_KeyDown(object sender, KeyEventArgs e)
         {
             int iRow, iColumn;
+            if (grdDetail.SelectedCells.Count == 0) return;
             iColumn = grdDetail.SelectedCells[0].ColumnIndex;
             iRow = grdDetail.SelectedCells[0].RowIndex;
             string sCode = JALRABEXCombobox.GetSelectedValueString(grdDetail.Rows[iRow].Cells["DetailItem"]);
