@@ -1600,7 +1600,7 @@ namespace JALRABEX.WinApp.frmUI
         private void grdDetail_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             // Clicks on the header row are ignored.
-            if (e.RowIndex < 0) return;
+            if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
 
             string sFilterId = JALRABEXCombobox.GetSelectedValueString((ccComboBoxCell)grdDetail.Rows[e.RowIndex].Cells["DetailItem"]);
             string sCellName = grdDetail.Columns[e.ColumnIndex].Name;
@@ -1621,6 +1621,7 @@ namespace JALRABEX.WinApp.frmUI
 
         private void grdDetail_KeyDown(object sender, KeyEventArgs e)
         {
+            if (grdDetail.SelectedCells.Count == 0) return;
             int iCol = grdDetail.SelectedCells[0].ColumnIndex;
             int iRow = grdDetail.SelectedCells[0].RowIndex;
 
