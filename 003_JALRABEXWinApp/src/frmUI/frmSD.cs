@@ -1540,7 +1540,7 @@ namespace JALRABEX.WinApp.frmUI
 
         private void grdDetail_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.RowIndex < 0) return;
+            if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
             String sItemCode = ((ccComboBoxCell)grdDetail.Rows[e.RowIndex].Cells["DetailItem"]).GetSelectedValueString();
             String sCol = grdDetail.Columns[e.ColumnIndex].Name;
 
@@ -1560,6 +1560,7 @@ namespace JALRABEX.WinApp.frmUI
 
         private void grdDetail_KeyDown(object sender, KeyEventArgs e)
         {
+            if (grdDetail.SelectedCells.Count == 0) return;
             int col = grdDetail.SelectedCells[0].ColumnIndex;
             int row = grdDetail.SelectedCells[0].RowIndex;
             string itemCode = ((ccComboBoxCell)grdDetail.Rows[row].Cells["DetailItem"]).GetSelectedValueString();
