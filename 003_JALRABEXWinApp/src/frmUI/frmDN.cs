@@ -2927,7 +2927,7 @@ namespace JALRABEX.WinApp.frmUI {
 		/// Header clicks (row -1) and rows without an item are ignored.
 		/// </summary>
 		private void grdDetail_CellDoubleClick( object sender, DataGridViewCellEventArgs e ) {
-			if( e.RowIndex < 0 ) return;
+			if( e.RowIndex < 0 || e.ColumnIndex < 0 ) return;
 
 			string sItem = JALRABEXCombobox.GetSelectedValueString( grdDetail.Rows[e.RowIndex].Cells["DetailItem"] );
 			string sColumnName = grdDetail.Columns[e.ColumnIndex].Name;
@@ -2950,6 +2950,7 @@ namespace JALRABEX.WinApp.frmUI {
 		/// reprice the row.
 		/// </summary>
 		private void grdDetail_KeyDown( object sender, KeyEventArgs e ) {
+			if( grdDetail.SelectedCells.Count == 0 ) return;
 			var c = grdDetail.SelectedCells[0].ColumnIndex;
 			var r = grdDetail.SelectedCells[0].RowIndex;
 
