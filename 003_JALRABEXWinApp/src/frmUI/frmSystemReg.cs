@@ -48,12 +48,16 @@ namespace JALRABEX.WinApp.frmUI
 
         private void Form_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Yes saves before closing, No closes without saving, Cancel keeps the form open.
+            // Yes saves before closing and keeps the form open if the save fails, No closes
+            // without saving, Cancel keeps the form open.
             if (FormEditState)
             {
                 DialogResult result = Utility.JALRABEXMessageBox.MsgboxYesNoCancel("Data has not been saved. Do you wish to save it?", DisplayString + " - Save Data");
                 if (result == DialogResult.Yes)
+                {
                     ItemUpdate();
+                    e.Cancel = FormEditState;
+                }
                 else if (result == DialogResult.Cancel)
                     e.Cancel = true;
             }
