@@ -101,11 +101,14 @@ namespace JALRABEX.WinApp.frmUI
 
             if (this.FormEditState)
             {
-                // Yes saves and then closes. Cancel keeps the form open. No closes and discards
-                // the edits.
+                // Yes saves and closes once the save succeeds. Cancel keeps the form open. No
+                // closes and discards the edits.
                 DialogResult d = JALRABEXMessageBox.MsgboxYesNoCancel("Data has not been saved. Do you wish to save it?", this.DisplayString + " - Save Data");
                 if (d == DialogResult.Yes)
+                {
                     ItemUpdate();
+                    e.Cancel = this.FormEditState;
+                }
                 else if (d == DialogResult.Cancel)
                     e.Cancel = true;
             }
