@@ -298,7 +298,7 @@ namespace JALRABEX.WinApp.frmUI
                                     int iIndex = ((JALRABEXListItem)aNode.Tag).Value + 1;
                                     if (iIndex > 1)
                                     {
-                                        ((JALRABEXListItem)aNode.Tag).Value = 0;
+                                        ((JALRABEXListItem)aNode.Tag).Value = iIndex - 1;
                                         code = new JALRABEXListItemString("", "");
                                         this.iIndex = 0;
                                         JALRABEXMessageBox.Show("Account Code has already been use");
