@@ -1031,7 +1031,7 @@ namespace JALRABEX.WinApp.frmUI
                 sqlStmt = "SELECT iPI_id AS ID, sPINum AS Document";
                 sqlStmt += Environment.NewLine + "FROM jalrabexPI";
                 sqlStmt += Environment.NewLine + "WHERE sCompanyCode = '" + SqlText(CurrentAccess.sCompanyCode) + "' AND sBPCode = '" + SqlText(bpcode) + "' AND sCurrencyCode = '" + SqlText(currency) + "'";
-                sqlStmt += Environment.NewLine + "AND isPEOoid = 0 AND isPIInclusive = " + Convert.ToByte(isInclusive);
+                sqlStmt += Environment.NewLine + "AND isPIVoid = 0 AND isPIInclusive = " + Convert.ToByte(isInclusive);
                 if (sSearch != "")
                     sqlStmt += Environment.NewLine + "AND sPINum " + JALRABEXConvert.ToSQLLikeString(sSearch);
                 sqlStmt += Environment.NewLine + "ORDER BY sPINum DESC";
