@@ -1794,7 +1794,7 @@ namespace JALRABEX.WinApp.frmUI
                 JALRABEXPeppolCredit peppolCredit = new JALRABEXPeppolCredit();
                 peppolCredit.Load();
 
-                string UUID = JALRABEXUtility.getDocumentUUID(BLdocu.sPeppolData);
+                string UUID = JALRABEXUtility.getDocumentUUID(eo.sPeppolData);
                 JALRABEXUtility.DeleteFile(CurrentAccess.sPeppolResponse);
                 JALRABEXPeppolSetting jalraBexPeppolSetting = new JALRABEXPeppolSetting();
                 jalraBexPeppolSetting.Load();
