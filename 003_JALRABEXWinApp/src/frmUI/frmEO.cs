@@ -1660,7 +1660,7 @@ namespace JALRABEX.WinApp.frmUI
         /// </summary>
         private void grdDetail_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.RowIndex < 0)
+            if (e.RowIndex < 0 || e.ColumnIndex < 0)
                 return;
             string itemcode = JALRABEXCombobox.GetSelectedValueString((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[e.RowIndex].Cells["DetailItem"]);
             string colname = grdDetail.Columns[e.ColumnIndex].Name;
