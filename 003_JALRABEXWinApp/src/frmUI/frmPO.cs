@@ -1489,8 +1489,8 @@ namespace JALRABEX.WinApp.frmUI
 
         private void grdDetail_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            // Header clicks give row -1.
-            if (e.RowIndex < 0) return;
+            // Header clicks give row or column -1.
+            if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
             string sItem = JALRABEXCombobox.GetSelectedValueString(grdDetail.Rows[e.RowIndex].Cells["DetailItem"]);
             string sColumn = grdDetail.Columns[e.ColumnIndex].Name;
             if (sItem == "") return;
