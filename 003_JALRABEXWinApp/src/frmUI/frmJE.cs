@@ -1399,8 +1399,8 @@ namespace JALRABEX.WinApp.frmUI
 
         private void grdDetail_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            // A double-click on the column header gives RowIndex -1.
-            if (e.RowIndex < 0)
+            // A double-click on the column header gives RowIndex -1, on the row header ColumnIndex -1.
+            if (e.RowIndex < 0 || e.ColumnIndex < 0)
                 return;
 
             // Double-clicking Document reopens the dialog, and the row's document data and amounts
