@@ -1684,6 +1684,8 @@ namespace JALRABEX.WinApp.frmUI
         /// </summary>
         private void grdDetail_KeyDown(object sender, KeyEventArgs e)
         {
+            if (grdDetail.SelectedCells.Count == 0)
+                return;
             int col = grdDetail.SelectedCells[0].ColumnIndex;
             int row = grdDetail.SelectedCells[0].RowIndex;
             string itemcode = JALRABEXCombobox.GetSelectedValueString((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)grdDetail.Rows[row].Cells["DetailItem"]);
