@@ -2110,6 +2110,7 @@ namespace JALRABEX.WinApp.frmUI
 
         private void grdDetail_KeyDown(object sender, KeyEventArgs e)
         {
+            if (grdDetail.SelectedCells.Count == 0) return;
             int iColumnIndex = grdDetail.SelectedCells[0].ColumnIndex; // Detail Column Index
             int iRowIndex = grdDetail.SelectedCells[0].RowIndex; // Detail Row Index
             string sItemCode = ((ccComboBoxCell)grdDetail.Rows[iRowIndex].Cells["DetailItem"]).GetSelectedValueString();
