@@ -1510,6 +1510,7 @@ namespace JALRABEX.WinApp.frmUI
 
         private void grdDetail_KeyDown(object sender, KeyEventArgs e)
         {
+            if (grdDetail.SelectedCells.Count == 0) return;
             int iCol = grdDetail.SelectedCells[0].ColumnIndex;
             int iRow = grdDetail.SelectedCells[0].RowIndex;
 
