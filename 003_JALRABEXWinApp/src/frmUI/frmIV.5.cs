@@ -200,9 +200,10 @@ namespace JALRABEX.WinApp.frmUI
                         {
                             if (BLdetailOther.sImportFieldTo == "cboTerm")
                             {
+                                FormDisplayEnum prevDisplay = FormDisplay;
                                 FormDisplay = FormDisplayEnum.No;
                                 JALRABEXCombobox.SetSelectedValue((ccComboBox)pDocu.Controls[BLdetailOther.sImportFieldTo], DS.Tables[0].Rows[0][BLdetailOther.sImportFieldFrom].ToString());
-                                FormDisplay = FormDisplayEnum.Yes;
+                                FormDisplay = prevDisplay;
                             }
                             else
                                 JALRABEXCombobox.SetSelectedValue((ccComboBox)pDocu.Controls[BLdetailOther.sImportFieldTo], DS.Tables[0].Rows[0][BLdetailOther.sImportFieldFrom].ToString());
