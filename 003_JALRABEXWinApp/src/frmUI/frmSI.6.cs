@@ -195,12 +195,13 @@ namespace JALRABEX.WinApp.frmUI
                         {
                             if (((ImportDtlDC)oImport).sImportFieldTo == "cboTerm")
                             {
-                                // After this step FormDisplay is left at Yes whatever it was
-                                // before. That matches what both detail import methods set before
-                                // they call ImportHeader.
+                                // After this step FormDisplay is set back to what it was before,
+                                // which is Yes when one of the detail import methods calls
+                                // ImportHeader.
+                                FormDisplayEnum prevDisplay = FormDisplay;
                                 FormDisplay = FormDisplayEnum.No;
                                 JALRABEXCombobox.SetSelectedValue((ccComboBox)pDocu.Controls[((ImportDtlDC)oImport).sImportFieldTo], ds.Tables[0].Rows[0][((ImportDtlDC)oImport).sImportFieldFrom] + "");
-                                FormDisplay = FormDisplayEnum.Yes;
+                                FormDisplay = prevDisplay;
                             }
                             else JALRABEXCombobox.SetSelectedValue((ccComboBox)pDocu.Controls[((ImportDtlDC)oImport).sImportFieldTo], ds.Tables[0].Rows[0][((ImportDtlDC)oImport).sImportFieldFrom] + "");
                         }
