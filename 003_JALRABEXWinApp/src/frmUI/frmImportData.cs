@@ -653,7 +653,7 @@ MAXSIZE = 2048GB , FILEGROWTH = 10%)";
 
                 Dtl.nCDDtlLAmt = getRecalculateValue( nDetail["nCDDtlLAmt"], JALRABEXUtility.convertAmountFromAccountCurrency(CurrentAccess.sCompanyGstCurrency, JALRABEXConvert.ToDateTime(BO.dtCDDate), nCDGstExchange, Dtl.nCDDtlAAmt, iLDecimal) );
                 Dtl.nCDDtlLGst = getRecalculateValue( nDetail["nCDDtlLGst"], JALRABEXUtility.convertAmountFromAccountCurrency(CurrentAccess.sCompanyGstCurrency, JALRABEXConvert.ToDateTime(BO.dtCDDate), nCDGstExchange, Dtl.nCDDtlAGst, iLDecimal) );
-                Dtl.nCDDtlLTotal = getRecalculateValue( nDetail["nCDDtlLTotal"], JALRABEXUtility.calculateTotal(Dtl.nCDDtlAAmt, Dtl.nCDDtlAGst, iADecimal) );
+                Dtl.nCDDtlLTotal = getRecalculateValue( nDetail["nCDDtlLTotal"], JALRABEXUtility.calculateTotal(Dtl.nCDDtlLAmt, Dtl.nCDDtlLGst, iLDecimal) );
 
                 Dtl.sJobCode = nDetail["sJobCode"].InnerText;
                 Dtl.sWarehouseCode = nDetail["sWarehouseCode"].InnerText;
@@ -781,7 +781,7 @@ MAXSIZE = 2048GB , FILEGROWTH = 10%)";
 
                 Dtl.nCDDtlLAmt = getRecalculateValue( nDetail["nCDDtlLAmt"], JALRABEXUtility.convertAmountFromAccountCurrency(CurrentAccess.sCompanyGstCurrency, JALRABEXConvert.ToDateTime(BO.dtCDDate), nCDGstExchange, Dtl.nCDDtlAAmt, iLDecimal) );
                 Dtl.nCDDtlLGst = getRecalculateValue( nDetail["nCDDtlLGst"], JALRABEXUtility.convertAmountFromAccountCurrency(CurrentAccess.sCompanyGstCurrency, JALRABEXConvert.ToDateTime(BO.dtCDDate), nCDGstExchange, Dtl.nCDDtlAGst, iLDecimal) );
-                Dtl.nCDDtlLTotal = getRecalculateValue( nDetail["nCDDtlLTotal"], JALRABEXUtility.calculateTotal(Dtl.nCDDtlAAmt, Dtl.nCDDtlAGst, iADecimal) );
+                Dtl.nCDDtlLTotal = getRecalculateValue( nDetail["nCDDtlLTotal"], JALRABEXUtility.calculateTotal(Dtl.nCDDtlLAmt, Dtl.nCDDtlLGst, iLDecimal) );
 
                 Dtl.sJobCode = nDetail["sJobCode"].InnerText;
                 Dtl.sWarehouseCode = nDetail["sWarehouseCode"].InnerText;
@@ -1002,7 +1002,7 @@ MAXSIZE = 2048GB , FILEGROWTH = 10%)";
 
                 Dtl.nRPDtlLAmt = getRecalculateValue( nDetail["nRPDtlLAmt"], JALRABEXUtility.convertAmountFromAccountCurrency(CurrentAccess.sCompanyGstCurrency, JALRABEXConvert.ToDateTime(BO.dtRPDate), nPVGstExchange, Dtl.nRPDtlAAmt, iLDecimal) );
                 Dtl.nRPDtlLGst = getRecalculateValue( nDetail["nRPDtlLGst"], JALRABEXUtility.convertAmountFromAccountCurrency(CurrentAccess.sCompanyGstCurrency, JALRABEXConvert.ToDateTime(BO.dtRPDate), nPVGstExchange, Dtl.nRPDtlAGst, iLDecimal) );
-                Dtl.nRPDtlLTotal = getRecalculateValue( nDetail["nRPDtlLTotal"], JALRABEXUtility.calculateTotal(Dtl.nRPDtlAAmt, Dtl.nRPDtlAGst, iLDecimal) );
+                Dtl.nRPDtlLTotal = getRecalculateValue( nDetail["nRPDtlLTotal"], JALRABEXUtility.calculateTotal(Dtl.nRPDtlLAmt, Dtl.nRPDtlLGst, iLDecimal) );
                 //----------------   
 
                 BO.DtlList2.Add(Dtl);
