@@ -52,6 +52,7 @@ namespace JALRABEX.WinApp.frmUI {
         }
         private void grdStock_CellDoubleClick(object sender, DataGridViewCellEventArgs e) {
             // The result is set before closing so the caller sees OK.
+            if (e.RowIndex < 0) return;
             DialogResult = DialogResult.OK;
             GetValue();
             this.Close();
