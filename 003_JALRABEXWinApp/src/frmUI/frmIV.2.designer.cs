@@ -188,7 +188,11 @@ namespace JALRABEX.WinApp.frmUI
                 JALRABEX.Utility.JALRABEXUtility.calculateDetailUnitPrice(dr, this.chkInclusive.Checked);
                 JALRABEX.Utility.JALRABEXUtility.calculateDetailPrice(dr, sCurr);
                 JALRABEX.Utility.JALRABEXUtility.calculateDetailDiscount(dr, this.chkInclusive.Checked, sCurr);
+                JALRABEX.Utility.JALRABEXUtility.calculateDetailT(dr, sCurr, this.chkInclusive.Checked, this.grdDetail);
+                JALRABEX.Utility.JALRABEXUtility.calculateDetailA(dr, sCurr, JALRABEX.Utility.JALRABEXConvert.ToDecimal(this.txtExchange.Text), this.dtpDate.Value);
+                JALRABEX.Utility.JALRABEXUtility.calculateDetailL(dr, sCurr, this.dtpDate.Value);
             }
+            this.CalculateTotal();
         }
 
         #endregion "Control Event -->>"
