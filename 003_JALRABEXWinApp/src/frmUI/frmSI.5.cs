@@ -339,7 +339,11 @@ namespace JALRABEX.WinApp.frmUI
 
                 JALRABEXUtility.calculateDetailUnitPrice(dr, this.chkInclusive.Checked);
                 JALRABEXUtility.calculateDetailPrice(dr, sCurrency);
+                JALRABEXUtility.calculateDetailT(dr, sCurrency, this.chkInclusive.Checked, this.grdDetail);
+                JALRABEXUtility.calculateDetailA(dr, sCurrency, JALRABEXConvert.ToDecimal(this.txtExchange.Text), this.dtpDate.Value);
+                JALRABEXUtility.calculateDetailL(dr, sCurrency, this.dtpDate.Value);
             }
+            this.CalculateTotal();
         }
         private void cboBP_SelectedIndexChanged(
             object sender,
