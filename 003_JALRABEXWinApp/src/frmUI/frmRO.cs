@@ -308,7 +308,7 @@ namespace JALRABEX.WinApp.frmUI
             string sLayoutCode = "";
             if (isLogMode())
             {
-                RO_Log boRO_Log = new RO_Log(CurrentAccess.cnPublic);
+                RO boRO_Log = new RO(CurrentAccess.cnPublic);
                 boRO_Log.LoadByPK(TranId);
                 sLayoutCode = boRO_Log.sRODocuProperties;
             }
