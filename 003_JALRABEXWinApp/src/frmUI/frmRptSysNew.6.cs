@@ -386,6 +386,8 @@ namespace JALRABEX.WinApp.frmUI
                                     new LocationClass(((IReportControl) c).Location.Left + l_LocationX,
                                         ((IReportControl) c).Location.Top);
                             }
+
+                            break;
                         }
                     }
                 }
