@@ -276,11 +276,11 @@ namespace JALRABEX.WinApp.frmUI
 					string text = "";
 					if (paperSize.Description != "")
 					{
-						text = text + "<ReportDescription>" + paperSize.Description + "</ReportDescription>";
+						text = text + "<ReportDescription>" + System.Security.SecurityElement.Escape(paperSize.Description) + "</ReportDescription>";
 					}
 					if (paperSize.Remark != "")
 					{
-						text = text + "<ReportRemark>" + paperSize.Remark + "</ReportRemark>";
+						text = text + "<ReportRemark>" + System.Security.SecurityElement.Escape(paperSize.Remark) + "</ReportRemark>";
 					}
 					BLreg.sReportEnquiry = text;
 					customReport.sReportEnquiry = text;
