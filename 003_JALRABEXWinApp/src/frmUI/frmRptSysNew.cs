@@ -451,9 +451,9 @@ namespace JALRABEX.WinApp.frmUI
                 XmlDocument paramDoc = new XmlDocument();
                 paramDoc.LoadXml(mParameterString);
                 if (paramDoc.GetElementsByTagName("ReportDescription").Count != 0)
-                    mPaperSize.Description = paramDoc.GetElementsByTagName("ReportDescription")[0].InnerXml;
+                    mPaperSize.Description = paramDoc.GetElementsByTagName("ReportDescription")[0].InnerText;
                 if (paramDoc.GetElementsByTagName("ReportRemark").Count != 0)
-                    mPaperSize.Remark = paramDoc.GetElementsByTagName("ReportRemark")[0].InnerXml;
+                    mPaperSize.Remark = paramDoc.GetElementsByTagName("ReportRemark")[0].InnerText;
                 Text = "Report System - ( " + mPaperSize.Code + " )";
             }
             catch
