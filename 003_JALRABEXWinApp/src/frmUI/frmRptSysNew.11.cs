@@ -641,7 +641,7 @@ namespace JALRABEX.WinApp.frmUI
 
             // The same IReportControl precondition as left alignment applies to the anchor and the
             // selection.
-            if (((IReportControl)mSelectedControl).GroupID != 0)
+            if (mSelectedControl is IReportControl && ((IReportControl)mSelectedControl).GroupID != 0)
                 primaryGroupId = ((IReportControl)mSelectedControl).GroupID;
 
             foreach (Control aControl in mSelectedControls)
