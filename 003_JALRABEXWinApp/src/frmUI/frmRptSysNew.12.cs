@@ -32,7 +32,7 @@ namespace JALRABEX.WinApp.frmUI
             bool IsAllLatel = false;
             int GroupID = 0;
 
-            if (((IReportControl)mSelectedControl).GroupID != 0)
+            if (mSelectedControl is IReportControl && ((IReportControl)mSelectedControl).GroupID != 0)
                 GroupID = ((IReportControl)mSelectedControl).GroupID;
 
             foreach (Control item in mSelectedControls)
@@ -181,7 +181,7 @@ namespace JALRABEX.WinApp.frmUI
             bool IsAllLatel = false;
             int GroupID = 0;
 
-            if (((IReportControl)mSelectedControl).GroupID != 0)
+            if (mSelectedControl is IReportControl && ((IReportControl)mSelectedControl).GroupID != 0)
                 GroupID = ((IReportControl)mSelectedControl).GroupID;
 
             foreach (Control item in mSelectedControls)
@@ -636,7 +636,7 @@ namespace JALRABEX.WinApp.frmUI
             bool IsAllLatel = false;
             int GroupID = 0;
 
-            if (((IReportControl)mSelectedControl).GroupID != 0)
+            if (mSelectedControl is IReportControl && ((IReportControl)mSelectedControl).GroupID != 0)
             {
                 IsAllLatel = true;
                 GroupID = ((IReportControl)mSelectedControl).GroupID;
