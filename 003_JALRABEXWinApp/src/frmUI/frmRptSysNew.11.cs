@@ -518,9 +518,9 @@ namespace JALRABEX.WinApp.frmUI
                     foreach (Control aControl in mSelectedControls)
                     {
                         // For the group being handled, the target is the smallest X among controls
-                        // of the anchor's group and of all other groups. second_minimum_left is
+                        // of the anchor's group. second_minimum_left is
                         // the smallest X inside this group.
-                        if (((IReportControl)aControl).GroupID == primaryGroupId || ((IReportControl)aControl).GroupID != aGroupId)
+                        if (((IReportControl)aControl).GroupID == primaryGroupId)
                         {
                             if (minimumLeft == 0)
                                 minimumLeft = aControl.Location.X;
@@ -530,7 +530,7 @@ namespace JALRABEX.WinApp.frmUI
                                     minimumLeft = aControl.Location.X;
                             }
                         }
-                        else
+                        else if (((IReportControl)aControl).GroupID == aGroupId)
                         {
                             if (second_minimum_left == 0)
                                 second_minimum_left = aControl.Location.X;
