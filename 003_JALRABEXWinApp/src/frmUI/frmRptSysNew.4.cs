@@ -296,8 +296,8 @@ namespace JALRABEX.WinApp.frmUI
                         // in one root to parse. A parse failure leaves description and remark
                         // unset.
                         xdoc.LoadXml("<ReportEnquiry>" + BLreg.sReportEnquiry + "</ReportEnquiry>");
-                        if (xdoc.GetElementsByTagName("ReportDescription").Count != 0) aForm.mDescription = xdoc.GetElementsByTagName("ReportDescription")[0].InnerXml;
-                        if (xdoc.GetElementsByTagName("ReportRemark").Count != 0) aForm.mRemark = xdoc.GetElementsByTagName("ReportRemark")[0].InnerXml;
+                        if (xdoc.GetElementsByTagName("ReportDescription").Count != 0) aForm.mDescription = xdoc.GetElementsByTagName("ReportDescription")[0].InnerText;
+                        if (xdoc.GetElementsByTagName("ReportRemark").Count != 0) aForm.mRemark = xdoc.GetElementsByTagName("ReportRemark")[0].InnerText;
                     }
                     catch { }
                     break;
