@@ -112,7 +112,7 @@ namespace JALRABEX.WinApp
                     XmlNodeList list = xml.GetElementsByTagName("ReportDescription");
                     if (list.Count > 0)
                     {
-                        sDescription = list[0].InnerXml;
+                        sDescription = list[0].InnerText;
                     }
                 }
                 else
@@ -120,7 +120,7 @@ namespace JALRABEX.WinApp
                     XmlDocument doc = new XmlDocument();
                     doc.LoadXml("<ReportEnquiry>" + this.BOrpt.sReportEnquiry + "</ReportEnquiry>");
                     if (doc.GetElementsByTagName("ReportDescription").Count != 0)
-                        sDescription = doc.GetElementsByTagName("ReportDescription")[0].InnerXml;
+                        sDescription = doc.GetElementsByTagName("ReportDescription")[0].InnerText;
                 }
             }
             catch
