@@ -1791,7 +1791,7 @@ namespace JALRABEX.WinApp.frmUI
         }
 
         /// <summary>
-        /// Asks before recalculating. Only unit prices and line prices are recalculated here.
+        /// Asks before recalculating. Every line and the totals are recalculated here.
         /// </summary>
         private void chkInclusive_Click(object sender, EventArgs e)
         {
@@ -1816,7 +1816,11 @@ namespace JALRABEX.WinApp.frmUI
                 if (dr.IsNewRow) continue;
                 JALRABEXUtility.calculateDetailUnitPrice(dr, chkInclusive.Checked);
                 JALRABEXUtility.calculateDetailPrice(dr, sCurrency);
+                JALRABEXUtility.calculateDetailT(dr, sCurrency, chkInclusive.Checked, grdDetail);
+                JALRABEXUtility.calculateDetailA(dr, sCurrency, JALRABEXConvert.ToDecimal(txtExchange.Text), dtpDate.Value);
+                JALRABEXUtility.calculateDetailL(dr, sCurrency, dtpDate.Value);
             }
+            CalculateTotal();
         }
 
         /// <summary>
