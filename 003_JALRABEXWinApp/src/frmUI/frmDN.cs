@@ -2776,7 +2776,11 @@ namespace JALRABEX.WinApp.frmUI {
 				JALRABEXUtility.calculateDetailUnitPrice( dr, chkInclusive.Checked );
 				JALRABEXUtility.calculateDetailPrice( dr, sCurrency );
 				JALRABEXUtility.calculateDetailDiscount( dr, chkInclusive.Checked, sCurrency );
+				JALRABEXUtility.calculateDetailT( dr, sCurrency, chkInclusive.Checked, grdDetail );
+				JALRABEXUtility.calculateDetailA( dr, sCurrency, JALRABEXConvert.ToDecimal( txtExchange.Text ), dtpDate.Value );
+				JALRABEXUtility.calculateDetailL( dr, sCurrency, dtpDate.Value );
 			}
+			CalculateTotal();
 		}
 
 		private void cboBP_SelectedIndexChanged( object sender, System.EventArgs e ) {
