@@ -1178,7 +1178,10 @@ namespace JALRABEX.WinApp.frmUI
                 JALRABEXUtility.calculateDetailUnitPrice(dr, chkInclusive.Checked);
                 JALRABEXUtility.calculateDetailPrice(dr, sCurr);
                 JALRABEXUtility.calculateDetailDiscount(dr, chkInclusive.Checked, sCurr);
+                JALRABEXUtility.calculateDetailT(dr, sCurr, chkInclusive.Checked, grdDetail);
+                JALRABEXUtility.calculateDetailL(dr, sCurr, JALRABEXConvert.ToDecimal(txtExchange.Text), dtpDate.Value);
             }
+            CalculateTotal();
         }
 
         private void cboBP_SelectedIndexChanged(object sender, System.EventArgs e)
