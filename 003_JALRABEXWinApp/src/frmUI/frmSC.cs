@@ -1594,13 +1594,17 @@ namespace JALRABEX.WinApp.frmUI
             String sCurrCode = JALRABEXCombobox.GetSelectedValueString(cboCurrency);
             foreach (DataGridViewRow dr in grdDetail.Rows)
             {
-                // Switching inclusive or exclusive converts the unit price and line price only.
-                // Tax, accounting and local amounts are left as they were.
+                // Switching inclusive or exclusive converts the unit price and line price, then
+                // rebuilds tax, accounting and local amounts from them.
                 if (dr.IsNewRow) continue;
                 //Recalculate Unit Price
                 JALRABEXUtility.calculateDetailUnitPrice(dr, chkInclusive.Checked);
                 JALRABEXUtility.calculateDetailPrice(dr, sCurrCode);
+                JALRABEXUtility.calculateDetailT(dr, sCurrCode, chkInclusive.Checked, grdDetail);
+                JALRABEXUtility.calculateDetailA(dr, sCurrCode, JALRABEXConvert.ToDecimal(txtExchange.Text), dtpDate.Value);
+                JALRABEXUtility.calculateDetailL(dr, sCurrCode, dtpDate.Value);
             }
+            CalculateTotal();
         }
 
         private void cboBP_SelectedIndexChanged(object sender, EventArgs e)
