@@ -1394,8 +1394,7 @@ namespace JALRABEX.WinApp.frmUI
             }
             else
                 return;
-            // Only unit price and line price are recalculated here, from the new inclusive
-            // setting.
+            // Every line and the totals are recalculated here, from the new inclusive setting.
             string sCurrency = cboCurrency.GetSelectedValueString();
             foreach (DataGridViewRow dr in grdDetail.Rows)
             {
@@ -1404,8 +1403,12 @@ namespace JALRABEX.WinApp.frmUI
                 {
                     JALRABEXUtility.calculateDetailUnitPrice(dr, chkInclusive.Checked);
                     JALRABEXUtility.calculateDetailPrice(dr, sCurrency);
+                    JALRABEXUtility.calculateDetailT(dr, sCurrency, chkInclusive.Checked, grdDetail);
+                    JALRABEXUtility.calculateDetailA(dr, sCurrency, JALRABEXConvert.ToDecimal(txtExchange.Text), dtpDate.Value);
+                    JALRABEXUtility.calculateDetailL(dr, sCurrency, dtpDate.Value);
                 }
             }
+            CalculateTotal();
         }
 
         private void cboBP_SelectedIndexChanged(object sender, EventArgs e)
