@@ -130,6 +130,8 @@ namespace JALRABEX.WinApp.frmUI
                     //replace item control
                     JALRABEXUtility.validateDetailRow(this.grdDetail.Rows[e.RowIndex], sCol);
 
+                    //clear the old item's uom code first, so stock check and cost below use the new item's unit
+                    this.grdDetail.Rows[e.RowIndex].Cells["DetailUOMCode"].Value = null;
                     //fill details value: gst, label, uom, price, decimal, account, disable warehouse & location, remark, tax, condition.
                     JALRABEXUtility.fillDetailWithProductInfo(this.grdDetail.Rows[e.RowIndex], this.chkInclusive.Checked, false, sCurrency, nExchangeRate, this.dtpDate.Value, sBPCode);
                     //DefaultIVRemark updated in above function
@@ -150,7 +152,6 @@ namespace JALRABEX.WinApp.frmUI
                     JALRABEXUtility.calculateStockMargin(this.grdDetail.Rows[e.RowIndex]);
 
                     this.grdDetail.Rows[e.RowIndex].Cells["DetailCost"].Tag = null;
-                    this.grdDetail.Rows[e.RowIndex].Cells["DetailUOMCode"].Value = null;
                     break;
                 case "DetailQty":
                     //int all following decimals
