@@ -515,7 +515,7 @@ namespace JALRABEX.WinApp.frmUI
                     _MovedTop = ((IReportControl)control).Location.Top - mStartPointMoving.Top;
                     // The level is pushed once, followed by one entry per selected control. Any
                     // new move discards the redo history.
-                    frmDocuEditorNew.UnDoObject._UndocommandLevels.Push(frmDocuEditorNew.mSelectControlCount);
+                    frmDocuEditorNew.UnDoObject._UndocommandLevels.Push(frmDocuEditorNew.SelectedControls.Count);
                     frmDocuEditorNew.UnDoObject._RedocommandLevels.Clear();
                     foreach (Control frm in frmDocuEditorNew.SelectedControls)
                     {
