@@ -274,10 +274,7 @@ namespace JALRABEX.Tests.Sales
                     g.ClearSelection();
                     g.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["ImportDocu"].Value + "" == num).Selected = true;
                     AppSession.Call(imp, "btnImportDetail_Click", imp, EventArgs.Empty);
-                    var pamt = AppSession.Ctl<TextBox>(f, "txtPAmt");
-                    AppSession.Call(f, "txtPAmt_Enter", pamt, EventArgs.Empty);
-                    pamt.Text = "30.00";
-                    AppSession.Call(f, "txtPAmt_Leave", pamt, EventArgs.Empty);
+                    BankAmount(f, "30.00");
                     Assert.Empty(Save(f));
                 }
                 AnswerMessages(() => Handler(oi, "btnEdit_Click"));
