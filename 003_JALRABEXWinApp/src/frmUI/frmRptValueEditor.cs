@@ -124,9 +124,15 @@ namespace JALRABEX.WinApp.frmUI
                         // with one set to false.
                         this.mMenuList[i] = new KeyValuePair<string, bool>(this.mMenuList[i].Key, false);
                     }
+                    foreach (DataRow dRow in this.mDataTable.Rows) dRow["Value"] = false;
                     //then check the necessary items
                     foreach (DataRowView dRowView in this.chklstValue.CheckedItems)
                     {
+                        for (int i = 0; i < this.mMenuList.Count; i++)
+                        {
+                            if (this.mMenuList[i].Key == dRowView["Key"].ToString())
+                                this.mMenuList[i] = new KeyValuePair<string, bool>(this.mMenuList[i].Key, true);
+                        }
                         // Single quotes are doubled so a key containing an apostrophe does not
                         // break the filter expression.
                         DataRow[] dRows = this.mDataTable.Select("Key = '"+ dRowView["Key"].ToString().Replace("'", "''") + "'");
