@@ -424,7 +424,6 @@ namespace JALRABEX.WinApp.frmUI
                 txtLast.Visible = true;
                 lblLast.Visible = true;
 
-                txtLast.Text = JALRABEXDate.NowFormatted("yyyyMMdd");
                 // An empty stamp is checked first because Substring(0, iLen) needs at least iLen
                 // characters.
                 if (txtLast.Text.Length == 0)
