@@ -453,7 +453,7 @@ namespace JALRABEX.WinApp.frmUI
                     sAdjType = JALRABEXUtility.getAdjustmentType(SABL.sAdjCode);
                     // A NEW type uses a single row. Its values go to the New side and every Old
                     // field is blanked or zeroed, since there is no existing stock to take from.
-                    if (sAdjType == "NEW")
+                    if (sAdjType == "" || sAdjType == "NEW")
                     {
                         SABL.sItemCodeOld = "";
                         SABL.nSAQtyOld = 0;
@@ -1028,7 +1028,6 @@ namespace JALRABEX.WinApp.frmUI
 
             // Check Adjustment Type
             DataGridViewRow dr1 = grdDetail.Rows[iCurrRow];
-            DataGridViewRow dr2 = grdDetail.Rows[iCurrRow + 1];
             string sAdjCode = ((ccComboBoxCell)dr1.Cells["DetailAdjustment"]).GetSelectedValueString();
             string sAdjType = JALRABEXUtility.getAdjustmentType(sAdjCode);
             // NEW and empty types have no Old side to pick stock for, so they are refused.
@@ -1038,6 +1037,7 @@ namespace JALRABEX.WinApp.frmUI
             }
             else
             {
+                DataGridViewRow dr2 = grdDetail.Rows[iCurrRow + 1];
                 frmItemDialog frm = new frmItemDialog("", true);
                 if (frm.ShowDialog() == DialogResult.Cancel)
                     return;
