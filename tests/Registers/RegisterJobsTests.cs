@@ -544,6 +544,22 @@ namespace JALRABEX.Tests.Registers
             Assert.Equal(7m, Convert.ToDecimal(tax["nTaxPercent"]));
         }
 
+        // An input code's deferred import box (IGDS, Box 19) ticked and saved: stored, and shown
+        // again when the code is picked.
+        [Fact]
+        public void TaxCodeKeepsItsDeferredImportBox()
+        {
+            Form f = Open("SUTAX");
+            Pick(f, "TX7");
+            Press(f, "btnEdit");
+            Field<CheckBox>(f, "chkBox19").Checked = true;
+            Press(f, "btnSave");
+            Assert.True(JALRABEXUtility.ConvertFromJson(Rows("SELECT sTaxSetting FROM jalrabexTax WHERE sTaxCode = 'TX7'").Rows[0][0] + "").defImpPayableAmt);
+            Pick(f, "SR7");
+            Pick(f, "TX7");
+            Assert.True(Field<CheckBox>(f, "chkBox19").Checked);
+        }
+
         // A job with its contract amount (an amount that is not a number refused first), and a
         // stock adjustment reason on a chart.
         [Fact]

@@ -164,7 +164,7 @@ namespace JALRABEX.WinApp.frmUI
             chkBox15.Checked = oJson.OVRRSChk;
             chkBox16.Checked = oJson.RedlvrMktOprLVGChk;
             chkBox17.Checked = oJson.OwnImpLVGChk;
-            chkBox17.Checked = oJson.defImpPayableAmt;
+            chkBox19.Checked = oJson.defImpPayableAmt;
             chkPG.Checked = oJson.PrescribedGoods;
             cboPGInput.SetSelectedValue(oJson.PGInput);
             cboPGOutput.SetSelectedValue(oJson.PGOutput);
@@ -357,7 +357,7 @@ namespace JALRABEX.WinApp.frmUI
             oJson.OVRRSChk = chkBox15.Checked;
             oJson.RedlvrMktOprLVGChk = chkBox16.Checked;
             oJson.OwnImpLVGChk = chkBox17.Checked;
-            oJson.defImpPayableAmt = chkBox17.Checked;
+            oJson.defImpPayableAmt = chkBox19.Checked;
             oJson.PrescribedGoods = chkPG.Checked;
             oJson.PGInput = cboPGInput.GetSelectedValueString();
             oJson.PGOutput = cboPGOutput.GetSelectedValueString();
