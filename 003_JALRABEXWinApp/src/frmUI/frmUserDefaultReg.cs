@@ -234,7 +234,10 @@ namespace JALRABEX.WinApp.frmUI
             else
                 BOreg.sItemSort = "Code";
 
-            BOreg.iButtonSize = 32;
+            if (this.rButtonSmall.Checked)
+                BOreg.iButtonSize = 32;
+            else
+                BOreg.iButtonSize = 80;
 
 
             BOreg.dtLastUpdate_dt = JALRABEXDate.NowFormatted();
