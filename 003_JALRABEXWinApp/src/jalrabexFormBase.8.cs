@@ -397,7 +397,7 @@ namespace JALRABEX.WinApp
                             newdtlbo.nCDDtlAmount = JALRABEXUtility.calculatePrice(newdtlbo.nCDDtlQty, newdtlbo.nCDDtlPrice, decAmt);
                             try
                             {
-                                newdtlbo.nCDDtlDiscPct = getRecalculateValue(dtlnode["ndndtlsiscpct"], 0M);
+                                newdtlbo.nCDDtlDiscPct = getRecalculateValue(dtlnode["ndndtldiscpct"] ?? dtlnode["ndndtlsiscpct"], 0M);
                             }
                             catch
                             {
@@ -405,7 +405,7 @@ namespace JALRABEX.WinApp
                             }
                             try
                             {
-                                newdtlbo.nCDDtlDiscAmt = getRecalculateValue(dtlnode["ndndtlsiscamt"], 0M);
+                                newdtlbo.nCDDtlDiscAmt = getRecalculateValue(dtlnode["ndndtldiscamt"] ?? dtlnode["ndndtlsiscamt"], 0M);
                             }
                             catch
                             {
