@@ -278,6 +278,7 @@ namespace SolleLia
             string sTraceFlag = CurrentAccess.sTraceFlag;
             CurrentAccess.sTraceFlag = sTraceFlag + "x01";
             List<string> sResults = new List<string>();
+            HttpWebResponse webResponse = null;
             
             try
             {
@@ -289,7 +290,7 @@ namespace SolleLia
 
                 //Get Response
                 CurrentAccess.sTraceFlag = sTraceFlag + "x04";
-                HttpWebResponse webResponse = (HttpWebResponse)webRequest.GetResponse();
+                webResponse = (HttpWebResponse)webRequest.GetResponse();
                 CurrentAccess.sTraceFlag = sTraceFlag + "x05";
                 Stream stream = webResponse.GetResponseStream();
 
@@ -339,6 +340,14 @@ namespace SolleLia
             {
                 JALRABEXException.Publish("getServerResponse - " + sQuestion, ex, false);
                 sResults = null;
+                WebException wex = ex as WebException;
+                if (wex != null && wex.Response != null)
+                    wex.Response.Close();
+            }
+            finally
+            {
+                if (webResponse != null)
+                    webResponse.Close();
             }
             
             CurrentAccess.sTraceFlag = sTraceFlag + "x16";
