@@ -6,6 +6,8 @@ namespace SolleLia
 {
     static class Program
     {
+        private static System.Threading.Mutex mutex;
+
         /// <summary>
         /// The main entry point for the application.
         /// </summary>
@@ -68,7 +70,7 @@ namespace SolleLia
                 CurrentAccess.sTraceFlag = "1x000201";
                 CurrentAccess.sTraceFlag = "1x000202";
                 bool bNewStart;
-                System.Threading.Mutex mutex = new System.Threading.Mutex(true, "SolleLia", out bNewStart);
+                mutex = new System.Threading.Mutex(true, "SolleLia", out bNewStart);
 
                 CurrentAccess.sTraceFlag = "1x000203";
                 if (!bNewStart)
