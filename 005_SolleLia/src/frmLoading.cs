@@ -262,6 +262,16 @@ namespace SolleLia
                     }
                     catch (Exception ex)
                     {
+                        try
+                        {
+                            if (Directory.Exists(CurrentAccess.sBinBackupPath))
+                            {
+                                if (Directory.Exists(CurrentAccess.sBinPath))
+                                    JALRABEXUtility.deleteDirectory(CurrentAccess.sBinPath);
+                                JALRABEXUtility.moveDirectory(CurrentAccess.sBinBackupPath, CurrentAccess.sBinPath);
+                            }
+                        }
+                        catch { }
                         JALRABEXException.Publish("Updater(R2) - Unable To Move Temp To Bin Folder", ex, true);
                         return;
                     }
