@@ -183,6 +183,8 @@ namespace SolleLia
                         // Lockout disables all controls except Cancel.
                         this.EnableLogin(false);
                         this.btnCancel.Enabled = true;
+                        this.mIsLockDuration = true;
+                        this.timerLogin.Start();
                         // Persisting the failure time lets frmLogin_Load and the timer compute the
                         // remaining lockout after a restart.
                         this.mJALRABEXDataBase.CreateLoginTimesLog(DateTime.Now);    
@@ -316,8 +318,8 @@ namespace SolleLia
         }
 
         /// <summary>
-        /// Set only when a persisted lockout is found on load; it is not set by a lockout in this
-        /// session, so the timer countdown runs only in that case.
+        /// Set when a persisted lockout is found on load or when this session locks login; the
+        /// timer countdown runs only while it is set.
         /// </summary>
         bool mIsLockDuration = false;
         private void btnCancel_Click(object sender, EventArgs e)
@@ -334,8 +336,9 @@ namespace SolleLia
         {
             if (this.mIsLockDuration)
             {
-                // Disabled on every tick, so Cancel also stays disabled while counting down.
+                // Disabled on every tick except Cancel, so the user can still leave while counting down.
                 this.EnableLogin(false);
+                this.btnCancel.Enabled = true;
                 
                 TimeSpan mLeftTime = this.mJALRABEXDataBase.CheckAndGetLeftTimes();
                 if (mLeftTime > TimeSpan.FromTicks(0))

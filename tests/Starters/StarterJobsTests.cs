@@ -414,6 +414,27 @@ namespace JALRABEX.Tests.Starters
             Assert.True(File.Exists(SolleLia.CurrentAccess.sConfigPath + "\\LoginTimesLog.xml"));
         }
 
+        // The fifth refused try locks the log-in; when the 15 minutes are over, the same dialog's countdown opens it again.
+        [Fact]
+        public void UpdaterR2LoginOpensAgainInTheSameDialogWhenTheLockIsOver()
+        {
+            Point(typeof(SolleLia.CurrentAccess), "local");
+            using (SolleLia.frmLogin f = new SolleLia.frmLogin())
+            {
+                Set(f, "mNumberOfTry", 4);
+                Find(f, "txtUserID").Text = "R2-5000";
+                Find(f, "txtPassword").Text = "secret";
+                Dialogs(() => Call(f, "btnLogin_Click", null, EventArgs.Empty));
+                Call(f, "timerLogin_Tick", null, EventArgs.Empty);
+                Assert.False(Find(f, "btnLogin").Enabled);
+                Assert.True(Find(f, "btnCancel").Enabled);
+                // the lock recorded 16 minutes ago, then the countdown's next tick
+                ((SolleLia.JALRABEXDataBase)f.GetType().GetField("mJALRABEXDataBase", Any).GetValue(f)).CreateLoginTimesLog(DateTime.Now.AddMinutes(-16));
+                Call(f, "timerLogin_Tick", null, EventArgs.Empty);
+                Assert.True(Find(f, "btnLogin").Enabled);
+            }
+        }
+
         // The version question (APU) carries the licence, which the stand-in refuses: the update begins behind it, where
         // a passing check leaves the served version (9.2.0.0): https download, extract, checksum, swap, as bgworker_DoWork
         // does them; then the Updater R2's job, refused, makes jalrabexTableStatus and starts the installed (served) one.
