@@ -34,7 +34,7 @@ namespace JALRABEX.Utility
         [TypeConverter(typeof(BorderStyleConverter))]
         [ReadOnly(false)]
         [Category("Border")]
-        [DefaultValue("No")]
+        [DefaultValue("Default")]
         public string Default
         {
             get
