@@ -92,7 +92,7 @@ namespace JALRABEX.Utility
 
             if (value is string)
             {
-                Regex r = new Regex("/^[1-9][0-9]*|0$/");
+                Regex r = new Regex("^([1-9][0-9]*|0)$");
                 if (!r.IsMatch(System.Convert.ToString(value)))
                 {
                     throw new FormatException(
