@@ -363,9 +363,9 @@ namespace JALRABEX.Utility
                 // These cases have no Rows.Count guard, so the table is queried again on every
                 // call and any earlier Check state is dropped.
                 case "LeadsStatus":
-                    // This query returns only a Description column and no Code column.
+                    // This query returns the status as both the Code and the Description column.
                     // Select("Code = ...") below runs against this table.
-                    string l_sql = "SELECT sLeadsStatus AS Description FROM [jalrabexLeadsStatus] WHERE sCompanyCode = '" + EscapeQuote(CurrentAccess.sCompanyCode) + "' ORDER BY sLeadsStatus";
+                    string l_sql = "SELECT sLeadsStatus AS Code, sLeadsStatus AS Description FROM [jalrabexLeadsStatus] WHERE sCompanyCode = '" + EscapeQuote(CurrentAccess.sCompanyCode) + "' ORDER BY sLeadsStatus";
                     DataTable l_dtLead = JALRABEXUtility.getDataTable(l_sql, false);
                     //1List-View이고 해당리스트에 "All"이 있는 경우 check칼럼
                     if (aListView.Items.Count == 1 && aListView.Items[0].Name == "All")

@@ -234,5 +234,24 @@ namespace JALRABEX.Tests.CRM
             Assert.Equal(new[] { "Report lead one", "Report lead two" }, printed.Rows.Cast<DataRow>().Select(r => r["sLeadsName"] + ""));
             Assert.Equal(300m, printed.Rows.Cast<DataRow>().Sum(r => Convert.ToDecimal(r["nLeadsAmount"])));
         }
+
+        // The leads report's status filter browsed again after a status was chosen: that status starts ticked.
+        [Fact]
+        public void LeadsStatusBrowseKeepsTheChosenStatusTicked()
+        {
+            JALRABEXUtility.executeSqlQuery("INSERT INTO jalrabexLeadsStatus (iLeadsStatus_id, sCompanyCode, sLeadsStatus, iConcurrency_id) VALUES (71, '" + AppSession.CompanyCode + "', 'Warm', 1)");
+            try
+            {
+                ucMultiFilterValue status = AppSession.Ctl<ucMultiFilterValue>(Open("CRRPT"), "ucmfStatus");
+                status.DefaultList = new List<ListViewItem> { new ListViewItem("Warm - Warm") { Name = "Warm" } };
+                AppSession.Call(status, "btnBrowse_Click", status, EventArgs.Empty);
+                DataTable list = (DataTable)AppSession.Ctl<ListView>(status, "lstView").Tag;
+                Assert.True((bool)list.Select("Code = 'Warm'")[0]["Check"]);
+            }
+            finally
+            {
+                JALRABEXUtility.executeSqlQuery("DELETE FROM jalrabexLeadsStatus WHERE iLeadsStatus_id = 71"); // the status register lists the whole table
+            }
+        }
     }
 }
