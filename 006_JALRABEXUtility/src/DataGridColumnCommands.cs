@@ -12,12 +12,14 @@ namespace JALRABEX.Utility
         DataGridView l_DataGridView;
         DataGridViewColumn l_DataGridViewColumn;
         List<ReportDataGridViewTextBox> l_ReportDataGridViewTextBoxList;
+        int l_ColumnIndex;
 
         public DataGridColumnInsertCommand(DataGridView aDataGridView, DataGridViewColumn aDataGridViewColumn, List<ReportDataGridViewTextBox> aReportDataGridViewTextBoxList)
         {
             l_DataGridView = aDataGridView;
             l_DataGridViewColumn = aDataGridViewColumn;
             l_ReportDataGridViewTextBoxList = aReportDataGridViewTextBoxList;
+            l_ColumnIndex = aDataGridViewColumn.Index;
         }
 
         public void Execute()
@@ -25,7 +27,7 @@ namespace JALRABEX.Utility
             // The Contains check keeps a column that is already present from being inserted twice.
             if (!l_DataGridView.Columns.Contains(l_DataGridViewColumn))
             {
-                l_DataGridView.Columns.Insert(l_DataGridViewColumn.Index, l_DataGridViewColumn);
+                l_DataGridView.Columns.Insert(l_ColumnIndex >= 0 ? l_ColumnIndex : l_DataGridView.Columns.Count, l_DataGridViewColumn);
 
                 foreach (ReportDataGridViewTextBox rTextBox in l_ReportDataGridViewTextBoxList)
                 {
@@ -40,6 +42,7 @@ namespace JALRABEX.Utility
 
         public void UnExecute()
         {
+            l_ColumnIndex = l_DataGridViewColumn.Index;
             l_DataGridView.Columns.Remove(l_DataGridViewColumn);
         }
     }//End of DataGridColumnInsertCommand
@@ -54,6 +57,8 @@ namespace JALRABEX.Utility
         DataGridViewColumn l_DataGridViewColumn;
         List<ReportDataGridViewTextBox> l_ReportDataGridViewTextBoxList;
 
+        int l_ColumnIndex;
+
         public DataGridColumnDeleteCommand(DataGridView aDataGridView, DataGridViewColumn aDataGridViewColumn, List<ReportDataGridViewTextBox> aReportDataGridViewTextBoxList)
         {
             l_DataGridView = aDataGridView;
@@ -63,6 +68,7 @@ namespace JALRABEX.Utility
 
         public void Execute()
         {
+            l_ColumnIndex = l_DataGridViewColumn.Index;
             l_DataGridView.Columns.Remove(l_DataGridViewColumn);
         }
 
@@ -70,7 +76,7 @@ namespace JALRABEX.Utility
         {
             if (!l_DataGridView.Columns.Contains(l_DataGridViewColumn))
             {
-                l_DataGridView.Columns.Insert(l_DataGridViewColumn.Index, l_DataGridViewColumn);
+                l_DataGridView.Columns.Insert(l_ColumnIndex, l_DataGridViewColumn);
 
                 foreach (ReportDataGridViewTextBox rTextBox in l_ReportDataGridViewTextBoxList)
                 {
