@@ -171,7 +171,7 @@ namespace JALRABEX.Utility.DataGridViewCustomColumn
                     // let the DataGridView treat the key message as a move to the
                     // next column.
                     if (this.SelectionLength != 0 ||
-                        this.SelectionStart != this.ToString().Length)
+                        this.SelectionStart != this.Text.Length)
                     {
                         return true;
                     }
