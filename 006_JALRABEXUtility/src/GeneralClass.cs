@@ -237,14 +237,13 @@ namespace JALRABEX.Utility
                                                         System.Text.RegularExpressions.RegexOptions.Multiline))
                 {
 
-                    // The token text is placed in the pattern without escaping, so regex
-                    // metacharacters in a name change what is matched. The \b anchors also mean a
-                    // name that begins or ends with a non-word character may fail to match.
-                    string aReplacePattern = "\\b" + objXML.Value + "\\b";
+                    // The token text is escaped so it is matched literally, and the anchors
+                    // require that no word character sits directly before or after it.
+                    string aReplacePattern = "(?<!\\w)" + System.Text.RegularExpressions.Regex.Escape(objXML.Value) + "(?!\\w)";
                     // This replaces every whole-word occurrence across the text, including text
                     // outside the brackets. For example, a name "Qty" also changes a bare Qty
                     // elsewhere in the expression.
-                    aText = System.Text.RegularExpressions.Regex.Replace(aText, aReplacePattern, GetXmlValue(objXML.Value));
+                    aText = System.Text.RegularExpressions.Regex.Replace(aText, aReplacePattern, GetXmlValue(objXML.Value).Replace("$", "$$"));
                 }
             }
             return aText;
@@ -359,8 +358,8 @@ namespace JALRABEX.Utility
                                                         System.Text.RegularExpressions.RegexOptions.IgnoreCase |
                                                         System.Text.RegularExpressions.RegexOptions.Multiline))
                 {
-                    string aReplacePattern = "\\b" + objXML.Value + "\\b";
-                    aText = System.Text.RegularExpressions.Regex.Replace(aText, aReplacePattern, GetDetailsName(objXML.Value));
+                    string aReplacePattern = "(?<!\\w)" + System.Text.RegularExpressions.Regex.Escape(objXML.Value) + "(?!\\w)";
+                    aText = System.Text.RegularExpressions.Regex.Replace(aText, aReplacePattern, GetDetailsName(objXML.Value).Replace("$", "$$"));
                 }
             }
             return aText;
@@ -378,8 +377,8 @@ namespace JALRABEX.Utility
                                                         System.Text.RegularExpressions.RegexOptions.IgnoreCase |
                                                         System.Text.RegularExpressions.RegexOptions.Multiline))
                 {
-                    string aReplacePattern = "\\b" + objXML.Value + "\\b";
-                    aText = System.Text.RegularExpressions.Regex.Replace(aText, aReplacePattern, GetDetailsValue(objXML.Value));
+                    string aReplacePattern = "(?<!\\w)" + System.Text.RegularExpressions.Regex.Escape(objXML.Value) + "(?!\\w)";
+                    aText = System.Text.RegularExpressions.Regex.Replace(aText, aReplacePattern, GetDetailsValue(objXML.Value).Replace("$", "$$"));
 
                 }
             }
