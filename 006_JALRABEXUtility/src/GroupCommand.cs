@@ -12,12 +12,16 @@ namespace JALRABEX.Utility
         private List<Control> l_ControlList;
         private Panel l_Panel;
         private int l_GroupId;
+        private Dictionary<Control, int> l_PreviousGroupIds = new Dictionary<Control, int>();
 
         public GroupCommand(List<Control> aControlList, Panel aPanel, int aGroupId)
         {
             l_ControlList = aControlList;
             l_Panel = aPanel;
             l_GroupId = aGroupId;
+            // Recorded here, since the callers change GroupID themselves before any Execute.
+            foreach (Control myControl in aControlList)
+                if (myControl.GetType() == typeof(ReportTextBox)) l_PreviousGroupIds[myControl] = ((ReportTextBox)myControl).GroupID;
         }
 
         public void Execute()
@@ -52,7 +56,8 @@ namespace JALRABEX.Utility
                     if (myControl.GetType() == typeof(ReportTextBox))
                     {
 
-                        ((ReportTextBox)myControl).GroupID = 0;
+                        int myPreviousGroupId;
+                        ((ReportTextBox)myControl).GroupID = l_PreviousGroupIds.TryGetValue(myControl, out myPreviousGroupId) ? myPreviousGroupId : 0;
                     }
                 }
             }

@@ -93,6 +93,52 @@ namespace JALRABEX.Tests.Registers
             }
         }
 
+        // Two header text boxes grouped (group 1), then the first grouped again on its own (group 2): Ctrl+Z puts the
+        // first back in group 1, where it was before the second grouping.
+        [Fact]
+        public void UndoingAGroupingGivesBackTheEarlierGroup()
+        {
+            Start();
+            frmDocumentSetting s = null;
+            frmDocuEditorNew ed = null;
+            ReportTextBox[] boxes = null;
+            List<string> said = AppSession.Answer(() =>
+            {
+                s = (frmDocumentSetting)Open("SUDOC");
+                var uc = AppSession.Ctl<ucDocuSetting>(s, "ucIV");
+                AppSession.Call(uc, "lblOpen2_Click", uc, EventArgs.Empty);
+                Pump();
+                ed = (frmDocuEditorNew)CurrentApp.fMain.MdiChildren.First(c => c is frmDocuEditorNew);
+                Panel header = AppSession.Ctl<Panel>(ed, "pnlHeader");
+                TreeView tools = AppSession.Ctl<TreeView>(ed, "trvFields");
+                AppSession.Call(ed, "pnlHeader_MouseClick", header, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                for (int i = 0; i < 2; i++)
+                    AppSession.Call(ed, "trvFields_NodeMouseDoubleClick", tools, new TreeNodeMouseClickEventArgs(tools.Nodes[0].Nodes[0], MouseButtons.Left, 2, 0, 0));
+                Pump();
+                boxes = header.Controls.OfType<ReportTextBox>().OrderBy(b => b.Name).ToArray();
+                frmDocuEditorNew.SelectedControls = new List<Control>(boxes);
+                ed.MakeGroup();
+                frmDocuEditorNew.SelectedControls = new List<Control> { boxes[0] };
+                ed.MakeGroup();
+                AppSession.Call(ed, "ProcessCmdKey", new Message(), Keys.Control | Keys.Z);
+                Pump();
+            }, d =>
+            {
+                if (!(d is frmDocumentSettingCopy)) return false;
+                AppSession.Call(d, "btnOK_Click", d, EventArgs.Empty);
+                return true;
+            });
+            try
+            {
+                Assert.Empty(said);
+                Assert.Equal(new[] { 1, 1 }, boxes.Select(b => b.GroupID));
+            }
+            finally
+            {
+                AppSession.Answer(() => { ed.Close(); s.Close(); Pump(); });
+            }
+        }
+
         // Document Setting: the invoice's layout STD picked in its list previews in the settings window (A4, the sample data).
         [Fact]
         public void InvoiceLayoutPreviewsInTheSettings()
