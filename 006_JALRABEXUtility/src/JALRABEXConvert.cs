@@ -159,7 +159,6 @@ namespace JALRABEX.Utility
                 sOut = sOut.Replace("%", "[%]");                //add for % char
                 sOut = sOut.Replace("_", "[_]");                //add for _ char
                 sOut = sOut.Replace("'", "''");                 //replace ' to ' '
-                sOut = sOut.Replace("\"", "\"\"");              //replace " to " "
                 // Applied after % has been bracketed, so the % made from * stays a live wildcard.
                 sOut = sOut.Replace("*", "%");                  //replace * to %
                 sOut = " LIKE '" + sOut + "' ";
@@ -170,7 +169,6 @@ namespace JALRABEX.Utility
                 sOut = sOut.Replace("%", "[%]");                //add for % char
                 sOut = sOut.Replace("_", "[_]");                //add for _ char
                 sOut = sOut.Replace("'", "''");                 //replace ' to ' '
-                sOut = sOut.Replace("\"", "\"\"");              //replace " to " "
                 sOut = " LIKE '%" + sOut + "%' ";
             }
             return sOut;
