@@ -21,7 +21,7 @@ namespace JALRABEX.Utility
         public static string OpenDate()
         {
             DateTime dtOpenDate = new DateTime(1900, 1, 1);
-            return dtOpenDate.ToString(DBDateTimeFormat);
+            return dtOpenDate.ToString(DBDateTimeFormat, System.Globalization.CultureInfo.InvariantCulture);
         }
 
         // return date part only at 00:00:00:0000
@@ -36,7 +36,7 @@ namespace JALRABEX.Utility
         // return datetime yyyy-MM-dd HH:mm:ss
         public static string NowFormatted()
         {
-            return DateTime.Now.ToString(DBDateTimeFormat);
+            return DateTime.Now.ToString(DBDateTimeFormat, System.Globalization.CultureInfo.InvariantCulture);
         }
 
         // return datetime
@@ -205,7 +205,7 @@ namespace JALRABEX.Utility
         {
             try
             {
-                return dtDate.ToString(DBDateTimeFormat);
+                return dtDate.ToString(DBDateTimeFormat, System.Globalization.CultureInfo.InvariantCulture);
             }
             catch
             {
@@ -221,9 +221,9 @@ namespace JALRABEX.Utility
                 // The end-of-day bound stops at .998, which lets a "from"/"to" pair bracket the
                 // whole day for an inclusive range query.
                 if (isFrom)
-                    return dtDate.ToString(DBDateFormat) + " 00:00:00.000";
+                    return dtDate.ToString(DBDateFormat, System.Globalization.CultureInfo.InvariantCulture) + " 00:00:00.000";
                 else
-                    return dtDate.ToString(DBDateFormat) + " 23:59:59.998";
+                    return dtDate.ToString(DBDateFormat, System.Globalization.CultureInfo.InvariantCulture) + " 23:59:59.998";
 			}
 			catch
 			{

@@ -80,5 +80,22 @@ namespace JALRABEX.Tests.Utility
             Assert.Equal("", w.Top);
             Assert.Equal("1,,2,,", new BorderWidthSetting(w.ToString()).ToString());
         }
+
+        // Dates go into SQL text as yyyy-MM-dd whatever the user's regional calendar is.
+        [Fact]
+        public void DatabaseDateTextIsGregorianUnderAThaiCulture()
+        {
+            System.Globalization.CultureInfo was = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("th-TH");
+            try
+            {
+                Assert.Equal("2024-03-05 14:07:09", JALRABEXDate.DateToDBString(new DateTime(2024, 3, 5, 14, 7, 9)));
+                Assert.Equal("2024-03-05 23:59:59.998", JALRABEXDate.DateToDBString(new DateTime(2024, 3, 5), false));
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = was;
+            }
+        }
     }
 }
