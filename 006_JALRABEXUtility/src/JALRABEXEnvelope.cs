@@ -55,22 +55,22 @@ namespace JALRABEX.Utility
             XmlNode xmlNode = xmlSetting.GetElementsByTagName("Address")[0];
             foreach (XmlNode node in xmlNode.ChildNodes)
             {
-                // Integer division by 10 drops the remainder before "cm" is added below, for
-                // example 125 becomes 12 and then "12cm".
-                if (node.Name == "Top") top = (JALRABEXConvert.ToInt32(node.InnerText) / 10).ToString();
-                else if (node.Name == "Left") left = (JALRABEXConvert.ToInt32(node.InnerText) / 10).ToString();
-                else if (node.Name == "Width") width = (JALRABEXConvert.ToInt32(node.InnerText) / 10).ToString();
-                else if (node.Name == "Height") height = (JALRABEXConvert.ToInt32(node.InnerText) / 10).ToString();
+                // Millimetres are divided by 10 before "cm" is added below, for
+                // example 125 becomes 12.5 and then "12.5cm".
+                if (node.Name == "Top") top = (JALRABEXConvert.ToInt32(node.InnerText) / 10.0).ToString(System.Globalization.CultureInfo.InvariantCulture);
+                else if (node.Name == "Left") left = (JALRABEXConvert.ToInt32(node.InnerText) / 10.0).ToString(System.Globalization.CultureInfo.InvariantCulture);
+                else if (node.Name == "Width") width = (JALRABEXConvert.ToInt32(node.InnerText) / 10.0).ToString(System.Globalization.CultureInfo.InvariantCulture);
+                else if (node.Name == "Height") height = (JALRABEXConvert.ToInt32(node.InnerText) / 10.0).ToString(System.Globalization.CultureInfo.InvariantCulture);
             }
 
             // Throws if there is no Return element.
             xmlNode = xmlSetting.GetElementsByTagName("Return")[0];
             foreach (XmlNode node in xmlNode.ChildNodes)
             {
-                if (node.Name == "Top") ttop = (JALRABEXConvert.ToInt32(node.InnerText) / 10).ToString();
-                else if (node.Name == "Left") tleft = (JALRABEXConvert.ToInt32(node.InnerText) / 10).ToString();
-                else if (node.Name == "Width") twidth = (JALRABEXConvert.ToInt32(node.InnerText) / 10).ToString();
-                else if (node.Name == "Height") theight = (JALRABEXConvert.ToInt32(node.InnerText) / 10).ToString();
+                if (node.Name == "Top") ttop = (JALRABEXConvert.ToInt32(node.InnerText) / 10.0).ToString(System.Globalization.CultureInfo.InvariantCulture);
+                else if (node.Name == "Left") tleft = (JALRABEXConvert.ToInt32(node.InnerText) / 10.0).ToString(System.Globalization.CultureInfo.InvariantCulture);
+                else if (node.Name == "Width") twidth = (JALRABEXConvert.ToInt32(node.InnerText) / 10.0).ToString(System.Globalization.CultureInfo.InvariantCulture);
+                else if (node.Name == "Height") theight = (JALRABEXConvert.ToInt32(node.InnerText) / 10.0).ToString(System.Globalization.CultureInfo.InvariantCulture);
             }
 
             XmlDocument xml = new XmlDocument();
