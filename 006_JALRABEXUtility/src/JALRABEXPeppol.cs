@@ -169,25 +169,25 @@ namespace JALRABEX.Utility
             try
             {
                 XmlNode startDate = xmlNode.SelectNodes("cac:Delivery/cac:RequestedDeliveryPeriod/cbc:StartDate", nsMgr)[0];
-                hasDiliveryDate = true;
+                if (startDate != null) hasDiliveryDate = true;
             } catch { }
 
             try
             {
                 XmlNode startTime = xmlNode.SelectNodes("cac:Delivery/cac:RequestedDeliveryPeriod/cbc:StartTime", nsMgr)[0];
-                hasDiliveryDate = true;
+                if (startTime != null) hasDiliveryDate = true;
             } catch { }
 
             try
             {
                 XmlNode endDate = xmlNode.SelectNodes("cac:Delivery/cac:RequestedDeliveryPeriod/cbc:EndDate", nsMgr)[0];
-                hasDiliveryDate = true;
+                if (endDate != null) hasDiliveryDate = true;
             } catch { }
 
             try
             {
                 XmlNode endTime = xmlNode.SelectNodes("cac:Delivery/cac:RequestedDeliveryPeriod/cbc:EndTime", nsMgr)[0];
-                hasDiliveryDate = true;
+                if (endTime != null) hasDiliveryDate = true;
             } catch { }
 
             if (hasDiliveryDate)
@@ -380,28 +380,28 @@ namespace JALRABEX.Utility
             try
             {
                 XmlNode startDate = xmlNode.SelectNodes("cac:Delivery/cac:RequestedDeliveryPeriod/cbc:StartDate", nsMgr)[0];
-                hasDiliveryDate = true;
+                if (startDate != null) hasDiliveryDate = true;
             }
             catch { }
 
             try
             {
                 XmlNode startTime = xmlNode.SelectNodes("cac:Delivery/cac:RequestedDeliveryPeriod/cbc:StartTime", nsMgr)[0];
-                hasDiliveryDate = true;
+                if (startTime != null) hasDiliveryDate = true;
             }
             catch { }
 
             try
             {
                 XmlNode endDate = xmlNode.SelectNodes("cac:Delivery/cac:RequestedDeliveryPeriod/cbc:EndDate", nsMgr)[0];
-                hasDiliveryDate = true;
+                if (endDate != null) hasDiliveryDate = true;
             }
             catch { }
 
             try
             {
                 XmlNode endTime = xmlNode.SelectNodes("cac:Delivery/cac:RequestedDeliveryPeriod/cbc:EndTime", nsMgr)[0];
-                hasDiliveryDate = true;
+                if (endTime != null) hasDiliveryDate = true;
             }
             catch { }
 
@@ -570,9 +570,9 @@ namespace JALRABEX.Utility
                                 "' AND sBPCode = '" + (((SIDC)si).sBPCode + "").Replace("'", "''") + "'";
             DataTable dtBP = JALRABEXUtility.getDataTable(sqlBpInfo, false);
 
-            // Rows[0] is read outside the try. If the partner has no jalrabexBPInfo row, this
-            // throws instead of showing the message below.
-            string buyerPeppol = dtBP.Rows[0]["sBPInfoOthers"] + "";
+            // Rows[0] is read outside the try. If the partner has no jalrabexBPInfo row, the
+            // value is empty and the message below is shown.
+            string buyerPeppol = dtBP.Rows.Count > 0 ? dtBP.Rows[0]["sBPInfoOthers"] + "" : "";
             try
             {
                 // An empty sBPInfoOthers means the partner has no PEPPOL identifier. The user is
