@@ -367,7 +367,7 @@ namespace JALRABEX.Utility
             }
             catch { JALRABEXMessageBox.Show("Import Failed. Missing Invoice Number"); return false; }
             // Check if Invoice is already loaded
-            sql = "SELECT * FROM jalrabexSI WHERE sBPCode = '" + (si.sBPCode ?? "").Replace("'", "''") + "' AND sSIRef = '" + (si.sCDRef ?? "").Replace("'", "''") + "'  AND isSIVoid = 0";
+            sql = "SELECT * FROM jalrabexCD WHERE sBPCode = '" + (si.sBPCode ?? "").Replace("'", "''") + "' AND sCDRef = '" + (si.sCDRef ?? "").Replace("'", "''") + "'  AND isCDVoid = 0 AND isCDDebit = 1 AND isCDCustomer = 0";
             DataTable dt = JALRABEXUtility.getDataTable(sql, false);
             if (dt.Rows.Count != 0)
             {
