@@ -303,7 +303,7 @@ namespace JALRABEX.Utility
 
             XmlElement xmlLineExtensionAmount = xml.CreateElement(sPrefix_cbc, "LineExtensionAmount", sNamespace_cbc);
             xmlLineExtensionAmount.SetAttribute("currencyID", currency);
-            xmlLineExtensionAmount.InnerText = dtl.nIVDtlAmount.ToString("0.00");
+            xmlLineExtensionAmount.InnerText = dtl.nIVDtlTAmt.ToString("0.00");
             xmlParent.AppendChild(xmlLineExtensionAmount);
 
 
