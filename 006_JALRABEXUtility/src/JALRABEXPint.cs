@@ -695,9 +695,9 @@ namespace JALRABEX.Utility
                 if (extension.ToUpper() == ".PDF")
                     mimetype = "application/pdf";
                 else if (extension.ToUpper() == ".PNG")
-                    mimetype = "application/png";
+                    mimetype = "image/png";
                 else if(extension.ToUpper() == ".JPEG")
-                    mimetype = "application/jpeg";
+                    mimetype = "image/jpeg";
                 else if (extension.ToUpper() == ".CSV")
                     mimetype = "text/csv";
                 else if (extension.ToUpper() == ".XML")
