@@ -344,7 +344,7 @@ namespace JALRABEX.Utility
             
             XmlElement ele4 = xml.CreateElement(sPrefix_cbc, "LineExtensionAmount", sNamespace_cbc);
             ele4.SetAttribute("currencyID", currency);
-            ele4.InnerText = dtl.nCDDtlAmount.ToString("0.00"); // Note: shows decimal place
+            ele4.InnerText = dtl.nCDDtlTAmt.ToString("0.00"); // Note: shows decimal place
             xmlParent.AppendChild(ele4);
 
             // Adds a discount allowance only when the tax-base amount differs from the line amount
