@@ -338,7 +338,7 @@ namespace JALRABEX.Utility
             xmlLEA.SetAttribute("currencyID", currency);
             // The line amount is formatted with two decimals, for example 12.5 becomes "12.50".
             // Note that this is culture-sensitive ToString.
-            xmlLEA.InnerText = dtl.nIVDtlAmount.ToString("0.00");
+            xmlLEA.InnerText = dtl.nIVDtlTAmt.ToString("0.00");
             xmlParent.AppendChild(xmlLEA);
 
             //<cac:AllowanceCharge>
