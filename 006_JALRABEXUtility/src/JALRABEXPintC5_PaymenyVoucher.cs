@@ -102,9 +102,9 @@ namespace JALRABEX.Utility
             }
             foreach (TaxTotalObject tto in lists)
             {
-                // Subtotal amounts are summed from the voucher-currency T fields, but they are
-                // labelled with the company currency here.
-                SetTaxSubTotal(xml, TaxTotal, tto, CurrentAccess.sCompanyCurrency);
+                // Subtotal amounts are summed from the voucher-currency T fields, and they are
+                // labelled with the voucher currency here.
+                SetTaxSubTotal(xml, TaxTotal, tto, iv.sCurrencyCode);
             }
 
             // tax amount in company currency
