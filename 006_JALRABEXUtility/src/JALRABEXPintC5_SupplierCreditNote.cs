@@ -336,7 +336,7 @@ namespace JALRABEX.Utility
 
             xValue = xml.CreateElement(sPrefix_cbc, "LineExtensionAmount", sNamespace_cbc);
             xValue.SetAttribute("currencyID", currency);
-            xValue.InnerText = dtl.nCDDtlAmount.ToString("0.00");
+            xValue.InnerText = dtl.nCDDtlTAmt.ToString("0.00");
             xmlParent.AppendChild(xValue);
 
             // A nonzero difference between the taxable line amount and the gross line amount
