@@ -169,7 +169,7 @@ namespace JALRABEX.Utility
             //------------------------------
             XmlElement cbcLineExtensionAmount = xml.CreateElement(sPrefix_cbc, "LineExtensionAmount", sNamespace_cbc);
             cbcLineExtensionAmount.SetAttribute("currencyID", currency);
-            cbcLineExtensionAmount.InnerText = dtl.nCDDtlAmount.ToString("0.00"); //Mandatory
+            cbcLineExtensionAmount.InnerText = dtl.nCDDtlTAmt.ToString("0.00"); //Mandatory
             xmlParent.AppendChild(cbcLineExtensionAmount);
             //------------------------------
             if (JALRABEXMath.Round(dtl.nCDDtlTAmt - dtl.nCDDtlAmount, 2) != 0M)
