@@ -191,7 +191,7 @@ namespace JALRABEX.Utility
             //LineExtensionAmount-3
             XmlElement xmlAmt = xml.CreateElement(sPrefix_cbc, "LineExtensionAmount", sNamespace_cbc);
             xmlAmt.SetAttribute("currencyID", currency);
-            xmlAmt.InnerText = ((JALRABEX.BusinessLayer.IVDtlDC)dtl).nIVDtlAmount.ToString("0.00");
+            xmlAmt.InnerText = JALRABEXMath.Round(((JALRABEX.BusinessLayer.IVDtlDC)dtl).nIVDtlTAmt, 2).ToString("0.00");
             xmlParent.AppendChild(xmlAmt);
 
             string sRefLine = ((JALRABEX.BusinessLayer.IVDtlDC)dtl).iIVDtlRefLine.ToString();

@@ -75,7 +75,7 @@ namespace JALRABEX.Tests.EInvoice
         }
 
         /// <summary>A new document of the form (an MDI child as frmMenu opens it) for the customer with one line, saved.</summary>
-        static T Saved<T>(string sBP, decimal qty) where T : JALRABEXFormBase, new()
+        static T Saved<T>(string sBP, decimal qty, decimal discPct = 0m) where T : JALRABEXFormBase, new()
         {
             var f = new T { MdiParent = CurrentApp.fMain };
             f.Show();
@@ -83,7 +83,9 @@ namespace JALRABEX.Tests.EInvoice
             JALRABEXCombobox.SetSelectedValue(AppSession.Ctl<ComboBox>(f, "cboBP"), sBP);
             var g = AppSession.Ctl<DataGridView>(f, "grdDetail");
             if (g.Rows[0].IsNewRow) g.Rows.Add();
-            foreach (var cell in new[] { Tuple.Create("DetailItem", (object)"SUPPORT"), Tuple.Create("DetailQty", (object)qty) })
+            var cells = new List<Tuple<string, object>> { Tuple.Create("DetailItem", (object)"SUPPORT"), Tuple.Create("DetailQty", (object)qty) };
+            if (discPct != 0m) cells.Add(Tuple.Create("DetailDiscPct", (object)discPct));
+            foreach (var cell in cells)
             {
                 DataGridViewCell c = g.Rows[0].Cells[cell.Item1];
                 if (c is JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell) JALRABEXCombobox.SetSelectedValue(c, (string)cell.Item2); else c.Value = cell.Item2;
@@ -142,6 +144,23 @@ namespace JALRABEX.Tests.EInvoice
             Assert.Equal(Own + ">" + Buyer, Endpoint(held, "AccountingSupplierParty") + ">" + Endpoint(held, "AccountingCustomerParty"));
             Assert.Equal("150.00", held.Root.Descendants().First(e => e.Name.LocalName == "PayableAmount").Value);
             Assert.Equal(used + 1, JALRABEXConvert.ToDecimal(Q("SELECT SUM(iUsageValue) FROM jalrabexPeppolUsage").Rows[0][0]));
+        }
+
+        /// <summary>A line with a 10% discount: its LineExtensionAmount is the amount after the allowance, as the invoice total is.</summary>
+        [Fact]
+        public void DiscountedInvoiceLineIsSentAfterItsAllowance()
+        {
+            Start();
+            string num;
+            using (var f = Saved<frmIV>("C001", 3m, 10m))
+            {
+                num = Q("SELECT sIVNum FROM jalrabexIV ORDER BY iIV_id DESC").Rows[0][0].ToString();
+                Assert.Equal("Invoice Sent", AppSession.Answer(() => f.UploadPEPPOL()).Last());
+            }
+            XElement root = Held("invoices", num).Root, line = root.Elements().Single(e => e.Name.LocalName == "InvoiceLine");
+            Func<XElement, string, string> child = (e, n) => e.Elements().First(c => c.Name.LocalName == n).Value;
+            Assert.Equal("135.00|15.00", child(line, "LineExtensionAmount") + "|" + child(line.Elements().First(c => c.Name.LocalName == "AllowanceCharge"), "Amount"));
+            Assert.Equal("135.00", child(root.Elements().First(e => e.Name.LocalName == "LegalMonetaryTotal"), "LineExtensionAmount"));
         }
 
         /// <summary>Tools > PEPPOL Credit: the prepaid credit record, which each newly sent document uses up (none is bought here).</summary>
