@@ -69,11 +69,12 @@ namespace JALRABEX.Utility
 
             string sSql = "SELECT * FROM jalrabexBPInfo WHERE sCompanyCode = '" + ("" + CurrentAccess.sCompanyCode).Replace("'", "''") + "' AND sBPCode = '" + ("" + si.sBPCode).Replace("'", "''") + "'";
             DataTable dt = JALRABEXUtility.getDataTable(sSql, false);
-            // Throws if the business partner has no row in the table. An empty network ID stops
+            // A missing row for the business partner or an empty network ID stops
             // creation with a message before any file is written.
-            string bppeppolid = "" + dt.Rows[0]["sBPInfoOthers"];
+            string bppeppolid = "";
             try
             {
+                bppeppolid = "" + dt.Rows[0]["sBPInfoOthers"];
                 if (bppeppolid == "")
                 {
                     JALRABEXMessageBox.Show("Unable to create file. Business Partner is not or has yet to check for PEPPOL ready.");
