@@ -145,9 +145,8 @@ namespace JALRABEX.Utility
             }
             foreach (TaxTotalObject ttt in taxtotal)
             {
-                // Subtotals are written in the company currency, while the TaxTotal amount above
-                // uses the invoice currency.
-                SetTaxSubTotal(xml, elementIVTaxTotal, ttt, CurrentAccess.sCompanyCurrency);
+                // Subtotals are written in the invoice currency, like the TaxTotal amount above.
+                SetTaxSubTotal(xml, elementIVTaxTotal, ttt, iv.sCurrencyCode);
             }
 
             // CAC
@@ -185,7 +184,7 @@ namespace JALRABEX.Utility
             xmlParent.AppendChild(element2);
             XmlElement element3 = xml.CreateElement(JALRABEXPint.sPrefix_cbc, "LineExtensionAmount", JALRABEXPint.sNamespace_cbc);
             element3.SetAttribute("currencyID", currency);
-            element3.InnerText = dtl.nIVDtlAmount.ToString("0.00");
+            element3.InnerText = dtl.nIVDtlTAmt.ToString("0.00");
             xmlParent.AppendChild(element3);
             // Adds a discount allowance only when nIVDtlAmount and nIVDtlTAmt differ after
             // rounding to 2 places. Example: amount 100.00 and taxable 90.00 give an allowance
