@@ -125,8 +125,9 @@ namespace JALRABEX.Utility
             try
             {
                 XmlNode supplierpartyid = node.SelectNodes("cac:SellerSupplierParty/cac:Party/cac:PartyIdentification/cbc:ID", _xmlns)[0];
+                string supplierpartyscheme = supplierpartyid.Attributes["schemeID"].Value;
                 XmlElement elementSupplierID = AddElement(xml, elementSupplierParty, "PartyIdentification");
-                AddElement(xml, elementSupplierID, "ID", supplierpartyid.InnerText, "schemeID", supplierpartyid.Attributes["schemeID"].Value);
+                AddElement(xml, elementSupplierID, "ID", supplierpartyid.InnerText, "schemeID", supplierpartyscheme);
             }
             catch 
             {
@@ -134,8 +135,9 @@ namespace JALRABEX.Utility
             try
             {
                 XmlNode legalentity = node.SelectNodes("cac:SellerSupplierParty/cac:Party/cac:PartyLegalEntity/cbc:RegistrationName", _xmlns)[0];
+                string registrationname = legalentity.InnerText;
                 XmlElement element = AddElement(xml, elementSupplierParty, "PartyLegalEntity");
-                AddElement(xml, element, "RegistrationName", legalentity.InnerText, "", "");
+                AddElement(xml, element, "RegistrationName", registrationname, "", "");
             }
             catch 
             {
@@ -147,15 +149,17 @@ namespace JALRABEX.Utility
             try 
             {
                 XmlNode customerpartyid = node.SelectNodes("cac:BuyerCustomerParty/cac:Party/cac:PartyIdentification/cbc:ID", _xmlns)[0];
+                string customerpartyscheme = customerpartyid.Attributes["schemeID"].Value;
                 XmlElement elementCustomerID = AddElement(xml, elementCustomerParty, "PartyIdentification");
-                AddElement(xml, elementCustomerID, "ID", customerpartyid.InnerText, "schemeID", customerpartyid.Attributes["schemeID"].Value);
+                AddElement(xml, elementCustomerID, "ID", customerpartyid.InnerText, "schemeID", customerpartyscheme);
             }
             catch { }
             try
             {
                 XmlNode legalentity = node.SelectNodes("cac:BuyerCustomerParty/cac:Party/cac:PartyLegalEntity/cbc:RegistrationName", _xmlns)[0];
+                string registrationname = legalentity.InnerText;
                 XmlElement element = AddElement(xml, elementCustomerParty, "PartyLegalEntity");
-                AddElement(xml, element, "RegistrationName", legalentity.InnerText, "", "");
+                AddElement(xml, element, "RegistrationName", registrationname, "", "");
             }
             catch 
             {
@@ -167,7 +171,7 @@ namespace JALRABEX.Utility
             try
             {
                 XmlNode sdate = node.SelectNodes("cac:Delivery/cac:RequestedDeliveryPeriod/cbc:StartDate", _xmlns)[0];
-                deliveryfound = true;
+                if (sdate != null) deliveryfound = true;
             }
             catch 
             {
@@ -175,7 +179,7 @@ namespace JALRABEX.Utility
             try
             {
                 XmlNode sdate = node.SelectNodes("cac:Delivery/cac:RequestedDeliveryPeriod/cbc:StartTime", _xmlns)[0];
-                deliveryfound = true;
+                if (sdate != null) deliveryfound = true;
             }
             catch 
             {
@@ -184,7 +188,7 @@ namespace JALRABEX.Utility
             try
             {
                 XmlNode sdate = node.SelectNodes("cac:Delivery/cac:RequestedDeliveryPeriod/cbc:EndDate", _xmlns)[0];
-                deliveryfound = true;
+                if (sdate != null) deliveryfound = true;
             }
             catch 
             {
@@ -192,7 +196,7 @@ namespace JALRABEX.Utility
             try
             {
                 XmlNode sdate = node.SelectNodes("cac:Delivery/cac:RequestedDeliveryPeriod/cbc:EndTime", _xmlns)[0];
-                deliveryfound = true;
+                if (sdate != null) deliveryfound = true;
             }
             catch 
             {
