@@ -251,7 +251,7 @@ namespace JALRABEX.Utility
         }
 
         /// <summary>
-        /// Sends a GET request, and the URL has no [CODE] placeholder, so sCode is not sent. It
+        /// Posts sCode with this login's scope, callback and state. It
         /// returns the raw reply, failures included, and throws on HTTP errors.
         /// </summary>
         public TokenResponsePayload CorpPassToken(string sCode)
@@ -259,10 +259,12 @@ namespace JALRABEX.Utility
             sType = "CorpPassToken";
             string requestURL = getURL.Replace("[CODE]", sCode);
             HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(requestURL);
+            httpWebRequest.Method = "POST";
             httpWebRequest.Accept = "application/json";
             httpWebRequest.ContentType = "application/json";
             httpWebRequest.Headers.Add("x-ibm-client-id", getClientId);
             httpWebRequest.Headers.Add("x-ibm-client-secret", getClientSecret);
+            using (var streamWriter = new StreamWriter(httpWebRequest.GetRequestStream())) streamWriter.Write(new JavaScriptSerializer().Serialize(new TokenRequestPayload { scope = sScope, callback_url = sCallback, code = sCode, state = sIdentifier }));
 
             HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse();
             using (var streamReader = new StreamReader(httpWebResponse.GetResponseStream()))
@@ -290,9 +292,9 @@ namespace JALRABEX.Utility
             httpWebRequest.Headers.Add("x-ibm-client-secret", getClientSecret);
 
             var serializer = new JavaScriptSerializer();
-            // The property names here (callback) differ from TokenRequestPayload (callback_url),
+            // The property names here match TokenRequestPayload (callback_url),
             // and the anonymous type is what gets sent.
-            var data = new { scope = sScope, callback = sCallback, code = sCode, state = sIdentifier };
+            var data = new { scope = sScope, callback_url = sCallback, code = sCode, state = sIdentifier };
             string s = serializer.Serialize(data);
 
             using (var streamWriter = new StreamWriter(httpWebRequest.GetRequestStream())) streamWriter.Write(s);
@@ -396,7 +398,7 @@ namespace JALRABEX.Utility
                     sql += Environment.NewLine + "VALUES (@CompanyCode, GETDATE(), @SubmitPeriod, 'F5', 1, 1, 0, @SubmitData, @SubmitResult)";
                     JALRABEXUtility.executeSqlQuery(sql, getSubmissionParams(sF5Json, result));
                     string errMsg = "F5 Submission Failed." + Environment.NewLine + Environment.NewLine + respPayload.info.messageCode + ": " + respPayload.info.message + Environment.NewLine;
-                    foreach (ResponsePayloadInfoList f in respPayload.info.fieldInfoList) errMsg += Environment.NewLine + f.field + " : " + f.message;
+                    if (respPayload.info != null && respPayload.info.fieldInfoList != null) foreach (ResponsePayloadInfoList f in respPayload.info.fieldInfoList) errMsg += Environment.NewLine + f.field + " : " + f.message;
                     sErrMsg = errMsg;
                     return false;
                 }
@@ -459,22 +461,22 @@ namespace JALRABEX.Utility
         {
             bool allOk = true;
             sType = "submitTransactionListingCorpPass";
-            HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(getURL);
-            httpWebRequest.Method = "POST";
-            httpWebRequest.Accept = "application/json";
-            httpWebRequest.ContentType = "application/json";
-            httpWebRequest.Headers.Add("access_token", sToken);
-            httpWebRequest.Headers.Add("x-ibm-client-id", getClientId);
-            httpWebRequest.Headers.Add("x-ibm-client-secret", getClientSecret);
-            // Five minutes, because a listing part can be large.
-            httpWebRequest.Timeout = 300000;
-            httpWebRequest.KeepAlive = true;
 
             // tCC is the total number of parts and tC is the 1-based position of the current one,
             // and both are written into each log row.
             int tCC = sTLJsons.Count;
             int tC = 1;
             foreach (string sTLJson in sTLJsons) { 
+                HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(getURL);
+                httpWebRequest.Method = "POST";
+                httpWebRequest.Accept = "application/json";
+                httpWebRequest.ContentType = "application/json";
+                httpWebRequest.Headers.Add("access_token", sToken);
+                httpWebRequest.Headers.Add("x-ibm-client-id", getClientId);
+                httpWebRequest.Headers.Add("x-ibm-client-secret", getClientSecret);
+                // Five minutes, because a listing part can be large.
+                httpWebRequest.Timeout = 300000;
+                httpWebRequest.KeepAlive = true;
                 using (var streamWriter = new StreamWriter(httpWebRequest.GetRequestStream())) streamWriter.Write(sTLJson);
                 HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse();
                 using (var streamReader = new StreamReader(httpWebResponse.GetResponseStream()))
@@ -501,7 +503,7 @@ namespace JALRABEX.Utility
                         sErrMsg += "|Transaction List (" + tC.ToString() + " of " + tCC.ToString() + ") Submission Failed." + Environment.NewLine;
                         // The record ID points to the line that failed, because one listing holds
                         // many records.
-                        foreach (ResponsePayloadInfoList f in respPayload.info.fieldInfoList) sErrMsg += Environment.NewLine + "[ " + f.recordID + " ] " + f.field + " : " + f.message;
+                        if (respPayload.info != null && respPayload.info.fieldInfoList != null) foreach (ResponsePayloadInfoList f in respPayload.info.fieldInfoList) sErrMsg += Environment.NewLine + "[ " + f.recordID + " ] " + f.field + " : " + f.message;
                         allOk = false;
                     }
                 }
@@ -707,7 +709,7 @@ namespace JALRABEX.Utility
             using (MemoryStream ms = new MemoryStream(value))
             {
                 // An empty array gives null instead of the exception Image.FromStream would throw.
-                if (ms.Length > 0) return Image.FromStream(ms);
+                if (ms.Length > 0) return Image.FromStream(new MemoryStream(value));
                 else return null;
             }
         }
