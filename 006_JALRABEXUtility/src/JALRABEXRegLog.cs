@@ -15,8 +15,8 @@ namespace JALRABEX.Utility {
             reg_logBus.sRegTable = sTable;
             reg_logBus.sRegKey = CurrentAccess.sCompanyCode + "|" + sKey; 
 
-            // sStatus and column values are concatenated without XML escaping.
-            string sXML = "<Info Value=\"" + sStatus + "\">";
+            // sStatus and column values are XML-escaped before being concatenated.
+            string sXML = "<Info Value=\"" + System.Security.SecurityElement.Escape(sStatus) + "\">";
             switch (sStatus.ToUpper())
             {
                 case "INSERT":
@@ -37,7 +37,7 @@ namespace JALRABEX.Utility {
                                 continue;
                             // The row value is converted to text with ToString, so DBNull becomes
                             // empty text.
-                            sXML += "<" + column.ColumnName + ">" + row[column.ColumnName] + "</" + column.ColumnName + ">";
+                            sXML += "<" + column.ColumnName + ">" + System.Security.SecurityElement.Escape(row[column.ColumnName].ToString()) + "</" + column.ColumnName + ">";
                         }
                         sXML += "</Data>";
                     }
