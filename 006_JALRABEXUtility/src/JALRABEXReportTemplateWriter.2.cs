@@ -586,12 +586,11 @@ namespace JALRABEX.Utility
                                     JALRABEXXml.GetAttributes(xnFormat, "ColSpan") != "1")
                                 {
                                     int j = 0;
-                                    rowsss = rowsss + "<ColSpan>" + JALRABEXXml.GetAttributes(xnFormat, "ColSpan") + "</ColSpan>";
 
                                     //ColSpan이 현재 Row의 갯수보다 클 때 예외처리
                                     if (i + Convert.ToInt32(JALRABEXXml.GetAttributes(xnFormat, "ColSpan")) > xdBody.ChildNodes[0].ChildNodes.Count)
                                     {
-                                        j = Convert.ToInt32(JALRABEXXml.GetAttributes(xnFormat, "ColSpan")) - (xdBody.ChildNodes[0].ChildNodes.Count - Convert.ToInt32(JALRABEXXml.GetAttributes(xnFormat, "ColSpan")));
+                                        j = xdBody.ChildNodes[0].ChildNodes.Count - i;
                                         i += j;
                                     }
                                     else
@@ -599,6 +598,7 @@ namespace JALRABEX.Utility
                                         j = Convert.ToInt32(JALRABEXXml.GetAttributes(xnFormat, "ColSpan"));
                                         i += j;
                                     }
+                                    rowsss = rowsss + "<ColSpan>" + j + "</ColSpan>";
                                     rowsss += "</CellContents></TablixCell>";
 
 
