@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Globalization;
 using System.Xml;
 using System.Web;
 using System.Web.UI;
@@ -828,7 +829,7 @@ namespace JALRABEX.Utility
             Unit l_Unit = default(Unit);
             string l_ColumnXml = "";
             l_ColumnXml += " <TablixColumn>" +
-                           "   <Width> " + l_Unit.UnitConvertTo(aColumnWidth, UnitTypes.Cm, UnitTypes.In).Value.ToString() + "in</Width>" +
+                           "   <Width> " + l_Unit.UnitConvertTo(aColumnWidth, UnitTypes.Cm, UnitTypes.In).Value.ToString(CultureInfo.InvariantCulture) + "in</Width>" +
                            "  </TablixColumn> ";
             return l_ColumnXml;
         }
