@@ -56,8 +56,8 @@ namespace JALRABEX.Utility
                         sValue = ReplaceDetailsValue(sValue);
                     }
 
-                    // The value is inserted as given, unlike createRDLCFromMeta, which passes it
-                    // through convertStringtoXML first.
+                    // The value is inserted as given: every caller has already passed it
+                    // through convertStringtoXML.
                     CreatTabelCell = CreatTabelCell + "<Value>" + sValue + "</Value>";
                 }
                 CreatTabelCell += "<Style>";
@@ -265,10 +265,9 @@ namespace JALRABEX.Utility
                                 eBottomBorderColor.InnerText = attr.Value;
                                 break;
                             case "BorderWidth.Default":
-                                // The default width gets pt appended even when empty, so an empty
-                                // value still becomes "pt" and is written out. Side widths skip
-                                // empty values.
-                                eDefaultBorderWidth.InnerText = attr.Value+ "pt";
+                                // The default width, like the side widths, skips empty values.
+                                if (attr.Value != string.Empty)
+                                    eDefaultBorderWidth.InnerText = attr.Value+ "pt";
                                 break;
                             case "BorderWidth.Left":
                                 if (attr.Value != string.Empty)
@@ -638,8 +637,9 @@ namespace JALRABEX.Utility
             // Single quotes are doubled so the code can be used inside the SQL literal, and a null
             // code is treated as empty.
             DataTable dt = JALRABEXUtility.getDataTable("SELECT * FROM jalrabexBodyTemplate WHERE sBodyCode = '" + (sBodyTemplateCode ?? "").Replace("'", "''") + "'", false);
-            // With no row or no stored file, nothing is written. Any earlier file of the same name
-            // remains in place and is the one callers then load.
+            // With no row or no stored file, nothing is written, and any earlier file of the same
+            // name is removed so callers do not load it.
+            JALRABEXUtility.DeleteFile(JALRABEXUtility.getLocalFolder("Reports") + "\\" + sFileName);
             if (dt == null) return;
             if (dt.Rows.Count == 0) return;
             if (dt.Rows[0]["sBodyFile"] is DBNull) return;
