@@ -485,8 +485,8 @@ namespace JALRABEX.Utility
                             // An expression keeps its leading "=" outside the IIf and its body
                             // inside; a plain literal is wrapped in quotes, so "Tax" becomes
                             // =IIf(Code.HideLocalGst(Parameters), "", "Tax"). An empty converted
-                            // value would fail here.
-                            if (s.Substring(0, 1) == "=")
+                            // value is wrapped as an empty literal.
+                            if (s.StartsWith("="))
                                 xmlElement.InnerText = "=IIf(Code.HideLocalGst(Parameters), \"\", " + s.Substring(1) + ")";
                             else
                                 xmlElement.InnerText = "=IIf(Code.HideLocalGst(Parameters), \"\", \"" + s + "\")";
