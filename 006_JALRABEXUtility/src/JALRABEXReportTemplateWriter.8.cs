@@ -332,6 +332,7 @@ namespace JALRABEX.Utility
                                 // IIF argument list. A second "=" inside would break the
                                 // expression.
                                 if (value.Substring(0,1) == "=")  value = value.Substring(1);
+                                else if (showOnGst == "Yes" || showOnGst == "No") value = "\"" + value + "\"";
 
                                 if (showOnGst == "Yes")
                                 {
@@ -1000,7 +1001,7 @@ namespace JALRABEX.Utility
                 if (attribute.Name == "BorderGraphic")
                 {
                     if (attribute.Value == "Yes") isBorderGhaphicTrue = true;
-                    break;
+                    continue;
                 }
                 else if (attribute.Name == "ShowOnGst")
                 {
