@@ -644,10 +644,9 @@ namespace JALRABEX.Utility
                         sRows += "<TablixRow>" + Environment.NewLine;
                         if (xmlDoc.ChildNodes[0].ChildNodes[0].Attributes.GetNamedItem("Height") != null)
                         {
-                            // This assignment also appends the Height element to
-                            // xmlTablixRows.InnerXml, and the result is added to sRows. That inner
-                            // XML is replaced at the end by sRows in any case.
-                            sRows += (xmlTablixRows.InnerXml += ("<Height>" + xmlDoc.ChildNodes[0].ChildNodes[0].Attributes.GetNamedItem("Height").Value + "in</Height>"));
+                            // The row height is taken from the Height attribute of the first
+                            // column node.
+                            sRows += ("<Height>" + xmlDoc.ChildNodes[0].ChildNodes[0].Attributes.GetNamedItem("Height").Value + "in</Height><TablixCells>");
                         }
                         else
                         {
@@ -674,12 +673,13 @@ namespace JALRABEX.Utility
                                 if (JALRABEXXml.GetAttributes(xnFormat, "ColSpan") != "")
                                 {
                                     Int32 i_ColumnSpan = 0;
-                                    sRowCell += "<ColSpan>" + JALRABEXXml.GetAttributes(xnFormat, "ColSpan") + "</ColSpan>";
 
                                     //Not allow increase column span, more then column cell.
-                                    if (((j + Convert.ToInt32(JALRABEXXml.GetAttributes(xnFormat, "ColSpan")))) > (xmlDoc.ChildNodes[0].ChildNodes.Count))
+                                    // The columns are the Row nodes; the last child is the Rows node.
+                                    Int32 i_RowColumns = xmlDoc.ChildNodes[0].SelectNodes("Row").Count;
+                                    if (((j + Convert.ToInt32(JALRABEXXml.GetAttributes(xnFormat, "ColSpan")))) > i_RowColumns)
                                     {
-                                        i_ColumnSpan = Convert.ToInt32(JALRABEXXml.GetAttributes(xnFormat, "ColSpan")) - ((xmlDoc.ChildNodes[0].ChildNodes.Count) - Convert.ToInt32(JALRABEXXml.GetAttributes(xnFormat, "ColSpan")));
+                                        i_ColumnSpan = i_RowColumns - j;
                                         j = (j - 1) + i_ColumnSpan;
                                     }
                                     else
@@ -687,6 +687,7 @@ namespace JALRABEX.Utility
                                         i_ColumnSpan = Convert.ToInt32(JALRABEXXml.GetAttributes(xnFormat, "ColSpan"));
                                         j = (j - 1) + i_ColumnSpan;
                                     }
+                                    sRowCell += "<ColSpan>" + i_ColumnSpan + "</ColSpan>";
                                     sRowCell += "</CellContents></TablixCell>";
                                     if (JALRABEXXml.GetAttributes(xnFormat, "ColSpan") != "")
                                     {

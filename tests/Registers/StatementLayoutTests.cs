@@ -107,6 +107,29 @@ namespace JALRABEX.Tests.Registers
             Assert.Contains("Statement E", Rows("SELECT sLayoutDocument FROM jalrabexDocuLayout WHERE sCompanyCode = '" + AppSession.CompanyCode + "' AND sDocuType = 'SOA' AND sLayoutCode = 'CUS.SOA.01'").Rows[0][0] + "");
         }
 
+        // The saved layout's Balance Amount total given a span of 4 columns, past the last one: the statement's report
+        // is still written, and every row of each table has one cell a column.
+        [Fact]
+        public void TotalSpanningPastTheLastColumnIsCutAtIt()
+        {
+            SaveNewLayout();
+            DataRow row = Rows("SELECT sLayoutBody, sLayoutMetaBody, sLayoutMetaHeader, sLayoutMetaFooter, sLayoutType FROM jalrabexDocuLayout WHERE sCompanyCode = '" + AppSession.CompanyCode + "' AND sDocuType = 'SOA' AND sLayoutCode = 'CUS.SOA.01'").Rows[0];
+            var body = new System.Xml.XmlDocument();
+            body.LoadXml(row[1] + "");
+            System.Xml.XmlElement balance = body.DocumentElement.ChildNodes.OfType<System.Xml.XmlElement>().Single(r => r.GetAttribute("Title") == "Balance Amount");
+            balance.SetAttribute("Sum_1_Format", balance.GetAttribute("Sum_1_Format").Replace("ColSpan=\"1\"", "ColSpan=\"4\""));
+            string rdlc = null;
+            var t = new System.Threading.Thread(() => rdlc = JALRABEXReportTemplateWriter.CreateDragAndDropDocumentRDLC(row[0] + "", body.OuterXml, row[2] + "", row[3] + "", row[4] + "", "SOA")) { IsBackground = true };
+            t.Start();
+            Assert.True(t.Join(60000), "the report is still being written");
+            Func<System.Xml.Linq.XElement, string, IEnumerable<System.Xml.Linq.XElement>> kids = (e, n) => e.Elements().Where(x => x.Name.LocalName == n);
+            foreach (var tablix in System.Xml.Linq.XDocument.Parse(rdlc).Descendants().Where(x => x.Name.LocalName == "TablixBody"))
+            {
+                int columns = kids(kids(tablix, "TablixColumns").Single(), "TablixColumn").Count();
+                Assert.All(kids(kids(tablix, "TablixRows").Single(), "TablixRow"), r => Assert.Equal(columns, kids(kids(r, "TablixCells").Single(), "TablixCell").Count()));
+            }
+        }
+
         // Two invoices of a debtor, printed through frmRptSOA (Statement of Account of the menu) with CUS.SOA.01 picked in its
         // Layout dialog: the print window gets the layout's report and the debtor's outstanding line. Print before
         // Preview is refused with "No Record".
