@@ -201,9 +201,9 @@ namespace JALRABEX.Utility
             {
                 XmlDocument xmlDoc = new XmlDocument();
                 xmlDoc.LoadXml(peppoldata);
-                // Matches by qualified tag name, so an element written with a prefix such as
-                // cbc:UUID is matched only when the name includes that prefix.
-                XmlNode node = xmlDoc.GetElementsByTagName("UUID")[0];
+                // Matches by local name in any namespace, so an element written with a prefix
+                // such as cbc:UUID is matched as well.
+                XmlNode node = xmlDoc.GetElementsByTagName("UUID", "*")[0];
                 UUID = node.InnerText;
             }
             catch { }
