@@ -56,6 +56,12 @@ namespace JALRABEX.Utility {
                 sSQl += Environment.NewLine + "AND (sBPCode = '' OR sBPCode = '" + escapeSqlText(sBP) + "')";
                 sSQl += Environment.NewLine + "AND (sJobCode = '' OR sJobCode = '" + escapeSqlText(sJob) + "')";
                 sSQl += Environment.NewLine + "AND (sCurrencyCode = '' OR sCurrencyCode = '" + escapeSqlText(sCurrency) + "')";
+                // Quantity tiers treat 0 or NULL as an open bound, as in the grid overload below.
+                string sQty = nQty.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                sSQl += Environment.NewLine + "AND ((ISNULL(nMinQty, 0) = 0 AND ISNULL(nMaxQty, 0) = 0)";
+                sSQl += Environment.NewLine + "OR (ISNULL(nMinQty, 0) = 0 AND ISNULL(nMaxQty, 0) >= " + sQty + ")";
+                sSQl += Environment.NewLine + "OR (ISNULL(nMinQty, 0) <= " + sQty + " AND ISNULL(nMaxQty, 0) = 0)";
+                sSQl += Environment.NewLine + "OR (ISNULL(nMinQty, 0) <= " + sQty + " AND ISNULL(nMaxQty, 0) >= " + sQty + "))";
                 // Rows come back in insertion order, and only the first row is used. A general row
                 // entered before a specific one therefore wins; the query does not pick the most
                 // specific match.
@@ -229,7 +235,7 @@ namespace JALRABEX.Utility {
                 if (isBaseOnLastSellingPrice(sBP)) {
                     string sSQL = "SELECT jalrabexIV.sBPCode, jalrabexIV.sCurrencyCode, jalrabexIV.isIVInclusive, jalrabexIVDtl.sItemCode, jalrabexIVDtl.nIVDtlPrice ";
                     sSQL += "FROM jalrabexIV INNER JOIN jalrabexIVDtl ON jalrabexIV.sCompanyCode = jalrabexIVDtl.sCompanyCode AND jalrabexIV.sIVNum = jalrabexIVDtl.sIVNum ";
-                    sSQL += "WHERE jalrabexIV.sBPCode = '" + escapeSqlText(sBP) + "' AND jalrabexIV.sCurrencyCode = '" + escapeSqlText(sCurrency) + "' AND jalrabexIVDtl.sItemCode = N'" + escapeSqlText(sItem) + "' ";
+                    sSQL += "WHERE jalrabexIV.sCompanyCode = '" + escapeSqlText(CurrentAccess.sCompanyCode) + "' AND jalrabexIV.sBPCode = '" + escapeSqlText(sBP) + "' AND jalrabexIV.sCurrencyCode = '" + escapeSqlText(sCurrency) + "' AND jalrabexIVDtl.sItemCode = N'" + escapeSqlText(sItem) + "' ";
 
                     // Only invoices with the same inclusive/exclusive setting are used, so a
                     // tax-inclusive price is never reused as an exclusive one.
