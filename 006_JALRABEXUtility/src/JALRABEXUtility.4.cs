@@ -223,6 +223,7 @@ namespace JALRABEX.Utility
             catch (Exception ex)
             {
                 ShowMessage(ex.Message, "");
+                throw;
             }
         }
 
