@@ -171,7 +171,7 @@ namespace JALRABEX.Utility
                 insertNewCompanyDefault(objISCDTransaction, CurrentAccess.sCompanyCode, CurrentAccess.isCompanyGstRegistered);
                 CurrentAccess.isConnectionRunning = true;
                 try { objISCDTransaction.Execute(); }
-                catch { }
+                catch { CurrentAccess.isConnectionRunning = false; throw; }
                 CurrentAccess.isConnectionRunning = false;
                 dsDefault = getDefaultData();
             }
