@@ -52,9 +52,12 @@ namespace JALRABEX.Utility
                     continue;
 
                 // DataTable.Select compares case-insensitively unless CaseSensitive is set, so a
-                // match writes back the spelling stored in the mapping table. The code expects
-                // every non-blank code in dt to have a row in dtML.
-                DataRow dr2 = dtML.Select("sChartCode = '" + convertStringtoSQL(sChart) + "'")[0];
+                // match writes back the spelling stored in the mapping table. A code with no row
+                // in dtML is left as it is.
+                DataRow[] drs = dtML.Select("sChartCode = '" + convertStringtoSQL(sChart) + "'");
+                if (drs.Length == 0)
+                    continue;
+                DataRow dr2 = drs[0];
                 dr["sChartCode"] = dr2["sChartCode"];
             }
         }
@@ -465,7 +468,8 @@ namespace JALRABEX.Utility
 
                 // b is true only when the table was missing or has just been dropped.
                 if (b)
-                    createImportTable(sTable, sPK, sAddCols);
+                    if (!createImportTable(sTable, sPK, sAddCols))
+                        return false;
             }
             catch
             {
