@@ -130,8 +130,8 @@ namespace JALRABEX.Utility
                     {
                         // The index never passes 2, so the result always has exactly three
                         // entries.
-                        if (iIndex < 2) iIndex += 1;
-                        arrayString[iIndex] = s;
+                        if (iIndex < 2) { iIndex += 1; arrayString[iIndex] = s; }
+                        else arrayString[iIndex] += " " + s;
                     }
                     else arrayString[iIndex] += " " + s;
                 }

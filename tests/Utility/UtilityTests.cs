@@ -97,5 +97,15 @@ namespace JALRABEX.Tests.Utility
                 System.Threading.Thread.CurrentThread.CurrentCulture = was;
             }
         }
+
+        // A cheque's amount in words longer than its three lines keeps every word; the third line takes the rest.
+        [Fact]
+        public void ChequeWordsPastTheThirdLineAreKept()
+        {
+            string words = "ONE HUNDRED TWENTY THREE THOUSAND FOUR HUNDRED FIFTY SIX AND CENTS SEVENTY EIGHT ONLY";
+            string[] lines = JALRABEXUtility.splitLine(words, "Arial", 10, 30, 0);
+            Assert.NotEqual("", lines[2]);
+            Assert.Equal(words, string.Join(" ", lines));
+        }
     }
 }
