@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Data;
 using System.Data.SqlClient;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using JALRABEX.BusinessLayer;
 
@@ -476,9 +477,10 @@ namespace JALRABEX.Utility
                 // blocks share one temp table.
                 sNewSql = sNewSql.Replace(sFromPart, sTableName);
                 sFromPart = sFromPart.Replace(sPrefix, "").Replace(sSuffix, "");
-                // INTO is placed before the first "FROM" found in the block, compared without
-                // regard to case.
-                int iPos = sFromPart.ToUpper().IndexOf("FROM");
+                // INTO is placed before the first whole word "FROM" found in the block, compared
+                // without regard to case.
+                Match mFrom = Regex.Match(sFromPart, @"\bFROM\b", RegexOptions.IgnoreCase);
+                int iPos = mFrom.Success ? mFrom.Index : -1;
                 sFromPart = sFromPart.Insert(iPos, "INTO " + sTableName + " ");
                 lstQuery.Add(sFromPart);
                 iCount++;
