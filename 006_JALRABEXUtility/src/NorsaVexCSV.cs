@@ -38,7 +38,11 @@ namespace JALRABEX.Utility
                     var bOpenQuote = false;
                     string strQuote = "";
                     
-                    foreach (string valColumn in csvfile.ReadLine().Split(','))
+                    string strLine = csvfile.ReadLine();
+                    while (strLine.Split('"').Length % 2 == 0 && !csvfile.EndOfStream)
+                        strLine = strLine + Environment.NewLine + csvfile.ReadLine();
+
+                    foreach (string valColumn in strLine.Split(','))
                     {
                         
                         var quotedstart = valColumn.StartsWith("\"");

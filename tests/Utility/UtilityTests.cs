@@ -1,4 +1,9 @@
 using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using JALRABEX.Tests.WinApp;
 using JALRABEX.Utility;
 using Xunit;
 
@@ -24,6 +29,24 @@ namespace JALRABEX.Tests.Utility
             Assert.Equal(0m, ((object)null).ToDecimal());
             Assert.Equal(3, "2.5".ToInt32());
             Assert.Equal(new DateTime(1900, 1, 1), "not a date".ToDateTime());
+        }
+
+        // The business partner import's CSV as a spreadsheet saves it: a quoted cell with a line break spans two lines.
+        [Fact]
+        public void CsvCellWithALineBreakStaysInItsRow()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "utility_bp.csv");
+            File.WriteAllText(file, "C100,\"1 Alpha Road\r\nSingapore 123456\",200801234K\r\nC200,2 Beta Road,199901234C\r\n");
+            DataTable dt = null;
+            AppSession.Answer(() => dt = NorsaVexCSV.ImportCsv2Datatable("BPCode", "AddressLine1", "BPUEN"), d =>
+            {
+                var dlg = AppSession.Ctl<CommonDialog>(d, "owner");
+                AppSession.Ctl<ComboBox>(dlg, "fileNameComboBox").Text = file;
+                AppSession.Ctl<Button>(dlg, "openSaveButton").PerformClick();
+                return true;
+            });
+            Assert.Equal(new[] { "C100|1 Alpha Road" + Environment.NewLine + "Singapore 123456|200801234K", "C200|2 Beta Road|199901234C" },
+                dt.Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)));
         }
 
         [Fact]
