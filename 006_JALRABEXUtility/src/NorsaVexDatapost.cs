@@ -118,7 +118,7 @@ namespace JALRABEX.Utility
             // must keep the "{document_type}/{document_format}" pair intact until this point.
             if (type == NorsaVexDatapostDocumentType.peppolinvoice) requesturi = requesturi.Replace("{document_type}/{document_format}", "invoices/peppol-invoice-2");
             else if (type == NorsaVexDatapostDocumentType.peppolcreditnote) requesturi = requesturi.Replace("{document_type}/{document_format}", "credit-notes/peppol-credit-note-2");
-            else if (type == NorsaVexDatapostDocumentType.peppolorder) requesturi = requesturi.Replace("{document_type}/{document_format}", "order/peppol-order-2");
+            else if (type == NorsaVexDatapostDocumentType.peppolorder) requesturi = requesturi.Replace("{document_type}/{document_format}", "orders/peppol-order-2");
             else if (type == NorsaVexDatapostDocumentType.peppolorderresponse) requesturi = requesturi.Replace("{document_type}/{document_format}", "order-responses/peppol-order-response-2");
             else if (type == NorsaVexDatapostDocumentType.peppolinvoiceresponse) requesturi = requesturi.Replace("{document_type}/{document_format}", "invoice-responses/peppol-invoice-response-2");
             else if (type == NorsaVexDatapostDocumentType.nonpeppolinvoice) requesturi = requesturi.Replace("{document_type}/{document_format}", "invoices/non-peppol");
@@ -280,8 +280,8 @@ namespace JALRABEX.Utility
                     return "";
             }
 
-            if (type == NorsaVexDatapostDocumentType.Invoice) requesturi = requesturi.Replace("[document_type]", "invoices");
-            else if (type == NorsaVexDatapostDocumentType.CreditNote) requesturi = requesturi.Replace("[document_type]", "credit-notes");
+            if (type == NorsaVexDatapostDocumentType.peppolinvoice || type == NorsaVexDatapostDocumentType.nonpeppolinvoice) requesturi = requesturi.Replace("[document_type]", "invoices");
+            else if (type == NorsaVexDatapostDocumentType.peppolcreditnote || type == NorsaVexDatapostDocumentType.nonpeppolcreditnote) requesturi = requesturi.Replace("[document_type]", "credit-notes");
             else
             {
                 JALRABEXMessageBox.Show("Invalid PEPPOL Type", "Datapost - Download Document");
