@@ -80,7 +80,7 @@ namespace JALRABEX.Utility
 
                 }
             });
-            urlA = urlA + "?" + messageval.Replace("{\"message\":", "message=").Replace("}}", "}");
+            urlA = urlA + "?message=" + Uri.EscapeDataString(messageval.Substring("{\"message\":".Length, messageval.Length - "{\"message\":".Length - 1));
             var client = new RestSharp.RestClient(urlA);
             var request = new RestSharp.RestRequest(RestSharp.Method.POST);
             request.AddHeader("x-functions-key", "YOUR_FUNCTIONS_KEY");
@@ -91,7 +91,10 @@ namespace JALRABEX.Utility
 
             var response = client.Execute(request);
 
-            NorsaVexMessageBox.Show("Message Send", "Email");
+            if (response.StatusCode == HttpStatusCode.OK)
+                NorsaVexMessageBox.Show("Message Send", "Email");
+            else
+                NorsaVexMessageBox.Show(response.ErrorMessage ?? response.Content, "Email");
         }
 
         public static void SendEmailNotification(string from_email, string from_name, string
@@ -127,7 +130,7 @@ namespace JALRABEX.Utility
 
                 }
             });
-            urlA = urlA + "?"+ messageval.Replace("{\"message\":", "message=").Replace("}}","}");
+            urlA = urlA + "?message=" + Uri.EscapeDataString(messageval.Substring("{\"message\":".Length, messageval.Length - "{\"message\":".Length - 1));
             var client = new RestSharp.RestClient(urlA);
             var request = new RestSharp.RestRequest(RestSharp.Method.POST);
             request.AddHeader("x-functions-key", "YOUR_FUNCTIONS_KEY");
@@ -138,7 +141,10 @@ namespace JALRABEX.Utility
 
             var response = client.Execute(request);
 
-            NorsaVexMessageBox.Show("Message Send", "Email");
+            if (response.StatusCode == HttpStatusCode.OK)
+                NorsaVexMessageBox.Show("Message Send", "Email");
+            else
+                NorsaVexMessageBox.Show(response.ErrorMessage ?? response.Content, "Email");
         }
 
         public static void SendEmailNotification2(string from_email, string from_name, string
