@@ -112,8 +112,7 @@ namespace JALRABEX.Utility
         /// </summary>
         public string _descriptionOfError = "";
         /// <summary>
-        /// The two declaration flags go out as "TRUE"/"FALSE" strings in the F5 and F7 bodies. The
-        /// F8 body passes the bool itself, so the serializer writes true/false there.
+        /// The two declaration flags go out as "TRUE"/"FALSE" strings in the F5, F7 and F8 bodies.
         /// </summary>
         public bool _declareTrueCompleteChk = false;
         public bool _declareIncRtnFalseInfoChk = false;
@@ -408,9 +407,8 @@ namespace JALRABEX.Utility
         }
 
         /// <summary>
-        /// Builds the final (F8) return body. Its sections match F5 except for the declaration,
-        /// where the two check flags are passed as bools. The serializer therefore writes them as
-        /// JSON true/false, while every other flag in this body is a "TRUE"/"FALSE" string.
+        /// Builds the final (F8) return body. Its sections match F5, and every flag in this body,
+        /// including the two declaration check flags, is a "TRUE"/"FALSE" string.
         /// </summary>
         private string GenerateJson_F8()
         {
@@ -478,8 +476,8 @@ namespace JALRABEX.Utility
                         declaration = new
                         {
 
-                            declareTrueCompleteChk = _declareTrueCompleteChk,
-                            declareIncRtnFalseInfoChk = _declareIncRtnFalseInfoChk,
+                            declareTrueCompleteChk = _declareTrueCompleteChk.ToString().ToUpper(),
+                            declareIncRtnFalseInfoChk = _declareIncRtnFalseInfoChk.ToString().ToUpper(),
                             declarantDesgtn = _declarantDesgtn,
                             contactPerson = _contactPerson,
                             contactNumber = _contactNumber,
@@ -1146,9 +1144,8 @@ namespace JALRABEX.Utility
         }
 
         /// <summary>
-        /// Fixed final (F8) sandbox sample. It uses the imported-services section and
-        /// "TRUE"/"FALSE" strings in the declaration, so its shape is not the shape GenerateJson_F8
-        /// produces.
+        /// Fixed final (F8) sandbox sample. It uses the imported-services section, so its shape is
+        /// not the shape GenerateJson_F8 produces.
         /// </summary>
         private string Sandbox_Testing_7()
         {
@@ -1333,7 +1330,7 @@ namespace JALRABEX.Utility
 
         /// <summary>
         /// Fixed F8 sandbox sample in the current layout, with the redelivery flag set. Its
-        /// declaration flags are strings, whereas GenerateJson_F8 writes them as bools.
+        /// declaration flags are strings, as GenerateJson_F8 also writes them.
         /// </summary>
         private string Sandbox_GST_F8()
         {

@@ -133,6 +133,30 @@ namespace JALRABEX.Tests.Tax
             Assert.Equal("M90312345X", (string)ack["taxRefNo"]);
         }
 
+        /// <summary>The final return (F8) of the same quarter: loaded, CorpPass sign-in, the declaration ticked, submitted;
+        /// the gateway takes its declaration flags as the "TRUE"/"FALSE" strings the F5 sends.</summary>
+        [Fact]
+        public void GstF8SubmittedToIrasWithTheDeclarationTicked()
+        {
+            Post<frmIV>("C001", 1000m).Close();
+            Post<frmSI>("V001", 200m).Close();
+            DateTime monthEnd = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(1).AddDays(-1);
+            JALRABEXUtility.executeSqlQuery("INSERT INTO jalrabexGstLock (sCompanyCode, dtGstDate) VALUES (N'" + c + "', '" + monthEnd.ToString("yyyy-MM-dd") + "')");
+            Click(CurrentApp.fMain, "submitF5ToolStripMenuItem_Click");
+            Form f = CurrentApp.fMain.MdiChildren.First(m => m.Name == "frmGstSubmit3");
+            AppSession.Ctl<RadioButton>(f, "radF8").Checked = true;
+            Click(f, "radF8_Click");
+            Click(f, "btnLoad_Click");
+            var uc = AppSession.Ctl<ucFormF8>(f, "ucForm8");
+            Assert.Throws<System.ComponentModel.Win32Exception>(() => Click(f, "btnLogin_Click"));
+            foreach (var v in new[] { Tuple.Create("txtBox13", "1000"), Tuple.Create("txtDesignation", "Director"), Tuple.Create("txtName", "Lim Mei Ling"), Tuple.Create("txtTel", "61234567"), Tuple.Create("txtEmail", "meiling@demo.example") })
+                AppSession.Ctl<TextBox>(uc, v.Item1).Text = v.Item2;
+            AppSession.Ctl<CheckBox>(uc, "chkDeclare").Checked = AppSession.Ctl<CheckBox>(uc, "chkUnderstand").Checked = true;
+            Click(f, "btnSubmit_Click");
+            DataRow r = Rows("SELECT isSubmitSuccess, sSubmitResult FROM jalrabexGSTSubmission").Rows[0];
+            Assert.True(Convert.ToBoolean(r["isSubmitSuccess"]), r["sSubmitResult"] + "");
+        }
+
         /// <summary>Tools > Maldives GST (an addon's menu, hidden without it: its handler called as the menu does): two
         /// invoices and a supplier invoice on two jobs whose remarks are their registration numbers, then the month's
         /// return and summary printed with the totals the form works out.</summary>
