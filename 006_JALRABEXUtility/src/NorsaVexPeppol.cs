@@ -4,6 +4,7 @@ using System.Linq;
 using JALRABEX.BusinessLayer;
 using System.Xml;
 using System.Data;
+using System.Globalization;
 using Newtonsoft.Json;
 
 namespace JALRABEX.Utility
@@ -417,10 +418,11 @@ namespace JALRABEX.Utility
         public static void SetDelivery(XmlDocument xml, XmlElement xeParent, string bpcode, string loccode)
         {
             // An empty location code skips the Delivery block. A non-empty code with no matching
-            // row throws at row2[0].
+            // row also skips it.
             if (loccode == "") return;
 
             DataRow[] row2 = CurrentAccess.buffer.bfBPLocation.Data.Select("sBPCode = '" + bpcode + "' AND sBPLocationCode = '" + loccode + "'");
+            if (row2.Length == 0) return;
 
             XmlElement xe = NorsaVexPeppol.AddElement(xml, xeParent, "Delivery");
             XmlElement xeLoc = NorsaVexPeppol.AddElement(xml, xe, "DeliveryLocation");
@@ -448,9 +450,9 @@ namespace JALRABEX.Utility
         // Set Tax Total
         public static void SetTaxTotal(XmlDocument xml, XmlElement xeParent, decimal amt, string currency)
         {
-            // Amounts are written with two decimals in the current culture, for example 1234.5
+            // Amounts are written with two decimals in the invariant culture, for example 1234.5
             // becomes "1234.50".
-            NorsaVexPeppol.AddElement(xml, xeParent, "TaxAmount", amt.ToString("0.00"), "currencyID", currency);
+            NorsaVexPeppol.AddElement(xml, xeParent, "TaxAmount", amt.ToString("0.00", CultureInfo.InvariantCulture), "currencyID", currency);
         }
 
         // Set Legal Monetary
@@ -458,12 +460,12 @@ namespace JALRABEX.Utility
         {
             // The tax-exclusive amount equals the line total, so no document-level allowances or
             // charges are reflected.
-            NorsaVexPeppol.AddElement(xml, xeParent, "LineExtensionAmount", amt.ToString("0.00"), "currencyID", currency);
-            NorsaVexPeppol.AddElement(xml, xeParent, "TaxExclusiveAmount", amt.ToString("0.00"), "currencyID", currency);
-            NorsaVexPeppol.AddElement(xml, xeParent, "TaxInclusiveAmount", total.ToString("0.00"), "currencyID", currency);
+            NorsaVexPeppol.AddElement(xml, xeParent, "LineExtensionAmount", amt.ToString("0.00", CultureInfo.InvariantCulture), "currencyID", currency);
+            NorsaVexPeppol.AddElement(xml, xeParent, "TaxExclusiveAmount", amt.ToString("0.00", CultureInfo.InvariantCulture), "currencyID", currency);
+            NorsaVexPeppol.AddElement(xml, xeParent, "TaxInclusiveAmount", total.ToString("0.00", CultureInfo.InvariantCulture), "currencyID", currency);
             // Payable equals the tax-inclusive total, so prepaid and rounding amounts are taken as
             // zero.
-            NorsaVexPeppol.AddElement(xml, xeParent, "PayableAmount", total.ToString("0.00"), "currencyID", currency);
+            NorsaVexPeppol.AddElement(xml, xeParent, "PayableAmount", total.ToString("0.00", CultureInfo.InvariantCulture), "currencyID", currency);
         }
 
 
