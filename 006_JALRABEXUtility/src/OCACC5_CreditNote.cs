@@ -276,7 +276,7 @@ namespace JALRABEX.Utility
             //LineExtensionAmount
             var xmlLineExtensionAmount = xml.CreateElement(sPrefix_cbc, "LineExtensionAmount", sNamespace_cbc);
             xmlLineExtensionAmount.SetAttribute("currencyID", currency);
-            xmlLineExtensionAmount.InnerText = dtl.nCDDtlAmount.ToString("0.00");
+            xmlLineExtensionAmount.InnerText = dtl.nCDDtlTAmt.ToString("0.00");
             xmlParent.AppendChild(xmlLineExtensionAmount);
 
             // An allowance is only written when the net and gross line amounts differ after
