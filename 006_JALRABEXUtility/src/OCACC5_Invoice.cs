@@ -250,8 +250,8 @@ namespace JALRABEX.Utility
         }
 
         /// <summary>
-        /// Builds one InvoiceLine. LineExtensionAmount is the gross line amount, and any gap to the
-        /// taxable amount is shown as the allowance.
+        /// Builds one InvoiceLine. LineExtensionAmount is the taxable line amount, and any gap from
+        /// the gross line amount is shown as the allowance.
         /// </summary>
         void SetInvoiceLine(XmlDocument xml, XmlElement xmlParent, IVDtl dtl, string currency, int id)
         {
@@ -270,7 +270,7 @@ namespace JALRABEX.Utility
 
             XmlElement LineExtensionAmount = xml.CreateElement(sPrefix_cbc, "LineExtensionAmount", sNamespace_cbc);
             LineExtensionAmount.SetAttribute("currencyID", currency);
-            LineExtensionAmount.InnerText = dtl.nIVDtlAmount.ToString("0.00");
+            LineExtensionAmount.InnerText = dtl.nIVDtlTAmt.ToString("0.00");
             xmlParent.AppendChild(LineExtensionAmount);
 
             // Emits a discount allowance only when the taxable amount differs from the gross line
