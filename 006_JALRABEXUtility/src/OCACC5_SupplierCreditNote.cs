@@ -224,7 +224,7 @@ namespace JALRABEX.Utility
 
             XmlElement xmlLevel2_LineExtensionAmount = xml.CreateElement(sPrefix_cbc, "LineExtensionAmount", sNamespace_cbc);
             xmlLevel2_LineExtensionAmount.SetAttribute("currencyID", currency);
-            xmlLevel2_LineExtensionAmount.InnerText = dtl.nCDDtlAmount.ToString("0.00");
+            xmlLevel2_LineExtensionAmount.InnerText = dtl.nCDDtlTAmt.ToString("0.00");
             xmlParent.AppendChild(xmlLevel2_LineExtensionAmount);
 
             // Adds an allowance only when the line's total amount and its amount differ by at
