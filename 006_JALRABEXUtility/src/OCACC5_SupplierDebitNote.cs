@@ -97,7 +97,7 @@ namespace JALRABEX.Utility
                 if (dtl.sTaxCode != "")
                 {
                     bool bFound = false;
-                    string sPeppolTaxCode = JALRABEXUtility.getTaxPEPPOLCode(dtl.sTaxCode);
+                    string sPeppolTaxCode = JALRABEXUtility.getTaxC5Code(dtl.sTaxCode, false);
                     foreach (TaxTotalObject tto in ttos)
                     {
                         if (tto.PeppolTaxCode == sPeppolTaxCode)
@@ -236,7 +236,7 @@ namespace JALRABEX.Utility
 
             XmlElement xmlLevel2_LineExtensionAmount = xml.CreateElement(sPrefix_cbc, "LineExtensionAmount", sNamespace_cbc);
             xmlLevel2_LineExtensionAmount.SetAttribute("currencyID", currency);
-            xmlLevel2_LineExtensionAmount.InnerText = dtl.nCDDtlAmount.ToString("0.00");
+            xmlLevel2_LineExtensionAmount.InnerText = dtl.nCDDtlTAmt.ToString("0.00");
             xmlParent.AppendChild(xmlLevel2_LineExtensionAmount);
 
             // Adds an allowance only when the line's total amount and its amount differ by at
