@@ -221,7 +221,7 @@ namespace JALRABEX.Utility
             //LineExtensionAmount
             var xmlLineExtensionAmount = xml.CreateElement(sPrefix_cbc, "LineExtensionAmount", sNamespace_cbc);
             xmlLineExtensionAmount.SetAttribute("currencyID", currency);
-            xmlLineExtensionAmount.InnerText = dtl.nSIDtlAmount.ToString("0.00");
+            xmlLineExtensionAmount.InnerText = dtl.nSIDtlTAmt.ToString("0.00");
             xmlParent.AppendChild(xmlLineExtensionAmount);
 
             // An allowance is written only when Amount and TAmt differ after rounding to 2 places.
