@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
 using JALRABEX.BusinessLayer;
@@ -76,12 +77,19 @@ namespace JALRABEX.Utility {
                 values = line.Split(',');
 
                 string pItem = values[0];
-                decimal dCost = JALRABEXConvert.ToDecimal(values[1]);
-                decimal dPrice = JALRABEXConvert.ToDecimal(values[2]);
-                decimal dPriceGst = JALRABEXConvert.ToDecimal(values[3]);
+                decimal dCost = ParseDecimal(values[1]);
+                decimal dPrice = ParseDecimal(values[2]);
+                decimal dPriceGst = ParseDecimal(values[3]);
 
                 lstItem.Add(new JALRABEXItemPrice(pItem, dCost, dPrice, dPriceGst)); 
             }
+        }
+
+        private static decimal ParseDecimal(string s) {
+            decimal d;
+            if (decimal.TryParse(s, NumberStyles.Number, CultureInfo.InvariantCulture, out d))
+                return d;
+            return JALRABEXConvert.ToDecimal(s);
         }
 
         public void setItemPriceList(string sFile, List<JALRABEXItemPrice> lstItem) {
@@ -91,11 +99,11 @@ namespace JALRABEX.Utility {
             string sPrice = "";
             foreach (var item in lstItem) {
                 sPrice = item.Item + ",";
-                // Decimals are written with the current culture, so they should be read back under
-                // the same culture.
-                sPrice += item.Cost.ToString() + ",";
-                sPrice += item.Price.ToString() + ",";
-                sPrice += item.PriceGst.ToString() ;
+                // Decimals are written with the invariant culture, so they are read back the same
+                // way whatever the current culture.
+                sPrice += item.Cost.ToString(CultureInfo.InvariantCulture) + ",";
+                sPrice += item.Price.ToString(CultureInfo.InvariantCulture) + ",";
+                sPrice += item.PriceGst.ToString(CultureInfo.InvariantCulture) ;
                 lstLine.Add(sPrice); 
             }
 
