@@ -347,6 +347,12 @@ namespace JALRABEX.Utility
             // Its value is still part of the copied state.
             lRstReportTextBox.bordergraphic = this.bordergraphic;
             lRstReportTextBox.HideOnZeroAmount = this.HideOnZeroAmount;
+            lRstReportTextBox.ShowOnRemark = this.ShowOnRemark;
+            lRstReportTextBox.Color = this.Color;
+            lRstReportTextBox.UsedAlternateBackColor = this.UsedAlternateBackColor;
+            lRstReportTextBox.FirstColor = this.FirstColor;
+            lRstReportTextBox.SecondColor = this.SecondColor;
+            lRstReportTextBox.ColumnSpan = this.ColumnSpan;
 
             return lRstReportTextBox;
         }
@@ -399,6 +405,12 @@ namespace JALRABEX.Utility
             LocalGstItem = aReportTextBox.LocalGstItem;
             bordergraphic = aReportTextBox.bordergraphic;
             HideOnZeroAmount = aReportTextBox.HideOnZeroAmount;
+            ShowOnRemark = aReportTextBox.ShowOnRemark;
+            Color = aReportTextBox.Color;
+            UsedAlternateBackColor = aReportTextBox.UsedAlternateBackColor;
+            FirstColor = aReportTextBox.FirstColor;
+            SecondColor = aReportTextBox.SecondColor;
+            ColumnSpan = aReportTextBox.ColumnSpan;
         }
         
         #region " to xml "
