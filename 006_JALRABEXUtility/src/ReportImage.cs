@@ -374,8 +374,8 @@ namespace JALRABEX.Utility
                     }
                     else
                     {
-                        // In this branch a missing file keeps the old, disposed image reference
-                        // assigned. The other branch sets null instead.
+                        // A missing file clears the picture, as in the other branch.
+                        base.BackgroundImage = null;
                         MessageBox.Show(aValue.Substring(aValue.IndexOf("(\"") + 2, aValue.IndexOf("\")") - (aValue.IndexOf("(\"") + 2)) + ".jpg image is not found in your system!");
                     }
                 }
@@ -443,7 +443,7 @@ namespace JALRABEX.Utility
             int lNewWidth = 0;
 
             // First read, used only for the source dimensions.
-            using (FileStream aImgFile = new FileStream(l_FilePath, FileMode.OpenOrCreate))
+            using (FileStream aImgFile = new FileStream(l_FilePath, FileMode.Open, FileAccess.Read))
             {
                 l_iBackImage = Image.FromStream(aImgFile);
             }
@@ -481,7 +481,7 @@ namespace JALRABEX.Utility
                 lNewWidth = Convert.ToInt32((decimal)l_iBackImage.Width * mRatioFactor);
             }
 
-            using (FileStream aImgFile = new FileStream(l_FilePath, FileMode.OpenOrCreate))
+            using (FileStream aImgFile = new FileStream(l_FilePath, FileMode.Open, FileAccess.Read))
             {
                 // The result must be at least 1 px in each direction, or the Bitmap constructor
                 // throws.
