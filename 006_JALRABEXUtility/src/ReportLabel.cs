@@ -80,12 +80,12 @@ namespace JALRABEX.Utility
             lReportLabel.BorderColor.Top = this.BorderColor.Top;
             lReportLabel.BorderColor.Bottom = this.BorderColor.Bottom;
 
-            // Color is not copied here, so the clone keeps the dark blue set by the constructor,
-            // while UpdateAttributes does copy Color.
+            // Color is copied here as well, matching UpdateAttributes.
             lReportLabel.Font.FontFamily = this.Font.FontFamily;
             lReportLabel.Font.FontSize = this.Font.FontSize;
             lReportLabel.Font.FontStyle = this.Font.FontStyle;
             lReportLabel.Font.FontWeight = this.Font.FontWeight;
+            lReportLabel.Color = this.Color;
             // FontHeight is copied as well as the font fields.
             lReportLabel.FontHeight = this.FontHeight;
             lReportLabel.Font.TextDecoration = this.Font.TextDecoration;
@@ -112,7 +112,7 @@ namespace JALRABEX.Utility
 
         /// <summary>
         /// Copies every setting from the given label onto this one in place, the same fields as
-        /// Clone plus Color, keeping this object's own sub-objects.
+        /// Clone, keeping this object's own sub-objects.
         /// </summary>
         public void UpdateAttributes(ReportLabel aReportTextBox)
         {
