@@ -628,7 +628,7 @@ namespace JALRABEX.Utility
                         break;
                     case "LineStyle":
                         // Enum.Parse throws if the text is not a DashStyle name; this sets the
-                        // field only, and the pen is not rebuilt.
+                        // field only, and the pen is rebuilt after all attributes are read.
                         dashStyle = (DashStyle)Enum.Parse(typeof(DashStyle), attr.Value);
                         break;
                     case "LineWidth":
@@ -642,7 +642,8 @@ namespace JALRABEX.Utility
                         break;
                 }
             }
-            // Control position and size are applied once, after all attributes are read.
+            // Pen, control position and size are applied once, after all attributes are read.
+            UpdatePens();
             UpdateLocation();
             UpdateSize();
         }
