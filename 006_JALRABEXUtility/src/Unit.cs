@@ -159,9 +159,9 @@ namespace JALRABEX.Utility
         /// </summary>
         public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, Type destinationType)
         {
-            // Writes only the number through Unit.ToString, without the unit suffix, so a round
-            // trip through ConvertFrom needs the suffix added back.
-            if (destinationType == typeof(string)) return value.ToString();
+            // Writes the number through Unit.ToString followed by the unit suffix, so a round
+            // trip through ConvertFrom reads it back.
+            if (destinationType == typeof(string)) return value is Unit ? value.ToString() + ((Unit)value).Type.ToString() : value.ToString();
 
             return base.ConvertTo(context, culture, value, destinationType);
         }
