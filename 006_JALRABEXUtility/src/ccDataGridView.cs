@@ -100,6 +100,7 @@ namespace JALRABEX.Utility
 
             if (CurrentAccess.sUserTemplate == "")
                 cmsEditCombo.Items.Add("Hide/Unhide Column", null, ehHide);
+            cmsEditCombo.Items.Add("Drop-Down Width", null, ehDropDown);
             cmsEditCombo.Items.Add("Save", null, ehSave);
             cmsEditCombo.Items.Add("Reset", null, ehReset);
             cmsEditCombo.Items.Add("Cancel", null, ehCancel); 
