@@ -56,7 +56,7 @@ namespace JALRABEX.Utility
             {
                 lstControl.Hide();
             }
-            if (txtControlKEA.KeyCode == Keys.Down)
+            if (txtControlKEA.KeyCode == Keys.Down && lstControl.Visible && lstControl.Items.Count > 0)
             {
                 // Down selects the first match and Up selects the last. Handled stops the textbox
                 // from also moving its caret.
@@ -105,9 +105,9 @@ namespace JALRABEX.Utility
                             if (!string.IsNullOrEmpty(lString))
                             {
 
-                                // Replace swaps every occurrence of the partial word in the text,
-                                // not only the one at the caret.
-                                txtControl.Text = txtControl.Text.Replace(lString, ((ListBox)s).SelectedItem.ToString());
+                                // Only the partial word just before the caret is swapped, not
+                                // other occurrences in the text.
+                                txtControl.Text = txtControl.Text.Substring(0, cursorPos - lString.Length) + ((ListBox)s).SelectedItem.ToString() + txtControl.Text.Substring(cursorPos);
                                 // The new caret position sits at the end of the inserted word. For
                                 // example, caret 7 after "ab sum" with "Summary" chosen gives 7 -
                                 // 3 + 7 = 11.
