@@ -45,8 +45,8 @@ public class csPanel : UserControl
     public Point location
     {
         // Reports the inner panel's origin rather than the control's, so the value is the
-        // control's Location shifted back by the 3-pixel inset.
-        get { return new Point(this.Location.X - 3, this.Location.Y - 3); }
+        // control's Location shifted forward by the 3-pixel inset.
+        get { return new Point(this.Location.X + 3, this.Location.Y + 3); }
     }
     public Size size
     {
