@@ -236,7 +236,7 @@ namespace JALRABEX.Utility
                 {
                     DataRow[] rows = mResultTable.Select("sBPInfoVXml <> ''");
                     if(rows.Length != 0)
-                        dgvView.FirstDisplayedScrollingRowIndex = mResultTable.Rows.IndexOf(rows[0]);
+                        ScrollToDataRow(rows[0]);
 
                     foreach (DataRow row in rows)
                     {
@@ -248,7 +248,7 @@ namespace JALRABEX.Utility
                 {
                     DataRow[] rows = mResultTable.Select(string.Format("sBPVGroup = '{0}'", sGroup.Replace("'", "''")));
                     if (rows.Length != 0)
-                        dgvView.FirstDisplayedScrollingRowIndex = mResultTable.Rows.IndexOf(rows[0]);
+                        ScrollToDataRow(rows[0]);
 
                     foreach (DataRow row in rows)
                     {
@@ -286,7 +286,7 @@ namespace JALRABEX.Utility
                 {
                     DataRow[] rows = mResultTable.Select("sBPInfoCXml <> ''");
                     if (rows.Length != 0)
-                        dgvView.FirstDisplayedScrollingRowIndex = mResultTable.Rows.IndexOf(rows[0]);
+                        ScrollToDataRow(rows[0]);
 
                     foreach (DataRow row in rows)
                     {
@@ -298,7 +298,7 @@ namespace JALRABEX.Utility
                 {
                     DataRow[] rows = mResultTable.Select(string.Format("sBPCGroup = '{0}'", sGroup.Replace("'", "''")));
                     if (rows.Length != 0)
-                        dgvView.FirstDisplayedScrollingRowIndex = mResultTable.Rows.IndexOf(rows[0]);
+                        ScrollToDataRow(rows[0]);
 
                     foreach (DataRow row in rows)
                     {
@@ -334,12 +334,12 @@ namespace JALRABEX.Utility
                     {
                         if (strFilter == string.Empty)
                         {
-                            strFilter = string.Format(" {0} LIKE '%{1}%' ", dgvViewCol.Name, JALRABEXConvert.ToSQLEqualString(tb.Text));
+                            strFilter = string.Format(" {0} LIKE '%{1}%' ", dgvViewCol.Name, JALRABEXConvert.ToSQLEqualString(EscapeLikeValue(tb.Text)));
                         }
                         else
                         {
                             strFilter += " OR ";
-                            strFilter += string.Format(" {0} LIKE '%{1}%' ", dgvViewCol.Name, JALRABEXConvert.ToSQLEqualString(tb.Text));
+                            strFilter += string.Format(" {0} LIKE '%{1}%' ", dgvViewCol.Name, JALRABEXConvert.ToSQLEqualString(EscapeLikeValue(tb.Text)));
                         }
                     }
                 }
@@ -347,6 +347,36 @@ namespace JALRABEX.Utility
             }
             else
                 mResultTable.DefaultView.RowFilter = string.Empty;
+        }
+        /// <summary>
+        /// Wrap LIKE wildcard characters in brackets so they match literally
+        /// </summary>
+        private static string EscapeLikeValue(string aValue)
+        {
+            System.Text.StringBuilder sb = new System.Text.StringBuilder();
+            foreach (char c in aValue)
+            {
+                if (c == '*' || c == '%' || c == '[' || c == ']')
+                    sb.Append('[').Append(c).Append(']');
+                else
+                    sb.Append(c);
+            }
+            return sb.ToString();
+        }
+        /// <summary>
+        /// Scroll the grid to the grid row bound to the given table row, if shown
+        /// </summary>
+        private void ScrollToDataRow(DataRow aRow)
+        {
+            foreach (DataGridViewRow dgvRow in dgvView.Rows)
+            {
+                DataRowView drv = dgvRow.DataBoundItem as DataRowView;
+                if (drv != null && drv.Row == aRow)
+                {
+                    dgvView.FirstDisplayedScrollingRowIndex = dgvRow.Index;
+                    return;
+                }
+            }
         }
         /// <summary>
         /// OK button, output the selected item to ResultRowList
@@ -401,7 +431,7 @@ namespace JALRABEX.Utility
                     rows = mResultTable.Select(string.Format("CategoryCode = '{0}'", item.Name));
                 }
                 if (rows.Length != 0)
-                    dgvView.FirstDisplayedScrollingRowIndex = mResultTable.Rows.IndexOf(rows[0]);
+                    ScrollToDataRow(rows[0]);
 
                 foreach (DataRow row in rows)
                 {
@@ -420,6 +450,7 @@ namespace JALRABEX.Utility
                     Control[] cbos = this.Controls.Find("cboCustomerGroup", true);
                     if (cbos.Length != 0)
                     {
+                        ((ComboBox)cbos[0]).SelectedIndex = -1;
                         JALRABEXCombobox.SetSelectedValue(((ComboBox)cbos[0]), "All");
                     }
                 }
@@ -428,6 +459,7 @@ namespace JALRABEX.Utility
                     Control[] cbos = this.Controls.Find("cboVendorGroup", true);
                     if (cbos.Length != 0)
                     {
+                        ((ComboBox)cbos[0]).SelectedIndex = -1;
                         JALRABEXCombobox.SetSelectedValue(((ComboBox)cbos[0]), "All");
                     }
                 }
