@@ -213,6 +213,8 @@ namespace JALRABEX.Utility
 
         private void dgvView_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0)
+                return;
             btnOK.PerformClick();
         }
 
