@@ -374,6 +374,17 @@ namespace JALRABEX.Utility
             return JALRABEXConvert.ToInt32((YCM - StartYCM) * iCM2PX * iZoom / 100); ;
         }
 
+        private static bool IsNearSegment(int px, int py, int x1, int y1, int x2, int y2)
+        {
+            double dx = x2 - x1, dy = y2 - y1;
+            double len2 = dx * dx + dy * dy;
+            if (len2 == 0) return false;
+            double t = ((px - x1) * dx + (py - y1) * dy) / len2;
+            if (t < 0 || t > 1) return false;
+            double cx = x1 + t * dx - px, cy = y1 + t * dy - py;
+            return cx * cx + cy * cy < 9;
+        }
+
         public void loadPanel()
         {
             // The old bitmap is detached before a new one the size of the panel is drawn.
@@ -600,7 +611,7 @@ namespace JALRABEX.Utility
                             }
                             else
                             {
-                                if (Math.Abs((e.X - XCM2PX(dLeftCM)) / (e.Y - YCM2PX(dTopCM)) - SizeCM2PX(dWidthCM) / SizeCM2PX(dHeightCM)) < 3)
+                                if (IsNearSegment(e.X, e.Y, XCM2PX(dLeftCM), YCM2PX(dTopCM), XCM2PX(dLeftCM + dWidthCM), YCM2PX(dTopCM + dHeightCM)))
                                 {
                                     treenodeClick = treenode;
                                     dZIndexClick = dZIndex;
