@@ -265,7 +265,7 @@ namespace JALRABEX.Utility
             }
             // RV shows the button as distribution and IV as batch import; every other type hides
             // it. lstType_SelectedIndexChanged later sets it visible again for any non-EO pick,
-            // whatever the target type.
+            // but only when the target type is RV, PV (its distribution) or IV.
             this.btnImportHeader.Visible = bHeader;
             if (this.sType == "RV")
                 this.btnDistribution.Text = "Auto Distribution";
@@ -536,7 +536,7 @@ namespace JALRABEX.Utility
                 btnImportHeader.Text = "Add Header Info";
                 btnImportDetails.Visible = true;
                 btnImportDetail.Visible = true;
-                btnDistribution.Visible = true;
+                btnDistribution.Visible = this.sType == "RV" || this.sType == "PV" || this.sType == "IV";
             }
         }
 
