@@ -553,11 +553,6 @@ namespace JALRABEX.Utility
                     NorsaVexMessageBox.Show("Submission Failed", "GST F5 Submission", "Reason cannot be null.");
                     return false;
                 }
-
-                // Reaching this line means a reason was accepted, yet a message box still appears
-                // and validation carries on. Validation does not stop here, and this path never
-                // returns false.
-                NorsaVexMessageBox.Show("Submission Failed", "GST F5 Submission", "Other Reason not selected.");
             }
 
             //# Section: Figure 8

@@ -157,6 +157,30 @@ namespace JALRABEX.Tests.Tax
             Assert.True(Convert.ToBoolean(r["isSubmitSuccess"]), r["sSubmitResult"] + "");
         }
 
+        /// <summary>A nil F5 (nothing posted in the quarter): box 1 and box 6 both 0 need a group 1 reason; "Others" ticked
+        /// with its reason, the return is submitted without a failure shown.</summary>
+        [Fact]
+        public void NilGstF5SubmittedWithAnOtherReason()
+        {
+            DateTime monthEnd = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(1).AddDays(-1);
+            JALRABEXUtility.executeSqlQuery("INSERT INTO jalrabexGstLock (sCompanyCode, dtGstDate) VALUES (N'" + c + "', '" + monthEnd.ToString("yyyy-MM-dd") + "')");
+            Click(CurrentApp.fMain, "submitF5ToolStripMenuItem_Click");
+            Form f = CurrentApp.fMain.MdiChildren.First(m => m.Name == "frmGstSubmit3");
+            Click(f, "btnLoad_Click");
+            var uc = AppSession.Ctl<ucFormF5>(f, "ucForm5");
+            Assert.Equal(new[] { "0", "0.00" }, new[] { "txtBox01", "txtBox06" }.Select(b => AppSession.Ctl<TextBox>(uc, b).Text));
+            Assert.Throws<System.ComponentModel.Win32Exception>(() => Click(f, "btnLogin_Click"));
+            foreach (var v in new[] { Tuple.Create("txtDesignation", "Director"), Tuple.Create("txtName", "Lim Mei Ling"), Tuple.Create("txtTel", "61234567"), Tuple.Create("txtEmail", "meiling@demo.example") })
+                AppSession.Ctl<TextBox>(uc, v.Item1).Text = v.Item2;
+            AppSession.Ctl<CheckBox>(uc, "chkDeclare").Checked = AppSession.Ctl<CheckBox>(uc, "chkUnderstand").Checked = true;
+            AppSession.Ctl<CheckBox>(uc, "chkGrp1_3").Checked = true;
+            Click(uc, "chkGrp1_3_Click");
+            AppSession.Ctl<TextBox>(uc, "txtGrp1_Reason").Text = "No supplies made in the period";
+            Click(f, "btnSubmit_Click");
+            Assert.StartsWith("Your GST Submission has been transmitted to IRAS.", Assert.Single(shown));
+            Assert.True(Convert.ToBoolean(Rows("SELECT isSubmitSuccess FROM jalrabexGSTSubmission").Rows[0][0]));
+        }
+
         /// <summary>Tools > Maldives GST (an addon's menu, hidden without it: its handler called as the menu does): two
         /// invoices and a supplier invoice on two jobs whose remarks are their registration numbers, then the month's
         /// return and summary printed with the totals the form works out.</summary>
