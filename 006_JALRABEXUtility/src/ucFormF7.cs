@@ -184,7 +184,7 @@ namespace JALRABEX.Utility {
             decimal SuppliesStandardRated = NorsaVexConvert.ToDecimal(txtBox01.Text);
             decimal OutputTaxDue = NorsaVexConvert.ToDecimal(txtBox06.Text);
             // A standard-rated total equal to output tax is flagged. For example, 100 and 100
-            // trips this, while 0 and 0 passes all five conditions. A flagged pair passes only
+            // trips this, and so do 0 and 0, as in the F5 and F8. A flagged pair passes only
             // when a group 1 reason is ticked.
             if ((SuppliesStandardRated > 0 && OutputTaxDue < 0) || 
                 (SuppliesStandardRated != 0 && OutputTaxDue == 0) ||
@@ -250,27 +250,28 @@ namespace JALRABEX.Utility {
             // Import deferment checks run only when IGDS is Yes. With No, those boxes were already
             // emptied by radOption_Click.
             if (radYes_IGDS.Checked) {
-                // The goods value here is read from box 17, and the deferred GST from box 19.
-                decimal goodImpUnderIGDS = NorsaVexConvert.ToDecimal(txtBox17.Text);
-                decimal deferImpGST = NorsaVexConvert.ToDecimal(txtBox19.Text);
-                if ((goodImpUnderIGDS < 0 && deferImpGST > 0)) {
+                // The goods value here is read from box 24, and the deferred GST from box 18 (the
+                // revised figure), as the F5 reads its boxes 19 and 17.
+                decimal goodImpUnderIGDS = NorsaVexConvert.ToDecimal(txtBox24.Text);
+                decimal deferImpGST = NorsaVexConvert.ToDecimal(txtBox18.Text);
+                if ((deferImpGST < 0 && goodImpUnderIGDS > 0)) {
                     NorsaVexMessageBox.Show("Submission Failed", "GST F5 Submission", "Total value of goods imported under IGDS is in positive value, deferred import GST payable should not be in negative value. Please re-enter value.");
                     return false;
                 }
-                if ((goodImpUnderIGDS == 0 && deferImpGST != 0)) {
+                if ((deferImpGST == 0 && goodImpUnderIGDS != 0)) {
                     NorsaVexMessageBox.Show("Submission Failed", "GST F5 Submission", "Total value of goods imported under IGDS is completed; deferred import GST payable should not be zero value. Please re-enter value.");
                     return false;
                 }
-                if ((deferImpGST == 0 && goodImpUnderIGDS != 0)) {
+                if ((goodImpUnderIGDS == 0 && deferImpGST != 0)) {
                     NorsaVexMessageBox.Show("Submission Failed", "GST F5 Submission", "As deferred import GST payable is completed, Total value of goods imported under IGDS should not be zero value. Please re-enter the value.");
                     return false;
                 }
-                // With both values positive, the goods value must be below the GST figure: 1000
-                // against 80 is rejected, while 50 against 80 passes. With both negative, the
-                // goods value must be above it: -1000 against -80 is rejected, while -50 against
-                // -80 passes. A negative GST figure with a positive goods value is always
+                // With both values positive, the goods value must be above the GST figure: 50
+                // against 80 is rejected, while 1000 against 80 passes. With both negative, the
+                // goods value must be below it: -50 against -80 is rejected, while -1000 against
+                // -80 passes. A negative goods value with a positive GST figure is always
                 // rejected.
-                if ((deferImpGST < 0 && goodImpUnderIGDS > 0) || (deferImpGST < 0 && goodImpUnderIGDS < 0 && goodImpUnderIGDS <= deferImpGST) || (deferImpGST > 0 && goodImpUnderIGDS > 0 && goodImpUnderIGDS >= deferImpGST)) {
+                if ((goodImpUnderIGDS < 0 && deferImpGST > 0) || (deferImpGST < 0 && goodImpUnderIGDS < 0 && goodImpUnderIGDS >= deferImpGST) || (deferImpGST > 0 && goodImpUnderIGDS > 0 && goodImpUnderIGDS <= deferImpGST)) {
                     NorsaVexMessageBox.Show("Submission Failed", "GST F5 Submission", "Total value of goods imported under IGDS should be more than deferred import GST payable. Please re-enter the value.");
                     return false;
                 }
