@@ -111,52 +111,52 @@ namespace JALRABEX.Utility
 
             // The Yes and No buttons are always set as a pair, so exactly one of each group is
             // checked.
-            radYes_10.Checked = _GST._touristRefundChk;
-            radNo_10.Checked = !_GST._touristRefundChk;
+            radYes_10.Checked = gst._touristRefundChk;
+            radNo_10.Checked = !gst._touristRefundChk;
             txtBox10.Text = gst._touristRefundAmt.ToString("#,##0.00");
 
-            radYes_11.Checked = _GST._badDebtChk;
-            radNo_11.Checked = !_GST._badDebtChk;
+            radYes_11.Checked = gst._badDebtChk;
+            radNo_11.Checked = !gst._badDebtChk;
             txtBox11.Text = gst._badDebtReliefClaimAmt.ToString("#,##0.00");
 
-            radYes_12.Checked = _GST._preRegistrationChk;
-            radNo_12.Checked = !_GST._preRegistrationChk;
+            radYes_12.Checked = gst._preRegistrationChk;
+            radNo_12.Checked = !gst._preRegistrationChk;
             txtBox12.Text = gst._preRegistrationClaimAmt.ToString("#,##0.00");
             
             txtBox13.Text = gst._revenue.ToString("#,##0");
 
-            radYes_14.Checked = _GST._RCChk;
-            radNo_14.Checked = !_GST._RCChk;
+            radYes_14.Checked = gst._RCChk;
+            radNo_14.Checked = !gst._RCChk;
             txtBox14.Text = gst._totImpServAmt.ToString("#,##0");
 
-            radYes_15.Checked = _GST._OVRChk;
-            radNo_15.Checked = !_GST._OVRChk;
+            radYes_15.Checked = gst._OVRChk;
+            radNo_15.Checked = !gst._OVRChk;
             txtBox15.Text = gst._totDigitalServAmt.ToString("#,##0");
 
             txtBox17.Text = gst._defImpPayableAmt.ToString("#,##0.00");
             txtBox19.Text = gst._defTotalGoodsImp.ToString("#,##0");
 
-            chkDeclare.Checked = _GST._declareTrueCompleteChk;
-            chkUnderstand.Checked = _GST._declareIncRtnFalseInfoChk;
-            txtDesignation.Text = _GST._declarantDesgtn;
-            txtName.Text = _GST._contactPerson;
-            txtTel.Text = _GST._contactNumber;
-            txtEmail.Text = _GST._contactEmail;
+            chkDeclare.Checked = gst._declareTrueCompleteChk;
+            chkUnderstand.Checked = gst._declareIncRtnFalseInfoChk;
+            txtDesignation.Text = gst._declarantDesgtn;
+            txtName.Text = gst._contactPerson;
+            txtTel.Text = gst._contactNumber;
+            txtEmail.Text = gst._contactEmail;
 
-            chkGrp1_1.Checked = _GST._grp1BadDebtRecoveryChk;
-            chkGrp1_2.Checked = _GST._grp1PriorToRegChk;
-            chkGrp1_3.Checked = _GST._grp1OtherReasonChk;
-            txtGrp1_Reason.Text = _GST._grp1OtherReasons;
+            chkGrp1_1.Checked = gst._grp1BadDebtRecoveryChk;
+            chkGrp1_2.Checked = gst._grp1PriorToRegChk;
+            chkGrp1_3.Checked = gst._grp1OtherReasonChk;
+            txtGrp1_Reason.Text = gst._grp1OtherReasons;
 
-            chkGrp2_1.Checked = _GST._grp2TouristRefundChk;
-            chkGrp2_2.Checked = _GST._grp2AppvBadDebtReliefChk;
-            chkGrp2_3.Checked = _GST._grp2CreditNotesChk;
-            chkGrp2_4.Checked = _GST._grp2OtherReasonsChk;
-            txtGrp2_Reason.Text = _GST._grp2OtherReasons;
+            chkGrp2_1.Checked = gst._grp2TouristRefundChk;
+            chkGrp2_2.Checked = gst._grp2AppvBadDebtReliefChk;
+            chkGrp2_3.Checked = gst._grp2CreditNotesChk;
+            chkGrp2_4.Checked = gst._grp2OtherReasonsChk;
+            txtGrp2_Reason.Text = gst._grp2OtherReasons;
 
-            chkGrp3_1.Checked = _GST._grp3CreditNotesChk;
-            chkGrp3_2.Checked = _GST._grp3OtherReasonsChk;
-            txtGrp3_Reason.Text = _GST._grp3OtherReasons;
+            chkGrp3_1.Checked = gst._grp3CreditNotesChk;
+            chkGrp3_2.Checked = gst._grp3OtherReasonsChk;
+            txtGrp3_Reason.Text = gst._grp3OtherReasons;
         }
 
         /// <summary>
@@ -282,7 +282,6 @@ namespace JALRABEX.Utility
                     NorsaVexMessageBox.Show("Submission Failed", "GST F8 Submission", "Reason cannot be null.");
                     return false;
                 }
-                NorsaVexMessageBox.Show("Submission Failed", "GST F8 Submission", "Other Reason not selected.");
             }
 
             decimal purchases = NorsaVexConvert.ToDecimal(txtBox05.Text);
