@@ -220,6 +220,8 @@ namespace JALRABEX.Utility
             // -- Check Selected --
             if (cboExpression.SelectedIndex == -1 || cboOperator.SelectedIndex == -1)
                 return false;
+            else if (sType == "NUM" && (txtValue1.Text.Trim() == "" || (cboOperator.Text == "BETWEEN" && txtValue2.Text.Trim() == "")))
+                return false;
             else
                 return true;
         }
