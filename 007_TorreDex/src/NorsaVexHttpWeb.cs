@@ -24,18 +24,22 @@ namespace TorreDex
             byte[] buff = new byte[8192];
             string tmpStr = null;
             int count = 0;
+            Decoder decoder = Encoding.UTF8.GetDecoder();
+            char[] chars = new char[Encoding.UTF8.GetMaxCharCount(buff.Length)];
 
             do
             {
                 count = webStream.Read(buff, 0, buff.Length);
                 if (count != 0)
                 {
-                    tmpStr = Encoding.ASCII.GetString(buff, 0, count);
+                    tmpStr = new string(chars, 0, decoder.GetChars(buff, 0, count, chars, 0));
                     sb.Append(tmpStr);
                 }
             }
             while (count > 0); // any more data to read?
 
+            webStream.Close();
+            response.Close();
             return sb.ToString();
         }
 
@@ -52,18 +56,22 @@ namespace TorreDex
             byte[] buff = new byte[8192];
             string tmpStr = null;
             int count = 0;
+            Decoder decoder = Encoding.UTF8.GetDecoder();
+            char[] chars = new char[Encoding.UTF8.GetMaxCharCount(buff.Length)];
 
             do
             {
                 count = webStream.Read(buff, 0, buff.Length);
                 if (count != 0)
                 {
-                    tmpStr = Encoding.ASCII.GetString(buff, 0, count);
+                    tmpStr = new string(chars, 0, decoder.GetChars(buff, 0, count, chars, 0));
                     sb.Append(tmpStr);
                 }
             }
             while (count > 0); // any more data to read?
 
+            webStream.Close();
+            response.Close();
             return sb.ToString();
         }
 
@@ -84,7 +92,7 @@ namespace TorreDex
             byte[] buffer = new byte[1024];
 
             WebClient client = new WebClient();
-            client.Proxy = null;
+            client.Proxy = proxy;
 
             System.IO.Stream stream = client.OpenRead(url);
             FileStream outStream = new FileStream(file, FileMode.Create, FileAccess.Write, FileShare.None);
@@ -122,7 +130,7 @@ namespace TorreDex
             byte[] buffer = new byte[1024];
 
             WebClient client = new WebClient();
-            client.Proxy = null;
+            client.Proxy = proxy;
 
             System.IO.Stream stream = client.OpenRead(url);
             FileStream outStream = new FileStream(file, FileMode.Create, FileAccess.Write, FileShare.None);

@@ -234,6 +234,34 @@ namespace JALRABEX.Tests.Starters
         }
     
 
+        // A network that is reached only through the Config.xml proxy: the download goes through it too.
+        [Fact]
+        public void DownloadGoesThroughTheGivenProxy()
+        {
+            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            new Thread(() => {
+                try
+                {
+                    while (true)
+                        using (TcpClient c = l.AcceptTcpClient())
+                        {
+                            Stream s = c.GetStream();
+                            for (string head = ""; !head.EndsWith("\r\n\r\n"); head += (char)s.ReadByte()) { }
+                            byte[] b = Encoding.ASCII.GetBytes("HTTP/1.0 200 OK\r\nContent-Length: 5000\r\n\r\n" + new string('x', 5000));
+                            s.Write(b, 0, b.Length);
+                        }
+                }
+                catch { }
+            }) { IsBackground = true }.Start();
+            BackgroundWorker w = new BackgroundWorker { WorkerReportsProgress = true };
+
+            NorsaVexHttpWeb.Download("http://updates.invalid/jalrabex_bin/x.zip", Path.Combine(dir, "x.zip"), new WebProxy("http://127.0.0.1:" + ((IPEndPoint)l.LocalEndpoint).Port), w);
+            l.Stop();
+
+            Assert.Equal(5000, new FileInfo(Path.Combine(dir, "x.zip")).Length);
+        }
+
         [Fact]
         public void DownloadWithoutContentLengthEndsAtHundredPercent()
         {
