@@ -5,10 +5,12 @@ namespace TorreDex
 {
     public class NorsaVexMutex
     {
+        private static Mutex mutex;
+
         public static bool Check(string name)
         {
             Boolean createdNew = false;
-            Mutex mutex = new Mutex(true, name, out createdNew);
+            mutex = new Mutex(true, name, out createdNew);
             return createdNew;
         }
     }

@@ -88,6 +88,23 @@ namespace JALRABEX.Tests.Starters
             Assert.Equal(NorsaVexManagementClass.getComputerID(), SolleLia.JALRABEXUtility.getComputerID());
         }
 
+        // The Starter's and Updater's single-instance check: a garbage collection while the first one runs must not let a
+        // second start pass.
+        [Fact]
+        public void SecondStartIsRefusedAfterAGarbageCollection()
+        {
+            string name = "SAMStarter-" + Guid.NewGuid().ToString("N");
+            bool first = false;
+            System.Threading.Thread t = new System.Threading.Thread(() => first = NorsaVexMutex.Check(name));
+            t.Start();
+            t.Join();
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            GC.Collect();
+            Assert.True(first);
+            Assert.False(NorsaVexMutex.Check(name));
+        }
+
         [Fact]
         public void MessageBoxReturnsTheClickedButtonsResult()
         {
