@@ -348,15 +348,11 @@ namespace TorreDex
 
 
         /// <summary>
-        /// Fills every section from SetTestingData first, so any values passed earlier through the
-        /// public setters are replaced before the document is built. Items are appended, not
-        /// replaced: lines added through AddItem stay and the two sample lines follow them.
+        /// Builds the document from the values passed earlier through the public setters; lines
+        /// added through AddItem are written in the order they were added.
         /// </summary>
         public void CreateXML()
         {
-            // Must run before any element is created, because every InnerText below reads from the
-            // fields this call fills.
-            SetTestingData();
    
             // A new document on each call, so repeated calls do not carry elements over from an
             // earlier run.
