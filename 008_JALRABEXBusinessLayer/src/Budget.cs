@@ -81,8 +81,8 @@ namespace JALRABEX.BusinessLayer
 			strSQL += "sCompanyCode, ";
 			strSQL += "sBudgetCode ";
 			strSQL += ") REFERENCES jalrabexBudgetGrp (";
-			strSQL += "sBudgetCode, ";
-			strSQL += "sCompanyCode ";
+			strSQL += "sCompanyCode, ";
+			strSQL += "sBudgetCode ";
 			strSQL += ")";
 			sSQL.Add(strSQL);
 			return sSQL;
