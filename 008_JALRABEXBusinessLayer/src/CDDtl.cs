@@ -162,8 +162,8 @@ namespace JALRABEX.BusinessLayer
       data += "sCompanyCode, ";
       data += "sCDNum ";
       data += ") REFERENCES jalrabexCD (";
-      data += "sCDNum, ";
-      data += "sCompanyCode ";
+      data += "sCompanyCode, ";
+      data += "sCDNum ";
       data += ")";
       sql.Add(data);
       // This is a composite key. When sItemCode is NULL, SQL Server skips the check, so lines
