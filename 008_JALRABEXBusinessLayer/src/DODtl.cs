@@ -154,8 +154,8 @@ namespace JALRABEX.BusinessLayer
 			sList.Add(s);
 
 			s = "ALTER TABLE jalrabexDODtl ADD CONSTRAINT FK_jalrabexDODtl_jalrabexLocation FOREIGN KEY(";
-			s += "sWarehouseCode, ";
-			s += "sStockLocation ";
+			s += "sStockLocation, ";
+			s += "sWarehouseCode ";
 			s += ") REFERENCES jalrabexLocation (";
 			s += "sLocationCode, ";
 			s += "sWarehouseCode ";
