@@ -236,7 +236,7 @@ namespace JALRABEX.BusinessLayer {
         protected string DoubleToSQLCMDValue(string sFieldName, Decimal value) {
             if(!NotNullFieldNames.Contains(sFieldName))
                 return "NULL";
-            return value.ToString();
+            return value.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         protected string ConvertStringForSQL(string sInput) {

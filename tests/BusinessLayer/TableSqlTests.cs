@@ -71,5 +71,23 @@ namespace JALRABEX.Tests.BusinessLayer
             }
             Assert.Equal("", faults);
         }
+
+        // A decimal goes into the SQL with a point also where the culture writes a decimal comma.
+        [Fact]
+        public void DecimalIsWrittenWithAPointUnderACommaCulture()
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                var sql = new CDDtlDC { nCDDtlQty = 1.5m }.InsertSQL(1);
+                Assert.Contains("1.5", sql);
+                Assert.DoesNotContain("1,5", sql);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
     }
 }
