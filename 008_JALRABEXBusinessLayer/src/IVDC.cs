@@ -233,7 +233,18 @@ public virtual void LoadByPK(int iPK){
 
 
 public virtual void Insert(){
-  VALNOLIAUtility.ExecuteNonQuery(InsertSQL(),Connection);
+  bool wasClosed = Connection.State == ConnectionState.Closed;
+  if (wasClosed) Connection.Open();
+  SqlTransaction tr = Connection.BeginTransaction();
+  try {
+    new SqlCommand(InsertSQL(tr), Connection, tr).ExecuteNonQuery();
+    tr.Commit();
+  } catch {
+    tr.Rollback();
+    throw;
+  } finally {
+    if (wasClosed) Connection.Close();
+  }
 }
 
 public virtual void UpdateByPK(int iPK){
@@ -478,7 +489,7 @@ public int GetNewPrimaryKey()
 
 private int GetNewPrimaryKey(SqlTransaction tr)
 {
-  string s = "SELECT MAX(iEO_id) FROM jalrabexEO";
+  string s = "SELECT MAX(iEO_id) FROM jalrabexEO WITH (UPDLOCK, HOLDLOCK)";
   return  ConvertToInt32(VALNOLIAUtility.ExecuteScalar(s,tr)) + 1;
 }
 
