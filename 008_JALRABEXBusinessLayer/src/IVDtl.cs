@@ -135,8 +135,8 @@ namespace JALRABEX.BusinessLayer
 			sqlList.Add(sql);
 			
 			sql="ALTER TABLE jalrabexIVDtl ADD CONSTRAINT FK_jalrabexIVDtl_jalrabexLocation FOREIGN KEY(";
-			sql+="sWarehouseCode, ";
-			sql+="sStockLocation ";
+			sql+="sStockLocation, ";
+			sql+="sWarehouseCode ";
 			sql+=") REFERENCES jalrabexLocation (";
 			sql+="sLocationCode, ";
 			sql+="sWarehouseCode ";
