@@ -723,6 +723,7 @@ namespace JALRABEX.BusinessLayer
         public override string UpdateSQL()
         {
             // This class has concurrency control in the update statement
+            short iOldConcurrency_id = iConcurrency_id;
             iConcurrency_id += 1;
 
                   string sSQL = "UPDATE jalrabexRecur SET ";
@@ -748,6 +749,8 @@ namespace JALRABEX.BusinessLayer
                          sSQL +=  "iConcurrency_id = " + Int16ToSQLCMDValue("iConcurrency_id", this.iConcurrency_id) + ", ";
 
             sSQL = sSQL.Substring(0, sSQL.Length - 2) + WhereFilterGet();
+            if (WhereFilter == WhereFilters.PrimaryKey || WhereFilter == WhereFilters.PK_jalrabexRecur)
+                sSQL += " AND iConcurrency_id = " + iOldConcurrency_id;
 
             return sSQL;
         }

@@ -385,6 +385,42 @@ namespace JALRABEX.Tests.Sales
             Assert.Equal(0, JALRABEXConvert.ToInt32(Q("SELECT iRecurCount FROM jalrabexRecur WHERE sDocuNum = '" + num + "'").Rows[0][0]));
         }
 
+        // The schedule is open for editing while the start-up makes its invoice. Saving it then must not put
+        // the next date back, or the next start-up makes the same invoice again.
+        [Fact]
+        public void RecurringScheduleSavedAfterTheRunKeepsItsNextDate()
+        {
+            Start();
+            frmRecur r;
+            string num;
+            using (var iv = NewDocument<frmIV>("C002", "WIDGET", 1m))
+            {
+                Assert.Empty(Save(iv));
+                AnswerMessages(() => Handler(iv, "btnEdit_Click"));
+                num = iv.sRecurNum;
+                r = new frmRecur(iv.dtRecurDate, iv.sRecurType, iv.sRecurNum, iv.sRecurName);
+            }
+            using (r)
+            {
+                r.Show();
+                JALRABEXCombobox.SetSelectedValue(AppSession.Ctl<ComboBox>(r, "cboFrequency"), "M1");
+                JALRABEXCombobox.SetSelectedValue(AppSession.Ctl<ComboBox>(r, "cboType"), "A");
+                AppSession.Ctl<DateTimePicker>(r, "dtpNext").Value = DateTime.Today;
+                AppSession.Ctl<RadioButton>(r, "radRecur").Checked = true;
+                AppSession.Ctl<TextBox>(r, "txtRecur").Text = "2";
+                AppSession.Call(r, "btnSave_Click", r, EventArgs.Empty);
+            }
+            int id = JALRABEXConvert.ToInt32(Q("SELECT iRecur_Id FROM jalrabexRecur WHERE sDocuNum = '" + num + "'").Rows[0][0]);
+            // Opened from the recurring list (frmRecurList) before the run, saved after it.
+            using (var edit = new frmRecur(id))
+            {
+                edit.Show();
+                JALRABEXRecur.recurAutomateTransaction();
+                AppSession.Call(edit, "btnSave_Click", edit, EventArgs.Empty);
+            }
+            Assert.Equal(DateTime.Today.AddMonths(1), JALRABEXConvert.ToDateTime(Q("SELECT dtNextDate FROM jalrabexRecur WHERE iRecur_Id = " + id).Rows[0][0]).Date);
+        }
+
         [Fact]
         public void VoidedInvoiceTakesBackItsPostingAndStock()
         {
