@@ -179,8 +179,8 @@ namespace JALRABEX.BusinessLayer
 			fKeys.Add(foreignKeyCreate);
 
 			foreignKeyCreate = "ALTER TABLE jalrabexSA ADD CONSTRAINT FK_jalrabexSANew_jalrabexLocation FOREIGN KEY(";
-			foreignKeyCreate += "sWarehouseCodeNew, ";
-			foreignKeyCreate += "sSALocationNew ";
+			foreignKeyCreate += "sSALocationNew, ";
+			foreignKeyCreate += "sWarehouseCodeNew ";
 			foreignKeyCreate += ") REFERENCES jalrabexLocation (";
 			foreignKeyCreate += "sLocationCode, ";
 			foreignKeyCreate += "sWarehouseCode ";
@@ -207,8 +207,8 @@ namespace JALRABEX.BusinessLayer
 			fKeys.Add(foreignKeyCreate);
 
 			foreignKeyCreate = "ALTER TABLE jalrabexSA ADD CONSTRAINT FK_jalrabexSAOld_jalrabexLocation FOREIGN KEY(";
-			foreignKeyCreate += "sWarehouseCodeOld, ";
-			foreignKeyCreate += "sSALocationOld ";
+			foreignKeyCreate += "sSALocationOld, ";
+			foreignKeyCreate += "sWarehouseCodeOld ";
 			foreignKeyCreate += ") REFERENCES jalrabexLocation (";
 			foreignKeyCreate += "sLocationCode, ";
 			foreignKeyCreate += "sWarehouseCode ";
