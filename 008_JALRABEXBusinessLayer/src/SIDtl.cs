@@ -124,13 +124,13 @@ namespace JALRABEX.BusinessLayer
 			strSQL += ")";
 			listReturn.Add(strSQL);
 			// Columns pair by position with the referenced list, so the first local column matches
-			// sLocationCode. The check is skipped while either column is NULL.
+			// sWarehouseCode. The check is skipped while either column is NULL.
 			strSQL = "ALTER TABLE jalrabexSIDtl ADD CONSTRAINT FK_jalrabexSIDtl_jalrabexLocation FOREIGN KEY(";
 			strSQL += "sWarehouseCode, ";
 			strSQL += "sStockLocation ";
 			strSQL += ") REFERENCES jalrabexLocation (";
-			strSQL += "sLocationCode, ";
-			strSQL += "sWarehouseCode ";
+			strSQL += "sWarehouseCode, ";
+			strSQL += "sLocationCode ";
 			strSQL += ")";
 			listReturn.Add(strSQL);
 			// Both columns are NOT NULL, so every line must belong to an existing invoice of the
