@@ -100,8 +100,8 @@ namespace JALRABEX.BusinessLayer
 			sSQL += StockDCSchema.sWarehouseCode + ", ";
 			sSQL += StockDCSchema.sStockLocation + " ";
 			sSQL += ") REFERENCES " + "jalrabexLocation" + " (";
-			sSQL += LocationDCSchema.sLocationCode + ", ";
-			sSQL += LocationDCSchema.sWarehouseCode + " ";
+			sSQL += LocationDCSchema.sWarehouseCode + ", ";
+			sSQL += LocationDCSchema.sLocationCode + " ";
 			sSQL += ")";
 			lsSQL.Add(sSQL);
 
