@@ -217,7 +217,8 @@ namespace JALRABEX.BusinessLayer
             }
             catch
             {
-                cn.Close();
+                if (cn.State != System.Data.ConnectionState.Open)
+                    cn.Close();
             }
             if (cn.State == System.Data.ConnectionState.Closed)
             {
