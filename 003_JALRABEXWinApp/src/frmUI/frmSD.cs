@@ -214,7 +214,7 @@ namespace JALRABEX.WinApp.frmUI
                 tranCD.LoadByPK(CurrentId);
                 sXml = tranCD.sCDDocuProperties;
             }
-            frmDocuProperty frm = new frmDocuProperty(CurrentAccess.drSystemDefault["sDNDocuProperties"].ToString(), "SD", false, false, sXml);
+            frmDocuProperty frm = new frmDocuProperty(CurrentAccess.drSystemDefault["sSDDocuProperties"].ToString(), "SD", false, false, sXml);
             if(frm.ShowDialog() == DialogResult.Cancel)
                 return;
             PrintProperties = frm.PropertyXML;
