@@ -49,6 +49,10 @@ namespace JALRABEX.Tests.EInvoice
                     "INSERT INTO jalrabexBPInfo (iBPInfo_id, sCompanyCode, sBPCode, sBPInfoCXml, sBPInfoOthers, iConcurrency_id) VALUES (3, '" + c + "', 'C003', '<Info><Group>LOCAL</Group><Currency>SGD</Currency><CreditLimit>0</CreditLimit></Info>', '0195:SGEINV0000C003', 1)",
                     "INSERT INTO jalrabexBPLocation (iBPLocation_id, sBPCode, sBPLocationCode, sBPLocationName, sBPLocationAddr1, isBPLocationDefault, iConcurrency_id) VALUES (1, 'C001', 'MAIN', 'Main', '1 Alpha Road', 1, 1)",
                     "INSERT INTO jalrabexBPLocation (iBPLocation_id, sBPCode, sBPLocationCode, sBPLocationName, sBPLocationAddr1, isBPLocationDefault, iConcurrency_id) VALUES (2, 'C002', 'MAIN', 'Main', '2 Beta Road', 1, 1)",
+                    // V001 is a supplier on Peppol
+                    "INSERT INTO jalrabexBPVendorGrp (iBPVendorGrp_id, sBPVendorGrpName, sSIdebit, sSIcredit, sSDdebit, sSDcredit, sSCdebit, sSCcredit, iConcurrency_id) VALUES (1, 'LOCAL', '4000', '1100', '4000', '1100', '1100', '4000', 1)",
+                    "INSERT INTO jalrabexBP (iBP_id, sBPCode, sBPName, iConcurrency_id) VALUES (4, 'V001', 'Vendor One', 1)",
+                    "INSERT INTO jalrabexBPInfo (iBPInfo_id, sCompanyCode, sBPCode, sBPInfoVXml, sBPInfoOthers, iConcurrency_id) VALUES (4, '" + c + "', 'V001', '<Info><Group>LOCAL</Group><Currency>SGD</Currency></Info>', '0195:SGEINV0000V001', 1)",
                     // a running number for Peppol orders (Setup > Running No.; the new company has none for EO)
                     "INSERT INTO jalrabexDocuNum (iNum_id, sCompanyCode, sNumType, sNumName, sNumFormat, iNumNext, iNumReset, iConcurrency_id) VALUES (900, '" + c + "', 'EO', 'Default', 'EO.[00000000]', 1, 0, 1)",
                     "INSERT INTO jalrabexItemGroup (iItemGroup_id, sItemGroupCode, sItemGroupDescription, isItemGroupRemark, isItemGroupInventory, sItemGroupCost, sItemGroupStock, sItemGroupIncome, sItemGroupType, isItemGroupPriority, isItemGroupChartEdit, iConcurrency_id) VALUES (1, 'SERV', 'Services', 0, 0, '4000', '4000', '4000', 'S', 0, 0, 1)",
@@ -229,6 +233,28 @@ namespace JALRABEX.Tests.EInvoice
             Assert.Equal(XDocument.Load(CurrentAccess.sPeppolInvoice).ToString(), held.ToString());
             Assert.Equal(Buyer, Endpoint(held, "AccountingCustomerParty"));
             Assert.Equal("100.00", held.Root.Descendants().First(e => e.Name.LocalName == "PayableAmount").Value);
+        }
+
+        // GST InvoiceNow send of a supplier debit note: the purchase invoice it writes (numbered with
+        // the supplier's reference, carrying the note's UUID) is the one sent.
+        [Fact]
+        public void SupplierDebitNoteIsSentAsThePurchaseInvoiceItWrote()
+        {
+            Start();
+            List<string> msgs;
+            string uuid;
+            using (var f = Saved<frmSD>("V001", 2m))
+            {
+                AppSession.Call(f, "btnEdit_Click", f, EventArgs.Empty);
+                AppSession.Ctl<TextBox>(f, "txtRef").Text = "VDN-1";
+                Assert.Empty(AppSession.Answer(() => AppSession.Call(f, "btnSave_Click", f, EventArgs.Empty)));
+                uuid = JALRABEXUtility.getDocumentUUID(Q("SELECT sPeppolData FROM jalrabexCD WHERE sCDRef = 'VDN-1'").Rows[0][0] + "");
+                msgs = AppSession.Answer(() => f.UploadC5());
+            }
+            Assert.Equal("S.Debit Note Sent", msgs.Last());
+            XDocument held = Held("purchase-invoices", "VDN-1");
+            Assert.Equal(XDocument.Load(CurrentAccess.sPeppolInvoice).ToString(), held.ToString());
+            Assert.Equal(uuid, held.Root.Elements().First(e => e.Name.LocalName == "UUID").Value);
         }
 
         [Fact]

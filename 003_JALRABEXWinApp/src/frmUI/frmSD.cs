@@ -1005,7 +1005,7 @@ namespace JALRABEX.WinApp.frmUI
             {
                 // Any exception from CreateXML is reported as a single generic failure and returns
                 // false.
-                creditnote.CreateXML(CurrentAccess.sPeppolCredit, tranCD, dtls, custom, companyid, uid);
+                creditnote.CreateXML(CurrentAccess.sPeppolInvoice, tranCD, dtls, custom, companyid, uid);
             }
             catch
             {
