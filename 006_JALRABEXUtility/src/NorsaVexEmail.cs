@@ -188,7 +188,10 @@ namespace JALRABEX.Utility
 
             var response = client.Execute(request);
 
-            NorsaVexMessageBox.Show("Message Send", "Email");
+            if (response.StatusCode == HttpStatusCode.OK)
+                NorsaVexMessageBox.Show("Message Send", "Email");
+            else
+                NorsaVexMessageBox.Show(response.ErrorMessage ?? response.Content, "Email");
         }
 
         /// <summary>
