@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml;
+using System.Globalization;
 using System.Data.SqlClient;
 using System.Data;
 using System.Security.Policy;
@@ -179,11 +180,11 @@ namespace JALRABEX.Utility
             xmlParent.AppendChild(xTaxSubtotal);
             XmlElement xTaxableAmount = xml.CreateElement(sPrefix_cbc, "TaxableAmount", sNamespace_cbc);
             xTaxableAmount.SetAttribute("currencyID", currency);
-            xTaxableAmount.InnerText = dtl.nIVDtlTAmt.ToString("0.00");
+            xTaxableAmount.InnerText = dtl.nIVDtlTAmt.ToString("0.00", CultureInfo.InvariantCulture);
             xTaxSubtotal.AppendChild(xTaxableAmount);
             XmlElement xTaxAmount = xml.CreateElement(sPrefix_cbc, "TaxAmount", sNamespace_cbc);
             xTaxAmount.SetAttribute("currencyID", currency);
-            xTaxAmount.InnerText = dtl.nIVDtlTGst.ToString("0.00");
+            xTaxAmount.InnerText = dtl.nIVDtlTGst.ToString("0.00", CultureInfo.InvariantCulture);
             xTaxSubtotal.AppendChild(xTaxAmount);
             XmlElement xTaxCategory = xml.CreateElement(sPrefix_cac, "TaxCategory", sNamespace_cac);
             xTaxSubtotal.AppendChild(xTaxCategory);
@@ -209,11 +210,11 @@ namespace JALRABEX.Utility
             xmlParent.AppendChild(xTaxSubtotal);
             XmlElement xTaxableAmount = xml.CreateElement(sPrefix_cbc, "TaxableAmount", sNamespace_cbc);
             xTaxableAmount.SetAttribute("currencyID", currency);
-            xTaxableAmount.InnerText = tto.TaxableAmount.ToString("0.00");
+            xTaxableAmount.InnerText = tto.TaxableAmount.ToString("0.00", CultureInfo.InvariantCulture);
             xTaxSubtotal.AppendChild(xTaxableAmount);
             XmlElement xTaxAmount = xml.CreateElement(sPrefix_cbc, "TaxAmount", sNamespace_cbc);
             xTaxAmount.SetAttribute("currencyID", currency);
-            xTaxAmount.InnerText = tto.TaxAmount.ToString("0.00");
+            xTaxAmount.InnerText = tto.TaxAmount.ToString("0.00", CultureInfo.InvariantCulture);
             xTaxSubtotal.AppendChild(xTaxAmount);
             XmlElement xTaxCategory = xml.CreateElement(sPrefix_cac, "TaxCategory", sNamespace_cac);
             xTaxSubtotal.AppendChild(xTaxCategory);
@@ -250,7 +251,7 @@ namespace JALRABEX.Utility
             // through the allowance below.
             XmlElement xAmt = xml.CreateElement(sPrefix_cbc, "LineExtensionAmount", sNamespace_cbc);
             xAmt.SetAttribute("currencyID", currency);
-            xAmt.InnerText = dtl.nIVDtlAmount.ToString("0.00");
+            xAmt.InnerText = dtl.nIVDtlAmount.ToString("0.00", CultureInfo.InvariantCulture);
             xmlParent.AppendChild(xAmt);
 
             string refLine = dtl.iIVDtlRefLine.ToString();
@@ -282,7 +283,7 @@ namespace JALRABEX.Utility
                 xAllowance.AppendChild(xAllowanceReason);
                 XmlElement xAmtAllowance = xml.CreateElement(sPrefix_cbc, "Amount", sNamespace_cbc);
                 xAmtAllowance.SetAttribute("currencyID", currency);
-                xAmtAllowance.InnerText = JALRABEXMath.Round(dtl.nIVDtlAmount - dtl.nIVDtlTAmt, 2).ToString("0.00");
+                xAmtAllowance.InnerText = JALRABEXMath.Round(dtl.nIVDtlAmount - dtl.nIVDtlTAmt, 2).ToString("0.00", CultureInfo.InvariantCulture);
                 xAllowance.AppendChild(xAmtAllowance);
             }
 
@@ -321,7 +322,7 @@ namespace JALRABEX.Utility
             xmlParent.AppendChild(xPrice);
             XmlElement xPriceAmt = xml.CreateElement(sPrefix_cbc, "PriceAmount", sNamespace_cbc);
             xPriceAmt.SetAttribute("currencyID", currency);
-            xPriceAmt.InnerText = dtl.nIVDtlPrice.ToString("0.00");
+            xPriceAmt.InnerText = dtl.nIVDtlPrice.ToString("0.00", CultureInfo.InvariantCulture);
             xPrice.AppendChild(xPriceAmt);
         }
 
