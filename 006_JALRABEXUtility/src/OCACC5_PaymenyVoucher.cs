@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Xml;
+using System.Globalization;
 using System.Windows.Forms;
 using System.Security.Cryptography;
 
@@ -159,14 +160,13 @@ namespace JALRABEX.Utility
             XmlElement subelement;
             subelement = xml.CreateElement(sPrefix_cbc, "TaxableAmount", sNamespace_cbc);
             subelement.SetAttribute("currencyID", currency);
-            // The "0.00" format rounds to two decimals and follows the current culture's decimal
-            // separator.
-            subelement.InnerText = dtl.nRPDtlTAmt.ToString("0.00");
+            // The "0.00" format rounds to two decimals, with the invariant culture's decimal point.
+            subelement.InnerText = dtl.nRPDtlTAmt.ToString("0.00", CultureInfo.InvariantCulture);
             element.AppendChild(subelement);
 
             subelement = xml.CreateElement(sPrefix_cbc, "TaxAmount", sNamespace_cbc);
             subelement.SetAttribute("currencyID", currency);
-            subelement.InnerText = dtl.nRPDtlTGst.ToString("0.00");
+            subelement.InnerText = dtl.nRPDtlTGst.ToString("0.00", CultureInfo.InvariantCulture);
 
             element.AppendChild(subelement);
 
@@ -205,12 +205,12 @@ namespace JALRABEX.Utility
             XmlElement subelement;
             subelement = xml.CreateElement(sPrefix_cbc, "TaxableAmount", sNamespace_cbc);
             subelement.SetAttribute("currencyID", currency);
-            subelement.InnerText = tto.TaxableAmount.ToString("0.00");
+            subelement.InnerText = tto.TaxableAmount.ToString("0.00", CultureInfo.InvariantCulture);
             element.AppendChild(subelement);
 
             subelement = xml.CreateElement(sPrefix_cbc, "TaxAmount", sNamespace_cbc);
             subelement.SetAttribute("currencyID", currency);
-            subelement.InnerText = tto.TaxAmount.ToString("0.00");
+            subelement.InnerText = tto.TaxAmount.ToString("0.00", CultureInfo.InvariantCulture);
 
             element.AppendChild(subelement);
 
@@ -256,7 +256,7 @@ namespace JALRABEX.Utility
 
             element = xml.CreateElement(sPrefix_cbc, "LineExtensionAmount", sNamespace_cbc);
             element.SetAttribute("currencyID", currency);
-            element.InnerText = dtl.nRPDtlTAmt.ToString("0.00");
+            element.InnerText = dtl.nRPDtlTAmt.ToString("0.00", CultureInfo.InvariantCulture);
             xmlParent.AppendChild(element);
 
             XmlElement elementItem;
@@ -302,7 +302,7 @@ namespace JALRABEX.Utility
 
             element = xml.CreateElement(sPrefix_cbc, "PriceAmount", sNamespace_cbc);
             element.SetAttribute("currencyID", currency);
-            element.InnerText = dtl.nRPDtlTAmt.ToString("0.00");
+            element.InnerText = dtl.nRPDtlTAmt.ToString("0.00", CultureInfo.InvariantCulture);
             elementPR.AppendChild(element);
 
         }
