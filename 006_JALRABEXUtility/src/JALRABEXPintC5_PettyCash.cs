@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Xml;
+using System.Globalization;
 
 using JALRABEX.BusinessLayer;
 
@@ -267,7 +268,7 @@ namespace JALRABEX.Utility
 
             XmlElement LineExtensionAmount = xml.CreateElement(sPrefix_cbc, "LineExtensionAmount", sNamespace_cbc);
             LineExtensionAmount.SetAttribute("currencyID", currency);
-            LineExtensionAmount.InnerText = dtl.nPCDtlTAmt.ToString("0.00");
+            LineExtensionAmount.InnerText = dtl.nPCDtlTAmt.ToString("0.00", CultureInfo.InvariantCulture);
             xmlParent.AppendChild(LineExtensionAmount);
 
             XmlElement Item = xml.CreateElement(sPrefix_cac, "Item", sNamespace_cac);
@@ -303,7 +304,7 @@ namespace JALRABEX.Utility
             xmlParent.AppendChild(Price);
             XmlElement PriceAmount = xml.CreateElement(sPrefix_cbc, "PriceAmount", sNamespace_cbc);
             PriceAmount.SetAttribute("currencyID", currency);
-            PriceAmount.InnerText = dtl.nPCDtlTAmt.ToString("0.00");
+            PriceAmount.InnerText = dtl.nPCDtlTAmt.ToString("0.00", CultureInfo.InvariantCulture);
             Price.AppendChild(PriceAmount);
 
         }
