@@ -310,7 +310,7 @@ namespace JALRABEX.Utility
 
             // Duplicate check on supplier plus invoice reference. Voided records do not block a
             // re-import.
-            sqlCmd = "SELECT * FROM jalrabexSI WHERE sBPCode = '" + SqlEscape(si.sBPCode) + "' AND sSIRef = '" + SqlEscape(si.sCDRef) + "'  AND isSIVoid = 0";
+            sqlCmd = "SELECT * FROM jalrabexCD WHERE sBPCode = '" + SqlEscape(si.sBPCode) + "' AND sCDRef = '" + SqlEscape(si.sCDRef) + "'  AND isCDVoid = 0 AND isCDDebit = 1 AND isCDCustomer = 0";
             DataTable dt2 = JALRABEXUtility.getDataTable(sqlCmd, false);
             if (dt2.Rows.Count > 0)
             {
