@@ -247,11 +247,11 @@ namespace JALRABEX.Utility
             xQty.InnerText = dtl.nIVDtlQty.ToString();
             xmlParent.AppendChild(xQty);
 
-            // The line amount is the amount before any discount. The discounted amount only shows
-            // through the allowance below.
+            // The line amount is the amount after any discount. The discount shows as the allowance
+            // below.
             XmlElement xAmt = xml.CreateElement(sPrefix_cbc, "LineExtensionAmount", sNamespace_cbc);
             xAmt.SetAttribute("currencyID", currency);
-            xAmt.InnerText = dtl.nIVDtlAmount.ToString("0.00", CultureInfo.InvariantCulture);
+            xAmt.InnerText = dtl.nIVDtlTAmt.ToString("0.00", CultureInfo.InvariantCulture);
             xmlParent.AppendChild(xAmt);
 
             string refLine = dtl.iIVDtlRefLine.ToString();
