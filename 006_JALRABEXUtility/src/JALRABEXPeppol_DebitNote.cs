@@ -230,9 +230,9 @@ namespace JALRABEX.Utility
             xmlParent.AppendChild(quantity);
             XmlElement lineExtensionAmount = xml.CreateElement(sPrefix_cbc, "LineExtensionAmount", sNamespace_cbc);
             lineExtensionAmount.SetAttribute("currencyID", currency);
-            // LineExtensionAmount carries nCDDtlAmount, while the tax subtotals use nCDDtlTAmt.
-            // The gap between the two becomes the allowance below.
-            lineExtensionAmount.InnerText = dtl.nCDDtlAmount.ToString("0.00");
+            // LineExtensionAmount carries nCDDtlTAmt, as the tax subtotals do. The gap to
+            // nCDDtlAmount becomes the allowance below.
+            lineExtensionAmount.InnerText = dtl.nCDDtlTAmt.ToString("0.00");
             xmlParent.AppendChild(lineExtensionAmount);
 
             // An allowance is written only when the two amounts differ after rounding to 2 places.
