@@ -174,7 +174,7 @@ namespace JALRABEX.Utility
             /*line extension amount*/
             XmlElement xmlLEA = xml.CreateElement(sPrefix_cbc, "LineExtensionAmount", sNamespace_cbc);
             xmlLEA.SetAttribute("currencyID", currency);
-            xmlLEA.InnerText = dtl.nCDDtlAmount.ToString("0.00");
+            xmlLEA.InnerText = dtl.nCDDtlTAmt.ToString("0.00");
             xmlParent.AppendChild(xmlLEA);
 
             //<cac:AllowanceCharge>
