@@ -268,7 +268,7 @@ namespace JALRABEX.Utility
 
             e = xml.CreateElement(sPrefix_cbc, "LineExtensionAmount", sNamespace_cbc);
             e.SetAttribute("currencyID", currency);
-            e.InnerText = dtl.nCDDtlAmount.ToString("0.00");
+            e.InnerText = dtl.nCDDtlTAmt.ToString("0.00");
             xmlParent.AppendChild(e);
 
             XmlElement node, node1, node2, node3;
