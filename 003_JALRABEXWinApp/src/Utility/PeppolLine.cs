@@ -105,7 +105,7 @@ namespace JALRABEX.Utility
                 XmlElement xeLine = add(xml, root, sPrefix_cac, sNamespace_cac, sLine);
                 add(xml, xeLine, sPrefix_cbc, sNamespace_cbc, "ID", (id++).ToString());
                 add(xml, xeLine, sPrefix_cbc, sNamespace_cbc, sQuantity, l.nQty.ToString()).SetAttribute("unitCode", "C62");
-                add(xml, xeLine, sPrefix_cbc, sNamespace_cbc, "LineExtensionAmount", l.nAmount.ToString("0.00"), currency);
+                add(xml, xeLine, sPrefix_cbc, sNamespace_cbc, "LineExtensionAmount", l.nTAmt.ToString("0.00"), currency);
                 if (JALRABEXMath.Round(l.nTAmt - l.nAmount, 2) != 0)
                 {
                     XmlElement xeCharge = add(xml, xeLine, sPrefix_cac, sNamespace_cac, "AllowanceCharge");
