@@ -127,16 +127,18 @@ namespace JALRABEX.Utility
             try
             {
                 XmlNode partyIdentification = xmlNode.SelectNodes("cac:SellerSupplierParty/cac:Party/cac:PartyIdentification/cbc:ID", nsMgr)[0];
+                string partyScheme = partyIdentification.Attributes["schemeID"].Value;
                 XmlElement xmlSellerPartyIdentif = NorsaVexPeppol.AddElement(xml2, xmlSellerParty, "PartyIdentification");
-                AddElement(xml2, xmlSellerPartyIdentif, "ID", partyIdentification.InnerText, "schemeID", partyIdentification.Attributes["schemeID"].Value);
+                AddElement(xml2, xmlSellerPartyIdentif, "ID", partyIdentification.InnerText, "schemeID", partyScheme);
             }
             catch { }
 
             try
             {
                 XmlNode sellerName = xmlNode.SelectNodes("cac:SellerSupplierParty/cac:Party/cac:PartyLegalEntity/cbc:RegistrationName", nsMgr)[0];
+                string sellerNameText = sellerName.InnerText;
                 XmlElement xmlSellerPartyLegalEntity = NorsaVexPeppol.AddElement(xml2, xmlSellerParty, "PartyLegalEntity");
-                AddElement(xml2, xmlSellerPartyLegalEntity, "RegistrationName", sellerName.InnerText, "", "");
+                AddElement(xml2, xmlSellerPartyLegalEntity, "RegistrationName", sellerNameText, "", "");
             }
             catch { }
             
@@ -150,16 +152,18 @@ namespace JALRABEX.Utility
             try
             {
                 XmlNode partyIdentification = xmlNode.SelectNodes("cac:BuyerCustomerParty/cac:Party/cac:PartyIdentification/cbc:ID", nsMgr)[0];
+                string partyScheme = partyIdentification.Attributes["schemeID"].Value;
                 XmlElement xmlBuyerPartyIdentif = NorsaVexPeppol.AddElement(xml2, xmlBuyerParty, "PartyIdentification");
-                AddElement(xml2, xmlBuyerPartyIdentif, "ID", partyIdentification.InnerText, "schemeID", partyIdentification.Attributes["schemeID"].Value);
+                AddElement(xml2, xmlBuyerPartyIdentif, "ID", partyIdentification.InnerText, "schemeID", partyScheme);
             }
             catch { }
 
             try
             {
                 XmlNode buyerName = xmlNode.SelectNodes("cac:BuyerCustomerParty/cac:Party/cac:PartyLegalEntity/cbc:RegistrationName", nsMgr)[0];
+                string buyerNameText = buyerName.InnerText;
                 XmlElement xmlBuyerPartyLegalEntity = NorsaVexPeppol.AddElement(xml2, xmlBuyerParty, "PartyLegalEntity");
-                AddElement(xml2, xmlBuyerPartyLegalEntity, "RegistrationName", buyerName.InnerText, "", "");
+                AddElement(xml2, xmlBuyerPartyLegalEntity, "RegistrationName", buyerNameText, "", "");
             }
             catch { }
 
@@ -358,8 +362,9 @@ namespace JALRABEX.Utility
             try
             {
                 XmlNode sellerName = xmlNode.SelectNodes("cac:SellerSupplierParty/cac:Party/cac:PartyLegalEntity/cbc:RegistrationName", nsMgr)[0];
+                string sellerNameText = sellerName.InnerText;
                 XmlElement xmlSellerPartyLegalEntity = NorsaVexPeppol.AddElement(xml2, xmlSellerParty, "PartyLegalEntity");
-                AddElement(xml2, xmlSellerPartyLegalEntity, "RegistrationName", sellerName.InnerText, "", "");
+                AddElement(xml2, xmlSellerPartyLegalEntity, "RegistrationName", sellerNameText, "", "");
             }
             catch { }
 
@@ -371,8 +376,9 @@ namespace JALRABEX.Utility
             try
             {
                 XmlNode buyerName = xmlNode.SelectNodes("cac:BuyerCustomerParty/cac:Party/cac:PartyLegalEntity/cbc:RegistrationName", nsMgr)[0];
+                string buyerNameText = buyerName.InnerText;
                 XmlElement xmlBuyerPartyLegalEntity = NorsaVexPeppol.AddElement(xml2, xmlBuyerParty, "PartyLegalEntity");
-                AddElement(xml2, xmlBuyerPartyLegalEntity, "RegistrationName", buyerName.InnerText, "", "");
+                AddElement(xml2, xmlBuyerPartyLegalEntity, "RegistrationName", buyerNameText, "", "");
             }
             catch { }
 

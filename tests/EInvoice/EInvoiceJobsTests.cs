@@ -381,6 +381,21 @@ namespace JALRABEX.Tests.EInvoice
             return f;
         }
 
+        /// <summary>An order without delivery period, party identification or legal name: its acknowledgement leaves those blocks out rather than sending them empty.</summary>
+        [Fact]
+        public void OrderAcknowledgementHasNoEmptyBlocks()
+        {
+            Start();
+            string no = "PO-" + DateTime.Now.Ticks;
+            List<string> msgs;
+            var f = ReceiveOrder(no, out msgs);
+            AppSession.Answer(() => { AppSession.Call(f, "btnUndo_Click", f, EventArgs.Empty); f.Close(); });
+            Assert.Equal(new[] { "Import Complete" }, msgs);
+            XDocument ack = Directory.GetFiles(Path.Combine(Store, "sent", "order-responses"), "*.xml").Select(XDocument.Load)
+                .Single(x => x.Descendants().Any(e => e.Name.LocalName == "OrderReference" && e.Elements().First().Value == no));
+            Assert.Empty(ack.Descendants().Where(e => e.Name.NamespaceName.EndsWith("CommonAggregateComponents-2") && !e.HasElements).Select(e => e.Name.LocalName));
+        }
+
         /// <summary>The order responses the stand-in holds for order <paramref name="no"/>, their response codes.</summary>
         static IEnumerable<string> Responses(string no)
         {
