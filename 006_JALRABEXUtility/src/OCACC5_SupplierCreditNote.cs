@@ -85,7 +85,7 @@ namespace JALRABEX.Utility
                 if (dtl.sTaxCode != "")
                 {
                     bool bFound = false;
-                    string sPeppolTaxCode = JALRABEXUtility.getTaxPEPPOLCode(dtl.sTaxCode);
+                    string sPeppolTaxCode = JALRABEXUtility.getTaxC5Code(dtl.sTaxCode, false);
                     foreach (TaxTotalObject tto in ttos)
                     {
                         if (tto.PeppolTaxCode == sPeppolTaxCode)
