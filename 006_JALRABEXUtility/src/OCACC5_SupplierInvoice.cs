@@ -80,7 +80,7 @@ namespace JALRABEX.Utility
                 else if (l.sTaxCode != "")
                 {
                     bool found = false;
-                    string peppolCode = JALRABEXUtility.getTaxPEPPOLCode(l.sTaxCode);
+                    string peppolCode = JALRABEXUtility.getTaxC5Code(l.sTaxCode, false);
                     foreach (TaxTotalObject tto in listsTaxTotalsToPost)
                     {
                         if (tto.PeppolTaxCode == peppolCode)
@@ -264,8 +264,7 @@ namespace JALRABEX.Utility
             xmlItem.AppendChild(xmlClassifiedTaxCategory);
 
             var xmlClassifiedTaxCategoryID = xml.CreateElement(sPrefix_cbc, "ID", sNamespace_cbc);
-            // The line category comes from getTaxC5Code, while the subtotals use getTaxPEPPOLCode.
-            // The two must yield the same code for the lines and subtotals to correspond.
+            // The line category comes from getTaxC5Code, as the subtotals' does.
             xmlClassifiedTaxCategoryID.InnerText = JALRABEXUtility.getTaxC5Code(dtl.sTaxCode, false);
             xmlClassifiedTaxCategory.AppendChild(xmlClassifiedTaxCategoryID);
 
