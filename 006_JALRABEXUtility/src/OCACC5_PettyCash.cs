@@ -98,7 +98,7 @@ namespace JALRABEX.Utility
                 if (dr.sTaxCode != "")
                 {
                     bool set = false;
-                    string tc = JALRABEXUtility.getTaxPEPPOLCode(dr.sTaxCode);
+                    string tc = JALRABEXUtility.getTaxC5Code(dr.sTaxCode, false);
 
                     // Each category occurs at most once in the list, so at most one entry matches
                     // and the running totals are added only once.
