@@ -70,16 +70,16 @@ namespace JALRABEX.Utility
 
             XmlElement TaxTotal = AddElement(xml, node, "TaxTotal");
             SetTaxTotal(xml, TaxTotal, totaltaxamount, iv.sCurrencyCode);
-            // Groups details by the code from getTaxPEPPOLCode, while the petty cash writer uses
-            // getTaxNonPEPPOLCode. The first detail of each group fixes its rate. Details with no
-            // tax code are left out of the subtotals.
+            // Groups details by the code from getTaxC5Code, as the lines are classified. The first
+            // detail of each group fixes its rate. Details with no tax code are left out of the
+            // subtotals.
             List<TaxTotalObject> lists = new List<TaxTotalObject>();
             foreach (RPDtl2 dt in dtls)
             {
                 if (dt.sTaxCode != "")
                 {
                     bool found = false;
-                    string ptc = JALRABEXUtility.getTaxPEPPOLCode(dt.sTaxCode);
+                    string ptc = JALRABEXUtility.getTaxC5Code(dt.sTaxCode, false);
                     foreach (TaxTotalObject t in lists)
                     {
                         if (t.PeppolTaxCode == ptc)
