@@ -146,7 +146,7 @@ namespace JALRABEX.Utility
                     // One tenth of a unit is taken off the footer height before the height is
                     // copied to the body. For example, "3.5cm" becomes "3.4cm". The decimal
                     // constructor with scale 1 gives 0.1.
-                    xmlElement["Height"].InnerText = Convert.ToString(JALRABEXConvert.ToDecimal(xmlElement["Height"].InnerText.Replace("cm", "")) - (new decimal(01, 0, 0, false, 1))) + "cm";
+                    xmlElement["Height"].InnerText = Convert.ToString(JALRABEXConvert.ToDecimal(xmlElement["Height"].InnerText.Replace("cm", "")) - (new decimal(01, 0, 0, false, 1)), System.Globalization.CultureInfo.InvariantCulture) + "cm";
                     xmlBody.AppendChild(xmlElement["Height"].Clone());
                     // The footer height is then set to zero, because its items now live in the
                     // body and would otherwise appear twice.
@@ -457,12 +457,12 @@ namespace JALRABEX.Utility
                     // example, widths of 0.02, 3 and 4 put lines at 0.02, 3.02 and 7.02 cm.
                     if (decWidthLine > 0)
                     {
-                        l_sbLines += "<Line Name=\"SysLine" + i_LineCount.ToString() + "\"><Top>" + decHeight.ToString() + "cm</Top><Left>" + decLegnth.ToString() + "cm</Left> <Height>" + decMaxHeight.ToString() + "cm</Height>" +
+                        l_sbLines += "<Line Name=\"SysLine" + i_LineCount.ToString() + "\"><Top>" + decHeight.ToString(System.Globalization.CultureInfo.InvariantCulture) + "cm</Top><Left>" + decLegnth.ToString(System.Globalization.CultureInfo.InvariantCulture) + "cm</Left> <Height>" + decMaxHeight.ToString(System.Globalization.CultureInfo.InvariantCulture) + "cm</Height>" +
                        "  <Width>0cm</Width>" +
                        "  <ZIndex>1</ZIndex>" +
                        "  <RepeatWith>table1</RepeatWith>" +
                        " <Style> <Border> <Style>Solid</Style> " +
-                       " <Width>" + decWidthLine.ToString() + "pt</Width> </Border> " +
+                       " <Width>" + decWidthLine.ToString(System.Globalization.CultureInfo.InvariantCulture) + "pt</Width> </Border> " +
                        " </Style> " +
                        " </Line> ";
                         i_LineCount++;
@@ -516,7 +516,7 @@ namespace JALRABEX.Utility
             if (JALRABEXXml.GetAttributes(xmlDoc.ChildNodes[0], "SOAHeaderHeight") != "")
                 sRows += ("<Height>" + JALRABEXXml.GetAttributes(xmlDoc.ChildNodes[0], "SOAHeaderHeight") + "cm</Height><TablixCells>");
             else
-                sRows += ("<Height>" + (0.07874) + "in</Height><TablixCells>"); //Default height
+                sRows += ("<Height>0.07874in</Height><TablixCells>"); //Default height
 
 
             string strCellContents = "<TablixCell><CellContents><Rectangle Name=\"Rectangle1\">";
@@ -650,7 +650,7 @@ namespace JALRABEX.Utility
                         }
                         else
                         {
-                            sRows += ("<Height>" + (0.07874) + "in</Height><TablixCells>"); //Default height
+                            sRows += ("<Height>0.07874in</Height><TablixCells>"); //Default height
                         }
 
                         String sRowName = xmlAttr.Name;
@@ -852,7 +852,7 @@ namespace JALRABEX.Utility
             foreach (XmlNode node in listWidth)
             {
                 if (node.ParentNode.Name == "Report")
-                    node.InnerXml = Convert.ToString(decReportWidth - (leftMargin + rightMargin)) + "cm";
+                    node.InnerXml = Convert.ToString(decReportWidth - (leftMargin + rightMargin), System.Globalization.CultureInfo.InvariantCulture) + "cm";
             }
 
             XmlNodeList listLine = xmlDocBodyTmp.GetElementsByTagName("Line");
