@@ -251,7 +251,7 @@ namespace JALRABEX.Utility
                     // Only the Width that is a direct child of Report is the overall width. Other
                     // Width elements belong to items or borders and are left alone.
                     if (xn.ParentNode.Name == "Report")
-                        xn.InnerXml = Convert.ToString(PageWidth - (LeftMargin + RightMargin)) + "cm";
+                        xn.InnerXml = Convert.ToString(PageWidth - (LeftMargin + RightMargin), System.Globalization.CultureInfo.InvariantCulture) + "cm";
                 }
 
                 XmlNodeList xnMargin5 = templateRDLC.GetElementsByTagName("Line");
@@ -332,7 +332,7 @@ namespace JALRABEX.Utility
                     {
                         // Top and Height are placeholders at this point. Both are overwritten
                         // later from the page height and margins.
-                        sysLine += "<Line Name=\"SysLine" + cnt.ToString() + "\"><Top>0cm</Top><Left>" + vNextStart.ToString() + "cm</Left> " +
+                        sysLine += "<Line Name=\"SysLine" + cnt.ToString() + "\"><Top>0cm</Top><Left>" + vNextStart.ToString(System.Globalization.CultureInfo.InvariantCulture) + "cm</Left> " +
                                    "<Height>0cm</Height>  " +
                                    "<Width>0cm</Width>  " +
                                    "<ZIndex>1</ZIndex>  " +
@@ -340,7 +340,7 @@ namespace JALRABEX.Utility
                                    "<Style> " +
                                    "<Border> " +
                                    "<Style>Solid</Style>  " +
-                                   "<Width>" + vLineWidth.ToString() + "pt</Width> " +
+                                   "<Width>" + vLineWidth.ToString(System.Globalization.CultureInfo.InvariantCulture) + "pt</Width> " +
                                    "</Border>  " +
                                    "</Style>  " +
                                    "</Line> ";
@@ -547,7 +547,7 @@ namespace JALRABEX.Utility
 
                         // Each row starts at 0.07874 in (about 0.2 cm).
                         // DragAndDropChangeLineHeight adjusts heights at the end.
-                        rows += "<Height>" + 0.07874 + "in" + "</Height><TablixCells>";
+                        rows += "<Height>0.07874in</Height><TablixCells>";
 
 
                         //1번
@@ -784,7 +784,7 @@ namespace JALRABEX.Utility
                 foreach (XmlNode xn in xnMargin4)
                 {
                     if (xn.ParentNode.Name == "Report")
-                        xn.InnerXml = Convert.ToString(PageWidth - (LeftMargin + RightMargin)) + "cm";
+                        xn.InnerXml = Convert.ToString(PageWidth - (LeftMargin + RightMargin), System.Globalization.CultureInfo.InvariantCulture) + "cm";
                 }
 
                 // This list is enumerated only after the loop that sets the page height, because
@@ -865,7 +865,7 @@ namespace JALRABEX.Utility
                                     case "Top":
                                         // The header rule is placed 0.1 cm above the bottom of the
                                         // page header.
-                                        inx.InnerText = Convert.ToString(HeaderHeight - 0.1m) + "cm";
+                                        inx.InnerText = Convert.ToString(HeaderHeight - 0.1m, System.Globalization.CultureInfo.InvariantCulture) + "cm";
                                         break;
                                 }
                             }
@@ -884,7 +884,7 @@ namespace JALRABEX.Utility
 
                                         // The horizontal lines are 0.02 cm shorter than the table
                                         // edge. That is the width of the leading blank column.
-                                        inx.InnerText = Convert.ToString(vWidth - 0.02m) + "cm";
+                                        inx.InnerText = Convert.ToString(vWidth - 0.02m, System.Globalization.CultureInfo.InvariantCulture) + "cm";
                                         break;
 
                                     default:
@@ -903,13 +903,13 @@ namespace JALRABEX.Utility
                                         // printable body. Example: body height 24.7 cm gives Top
                                         // 23.9675 cm.
                                         decimal vTopCm = vPageHeight - (HeaderHeight + FooterHeight + TopMargin + BottomMargin) - 0.7325m;
-                                        inx.InnerText = Convert.ToString(vTopCm) + "cm";
+                                        inx.InnerText = Convert.ToString(vTopCm, System.Globalization.CultureInfo.InvariantCulture) + "cm";
                                         break;
 
                                     case "Width":
                                         decimal vWidth = vTableWidth;
 
-                                        inx.InnerText = Convert.ToString(vWidth - 0.02m) + "cm";
+                                        inx.InnerText = Convert.ToString(vWidth - 0.02m, System.Globalization.CultureInfo.InvariantCulture) + "cm";
                                         break;
                                     default:
                                         break;
