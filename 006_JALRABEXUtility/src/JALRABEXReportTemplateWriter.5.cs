@@ -264,7 +264,7 @@ namespace JALRABEX.Utility
                 {
                     if (iReportWidthNode.ParentNode.Name == "Report")
                     {
-                        iReportWidthNode.InnerXml = Convert.ToString(iPageHeight - (iLeftMargin + iRightMargin)) + "cm";
+                        iReportWidthNode.InnerXml = Convert.ToString(iPageHeight - (iLeftMargin + iRightMargin), System.Globalization.CultureInfo.InvariantCulture) + "cm";
                     }
                 }
 
@@ -333,7 +333,7 @@ namespace JALRABEX.Utility
                 // page size.
                 if (iLineWidthPx > 0)
                 {
-                    strLine = strLine + "<Line Name=\"SysLine" + iSystemLineCount + "\"><Top>0cm</Top><Left>0.02cm</Left> <Height>0cm</Height>  <Width>0cm</Width>  <ZIndex>1</ZIndex>  <RepeatWith>table1</RepeatWith> <Style> <Border> <Style>Solid</Style>  <Width>" + iLineWidthPx + "pt</Width> </Border>  </Style>  </Line> ";
+                    strLine = strLine + "<Line Name=\"SysLine" + iSystemLineCount + "\"><Top>0cm</Top><Left>0.02cm</Left> <Height>0cm</Height>  <Width>0cm</Width>  <ZIndex>1</ZIndex>  <RepeatWith>table1</RepeatWith> <Style> <Border> <Style>Solid</Style>  <Width>" + iLineWidthPx.ToString(System.Globalization.CultureInfo.InvariantCulture) + "pt</Width> </Border>  </Style>  </Line> ";
                     iSystemLineCount++;
                 }
 
@@ -366,7 +366,7 @@ namespace JALRABEX.Utility
                             // The line goes at the running left offset, so it marks the start of
                             // this column. For example, with widths 0.02, 3 and 2, a titled second
                             // column gets Left 0.02cm.
-                            strLine = strLine + "<Line Name=\"SysLine" + iSystemLineCount + "\"><Top>0cm</Top><Left>" + iMetaStartCM + "cm</Left> <Height>0cm</Height>  <Width>0cm</Width>  <ZIndex>1</ZIndex>  <RepeatWith>table1</RepeatWith> <Style> <Border> <Style>Solid</Style>  <Width>" + iLineWidthPx + "pt</Width> </Border>  </Style>  </Line> ";
+                            strLine = strLine + "<Line Name=\"SysLine" + iSystemLineCount + "\"><Top>0cm</Top><Left>" + iMetaStartCM.ToString(System.Globalization.CultureInfo.InvariantCulture) + "cm</Left> <Height>0cm</Height>  <Width>0cm</Width>  <ZIndex>1</ZIndex>  <RepeatWith>table1</RepeatWith> <Style> <Border> <Style>Solid</Style>  <Width>" + iLineWidthPx.ToString(System.Globalization.CultureInfo.InvariantCulture) + "pt</Width> </Border>  </Style>  </Line> ";
                             iSystemLineCount++;
                         }
 
@@ -377,7 +377,7 @@ namespace JALRABEX.Utility
                 }
                 if (iLineWidthPx > 0)
                 {
-                    strLine = strLine + "<Line Name=\"SysLine" + iSystemLineCount + "\"><Top>0cm</Top><Left>" + iMetaStartCM + "cm</Left> <Height>0cm</Height>  <Width>0cm</Width>  <ZIndex>1</ZIndex>  <RepeatWith>table1</RepeatWith> <Style> <Border> <Style>Solid</Style>  <Width>" + iLineWidthPx + "pt</Width> </Border>  </Style>  </Line> ";
+                    strLine = strLine + "<Line Name=\"SysLine" + iSystemLineCount + "\"><Top>0cm</Top><Left>" + iMetaStartCM.ToString(System.Globalization.CultureInfo.InvariantCulture) + "cm</Left> <Height>0cm</Height>  <Width>0cm</Width>  <ZIndex>1</ZIndex>  <RepeatWith>table1</RepeatWith> <Style> <Border> <Style>Solid</Style>  <Width>" + iLineWidthPx.ToString(System.Globalization.CultureInfo.InvariantCulture) + "pt</Width> </Border>  </Style>  </Line> ";
                     iSystemLineCount++;
                 }
 
@@ -488,10 +488,8 @@ namespace JALRABEX.Utility
 
 
                         sbRows = sbRows + "<TablixRow>" + Environment.NewLine;
-                        // Each generated row is 0.07874in, which is 0.2cm. The number is
-                        // concatenated with the current culture, so a comma decimal separator
-                        // would produce invalid markup.
-                        sbRows = sbRows + "<Height>" + 0.07874 + "in</Height><TablixCells>";
+                        // Each generated row is 0.07874in, which is 0.2cm.
+                        sbRows = sbRows + "<Height>0.07874in</Height><TablixCells>";
 
                         string strAttributeName = attribute.Name;
                         string strFinalTemplate = "";
@@ -729,7 +727,7 @@ namespace JALRABEX.Utility
                 {
                     if (iReportWidthNode.ParentNode.Name == "Report")
                     {
-                        iReportWidthNode.InnerXml = Convert.ToString(iPageHeight - (iLeftMargin + iRightMargin)) + "cm";
+                        iReportWidthNode.InnerXml = Convert.ToString(iPageHeight - (iLeftMargin + iRightMargin), System.Globalization.CultureInfo.InvariantCulture) + "cm";
                     }
                 }
 
@@ -821,7 +819,7 @@ namespace JALRABEX.Utility
                                 {
                                     // Places the header line 0.1cm above the bottom of the header.
                                     // For example, a header height of 3 gives 2.9cm.
-                                    iAttribute.InnerText = Convert.ToString(iHeaderHeight - 0.1M) + "cm";
+                                    iAttribute.InnerText = Convert.ToString(iHeaderHeight - 0.1M, System.Globalization.CultureInfo.InvariantCulture) + "cm";
                                 }
                             }
                         }
@@ -833,7 +831,7 @@ namespace JALRABEX.Utility
                                 {
                                     decimal iCalcWidth = iPageWidth;
 
-                                    iAttribute.InnerText = Convert.ToString(iCalcWidth - 0.02m) + "cm";
+                                    iAttribute.InnerText = Convert.ToString(iCalcWidth - 0.02m, System.Globalization.CultureInfo.InvariantCulture) + "cm";
                                 }
                             }
                         }
@@ -848,7 +846,7 @@ namespace JALRABEX.Utility
                                     // 21.9675cm.
                                     decimal iTop = iPaperHeight - (iHeaderHeight + iFooterHeight + iTopMargin + iBottomMargin) - 0.7325M;
 
-                                    iAttribute.InnerText = Convert.ToString(iTop) + "cm";
+                                    iAttribute.InnerText = Convert.ToString(iTop, System.Globalization.CultureInfo.InvariantCulture) + "cm";
                                 }
 
                                 if (iAttribute.Name == "Width")
@@ -856,7 +854,7 @@ namespace JALRABEX.Utility
                                     decimal iCalcWidth = iPageWidth;
                                     // The line stops 0.02cm short of the right edge value,
                                     // matching the 0.02cm left offset.
-                                    iAttribute.InnerText = Convert.ToString(iCalcWidth - 0.02M) + "cm";
+                                    iAttribute.InnerText = Convert.ToString(iCalcWidth - 0.02M, System.Globalization.CultureInfo.InvariantCulture) + "cm";
                                 }
                             }
                         }
