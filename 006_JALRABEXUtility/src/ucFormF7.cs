@@ -201,9 +201,6 @@ namespace JALRABEX.Utility {
                         NorsaVexMessageBox.Show("Submission Failed", "GST F5 Submission", "Reason cannot be null.");
                         return false;
                     }
-                    else {
-                        NorsaVexMessageBox.Show("Submission Failed", "GST F5 Submission", "Other Reason not selected.");
-                    }
                 }
                 
             }
