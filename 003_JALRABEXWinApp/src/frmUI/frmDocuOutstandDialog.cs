@@ -121,8 +121,9 @@ namespace JALRABEX.WinApp.frmUI
 
         private void grdDcou_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            // Ignores double-clicks when there is no current row, such as on an empty list.
-            if (this.bindSource == null || this.bindSource.Current == null)
+            // Ignores double-clicks when there is no current row, such as on an empty list, and
+            // on the column header (row -1).
+            if (e.RowIndex < 0 || this.bindSource == null || this.bindSource.Current == null)
                 return;
 
             this.setValues();
