@@ -398,7 +398,7 @@ namespace JALRABEX.Utility
                     sql += Environment.NewLine + "VALUES (@CompanyCode, GETDATE(), @SubmitPeriod, 'F5', 1, 1, 0, @SubmitData, @SubmitResult)";
                     JALRABEXUtility.executeSqlQuery(sql, getSubmissionParams(sF5Json, result));
                     string errMsg = "F5 Submission Failed." + Environment.NewLine + Environment.NewLine + respPayload.info.messageCode + ": " + respPayload.info.message + Environment.NewLine;
-                    if (respPayload.info != null && respPayload.info.fieldInfoList != null) foreach (ResponsePayloadInfoList f in respPayload.info.fieldInfoList) errMsg += Environment.NewLine + f.field + " : " + f.message;
+                    if (respPayload.info.fieldInfoList != null) foreach (ResponsePayloadInfoList f in respPayload.info.fieldInfoList) errMsg += Environment.NewLine + f.field + " : " + f.message;
                     sErrMsg = errMsg;
                     return false;
                 }
