@@ -14,7 +14,7 @@ namespace JALRABEX.Tests.Admin
     }
 
     /// <summary>
-    /// Questions jalrabex.exe sends to the vendor's service (issue 23), answered by the update service stand-in
+    /// Questions jalrabex.exe sends to the vendor's service, answered by the update service stand-in
     /// (stubs/UpdateService, started with the test run, its hosts mapped): the licence server refuses, the news has none.
     /// </summary>
     public class LicenceQuestionTests : IClassFixture<LicenceQuestionSession>

@@ -20,7 +20,7 @@ namespace JALRABEX.Tests.CRM
     }
 
     /// <summary>
-    /// The CRM jobs (issue 14) behind the licence check: each form opened through frmMenu's own
+    /// The CRM jobs behind the licence check: each form opened through frmMenu's own
     /// click handler on its Menu.xml entry, worked through its buttons; message boxes answered.
     /// </summary>
     public class CRMJobsTests : IClassFixture<CRMSession>, IDisposable

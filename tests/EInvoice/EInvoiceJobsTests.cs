@@ -14,7 +14,7 @@ using Xunit;
 namespace JALRABEX.Tests.EInvoice
 {
     /// <summary>
-    /// Peppol jobs (issue 16) through their forms on the Datapost stand-in (stubs/Datapost/start.sh, which
+    /// Peppol jobs through their forms on the Datapost stand-in (stubs/Datapost/start.sh, which
     /// scripts/build-and-test.sh runs), on one database.
     /// </summary>
     public class EInvoiceJobsTests

@@ -13,7 +13,7 @@ using Xunit;
 namespace JALRABEX.Tests.Ledger
 {
     /// <summary>
-    /// Period-end jobs (issue 11) on their own database: a second currency (USD at 1.30 for the year, as the
+    /// Period-end jobs on their own database: a second currency (USD at 1.30 for the year, as the
     /// exchange register keeps it), a USD customer and vendor, documents saved through their forms.
     /// </summary>
     public class LedgerForeignTests

@@ -12,7 +12,7 @@ using Xunit;
 
 namespace JALRABEX.Tests.Ledger
 {
-    /// <summary>Ledger jobs (issue 11) through their forms, opened as frmMenu opens them, on one database.</summary>
+    /// <summary>Ledger jobs through their forms, opened as frmMenu opens them, on one database.</summary>
     public class LedgerJobsTests
     {
         static readonly object gate = new object();

@@ -12,7 +12,7 @@ using static JALRABEX.Tests.Registers.RegisterJobsTests;
 
 namespace JALRABEX.Tests.Registers
 {
-    /// <summary>Document settings (issue 12): a layout copied in the older editor, opened from the menu's Document Setting entry.</summary>
+    /// <summary>Document settings: a layout copied in the older editor, opened from the menu's Document Setting entry.</summary>
     public class DocumentSettingTests
     {
         static readonly object gate = new object();

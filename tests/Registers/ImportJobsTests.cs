@@ -15,7 +15,7 @@ using static JALRABEX.Tests.Registers.RegisterJobsTests;
 namespace JALRABEX.Tests.Registers
 {
     /// <summary>
-    /// The import jobs (issue 22): Document Setting Import (SUDIM) and Report System Import (RPSYI), opened from the
+    /// The import jobs: Document Setting Import (SUDIM) and Report System Import (RPSYI), opened from the
     /// side menu. Their download from the vendor is refused by the update service stand-in (the licence is not known).
     /// </summary>
     public class ImportJobsTests

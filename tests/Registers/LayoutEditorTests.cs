@@ -13,7 +13,7 @@ using static JALRABEX.Tests.Registers.RegisterJobsTests;
 
 namespace JALRABEX.Tests.Registers
 {
-    /// <summary>Document settings and the layout designer (issue 12), opened from the menu's Document Setting entry.</summary>
+    /// <summary>Document settings and the layout designer, opened from the menu's Document Setting entry.</summary>
     public class LayoutEditorTests
     {
         static readonly object gate = new object();

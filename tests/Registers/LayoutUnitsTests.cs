@@ -13,7 +13,7 @@ using static JALRABEX.Tests.Registers.RegisterJobsTests;
 
 namespace JALRABEX.Tests.Registers
 {
-    /// <summary>The units of what the layout designer (frmDocuEditorNew) saves and a document prints with (issue 12).</summary>
+    /// <summary>The units of what the layout designer (frmDocuEditorNew) saves and a document prints with.</summary>
     public class LayoutUnitsTests
     {
         static readonly object gate = new object();

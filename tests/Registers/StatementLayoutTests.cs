@@ -13,7 +13,7 @@ using static JALRABEX.Tests.Registers.RegisterJobsTests;
 
 namespace JALRABEX.Tests.Registers
 {
-    /// <summary>Statement of account (SOA) layouts in the layout designer (frmDocuEditorNew), issue 12.</summary>
+    /// <summary>Statement of account (SOA) layouts in the layout designer (frmDocuEditorNew).</summary>
     public class StatementLayoutTests
     {
         static readonly object gate = new object();

@@ -16,7 +16,7 @@ using Xunit;
 namespace JALRABEX.Tests.Reports
 {
     /// <summary>
-    /// The custom report system (issue 13): journal entries posted through JEBL (capital 1000 into the bank,
+    /// The custom report system: journal entries posted through JEBL (capital 1000 into the bank,
     /// cash sales 300), then a report designed in frmRptSysNew (opened from the menu as frmMenu does) with an
     /// Account filter (frmRptSysParameter) and a balance query typed in frmRptSysQuery, run through its filter
     /// dialog (frmRptDialog), its data shown in frmDataSample and its code edited in frmRptSysCode.

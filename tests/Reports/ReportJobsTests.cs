@@ -17,7 +17,7 @@ using Xunit;
 namespace JALRABEX.Tests.Reports
 {
     /// <summary>
-    /// Report jobs (issue 13): journal entries posted through JEBL (capital 1000 into the bank, cash
+    /// Report jobs: journal entries posted through JEBL (capital 1000 into the bank, cash
     /// sales 300, rent 120 paid, 200 billed to debtor C001, 80 owed to creditor S001 for rent) and an invoice through frmIV (10 widgets
     /// at 10 to C001, cost 4 each), then each report opened from the catalogue (frmRptReports) and
     /// printed; its figures are read from the ReportViewer stand-in the print window binds.
@@ -388,7 +388,7 @@ namespace JALRABEX.Tests.Reports
     }
 
     /// <summary>
-    /// GST jobs (issue 13) on a database of their own: two sales with SR8 output tax (100 + 8, 200 + 16) and a
+    /// GST jobs on a database of their own: two sales with SR8 output tax (100 + 8, 200 + 16) and a
     /// purchase with TX8 input tax (50 + 4) journalled through JEBL as frmJE posts taxed lines; the GST F5 form
     /// from the catalogue shows, commits, prints and uncommits the period; frmAnalysis shows the F5 boxes.
     /// </summary>

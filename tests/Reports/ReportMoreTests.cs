@@ -14,7 +14,7 @@ using Xunit;
 namespace JALRABEX.Tests.Reports
 {
     /// <summary>
-    /// The remaining report jobs (issue 13) on database rptm_more. Malaysian GST: two sales with SR6 output tax
+    /// The remaining report jobs on database rptm_more. Malaysian GST: two sales with SR6 output tax
     /// (100 + 6, 200 + 12) and a purchase with TX6 input tax (50 + 3) journalled last month (a period can only be
     /// locked once it has passed). Jobs J1 (contract 2000, cost 1500) and J2: this month J1 earns 1000 on sales and
     /// spends 400 on cost of sales, J2 earns 700; J1's work in progress is 400 last month and 100 this month, its

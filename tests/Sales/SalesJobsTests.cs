@@ -13,7 +13,7 @@ using Xunit;
 
 namespace JALRABEX.Tests.Sales
 {
-    /// <summary>Sales jobs (issue 9) through their forms, opened as frmMenu opens them, on one database.</summary>
+    /// <summary>Sales jobs through their forms, opened as frmMenu opens them, on one database.</summary>
     public class SalesJobsTests
     {
         static readonly object gate = new object();

@@ -15,7 +15,7 @@ using Xunit;
 namespace JALRABEX.Tests.Tax
 {
     /// <summary>
-    /// Tax submission and e-mail jobs (issue 16) through their forms, on the outside-server stand-ins
+    /// Tax submission and e-mail jobs through their forms, on the outside-server stand-ins
     /// (stubs/IrasGateway, SignInRelay, EmailFunction, ClaimsService, FormCSService; started by
     /// scripts/build-and-test.sh). Message boxes are answered Yes/OK and their texts kept.
     /// </summary>

@@ -13,7 +13,7 @@ using Xunit;
 
 namespace JALRABEX.Tests.WinApp
 {
-    /// <summary>The Tools menu's jobs (issue 23) through frmMain's own menu handlers.</summary>
+    /// <summary>The Tools menu's jobs through frmMain's own menu handlers.</summary>
     public static class ToolsJobs
     {
         // The rows of a grid as the screen shows them, cells joined by "|".
