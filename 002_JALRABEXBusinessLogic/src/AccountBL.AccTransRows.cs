@@ -167,7 +167,7 @@ namespace JALRABEX.BusinessLogic
             string sNum= "XA" + dtDate.ToString("yyyyMMdd");
             decimal amt = JALRABEXConvert.ToDecimal(dr["AAmt"]);
             bool isDebit = false;
-            decimal amt1;
+            decimal amtLocal;
 
             if (amt < 0)
             {
@@ -193,15 +193,15 @@ namespace JALRABEX.BusinessLogic
                 // Tax local totals carry the amount only when the company currency is also the tax
                 // currency. Otherwise they post as 0 while the tax amounts still carry amt.
                 if (CurrentAccess.sCompanyCurrency == CurrentAccess.sCompanyGstCurrency)
-                    amt1 = amt;
+                    amtLocal = amt;
                 else
-                    amt1 = 0;
+                    amtLocal = 0;
 
                 // The tax line keeps the adjusted chart in Ref9 and the tax authority code in
                 // Ref3. Audit fields come from the business partner and the source row.
                 this.addDsAccTrans(true, !isDebit, JALRABEXUtility.getTaxChartCode(sTax,sChart),
                 sDate, sDate, sNum, "", "", CurrentAccess.sCompanyCurrency, "", "", "Exchange Adjustment", "", sTax, "", 1, 0, "", "",
-                "", JALRABEXUtility.getTaxIrasCode(sTax), "", "", "", "", "", sChart, this.getRef10(DocType + "Gst"), 0, 0, 0, amt, amt, amt1, amt, amt, amt1, JALRABEXUtility.getBPName(sBP), JALRABEXUtility.getBPUEN(sBP), dr["dtGLDate"] + "", dr["sDocuNum"] + "", "", "Exchange Adjustment", dr["sIAFSourceDocID"] + "");
+                "", JALRABEXUtility.getTaxIrasCode(sTax), "", "", "", "", "", sChart, this.getRef10(DocType + "Gst"), 0, 0, 0, amt, amt, amtLocal, amt, amt, amtLocal, JALRABEXUtility.getBPName(sBP), JALRABEXUtility.getBPUEN(sBP), dr["dtGLDate"] + "", dr["sDocuNum"] + "", "", "Exchange Adjustment", dr["sIAFSourceDocID"] + "");
             }
 
         }
