@@ -689,7 +689,7 @@ namespace JALRABEX.WinApp.frmUI
                     foreach (DataGridViewColumn cl in dgvView.Columns)
                     {
                         if (rw.Cells[cl.Index].Style.Font == null)
-                            dgvView[cl.Index, rw.Index].Style.Font = new Font(dgvView.Font.FontFamily, (float)dgvView.Font.Size, FontStyle.Regular, GraphicsUnit.Pixel);
+                            dgvView[cl.Index, rw.Index].Style.Font = new Font(dgvView.Font.FontFamily, dgvView.Font.Size, FontStyle.Regular, GraphicsUnit.Pixel);
 
                         if (rw.Cells[cl.Index].Tag == null)
                         {

@@ -593,7 +593,7 @@ namespace JALRABEX.WinApp.frmUI
                         // that step reads Style.Font. The default is built in pixel units like the
                         // stored fonts.
                         if (row.Cells[col.Index].Style.Font == null)
-                            dgvView[col.Index, row.Index].Style.Font = new Font(dgvView.Font.FontFamily, (float)dgvView.Font.Size, FontStyle.Regular, GraphicsUnit.Pixel);
+                            dgvView[col.Index, row.Index].Style.Font = new Font(dgvView.Font.FontFamily, dgvView.Font.Size, FontStyle.Regular, GraphicsUnit.Pixel);
 
                         // After this loop every cell carries a textbox tag. The tag copies the
                         // font and size from the column's header textbox when there is one.

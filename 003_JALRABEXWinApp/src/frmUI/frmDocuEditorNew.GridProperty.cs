@@ -724,7 +724,7 @@ namespace JALRABEX.WinApp.frmUI
             if (mReportDataGridView.HorizontalLinePx > 0 && aPanel.Name == "pnlFooter" && !mPaperSize.IsNoBody)
             {
                 ReportLine reportLineFooter = new ReportLine();
-                ((Control)reportLineFooter).Name = "SystemNameFooterLine";
+                reportLineFooter.Name = "SystemNameFooterLine";
                 reportLineFooter.Location = new LocationClass(0, 0);
                 decimal totalWidthColumn = 0;
 

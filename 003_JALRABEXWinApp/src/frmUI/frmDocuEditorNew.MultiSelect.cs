@@ -62,7 +62,7 @@ namespace JALRABEX.WinApp.frmUI
                 {
                     // Pairs of spaces are removed from the cell text before it goes into the
                     // editor. This constructor also receives lstValue, unlike the row 0 path.
-                    Utility.frmValueEditor vValueEditor = new Utility.frmValueEditor((dg[e.ColumnIndex, e.RowIndex].Value.ToString().Replace("  ", "")) as string, lstValue);
+                    Utility.frmValueEditor vValueEditor = new Utility.frmValueEditor(dg[e.ColumnIndex, e.RowIndex].Value.ToString().Replace("  ", ""), lstValue);
 
                     vValueEditor.IsNewLayout = true;
                     if (vValueEditor.ShowDialog() == DialogResult.Cancel) return;
@@ -80,7 +80,7 @@ namespace JALRABEX.WinApp.frmUI
                         // caption change further down is recorded without pushing another level.
                         UnDoObject._UndocommandLevels.Push(2);
                         UnDoObject._RedocommandLevels.Clear();
-                        UnDoObject.InsertInUnDoRedoForDataGridTextBoxProperty((dg[e.ColumnIndex, e.RowIndex].Tag as ReportDataGridViewTextBox), "Text", string.Empty, lReportTextbox.Text as object, vValueEditor.Value as object);
+                        UnDoObject.InsertInUnDoRedoForDataGridTextBoxProperty((dg[e.ColumnIndex, e.RowIndex].Tag as ReportDataGridViewTextBox), "Text", string.Empty, lReportTextbox.Text, vValueEditor.Value);
                     }
                     lReportTextbox.Text = vValueEditor.Value;
                     // Keeps the header caption in step with the detail field. RowIndex - 1 is
@@ -106,7 +106,7 @@ namespace JALRABEX.WinApp.frmUI
                             // changes. Its old text is read before the assignment on the next
                             // line.
                             if (ReportTextbox.Text != dg[e.ColumnIndex, e.RowIndex - 1].Value.ToString())
-                                UnDoObject.InsertInUnDoRedoForDataGridTextBoxProperty((dg[e.ColumnIndex, e.RowIndex - 1].Tag as ReportDataGridViewTextBox), "Text", string.Empty, ReportTextbox.Text as object, dg[e.ColumnIndex, e.RowIndex - 1].Value.ToString() as object);
+                                UnDoObject.InsertInUnDoRedoForDataGridTextBoxProperty((dg[e.ColumnIndex, e.RowIndex - 1].Tag as ReportDataGridViewTextBox), "Text", string.Empty, ReportTextbox.Text, dg[e.ColumnIndex, e.RowIndex - 1].Value.ToString());
                             ReportTextbox.Text = dg[e.ColumnIndex, e.RowIndex - 1].Value.ToString();
                         }
                     }
@@ -118,7 +118,7 @@ namespace JALRABEX.WinApp.frmUI
                 }
                 else if (e.RowIndex == 0 && dgvView.Rows[e.RowIndex].Tag != null)
                 {
-                    Utility.frmValueEditor vValueEditor = new Utility.frmValueEditor((dg[e.ColumnIndex, e.RowIndex].Value.ToString().Replace("  ", "")) as string);
+                    Utility.frmValueEditor vValueEditor = new Utility.frmValueEditor(dg[e.ColumnIndex, e.RowIndex].Value.ToString().Replace("  ", ""));
 
                     vValueEditor.IsNewLayout = true;
                     vValueEditor.Value = dg[e.ColumnIndex, e.RowIndex].Value.ToString().Replace("  ", "");

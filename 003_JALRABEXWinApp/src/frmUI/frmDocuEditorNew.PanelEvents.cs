@@ -381,7 +381,7 @@ namespace JALRABEX.WinApp.frmUI
                             // LoadControl receives ht by reference; the value is not read
                             // afterwards.
                             decimal ht = 0;
-                            LoadControl(doc.InnerXml, (Panel)pnlHeader, ref ht, GroupCounterSOAH1, true);
+                            LoadControl(doc.InnerXml, pnlHeader, ref ht, GroupCounterSOAH1, true);
                             // Refreshes the element list for the panel that received the template.
                             LoadControlList(pnlHeader.Name);
                         }
@@ -399,7 +399,7 @@ namespace JALRABEX.WinApp.frmUI
 
                             Int32 GroupCounterSOAH1 = GetMaxControlGroupNumber() + 1;
                             decimal ht = 0;
-                            LoadControl(doc.InnerXml, (Panel)pnlHeader, ref ht, GroupCounterSOAH1, true);
+                            LoadControl(doc.InnerXml, pnlHeader, ref ht, GroupCounterSOAH1, true);
                             LoadControlList(pnlHeader.Name);
                         }
                     }
@@ -466,7 +466,7 @@ namespace JALRABEX.WinApp.frmUI
 
                             Int32 GroupCounterSOAH1 = GetMaxControlGroupNumber() + 1;
                             decimal ht = 0;
-                            LoadControl(doc.InnerXml, (Panel)pnlFooter, ref ht, GroupCounterSOAH1, true);
+                            LoadControl(doc.InnerXml, pnlFooter, ref ht, GroupCounterSOAH1, true);
                             LoadControlList(pnlFooter.Name);
                         }
                     }
@@ -483,7 +483,7 @@ namespace JALRABEX.WinApp.frmUI
 
                             Int32 GroupCounterSOAH1 = GetMaxControlGroupNumber() + 1;
                             decimal ht = 0;
-                            LoadControl(doc.InnerXml, (Panel)pnlFooter, ref ht, GroupCounterSOAH1, true);
+                            LoadControl(doc.InnerXml, pnlFooter, ref ht, GroupCounterSOAH1, true);
                             LoadControlList(pnlFooter.Name);
                         }
                     }
@@ -518,7 +518,7 @@ namespace JALRABEX.WinApp.frmUI
 
                             Int32 GroupCounterSOAH2 = GetMaxControlGroupNumber() + 1;
                             decimal ht = 0;
-                            LoadControl(doc.InnerXml, (Panel)pnlSOAHeader, ref ht, GroupCounterSOAH2, true);
+                            LoadControl(doc.InnerXml, pnlSOAHeader, ref ht, GroupCounterSOAH2, true);
                             LoadControlList(pnlSOAHeader.Name);
                         }
                     }

@@ -592,7 +592,7 @@ namespace JALRABEX.WinApp.frmUI
             ((ReportTextBox)l_Control).mIsSizeChange = false;
             ((TextBox)l_Control).Font = new Font(
                                         l_FontFamily,
-                                        (float)l_FontSize,
+                                        l_FontSize,
                                         (FontStyle)FontStyle.Parse(typeof(FontStyle), l_FontWeight, true) |
                                         (FontStyle)FontStyle.Parse(typeof(FontStyle), l_FontStyle, true) |
                                         (FontStyle)FontStyle.Parse(typeof(FontStyle), l_TextDecoration, true),
