@@ -259,7 +259,7 @@ namespace JALRABEX.WinApp.frmUI
                     trvControlList.Nodes.Clear();
 
                     //Remove Selected control
-                    Control l_Temp = (Control)mSelectedControls[0];
+                    Control l_Temp = mSelectedControls[0];
                     // Controls of types other than these four are left in place.
                     if (l_Temp.GetType() == typeof(ReportTextBox))
                     {

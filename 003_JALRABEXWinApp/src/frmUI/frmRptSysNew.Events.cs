@@ -105,7 +105,7 @@ namespace JALRABEX.WinApp.frmUI
                 // Each pass reserializes the element and reparses the whole string, so the form
                 // name goes in as raw markup and must be valid XML text. Items in MenuList that
                 // are not CustomReportMenuDC make the cast throw.
-                _configReportMenu.InnerXml = _configReportMenu.InnerXml + "<ReportForm>" + ((CustomReportMenuDC)_objRow).sFormName + "</ReportForm>";
+                _configReportMenu.InnerXml = _configReportMenu.InnerXml + "<ReportForm>" + _objRow.sFormName + "</ReportForm>";
             }
             _xmlElementReport.AppendChild(_configReportMenu);
 

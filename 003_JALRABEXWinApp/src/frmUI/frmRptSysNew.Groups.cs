@@ -1084,7 +1084,7 @@ namespace JALRABEX.WinApp.frmUI
 
                         ContextMenu l_MenuChildGroup = dgvView.ContextMenu;
 
-                        l_MenuChildGroup.Show(trvGroupList, trvGroupList.PointToClient(new Point((int)Control.MousePosition.X, (int)Control.MousePosition.Y)));
+                        l_MenuChildGroup.Show(trvGroupList, trvGroupList.PointToClient(new Point(Control.MousePosition.X, Control.MousePosition.Y)));
                     }
                 }
             }

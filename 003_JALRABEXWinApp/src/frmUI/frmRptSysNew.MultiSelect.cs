@@ -18,7 +18,7 @@ namespace JALRABEX.WinApp.frmUI
             // Resizing runs only for a left-button drag on a control whose parent is ActivePanel.
             // The object casts force a reference comparison, so no == overload on the panel types
             // takes part.
-            if (mSelectedControl != null && e.Button == MouseButtons.Left && mSelectedControl.Parent != null && (object)mSelectedControl.Parent == (object)ActivePanel)
+            if (mSelectedControl != null && e.Button == MouseButtons.Left && mSelectedControl.Parent != null && mSelectedControl.Parent == ActivePanel)
             {
                 // The mouse is taken in the parent's client coordinates, the same space as the
                 // control's Location, so the edge arithmetic below can subtract the two directly.
