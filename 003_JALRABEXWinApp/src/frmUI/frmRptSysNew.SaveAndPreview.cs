@@ -498,7 +498,7 @@ namespace JALRABEX.WinApp.frmUI
 			checked
 			{
 				frmRptSysNew.PaperSize paperSize = (frmRptSysNew.PaperSize)pnlPaper.Tag;
-				string text = "<Page Height=\"" + mUnit.UnitConvertTo((paperSize.FooterHeight), (UnitTypes)2, (UnitTypes)0).ToString() + "\" HeightAdj=\"" + mUnit.UnitConvertTo((paperSize.FooterAdjHeight), (UnitTypes)2, (UnitTypes)0).ToString() + "\"/>";
+				string text = "<Page Height=\"" + mUnit.UnitConvertTo((paperSize.FooterHeight), UnitTypes.Mm, UnitTypes.Cm).ToString() + "\" HeightAdj=\"" + mUnit.UnitConvertTo((paperSize.FooterAdjHeight), UnitTypes.Mm, UnitTypes.Cm).ToString() + "\"/>";
 				string xml = getXml(pnlFooter);
 				return text + xml;
 			}
@@ -519,15 +519,15 @@ namespace JALRABEX.WinApp.frmUI
                     // divided by ZoomFactor to undo the on-screen zoom, then rounded to 2 places.
                     // For example, a 40-pixel row at ZoomFactor 2 counts as 20 before conversion.
                     // This branch needs dgvView to have at least one row.
-                    aDecimal = Math.Round(paperSize.HeaderHeight + mUnit.UnitConvertTo(((decimal)dgvView.Rows[0].Height / paperSize.ZoomFactor), (UnitTypes)3, (UnitTypes)2).Value, 2);
+                    aDecimal = Math.Round(paperSize.HeaderHeight + mUnit.UnitConvertTo(((decimal)dgvView.Rows[0].Height / paperSize.ZoomFactor), UnitTypes.Px, UnitTypes.Mm).Value, 2);
                 }
                 
                 string text = string.Concat(new string[]
 				{
 					"<Page Height=\"",
-					mUnit.UnitConvertTo((aDecimal), (UnitTypes)2, (UnitTypes)0).Value.ToString(),
+					mUnit.UnitConvertTo((aDecimal), UnitTypes.Mm, UnitTypes.Cm).Value.ToString(),
 					"\" HeightAdj=\"",
-					mUnit.UnitConvertTo((paperSize.HeaderAdjHeight), (UnitTypes)2, (UnitTypes)0).ToString(),
+					mUnit.UnitConvertTo((paperSize.HeaderAdjHeight), UnitTypes.Mm, UnitTypes.Cm).ToString(),
 					"\"",
 					GetPaperSizeString(),
 					"/>"
@@ -674,18 +674,18 @@ namespace JALRABEX.WinApp.frmUI
             checked
             {
                 frmRptSysNew.PaperSize paperSize = (frmRptSysNew.PaperSize)pnlPaper.Tag;
-                decimal num = mUnit.UnitConvertTo((paperSize.Left), (UnitTypes)2, (UnitTypes)0).Value;
-                decimal num2 = mUnit.UnitConvertTo((paperSize.Right), (UnitTypes)2, (UnitTypes)0).Value;
+                decimal num = mUnit.UnitConvertTo((paperSize.Left), UnitTypes.Mm, UnitTypes.Cm).Value;
+                decimal num2 = mUnit.UnitConvertTo((paperSize.Right), UnitTypes.Mm, UnitTypes.Cm).Value;
                 string text = string.Empty;
                 text = text + " LeftMargin=\"" + num.ToString() + "\"";
                 text = text + " RightMargin=\"" + num2.ToString() + "\"";
-                text = text + " TopMargin=\"" + mUnit.UnitConvertTo((paperSize.Top), (UnitTypes)2, (UnitTypes)0).Value.ToString() + "\"";
-                text = text + " BottomMargin=\"" + mUnit.UnitConvertTo((paperSize.Bottom), (UnitTypes)2, (UnitTypes)0).Value.ToString() + "\"";
+                text = text + " TopMargin=\"" + mUnit.UnitConvertTo((paperSize.Top), UnitTypes.Mm, UnitTypes.Cm).Value.ToString() + "\"";
+                text = text + " BottomMargin=\"" + mUnit.UnitConvertTo((paperSize.Bottom), UnitTypes.Mm, UnitTypes.Cm).Value.ToString() + "\"";
                 text = text + " IsNoBody=\"" + paperSize.IsNoBody.ToString() + "\""; 
 
                 // The printable width is the paper width minus both margins, after conversion. For
                 // example, 21 − 2 − 2 = 17.
-                text = text + " PreviewPageWidth=\"" + Convert.ToString(mUnit.UnitConvertTo((paperSize.Width), (UnitTypes)2, (UnitTypes)0).Value - num - num2) + "\"";
+                text = text + " PreviewPageWidth=\"" + Convert.ToString(mUnit.UnitConvertTo((paperSize.Width), UnitTypes.Mm, UnitTypes.Cm).Value - num - num2) + "\"";
                     
                 return text;
             }
@@ -698,8 +698,8 @@ namespace JALRABEX.WinApp.frmUI
                 string text = string.Empty;
                 // The adjustment is added to the base height before conversion, and the result is
                 // rounded to 5 places.
-                text = text + " HeaderHeight=\"" + Math.Round(mUnit.UnitConvertTo((paperSize.HeaderHeight + paperSize.HeaderAdjHeight), (UnitTypes)2, (UnitTypes)0).Value, 5) + "\"";
-                text = text + " FooterHeight=\"" + Math.Round(mUnit.UnitConvertTo((paperSize.FooterHeight + paperSize.FooterAdjHeight), (UnitTypes)2, (UnitTypes)0).Value, 5) + "\"";
+                text = text + " HeaderHeight=\"" + Math.Round(mUnit.UnitConvertTo((paperSize.HeaderHeight + paperSize.HeaderAdjHeight), UnitTypes.Mm, UnitTypes.Cm).Value, 5) + "\"";
+                text = text + " FooterHeight=\"" + Math.Round(mUnit.UnitConvertTo((paperSize.FooterHeight + paperSize.FooterAdjHeight), UnitTypes.Mm, UnitTypes.Cm).Value, 5) + "\"";
                 return text;
             }
         }
