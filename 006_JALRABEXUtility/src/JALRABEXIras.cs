@@ -136,8 +136,7 @@ namespace JALRABEX.Utility
                 // a successful token response will have "returnCode" = 10
                 var result = streamReader.ReadToEnd();
                 JavaScriptSerializer javaScriptSerializer = new JavaScriptSerializer();
-                TokenResponsePayload resp = (TokenResponsePayload)javaScriptSerializer.Deserialize(result, typeof(TokenResponsePayload));
-                return resp;
+                return (TokenResponsePayload)javaScriptSerializer.Deserialize(result, typeof(TokenResponsePayload));
             }
 
         }

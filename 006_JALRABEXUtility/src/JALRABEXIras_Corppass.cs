@@ -271,8 +271,7 @@ namespace JALRABEX.Utility
             {
                 string result = streamReader.ReadToEnd();
                 var serializer = new JavaScriptSerializer();
-                TokenResponsePayload respPayload = (TokenResponsePayload)serializer.Deserialize(result, typeof(TokenResponsePayload));
-                return respPayload;
+                return (TokenResponsePayload)serializer.Deserialize(result, typeof(TokenResponsePayload));
             }
         }
 
@@ -591,8 +590,7 @@ namespace JALRABEX.Utility
             RestSharp.IRestResponse responseGet = clientGet.Execute(requestGet);
             // The service reply is not checked. A failed call with empty content gives null, and a
             // body of another shape gives default values.
-            NorsaVexClaim claims = Newtonsoft.Json.JsonConvert.DeserializeObject<NorsaVexClaim>(responseGet.Content);
-            return claims;
+            return Newtonsoft.Json.JsonConvert.DeserializeObject<NorsaVexClaim>(responseGet.Content);
         }
     }
     public class NorsaVexClaim

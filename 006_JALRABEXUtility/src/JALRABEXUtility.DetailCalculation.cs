@@ -209,8 +209,7 @@ namespace JALRABEX.Utility {
 
         public static decimal getItemPrice(string sItem) {
             DataRow drItem = CurrentAccess.buffer.bfItem.getRowByPK(sItem);
-            decimal nPrice = JALRABEXConvert.ToDecimal(drItem["nItemDtlPrice"]);
-            return nPrice;
+            return JALRABEXConvert.ToDecimal(drItem["nItemDtlPrice"]);
         }
 
         public static decimal getItemPrice(string sItem, string sUOMCode) {
@@ -218,8 +217,7 @@ namespace JALRABEX.Utility {
             String sSQl = "SELECT * FROM [jalrabexItemUOM] WHERE sItemCode = '" + escapeSqlText(sItem) + "' AND sUOMCode = '" + escapeSqlText(sUOMCode) + "'";
             DataTable dt = getDataTable(sSQl, false);
             // Expects a UOM row to exist; with none, Rows[0] throws.
-            decimal nPrice = JALRABEXConvert.ToDecimal(dt.Rows[0]["nUOMPrice"]);
-            return nPrice;
+            return JALRABEXConvert.ToDecimal(dt.Rows[0]["nUOMPrice"]);
         }
 
         public static void fillDetailWithProductInfo(DataGridViewRow grdRow, bool isInclusive, bool isCost, String sCurrency, decimal nExchange, DateTime dtDate, String sBP, bool isUpdateDesc, bool isUpdateUOM, bool isUpdatePrice) {

@@ -314,8 +314,7 @@ namespace JALRABEX.Utility
                 string s = response.Content;
                 System.Web.Script.Serialization.JavaScriptSerializer js = new System.Web.Script.Serialization.JavaScriptSerializer();
 
-                CheckGstRegisterPayload result = (CheckGstRegisterPayload)js.Deserialize(response.Content, typeof(CheckGstRegisterPayload));
-                return result;
+                return (CheckGstRegisterPayload)js.Deserialize(response.Content, typeof(CheckGstRegisterPayload));
             }
             else
             {
@@ -698,15 +697,13 @@ namespace JALRABEX.Utility
         public static string ConvertToJson(NorsaVexTaxSetting setting)
         {
             System.Web.Script.Serialization.JavaScriptSerializer js = new System.Web.Script.Serialization.JavaScriptSerializer();
-            string json = js.Serialize(setting);
-            return json;
+            return js.Serialize(setting);
         }
 
         public static NorsaVexTaxSetting ConvertFromJson(string json)
         {
             System.Web.Script.Serialization.JavaScriptSerializer js = new System.Web.Script.Serialization.JavaScriptSerializer();
-            NorsaVexTaxSetting ret = js.Deserialize<NorsaVexTaxSetting>(json);
-            return ret;
+            return js.Deserialize<NorsaVexTaxSetting>(json);
         }
 
         /// <summary>

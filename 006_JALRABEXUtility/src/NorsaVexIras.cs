@@ -256,8 +256,7 @@ namespace JALRABEX.Utility
             {
                 _RespondContent = response.Content;
                 System.Web.Script.Serialization.JavaScriptSerializer serializer = new System.Web.Script.Serialization.JavaScriptSerializer();
-                var payload = (CheckGstRegisterPayload)serializer.Deserialize(response.Content, typeof(CheckGstRegisterPayload));
-                return payload;
+                return (CheckGstRegisterPayload)serializer.Deserialize(response.Content, typeof(CheckGstRegisterPayload));
             }
             else
             {
