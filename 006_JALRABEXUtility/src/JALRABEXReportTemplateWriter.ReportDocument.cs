@@ -735,7 +735,7 @@ namespace JALRABEX.Utility
                                 case "Top":
                                     // Places the line just above the body's bottom edge. Example:
                                     // 29.7 - (3 + 2 + 1 + 1) - 0.7325 = 21.9675cm.
-                                    float dLastLineTop = (float) lPaperHeight -
+                                    float dLastLineTop = lPaperHeight -
                                                          (lHeaderHeight + lFooterHeight +
                                                           lTopMargin + lBottomMargin) -
                                                          0.7325F;
