@@ -553,7 +553,7 @@ namespace JALRABEX.Utility
                         //1번
                         string name = xa.Name;
 
-                        string rowss = "";
+                        string rowCells = "";
 
                         int i = 0;
 
@@ -567,13 +567,13 @@ namespace JALRABEX.Utility
                             if (xn.Attributes.GetNamedItem(name) != null && xn.Name != "Rows")
                             {
                                 string chartxml = JALRABEXUtility.convertStringtoXML(xn.Attributes[name].Value);
-                                string rowsss = "<TablixCell><CellContents>";
+                                string cellXml = "<TablixCell><CellContents>";
 
                                 string vFormat = JALRABEXXml.GetAttributes(xn, name + "_Format");
 
                                 XmlNode xnFormat = JALRABEXXml.CreateXmlNode(vFormat);
 
-                                rowsss += CreatCellContnets(chartxml, num, xn, sLayoutType, xnFormat, "");
+                                cellXml += CreatCellContnets(chartxml, num, xn, sLayoutType, xnFormat, "");
 
                                 // num increases once per emitted cell, so the cell numbers passed
                                 // to CreatCellContnets are unique across every row.
@@ -598,8 +598,8 @@ namespace JALRABEX.Utility
                                         j = Convert.ToInt32(JALRABEXXml.GetAttributes(xnFormat, "ColSpan"));
                                         i += j;
                                     }
-                                    rowsss = rowsss + "<ColSpan>" + j + "</ColSpan>";
-                                    rowsss += "</CellContents></TablixCell>";
+                                    cellXml = cellXml + "<ColSpan>" + j + "</ColSpan>";
+                                    cellXml += "</CellContents></TablixCell>";
 
 
                                     if (JALRABEXXml.GetAttributes(xnFormat, "ColSpan") != "")
@@ -608,25 +608,25 @@ namespace JALRABEX.Utility
                                         // follow, so each row still has one entry per column.
                                         for (int k = 0; k < j - 1; k++)
                                         {
-                                            rowsss += "<TablixCell />";
+                                            cellXml += "<TablixCell />";
                                         }
                                     }
-                                    rowss += rowsss;
+                                    rowCells += cellXml;
                                     // continue skips i++ because i has already been moved forward
                                     // past the spanned columns.
                                     continue;
                                 }
-                                rowsss += "</CellContents></TablixCell>";
-                                rowss += rowsss;
+                                cellXml += "</CellContents></TablixCell>";
+                                rowCells += cellXml;
                             }
                             i++;
                         }
 
                         // Bracketed field names in the cell XML are swapped for field expressions
                         // using the detail group name.
-                        rowss = ChangeValue(rowss, changeList, vDetailGroup);
+                        rowCells = ChangeValue(rowCells, changeList, vDetailGroup);
 
-                        rows += rowss;
+                        rows += rowCells;
 
                         rows += "</TablixCells></TablixRow>";
                     }
