@@ -281,8 +281,7 @@ namespace JALRABEX.WinApp.frmRpt {
             using (StreamReader streamReader = new StreamReader(response.GetResponseStream())) {
                 string result = streamReader.ReadToEnd();
                 JavaScriptSerializer deserializer = new JavaScriptSerializer();
-                TokenResponsePayload returnPayload = (TokenResponsePayload)deserializer.Deserialize(result, typeof(TokenResponsePayload));
-                return returnPayload;
+                return (TokenResponsePayload)deserializer.Deserialize(result, typeof(TokenResponsePayload));
             }
         }
 

@@ -306,8 +306,7 @@ namespace JALRABEX.WinApp.frmRpt
                 string sCode = sr.ReadToEnd();
                 var serializer = new JavaScriptSerializer();
                 // Deserialize fills TokenResponsePayload from the reply.
-                var token = (TokenResponsePayload)serializer.Deserialize(sCode, typeof(TokenResponsePayload));
-                return token;
+                return (TokenResponsePayload)serializer.Deserialize(sCode, typeof(TokenResponsePayload));
             }
         }
         /// <summary>
@@ -321,7 +320,7 @@ namespace JALRABEX.WinApp.frmRpt
             string start = dtFrom.ToString("yyyy-MM-dd");
             string end = dtTo.ToString("yyyy-MM-dd");
             string coREgNum = CurrentAccess.sCompanyRegNum;
-            string jsonF5 = new JavaScriptSerializer().Serialize(new
+            return new JavaScriptSerializer().Serialize(new
             {
                 periodDetail = new
                 {
@@ -390,7 +389,6 @@ namespace JALRABEX.WinApp.frmRpt
                     otherReason03 = txtReason03.Text.Trim()
                 }
             });
-            return jsonF5;
         }
         /// <summary>
         /// Null becomes an empty string, and each single quote is doubled so the value stays inside
@@ -480,7 +478,7 @@ namespace JALRABEX.WinApp.frmRpt
             // In sandbox mode the registration number and period are replaced by fixed values, and
             // the form figures are kept. This is the only difference from getJsonF5.
             if (isSandbox) { coREgNum = "M90141272P"; start = "2018-02-01"; end = "2018-04-30"; }
-            string jsonF5 = new JavaScriptSerializer().Serialize(new
+            return new JavaScriptSerializer().Serialize(new
             {
                 periodDetail = new
                 {
@@ -549,7 +547,6 @@ namespace JALRABEX.WinApp.frmRpt
                     otherReason03 = txtReason03.Text.Trim()
                 }
             });
-            return jsonF5;
         }
         /// <summary>
         /// Builds an F5 payload only from fixed values. All figures are zero and all options are
@@ -557,7 +554,7 @@ namespace JALRABEX.WinApp.frmRpt
         /// </summary>
         private string getErrorJsonF5()
         {
-            string jsonF5 = new JavaScriptSerializer().Serialize(new
+            return new JavaScriptSerializer().Serialize(new
             {
                 periodDetail = new
                 {
@@ -626,7 +623,6 @@ namespace JALRABEX.WinApp.frmRpt
                     otherReason03 = "" //String
                 }
             });
-            return jsonF5;
         }
         /// <summary>
         /// Builds an F5 payload from fixed values that include a tourist refund claim and import
@@ -634,7 +630,7 @@ namespace JALRABEX.WinApp.frmRpt
         /// </summary>
         private string getJsonF5Return_Test2()
         {
-            string jsonF5 = new JavaScriptSerializer().Serialize(new
+            return new JavaScriptSerializer().Serialize(new
             {
                 periodDetail = new
                 {
@@ -703,14 +699,13 @@ namespace JALRABEX.WinApp.frmRpt
                     otherReason03 = "" //String
                 }
             });
-            return jsonF5;
         }
         /// <summary>
         /// Builds an all-zero F5 payload from fixed values for a fixed period.
         /// </summary>
         private string getJsonF5Return_Test3()
         {
-            string jsonF5 = new JavaScriptSerializer().Serialize(new
+            return new JavaScriptSerializer().Serialize(new
             {
                 periodDetail = new
                 {
@@ -779,7 +774,6 @@ namespace JALRABEX.WinApp.frmRpt
                     otherReason03 = "" //String
                 }
             });
-            return jsonF5;
         }
 
         /// <summary>
@@ -788,7 +782,7 @@ namespace JALRABEX.WinApp.frmRpt
         /// </summary>
         private string getJsonF5Return_Test4()
         {
-            string jsonF5 = new JavaScriptSerializer().Serialize(new
+            return new JavaScriptSerializer().Serialize(new
             {
                 periodDetail = new
                 {
@@ -857,7 +851,6 @@ namespace JALRABEX.WinApp.frmRpt
                     otherReason03 = "Value exceeds 200 characters. Value exceeds 200 characters. Value exceeds 200 characters. Value exceeds 200 characters. Value exceeds 200 characters. Value exceeds 200 characters. Value exceeds 200 characters. Value exceeds 200 characters. "
                 }
             });
-            return jsonF5;
         }
         /// <summary>
         /// Builds an F5 payload from fixed values with box 5 at zero and box 7 above zero. Other is
@@ -865,7 +858,7 @@ namespace JALRABEX.WinApp.frmRpt
         /// </summary>
         private string getJsonF5Return_Test5()
         {
-            string jsonF5 = new JavaScriptSerializer().Serialize(new
+            return new JavaScriptSerializer().Serialize(new
             {
                 periodDetail = new
                 {
@@ -934,7 +927,6 @@ namespace JALRABEX.WinApp.frmRpt
                     otherReason03 = "" //String
                 }
             });
-            return jsonF5;
         }
     }
 }

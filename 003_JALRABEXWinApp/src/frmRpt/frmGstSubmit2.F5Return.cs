@@ -334,8 +334,7 @@ namespace JALRABEX.WinApp.frmRpt
                 JavaScriptSerializer jss = new JavaScriptSerializer();
                 // JavaScriptSerializer matches JSON property names to TokenResponsePayload
                 // members. Properties it cannot match are left unset.
-                TokenResponsePayload sr2 = (TokenResponsePayload)jss.Deserialize(result, typeof(TokenResponsePayload));
-                return sr2;
+                return (TokenResponsePayload)jss.Deserialize(result, typeof(TokenResponsePayload));
             }
         }
 
@@ -372,9 +371,7 @@ namespace JALRABEX.WinApp.frmRpt
 
             JavaScriptSerializer jss = new JavaScriptSerializer();
 
-            string sJsonString = jss.Serialize(indata);
-
-            return sJsonString;
+            return jss.Serialize(indata);
         }
 
         /// <summary>
@@ -507,9 +504,7 @@ namespace JALRABEX.WinApp.frmRpt
 
             JavaScriptSerializer jss = new JavaScriptSerializer();
 
-            string sJsonString = jss.Serialize(indata);
-
-            return sJsonString;
+            return jss.Serialize(indata);
         }
 
         private string getJsonF5Return_Test2()
@@ -531,9 +526,7 @@ namespace JALRABEX.WinApp.frmRpt
 
             JavaScriptSerializer jss = new JavaScriptSerializer();
 
-            string sJsonString = jss.Serialize(indata);
-
-            return sJsonString;
+            return jss.Serialize(indata);
         }
 
         private string getJsonF5Return_Test3()
@@ -555,9 +548,7 @@ namespace JALRABEX.WinApp.frmRpt
 
             JavaScriptSerializer jss = new JavaScriptSerializer();
 
-            string sJsonString = jss.Serialize(indata);
-
-            return sJsonString;
+            return jss.Serialize(indata);
         }
 
         private string getJsonF5Return_Test4()
@@ -582,9 +573,7 @@ namespace JALRABEX.WinApp.frmRpt
 
             JavaScriptSerializer jss = new JavaScriptSerializer();
 
-            string sJsonString = jss.Serialize(indata);
-
-            return sJsonString;
+            return jss.Serialize(indata);
         }
 
         private string getJsonF5Return_Test5()
@@ -606,9 +595,7 @@ namespace JALRABEX.WinApp.frmRpt
 
             JavaScriptSerializer jss = new JavaScriptSerializer();
 
-            string sJsonString = jss.Serialize(indata);
-
-            return sJsonString;
+            return jss.Serialize(indata);
         }
 
         private string getJsonF5Return_Test6()
@@ -630,9 +617,7 @@ namespace JALRABEX.WinApp.frmRpt
 
             JavaScriptSerializer jss = new JavaScriptSerializer();
 
-            string sJsonString = jss.Serialize(indata);
-
-            return sJsonString;
+            return jss.Serialize(indata);
         }
 
         private string getJsonF5Return_Test7()
@@ -654,9 +639,7 @@ namespace JALRABEX.WinApp.frmRpt
 
             JavaScriptSerializer jss = new JavaScriptSerializer();
 
-            string sJsonString = jss.Serialize(indata);
-
-            return sJsonString;
+            return jss.Serialize(indata);
         }
 
         // The same IRAS endpoints and client keys as frmGstSubmit.

@@ -29,7 +29,7 @@ namespace JALRABEX.WinApp.frmRpt
         private string getJsonF5Return_Test8()
         {
             JavaScriptSerializer serializer = new JavaScriptSerializer();
-            string result = serializer.Serialize(new
+            return serializer.Serialize(new
             {
                 filingInfo = new { taxRefNo = "198300477M", formType = "F5", dtPeriodStart = "2017-09-29", dtPeriodEnd = "2018-01-03" },
                 supplies = new { totStdSupply = "34058", totZeroSupply = "4436634", totExemptSupply = "480975" },
@@ -41,8 +41,6 @@ namespace JALRABEX.WinApp.frmRpt
                 declaration = new { declarantDesgtn = "Managing Director", contactPerson = "Sandbox Testing 8", contactNumber = "87654321", contactEmail = "test@iras.gov.sg" },
                 reasons = new { grp1BadDebtRecoveryChk = "true", grp1PriorToRegChk = "false", grp1OtherReasonChk = "false", grp1OtherReasons = "", grp2TouristRefundChk = "false", grp2AppvBadDebtReliefChk = "false", grp2CreditNotesChk = "false", grp2OtherReasonsChk = "false", grp2OtherReasons = "", grp3CreditNotesChk = "false", grp3OtherReasonsChk = "false", grp3OtherReasons = "" }
             });
-
-            return result;
         }
 
         /// <summary>
@@ -51,8 +49,7 @@ namespace JALRABEX.WinApp.frmRpt
         /// </summary>
         private string getJsonF5Return_Test()
         {
-            string jsonString = @"{""filingInfo"":{""taxRefNo"":""198701441Z"",""formType"":""F5"",""dtPeriodStart"":""2018-01-01"",""dtPeriodEnd"":""2018-03-31""},""supplies"":{""totStdSupply"":""1083758"",""totZeroSupply"":""1476236"",""totExemptSupply"":""4835""},""purchases"":{""totTaxPurchase"":""3118945""},""taxes"":{""outputTaxDue"":""75863.06"",""inputTaxRefund"":""117124.56""},""schemes"":{""totValueScheme"":""1027435"",""touristRefundChk"":""false"",""touristRefundAmt"":""0"",""badDebtChk"":""false"",""badDebtReliefClaimAmt"":""0"",""preRegistrationChk"":""false"",""preRegistrationClaimAmt"":""0""},""revenue"":{""revenue"":""2725614""},""igdScheme"":{""defImpPayableAmt"":""0"",""defTotalGoodsImp"":""0""},""declaration"":{""declarantDesgtn"":""Director"",""contactPerson"":""Sandbox Testing 6"",""contactNumber"":""87654321"",""contactEmail"":""test@sandbox.com.sg""},""reasons"":{""grp1BadDebtRecoveryChk"":""false"",""grp1PriorToRegChk"":""false"",""grp1OtherReasonChk"":""false"",""grp1OtherReasons"":null,""grp2TouristRefundChk"":""false"",""grp2AppvBadDebtReliefChk"":""false"",""grp2CreditNotesChk"":""false"",""grp2OtherReasonsChk"":""false"",""grp2OtherReasons"":null,""grp3CreditNotesChk"":""false"",""grp3OtherReasonsChk"":""false"",""grp3OtherReasons"":null}}";
-            return jsonString;
+            return @"{""filingInfo"":{""taxRefNo"":""198701441Z"",""formType"":""F5"",""dtPeriodStart"":""2018-01-01"",""dtPeriodEnd"":""2018-03-31""},""supplies"":{""totStdSupply"":""1083758"",""totZeroSupply"":""1476236"",""totExemptSupply"":""4835""},""purchases"":{""totTaxPurchase"":""3118945""},""taxes"":{""outputTaxDue"":""75863.06"",""inputTaxRefund"":""117124.56""},""schemes"":{""totValueScheme"":""1027435"",""touristRefundChk"":""false"",""touristRefundAmt"":""0"",""badDebtChk"":""false"",""badDebtReliefClaimAmt"":""0"",""preRegistrationChk"":""false"",""preRegistrationClaimAmt"":""0""},""revenue"":{""revenue"":""2725614""},""igdScheme"":{""defImpPayableAmt"":""0"",""defTotalGoodsImp"":""0""},""declaration"":{""declarantDesgtn"":""Director"",""contactPerson"":""Sandbox Testing 6"",""contactNumber"":""87654321"",""contactEmail"":""test@sandbox.com.sg""},""reasons"":{""grp1BadDebtRecoveryChk"":""false"",""grp1PriorToRegChk"":""false"",""grp1OtherReasonChk"":""false"",""grp1OtherReasons"":null,""grp2TouristRefundChk"":""false"",""grp2AppvBadDebtReliefChk"":""false"",""grp2CreditNotesChk"":""false"",""grp2OtherReasonsChk"":""false"",""grp2OtherReasons"":null,""grp3CreditNotesChk"":""false"",""grp3OtherReasonsChk"":""false"",""grp3OtherReasons"":null}}";
         }
 
         private bool submitTransactionListing(string sAuthorisationToken)
