@@ -285,14 +285,14 @@ namespace JALRABEX.WinApp
                         cdBL.sLastUpdate_id = CurrentAccess.sUserId;
                         cdBL.dtLastUpdate_dt = dt;
                         cdBL.isCDVoid = false;
-                        // From how they are used below: p rounds amounts in the note currency, q
-                        // rounds the account-currency total, and t rounds amounts in the company
+                        // From how they are used below: decAmt rounds amounts in the note currency, decAAmt
+                        // rounds the account-currency total, and decLAmt rounds amounts in the company
                         // GST currency.
-                        int p; int q; int t;
-                        getCurrencyDecimal(cdBL.sCurrencyCode, out p, out q, out t);
+                        int decAmt; int decAAmt; int decLAmt;
+                        getCurrencyDecimal(cdBL.sCurrencyCode, out decAmt, out decAAmt, out decLAmt);
                         // The company GST currency rate on the note date is looked up once per
                         // note, because every line shares that date.
-                        decimal g = JALRABEXUtility.getExchangeRate(CurrentAccess.sCompanyGstCurrency, JALRABEXConvert.ToDateTime(cdBL.dtCDDate));
+                        decimal companyGstCurrencyExch = JALRABEXUtility.getExchangeRate(CurrentAccess.sCompanyGstCurrency, JALRABEXConvert.ToDateTime(cdBL.dtCDDate));
                         cdBL.DtlList.Clear();
                         foreach (XmlNode cndtlNode in xmlCNDtlList)
                         {
@@ -352,9 +352,9 @@ namespace JALRABEX.WinApp
                                 throw new Exception("Mandatory tag <ncndtlprice> missing.");
                             }
                             // The line amount is derived from quantity and price at the note
-                            // currency's p decimals, for example 3 at 12.50 gives 37.50. It is
+                            // currency's decAmt decimals, for example 3 at 12.50 gives 37.50. It is
                             // never read from the XML.
-                            CDDtlBO.nCDDtlAmount = JALRABEXUtility.calculatePrice(CDDtlBO.nCDDtlQty, CDDtlBO.nCDDtlPrice, p);
+                            CDDtlBO.nCDDtlAmount = JALRABEXUtility.calculatePrice(CDDtlBO.nCDDtlQty, CDDtlBO.nCDDtlPrice, decAmt);
                             // Imported lines never carry a discount, so the net computed from the
                             // line amount below equals the amount itself.
                             CDDtlBO.nCDDtlDiscPct = 0M;
@@ -414,13 +414,13 @@ namespace JALRABEX.WinApp
                             if (cdBL.isCDInclusive)
                             {
                                 if (CDDtlBO.nCDDtlTTotal == 0M)
-                                    CDDtlBO.nCDDtlTTotal = JALRABEXUtility.calculateTAmt(CDDtlBO.nCDDtlAmount, CDDtlBO.nCDDtlDiscPct, CDDtlBO.nCDDtlDiscAmt, p);
+                                    CDDtlBO.nCDDtlTTotal = JALRABEXUtility.calculateTAmt(CDDtlBO.nCDDtlAmount, CDDtlBO.nCDDtlDiscPct, CDDtlBO.nCDDtlDiscAmt, decAmt);
                                 // When the company is not GST-registered, sTaxCode is never set
                                 // and GST stays 0.
                                 if (CDDtlBO.nCDDtlTGst == 0M && CurrentAccess.isCompanyGstRegistered)
-                                    CDDtlBO.nCDDtlTGst = JALRABEXUtility.calculateTGst(cdBL.isCDInclusive, CDDtlBO.nCDDtlTTotal, CDDtlBO.sTaxCode, p);
+                                    CDDtlBO.nCDDtlTGst = JALRABEXUtility.calculateTGst(cdBL.isCDInclusive, CDDtlBO.nCDDtlTTotal, CDDtlBO.sTaxCode, decAmt);
                                 if (CDDtlBO.nCDDtlTAmt == 0M)
-                                    CDDtlBO.nCDDtlTAmt = JALRABEXUtility.calculateTAmt(CDDtlBO.nCDDtlTTotal, CDDtlBO.nCDDtlTGst, p);
+                                    CDDtlBO.nCDDtlTAmt = JALRABEXUtility.calculateTAmt(CDDtlBO.nCDDtlTTotal, CDDtlBO.nCDDtlTGst, decAmt);
                             }
                             else
                             {
@@ -430,11 +430,11 @@ namespace JALRABEX.WinApp
                                 // the XML survive, and the steps depend on each other in this
                                 // order.
                                 if (CDDtlBO.nCDDtlTAmt == 0M)
-                                    CDDtlBO.nCDDtlTAmt = JALRABEXUtility.calculateTAmt(CDDtlBO.nCDDtlAmount, CDDtlBO.nCDDtlDiscPct, CDDtlBO.nCDDtlDiscAmt, p);
+                                    CDDtlBO.nCDDtlTAmt = JALRABEXUtility.calculateTAmt(CDDtlBO.nCDDtlAmount, CDDtlBO.nCDDtlDiscPct, CDDtlBO.nCDDtlDiscAmt, decAmt);
                                 if (CDDtlBO.nCDDtlTGst == 0M && CurrentAccess.isCompanyGstRegistered)
-                                    CDDtlBO.nCDDtlTGst = JALRABEXUtility.calculateTGst(cdBL.isCDInclusive, CDDtlBO.nCDDtlTAmt, CDDtlBO.sTaxCode, p);
+                                    CDDtlBO.nCDDtlTGst = JALRABEXUtility.calculateTGst(cdBL.isCDInclusive, CDDtlBO.nCDDtlTAmt, CDDtlBO.sTaxCode, decAmt);
                                 if (CDDtlBO.nCDDtlTTotal == 0M)
-                                    CDDtlBO.nCDDtlTTotal = JALRABEXUtility.calculateTotal(CDDtlBO.nCDDtlTAmt, CDDtlBO.nCDDtlTGst, p);
+                                    CDDtlBO.nCDDtlTTotal = JALRABEXUtility.calculateTotal(CDDtlBO.nCDDtlTAmt, CDDtlBO.nCDDtlTGst, decAmt);
                             }
                             try
                             {
@@ -457,27 +457,27 @@ namespace JALRABEX.WinApp
                             }
                             // The account and local totals are always recomputed from their net
                             // and GST and are never read from the XML.
-                            CDDtlBO.nCDDtlATotal = JALRABEXUtility.calculateTotal(CDDtlBO.nCDDtlAAmt, CDDtlBO.nCDDtlAGst, q);
+                            CDDtlBO.nCDDtlATotal = JALRABEXUtility.calculateTotal(CDDtlBO.nCDDtlAAmt, CDDtlBO.nCDDtlAGst, decAAmt);
                             try
                             {
                                 // Local amounts are converted from the account amounts, not the
-                                // transaction amounts, using rate g and t decimals. The account
+                                // transaction amounts, using rate companyGstCurrencyExch and decLAmt decimals. The account
                                 // amounts therefore have to be set first.
-                                CDDtlBO.nCDDtlLAmt = getRecalculateValue(cndtlNode["ncndtllamt"], JALRABEXUtility.convertAmountFromAccountCurrency(CurrentAccess.sCompanyGstCurrency, JALRABEXConvert.ToDateTime(cdBL.dtCDDate), g, CDDtlBO.nCDDtlAAmt, t));
+                                CDDtlBO.nCDDtlLAmt = getRecalculateValue(cndtlNode["ncndtllamt"], JALRABEXUtility.convertAmountFromAccountCurrency(CurrentAccess.sCompanyGstCurrency, JALRABEXConvert.ToDateTime(cdBL.dtCDDate), companyGstCurrencyExch, CDDtlBO.nCDDtlAAmt, decLAmt));
                             }
                             catch
                             {
-                                CDDtlBO.nCDDtlLAmt = JALRABEXUtility.convertAmountFromAccountCurrency(CurrentAccess.sCompanyGstCurrency, JALRABEXConvert.ToDateTime(cdBL.dtCDDate), g, CDDtlBO.nCDDtlAAmt, t);
+                                CDDtlBO.nCDDtlLAmt = JALRABEXUtility.convertAmountFromAccountCurrency(CurrentAccess.sCompanyGstCurrency, JALRABEXConvert.ToDateTime(cdBL.dtCDDate), companyGstCurrencyExch, CDDtlBO.nCDDtlAAmt, decLAmt);
                             }
                             try
                             {
-                                CDDtlBO.nCDDtlLGst = getRecalculateValue(cndtlNode["ncndtllgst"], JALRABEXUtility.convertAmountFromAccountCurrency(CurrentAccess.sCompanyGstCurrency, JALRABEXConvert.ToDateTime(cdBL.dtCDDate), g, CDDtlBO.nCDDtlAGst, t));
+                                CDDtlBO.nCDDtlLGst = getRecalculateValue(cndtlNode["ncndtllgst"], JALRABEXUtility.convertAmountFromAccountCurrency(CurrentAccess.sCompanyGstCurrency, JALRABEXConvert.ToDateTime(cdBL.dtCDDate), companyGstCurrencyExch, CDDtlBO.nCDDtlAGst, decLAmt));
                             }
                             catch
                             {
-                                CDDtlBO.nCDDtlLGst = JALRABEXUtility.convertAmountFromAccountCurrency(CurrentAccess.sCompanyGstCurrency, JALRABEXConvert.ToDateTime(cdBL.dtCDDate), g, CDDtlBO.nCDDtlAGst, t);
+                                CDDtlBO.nCDDtlLGst = JALRABEXUtility.convertAmountFromAccountCurrency(CurrentAccess.sCompanyGstCurrency, JALRABEXConvert.ToDateTime(cdBL.dtCDDate), companyGstCurrencyExch, CDDtlBO.nCDDtlAGst, decLAmt);
                             }
-                            CDDtlBO.nCDDtlLTotal = JALRABEXUtility.calculateTotal(CDDtlBO.nCDDtlLAmt, CDDtlBO.nCDDtlLGst, t);
+                            CDDtlBO.nCDDtlLTotal = JALRABEXUtility.calculateTotal(CDDtlBO.nCDDtlLAmt, CDDtlBO.nCDDtlLGst, decLAmt);
                             try
                             {
                                 CDDtlBO.sCDDtlRemark = cndtlNode["scndtlremark"].InnerText;
