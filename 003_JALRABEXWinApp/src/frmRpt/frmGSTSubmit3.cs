@@ -391,10 +391,10 @@ namespace JALRABEX.WinApp.frmRpt {
 
         #region GST
         private NorsaVexGstReturn gstreturn() {
-            NorsaVexGstReturn hh;
-            if (radF8.Checked) hh = new NorsaVexGstReturn(NorsaVexGstReturnType.F8);
-            else if (radF7.Checked) hh = new NorsaVexGstReturn(NorsaVexGstReturnType.F7);
-            else hh = new NorsaVexGstReturn(NorsaVexGstReturnType.F5);
+            NorsaVexGstReturn taxReturn;
+            if (radF8.Checked) taxReturn = new NorsaVexGstReturn(NorsaVexGstReturnType.F8);
+            else if (radF7.Checked) taxReturn = new NorsaVexGstReturn(NorsaVexGstReturnType.F7);
+            else taxReturn = new NorsaVexGstReturn(NorsaVexGstReturnType.F5);
 
             string sql = "SELECT iGL_id, sTaxIras FROM jalrabexGLTax a";
             sql += Environment.NewLine + "INNER JOIN jalrabexTax b ON a.sTaxCode = b.sTaxCode";
@@ -457,53 +457,53 @@ namespace JALRABEX.WinApp.frmRpt {
 
             // Value boxes go through ToInt32, while the tax amounts in slots 6, 7 and 19 are kept
             // as decimals.
-            hh._totStdSupply = JALRABEXConvert.ToInt32(resultCat[1]);
-            hh._totZeroSupply = JALRABEXConvert.ToInt32(resultCat[2]);
-            hh._totExemptSupply = JALRABEXConvert.ToInt32(resultCat[3]);
-            hh._totTaxPurchase = JALRABEXConvert.ToInt32(resultCat[5]);
-            hh._outputTaxDue = resultCat[6];
-            hh._inputTaxRefund = resultCat[7];
-            hh._totValueScheme = JALRABEXConvert.ToInt32(resultCat[9]);
+            taxReturn._totStdSupply = JALRABEXConvert.ToInt32(resultCat[1]);
+            taxReturn._totZeroSupply = JALRABEXConvert.ToInt32(resultCat[2]);
+            taxReturn._totExemptSupply = JALRABEXConvert.ToInt32(resultCat[3]);
+            taxReturn._totTaxPurchase = JALRABEXConvert.ToInt32(resultCat[5]);
+            taxReturn._outputTaxDue = resultCat[6];
+            taxReturn._inputTaxRefund = resultCat[7];
+            taxReturn._totValueScheme = JALRABEXConvert.ToInt32(resultCat[9]);
             // These fields are set to fixed defaults; nothing from the ledger query feeds them.
-            hh._touristRefundChk = false;
-            hh._touristRefundAmt = 0;
-            hh._badDebtChk = false;
-            hh._badDebtReliefClaimAmt = 0;
-            hh._preRegistrationChk = false;
-            hh._preRegistrationClaimAmt = 0;
-            hh._revenue = JALRABEXConvert.ToInt32(resultCat[13]);
+            taxReturn._touristRefundChk = false;
+            taxReturn._touristRefundAmt = 0;
+            taxReturn._badDebtChk = false;
+            taxReturn._badDebtReliefClaimAmt = 0;
+            taxReturn._preRegistrationChk = false;
+            taxReturn._preRegistrationClaimAmt = 0;
+            taxReturn._revenue = JALRABEXConvert.ToInt32(resultCat[13]);
             // Each check box follows its total. A category whose entries net to exactly zero is
             // reported unchecked even though entries exist.
-            hh._RCLVGChk = (resultCat[14] != 0);
-            hh._totImpServLVGAmt = JALRABEXConvert.ToInt32(resultCat[14]);
-            hh._OVRRSChk = (resultCat[15] != 0);
-            hh._totRemServAmt = JALRABEXConvert.ToInt32(resultCat[15]);
-            hh._RedlvrMktOprLVGChk = (resultCat[16] != 0);
-            hh._totRedlvrMktOprLVGAmt = JALRABEXConvert.ToInt32(resultCat[16]);
-            hh._OwnImpLVGChk = (resultCat[17] != 0);
-            hh._totOwnImpLVGAmt = JALRABEXConvert.ToInt32(resultCat[17]);
-            hh._defImpPayableAmt = resultCat[19];
-            hh._defTotalGoodsImp = JALRABEXConvert.ToInt32(resultCat[21]);
-            hh._declareTrueCompleteChk = false;
-            hh._declareIncRtnFalseInfoChk = false;
-            hh._declarantDesgtn = "";
-            hh._contactPerson = "";
-            hh._contactNumber = "";
-            hh._contactEmail = "";
-            hh._grp1BadDebtRecoveryChk = false;
-            hh._grp1PriorToRegChk = false;
-            hh._grp1OtherReasonChk = false;
-            hh._grp1OtherReasons = "";
-            hh._grp2TouristRefundChk = false;
-            hh._grp2AppvBadDebtReliefChk = false;
-            hh._grp2CreditNotesChk = false;
-            hh._grp2OtherReasonsChk = false;
-            hh._grp2OtherReasons = "";
-            hh._grp3CreditNotesChk = false;
-            hh._grp3OtherReasonsChk = false;
-            hh._grp3OtherReasons = "";
+            taxReturn._RCLVGChk = (resultCat[14] != 0);
+            taxReturn._totImpServLVGAmt = JALRABEXConvert.ToInt32(resultCat[14]);
+            taxReturn._OVRRSChk = (resultCat[15] != 0);
+            taxReturn._totRemServAmt = JALRABEXConvert.ToInt32(resultCat[15]);
+            taxReturn._RedlvrMktOprLVGChk = (resultCat[16] != 0);
+            taxReturn._totRedlvrMktOprLVGAmt = JALRABEXConvert.ToInt32(resultCat[16]);
+            taxReturn._OwnImpLVGChk = (resultCat[17] != 0);
+            taxReturn._totOwnImpLVGAmt = JALRABEXConvert.ToInt32(resultCat[17]);
+            taxReturn._defImpPayableAmt = resultCat[19];
+            taxReturn._defTotalGoodsImp = JALRABEXConvert.ToInt32(resultCat[21]);
+            taxReturn._declareTrueCompleteChk = false;
+            taxReturn._declareIncRtnFalseInfoChk = false;
+            taxReturn._declarantDesgtn = "";
+            taxReturn._contactPerson = "";
+            taxReturn._contactNumber = "";
+            taxReturn._contactEmail = "";
+            taxReturn._grp1BadDebtRecoveryChk = false;
+            taxReturn._grp1PriorToRegChk = false;
+            taxReturn._grp1OtherReasonChk = false;
+            taxReturn._grp1OtherReasons = "";
+            taxReturn._grp2TouristRefundChk = false;
+            taxReturn._grp2AppvBadDebtReliefChk = false;
+            taxReturn._grp2CreditNotesChk = false;
+            taxReturn._grp2OtherReasonsChk = false;
+            taxReturn._grp2OtherReasons = "";
+            taxReturn._grp3CreditNotesChk = false;
+            taxReturn._grp3OtherReasonsChk = false;
+            taxReturn._grp3OtherReasons = "";
 
-            return hh;
+            return taxReturn;
         }
 
         /// <summary>
@@ -512,10 +512,10 @@ namespace JALRABEX.WinApp.frmRpt {
         /// false.
         /// </summary>
         private NorsaVexGstReturn gstreturn_old() {
-            NorsaVexGstReturn hh;
-            if (radF8.Checked) hh = new NorsaVexGstReturn(NorsaVexGstReturnType.F8);
-            else if (radF7.Checked) hh = new NorsaVexGstReturn(NorsaVexGstReturnType.F7);
-            else hh = new NorsaVexGstReturn(NorsaVexGstReturnType.F5);
+            NorsaVexGstReturn taxReturn;
+            if (radF8.Checked) taxReturn = new NorsaVexGstReturn(NorsaVexGstReturnType.F8);
+            else if (radF7.Checked) taxReturn = new NorsaVexGstReturn(NorsaVexGstReturnType.F7);
+            else taxReturn = new NorsaVexGstReturn(NorsaVexGstReturnType.F5);
 
             string sql = "SELECT iGL_id, sTaxIras FROM jalrabexGLTax a";
             sql += Environment.NewLine + "INNER JOIN jalrabexTax b ON a.sTaxCode = b.sTaxCode";
@@ -563,46 +563,46 @@ namespace JALRABEX.WinApp.frmRpt {
                 if (showF5) resultCat[13] += -JALRABEXConvert.ToDecimal(dr["nTaxAmt"]);
             }
 
-            hh._totStdSupply = JALRABEXConvert.ToInt32(resultCat[1]);
-            hh._totZeroSupply = JALRABEXConvert.ToInt32(resultCat[2]);
-            hh._totExemptSupply = JALRABEXConvert.ToInt32(resultCat[3]);
-            hh._totTaxPurchase = JALRABEXConvert.ToInt32(resultCat[5]);
-            hh._outputTaxDue = resultCat[6];
-            hh._inputTaxRefund = resultCat[7];
-            hh._totValueScheme = JALRABEXConvert.ToInt32(resultCat[9]);
-            hh._touristRefundChk = false;
-            hh._touristRefundAmt = 0;
-            hh._badDebtChk = false;
-            hh._badDebtReliefClaimAmt = 0;
-            hh._preRegistrationChk = false;
-            hh._preRegistrationClaimAmt = 0;
-            hh._revenue = JALRABEXConvert.ToInt32(resultCat[13]);
-            hh._RCChk = false;
-            hh._totImpServAmt = 0;
-            hh._OVRChk = false;
-            hh._totDigitalServAmt = 0;
-            hh._defImpPayableAmt = 0;
-            hh._defTotalGoodsImp = 0;
-            hh._declareTrueCompleteChk = false;
-            hh._declareIncRtnFalseInfoChk = false;
-            hh._declarantDesgtn = "";
-            hh._contactPerson = "";
-            hh._contactNumber = "";
-            hh._contactEmail = "";
-            hh._grp1BadDebtRecoveryChk = false;
-            hh._grp1PriorToRegChk = false;
-            hh._grp1OtherReasonChk = false;
-            hh._grp1OtherReasons = "";
-            hh._grp2TouristRefundChk = false;
-            hh._grp2AppvBadDebtReliefChk = false;
-            hh._grp2CreditNotesChk = false;
-            hh._grp2OtherReasonsChk = false;
-            hh._grp2OtherReasons = "";
-            hh._grp3CreditNotesChk = false;
-            hh._grp3OtherReasonsChk = false;
-            hh._grp3OtherReasons = "";
+            taxReturn._totStdSupply = JALRABEXConvert.ToInt32(resultCat[1]);
+            taxReturn._totZeroSupply = JALRABEXConvert.ToInt32(resultCat[2]);
+            taxReturn._totExemptSupply = JALRABEXConvert.ToInt32(resultCat[3]);
+            taxReturn._totTaxPurchase = JALRABEXConvert.ToInt32(resultCat[5]);
+            taxReturn._outputTaxDue = resultCat[6];
+            taxReturn._inputTaxRefund = resultCat[7];
+            taxReturn._totValueScheme = JALRABEXConvert.ToInt32(resultCat[9]);
+            taxReturn._touristRefundChk = false;
+            taxReturn._touristRefundAmt = 0;
+            taxReturn._badDebtChk = false;
+            taxReturn._badDebtReliefClaimAmt = 0;
+            taxReturn._preRegistrationChk = false;
+            taxReturn._preRegistrationClaimAmt = 0;
+            taxReturn._revenue = JALRABEXConvert.ToInt32(resultCat[13]);
+            taxReturn._RCChk = false;
+            taxReturn._totImpServAmt = 0;
+            taxReturn._OVRChk = false;
+            taxReturn._totDigitalServAmt = 0;
+            taxReturn._defImpPayableAmt = 0;
+            taxReturn._defTotalGoodsImp = 0;
+            taxReturn._declareTrueCompleteChk = false;
+            taxReturn._declareIncRtnFalseInfoChk = false;
+            taxReturn._declarantDesgtn = "";
+            taxReturn._contactPerson = "";
+            taxReturn._contactNumber = "";
+            taxReturn._contactEmail = "";
+            taxReturn._grp1BadDebtRecoveryChk = false;
+            taxReturn._grp1PriorToRegChk = false;
+            taxReturn._grp1OtherReasonChk = false;
+            taxReturn._grp1OtherReasons = "";
+            taxReturn._grp2TouristRefundChk = false;
+            taxReturn._grp2AppvBadDebtReliefChk = false;
+            taxReturn._grp2CreditNotesChk = false;
+            taxReturn._grp2OtherReasonsChk = false;
+            taxReturn._grp2OtherReasons = "";
+            taxReturn._grp3CreditNotesChk = false;
+            taxReturn._grp3OtherReasonsChk = false;
+            taxReturn._grp3OtherReasons = "";
 
-            return hh;
+            return taxReturn;
         }
         #endregion
 
