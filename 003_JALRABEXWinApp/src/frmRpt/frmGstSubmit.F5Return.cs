@@ -170,8 +170,8 @@ namespace JALRABEX.WinApp.frmRpt
                 {
                     // MailAddress throws FormatException on text it cannot parse, and the catch
                     // turns that into the same message.
-                    MailAddress m = new MailAddress(txtContactEmail.Text.Trim());
-                    if (m.Address != txtContactEmail.Text.Trim())
+                    MailAddress address = new MailAddress(txtContactEmail.Text.Trim());
+                    if (address.Address != txtContactEmail.Text.Trim())
                     {
                         JALRABEXMessageBox.Show("Contact Email is not valid", "GST Submission"); return;
                     }

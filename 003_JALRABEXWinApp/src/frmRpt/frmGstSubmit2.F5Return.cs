@@ -227,8 +227,8 @@ namespace JALRABEX.WinApp.frmRpt
                         // followed by an address in angle brackets. Comparing Address with the raw
                         // input rejects those, so only a bare address is accepted. Malformed input
                         // throws and is caught below.
-                        MailAddress a = new MailAddress(txtContactEmail.Text.Trim());
-                        if (a.Address != txtContactEmail.Text.Trim())
+                        MailAddress address = new MailAddress(txtContactEmail.Text.Trim());
+                        if (address.Address != txtContactEmail.Text.Trim())
                         {
                             JALRABEXMessageBox.Show("Contact Email is not valid", "GST Submission");
                             return;
