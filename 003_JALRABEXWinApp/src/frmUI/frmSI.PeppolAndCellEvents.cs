@@ -112,22 +112,22 @@ namespace JALRABEX.WinApp.frmUI
         protected override void SendC5()
         {
             //Reload here just to get isPrintLH
-            ((SI)BLdocu).LoadByPK(CurrentId);
-            if (((SI)BLdocu).isPrintLH)
+            BLdocu.LoadByPK(CurrentId);
+            if (BLdocu.isPrintLH)
             {
                 JALRABEXMessageBox.Show("Unable to send transaction that has yet to post", "GST InvoiceNow Send");
                 return;
             }
 
             // An empty UUID stops the send before any file is created.
-            string uuid_document = JALRABEXUtility.getDocumentUUID(((SI)BLdocu).sPeppolData);
+            string uuid_document = JALRABEXUtility.getDocumentUUID(BLdocu.sPeppolData);
             if (uuid_document == "")
             {
                 JALRABEXMessageBox.Show("Unable to send transaction. Document UUID not available. Please re-save your document", "GST InvoiceNow Send");
                 return;
             }
 
-            string BpUEN = JALRABEXUtility.getBPUEN(((SI)BLdocu).sBPCode);
+            string BpUEN = JALRABEXUtility.getBPUEN(BLdocu.sBPCode);
             List<string> arrTaxCode = new List<string>();
             foreach (SIDtl ln in BLdocu.DtlList)
             {
@@ -136,7 +136,7 @@ namespace JALRABEX.WinApp.frmUI
                     arrTaxCode.Add(ln.sTaxCode);
             }
             // If the GST check fails, this stops before any file is written or sent.
-            if (!JALRABEXUtility.ValidateGST(false, BpUEN, CurrentAccess.sCompanyRegNum, JALRABEXConvert.ToDateTime(((SI)BLdocu).dtSIDate), arrTaxCode.ToArray()))
+            if (!JALRABEXUtility.ValidateGST(false, BpUEN, CurrentAccess.sCompanyRegNum, JALRABEXConvert.ToDateTime(BLdocu.dtSIDate), arrTaxCode.ToArray()))
                 return;
 
             // The old file is removed first, so what is sent is always the file just built by
@@ -154,9 +154,9 @@ namespace JALRABEX.WinApp.frmUI
 
             // UtcNow plus 8 hours gives a fixed UTC+8 time whatever the machine's time zone is.
             // For example, 02:00 UTC is recorded as 10:00.
-            JALRABEXPeppolDocu.SaveStatus("SI", ((SI)BLdocu).sSINum, "Invoice", uuid_document, DateTime.UtcNow.AddHours(8).ToString("yyyy-MM-dd HH:mm:ss"), Hash);
+            JALRABEXPeppolDocu.SaveStatus("SI", BLdocu.sSINum, "Invoice", uuid_document, DateTime.UtcNow.AddHours(8).ToString("yyyy-MM-dd HH:mm:ss"), Hash);
 
-            JALRABEXUtility.insertC5Log("SI", ((SI)BLdocu).sSIRef, Hash);
+            JALRABEXUtility.insertC5Log("SI", BLdocu.sSIRef, Hash);
 
             JALRABEXMessageBox.Show("S.Invoice Sent", "GST InvoiceNow");
         }

@@ -122,7 +122,7 @@ namespace JALRABEX.WinApp.frmUI
                 JALRABEXPeppolSetting setting = new JALRABEXPeppolSetting();
                 setting.Load();
                 NorsaVexDatapost oi = new NorsaVexDatapost(setting.ApiKey, setting.ApiSecret);
-                norsavex.CreateXML(CurrentAccess.sPeppolResponse, (SI)BLdocu, code, action, reason, desc);
+                norsavex.CreateXML(CurrentAccess.sPeppolResponse, BLdocu, code, action, reason, desc);
                 string reponse = oi.SentDocument(NorsaVexDatapostDocumentType.peppolinvoiceresponse, uuid, CurrentAccess.sPeppolResponse);
                 // The timestamp is UTC shifted by a fixed eight hours, not the machine's local
                 // zone. For example, 02:00 UTC is stored as 10:00.
