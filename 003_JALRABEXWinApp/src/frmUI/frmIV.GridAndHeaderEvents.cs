@@ -22,14 +22,14 @@ namespace JALRABEX.WinApp.frmUI
             if (cboBP.SelectedIndex == -1 || cboCurrency.SelectedIndex == -1) return;
 
             DataGridViewRow dr = this.grdDetail.CurrentCell.OwningRow;
-            string iD = JALRABEX.Utility.JALRABEXCombobox.GetSelectedValueString((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)dr.Cells["DetailItem"]);
-            if (iD == "") return;
-            if (JALRABEX.Utility.JALRABEXUtility.isItemRemark(iD)) return;
+            string sItem = JALRABEX.Utility.JALRABEXCombobox.GetSelectedValueString((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)dr.Cells["DetailItem"]);
+            if (sItem == "") return;
+            if (JALRABEX.Utility.JALRABEXUtility.isItemRemark(sItem)) return;
 
             string sBP = JALRABEX.Utility.JALRABEXCombobox.GetSelectedValueString(cboBP);
             string sCurr = JALRABEX.Utility.JALRABEXCombobox.GetSelectedValueString(cboCurrency);
             decimal nExch = JALRABEX.Utility.JALRABEXConvert.ToDecimal(this.txtExchange.Text);
-            frmPriceDialog dlgPrice = new frmPriceDialog(iD, sBP, "IV" , sCurr);
+            frmPriceDialog dlgPrice = new frmPriceDialog(sItem, sBP, "IV" , sCurr);
             if (dlgPrice.ShowDialog() == DialogResult.Cancel) return;
 
             if (dlgPrice.sCurrency == "") return;
