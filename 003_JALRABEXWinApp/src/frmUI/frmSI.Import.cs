@@ -371,8 +371,8 @@ namespace JALRABEX.WinApp.frmUI
         {
             // The value captured on Enter lets the due date be recalculated only when the date
             // actually changed. Tabbing through leaves a manually edited due date alone.
-            DateTime dt2 = JALRABEXConvert.ToDateTime(dtpDate.Tag);
-            if (dt2 != dtpDate.Value) dtpDue.Value = JALRABEXUtility.getDueDate(dtpDate.Value, JALRABEXCombobox.GetSelectedValueString(cboTerm));
+            DateTime oldValue = JALRABEXConvert.ToDateTime(dtpDate.Tag);
+            if (oldValue != dtpDate.Value) dtpDue.Value = JALRABEXUtility.getDueDate(dtpDate.Value, JALRABEXCombobox.GetSelectedValueString(cboTerm));
         }
 
         protected override void printEnvelope()
