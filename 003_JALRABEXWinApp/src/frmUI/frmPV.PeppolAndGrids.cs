@@ -273,8 +273,8 @@ namespace JALRABEX.WinApp.frmUI
                     // The tax code comes from the first matching row of jalrabexTaxChart for this
                     // company and account. Single quotes in both values are doubled inside the
                     // literals.
-                    string k = "SELECT TOP 1 [sTaxCode] FROM [jalrabexTaxChart] WHERE sCompanyCode = '" + (CurrentAccess.sCompanyCode + "").Replace("'", "''") + "' AND sChartCode = '" + (sAccount + "").Replace("'", "''") + "'";
-                    DataTable _dt = JALRABEXUtility.getDataTable(k, false);
+                    string sSql = "SELECT TOP 1 [sTaxCode] FROM [jalrabexTaxChart] WHERE sCompanyCode = '" + (CurrentAccess.sCompanyCode + "").Replace("'", "''") + "' AND sChartCode = '" + (sAccount + "").Replace("'", "''") + "'";
+                    DataTable _dt = JALRABEXUtility.getDataTable(sSql, false);
 
                     // If the account has a tax code, it is applied and locked. Otherwise the tax
                     // cell is unlocked for a manual choice.
