@@ -320,11 +320,11 @@ namespace JALRABEX.WinApp.frmUI
 
         private void btnUpdateResponse_Click(object sender, EventArgs e)
         {
-            JALRABEXPeppolSetting oS = new JALRABEXPeppolSetting();
-            oS.Load();
-            NorsaVexDatapost oC = new NorsaVexDatapost(oS.ApiKey, oS.ApiSecret);
+            JALRABEXPeppolSetting setting = new JALRABEXPeppolSetting();
+            setting.Load();
+            NorsaVexDatapost datapost = new NorsaVexDatapost(setting.ApiKey, setting.ApiSecret);
             // All invoice responses are fetched here and filtered by this invoice's number below.
-            string res = oC.QueryDocument(NorsaVexDatapostQueryType.Criteria, NorsaVexDatapostResponseType.JSON, NorsaVexDatapostDocumentType.Invoice, "type=2");
+            string res = datapost.QueryDocument(NorsaVexDatapostQueryType.Criteria, NorsaVexDatapostResponseType.JSON, NorsaVexDatapostDocumentType.Invoice, "type=2");
             string result = "Sender: " + JALRABEXUtility.getBPName(JALRABEXCombobox.GetSelectedValueString(cboBP)) + " \n\n";
             result += "Date/Time\t\tCode\n";
             result += "-------------------------------------------------------------------------\n";
@@ -332,14 +332,14 @@ namespace JALRABEX.WinApp.frmUI
             try
             {
                 System.Web.Script.Serialization.JavaScriptSerializer serializer = new System.Web.Script.Serialization.JavaScriptSerializer();
-                ReceivedInvoice o = (ReceivedInvoice)serializer.Deserialize(res, typeof(ReceivedInvoice));
-                foreach (var o1 in o.info)
+                ReceivedInvoice docs = (ReceivedInvoice)serializer.Deserialize(res, typeof(ReceivedInvoice));
+                foreach (var info in docs.info)
                 {
                     // Only responses whose reference number matches the current invoice are
                     // listed. If nothing matches, the dialog shows the header alone.
-                    if (o1.referenceNo == BLdocu.sIVNum)
+                    if (info.referenceNo == BLdocu.sIVNum)
                     {
-                        result = result + o1.uploadTime + "\t" + o1.responseCode + "\t" + getcodedesc(o1.responseCode) + "\n";
+                        result = result + info.uploadTime + "\t" + info.responseCode + "\t" + getcodedesc(info.responseCode) + "\n";
                     }
                 }
             }

@@ -121,9 +121,9 @@ namespace JALRABEX.WinApp.frmUI
 
                 JALRABEXPeppolSetting setting = new JALRABEXPeppolSetting();
                 setting.Load();
-                NorsaVexDatapost oi = new NorsaVexDatapost(setting.ApiKey, setting.ApiSecret);
+                NorsaVexDatapost datapost = new NorsaVexDatapost(setting.ApiKey, setting.ApiSecret);
                 norsavex.CreateXML(CurrentAccess.sPeppolResponse, BLdocu, code, action, reason, desc);
-                string reponse = oi.SentDocument(NorsaVexDatapostDocumentType.peppolinvoiceresponse, uuid, CurrentAccess.sPeppolResponse);
+                string reponse = datapost.SentDocument(NorsaVexDatapostDocumentType.peppolinvoiceresponse, uuid, CurrentAccess.sPeppolResponse);
                 // The timestamp is UTC shifted by a fixed eight hours, not the machine's local
                 // zone. For example, 02:00 UTC is stored as 10:00.
                 JALRABEXPeppolDocu.SaveStatus("OP",si.sSINum, "InvoiceResponse", uuid, DateTime.UtcNow.AddHours(8).ToString("yyyy-MM-dd HH:mm:ss"), reponse);
@@ -142,10 +142,10 @@ namespace JALRABEX.WinApp.frmUI
             txtResponse.Text = "";
             JALRABEXPeppolSetting setting = new JALRABEXPeppolSetting();
             setting.Load();
-            NorsaVexDatapost oi = new NorsaVexDatapost(setting.ApiKey, setting.ApiSecret);
+            NorsaVexDatapost datapost = new NorsaVexDatapost(setting.ApiKey, setting.ApiSecret);
             // This query runs outside the try, so a failure here reaches the caller.
             // UpdateResponse catches it.
-            string response = oi.QueryDocument(NorsaVexDatapostQueryType.Criteria, NorsaVexDatapostResponseType.JSON, NorsaVexDatapostDocumentType.peppolinvoiceresponse, "type=1");   
+            string response = datapost.QueryDocument(NorsaVexDatapostQueryType.Criteria, NorsaVexDatapostResponseType.JSON, NorsaVexDatapostDocumentType.peppolinvoiceresponse, "type=1");   
 
             try
             {
