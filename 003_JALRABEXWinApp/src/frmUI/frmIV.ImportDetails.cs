@@ -8,7 +8,7 @@ using System.Xml;
 namespace JALRABEX.WinApp.frmUI
 {
     /// <summary>
-    /// Part B - Details Section
+    /// Details Section
     /// </summary>
     public partial class frmIV : JALRABEXFormBase, IFucDocuImportNew, IFupdateDetail, IFGridControl
     {
