@@ -41,7 +41,7 @@ GO
 -- 008_JALRABEXBusinessLayer/src/BPInfo.cs
 CREATE TABLE jalrabexBPInfo ([iBPInfo_id] int NOT NULL, [sCompanyCode] nvarchar(4) NOT NULL, [sBPCode] nvarchar(20) NOT NULL, [sBPInfoCXml] ntext NULL, [sBPInfoVXml] ntext NULL, [sBPInfoOthers] ntext NULL, [sInsert_id] nvarchar(50) NULL, [dtInsert_dt] datetime NULL, [sLastUpdate_id] nvarchar(50) NULL, [dtLastUpdate_dt] datetime NULL, [iConcurrency_id] smallint NULL , CONSTRAINT PK_jalrabexBPInfo PRIMARY KEY (iBPInfo_id ) , CONSTRAINT IX_jalrabexBPDetail UNIQUE (sCompanyCode, sBPCode ) )
 GO
--- 008_JALRABEXBusinessLayer/src/OCACBPLocation.cs
+-- 008_JALRABEXBusinessLayer/src/BPLocation.cs
 CREATE TABLE jalrabexBPLocation ([iBPLocation_id] int NOT NULL, [sBPCode] nvarchar(20) NOT NULL, [sBPLocationCode] nvarchar(10) NOT NULL, [sBPLocationName] nvarchar(200) NULL, [sBPLocationAddr1] nvarchar(200) NULL, [sBPLocationAddr2] nvarchar(200) NULL, [sBPLocationAddr3] nvarchar(200) NULL, [sBPLocationAttn] nvarchar(100) NULL, [sBPLocationContact] nvarchar(100) NULL, [sBPLocationFax] nvarchar(100) NULL, [sBPLocationEmail] nvarchar(100) NULL, [sBPLocationWebsite] nvarchar(100) NULL, [isBPLocationDefault] bit NULL, [sInsert_id] nvarchar(50) NULL, [dtInsert_dt] datetime NULL, [sLastUpdate_id] nvarchar(50) NULL, [dtLastUpdate_dt] datetime NULL, [iConcurrency_id] smallint NULL , CONSTRAINT PK_jalrabexBPLocation PRIMARY KEY (iBPLocation_id ) , CONSTRAINT IX_jalrabexBPLocation UNIQUE (sBPCode, sBPLocationCode ) )
 GO
 -- 008_JALRABEXBusinessLayer/src/BPLocation_Import.cs
@@ -104,10 +104,10 @@ GO
 -- 008_JALRABEXBusinessLayer/src/Cost.cs
 CREATE TABLE jalrabexCost ([iCost_id] int NOT NULL, [sCostCode] nvarchar(20) NOT NULL, [sCostDescription] nvarchar(200) NULL, [sCostRemark] nvarchar(200) NULL, [sInsert_id] nvarchar(50) NULL, [dtInsert_dt] datetime NULL, [sLastUpdate_id] nvarchar(50) NULL, [dtLastUpdate_dt] datetime NULL, [iConcurrency_id] smallint NULL , CONSTRAINT PK_jalrabexCost PRIMARY KEY (iCost_id ) , CONSTRAINT IX_jalrabexCost UNIQUE (sCostCode ) )
 GO
--- 008_JALRABEXBusinessLayer/src/Country_BL.cs
+-- 008_JALRABEXBusinessLayer/src/Country.cs
 CREATE TABLE jalrabexCountry ([iCountry_id] int NOT NULL, [sCountryCode] nvarchar(2) NOT NULL, [sCountryName] nvarchar(50) NOT NULL, [sInsert_id] nvarchar(50) NULL, [dtInsert_dt] datetime NULL, [sLastUpdate_id] nvarchar(50) NULL, [dtLastUpdate_dt] datetime NULL, [iConcurrency_id] smallint NULL , CONSTRAINT PK_jalrabexCountry PRIMARY KEY (iCountry_id ) , CONSTRAINT IX_jalrabexCountry UNIQUE (sCountryCode ) )
 GO
--- 008_JALRABEXBusinessLayer/src/Currency_BL.cs
+-- 008_JALRABEXBusinessLayer/src/Currency.cs
 CREATE TABLE jalrabexCurrency ([iCurrency_id] int NOT NULL, [sCurrencyCode] nvarchar(3) NOT NULL, [sCurrencySymbol] nvarchar(5) NULL, [sCurrencyISO] nvarchar(5) NOT NULL, [sCurrencyName] nvarchar(100) NOT NULL, [sCurrencyCent] nvarchar(25) NULL, [sCurrencyCents] nvarchar(25) NULL, [sCurrencyDecimals] int NOT NULL, [sCurrencyProperties] ntext NULL, [sInsert_id] nvarchar(50) NULL, [dtInsert_dt] datetime NULL, [sLastUpdate_id] nvarchar(50) NULL, [dtLastUpdate_dt] datetime NULL, [iConcurrency_id] smallint NULL , CONSTRAINT PK_jalrabexCurrency PRIMARY KEY (iCurrency_id ) , CONSTRAINT IX_jalrabexCurrency UNIQUE (sCurrencyCode ) )
 GO
 -- 008_JALRABEXBusinessLayer/src/CustomReport.cs
@@ -161,7 +161,7 @@ GO
 -- 008_JALRABEXBusinessLayer/src/Favourite.cs
 CREATE TABLE jalrabexFavourite ([iFavourite_id] int NOT NULL, [sCompanyCode] nvarchar(4) NOT NULL, [sUserId] nvarchar(50) NOT NULL, [sMenuCode] nvarchar(5) NOT NULL, [sInsert_id] nvarchar(50) NULL, [dtInsert_dt] datetime NULL, [sLastUpdate_id] nvarchar(50) NULL, [dtLastUpdate_dt] datetime NULL, [iConcurrency_id] smallint NULL , CONSTRAINT PK_jalrabexFavourite PRIMARY KEY (iFavourite_id ) , CONSTRAINT IX_jalrabexFavourite UNIQUE (sUserId, sMenuCode, sCompanyCode ) )
 GO
--- 008_JALRABEXBusinessLayer/src/GLDC.cs
+-- 008_JALRABEXBusinessLayer/src/GL.cs
 CREATE TABLE jalrabexGL ([iGL_id] int NOT NULL, [sCompanyCode] nvarchar(4) NOT NULL, [iGLGroup] int NOT NULL, [iGLVersion] int NULL, [dtGLPostDate] datetime NOT NULL, [dtGLDate] datetime NOT NULL, [dtGLDueDate] datetime NULL, [sChartCode] nvarchar(20) NOT NULL, [isGLDebit] bit NOT NULL, [isCurrentDocu] bit NULL, [sCurrencyCode] nvarchar(3) NOT NULL, [nExchange] numeric(18, 6) NULL, [nGLTAmt] numeric(14, 2) NOT NULL, [nGLAAmt] numeric(14, 2) NOT NULL, [nGLLAmt] numeric(14, 2) NULL, [sBPCode] nvarchar(20) NULL, [sItemCode] nvarchar(50) NULL, [sGLName] nvarchar(200) NULL, [sGLDescription] nvarchar(1000) NULL, [sDocuType] nvarchar(2) NOT NULL, [sDONum] nvarchar(20) NULL, [sIVNum] nvarchar(20) NULL, [sRONum] nvarchar(20) NULL, [sSINum] nvarchar(20) NULL, [sRPNum] nvarchar(20) NULL, [sPCNum] nvarchar(20) NULL, [sCDNum] nvarchar(20) NULL, [sJENum] nvarchar(20) NULL, [sSANum] nvarchar(20) NULL, [sDocuNum] nvarchar(20) NULL, [sDocuRef] nvarchar(50) NULL, [nQty] numeric(18, 6) NULL, [sTaxCode] nvarchar(10) NULL, [nTaxTAmt] numeric(14, 2) NULL, [nTaxTTotal] numeric(14, 2) NULL, [nTaxAAmt] numeric(14, 2) NULL, [nTaxATotal] numeric(14, 2) NULL, [nTaxLAmt] numeric(14, 2) NULL, [nTaxLTotal] numeric(14, 2) NULL, [sIAFName] nvarchar(50) NULL, [sIAFUEN] nvarchar(50) NULL, [dtIAFDate] datetime NULL, [sIAFInvoice] nvarchar(50) NULL, [sIAFPermit] nvarchar(50) NULL, [sIAFDescription] nvarchar(50) NULL, [sIAFSourceDocID] nvarchar(50) NULL, [sF5Date] nvarchar(25) NULL, [sJobCode] nvarchar(20) NULL, [sCostCode] nvarchar(20) NULL, [sEmployeeCode] nvarchar(20) NULL, [sGLRemark] nvarchar(4000) NULL, [sGLRef_1] nvarchar(100) NULL, [sGLRef_2] nvarchar(100) NULL, [sGLRef_3] nvarchar(100) NULL, [sGLRef_4] nvarchar(100) NULL, [sGLRef_5] nvarchar(100) NULL, [sGLRef_6] nvarchar(100) NULL, [sGLRef_7] nvarchar(100) NULL, [sGLRef_8] nvarchar(100) NULL, [sGLRef_9] nvarchar(100) NULL, [sGLRef_10] nvarchar(100) NULL, [sGLYERef] nvarchar(20) NULL, [sInsert_id] nvarchar(50) NULL, [dtInsert_dt] datetime NULL, [sLastUpdate_id] nvarchar(50) NULL, [dtLastUpdate_dt] datetime NULL, [iConcurrency_id] smallint NULL , CONSTRAINT PK_jalrabexGL PRIMARY KEY (iGL_id ) )
 GO
 -- 008_JALRABEXBusinessLayer/src/GLSummary.cs
@@ -182,7 +182,7 @@ GO
 -- 008_JALRABEXBusinessLayer/src/Item.cs
 CREATE TABLE jalrabexItem ([iItem_id] int NOT NULL, [sItemCode] nvarchar(50) NOT NULL, [sItemDescription] nvarchar(1000) NULL, [sInsert_id] nvarchar(50) NULL, [dtInsert_dt] datetime NULL, [sLastUpdate_id] nvarchar(50) NULL, [dtLastUpdate_dt] datetime NULL, [iConcurrency_id] smallint NULL , CONSTRAINT PK_jalrabexItem PRIMARY KEY (iItem_id ) , CONSTRAINT IX_jalrabexItem UNIQUE (sItemCode ) )
 GO
--- 008_JALRABEXBusinessLayer/src/Item_Import.cs.cs
+-- 008_JALRABEXBusinessLayer/src/Item_Import.cs
 CREATE TABLE jalrabexItem_Import ([iItem_id] int NOT NULL, [sItemCode] nvarchar(50) NULL, [sItemDescription] nvarchar(1000) NULL, [sCompanyCode] nvarchar(4) NULL, [sItemGroupCode] nvarchar(2) NULL, [sItemCategory1] nvarchar(25) NULL, [sItemCategory2] nvarchar(25) NULL, [sItemCategory3] nvarchar(25) NULL, [sItemDtlUOM] nvarchar(20) NULL, [nItemDtlCost] numeric(18, 6) NULL, [nItemDtlPrice] numeric(18, 6) NULL, [nItemDtlPriceTax] numeric(18, 6) NULL, [sImportStatus] nvarchar(1) NULL, [sImportResult] nvarchar(100) NULL, [sInsert_id] nvarchar(50) NULL, [dtInsert_dt] datetime NULL, [sLastUpdate_id] nvarchar(50) NULL, [dtLastUpdate_dt] datetime NULL, [iConcurrency_id] smallint NULL , CONSTRAINT PK_jalrabexItem_Import PRIMARY KEY (iItem_id ) )
 GO
 -- 008_JALRABEXBusinessLayer/src/ItemCat1.cs
@@ -197,13 +197,13 @@ GO
 -- 008_JALRABEXBusinessLayer/src/Item.cs
 CREATE TABLE jalrabexItemDtl ([iItemDtl_id] int NOT NULL, [sCompanyCode] nvarchar(4) NOT NULL, [sItemCode] nvarchar(50) NOT NULL, [sItemGroupCode] nvarchar(10) NOT NULL, [sItemCategory1] nvarchar(25) NULL, [sItemCategory2] nvarchar(25) NULL, [sItemCategory3] nvarchar(25) NULL, [sItemDtlUOM] nvarchar(20) NULL, [iItemQtyDecimal] int NULL, [nItemDtlCost] numeric(18, 6) NOT NULL, [nItemDtlPrice] numeric(18, 6) NOT NULL, [nItemDtlPriceTax] numeric(18, 6) NULL, [isItemDtlInactive] bit NULL, [sItemRefCode] nvarchar(50) NULL, [nReOrderQty1] numeric(18, 6) NULL, [nReOrderQty2] numeric(18, 6) NULL, [nReOrderQty3] numeric(18, 6) NULL, [sInsert_id] nvarchar(50) NULL, [dtInsert_dt] datetime NULL, [sLastUpdate_id] nvarchar(50) NULL, [dtLastUpdate_dt] datetime NULL, [iConcurrency_id] smallint NULL , CONSTRAINT PK_jalrabexItemDtl PRIMARY KEY (iItemDtl_id ) , CONSTRAINT IX_jalrabexItemDtl UNIQUE (sCompanyCode, sItemCode ) )
 GO
--- 008_JALRABEXBusinessLayer/src/jalrabexItemGroup.cs
+-- 008_JALRABEXBusinessLayer/src/ItemGroup.cs
 CREATE TABLE jalrabexItemGroup ([iItemGroup_id] int NOT NULL, [sItemGroupCode] nvarchar(10) NOT NULL, [sItemGroupDescription] nvarchar(100) NULL, [isItemGroupRemark] bit NULL, [isItemGroupInventory] bit NOT NULL, [sItemGroupCost] nvarchar(20) NULL, [sItemGroupStock] nvarchar(20) NULL, [sItemGroupUnbill] nvarchar(20) NULL, [sItemGroupIncome] nvarchar(20) NULL, [sItemGroupCOS] nvarchar(20) NULL, [sItemGroupType] nvarchar(5) NULL, [isItemGroupPriority] bit NOT NULL, [isItemGroupChartEdit] bit NULL, [sInsert_id] nvarchar(50) NULL, [dtInsert_dt] datetime NULL, [sLastUpdate_id] nvarchar(50) NULL, [dtLastUpdate_dt] datetime NULL, [iConcurrency_id] smallint NULL , CONSTRAINT PK_jalrabexItemGroup PRIMARY KEY (iItemGroup_id ) , CONSTRAINT IX_jalrabexItemGroup UNIQUE (sItemGroupCode ) )
 GO
 -- 008_JALRABEXBusinessLayer/src/IV.cs
 CREATE TABLE jalrabexIV ([iIV_id] int NOT NULL, [sCompanyCode] nvarchar(4) NOT NULL, [sIVNum] nvarchar(20) NOT NULL, [dtIVDate] datetime NOT NULL, [dtIVDueDate] datetime NULL, [sBPCode] nvarchar(20) NOT NULL, [sBPLocationCode] nvarchar(10) NULL, [sBPLocationCode2] nvarchar(10) NULL, [sBPLocationCode3] nvarchar(10) NULL, [sBPLocationCode4] nvarchar(10) NULL, [sIVRef] nvarchar(50) NULL, [sIVSubject] nvarchar(100) NULL, [sEmployeeCode] nvarchar(20) NULL, [sIVRemark] nvarchar(4000) NULL, [sIVComment] nvarchar(4000) NULL, [sCurrencyCode] nvarchar(3) NOT NULL, [nIVExchange] numeric(18, 6) NOT NULL, [sIVPayTerm] nvarchar(4) NULL, [sIVTerms] nvarchar(50) NULL, [isIVVoid] bit NOT NULL, [isIVInclusive] bit NOT NULL, [isIVOpen] bit NULL, [sIVChartDebit] nvarchar(20) NULL, [sIVChartDebitBank] nvarchar(20) NULL, [sIVChartCredit] nvarchar(20) NULL, [isIVCashSale] bit NULL, [nIVCashAmount] numeric(18, 6) NULL, [sIVCashMode] nvarchar(10) NULL, [sIVChartBank] nvarchar(10) NULL, [isPrintLH] bit NULL, [sIVDocuProperties] ntext NULL, [sLayoutCode] nvarchar(10) NULL, [sLayoutSize] nvarchar(10) NULL, [sDocuTitle] nvarchar(50) NULL, [sDocuRef1] nvarchar(50) NULL, [sDocuRef2] nvarchar(50) NULL, [sDocuRef3] nvarchar(50) NULL, [sDocuRef4] nvarchar(50) NULL, [sDocuRef5] nvarchar(50) NULL, [sPeppolData] nvarchar(MAX) NULL, [dtPostDate] datetime NOT NULL, [sInsert_id] nvarchar(50) NULL, [dtInsert_dt] datetime NULL, [sLastUpdate_id] nvarchar(50) NULL, [dtLastUpdate_dt] datetime NULL, [iConcurrency_id] smallint NULL , CONSTRAINT PK_jalrabexIV PRIMARY KEY (iIV_id ) , CONSTRAINT IX_jalrabexIV UNIQUE (sCompanyCode, sIVNum ) )
 GO
--- 008_JALRABEXBusinessLayer/src/OCACIVImport.cs
+-- 008_JALRABEXBusinessLayer/src/IV_Import.cs
 CREATE TABLE jalrabexIV_Import ([iIV_id] int NOT NULL, [sCompanyCode] nvarchar(4) NOT NULL, [sIVNum] nvarchar(20) NOT NULL, [dtIVDate] datetime NOT NULL, [dtIVDueDate] datetime NULL, [sBPCode] nvarchar(20) NOT NULL, [sBPLocationCode] nvarchar(10) NULL, [sBPLocationCode2] nvarchar(10) NULL, [sBPLocationCode3] nvarchar(10) NULL, [sBPLocationCode4] nvarchar(10) NULL, [sIVRef] nvarchar(50) NULL, [sIVSubject] nvarchar(100) NULL, [sEmployeeCode] nvarchar(20) NULL, [sIVRemark] nvarchar(4000) NULL, [sIVComment] nvarchar(4000) NULL, [sCurrencyCode] nvarchar(3) NOT NULL, [nIVExchange] numeric(18, 6) NOT NULL, [sIVPayTerm] nvarchar(4) NULL, [sIVTerms] nvarchar(50) NULL, [isIVVoid] bit NOT NULL, [isIVInclusive] bit NOT NULL, [isIVOpen] bit NULL, [sIVChartDebit] nvarchar(20) NULL, [sIVChartDebitBank] nvarchar(20) NULL, [sIVChartCredit] nvarchar(20) NULL, [isIVCashSale] bit NULL, [nIVCashAmount] numeric(18, 6) NULL, [sIVCashMode] nvarchar(10) NULL, [sIVChartBank] nvarchar(10) NULL, [isPrintLH] bit NULL, [sIVDocuProperties] ntext NULL, [sLayoutCode] nvarchar(10) NULL, [sLayoutSize] nvarchar(10) NULL, [sDocuTitle] nvarchar(50) NULL, [sDocuRef1] nvarchar(50) NULL, [sDocuRef2] nvarchar(50) NULL, [sDocuRef3] nvarchar(50) NULL, [sDocuRef4] nvarchar(50) NULL, [sDocuRef5] nvarchar(50) NULL, [dtPostDate] datetime NOT NULL, [sInsert_id] nvarchar(50) NULL, [dtInsert_dt] datetime NULL, [sLastUpdate_id] nvarchar(50) NULL, [dtLastUpdate_dt] datetime NULL, [iConcurrency_id] smallint NULL, [sImportStatus] nvarchar(1) NULL, [sImportResult] nvarchar(100) NULL , CONSTRAINT PK_jalrabexIV_Import PRIMARY KEY (iIV_id ) )
 GO
 -- 008_JALRABEXBusinessLayer/src/IV_Log.cs
@@ -239,7 +239,7 @@ GO
 -- 008_JALRABEXBusinessLayer/src/Job.cs
 CREATE TABLE jalrabexJob ([iJob_id] int NOT NULL, [sJobCode] nvarchar(20) NOT NULL, [sJobDescription] nvarchar(200) NULL, [sJobRemark] nvarchar(200) NULL, [sJobType] nvarchar(50) NULL, [sJobLocation] nvarchar(250) NULL, [sJobPerson] nvarchar(100) NULL, [dtJobStart] datetime NULL, [dtJobEnd] datetime NULL, [nJobAmount] numeric(18, 6) NULL, [nJobCost] numeric(18, 6) NULL, [nJobPercent] numeric(5, 2) NULL, [isJobComplete] bit NOT NULL, [sInsert_id] nvarchar(50) NULL, [dtInsert_dt] datetime NULL, [sLastUpdate_id] nvarchar(50) NULL, [dtLastUpdate_dt] datetime NULL, [iConcurrency_id] smallint NULL , CONSTRAINT PK_jalrabexJob PRIMARY KEY (iJob_id ) , CONSTRAINT IX_jalrabexJob UNIQUE (sJobCode ) )
 GO
--- 008_JALRABEXBusinessLayer/src/4_JEDtlDC.cs
+-- 008_JALRABEXBusinessLayer/src/JEDtlDC.cs
 CREATE TABLE jalrabexJob_Import ([iJob_id] int NOT NULL, [sJobCode] nvarchar(20) NOT NULL, [sJobDescription] nvarchar(200) NULL, [sJobRemark] nvarchar(200) NULL, [sJobType] nvarchar(50) NULL, [sJobLocation] nvarchar(250) NULL, [sJobPerson] nvarchar(100) NULL, [dtJobStart] datetime NULL, [dtJobEnd] datetime NULL, [nJobAmount] numeric(18, 6) NULL, [nJobCost] numeric(18, 6) NULL, [nJobPercent] numeric(5, 2) NULL, [isJobComplete] bit NOT NULL, [sImportStatus] nvarchar(1) NULL, [sImportResult] nvarchar(100) NULL, [sInsert_id] nvarchar(50) NULL, [dtInsert_dt] datetime NULL, [sLastUpdate_id] nvarchar(50) NULL, [dtLastUpdate_dt] datetime NULL, [iConcurrency_id] smallint NULL , CONSTRAINT PK_jalrabexJob_Import PRIMARY KEY (iJob_id ) )
 GO
 -- 008_JALRABEXBusinessLayer/src/LayOut.cs
@@ -272,7 +272,7 @@ GO
 -- 008_JALRABEXBusinessLayer/src/MLChart.cs
 CREATE TABLE jalrabexMLChart ([iMLChart_id] int NOT NULL, [sMLChartCode] nvarchar(20) NOT NULL, [sMLChartDescription] nvarchar(100) NULL, [sMLChartXml] ntext NULL, [sInsert_id] nvarchar(50) NULL, [dtInsert_dt] datetime NULL, [sLastUpdate_id] nvarchar(50) NULL, [dtLastUpdate_dt] datetime NULL, [iConcurrency_id] smallint NULL , CONSTRAINT PK_jalrabexMLChart PRIMARY KEY (iMLChart_id ) , CONSTRAINT IX_jalrabexMLChart UNIQUE (sMLChartCode ) )
 GO
--- 008_JALRABEXBusinessLayer/src/JALRABEX.BusinessLayer.cs
+-- 008_JALRABEXBusinessLayer/src/MLChartDC.cs
 CREATE TABLE jalrabexMode ([iMode_id] int NOT NULL, [sModeCode] nvarchar(10) NOT NULL, [sCompanyCode] nvarchar(4) NULL, [sModeType] nvarchar(1) NULL, [sModeDescription] nvarchar(200) NULL, [sChartBank] nvarchar(20) NOT NULL, [sChartCharges] nvarchar(20) NULL, [isModeCheque] bit NULL, [sInsert_id] nvarchar(50) NULL, [dtInsert_dt] datetime NULL, [sLastUpdate_id] nvarchar(50) NULL, [dtLastUpdate_dt] datetime NULL, [iConcurrency_id] smallint NULL , CONSTRAINT PK_jalrabexMode PRIMARY KEY (iMode_id ) , CONSTRAINT IX_jalrabexMode UNIQUE (sModeCode ) )
 GO
 -- 008_JALRABEXBusinessLayer/src/Module.cs
@@ -284,7 +284,7 @@ GO
 -- 008_JALRABEXBusinessLayer/src/OpenItem.cs
 CREATE TABLE jalrabexOpenItem ([iOpenItem_id] int NOT NULL, [sCompanyCode] nvarchar(4) NOT NULL, [sChartCode] nvarchar(20) NOT NULL, [isDebit] bit NOT NULL, [dtGLPostDate] datetime NOT NULL, [dtGLDate] datetime NOT NULL, [sDocuType] nvarchar(2) NOT NULL, [sDocuNum] nvarchar(20) NULL, [sDocuRef] nvarchar(50) NULL, [sBPCode] nvarchar(20) NULL, [sGLName] nvarchar(200) NULL, [sGLDescription] nvarchar(1000) NULL, [sCurrencyCode] nvarchar(3) NOT NULL, [nExchange] numeric(18, 6) NULL, [nTAmt] numeric(14, 2) NOT NULL, [nAAmt] numeric(14, 2) NOT NULL, [nLAmt] numeric(14, 2) NULL, [sTaxCode] nvarchar(10) NULL, [nTaxTAmt] numeric(14, 2) NULL, [nTaxAAmt] numeric(14, 2) NULL, [nTaxLAmt] numeric(14, 2) NULL, [sJobCode] nvarchar(20) NULL, [sInsert_id] nvarchar(50) NULL, [dtInsert_dt] datetime NULL, [sLastUpdate_id] nvarchar(50) NULL, [dtLastUpdate_dt] datetime NULL, [iConcurrency_id] smallint NULL , CONSTRAINT PK_jalrabexOpenItem PRIMARY KEY (iOpenItem_id ) )
 GO
--- 008_JALRABEXBusinessLayer/src/jalrabexPayTerm.cs
+-- 008_JALRABEXBusinessLayer/src/PayTerm.cs
 CREATE TABLE jalrabexPayTerm ([iPay_id] int NOT NULL, [sPayCode] nvarchar(4) NOT NULL, [sPayName] nvarchar(50) NOT NULL, [sPayBase] nvarchar(2) NOT NULL, [iPayMethod] int NOT NULL, [iPayMonth] int NOT NULL, [iPayDay] int NOT NULL, [sInsert_id] nvarchar(50) NULL, [dtInsert_dt] datetime NULL, [sLastUpdate_id] nvarchar(50) NULL, [dtLastUpdate_dt] datetime NULL, [iConcurrency_id] smallint NULL , CONSTRAINT PK_jalrabexPayTerm PRIMARY KEY (iPay_id ) , CONSTRAINT IX_jalrabexPayTerm UNIQUE (sPayCode ) )
 GO
 -- 008_JALRABEXBusinessLayer/src/PC.cs
@@ -296,7 +296,7 @@ GO
 -- 008_JALRABEXBusinessLayer/src/PCDtl.cs
 CREATE TABLE jalrabexPCDtl ([iPCDtl_id] int NOT NULL, [sCompanyCode] nvarchar(4) NOT NULL, [sPCNum] nvarchar(20) NOT NULL, [dtPCDtlDate] datetime NULL, [sPCDtlInvoice] nvarchar(50) NULL, [sPCDtlCompany] nvarchar(50) NULL, [sClaimId] nvarchar(100) NULL, [sPCDtlUEN] nvarchar(50) NULL, [sPCDtlPermit] nvarchar(20) NULL, [sPCDtlDescription] nvarchar(1000) NULL, [nPCDtlTAmt] numeric(14, 2) NULL, [nPCDtlTGst] numeric(14, 2) NULL, [nPCDtlTTotal] numeric(14, 2) NULL, [nPCDtlAAmt] numeric(14, 2) NULL, [nPCDtlAGst] numeric(14, 2) NULL, [nPCDtlATotal] numeric(14, 2) NULL, [nPCDtlLAmt] numeric(14, 2) NULL, [nPCDtlLGst] numeric(14, 2) NULL, [nPCDtlLTotal] numeric(14, 2) NULL, [sChartCode] nvarchar(20) NULL, [sTaxCode] nvarchar(10) NULL, [sJobCode] nvarchar(20) NULL, [sCostCode] nvarchar(20) NULL, [sPCChartTax] nvarchar(20) NULL, [sInsert_id] nvarchar(50) NULL, [dtInsert_dt] datetime NULL, [sLastUpdate_id] nvarchar(50) NULL, [dtLastUpdate_dt] datetime NULL, [iConcurrency_id] smallint NULL , CONSTRAINT PK_jalrabexPCDtl PRIMARY KEY (iPCDtl_id ) )
 GO
--- 008_JALRABEXBusinessLayer/src/2_PCDtl_Log.cs
+-- 008_JALRABEXBusinessLayer/src/PCDtl_Log.cs
 CREATE TABLE jalrabexPCDtl_Log ([iPCDtl_id] int NOT NULL, [iPC_id] int NOT NULL, [sCompanyCode] nvarchar(4) NOT NULL, [sPCNum] nvarchar(20) NOT NULL, [dtPCDtlDate] datetime NULL, [sPCDtlInvoice] nvarchar(50) NULL, [sPCDtlPermit] nvarchar(20) NULL, [sPCDtlDescription] nvarchar(1000) NULL, [nPCDtlTAmt] numeric(14, 2) NULL, [nPCDtlTGst] numeric(14, 2) NULL, [nPCDtlTTotal] numeric(14, 2) NULL, [nPCDtlAAmt] numeric(14, 2) NULL, [nPCDtlAGst] numeric(14, 2) NULL, [nPCDtlATotal] numeric(14, 2) NULL, [nPCDtlLAmt] numeric(14, 2) NULL, [nPCDtlLGst] numeric(14, 2) NULL, [nPCDtlLTotal] numeric(14, 2) NULL, [sChartCode] nvarchar(20) NULL, [sJobCode] nvarchar(20) NULL, [sCostCode] nvarchar(20) NULL, [sTaxCode] nvarchar(10) NULL, [sPCChartTax] nvarchar(20) NULL, [sInsert_id] nvarchar(50) NULL, [dtInsert_dt] datetime NULL, [sLastUpdate_id] nvarchar(50) NULL, [dtLastUpdate_dt] datetime NULL, [iConcurrency_id] smallint NULL , CONSTRAINT PK_jalrabexPCDtl_Log PRIMARY KEY (iPCDtl_id ) )
 GO
 -- 008_JALRABEXBusinessLayer/src/PeriodControl.cs
@@ -368,7 +368,7 @@ GO
 -- 008_JALRABEXBusinessLayer/src/RO_Log.cs
 CREATE TABLE jalrabexRO_Log ([iRO_id] int NOT NULL, [sCompanyCode] nvarchar(4) NOT NULL, [sRONum] nvarchar(20) NOT NULL, [dtRODate] datetime NOT NULL, [sBPCode] nvarchar(20) NOT NULL, [sBPLocationCode] nvarchar(10) NULL, [sBPLocationCode2] nvarchar(10) NULL, [sBPLocationCode3] nvarchar(10) NULL, [sBPLocationCode4] nvarchar(10) NULL, [sRORef] nvarchar(50) NULL, [sROSubject] nvarchar(100) NULL, [sEmployeeCode] nvarchar(20) NULL, [sRORemark] nvarchar(4000) NULL, [sROComment] nvarchar(4000) NULL, [sCurrencyCode] nvarchar(3) NOT NULL, [nROExchange] numeric(18, 6) NOT NULL, [sROPayTerm] nvarchar(4) NULL, [sROTerms] nvarchar(50) NULL, [isROVoid] bit NOT NULL, [isROInclusive] bit NOT NULL, [isPrintLH] bit NULL, [sRODocuProperties] ntext NULL, [sLayoutCode] nvarchar(10) NULL, [sLayoutSize] nvarchar(10) NULL, [sDocuTitle] nvarchar(50) NULL, [sDocuRef1] nvarchar(50) NULL, [sDocuRef2] nvarchar(50) NULL, [sDocuRef3] nvarchar(50) NULL, [sDocuRef4] nvarchar(50) NULL, [sDocuRef5] nvarchar(50) NULL, [dtPostDate] datetime NOT NULL, [sInsert_id] nvarchar(50) NULL, [dtInsert_dt] datetime NULL, [sLastUpdate_id] nvarchar(50) NULL, [dtLastUpdate_dt] datetime NULL, [iConcurrency_id] smallint NULL, [iModify_id] smallint NOT NULL , CONSTRAINT PK_jalrabexRO_Log PRIMARY KEY (iRO_id ) )
 GO
--- 008_JALRABEXBusinessLayer/src/jalrabexRODtl.cs
+-- 008_JALRABEXBusinessLayer/src/RODtl.cs
 CREATE TABLE jalrabexRODtl ([iRODtl_id] int NOT NULL, [sCompanyCode] nvarchar(4) NOT NULL, [sRONum] nvarchar(20) NOT NULL, [iRODtlLine] int NOT NULL, [sRODtlSN] nvarchar(5) NULL, [sItemCode] nvarchar(50) NULL, [sRODtlDescription] nvarchar(1000) NULL, [nRODtlQty] numeric(18, 6) NULL, [nRODtlPrice] numeric(18, 6) NULL, [nRODtlAmount] numeric(18, 6) NULL, [sRODtlUOM] nvarchar(20) NULL, [sUOMCode] nvarchar(20) NULL, [sTaxCode] nvarchar(10) NULL, [nRODtlTAmt] numeric(14, 2) NULL, [nRODtlTGst] numeric(14, 2) NULL, [nRODtlTTotal] numeric(14, 2) NULL, [nRODtlAAmt] numeric(14, 2) NULL, [nRODtlAGst] numeric(14, 2) NULL, [nRODtlATotal] numeric(14, 2) NULL, [sRODtlRefNum] nvarchar(20) NULL, [iRODtlRefLine] int NULL, [sWarehouseCode] nvarchar(10) NULL, [sStockLocation] nvarchar(10) NULL, [sStockLot] nvarchar(10) NULL, [sJobCode] nvarchar(20) NULL, [sCostCode] nvarchar(20) NULL, [isROItemInventory] bit NULL, [isROItemRemark] bit NULL, [sROChartDebit] nvarchar(20) NULL, [sROChartCredit] nvarchar(20) NULL, [sRODtlRemark] ntext NULL, [sInsert_id] nvarchar(50) NULL, [dtInsert_dt] datetime NULL, [sLastUpdate_id] nvarchar(50) NULL, [dtLastUpdate_dt] datetime NULL, [iConcurrency_id] smallint NULL , CONSTRAINT PK_jalrabexRODtl PRIMARY KEY (iRODtl_id ) , CONSTRAINT IX_jalrabexRODtl UNIQUE (iRODtlLine, sCompanyCode, sRONum ) )
 GO
 -- 008_JALRABEXBusinessLayer/src/RODtl_Log.cs
@@ -404,7 +404,7 @@ GO
 -- 008_JALRABEXBusinessLayer/src/RPDtl3.cs
 CREATE TABLE jalrabexRPDtl3 ([iRPDtl_id] int NOT NULL, [sCompanyCode] nvarchar(4) NOT NULL, [sRPNum] nvarchar(20) NOT NULL, [sChartCode] nvarchar(20) NULL, [sRPDtlDescription] nvarchar(1000) NULL, [nRPDtlExchange] numeric(18, 6) NULL, [sCurrencyCode] nvarchar(3) NULL, [nRPDtlTAmt] numeric(14, 2) NULL, [nRPDtlAAmt] numeric(14, 2) NULL, [nRPDtlPayTAmt] numeric(14, 2) NULL, [nRPDtlPayAAmt] numeric(14, 2) NULL, [sInsert_id] nvarchar(50) NULL, [dtInsert_dt] datetime NULL, [sLastUpdate_id] nvarchar(50) NULL, [dtLastUpdate_dt] datetime NULL, [iConcurrency_id] smallint NULL , CONSTRAINT PK_jalrabexRPDtl3 PRIMARY KEY (iRPDtl_id ) )
 GO
--- 008_JALRABEXBusinessLayer/src/jalrabexRPDtl3_LogDC.cs
+-- 008_JALRABEXBusinessLayer/src/RPDtl3_Log.cs
 CREATE TABLE jalrabexRPDtl3_Log ([iRPDtl_id] int NOT NULL, [iRP_id] int NOT NULL, [sCompanyCode] nvarchar(4) NOT NULL, [sRPNum] nvarchar(20) NOT NULL, [sChartCode] nvarchar(20) NULL, [sRPDtlDescription] nvarchar(1000) NULL, [nRPDtlExchange] numeric(18, 6) NULL, [sCurrencyCode] nvarchar(3) NULL, [nRPDtlTAmt] numeric(14, 2) NULL, [nRPDtlAAmt] numeric(14, 2) NULL, [nRPDtlPayTAmt] numeric(14, 2) NULL, [nRPDtlPayAAmt] numeric(14, 2) NULL, [sInsert_id] nvarchar(50) NULL, [dtInsert_dt] datetime NULL, [sLastUpdate_id] nvarchar(50) NULL, [dtLastUpdate_dt] datetime NULL, [iConcurrency_id] smallint NULL , CONSTRAINT PK_jalrabexRPDtl3_Log PRIMARY KEY (iRPDtl_id ) )
 GO
 -- 008_JALRABEXBusinessLayer/src/RunNum.cs
@@ -498,16 +498,16 @@ GO
 -- DataBaseToken.cs: row TokenId = 1 is locked by UPDATE ... WITH (ROWLOCK)
 CREATE TABLE [jalrabexToken] ([TokenId] [int] NOT NULL, [TokenDate] [datetime] NULL, CONSTRAINT [PK_jalrabexToken] PRIMARY KEY ([TokenId]))
 GO
--- JALRABEXUtility.9.cs updateTableId; frmClosing.cs, frmUnbill.cs
+-- JALRABEXUtility.GstAndCredits.cs updateTableId; frmClosing.cs, frmUnbill.cs
 CREATE TABLE [jalrabexTableId] ([sCompanyCode] [nvarchar](4) NOT NULL, [sTableName] [nvarchar](50) NOT NULL, [iTableId] [int] NOT NULL)
 GO
 -- frmItemReg.cs, frmAddItem.cs, frmItemPicBatch.cs (@Pic is a byte[]), the document BLs join it on sItemCode
 CREATE TABLE [jalrabexItemPic] ([sItemCode] [nvarchar](50) NOT NULL, [imgPicture] [image] NULL)
 GO
--- frmRptGST*.cs: DELETE + INSERT (sCompanyCode, dtGstDate); JALRABEXUtility.4.cs reads it
+-- frmRptGST*.cs: DELETE + INSERT (sCompanyCode, dtGstDate); JALRABEXUtility.CompanySetup.cs reads it
 CREATE TABLE [jalrabexGstLock] ([sCompanyCode] [nvarchar](4) NOT NULL, [dtGstDate] [datetime] NULL)
 GO
--- frmRptGST*.cs, frmGstSubmit*.cs, OCACIRAS.cs: sF5Date is the period text ("yyyy.MM.dd - yyyy.MM.dd"), flags read through ISNULL
+-- frmRptGST*.cs, frmGstSubmit*.cs, JALRABEXIras.cs: sF5Date is the period text ("yyyy.MM.dd - yyyy.MM.dd"), flags read through ISNULL
 CREATE TABLE [jalrabexGstPeriod] ([sCompanyCode] [nvarchar](4) NOT NULL, [sF5Date] [nvarchar](50) NOT NULL, [isF5Submitted] [bit] NULL, [isListSubmitted] [bit] NULL)
 GO
 -- frmClaimImport.cs reads sInfo (the claims-service token) from its first row
