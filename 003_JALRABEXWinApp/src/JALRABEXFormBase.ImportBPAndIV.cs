@@ -249,11 +249,11 @@ namespace JALRABEX.WinApp
 
             foreach (string sLine in lStr)
             {
-                string[] abc = Regex.Split(sLine, pattern);
+                string[] fields = Regex.Split(sLine, pattern);
                 // Rows.Add throws if a record splits into more than 24 fields. This call sits
                 // outside the per-row try. A record with fewer than 24 fields leaves its trailing
                 // columns null.
-                dt.Rows.Add(abc);
+                dt.Rows.Add(fields);
             }
 
             DataRow drSD = CurrentAccess.drSystemDefault;

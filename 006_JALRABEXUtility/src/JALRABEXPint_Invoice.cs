@@ -152,8 +152,8 @@ namespace JALRABEX.Utility
             }
 
             //LegalMonetaryTotal-5
-            XmlElement xmlTaloalMonetary = AddElement(xml, xmlBase, "LegalMonetaryTotal");
-            SetLegalMonetaryTotal(xml, xmlTaloalMonetary, totalAmt, totalTotal, ((JALRABEX.BusinessLayer.IVDC)iv).sCurrencyCode);
+            XmlElement xmlLegalMonetaryTotal = AddElement(xml, xmlBase, "LegalMonetaryTotal");
+            SetLegalMonetaryTotal(xml, xmlLegalMonetaryTotal, totalAmt, totalTotal, ((JALRABEX.BusinessLayer.IVDC)iv).sCurrencyCode);
 
             //SalesLIne-1
             int itemNo = 1;

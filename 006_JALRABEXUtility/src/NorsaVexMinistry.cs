@@ -26,8 +26,8 @@ namespace JALRABEX.Utility
 
                 IRestResponse response = client.Execute(request);
 
-				string abc = response.Content;
-                string sBoard = abc.Replace("\\r\\n", "").Replace("\\\"", "\"");
+				string sContent = response.Content;
+                string sBoard = sContent.Replace("\\r\\n", "").Replace("\\\"", "\"");
                 sBoard = sBoard.Substring(1, sBoard.Length - 2);
 
                 List<MinistryBoard> _collmb = Newtonsoft.Json.JsonConvert.DeserializeObject<List<MinistryBoard>>(sBoard);

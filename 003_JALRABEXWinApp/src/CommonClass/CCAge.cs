@@ -1050,11 +1050,11 @@ namespace JALRABEX.WinApp.CommonClass
                     // 45 days past the date with iAgeRange 30 gives (45-1)/30+1 = 2, labelled 0231 -
                     // 60 Days. Not yet due gives 00Current. Values above iAgeRecur go into the
                     // last bucket.
-                    int iJub = JALRABEXDate.DateDiff("D", dtFrom, dtTo);
-                    if (iJub <= 0)
+                    int iDays = JALRABEXDate.DateDiff("D", dtFrom, dtTo);
+                    if (iDays <= 0)
                         iCat = 0;
                     else
-                        iCat = ((iJub - 1) / iAgeRange) + 1;
+                        iCat = ((iDays - 1) / iAgeRange) + 1;
                     if (iCat > iAgeRecur)
                         iCat = iAgeRecur;
 

@@ -2111,9 +2111,9 @@ namespace JALRABEX.WinApp.frmUI {
 			dt.LoadByPK( CurrentId );
 
 			var gstTax = new System.Collections.Generic.List<string>();
-			foreach( var ttt in BLdocu.DtlList ) {
-				if( !ttt.isCDItemRemark )
-					gstTax.Add( ttt.sTaxCode );
+			foreach( var dtl in BLdocu.DtlList ) {
+				if( !dtl.isCDItemRemark )
+					gstTax.Add( dtl.sTaxCode );
 			}
 
 			if( !JALRABEXUtility.ValidateGST( true, CurrentAccess.sCompanyRegNum, "", JALRABEXConvert.ToDateTime( BLdocu.dtCDDate ), gstTax.ToArray() ) )
@@ -2157,9 +2157,9 @@ namespace JALRABEX.WinApp.frmUI {
 			}
 
 			var gstTax = new System.Collections.Generic.List<string>();
-			foreach( var ttt in BLdocu.DtlList ) {
-				if( !ttt.isCDItemRemark )
-					gstTax.Add( ttt.sTaxCode );
+			foreach( var dtl in BLdocu.DtlList ) {
+				if( !dtl.isCDItemRemark )
+					gstTax.Add( dtl.sTaxCode );
 			}
 
 			if( !JALRABEXUtility.ValidateGST( true, CurrentAccess.sCompanyRegNum, "", JALRABEXConvert.ToDateTime( BLdocu.dtCDDate ), gstTax.ToArray() ) )
