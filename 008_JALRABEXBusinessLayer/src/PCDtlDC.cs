@@ -401,7 +401,7 @@ namespace JALRABEX.BusinessLayer
 
 		public override string UpdateSQL()
 		{
-			iConcurrency_id = (short)((short)iConcurrency_id + (short)1);
+			iConcurrency_id = (short)(iConcurrency_id + (short)1);
 			string s = "UPDATE jalrabexPCDtl SET ";
 			s = s + "sCompanyCode = " + StringToSQLCMDValue("sCompanyCode", sCompanyCode) + ", ";
 			s = s + "sPCNum = " + StringToSQLCMDValue("sPCNum", sPCNum) + ", ";

@@ -413,17 +413,17 @@ namespace JALRABEX.BusinessLayer
         private void FillProperties()
         {
             this.AllFieldToNull();
-            this.m_iReconDtl_id = (Int32)this.FieldToInt32("iReconDtl_id");
-            this.m_sCompanyCode = (string)this.FieldToString("sCompanyCode");
-            this.m_sReconNum = (string)this.FieldToString("sReconNum");
-            this.m_sDocuType = (string)this.FieldToString("sDocuType");
-            this.m_sDocuNum = (string)this.FieldToString("sDocuNum");
-            this.m_nAmt = (decimal)this.FieldToDouble("nAmt");
-            this.m_sInsert_id = (string)this.FieldToString("sInsert_id");
-            this.m_dtInsert_dt = (string)this.FieldToDateTime("dtInsert_dt");
-            this.m_sLastUpdate_id = (string)this.FieldToString("sLastUpdate_id");
-            this.m_dtLastUpdate_dt = (string)this.FieldToDateTime("dtLastUpdate_dt");
-            this.m_iConcurrency_id = (Int16)this.FieldToInt16("iConcurrency_id");
+            this.m_iReconDtl_id = this.FieldToInt32("iReconDtl_id");
+            this.m_sCompanyCode = this.FieldToString("sCompanyCode");
+            this.m_sReconNum = this.FieldToString("sReconNum");
+            this.m_sDocuType = this.FieldToString("sDocuType");
+            this.m_sDocuNum = this.FieldToString("sDocuNum");
+            this.m_nAmt = this.FieldToDouble("nAmt");
+            this.m_sInsert_id = this.FieldToString("sInsert_id");
+            this.m_dtInsert_dt = this.FieldToDateTime("dtInsert_dt");
+            this.m_sLastUpdate_id = this.FieldToString("sLastUpdate_id");
+            this.m_dtLastUpdate_dt = this.FieldToDateTime("dtLastUpdate_dt");
+            this.m_iConcurrency_id = this.FieldToInt16("iConcurrency_id");
         }
 
         public void SaveAsXML(XmlWriter xmlw)
@@ -446,16 +446,16 @@ namespace JALRABEX.BusinessLayer
         public void LoadFromXML(XmlNode xmlData)
         {
             this.iReconDtl_id = ConvertToInt32(xmlData.Attributes["iReconDtl_id"].Value);
-            this.sCompanyCode = (string)xmlData["sCompanyCode"].InnerText;
-            this.sReconNum = (string)xmlData["sReconNum"].InnerText;
-            this.sDocuType = (string)xmlData["sDocuType"].InnerText;
-            this.sDocuNum = (string)xmlData["sDocuNum"].InnerText;
-            this.nAmt = (decimal)Convert.ToDecimal(xmlData["nAmt"].InnerText);
-            this.sInsert_id = (string)xmlData["sInsert_id"].InnerText;
-            this.dtInsert_dt = (string)xmlData["dtInsert_dt"].InnerText;
-            this.sLastUpdate_id = (string)xmlData["sLastUpdate_id"].InnerText;
-            this.dtLastUpdate_dt = (string)xmlData["dtLastUpdate_dt"].InnerText;
-            this.iConcurrency_id = (Int16)Convert.ToInt16(xmlData["iConcurrency_id"].InnerText);
+            this.sCompanyCode = xmlData["sCompanyCode"].InnerText;
+            this.sReconNum = xmlData["sReconNum"].InnerText;
+            this.sDocuType = xmlData["sDocuType"].InnerText;
+            this.sDocuNum = xmlData["sDocuNum"].InnerText;
+            this.nAmt = Convert.ToDecimal(xmlData["nAmt"].InnerText);
+            this.sInsert_id = xmlData["sInsert_id"].InnerText;
+            this.dtInsert_dt = xmlData["dtInsert_dt"].InnerText;
+            this.sLastUpdate_id = xmlData["sLastUpdate_id"].InnerText;
+            this.dtLastUpdate_dt = xmlData["dtLastUpdate_dt"].InnerText;
+            this.iConcurrency_id = Convert.ToInt16(xmlData["iConcurrency_id"].InnerText);
         }
 
         public Int32 GetNewPrimaryKey()

@@ -44,11 +44,11 @@ public class SI_LogDC : ISCDDC
 	{
 		set 
 		{
-			m_SelectFilter = (SelectFilters)value;
+			m_SelectFilter = value;
 		}
 		get
 		{
-			return (SelectFilters)m_SelectFilter;
+			return m_SelectFilter;
 		}
 	}
 
@@ -56,11 +56,11 @@ public class SI_LogDC : ISCDDC
 	{
 		set 
 		{
-			m_WhereFilter = (WhereFilters)value;
+			m_WhereFilter = value;
 		}
 		get
 		{
-			return (WhereFilters)m_WhereFilter;
+			return m_WhereFilter;
 		}
 	}
 
@@ -68,11 +68,11 @@ public class SI_LogDC : ISCDDC
 	{
 		set 
 		{
-			m_OrderByFilter = (OrderByFilters)value;
+			m_OrderByFilter = value;
 		}
 		get
 		{
-			return (OrderByFilters)m_OrderByFilter;
+			return m_OrderByFilter;
 		}
 	}
 
