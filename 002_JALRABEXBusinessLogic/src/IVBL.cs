@@ -56,12 +56,12 @@ namespace JALRABEX.BusinessLogic
             dsGridList = JALRABEXUtility.createDataSet(
                 new string[] { "Id", "Date|DateTime", "Document", "Ref. No", "Name", "Voided" });
             dsGridListWidth = new List<int>();
-            dsGridListWidth.Add((int)0);
-            dsGridListWidth.Add((int)80);
-            dsGridListWidth.Add((int)120);
-            dsGridListWidth.Add((int)120);
-            dsGridListWidth.Add((int)140);
-            dsGridListWidth.Add((int)0);
+            dsGridListWidth.Add(0);
+            dsGridListWidth.Add(80);
+            dsGridListWidth.Add(120);
+            dsGridListWidth.Add(120);
+            dsGridListWidth.Add(140);
+            dsGridListWidth.Add(0);
         }
 
         #endregion
