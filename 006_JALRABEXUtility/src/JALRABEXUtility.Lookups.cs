@@ -792,7 +792,7 @@ namespace JALRABEX.Utility
                 // This uses the table's primary key directly instead of getRowByPK. Find returns
                 // null for a missing key, and that throws on the indexer, so the method returns
                 // "".
-                DataRow drMode = (DataRow)CurrentAccess.buffer.bfMode.Data.Rows.Find(sMode);
+                DataRow drMode = CurrentAccess.buffer.bfMode.Data.Rows.Find(sMode);
                 return drMode["sChartCharges"] + "";
             }
             catch { }
@@ -989,7 +989,7 @@ namespace JALRABEX.Utility
         {
             try
             {
-                DataRow drJob = (DataRow)CurrentAccess.buffer.bfJob.getRowByPK(sCode);
+                DataRow drJob = CurrentAccess.buffer.bfJob.getRowByPK(sCode);
                 return drJob["sJobDescription"] + "";
             }
             catch { }
