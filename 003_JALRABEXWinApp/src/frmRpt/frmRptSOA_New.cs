@@ -306,7 +306,7 @@ namespace JALRABEX.WinApp.frmRpt
                         this.dtFrom, this.dtTo, this.sChart, this.bReverse, this.bZero, this.sBP,this.sPersonInCharge, this.iAddrType,
                         this.bJob,sAgeType);
                     frmLoading.ShowDialog();
-                    dsReport = (DataSet)frmLoading.getDataSet;
+                    dsReport = frmLoading.getDataSet;
                     frmLoading.Dispose();
                 }
                 else

@@ -38,17 +38,17 @@ namespace JALRABEX.WinApp.frmUI
                 if (obj.Paper.Contains("|"))
                 {
                     string[] spliter = obj.Paper.Split('|');
-                    obj.Paper = spliter[0] + "|" + mUnit.UnitConvertTo((decimal)obj.Width, UnitTypes.Mm, UnitTypes.Cm).Value.ToString() + "|" + mUnit.UnitConvertTo((decimal)obj.Height, UnitTypes.Mm, UnitTypes.Cm).Value.ToString();
+                    obj.Paper = spliter[0] + "|" + mUnit.UnitConvertTo(obj.Width, UnitTypes.Mm, UnitTypes.Cm).Value.ToString() + "|" + mUnit.UnitConvertTo(obj.Height, UnitTypes.Mm, UnitTypes.Cm).Value.ToString();
                 }
                 else
                 {
                     // This is the first refresh of a custom paper. The size is appended in
                     // centimetres, so 210 by 297 mm becomes "Custom|21|29.7".
-                    obj.Paper += "|" + mUnit.UnitConvertTo((decimal)obj.Width, UnitTypes.Mm, UnitTypes.Cm).Value.ToString() + "|" + mUnit.UnitConvertTo((decimal)obj.Height, UnitTypes.Mm, UnitTypes.Cm).Value.ToString();
+                    obj.Paper += "|" + mUnit.UnitConvertTo(obj.Width, UnitTypes.Mm, UnitTypes.Cm).Value.ToString() + "|" + mUnit.UnitConvertTo(obj.Height, UnitTypes.Mm, UnitTypes.Cm).Value.ToString();
                 }
 
-                pnlPaper.Width = Convert.ToInt32(mUnit.UnitConvertTo((decimal)obj.Width, UnitTypes.Mm, UnitTypes.Px).Value * mPaperSize.ZoomFactor);
-                pnlPaper.Height = Convert.ToInt32(mUnit.UnitConvertTo((decimal)obj.Height, UnitTypes.Mm, UnitTypes.Px).Value * mPaperSize.ZoomFactor);
+                pnlPaper.Width = Convert.ToInt32(mUnit.UnitConvertTo(obj.Width, UnitTypes.Mm, UnitTypes.Px).Value * mPaperSize.ZoomFactor);
+                pnlPaper.Height = Convert.ToInt32(mUnit.UnitConvertTo(obj.Height, UnitTypes.Mm, UnitTypes.Px).Value * mPaperSize.ZoomFactor);
             }
             else
             {

@@ -267,7 +267,7 @@ namespace JALRABEX.WinApp.frmUI
                         {
                             if (z != mSelectedControl)
                             {
-                                ((Control)z).Parent.Controls.SetChildIndex(((Control)z), iMaxIndex + 1);
+                                z.Parent.Controls.SetChildIndex(z, iMaxIndex + 1);
                             }
                         }
                     }
@@ -278,7 +278,7 @@ namespace JALRABEX.WinApp.frmUI
                         {
                             if (z != mSelectedControl)
                             {
-                                ((Control)z).Parent.Controls.SetChildIndex(((Control)z), iMaxIndex + 1);
+                                z.Parent.Controls.SetChildIndex(z, iMaxIndex + 1);
                             }
                         }
                     }

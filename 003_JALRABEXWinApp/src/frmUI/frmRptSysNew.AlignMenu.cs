@@ -115,7 +115,7 @@ namespace JALRABEX.WinApp.frmUI
                                 item.Location = new Point(item.Location.X, item.Location.Y + k);
                                 decimal Height = ((IReportControl)item).Location.Top - DataToInsert.Top;
 
-                                LocationClass lcDirection = new LocationClass(0, (decimal)Height);
+                                LocationClass lcDirection = new LocationClass(0, Height);
                                 // The undo delta is read back from IReportControl.Location after
                                 // the move, so it is in that property's units, not in
                                 // Control.Location units.
@@ -277,7 +277,7 @@ namespace JALRABEX.WinApp.frmUI
                         item.Location = new Point(item.Location.X, item.Location.Y + k);
                         decimal Height = ((IReportControl)item).Location.Top - DataToInsert.Top;
 
-                        LocationClass lcDirection = new LocationClass(0, (decimal)Height);
+                        LocationClass lcDirection = new LocationClass(0, Height);
                         UnDoObject.InsertInUnDoRedoForMove(lcDirection, item);
                         Count += 1;
                     }
@@ -582,7 +582,7 @@ namespace JALRABEX.WinApp.frmUI
                             item.Location = new Point(item.Location.X + k, item.Location.Y);
                             decimal width = ((IReportControl)item).Location.Left - DataToInsert.Left;
 
-                            LocationClass lcDirection = new LocationClass((decimal)width, 0);
+                            LocationClass lcDirection = new LocationClass(width, 0);
                             UnDoObject.InsertInUnDoRedoForMove(lcDirection, item);
                             Count += 1;
                         }
@@ -698,7 +698,7 @@ namespace JALRABEX.WinApp.frmUI
                         item.Location = new Point(item.Location.X + k, item.Location.Y);
                         decimal width = ((IReportControl)item).Location.Left - DataToInsert.Left;
 
-                        LocationClass lcDirection = new LocationClass((decimal)width, 0);
+                        LocationClass lcDirection = new LocationClass(width, 0);
                         UnDoObject.InsertInUnDoRedoForMove(lcDirection, item);
                         Count += 1;
                     }
