@@ -970,8 +970,7 @@ namespace JALRABEX.BusinessLogic
 			ArrayList rptList1 = new ArrayList();
 			while (BOhead.Read())
 				rptList1.Add(new JALRABEXListItem(BOhead.iCD_id, BOhead.sCDNum));
-			JALRABEXListItem[] rptList2 = (JALRABEXListItem[])rptList1.ToArray(typeof(JALRABEXListItem));
-			return rptList2;
+			return (JALRABEXListItem[])rptList1.ToArray(typeof(JALRABEXListItem));
 		}
 		// =======================================================================
 		public class DtlBO : CDDtl

@@ -1119,8 +1119,7 @@ namespace JALRABEX.BusinessLogic
             while (BOmain.Read())
                 arl.Add(new JALRABEXListItem(BOmain.iDO_id, BOmain.sDONum));
 
-            JALRABEXListItem[] args = (JALRABEXListItem[])arl.ToArray(typeof(JALRABEXListItem));
-            return args;
+            return (JALRABEXListItem[])arl.ToArray(typeof(JALRABEXListItem));
         }
         #endregion
     }

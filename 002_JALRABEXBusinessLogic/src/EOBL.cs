@@ -149,8 +149,7 @@ namespace JALRABEX.BusinessLogic
             while (p.Read())
                 oList.Add(new JALRABEXListItem(p.iEO_id, p.sEONum));
 
-            JALRABEXListItem[] oArray = (JALRABEXListItem[])oList.ToArray(typeof(JALRABEXListItem));
-            return oArray;
+            return (JALRABEXListItem[])oList.ToArray(typeof(JALRABEXListItem));
         }
         #endregion
     }

@@ -1557,9 +1557,7 @@ namespace JALRABEX.BusinessLogic
             while (BOmain.Read())
                 al.Add(new JALRABEXListItem(BOmain.iIV_id, BOmain.sIVNum));
 
-            JALRABEXListItem[] oList = (JALRABEXListItem[])al.ToArray(typeof(JALRABEXListItem));
-
-            return oList;
+            return (JALRABEXListItem[])al.ToArray(typeof(JALRABEXListItem));
         }
         #endregion
 

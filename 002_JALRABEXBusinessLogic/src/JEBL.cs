@@ -625,9 +625,7 @@ namespace JALRABEX.BusinessLogic
             Sql += Environment.NewLine + "WHERE iJEDtl_id IS NOT NULL AND p.iJE_id = " + iId;
             Sql += Environment.NewLine + "ORDER BY iJEDtl_id";
 
-            DataSet ds = JALRABEXUtility.getDataSet(Sql, false);
-
-            return ds;
+            return JALRABEXUtility.getDataSet(Sql, false);
         }
         public DataSet dsReportDetail(JE BOhead, string sType, string sQueryCode)
         {
@@ -820,9 +818,7 @@ namespace JALRABEX.BusinessLogic
             while (BO.Read())
                 eArray.Add(new JALRABEXListItem(BO.iJE_id, BO.sJENum));
 
-            JALRABEXListItem[] Items = (JALRABEXListItem[])eArray.ToArray(typeof(JALRABEXListItem));
-
-            return Items;
+            return (JALRABEXListItem[])eArray.ToArray(typeof(JALRABEXListItem));
         }
         
         public class DtlBO : JEDtl

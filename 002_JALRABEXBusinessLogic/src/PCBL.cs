@@ -624,9 +624,7 @@ namespace JALRABEX.BusinessLogic
             sSQL += Environment.NewLine + "WHERE iPCDtl_id IS NOT NULL AND p.iPC_id = " + iId.ToString();
             sSQL += Environment.NewLine + "ORDER BY iPCDtl_id";
 
-            DataSet ds = JALRABEXUtility.getDataSet(sSQL, false);
-
-            return ds;
+            return JALRABEXUtility.getDataSet(sSQL, false);
         }
 
         public DataSet dsReportDetail(PC BOhead, string sType, string sQueryCode)
@@ -824,9 +822,7 @@ namespace JALRABEX.BusinessLogic
             System.Collections.ArrayList alItems = new System.Collections.ArrayList();
             while (DLdocu.Read())
                 alItems.Add(new JALRABEXListItem(DLdocu.iPC_id, DLdocu.sPCNum));
-            JALRABEXListItem[] lstSOCode = (JALRABEXListItem[])alItems.ToArray(typeof(JALRABEXListItem));
-
-            return lstSOCode;
+            return (JALRABEXListItem[])alItems.ToArray(typeof(JALRABEXListItem));
         }
 
         public class DtlBO : PCDtl

@@ -710,9 +710,7 @@ namespace JALRABEX.BusinessLogic
             while (BO.Read())
                 List.Add(new JALRABEXListItem(BO.iPI_id, BO.sPINum));
 
-            JALRABEXListItem[] Items = (JALRABEXListItem[])List.ToArray(typeof(JALRABEXListItem));
-
-            return Items;
+            return (JALRABEXListItem[])List.ToArray(typeof(JALRABEXListItem));
         }
 
         public class DtlBO : PIDtl

@@ -845,8 +845,7 @@ namespace JALRABEX.BusinessLogic
             BOhead.Open(false);
             ArrayList itemList = new ArrayList();
             while (BOhead.Read()) itemList.Add(new JALRABEXListItem(BOhead.iPO_id, BOhead.sPONum));
-            JALRABEXListItem[] listItem = (JALRABEXListItem[])itemList.ToArray(typeof(JALRABEXListItem));
-            return listItem;
+            return (JALRABEXListItem[])itemList.ToArray(typeof(JALRABEXListItem));
         }
         #endregion
 

@@ -731,9 +731,7 @@ namespace JALRABEX.BusinessLogic
             ArrayList alLookupData = new ArrayList();
             while (BOhead.Read())
                 alLookupData.Add(new JALRABEXListItem(BOhead.iQO_id, BOhead.sQONum));
-            JALRABEXListItem[] LookupData = (JALRABEXListItem[])alLookupData.ToArray(typeof(JALRABEXListItem));
-
-            return LookupData;
+            return (JALRABEXListItem[])alLookupData.ToArray(typeof(JALRABEXListItem));
         }
 
         public class DtlBO : QODtl

@@ -839,8 +839,7 @@ namespace JALRABEX.BusinessLogic
 
             System.Collections.ArrayList al = new System.Collections.ArrayList();
             while (oHead.Read()) al.Add(new JALRABEXListItem(oHead.iRO_id, oHead.sRONum));
-            JALRABEXListItem[] li = (JALRABEXListItem[])al.ToArray(typeof(JALRABEXListItem));
-            return li;
+            return (JALRABEXListItem[])al.ToArray(typeof(JALRABEXListItem));
         }
         #endregion
 

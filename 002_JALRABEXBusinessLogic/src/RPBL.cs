@@ -1114,8 +1114,7 @@ namespace JALRABEX.BusinessLogic
             sql += Environment.NewLine + "LEFT OUTER JOIN jalrabexJob job ON dtl.DetailJob = job.sJobCode";
             sql += Environment.NewLine + "ORDER BY iOrder, DetailId";
 
-            DataSet ds = JALRABEXUtility.getDataSet(sql, false);
-            return ds;
+            return JALRABEXUtility.getDataSet(sql, false);
         }
 
         public DataSet dsReportDetail(RP BOhead, string sType, string sQueryCode)
@@ -1357,9 +1356,7 @@ namespace JALRABEX.BusinessLogic
             System.Collections.ArrayList sampleList = new System.Collections.ArrayList();
             while (BOsample.Read())
                 sampleList.Add(new JALRABEXListItem(BOsample.iRP_id, BOsample.sRPNum));
-            JALRABEXListItem[] arrSample = (JALRABEXListItem[])sampleList.ToArray(typeof(JALRABEXListItem));
-
-            return arrSample;
+            return (JALRABEXListItem[])sampleList.ToArray(typeof(JALRABEXListItem));
         }
 
         /// <summary>

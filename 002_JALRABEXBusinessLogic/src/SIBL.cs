@@ -901,8 +901,7 @@ namespace JALRABEX.BusinessLogic {
       ArrayList AL = new ArrayList();
       while (BOSample.Read())
         AL.Add(new JALRABEXListItem(BOSample.iSI_id, BOSample.sSINum));
-      JALRABEXListItem[] items = (JALRABEXListItem[])AL.ToArray(typeof(JALRABEXListItem));
-      return items;
+      return (JALRABEXListItem[])AL.ToArray(typeof(JALRABEXListItem));
     }
 
     public bool getNextImport(bool isOpen) {
