@@ -47,8 +47,7 @@ namespace JALRABEX.WinApp.CommonClass
                 l_SQL = l_SQL + Environment.NewLine + "WHERE sCategoryCode IN ('10', '11', '12', '13', '70', '90', '20', '21', '22', '91', '60', '61')";
                 l_SQL = l_SQL + Environment.NewLine + "ORDER BY c1.sChartCode";
 
-            DataTable l_DT = JALRABEXUtility.getDataTable(l_SQL);
-            return l_DT;
+            return JALRABEXUtility.getDataTable(l_SQL);
         }
 
         /// <summary>
@@ -824,9 +823,7 @@ namespace JALRABEX.WinApp.CommonClass
                 + " WHERE sCompanyCode = '" + toSqlText(CurrentAccess.sCompanyCode) + "' AND sCategoryCode IN ('30', '31', '40', '41', '50', '51') " + Environment.NewLine
                 + " AND dtGLPostDate <= '" + l_Date3 + "'";
 
-            DataSet l_DS = JALRABEXUtility.getDataSet(l_SQL);
-
-            return l_DS;
+            return JALRABEXUtility.getDataSet(l_SQL);
         }
 
         /// <summary>

@@ -290,9 +290,7 @@ namespace JALRABEX.WinApp.CommonClass
             sSQLStr += Environment.NewLine + ") a";
             sSQLStr += Environment.NewLine + "ORDER BY Account";
 
-            var ds = JALRABEX.Utility.JALRABEXUtility.getDataSet(sSQLStr, false);
-
-            return ds;
+            return JALRABEX.Utility.JALRABEXUtility.getDataSet(sSQLStr, false);
         }
 
         public static void PrintReport(

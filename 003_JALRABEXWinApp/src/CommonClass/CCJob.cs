@@ -494,9 +494,7 @@ namespace JALRABEX.WinApp.CommonClass
             sGLSQL += Environment.NewLine + "HAVING SUM(CASE WHEN isGLDebit = 1 THEN -nGLAAmt ELSE nGLAAmt END) <> 0";
 
             string sQuery = sQOSQL + Environment.NewLine + "UNION ALL" + Environment.NewLine + sGLSQL;
-            DataSet ds = JALRABEXUtility.getDataSet(sQuery);
-
-            return ds;
+            return JALRABEXUtility.getDataSet(sQuery);
         }
 
         /// <summary>

@@ -945,9 +945,7 @@ namespace JALRABEX.WinApp.CommonClass
                             " WHERE P.sCompanyCode = '" + CurrentAccess.sCompanyCode + "'" +
                             " AND P.dtStartDate >= '" + aFromDate + "'" +
                             " AND '" + aToDate + "' >= P.dtEndDate ";
-            DataTable vDataTable = JALRABEXUtility.getDataTable(strSql);
-
-            return vDataTable;
+            return JALRABEXUtility.getDataTable(strSql);
         }
 
         public static DataSet getJobSummaryDS(bool bExcludeComplete, int cboDisplayValue, DateTime dtFrom, DateTime dtTo, bool bIncludeClosing, bool bExcludeUnrealise, string sJob)
@@ -998,8 +996,7 @@ namespace JALRABEX.WinApp.CommonClass
 
             sSQL += Environment.NewLine + "  GROUP BY gl.sJobCode, sJobDescription, nJobAmount";
             sSQL += Environment.NewLine + ") a ORDER BY JobCode";
-            DataSet dsJob = JALRABEXUtility.getDataSet(sSQL);
-            return dsJob;
+            return JALRABEXUtility.getDataSet(sSQL);
         }
 
         #endregion
@@ -1034,8 +1031,7 @@ namespace JALRABEX.WinApp.CommonClass
             sSQL += Environment.NewLine + "OR SUM(CASE WHEN dtGLPostDate >= '" + sStart + "' THEN (CASE WHEN isGLDebit = 1 THEN nGLAAmt ELSE -nGLAAmt END) ELSE 0 END) <> 0";
             sSQL += Environment.NewLine + "ORDER BY gl.sChartCode";
 
-            DataTable dt = JALRABEXUtility.getDataTable(sSQL);
-            return dt;
+            return JALRABEXUtility.getDataTable(sSQL);
         }
 
         public static DataSet getProfitLossCompareDS(DataTable dtML, string sCFrom, string sCTo, string sPFrom, string sPTo, bool bIncludeClosing, bool bExcludeUnrealise, string sJob, bool isCode)
@@ -1767,9 +1763,7 @@ namespace JALRABEX.WinApp.CommonClass
                 sSQL += Environment.NewLine + "AND sGLRef_10 NOT LIKE '%EXCH'";
             sSQL += Environment.NewLine + "GROUP BY dtGLDate, sDocuNum, gl.sChartCode, sBPName, sGLName, sCategoryCode";
             sSQL += Environment.NewLine + "HAVING SUM(CASE WHEN isGLDebit = 1 THEN -nGLAAmt ELSE nGLAAmt END) <> 0";
-            DataSet dsBalance = JALRABEXUtility.getDataSet(sSQL);
-
-            return dsBalance;
+            return JALRABEXUtility.getDataSet(sSQL);
         }
 
         public static DataSet getJobCostingDocumentDS(DateTime dtTo, string sJob, bool isCode)
@@ -2035,9 +2029,7 @@ namespace JALRABEX.WinApp.CommonClass
             string strSql = "SELECT TOP 2 * FROM jalrabexPeriodControlDtl";
             strSql += Environment.NewLine + "WHERE sCompanyCode = '" + CurrentAccess.sCompanyCode + "' AND dtStartDate <= '" + aToDate + "'";
             strSql += Environment.NewLine + "ORDER BY dtStartDate DESC";
-            DataTable vDataTable = JALRABEXUtility.getDataTable(strSql);
-
-            return vDataTable;
+            return JALRABEXUtility.getDataTable(strSql);
         }
 
         #endregion

@@ -2903,8 +2903,7 @@ namespace JALRABEX.WinApp.CommonClass
                         xmlMeta.LoadXml(dl.sLayoutMetaBody);
                         XmlNode xmlAgeing = xmlMeta.GetElementsByTagName("Ageing")[0];
 
-                        string sReturn = xmlAgeing.Attributes["AgeingFormat"].Value + "|" + xmlAgeing.Attributes["SeparateDayBy"].Value + "|" + xmlAgeing.Attributes["TotalRangeIn"].Value;
-                        return sReturn;
+                        return xmlAgeing.Attributes["AgeingFormat"].Value + "|" + xmlAgeing.Attributes["SeparateDayBy"].Value + "|" + xmlAgeing.Attributes["TotalRangeIn"].Value;
                     }
                     catch { }
                 }

@@ -734,9 +734,7 @@ namespace JALRABEX.WinApp.CommonClass
             else if (iExclude == 3)
                 sFinalSQL += Environment.NewLine + "HAVING ((SUM([Qty])+SUM([BFQty])) <> 0 OR (SUM([DOQty])+SUM([BFWDOQty])) <> 0 OR (SUM([TotalCost])+SUM([BFTotalCost])) <> 0 )";
 
-            DataSet dsTemp = JALRABEXUtility.getDataSet(sFinalSQL, false);
-
-            return dsTemp;
+            return JALRABEXUtility.getDataSet(sFinalSQL, false);
         }
 
         public static DataSet getStockCategorySummaryDS(string sFrom, string sTo, string sReportCode, bool bDocu, int iExclude, string sItem, string sLot, string sWarehouse, string sLocation, bool bOldForm, string sCat1, string sCat2, string sCat3)
@@ -844,9 +842,7 @@ namespace JALRABEX.WinApp.CommonClass
 
 
 
-            DataSet dsTemp = JALRABEXUtility.getDataSet(sSql, false);
-
-            return dsTemp;
+            return JALRABEXUtility.getDataSet(sSql, false);
         }
 
         public static DataSet getStockCardDS(string sFrom, string sTo, bool bDocu, string sItem, bool bOldForm, string sLot, string sWarehouse, string sLocation, bool chkDetailChecked)
@@ -1107,9 +1103,7 @@ namespace JALRABEX.WinApp.CommonClass
                 sSql += Environment.NewLine + "AND (nQty <> 0 OR nDOQty <> 0 OR nCost <> 0)";
 
             sSql += Environment.NewLine + "ORDER BY stk.sItemCode, sStockTransLot, sWarehouseCode, sStockTransLocation";
-            DataSet dsTemp = JALRABEXUtility.getDataSet(sSql, true);
-
-            return dsTemp;
+            return JALRABEXUtility.getDataSet(sSql, true);
         }
 
         public static DataSet getStockDS(int iExclude, string sItem, string sLot, string sWarehouse, string sLocation, bool bOldForm, string sCat1, string sCat2, string sCat3)
@@ -1155,9 +1149,7 @@ namespace JALRABEX.WinApp.CommonClass
 
             sSql += Environment.NewLine + "ORDER BY stk.sItemCode, sStockLot, sWarehouseCode, sStockLocation";
 
-            DataSet dsTemp = JALRABEXUtility.getDataSet(sSql, false);
-
-            return dsTemp;
+            return JALRABEXUtility.getDataSet(sSql, false);
         }
 
         private static string ToSQLInList(string sList)

@@ -103,8 +103,7 @@ namespace JALRABEX.WinApp.frmCRM
             sSQL += Environment.NewLine + "ORDER BY";
             sSQL += Environment.NewLine + "    " + sDateField;
 
-            DataTable dt = JALRABEXUtility.getDataTable(sSQL, false);
-            return dt;
+            return JALRABEXUtility.getDataTable(sSQL, false);
         }
         private void PrintReport(string sRpt, DataTable dt)
         {

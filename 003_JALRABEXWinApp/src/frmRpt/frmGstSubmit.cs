@@ -713,9 +713,7 @@ namespace JALRABEX.WinApp.frmRpt
             {
                 string responseText = reader.ReadToEnd();
                 var json_serializer = new JavaScriptSerializer();
-                AuthResponsePayload x = (AuthResponsePayload)json_serializer.Deserialize(responseText, typeof(AuthResponsePayload));
-
-                return x;
+                return (AuthResponsePayload)json_serializer.Deserialize(responseText, typeof(AuthResponsePayload));
             }
         }
 

@@ -520,8 +520,7 @@ namespace JALRABEX.WinApp.frmRpt
             {
                 var responseString = streamReader.ReadToEnd();
                 var javaScriptSerializer = new System.Web.Script.Serialization.JavaScriptSerializer();
-                var authResponsePayload = (AuthResponsePayload)javaScriptSerializer.Deserialize(responseString, typeof(AuthResponsePayload));
-                return authResponsePayload;
+                return (AuthResponsePayload)javaScriptSerializer.Deserialize(responseString, typeof(AuthResponsePayload));
             }
         }
     }

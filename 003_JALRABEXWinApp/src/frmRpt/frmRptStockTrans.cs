@@ -704,9 +704,7 @@ namespace JALRABEX.WinApp.frmRpt
             // grid.
             sQ += Environment.NewLine + "ORDER BY a.iStockTrans_id";
 
-            DataSet ds = JALRABEXUtility.getDataSet(sQ, true);
-
-            return ds;
+            return JALRABEXUtility.getDataSet(sQ, true);
         }
 
         /// <summary>

@@ -224,8 +224,7 @@ namespace JALRABEX.WinApp.frmRpt
             strQuery += Environment.NewLine + "GROUP BY a.iStockTrans_id, a.Type, a.Docu, a.Revision, a.Qty, a.DOQty, a.Cost, a.Unit, a.[Update], a.Date, a.Post";
             strQuery += Environment.NewLine + "ORDER BY a.iStockTrans_id";
 
-            DataSet lps_Data = JALRABEXUtility.getDataSet(strQuery, true);
-            return lps_Data;
+            return JALRABEXUtility.getDataSet(strQuery, true);
         }
 
         private void grdTrans_CellDoubleClick(object sender, DataGridViewCellEventArgs e)

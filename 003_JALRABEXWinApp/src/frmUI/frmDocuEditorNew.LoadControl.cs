@@ -544,9 +544,7 @@ namespace JALRABEX.WinApp.frmUI
 
             mXmlDoc.LoadXml(sMeta);
 
-            XmlNodeList mXmlNodeList = mXmlDoc.GetElementsByTagName(sName);
-
-            return mXmlNodeList;
+            return mXmlDoc.GetElementsByTagName(sName);
         }
 
         #endregion "Utility Functions"

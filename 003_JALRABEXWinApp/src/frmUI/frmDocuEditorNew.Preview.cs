@@ -204,8 +204,7 @@ namespace JALRABEX.WinApp.frmUI
 
         private string GetPapoerSizeString()
         {
-            string paperize=" Paper=\"" + mPaperSize.Paper.ToString() + "\" PaperHeight=\"" + mPaperSize.Height + "\" " + "PaperWidth=\"" + mPaperSize.Width + "\"";
-            return paperize;
+            return " Paper=\"" + mPaperSize.Paper.ToString() + "\" PaperHeight=\"" + mPaperSize.Height + "\" " + "PaperWidth=\"" + mPaperSize.Width + "\"";
         }
 
         private void bgworker_DoWork(object sender, DoWorkEventArgs e)

@@ -37,9 +37,7 @@ namespace JALRABEX.WinApp.frmUI
         {
             XmlDocument xmlDoc = new XmlDocument();
             xmlDoc.LoadXml(sMeta);
-            XmlNodeList nodeList = xmlDoc.GetElementsByTagName(sName);
-
-            return nodeList;
+            return xmlDoc.GetElementsByTagName(sName);
         }
 
         private void l_ReportImage_MouseDoubleClick(object sender, MouseEventArgs e)
