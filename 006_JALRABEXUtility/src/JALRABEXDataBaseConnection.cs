@@ -68,8 +68,7 @@ namespace JALRABEX.Utility
                 // Single quotes in the database name are doubled because the name is placed inside
                 // a SQL literal.
                 string sql = "SELECT DATABASEPROPERTYEX('" + getDataBaseName().Replace("'", "''") + "', 'Collation') SQLCollation";
-                string sResult = JALRABEXUtility.getDataSet(sql, false).Tables[0].Rows[0]["SQLCollation"].ToString();
-                return sResult;
+                return JALRABEXUtility.getDataSet(sql, false).Tables[0].Rows[0]["SQLCollation"].ToString();
             }
             catch
             {
@@ -110,8 +109,7 @@ namespace JALRABEX.Utility
             cs["Database"] = sDataBase ?? "";
             cs["User ID"] = sUsername ?? "";
             cs["Password"] = sPassword ?? "";
-            string sConnectionString = cs.ConnectionString;
-            return sConnectionString;
+            return cs.ConnectionString;
         }
         
         /// <summary>

@@ -60,8 +60,7 @@ namespace JALRABEX.Utility
         public static System.Windows.Forms.DialogResult MsgboxYesNoCancel(string strMessage, string strCaption)
         {
             System.Windows.Forms.MessageBoxButtons Button = System.Windows.Forms.MessageBoxButtons.YesNoCancel;
-            System.Windows.Forms.DialogResult Results = System.Windows.Forms.MessageBox.Show(strMessage, strCaption, Button);
-            return Results;
+            return System.Windows.Forms.MessageBox.Show(strMessage, strCaption, Button);
         }
 
         public static bool MsgboxYesNoDefaultNo(string strMessage)

@@ -642,9 +642,7 @@ namespace JALRABEX.Utility
     {
         public static string ConvertToPeppolTax(string tax)
         {
-            string peppol_tax = "";
-
-            return peppol_tax;
+            return "";
         }
     }
 

@@ -1620,8 +1620,7 @@ namespace JALRABEX.Utility
                     int startIndex = templateCode.IndexOf(pattern + ":") + (pattern + ":").Length;
                     int endIndex = templateCode.IndexOf(":" + pattern);
 
-                    string templateName = templateCode.Substring(startIndex, endIndex - startIndex);
-                    return templateName;
+                    return templateCode.Substring(startIndex, endIndex - startIndex);
                 }
             }
             catch

@@ -954,8 +954,7 @@ namespace JALRABEX.Utility
             String[] aGroupArr = aTagString.Split(new[] { "__" }, StringSplitOptions.None);
             // Substring(11) skips a fixed eleven-character prefix on the first segment. A shorter
             // segment throws ArgumentOutOfRangeException.
-            String sNewText = aGroupArr[0].Substring(11);
-            return sNewText;
+            return aGroupArr[0].Substring(11);
         }
         private static List<String> GetGroupExpression(String aTagString)
         {

@@ -525,13 +525,11 @@ namespace JALRABEX.Utility
             }
             public string getTextBox(string sName)
             {
-                string sRDL = "";
-                return sRDL;
+                return "";
             }
             public string getTextBox(int iIndex)
             {
-                string sRDL = "";
-                return sRDL;
+                return "";
             }
             public int count()
             {
@@ -539,9 +537,7 @@ namespace JALRABEX.Utility
             }
             public string getReport()
             {
-                string sRDL = "";
-                
-                return sRDL;
+                return "";
             }
         }
 

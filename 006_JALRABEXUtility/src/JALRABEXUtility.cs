@@ -997,8 +997,7 @@ namespace JALRABEX.Utility
         {
             try
             {
-                DataRow rowChart = CurrentAccess.buffer.bfChart.getRowByPK(sChart);
-                return rowChart;
+                return CurrentAccess.buffer.bfChart.getRowByPK(sChart);
             }
             catch
             {
@@ -1040,8 +1039,7 @@ namespace JALRABEX.Utility
 
         public static string getBPDefaultLocation(string sBP, bool isCustomer)
         {
-            string sResult = getBPDefaultValue(sBP, isCustomer, "DefaultLocation");
-            return sResult;
+            return getBPDefaultValue(sBP, isCustomer, "DefaultLocation");
         }
 
         /// <summary>

@@ -9,8 +9,7 @@ namespace JALRABEX.Utility
         /// </summary>
         public static string ConvertToPeppolTax(string tax)
         {
-            string taxcode = "";
-            return taxcode;
+            return "";
         }
            
     }

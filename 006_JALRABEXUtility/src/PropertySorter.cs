@@ -105,8 +105,7 @@ namespace JALRABEX.Utility
             else if (destinationType == typeof(string) && value is PaddingClass)
             {
                 PaddingClass p = (PaddingClass)value;
-                string Padding_String = p.Left.ToString() + ", " + p.Right.ToString() + ", " + p.Top.ToString() + ", " + p.Bottom.ToString();
-                return Padding_String; 
+                return p.Left.ToString() + ", " + p.Right.ToString() + ", " + p.Top.ToString() + ", " + p.Bottom.ToString();
             }
             else if (destinationType == typeof(string) && value is BorderWidthClass)
             {
@@ -143,21 +142,18 @@ namespace JALRABEX.Utility
             else if (destinationType == typeof(string) && value is LocationClass)
             {
                 LocationClass p = (LocationClass)value;
-                string Location_String = p.Left.ToString() + ", " + p.Top.ToString();
-                return Location_String;
+                return p.Left.ToString() + ", " + p.Top.ToString();
             }
             else if (destinationType == typeof(string) && value is SizeClass)
             {
                 SizeClass p = (SizeClass)value;
-                string Size_String = p.Width.ToString() + ", " + p.Height.ToString();
-                return Size_String;
+                return p.Width.ToString() + ", " + p.Height.ToString();
             }
             else if (destinationType == typeof(string) && value is EndPointClass)
             {
                 EndPointClass p = (EndPointClass)value;
                 // Shown as "Horizontal, Vertical"; there is no parser for it in ConvertFrom.
-                string EndPont_String = p.Horizontal.ToString() + ", " + p.Vertical.ToString();
-                return EndPont_String;
+                return p.Horizontal.ToString() + ", " + p.Vertical.ToString();
             }
 
             return base.ConvertTo(context, culture, value, destinationType);

@@ -106,8 +106,7 @@ namespace JALRABEX.Utility
         {
             get
             {
-                bool toto = base.ReadOnly;
-                return toto;
+                return base.ReadOnly;
             }
             set
             {
