@@ -66,8 +66,7 @@ namespace JALRABEX.BusinessLayer
 
     public static List<string> CreateForeignKeySQL()
     {
-      List<String> clsSQL = new List<String>();
-      return clsSQL;
+      return new List<String>();
     }
   }
 }

@@ -747,16 +747,14 @@ namespace JALRABEX.BusinessLayer
         public int GetNewPrimaryKey()
         {
             string strSQLPK = "SELECT MAX(iBPDtl_id) FROM jalrabexBPDtl";
-			int iNextPK = ConvertToInt32(VALNOLIAUtility.ExecuteScalar(strSQLPK, this.Connection)) + 1;
-            return iNextPK;
+			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(strSQLPK, this.Connection)) + 1;
         }
 
 
         private int GetNewPrimaryKey(SqlTransaction tr)
         {
             string strSQLPK = "SELECT MAX(iBPDtl_id) FROM jalrabexBPDtl";
-			int iNextPK = ConvertToInt32(VALNOLIAUtility.ExecuteScalar(strSQLPK, (IDbTransaction)tr)) + 1;
-            return iNextPK;
+			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(strSQLPK, (IDbTransaction)tr)) + 1;
 		}
 
 		public enum OrderByFilters

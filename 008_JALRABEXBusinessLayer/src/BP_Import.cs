@@ -91,9 +91,7 @@ namespace JALRABEX.BusinessLayer
 
 		public static List<String> CreateForeignKeySQL()
 		{
-			List<String> sSQLList = new List<String>();
-
-			return sSQLList;
+			return new List<String>();
 		}
 	}
 }

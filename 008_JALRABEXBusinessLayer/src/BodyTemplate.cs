@@ -60,8 +60,7 @@ namespace JALRABEX.BusinessLayer
 		
 		public static List<string> CreateForeignKeySQL()
 		{
-			List<string> fkSql = new List<string>();
-			return fkSql;
+			return new List<string>();
 		}
 	}
 	

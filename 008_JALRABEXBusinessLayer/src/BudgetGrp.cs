@@ -52,8 +52,7 @@ namespace JALRABEX.BusinessLayer
 
         public static List<string> CreateForeignKeySQL()
         {
-            List<string> strCreateTableSQL = new List<string>();
-            return strCreateTableSQL;
+            return new List<string>();
         }
         #endregion
     }

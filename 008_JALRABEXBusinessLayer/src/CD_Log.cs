@@ -109,8 +109,7 @@ namespace JALRABEX.BusinessLayer
     /// </summary>
     public static List<String> CreateForeignKeySQL()
     {
-      List<String> pList = new List<string>();
-      return pList;
+      return new List<string>();
     }
   }
   /// <summary>

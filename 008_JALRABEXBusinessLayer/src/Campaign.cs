@@ -71,8 +71,7 @@ namespace JALRABEX.BusinessLayer
 		/// </summary>
 		public static List<string> CreateForeignKeySQL()
 		{
-			List<string> rtnStrList = new List<string>();
-			return rtnStrList;
+			return new List<string>();
 		}
 
 

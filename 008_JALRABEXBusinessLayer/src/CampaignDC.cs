@@ -455,8 +455,7 @@ namespace JALRABEX.BusinessLayer {
 				default:
 					break;
 			}
-			string sRet = "SELECT * FROM jalrabexCampaign " + WhereFilterGet() + OrderByFilterGet();
-			return sRet;
+			return "SELECT * FROM jalrabexCampaign " + WhereFilterGet() + OrderByFilterGet();
 
 		}
 

@@ -57,9 +57,7 @@ namespace JALRABEX.BusinessLayer {
 
 		public static List<string> CreateForeignKeySQL() {
 
-			List<string> arySQL = new List<string>();
-
-			return arySQL;
+			return new List<string>();
 		}
 
 		#endregion

@@ -91,9 +91,7 @@ namespace JALRABEX.BusinessLayer
     /// </summary>
     public static List<string> CreateForeignKeySQL()
     {
-      List<string> cmds = new List<string>();
-
-      return cmds;
+      return new List<string>();
     }//CreateForeignKeySQL
 
   }//Cheque

@@ -63,8 +63,7 @@ namespace JALRABEX.BusinessLayer
 		/// </summary>
 		public static System.Collections.Generic.List<string> CreateForeignKeySQL()
 		{
-			System.Collections.Generic.List<string> al = new System.Collections.Generic.List<string>();
-			return al;
+			return new System.Collections.Generic.List<string>();
 		}
 	}
 

@@ -55,9 +55,7 @@ namespace JALRABEX.BusinessLayer
 		}
 		public new static List<String> CreateForeignKeySQL()
 		{
-			List<String> FKSql = new List<String>();
-
-			return FKSql;
+			return new List<String>();
 		}
 	}
 

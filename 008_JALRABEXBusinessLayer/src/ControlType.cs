@@ -56,8 +56,7 @@ namespace JALRABEX.BusinessLayer
 
     public static System.Collections.Generic.List<string> CreateForeignKeySQL()
     {
-      System.Collections.Generic.List<string>   strTemp=new System.Collections.Generic.List<string>();
-      return strTemp;
+      return new System.Collections.Generic.List<string>();
     }
   }
 }

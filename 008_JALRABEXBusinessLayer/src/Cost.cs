@@ -50,8 +50,7 @@ namespace JALRABEX.BusinessLayer
         
         public static List<string> CreateForeignKeySQL()
         {
-            List<string> sSQL = new List<string>();
-            return sSQL;
+            return new List<string>();
         }
     }
 }

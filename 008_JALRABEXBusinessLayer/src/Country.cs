@@ -71,10 +71,7 @@ namespace JALRABEX.BusinessLayer
         /// </summary>
         public static List<string> CreateForeignKeySQL()
         {
-            var returnValue = new List<string>();
-
-
-            return returnValue;
+            return new List<string>();
 
         }
     }

@@ -425,8 +425,7 @@ namespace JALRABEX.BusinessLayer
 			}
 			// The where and order fragments each begin with a space, so they can be appended
 			// directly.
-			string strSQL = "SELECT * FROM jalrabexCurrency " + WhereFilterGet() + OrderByFilterGet();
-			return strSQL;
+			return "SELECT * FROM jalrabexCurrency " + WhereFilterGet() + OrderByFilterGet();
 		}
 		
 		public override string InsertSQL()

@@ -61,8 +61,7 @@ namespace JALRABEX.BusinessLayer
         /// </summary>
         public static List<string> CreateForeignKeySQL()
         {
-            List<string> LSQL = new List<string>();
-            return LSQL;
+            return new List<string>();
         }
     }
 }

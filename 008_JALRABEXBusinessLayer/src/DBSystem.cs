@@ -56,9 +56,7 @@ namespace JALRABEX.BusinessLayer
 
         public static List<string> CreateForeignKeySQL()
         {
-            List<String> slForeignKeySQL = new List<string>();
-
-            return slForeignKeySQL;
+            return new List<string>();
         }
 
     }

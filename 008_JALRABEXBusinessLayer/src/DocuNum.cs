@@ -106,9 +106,7 @@ namespace JALRABEX.BusinessLayer
 		/// <returns>CreateForeignKeySQL SQL string to create the jalrabexDocuNum foreign key(s).</returns>
 		public static new List<string> CreateForeignKeySQL()
 		{
-			List<string> sList = new List<string>();
-            
-			return sList;
+			return new List<string>();
 		}
 		#endregion  CreateForeignKeySQL
 	}

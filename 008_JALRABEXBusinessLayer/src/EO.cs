@@ -66,8 +66,7 @@ namespace JALRABEX.BusinessLayer
 		/// </summary>
 		public static System.Collections.Generic.List<string> CreateForeignKeySQL()
 		{
-			System.Collections.Generic.List<string> cFKs = new System.Collections.Generic.List<string>();
-			return cFKs;
+			return new System.Collections.Generic.List<string>();
 		}
 
 		#endregion

@@ -55,9 +55,7 @@ namespace JALRABEX.BusinessLayer
 
 		public new static System.Collections.Generic.List<string> CreateForeignKeySQL()
 		{
-			System.Collections.Generic.List<string> ssqlcollection = new System.Collections.Generic.List<string>();
-
-			return ssqlcollection;
+			return new System.Collections.Generic.List<string>();
 		}
 
 	}

@@ -46,8 +46,7 @@ namespace JALRABEX.BusinessLayer
 
        public static List<string> CreateForeignKeySQL()
        {
-          List<string> sqlList = new List<string>();
-          return sqlList;
+          return new List<string>();
        }
     }
 }

@@ -143,9 +143,7 @@ namespace JALRABEX.BusinessLayer
         /// </summary>
         public static List<String> CreateForeignKeySQL()
         {
-            List<String> listSQL = new List<string>();
-
-            return listSQL;
+            return new List<string>();
         }
     }
 }

@@ -1421,15 +1421,13 @@ public class GLSummaryDC : ISCDDC {
     /// </summary>
     public int GetNewPrimaryKey() {
         string sSQL = "SELECT MAX(iGL_id) FROM jalrabexGLSummary";
-        int iNextID = ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sSQL,Connection)) + 1;
-        return iNextID;
+        return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sSQL,Connection)) + 1;
     }
     /// <summary>
     /// Internal use only. Get the next primary key value with a transaction.
     /// </summary>
     private int GetNewPrimaryKey(SqlTransaction tr) {
         string sSQL = "SELECT MAX(iGL_id) FROM jalrabexGLSummary";
-        int iNextID = ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sSQL,tr)) + 1;
-        return iNextID;
+        return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sSQL,tr)) + 1;
     }
 }}// namespace

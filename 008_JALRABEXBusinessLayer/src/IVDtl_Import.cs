@@ -117,9 +117,7 @@ namespace JALRABEX.BusinessLayer {
 		/// Returns a new empty list on each call, so callers always get a list and never null.
 		/// </summary>
 		public static List<string> CreateForeignKeySQL() {
-			List<string> createSqlList = new List<string>();
-			
-			return createSqlList;
+			return new List<string>();
 		} // CreateForeignKeySQL
 		#endregion
 	}//End of class

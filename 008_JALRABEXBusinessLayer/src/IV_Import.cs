@@ -115,9 +115,7 @@ namespace JALRABEX.BusinessLayer
         /// </summary>
         public static List<string> CreateForeignKeySQL()
         {
-            List<string> sList = new List<string>();
-
-            return sList;
+            return new List<string>();
         }
     }
 

@@ -120,8 +120,7 @@ namespace JALRABEX.BusinessLayer
         /// </summary>
         public static System.Collections.Generic.List<string> CreateForeignKeySQL()
         {
-            System.Collections.Generic.List<string> list = new System.Collections.Generic.List<string>();
-            return list;
+            return new System.Collections.Generic.List<string>();
         }
 
     }

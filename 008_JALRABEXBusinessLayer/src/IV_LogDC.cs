@@ -733,8 +733,7 @@ namespace JALRABEX.BusinessLayer
 				default:
 					break;
 			}
-			string sSQL = "SELECT * FROM jalrabexIV_Log " + WhereFilterGet() + OrderByFilterGet();
-			return sSQL;
+			return "SELECT * FROM jalrabexIV_Log " + WhereFilterGet() + OrderByFilterGet();
 		}
 
 		public override string InsertSQL()

@@ -66,8 +66,7 @@ namespace JALRABEX.BusinessLayer
 		/// </summary>
 		public static List<string> CreateForeignKeySQL()
 		{
-			List<string> sql = new List<string> ();
-			return sql;
+			return new List<string> ();
 		}
 
 		

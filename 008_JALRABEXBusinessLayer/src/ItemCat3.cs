@@ -47,9 +47,7 @@ namespace JALRABEX.BusinessLayer
 
 		public static System.Collections.Generic.List<String> CreateForeignKeySQL()
 		{
-			System.Collections.Generic.List<String> SQLs = new System.Collections.Generic.List<String>();
-
-			return SQLs;
+			return new System.Collections.Generic.List<String>();
 		}
 	}
 }

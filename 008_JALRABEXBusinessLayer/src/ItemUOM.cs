@@ -60,9 +60,7 @@ namespace JALRABEX.BusinessLayer
         
         public static List<string> CreateForeignKeySQL()
         {
-            List<string> slResult = new List<string>();
-
-            return slResult;
+            return new List<string>();
         }
 	}
 	#endregion
@@ -442,8 +440,7 @@ namespace JALRABEX.BusinessLayer
 
             }
 
-			string sSQL = "SELECT * FROM jalrabexItemUOM " + WhereFilterGet()+OrderByFilterGet();
-			return sSQL;
+			return "SELECT * FROM jalrabexItemUOM " + WhereFilterGet()+OrderByFilterGet();
 		}
 
 		public override string InsertSQL()

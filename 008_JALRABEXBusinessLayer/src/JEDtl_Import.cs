@@ -87,8 +87,7 @@ namespace JALRABEX.BusinessLayer {
 			/// no links to other tables.
 			/// </summary>
 			public static List<string> CreateForeignKeySQL() {
-				List<string> _sqlList = new List<string>();
-				return _sqlList;
+				return new List<string>();
 			}
 		}
 

@@ -93,9 +93,7 @@ namespace JALRABEX.BusinessLayer
 		/// </summary>
 		public static List<string> CreateForeignKeySQL()
 		{
-			List<string> sSQL = new List<string>();
-			
-			return sSQL;
+			return new List<string>();
 		}
 	}
 	

@@ -61,8 +61,7 @@ namespace JALRABEX.BusinessLayer
 		
 		public static List<string> CreateForeignKeySQL()
 		{
-			List<string> arrSQLForeignKey = new List<string>();
-			return arrSQLForeignKey;
+			return new List<string>();
 		}
 
 	}

@@ -66,8 +66,7 @@ namespace JALRABEX.BusinessLayer
 
         public static System.Collections.Generic.List<string> CreateForeignKeySQL()
         {
-            System.Collections.Generic.List<string> l_Return = new System.Collections.Generic.List<string>();
-            return l_Return;
+            return new System.Collections.Generic.List<string>();
         }
 
     }

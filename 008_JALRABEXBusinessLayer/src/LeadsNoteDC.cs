@@ -370,8 +370,7 @@ namespace JALRABEX.BusinessLayer
             {
                 case SelectFilters.ISCDSelectCustom: return VALNOLIASelectCustom;
             }
-            string strSQL = "SELECT * FROM jalrabexLeadsNote " + WhereFilterGet() + OrderByFilterGet();
-            return strSQL;
+            return "SELECT * FROM jalrabexLeadsNote " + WhereFilterGet() + OrderByFilterGet();
         }
         #endregion
 

@@ -44,8 +44,7 @@ namespace JALRABEX.BusinessLayer
 		}
 		public static List<String> CreateForeignKeySQL()
 		{
-			List<String> list = new List<String>();
-			return list;
+			return new List<String>();
 		}
 		#endregion
 	}

@@ -51,8 +51,7 @@ namespace JALRABEX.BusinessLayer
 		}
 		public static List<string> CreateForeignKeySQL()
 		{
-			List<string> returnValue = new List<string>();
-			return returnValue;
+			return new List<string>();
 		}
 	}
 

@@ -75,9 +75,7 @@ namespace JALRABEX.BusinessLayer
 		/// </summary>
 		public static List<string> CreateForeignKeySQL()
 		{
-			List<string> _ary = new List<string>();
-
-			return _ary;
+			return new List<string>();
 		}
 
 	}

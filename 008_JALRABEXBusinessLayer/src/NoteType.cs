@@ -39,8 +39,7 @@ namespace JALRABEX.BusinessLayer
 		}
 		public static List<string> CreateForeignKeySQL()
         {
-			List<string> sqlLst = new List<string>();
-			return sqlLst;
+			return new List<string>();
 		}
 	}
 }

@@ -82,9 +82,7 @@ namespace JALRABEX.BusinessLayer
 
         public static System.Collections.Generic.List<string> CreateForeignKeySQL()
         {
-            System.Collections.Generic.List<string> sSQLArray = new System.Collections.Generic.List<string>();
-
-            return sSQLArray;
+            return new System.Collections.Generic.List<string>();
         }
     }
 }

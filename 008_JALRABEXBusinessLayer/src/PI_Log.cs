@@ -94,8 +94,7 @@ namespace JALRABEX.BusinessLayer
 		/// </summary>
 		public static List<string> CreateForeignKeySQL()
 		{
-			List<string> list = new List<string>();
-			return list;
+			return new List<string>();
 		}
 	}
 }

@@ -108,8 +108,7 @@ namespace JALRABEX.BusinessLayer
 		{
 			// The list is always empty, so CreateForeignKey runs no statements and the table gets
 			// no foreign keys.
-			List<string> ds = new List<string>();
-			return ds;
+			return new List<string>();
 		}
 		#endregion
 	}

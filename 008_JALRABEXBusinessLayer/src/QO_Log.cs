@@ -71,8 +71,7 @@ namespace JALRABEX.BusinessLayer {
 		}
 		
 		static public List<string> CreateForeignKeySQL(){
-			List<string> strSQL = new List<string>();
-			return strSQL;
+			return new List<string>();
 		}
 	}
 }

@@ -100,9 +100,7 @@ namespace JALRABEX.BusinessLayer
 		public static List<string> CreateForeignKeySQL()
 		{
 			// jalrabexQuery has no foreign keys, so the list is returned empty.
-			List <string> SQLStrings = new List<string>();
-
-			return SQLStrings;
+			return new List<string>();
 		}
 		#endregion
 	}

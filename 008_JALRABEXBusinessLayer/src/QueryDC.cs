@@ -370,8 +370,7 @@ namespace JALRABEX.BusinessLayer
 					break;
 			}
 
-			string strSQL = "SELECT * FROM jalrabexQuery " + WhereFilterGet() + OrderByFilterGet();
-			return strSQL;
+			return "SELECT * FROM jalrabexQuery " + WhereFilterGet() + OrderByFilterGet();
 		}
 
 		/// <summary>

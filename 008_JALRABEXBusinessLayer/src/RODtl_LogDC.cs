@@ -915,15 +915,13 @@ namespace JALRABEX.BusinessLayer
         public int GetNewPrimaryKey()
         {
             string strSql = "SELECT MAX(iRODtl_id) FROM jalrabexRODtl_Log";
-            int iNextID = ConvertToInt32(VALNOLIAUtility.ExecuteScalar(strSql, Connection)) + 1;
-            return iNextID;
+            return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(strSql, Connection)) + 1;
         }
 
         private int GetNewPrimaryKey(SqlTransaction tr)
         {
             string strSql = "SELECT MAX(iRODtl_id) FROM jalrabexRODtl_Log";
-            int iNextID = ConvertToInt32(VALNOLIAUtility.ExecuteScalar(strSql, tr)) + 1;
-            return iNextID;
+            return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(strSql, tr)) + 1;
         }
     }
 }

@@ -82,8 +82,7 @@ public class RO_Log : RO_LogDC
     public static List<string> CreateForeignKeySQL()
     {
         // No foreign keys are declared for this table, so CreateForeignKey runs nothing.
-        List<string> ListFK = new List<string>();
-        return ListFK;
+        return new List<string>();
     }
 
 }

@@ -72,9 +72,7 @@ namespace JALRABEX.BusinessLayer
         }
         public static List<string> CreateForeignKeySQL()
         {
-            List<string> strList = new List<string>();
-
-            return strList;
+            return new List<string>();
         }
     }
 }

@@ -57,9 +57,7 @@ namespace JALRABEX.BusinessLayer
 
 		static public List<string> CreateForeignKeySQL()
 		{
-			List<string> liSQL = new List<string>();
-
-			return liSQL;
+			return new List<string>();
 		}
 	}
 }

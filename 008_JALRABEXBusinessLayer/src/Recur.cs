@@ -71,8 +71,7 @@ namespace JALRABEX.BusinessLayer
 
 		public static List<string> CreateForeignKeySQL()
 		{
-			List<string> myParams = new List<string>();
-			return myParams;
+			return new List<string>();
 		}
 	}
 }

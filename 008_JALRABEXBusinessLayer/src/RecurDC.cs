@@ -927,9 +927,7 @@ namespace JALRABEX.BusinessLayer
 		public int GetNewPrimaryKey()
         {
             string query = "SELECT MAX(iRecur_Id) FROM jalrabexRecur";
-            int MaxID = ConvertToInt32(VALNOLIAUtility.ExecuteScalar(query, Connection )) + 1;
-
-            return MaxID;
+            return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(query, Connection )) + 1;
 		}
 		// ************************************************************
 		/// <summary>
@@ -940,9 +938,7 @@ namespace JALRABEX.BusinessLayer
 		private int GetNewPrimaryKey(SqlTransaction tr)
 		{
             string query = "SELECT MAX(iRecur_Id) FROM jalrabexRecur";
-            int MaxID = ConvertToInt32(VALNOLIAUtility.ExecuteScalar(query, (IDbTransaction)tr)) + 1;
-
-            return MaxID;
+            return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(query, (IDbTransaction)tr)) + 1;
 		}
 		#endregion
     }

@@ -55,8 +55,7 @@ public class Role : RoleDC
     public static List<string> CreateForeignKeySQL()
     {
         // Role declares no foreign keys, so CreateForeignKey runs no statements for this table.
-        List<string> ListFK = new List<string>();
-        return ListFK;
+        return new List<string>();
     }
 
 }

@@ -123,8 +123,7 @@ namespace JALRABEX.BusinessLayer
         public static List<string> CreateForeignKeySQL()
         {
 
-            List<string> strSqlList = new List<string>();
-            return strSqlList;
+            return new List<string>();
 
 
         }

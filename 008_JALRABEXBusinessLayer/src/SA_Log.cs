@@ -119,9 +119,7 @@ namespace JALRABEX.BusinessLayer
         /// </summary>
         public static List<string> CreateForeignKeySQL()
         {
-            List<string> sqlList = new List<string>();
-
-            return sqlList;
+            return new List<string>();
         }
         #endregion //Methods
     }//End of class SA_Log

@@ -88,8 +88,7 @@ namespace JALRABEX.BusinessLayer {
 		}
 
 		public static List<string> CreateForeignKeySQL() {
-			List<string> sSQLList = new List<string>();
-			return sSQLList;
+			return new List<string>();
 		}
     }
 }

@@ -1026,16 +1026,14 @@ strSQL = strSQL.Substring(0, strSQL.Length - 2);
 		public int GetNewPrimaryKey()
 		{
 			string strSQL = "SELECT MAX(iSIDtl_id) FROM jalrabexSIDtl_Log";
-			int iNextID = 1 + ConvertToInt32(VALNOLIAUtility.ExecuteScalar(strSQL, Connection));
-			return iNextID;
+			return 1 + ConvertToInt32(VALNOLIAUtility.ExecuteScalar(strSQL, Connection));
 		}
 
 		// method to get next auto primary key
 		private int GetNewPrimaryKey(SqlTransaction tr)
 		{
 			string strSQL = "SELECT MAX(iSIDtl_id) FROM jalrabexSIDtl_Log";
-			int iNextID = 1 + ConvertToInt32(VALNOLIAUtility.ExecuteScalar(strSQL, tr));
-			return iNextID;
+			return 1 + ConvertToInt32(VALNOLIAUtility.ExecuteScalar(strSQL, tr));
 		}
 
 		#endregion

@@ -115,8 +115,7 @@ namespace JALRABEX.BusinessLayer
         public static List<string> CreateForeignKeySQL()
         {
             //Create the Create Foreign Key SQL strings
-            List<string> result = new List<string>();
-            return result;
+            return new List<string>();
         }
 
 

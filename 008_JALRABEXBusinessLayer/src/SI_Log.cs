@@ -127,9 +127,7 @@ namespace JALRABEX.BusinessLayer
 		public static List<string> CreateForeignKeySQL()
 		{
 
-			List<string> result = new List<string>();
-
-			return result;
+			return new List<string>();
 
 		}//end method
 

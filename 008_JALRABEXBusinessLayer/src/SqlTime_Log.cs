@@ -63,10 +63,7 @@ namespace JALRABEX.BusinessLayer
 
 		public static List<string> CreateForeignKeySQL()
 		{
-			List<string> lsSQL = new List<string>();
-
-
-			return lsSQL;
+			return new List<string>();
 		}
 
 		#endregion

@@ -56,8 +56,7 @@ namespace JALRABEX.BusinessLayer
 		///<para>This table has no foreign keys, so the list is empty.</para> 
 		///</summary>
 		public static List<string> CreateForeignKeySQL(){
-			List<string> sSQLs = new List<string>();
-			return sSQLs;
+			return new List<string>();
 		}
 	}
 }

@@ -52,8 +52,7 @@ namespace JALRABEX.BusinessLayer
 
         public static List<string> CreateForeignKeySQL()
         {
-          List<string> sl = new List<string>();
-          return sl; 
+          return new List<string>();
         }
 
     } 

@@ -582,17 +582,13 @@ namespace JALRABEX.BusinessLayer
         public int GetNewPrimaryKey()
         {
             string sSQL = "SELECT MAX(iUnrealise_id) FROM jalrabexUnrealise";
-            int iNextID = ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sSQL, Connection)) + 1;
-
-            return iNextID;
+            return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sSQL, Connection)) + 1;
         }
 
         private int GetNewPrimaryKey(SqlTransaction tr)
         {
             string sSQL = "SELECT MAX(iUnrealise_id) FROM jalrabexUnrealise";
-            int iNextID = ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sSQL, tr)) + 1;
-
-            return iNextID;
+            return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sSQL, tr)) + 1;
         }
 
     }

@@ -55,8 +55,7 @@ namespace JALRABEX.BusinessLayer
 		}
 		public static List<string> CreateForeignKeySQL()
 		{
-			List<string> arrSQL = new List<string>();
-			return arrSQL;
+			return new List<string>();
 		}
 	}
 }

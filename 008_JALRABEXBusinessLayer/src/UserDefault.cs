@@ -62,9 +62,7 @@ namespace JALRABEX.BusinessLayer
 		}
 		public static List<string> CreateForeignKeySQL()
 		{
-			List<string> l = new List<string>();
-			
-			return l;
+			return new List<string>();
 		}
 		#endregion
 		#endregion

@@ -44,8 +44,7 @@ namespace JALRABEX.BusinessLayer {
         }
 
         static public List<String> CreateForeignKeySQL() {
-            List<String> liSQLCMD = new List<string>();
-            return liSQLCMD;
+            return new List<string>();
         }
         #endregion
     }

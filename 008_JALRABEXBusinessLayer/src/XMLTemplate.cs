@@ -49,8 +49,7 @@ namespace JALRABEX.BusinessLayer
 
         public static List<string> CreateForeignKeySQL()
         {
-            List<string> ASQL = new List<string>();
-            return ASQL;
+            return new List<string>();
         }
 
 	}
