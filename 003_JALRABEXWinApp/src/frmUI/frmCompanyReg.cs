@@ -91,7 +91,7 @@ namespace JALRABEX.WinApp.frmUI
 
             //for MY
             if (CurrentAccess.sGstCountry == "MY")
-                cboCountry.Items.Add(new JALRABEXListItemString("MY", "Malaysia"));//Issue #579, local entities dont's have Singapore
+                cboCountry.Items.Add(new JALRABEXListItemString("MY", "Malaysia"));// local entities don't have Singapore
             else
                 cboCountry.Items.Add(new JALRABEXListItemString("SG", "Singapore"));
 

@@ -677,7 +677,7 @@ namespace JALRABEX.WinApp.frmUI {
             // Clicks on the header row carry a negative index and are ignored.
             if (e.RowIndex < 0) return;
 
-            // Fix issue checbox dirty
+            // Commits the checkbox edit at once, so the cell is not left dirty.
             if (grdRate.IsCurrentCellDirty) grdRate.CommitEdit(DataGridViewDataErrorContexts.Commit);
             if (((DataGridView)sender).Columns[e.ColumnIndex].Name == "RateExclude") updateGridRowStatus(grdRate.Rows[e.RowIndex]);
         }
