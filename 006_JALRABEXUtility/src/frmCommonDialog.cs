@@ -8,7 +8,6 @@ using System.Windows.Forms;
 
 namespace JALRABEX.Utility
 {
-    //V10 UAT improvement Issue:14843, 
     /// <summary>
     /// This form is the common dialog that used to show the list of account/job/BP/employee. Filter Control and Context menus are dynamic created here.
     /// </summary>
