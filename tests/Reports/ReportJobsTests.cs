@@ -538,5 +538,33 @@ namespace JALRABEX.Tests.Reports
             foreach (string t in new[] { "jalrabexGL", "jalrabexGLSummary" })
                 Assert.Equal(0, Convert.ToInt32(JALRABEXUtility.getDataTable("SELECT COUNT(*) FROM " + t + " WHERE sF5Date IS NOT NULL").Rows[0][0]));
         }
+
+        // Late rows folded into a committed period (Recommit): a document numbered with an apostrophe whose lines do not
+        // net to zero stays out, the balanced document beside it is stamped.
+        [Fact]
+        public void RecommitLeavesOutAnUnbalancedDocumentNumberedWithAnApostrophe()
+        {
+            Start();
+            string sPeriod = "2001.01.01 - 2001.01.31";
+            int id = 990001;
+            try
+            {
+                foreach (string t in new[] { "jalrabexGL", "jalrabexGLSummary" })
+                    foreach (string l in new[] { "J'1|1|100", "J2|1|50", "J2|0|50" })
+                    {
+                        string[] p = l.Split('|');
+                        JALRABEXUtility.executeSqlQuery("INSERT INTO " + t + " (iGL_id, sCompanyCode, iGLGroup, dtGLPostDate, dtGLDate, sChartCode, isGLDebit, sCurrencyCode, nGLTAmt, nGLAAmt, nGLLAmt, nTaxLAmt, sDocuType, sDocuNum) VALUES ("
+                            + id++ + ", '" + CurrentAccess.sCompanyCode + "', 1, '2001-01-15', '2001-01-15', '1000', " + p[1] + ", 'SGD', " + p[2] + ", " + p[2] + ", " + p[2] + ", 0, 'JE', '" + p[0].Replace("'", "''") + "')");
+                    }
+                AppSession.Answer(() => CCGST.updateF5Date("2001-01-01 00:00:00", "2001-01-31 23:59:59.998", sPeriod));
+                foreach (string t in new[] { "jalrabexGL", "jalrabexGLSummary" })
+                    Assert.Equal(new[] { "J'1|", "J2|" + sPeriod, "J2|" + sPeriod }, JALRABEXUtility.getDataTable("SELECT sDocuNum, sF5Date FROM " + t + " WHERE iGL_id > 990000 ORDER BY iGL_id").Rows.Cast<DataRow>().Select(r => r[0] + "|" + r[1]));
+            }
+            finally
+            {
+                foreach (string t in new[] { "jalrabexGL", "jalrabexGLSummary" })
+                    JALRABEXUtility.executeSqlQuery("DELETE FROM " + t + " WHERE iGL_id > 990000");
+            }
+        }
     }
 }

@@ -965,9 +965,9 @@ HAVING SUM(CASE WHEN isGLDebit = 1 THEN nTaxLAmt ELSE -nTaxLAmt END) + SUM(CASE 
                     // Each excluded document is keyed as 'type|number', e.g. 'INV|1001', to match
                     // the sDocuType + '|' + sDocuNum expression in the UPDATE.
                     if (sTempGL == "")
-                        sTempGL = "'" + drTemp["sDocuType"] + "|" + drTemp["sDocuNum"] + "'";
+                        sTempGL = "'" + escapeSql(drTemp["sDocuType"] + "|" + drTemp["sDocuNum"]) + "'";
                     else
-                        sTempGL += ", '" + drTemp["sDocuType"] + "|" + drTemp["sDocuNum"] + "'";
+                        sTempGL += ", '" + escapeSql(drTemp["sDocuType"] + "|" + drTemp["sDocuNum"]) + "'";
                 }
 
                 sSQL = "UPDATE jalrabexGL SET sF5Date = '" + sDate + @"'";
