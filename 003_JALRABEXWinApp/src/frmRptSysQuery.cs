@@ -579,7 +579,7 @@ namespace JALRABEX.WinApp
                 {
                     case "TEXT":
                     case "NUMBER":
-                        if (ctl.Text != "") lstReturn.Add(new JALRABEXListItemString(sFilterName, ctl.Text));
+                        if (ctl.Text != "") lstReturn.Add(new JALRABEXListItemString(sFilterName, ctl.Text.Replace("'", "''")));
                         break;
                     case "BOOLEAN":
                         if (((CheckBox)ctl).Checked) lstReturn.Add(new JALRABEXListItemString(sFilterName, "1"));
@@ -603,6 +603,7 @@ namespace JALRABEX.WinApp
                         break;
                     case "COMBOTEXT":
                         sTemp = ((ucComboTextbox)ctl).Txt;
+                        if (sTemp != null) sTemp = sTemp.Replace("'", "''");
                         lstReturn.Add(new JALRABEXListItemString(sFilterName, sTemp));
                         break;
                 }

@@ -182,6 +182,32 @@ namespace JALRABEX.Tests.Reports
             Assert.Contains("Return v * 2", (string)row["sReportEnquiry"]);
         }
 
+        // The query window's result for an account typed with an apostrophe: the value stays inside its literal.
+        [Fact]
+        public void QueryResultTakesAnAccountWithAnApostrophe()
+        {
+            frmRptSysNew f = Designer();
+            DataTable result = null;
+            string sSql = null;
+            Run(() => AppSession.Call(f, "btnQuery_Click", f, EventArgs.Empty), new Dictionary<Type, Action<Form>>
+            {
+                [typeof(frmRptSysQuery)] = q =>
+                {
+                    AppSession.Ctl<TabControl>(q, "tabRptSystemQuery").SelectedTab = AppSession.Ctl<TabPage>(q, "tpResult");
+                    AppSession.Ctl<FlowLayoutPanel>(q, "flpControl").Controls["txtChart"].Text = "D'Souza";
+                    AppSession.Call(q, "btnResult_Click", q, EventArgs.Empty);
+                    result = (DataTable)AppSession.Ctl<DataGridView>(q, "dgvResultView").DataSource;
+                    sSql = AppSession.Ctl<TextBox>(q, "txtResultQuery").Text;
+                    Ok(q, "btnCancel");
+                }
+            });
+            Close(f);
+
+            Assert.NotNull(result);
+            Assert.Equal(0, result.Rows.Count);
+            Assert.Contains("sChartCode = 'D''Souza'", sSql);
+        }
+
         // Preview: the filter dialog asks for the account; printed for 1000 the report holds its balance,
         // printed with no account it holds every account's; no message box (the body template's placeholders are filled).
         [Fact]
