@@ -133,13 +133,12 @@ namespace JALRABEX.Utility
         }
 
         /// <summary>
-        /// Doubles single and double quotes so the text can sit inside a quoted SQL literal.
+        /// Doubles single quotes so the text can sit inside a single-quoted SQL literal.
         /// </summary>
         public static string ToSQLEqualString(string sInput)
         {
             string sOut = sInput;
             sOut = sOut.Replace("'", "''");                 //replace ' to ' '
-            sOut = sOut.Replace("\"", "\"\"");              //replace " to " "
 
             return sOut;
         }

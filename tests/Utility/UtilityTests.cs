@@ -31,6 +31,16 @@ namespace JALRABEX.Tests.Utility
             Assert.Equal(new DateTime(1900, 1, 1), "not a date".ToDateTime());
         }
 
+        // A value with a double quote, put in a single-quoted literal (as the lookup list's filter does), finds its row.
+        [Fact]
+        public void EqualStringKeepsADoubleQuoteInASingleQuotedLiteral()
+        {
+            DataTable dt = new DataTable();
+            dt.Columns.Add("sItem");
+            dt.Rows.Add("12\" O'Brien pipe");
+            Assert.Equal(1, dt.Select("sItem = '" + JALRABEXConvert.ToSQLEqualString("12\" O'Brien pipe") + "'").Length);
+        }
+
         // The business partner import's CSV as a spreadsheet saves it: a quoted cell with a line break spans two lines.
         [Fact]
         public void CsvCellWithALineBreakStaysInItsRow()
