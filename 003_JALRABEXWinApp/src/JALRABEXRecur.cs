@@ -216,7 +216,6 @@ namespace JALRABEX.WinApp
             sOutput = sOutput.Replace("%", "[%]");
             sOutput = sOutput.Replace("_", "[_]");
             sOutput = sOutput.Replace("'", "''");
-            sOutput = sOutput.Replace("\"", "\"\"");
             return sOutput;
         }
 

@@ -127,7 +127,6 @@ namespace JALRABEX.Utility
                 sLike = sLike.Replace("%", "[%]");
                 sLike = sLike.Replace("_", "[_]");
                 sLike = sLike.Replace("'", "''");
-                sLike = sLike.Replace("\"", "\"\"");
 
                 // This runs after the escaping, so a typed * becomes a live wildcard while a typed
                 // % stays literal. Example: "a_b*" becomes "a[_]b%".
@@ -139,7 +138,6 @@ namespace JALRABEX.Utility
                 sLike = sLike.Replace("%", "[%]");
                 sLike = sLike.Replace("_", "[_]");
                 sLike = sLike.Replace("'", "''");
-                sLike = sLike.Replace("\"", "\"\"");
                 // Example: "ab_c" becomes "%ab[_]c%".
                 sLike = "%" + sLike + "%";
             }
