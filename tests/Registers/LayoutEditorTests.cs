@@ -139,6 +139,57 @@ namespace JALRABEX.Tests.Registers
             }
         }
 
+        // The designer on a new invoice layout (blank start in the copy dialog), its body table shown.
+        static frmDocuEditorNew NewInvoiceLayout(out frmDocumentSetting s)
+        {
+            frmDocumentSetting ds = null;
+            frmDocuEditorNew ed = null;
+            Assert.Empty(AppSession.Answer(() =>
+            {
+                ds = (frmDocumentSetting)Open("SUDOC");
+                var uc = AppSession.Ctl<ucDocuSetting>(ds, "ucIV");
+                AppSession.Call(uc, "lblOpen2_Click", uc, EventArgs.Empty);
+                Pump();
+                ed = (frmDocuEditorNew)CurrentApp.fMain.MdiChildren.First(c => c is frmDocuEditorNew);
+            }, d =>
+            {
+                if (!(d is frmDocumentSettingCopy)) return false;
+                AppSession.Call(d, "btnOK_Click", d, EventArgs.Empty);
+                return true;
+            }));
+            s = ds;
+            return ed;
+        }
+
+        // In the body table a column added left of the first cell, then one right of that new first column (not the
+        // last): each new cell has a border of its own, so a side set on the middle cell leaves its neighbours' alone.
+        [Fact]
+        public void ColumnsAddedBesideACellHaveBordersOfTheirOwn()
+        {
+            Start();
+            frmDocumentSetting s;
+            frmDocuEditorNew ed = NewInvoiceLayout(out s);
+            try
+            {
+                DataGridView g = AppSession.Ctl<DataGridView>(ed, "dgvView");
+                Assert.Empty(AppSession.Answer(() =>
+                {
+                    g.CurrentCell = g[0, 0];
+                    AppSession.Call(ed, "mnuItemLeft_Click", new MenuItem("EmptyColumn"), EventArgs.Empty);
+                    g.CurrentCell = g[0, 0];
+                    AppSession.Call(ed, "mnuItemRight_Click", new MenuItem("EmptyColumn"), EventArgs.Empty);
+                }));
+                Assert.Equal(3, g.Columns.Count);
+                foreach (DataGridViewRow r in g.Rows) ((ReportDataGridViewTextBox)r.Cells[1].Tag).BorderStyle.Left = "Dotted";
+                Assert.All(g.Rows.Cast<DataGridViewRow>(), r => Assert.Equal(new[] { false, true, false },
+                    r.Cells.Cast<DataGridViewCell>().Select(c => ((ReportDataGridViewTextBox)c.Tag).BorderStyle.Left == "Dotted")));
+            }
+            finally
+            {
+                AppSession.Answer(() => { ed.Close(); s.Close(); Pump(); });
+            }
+        }
+
         // Document Setting: the invoice's layout STD picked in its list previews in the settings window (A4, the sample data).
         [Fact]
         public void InvoiceLayoutPreviewsInTheSettings()

@@ -228,7 +228,7 @@ namespace JALRABEX.WinApp.frmUI
 
                 mDataGridViewTextBox.Font.FontFamily = row.Cells[mDGViewColIndex].Style.Font.FontFamily.Name;
                 mDataGridViewTextBox.Font.FontSize = (decimal)row.Cells[mDGViewColIndex].Style.Font.Size;
-                mDataGridViewTextBox.BorderStyle = mTempDataGridViewTextBox.BorderStyle;
+                mDataGridViewTextBox.BorderStyle = new BorderStyleClass(mTempDataGridViewTextBox.BorderStyle.Default, mTempDataGridViewTextBox.BorderStyle.Left, mTempDataGridViewTextBox.BorderStyle.Right, mTempDataGridViewTextBox.BorderStyle.Top, mTempDataGridViewTextBox.BorderStyle.Bottom);
                 mDataGridViewTextBox.RowIndex = row.Index;
                 mDataGridViewTextBox.ColumnIndex = mDGViewColIndex;
                 row.Cells[mDGViewColIndex].Tag = mDataGridViewTextBox;

@@ -172,9 +172,9 @@ namespace JALRABEX.WinApp.frmUI
                     myNewTextBox.Size = new SizeClass(mUnit.UnitConvertTo(lObjRow.Cells[mDGViewColIndex + 1].Size.Width, UnitTypes.Px, UnitTypes.Cm).Value, mUnit.UnitConvertTo(lObjRow.Cells[mDGViewColIndex + 1].Size.Height, UnitTypes.Px, UnitTypes.Cm).Value);
                     myNewTextBox.Font.FontFamily = lObjRow.Cells[mDGViewColIndex + 1].Style.Font.FontFamily.Name;
                     myNewTextBox.Font.FontSize = (decimal)lObjRow.Cells[mDGViewColIndex + 1].Style.Font.Size;
-                    // The previous box's BorderStyle is assigned directly here, not rebuilt as it
-                    // is in the last-column branch.
-                    myNewTextBox.BorderStyle = prevTextBox.BorderStyle;
+                    // A new BorderStyleClass is built from the previous box's values, so the two
+                    // cells do not share one border object.
+                    myNewTextBox.BorderStyle = new BorderStyleClass(prevTextBox.BorderStyle.Default, prevTextBox.BorderStyle.Left, prevTextBox.BorderStyle.Right, prevTextBox.BorderStyle.Top, prevTextBox.BorderStyle.Bottom);
                     myNewTextBox.RowIndex = lObjRow.Index;
                     myNewTextBox.ColumnIndex = mDGViewColIndex + 1;
                     lObjRow.Cells[mDGViewColIndex + 1].Tag = myNewTextBox;
