@@ -111,6 +111,10 @@ namespace JALRABEX.WinApp.frmUI
                     ((SplitterPanel)aObject).Location = new Point(Convert.ToInt32(x * aRatioFactor), Convert.ToInt32(y * aRatioFactor));
                     ((SplitterPanel)aObject).Size = new Size(Convert.ToInt32(width * aRatioFactor), Convert.ToInt32(height * aRatioFactor));
                 }
+                else if (((SplitterPanel)aObject).Tag.GetType() == typeof(AgeingFormatClass))
+                {
+                    // The statement footer's first panel holds its ageing settings, not a baseline.
+                }
                 else
                 {
                     string[] delimiterChars = { "," };
