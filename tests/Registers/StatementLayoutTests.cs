@@ -130,6 +130,44 @@ namespace JALRABEX.Tests.Registers
             }
         }
 
+        // A new statement layout zoomed to 200% in the designer: its sections sit at twice the margin they had at 100%.
+        [Fact]
+        public void ZoomedStatementLayoutKeepsItsMarginsToScale()
+        {
+            Start();
+            frmDocumentSetting s = null;
+            frmDocuEditorNew ed = null;
+            System.Drawing.Point at100 = System.Drawing.Point.Empty, at200 = System.Drawing.Point.Empty;
+            List<string> told = AppSession.Answer(() =>
+            {
+                s = (frmDocumentSetting)Open("SUDOC");
+                var uc = AppSession.Ctl<ucDocuSetting>(s, "ucSOA");
+                AppSession.Call(uc, "lblOpen2_Click", uc, EventArgs.Empty);
+                Pump();
+                ed = (frmDocuEditorNew)CurrentApp.fMain.MdiChildren.First(c => c is frmDocuEditorNew);
+                var inner = AppSession.Ctl<SplitContainer>(ed, "splInnerCotainer");
+                at100 = inner.Location;
+                AppSession.Ctl<ComboBox>(ed, "cboZoom").SelectedIndex = 4;   // 200%
+                Pump();
+                at200 = inner.Location;
+            }, d =>
+            {
+                if (!(d is frmDocumentSettingCopy)) return false;
+                AppSession.Call(d, "btnOK_Click", d, EventArgs.Empty);
+                return true;
+            });
+            try
+            {
+                Assert.Empty(told);
+                Assert.InRange(at200.X, 2 * at100.X - 1, 2 * at100.X + 1);
+                Assert.InRange(at200.Y, 2 * at100.Y - 1, 2 * at100.Y + 1);
+            }
+            finally
+            {
+                AppSession.Answer(() => { ed?.Close(); s?.Close(); Pump(); });
+            }
+        }
+
         // Two invoices of a debtor, printed through frmRptSOA (Statement of Account of the menu) with CUS.SOA.01 picked in its
         // Layout dialog: the print window gets the layout's report and the debtor's outstanding line. Print before
         // Preview is refused with "No Record".

@@ -74,7 +74,7 @@ namespace JALRABEX.WinApp.frmUI
             {
                 // Statement layouts also subtract the statement header and footer from the body.
                 mBodyHeight = (obj.Height * mPaperSize.ZoomFactor) - (obj.HeaderHeight * mPaperSize.ZoomFactor) - (obj.FooterHeight * mPaperSize.ZoomFactor) - (obj.SOAHeaderHeight * mPaperSize.ZoomFactor) - (obj.SOAFooterHeight * mPaperSize.ZoomFactor) - (dblBottom + dblTop);
-                splInnerCotainer.Location = new Point(mUnit.UnitConvertTo(dblLeft * mPaperSize.ZoomFactor, UnitTypes.Mm, UnitTypes.Px).ToInt32(), mUnit.UnitConvertTo(dblTop * mPaperSize.ZoomFactor, UnitTypes.Mm, UnitTypes.Px).ToInt32());
+                splInnerCotainer.Location = new Point(mUnit.UnitConvertTo(dblLeft, UnitTypes.Mm, UnitTypes.Px).ToInt32(), mUnit.UnitConvertTo(dblTop, UnitTypes.Mm, UnitTypes.Px).ToInt32());
 
                 splInnerCotainer.Height = mUnit.UnitConvertTo((obj.HeaderHeight * mPaperSize.ZoomFactor) +
                         mBodyHeight +
