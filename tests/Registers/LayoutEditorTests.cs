@@ -190,6 +190,27 @@ namespace JALRABEX.Tests.Registers
             }
         }
 
+        // The body's details row made 16 px higher: the table's last row, stretched to fill the body, gives its text
+        // boxes its own height (kept in inches).
+        [Fact]
+        public void LastBodyRowTextBoxesTakeTheStretchedRowHeight()
+        {
+            Start();
+            frmDocumentSetting s;
+            frmDocuEditorNew ed = NewInvoiceLayout(out s);
+            try
+            {
+                DataGridView g = AppSession.Ctl<DataGridView>(ed, "dgvView");
+                Assert.Empty(AppSession.Answer(() => { g.Rows[1].Height += 16; Pump(); }));
+                DataGridViewRow last = g.Rows[g.Rows.Count - 1];
+                Assert.All(last.Cells.Cast<DataGridViewCell>(), c => Assert.Equal(last.Height, Math.Round(((ReportDataGridViewTextBox)c.Tag).Size.Height * 96)));
+            }
+            finally
+            {
+                AppSession.Answer(() => { ed.Close(); s.Close(); Pump(); });
+            }
+        }
+
         // Document Setting: the invoice's layout STD picked in its list previews in the settings window (A4, the sample data).
         [Fact]
         public void InvoiceLayoutPreviewsInTheSettings()

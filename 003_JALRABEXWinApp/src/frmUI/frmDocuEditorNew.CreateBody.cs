@@ -669,15 +669,14 @@ namespace JALRABEX.WinApp.frmUI
                 // becomes 300 - (120 - 20 + 4) = 196.
                 dgvView.Rows[dgvView.Rows.Count - 1].Height = Convert.ToInt32(dgvView.Height - (decTotalHeight - dgvView.Rows[dgvView.Rows.Count - 1].Height + 4));
 
-                // Controls on the last row get a height recomputed from the grid height and
-                // decTotalHeight. It is converted from DXPixel back to Pixel because control sizes
-                // are stored in Pixel units.
+                // Controls on the last row get the row's stretched height. It is converted from
+                // DXPixel back to Pixel because control sizes are stored in Pixel units.
                 for (int i = 0; i < dgvView.Columns.Count; i++)
                 {
                     if ((ReportDataGridViewTextBox)dgvView.Rows[dgvView.Rows.Count - 1].Cells[i].Tag != null)
                     {
                         ReportDataGridViewTextBox aControl = (ReportDataGridViewTextBox)dgvView.Rows[dgvView.Rows.Count - 1].Cells[i].Tag;
-                        aControl.Size = new SizeClass(aControl.Size.Width, mUnit.UnitConvertTo(JALRABEXConvert.ToDecimal(Convert.ToInt32(dgvView.Height - (decTotalHeight - dgvView.Rows[dgvView.Rows.Count - 1].Height + 4))), UnitTypes.Px, UnitTypes.Px).Value);
+                        aControl.Size = new SizeClass(aControl.Size.Width, mUnit.UnitConvertTo(JALRABEXConvert.ToDecimal(dgvView.Rows[dgvView.Rows.Count - 1].Height), UnitTypes.Px, UnitTypes.Px).Value);
                     }
                 }
 

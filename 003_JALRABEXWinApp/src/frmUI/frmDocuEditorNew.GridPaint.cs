@@ -580,8 +580,8 @@ namespace JALRABEX.WinApp.frmUI
                     {
                         ReportDataGridViewTextBox textBox = (ReportDataGridViewTextBox)dgvView.Rows[dgvView.Rows.Count - 1].Cells[i].Tag;
                         // Textboxes in the last row are given the same stretched height, converted
-                        // back from millimetres to pixels.
-                        textBox.Size = new SizeClass(textBox.Size.Width, mUnit.UnitConvertTo(Convert.ToInt32(dgvView.Height - (dHeightRowRemainSize - dgvView.Rows[dgvView.Rows.Count - 1].Height + 4)), UnitTypes.Mm, UnitTypes.Px).Value);
+                        // back from pixels to millimetres.
+                        textBox.Size = new SizeClass(textBox.Size.Width, mUnit.UnitConvertTo(dgvView.Rows[dgvView.Rows.Count - 1].Height, UnitTypes.Px, UnitTypes.Mm).Value);
                     }
                 }
 

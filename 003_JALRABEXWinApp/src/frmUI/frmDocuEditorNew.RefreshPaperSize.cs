@@ -344,7 +344,7 @@ namespace JALRABEX.WinApp.frmUI
                         ReportDataGridViewTextBox TB = (ReportDataGridViewTextBox)dgvView.Rows[dgvView.Rows.Count - 1].Cells[X].Tag;
                         // The same height is divided by ZoomFactor and stored in inches. This
                         // keeps the text box size independent of the current zoom.
-                        TB.Size = new SizeClass(TB.Size.Width, mUnit.UnitConvertTo(JALRABEXConvert.ToDecimal((decimal)Convert.ToInt32(dgvView.Height - (dblRRH - dgvView.Rows[dgvView.Rows.Count - 1].Height + 4)) / mPaperSize.ZoomFactor), UnitTypes.Px, UnitTypes.In).Value);
+                        TB.Size = new SizeClass(TB.Size.Width, mUnit.UnitConvertTo(JALRABEXConvert.ToDecimal((decimal)dgvView.Rows[dgvView.Rows.Count - 1].Height / mPaperSize.ZoomFactor), UnitTypes.Px, UnitTypes.In).Value);
                     }
                 }
             }
