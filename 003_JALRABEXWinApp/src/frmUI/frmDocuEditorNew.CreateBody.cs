@@ -118,27 +118,28 @@ namespace JALRABEX.WinApp.frmUI
                 // Title, FooterNum ends at 0 and HeaderNum at the number of Cell attributes, so
                 // detail rows start at row 1 and total rows start right below the last detail row.
                 // Only the first child node is counted, so every Row node must carry the same
-                // Title, Cell and Sum attribute names.
+                // Title, Cell and Sum attribute names. A body without children counts nothing.
                 int HeaderNum = -1; int FooterNum = -1;
                 //Count Title, Cell, Sum
-                foreach (XmlAttribute xa in doc.ChildNodes[0].ChildNodes[0].Attributes)
-                {
-                    if (xa.Name == "Title")
+                if (!isNoBody)
+                    foreach (XmlAttribute xa in doc.ChildNodes[0].ChildNodes[0].Attributes)
                     {
-                        iTitle += 1;
-                        FooterNum += 1;
-                        HeaderNum += 1;
+                        if (xa.Name == "Title")
+                        {
+                            iTitle += 1;
+                            FooterNum += 1;
+                            HeaderNum += 1;
+                        }
+                        else if (xa.Name != "Width" && xa.Name != "Pixel" && !xa.Name.Contains("Format") && xa.Name.Contains("Cell"))
+                        {
+                            iCell += 1;
+                            HeaderNum += 1;
+                        }
+                        else if (xa.Name != "Width" && xa.Name != "Pixel" && !xa.Name.Contains("Format") && xa.Name.Contains("Sum"))
+                        {
+                            iSum += 1;
+                        }
                     }
-                    else if (xa.Name != "Width" && xa.Name != "Pixel" && !xa.Name.Contains("Format") && xa.Name.Contains("Cell"))
-                    {
-                        iCell += 1;
-                        HeaderNum += 1;
-                    }
-                    else if (xa.Name != "Width" && xa.Name != "Pixel" && !xa.Name.Contains("Format") && xa.Name.Contains("Sum"))
-                    {
-                        iSum += 1;
-                    }
-                }
 
                 foreach (XmlNode xn in doc.ChildNodes[0].ChildNodes)
                 {
