@@ -594,9 +594,11 @@ namespace JALRABEX.WinApp.frmUI
                     Control[] ctlGrid = this.pnlHeader.Controls.Find(txt.Tag, true);
 
                     // For body boxes, the text between "=[" and the first "]" is copied to the
-                    // header control named by Tag. Example: "=[Amount]" gives "Amount". The text
-                    // must contain both markers and the named control must exist, or this throws.
-                    ctlGrid[0].Text = txt.Text.Substring(txt.Text.IndexOf("=[") + 2, txt.Text.IndexOf("]") - txt.Text.IndexOf("=[") - 2);
+                    // header control named by Tag. Example: "=[Amount]" gives "Amount". Text
+                    // without both markers in that order, as while typing, is not copied. The named
+                    // control must exist, or this throws.
+                    if (txt.Text.IndexOf("=[") >= 0 && txt.Text.IndexOf("]") >= txt.Text.IndexOf("=[") + 2)
+                        ctlGrid[0].Text = txt.Text.Substring(txt.Text.IndexOf("=[") + 2, txt.Text.IndexOf("]") - txt.Text.IndexOf("=[") - 2);
                 }
             }
         }

@@ -180,13 +180,14 @@ namespace JALRABEX.WinApp.frmUI
             {
                 // For a text box in pnlBody, Tag names a control under pnlHeader. That control's
                 // text becomes the part between "=[" and the first "]", so "=[Amount]" gives
-                // "Amount". The Tag must match a control and the text must hold both markers, or
-                // this throws.
+                // "Amount". Text without both markers in that order, as while typing, is not
+                // copied. The Tag must match a control, or this throws.
                 if (((ReportTextBox) sender).Parent.Name == "pnlBody")
                 {
                     Control[] l_Controls = pnlHeader.Controls.Find(l_NewTextBox.Tag, true);
-                    l_Controls[0].Text = l_NewTextBox.Text.Substring(l_NewTextBox.Text.IndexOf("=[") + 2,
-                        l_NewTextBox.Text.IndexOf("]") - l_NewTextBox.Text.IndexOf("=[") - 2);
+                    if (l_NewTextBox.Text.IndexOf("=[") >= 0 && l_NewTextBox.Text.IndexOf("]") >= l_NewTextBox.Text.IndexOf("=[") + 2)
+                        l_Controls[0].Text = l_NewTextBox.Text.Substring(l_NewTextBox.Text.IndexOf("=[") + 2,
+                            l_NewTextBox.Text.IndexOf("]") - l_NewTextBox.Text.IndexOf("=[") - 2);
                 }
             }
         }
