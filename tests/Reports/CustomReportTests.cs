@@ -124,6 +124,24 @@ namespace JALRABEX.Tests.Reports
         // Undo (nothing unsaved is asked about), then Close.
         static void Close(Form f) { Run(() => { AppSession.Call(f, "btnUndo_Click", f, EventArgs.Empty); f.Close(); Application.DoEvents(); }, new Dictionary<Type, Action<Form>>()); }
 
+        // The body's first column of a new layout dragged 800 px wider, past A4's printable width (210 mm less the 10 mm
+        // margins): the column is cut back, so the title row's text boxes take the 190 mm at most.
+        [Fact]
+        public void ColumnDraggedPastThePrintableWidthIsCutBackToIt()
+        {
+            frmRptSysNew f = Open();
+            try
+            {
+                DataGridView g = AppSession.Ctl<DataGridView>(f, "dgvView");
+                g.Columns[0].Width += 800;
+                Assert.InRange(g.Rows[0].Cells.Cast<DataGridViewCell>().Sum(c => ((ReportDataGridViewTextBox)c.Tag).Size.Width), 189m, 190m);
+            }
+            finally
+            {
+                Close(f);
+            }
+        }
+
         // Designed: the tools tree draws, the table is offered in the query window and its result shown for a
         // typed account; the result fields are offered for the body; Data before a query is refused; a code
         // with a space is refused, then the layout is saved with its query, filter, field and code.

@@ -373,9 +373,9 @@ namespace JALRABEX.WinApp.frmUI
         }
         /// <summary>
         /// The total width is taken from row 0. When it exceeds the printable width (paper width
-        /// minus left and right margins), the column is reduced by total minus paper width. For
+        /// minus left and right margins), the column is reduced by total minus printable width. For
         /// example, a 220 total on 210 paper with 10 mm margins is over the 190 limit, and the
-        /// column loses 10.
+        /// column loses 30.
         /// </summary>
         private void CheckDataGridViewWidthValue(int aColIndex)
         {
@@ -389,7 +389,10 @@ namespace JALRABEX.WinApp.frmUI
 
             if (l_dceTotalWidth > p_Paper.Width - p_Paper.Left - p_Paper.Right)
             {
-                decimal l_dceDiffValue = l_dceTotalWidth - p_Paper.Width;
+                decimal l_dceDiffValue = l_dceTotalWidth - (p_Paper.Width - p_Paper.Left - p_Paper.Right);
+                // The grid column is narrowed too (not below its minimum width), so the boxes
+                // rebound from its pixel width below keep the reduction.
+                dgvView.Columns[aColIndex].Width = Math.Max(dgvView.Columns[aColIndex].MinimumWidth, dgvView.Columns[aColIndex].Width - JALRABEXConvert.ToInt32(Math.Ceiling(mUnit.UnitConvertTo(l_dceDiffValue * p_Paper.ZoomFactor, UnitTypes.Mm, UnitTypes.Px).Value)));
                 foreach (DataGridViewRow l_dgvRow in dgvView.Rows)
                 {
                     if (l_dgvRow.Cells[aColIndex].Tag != null)
