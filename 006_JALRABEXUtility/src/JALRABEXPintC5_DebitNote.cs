@@ -58,14 +58,6 @@ namespace JALRABEX.Utility
             SetOrderReference(xml, root, sOrderNumber);
             SetBillingReference(xml, root, sBillingReferenceNo);
 
-            // Here the parties, delivery and payment terms are written before the totals are
-            // summed. Summing does not touch the XML, so the element order is unchanged.
-            XmlElement xmlASP = AddElement(xml, root, "AccountingSupplierParty");
-            SetAccountingSupplierParty(xml, xmlASP, c, sSupplierPEPPOL); //PEPPOL321SST050111
-            XmlElement xmlACP = AddElement(xml, root, "AccountingCustomerParty");
-            SetAccountingCustomerParty(xml, xmlACP, iv.sBPCode, iv.sBPLocationCode); //PEPPOL321SST050111
-            SetDelivery(xml, root, iv.sBPCode, iv.sBPLocationCode2); //changed sBPLocationCode to sBPLocationCode2 on 100711
-            SetPaymentTerms(xml, root, iv.sCDTerms);
             decimal dAmount = 0;
             decimal dTax = 0;
             decimal dTotal = 0;
@@ -83,9 +75,16 @@ namespace JALRABEX.Utility
                 dTaxMYR += dtl.nCDDtlAGst;
                 dTotalMYR += dtl.nCDDtlATotal;
             }
-            // The company-currency reference is appended after the payment terms, so its position
-            // in the file follows the calls above it.
+            // The company-currency reference goes before the parties, as the element order of the
+            // document requires.
             if (iv.sCurrencyCode != CurrentAccess.sCompanyCurrency) SetAdditionalDocumentReference(xml, root, CurrentAccess.sCompanyCurrency, dAmountMYR, dTotalMYR);
+
+            XmlElement xmlASP = AddElement(xml, root, "AccountingSupplierParty");
+            SetAccountingSupplierParty(xml, xmlASP, c, sSupplierPEPPOL); //PEPPOL321SST050111
+            XmlElement xmlACP = AddElement(xml, root, "AccountingCustomerParty");
+            SetAccountingCustomerParty(xml, xmlACP, iv.sBPCode, iv.sBPLocationCode); //PEPPOL321SST050111
+            SetDelivery(xml, root, iv.sBPCode, iv.sBPLocationCode2); //changed sBPLocationCode to sBPLocationCode2 on 100711
+            SetPaymentTerms(xml, root, iv.sCDTerms);
 
             XmlElement xmlTaxTotal = AddElement(xml, root, "TaxTotal");
             SetTaxTotal(xml, xmlTaxTotal, dTax, iv.sCurrencyCode);

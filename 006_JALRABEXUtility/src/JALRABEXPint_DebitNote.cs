@@ -46,8 +46,8 @@ namespace JALRABEX.Utility
             AddElement(xmlDoc, root, "InvoiceTypeCode", "383", "", ""); //Mandatory
             AddElement(xmlDoc, root, "Note", N1, "", ""); //Mandatory
             AddElement(xmlDoc, root, "DocumentCurrencyCode", iv.sCurrencyCode, "", ""); //Mandatory
-            // TaxCurrencyCode is written only for foreign-currency documents. The reference at
-            // line 81 and the second TaxTotal below follow the same condition.
+            // TaxCurrencyCode is written only for foreign-currency documents. The company-currency
+            // reference and the second TaxTotal below follow the same condition.
             if (iv.sCurrencyCode != CurrentAccess.sCompanyCurrency)
             {
                 AddElement(xmlDoc, root, "TaxCurrencyCode", CurrentAccess.sCompanyCurrency, "", "");
@@ -57,14 +57,6 @@ namespace JALRABEX.Utility
             SetOrderReference(xmlDoc, root, PONum);
             SetBillingReference(xmlDoc, root, IV1);
 
-            XmlElement supplierParty = AddElement(xmlDoc, root, "AccountingSupplierParty");
-            SetAccountingSupplierParty(xmlDoc, supplierParty, c, sSupplierPEPPOL);
-
-            XmlElement customerParty = AddElement(xmlDoc, root, "AccountingCustomerParty");
-            SetAccountingCustomerParty(xmlDoc, customerParty, iv.sBPCode, iv.sBPLocationCode, sCustomerPEPPOL);
-
-            SetDelivery(xmlDoc, root, iv.sBPCode, iv.sBPLocationCode2);
-            SetPaymentTerms(xmlDoc, root, iv.sCDTerms);
             SetAttachment(xmlDoc, root, "frmDN", iv.sCDNum, iv.sCompanyCode);
 
             // The T sums are in the document currency. The A sums are written in the company
@@ -87,6 +79,15 @@ namespace JALRABEX.Utility
             }
 
             if (iv.sCurrencyCode != CurrentAccess.sCompanyCurrency) SetAdditionalDocumentReference(xmlDoc, root, CurrentAccess.sCompanyCurrency, nAAmt, nATotal);
+
+            XmlElement supplierParty = AddElement(xmlDoc, root, "AccountingSupplierParty");
+            SetAccountingSupplierParty(xmlDoc, supplierParty, c, sSupplierPEPPOL);
+
+            XmlElement customerParty = AddElement(xmlDoc, root, "AccountingCustomerParty");
+            SetAccountingCustomerParty(xmlDoc, customerParty, iv.sBPCode, iv.sBPLocationCode, sCustomerPEPPOL);
+
+            SetDelivery(xmlDoc, root, iv.sBPCode, iv.sBPLocationCode2);
+            SetPaymentTerms(xmlDoc, root, iv.sCDTerms);
 
             XmlElement taxTotal = AddElement(xmlDoc, root, "TaxTotal");
             SetTaxTotal(xmlDoc, taxTotal, nTGst, iv.sCurrencyCode);

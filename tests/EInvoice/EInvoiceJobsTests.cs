@@ -235,6 +235,26 @@ namespace JALRABEX.Tests.EInvoice
             Assert.Equal("100.00", held.Root.Descendants().First(e => e.Name.LocalName == "PayableAmount").Value);
         }
 
+        /// <summary>A debit note in US dollars from each debit note writer (Peppol, InvoiceNow, supplier's): its company-currency references come before the parties, as UBL orders them.</summary>
+        [Fact]
+        public void ForeignCurrencyDebitNoteKeepsTheUblElementOrder()
+        {
+            Start();
+            var note = new JALRABEX.BusinessLayer.CD { sCompanyCode = AppSession.CompanyCode, sCDNum = "DN-USD", dtCDDate = DateTime.Today.ToString("yyyy-MM-dd"), dtCDDueDate = DateTime.Today.ToString("yyyy-MM-dd"), sBPCode = "C001", sBPLocationCode = "MAIN", sBPLocationCode2 = "MAIN", sCurrencyCode = "USD" };
+            var lines = new List<JALRABEX.BusinessLayer.CDDtl> { new JALRABEX.BusinessLayer.CDDtl { sItemCode = "SUPPORT", nCDDtlQty = 1m, nCDDtlTAmt = 50m, nCDDtlTTotal = 50m, nCDDtlAAmt = 67.5m, nCDDtlATotal = 67.5m } };
+            var company = new JALRABEX.BusinessLayer.Company(CurrentAccess.cnPublic) { sCompanyCode = AppSession.CompanyCode, WhereFilter = JALRABEX.BusinessLayer.Company.WhereFilters.sCompanyCode };
+            company.Open(false);
+            company.Read();
+            string file = Path.Combine(Path.GetTempPath(), "einv_note_usd.xml");
+            Assert.All(new Action[] { () => new JALRABEXPintC5_DebitNote(company).CreateXML(file, note, lines, Own, Buyer, ""),
+                () => new JALRABEXPint_DebitNote(company).CreateXML(file, note, lines, Own, Buyer, ""), () => new JALRABEXPintC5_SupplierDebitNote(company).CreateXML(file, note, lines, Own, Buyer, "") }, write =>
+            {
+                write();
+                IEnumerable<string> names = XDocument.Load(file).Root.Elements().Select(e => e.Name.LocalName);
+                Assert.Equal("AdditionalDocumentReference|AdditionalDocumentReference|AccountingSupplierParty", string.Join("|", names.SkipWhile(n => n != "AdditionalDocumentReference").Take(3)));
+            });
+        }
+
         // GST InvoiceNow send of a supplier debit note: the purchase invoice it writes (numbered with
         // the supplier's reference, carrying the note's UUID) is the one sent.
         [Fact]

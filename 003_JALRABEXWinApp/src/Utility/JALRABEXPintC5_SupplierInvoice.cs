@@ -35,11 +35,6 @@ namespace JALRABEX.Utility
             bool isForeign = sCurrency != CurrentAccess.sCompanyCurrency;
             if (isForeign) AddElement(xml, xmlRoot, "TaxCurrencyCode", CurrentAccess.sCompanyCurrency);
 
-            SetAccountingSupplierParty(xml, AddElement(xml, xmlRoot, "AccountingSupplierParty"), sBPCode, sLocation, false);
-            SetAccountingCustomerParty(xml, AddElement(xml, xmlRoot, "AccountingCustomerParty"), c);
-            SetDelivery(xml, xmlRoot, sBPCode, sLocation2);
-            SetPaymentTerms(xml, xmlRoot, sTerms);
-
             decimal nTAmt = 0, nTGst = 0, nTTotal = 0, nAAmt = 0, nAGst = 0, nATotal = 0;
             foreach (PeppolLine l in lines)
             {
@@ -47,6 +42,11 @@ namespace JALRABEX.Utility
                 nAAmt += l.nAAmt; nAGst += l.nAGst; nATotal += l.nATotal;
             }
             if (isForeign) SetAdditionalDocumentReference(xml, xmlRoot, CurrentAccess.sCompanyCurrency, nAAmt, nATotal);
+
+            SetAccountingSupplierParty(xml, AddElement(xml, xmlRoot, "AccountingSupplierParty"), sBPCode, sLocation, false);
+            SetAccountingCustomerParty(xml, AddElement(xml, xmlRoot, "AccountingCustomerParty"), c);
+            SetDelivery(xml, xmlRoot, sBPCode, sLocation2);
+            SetPaymentTerms(xml, xmlRoot, sTerms);
 
             XmlElement xTaxTotal = AddElement(xml, xmlRoot, "TaxTotal");
             SetTaxTotal(xml, xTaxTotal, nTGst, sCurrency);
