@@ -58,25 +58,6 @@ namespace JALRABEX.Utility
                 xValue = AddElement(xml, xmlRoot, "TaxCurrencyCode", CurrentAccess.sCompanyCurrency);
             }
 
-            xItem = AddElement(xml, xmlRoot, "AccountingSupplierParty");
-            bool bCheckTIN = false;
-            // The party is built from the business-partner code and location, with the TIN check
-            // off.
-            SetAccountingSupplierParty(xml, xItem, iv.sBPCode, iv.sBPLocationCode, bCheckTIN);
-
-            /* 
-             * Customer Party is C5
-             */
-            XmlElement xItemC5 = AddElement(xml, xmlRoot, "AccountingCustomerParty");
-            // The buyer is the company held in c. It is set only by the constructor that takes a
-            // Company, so the parameterless constructor leaves c unset.
-            SetAccountingCustomerParty(xml, xItemC5, c);
-
-            // Delivery uses the second location code, which can differ from the supplier's
-            // location code used above.
-            SetDelivery(xml, xmlRoot, iv.sBPCode, iv.sBPLocationCode2);
-            SetPaymentTerms(xml, xmlRoot, iv.sCDTerms);
-
             // The T fields are in the document currency and the A fields in the company currency.
             // Both sets are summed over every line, including remark lines.
             decimal xTotalAmt = 0, xTotalTax = 0, xTotalAmount = 0, xAccountingTotalAmt = 0, xAccountingTotalTax = 0, xAccountingTotalAmount = 0;
@@ -95,6 +76,25 @@ namespace JALRABEX.Utility
             // step.
             if (iv.sCurrencyCode != CurrentAccess.sCompanyCurrency)
                 SetAdditionalDocumentReference(xml, xmlRoot, CurrentAccess.sCompanyCurrency, xAccountingTotalAmt, xAccountingTotalAmount);
+
+            xItem = AddElement(xml, xmlRoot, "AccountingSupplierParty");
+            bool bCheckTIN = false;
+            // The party is built from the business-partner code and location, with the TIN check
+            // off.
+            SetAccountingSupplierParty(xml, xItem, iv.sBPCode, iv.sBPLocationCode, bCheckTIN);
+
+            /* 
+             * Customer Party is C5
+             */
+            XmlElement xItemC5 = AddElement(xml, xmlRoot, "AccountingCustomerParty");
+            // The buyer is the company held in c. It is set only by the constructor that takes a
+            // Company, so the parameterless constructor leaves c unset.
+            SetAccountingCustomerParty(xml, xItemC5, c);
+
+            // Delivery uses the second location code, which can differ from the supplier's
+            // location code used above.
+            SetDelivery(xml, xmlRoot, iv.sBPCode, iv.sBPLocationCode2);
+            SetPaymentTerms(xml, xmlRoot, iv.sCDTerms);
 
             XmlElement xTaxTotal;
             xTaxTotal = AddElement(xml, xmlRoot, "TaxTotal");
@@ -222,19 +222,6 @@ namespace JALRABEX.Utility
                 xValue = AddElement(xml, xmlRoot, "TaxCurrencyCode", CurrentAccess.sCompanyCurrency);
             }
 
-            xItem = AddElement(xml, xmlRoot, "AccountingSupplierParty");
-            bool bCheckTIN = false;
-            SetAccountingSupplierParty(xml, xItem, iv.sBPCode, iv.sBPLocationCode, bCheckTIN);
-
-            /* 
-             * Customer Party is C5
-             */
-            XmlElement xItemC5 = AddElement(xml, xmlRoot, "AccountingCustomerParty");
-            SetAccountingCustomerParty(xml, xItemC5, c);
-
-            SetDelivery(xml, xmlRoot, iv.sBPCode, iv.sBPLocationCode2);
-            SetPaymentTerms(xml, xmlRoot, iv.sCDTerms);
-
             decimal xTotalAmt = 0, xTotalTax = 0, xTotalAmount = 0, xAccountingTotalAmt = 0, xAccountingTotalTax = 0, xAccountingTotalAmount = 0;
             foreach (var dtl in dtls)
             {
@@ -248,6 +235,19 @@ namespace JALRABEX.Utility
 
             if (iv.sCurrencyCode != CurrentAccess.sCompanyCurrency)
                 SetAdditionalDocumentReference(xml, xmlRoot, CurrentAccess.sCompanyCurrency, xAccountingTotalAmt, xAccountingTotalAmount);
+
+            xItem = AddElement(xml, xmlRoot, "AccountingSupplierParty");
+            bool bCheckTIN = false;
+            SetAccountingSupplierParty(xml, xItem, iv.sBPCode, iv.sBPLocationCode, bCheckTIN);
+
+            /* 
+             * Customer Party is C5
+             */
+            XmlElement xItemC5 = AddElement(xml, xmlRoot, "AccountingCustomerParty");
+            SetAccountingCustomerParty(xml, xItemC5, c);
+
+            SetDelivery(xml, xmlRoot, iv.sBPCode, iv.sBPLocationCode2);
+            SetPaymentTerms(xml, xmlRoot, iv.sCDTerms);
 
             XmlElement xTaxTotal;
             xTaxTotal = AddElement(xml, xmlRoot, "TaxTotal");

@@ -235,9 +235,9 @@ namespace JALRABEX.Tests.EInvoice
             Assert.Equal("100.00", held.Root.Descendants().First(e => e.Name.LocalName == "PayableAmount").Value);
         }
 
-        /// <summary>A debit note in US dollars from each debit note writer (Peppol, InvoiceNow, supplier's): its company-currency references come before the parties, as UBL orders them.</summary>
+        /// <summary>A note in US dollars from each debit and credit note writer (Peppol, InvoiceNow, supplier's): its company-currency references come before the parties, as UBL orders them.</summary>
         [Fact]
-        public void ForeignCurrencyDebitNoteKeepsTheUblElementOrder()
+        public void ForeignCurrencyNotesKeepTheUblElementOrder()
         {
             Start();
             var note = new JALRABEX.BusinessLayer.CD { sCompanyCode = AppSession.CompanyCode, sCDNum = "DN-USD", dtCDDate = DateTime.Today.ToString("yyyy-MM-dd"), dtCDDueDate = DateTime.Today.ToString("yyyy-MM-dd"), sBPCode = "C001", sBPLocationCode = "MAIN", sBPLocationCode2 = "MAIN", sCurrencyCode = "USD" };
@@ -247,7 +247,9 @@ namespace JALRABEX.Tests.EInvoice
             company.Read();
             string file = Path.Combine(Path.GetTempPath(), "einv_note_usd.xml");
             Assert.All(new Action[] { () => new JALRABEXPintC5_DebitNote(company).CreateXML(file, note, lines, Own, Buyer, ""),
-                () => new JALRABEXPint_DebitNote(company).CreateXML(file, note, lines, Own, Buyer, ""), () => new JALRABEXPintC5_SupplierDebitNote(company).CreateXML(file, note, lines, Own, Buyer, "") }, write =>
+                () => new JALRABEXPint_DebitNote(company).CreateXML(file, note, lines, Own, Buyer, ""), () => new JALRABEXPintC5_SupplierDebitNote(company).CreateXML(file, note, lines, Own, Buyer, ""),
+                () => new JALRABEXPint_CreditNote(company).CreateXML(file, note, lines, Own, Buyer, ""), () => new JALRABEXPintC5_SupplierCreditNote(company).CreateXML(file, note, lines, Own, Buyer, ""),
+                () => new JALRABEXPintC5_SupplierCreditNote(company).CreateXML(file, note, lines, Own, Buyer) }, write =>
             {
                 write();
                 IEnumerable<string> names = XDocument.Load(file).Root.Elements().Select(e => e.Name.LocalName);

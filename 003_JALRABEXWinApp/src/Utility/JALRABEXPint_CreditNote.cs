@@ -46,10 +46,6 @@ namespace JALRABEX.Utility
             SetOrderReference(xml, root, sOrderRef);
             SetBillingReference(xml, root, sBillingRef);
 
-            SetAccountingSupplierParty(xml, AddElement(xml, root, "AccountingSupplierParty"), c, sSupplierPEPPOL);
-            SetAccountingCustomerParty(xml, AddElement(xml, root, "AccountingCustomerParty"), iv.sBPCode, iv.sBPLocationCode, sCustomerPEPPOL);
-            SetDelivery(xml, root, iv.sBPCode, iv.sBPLocationCode2);
-            SetPaymentTerms(xml, root, iv.sCDTerms);
             SetAttachment(xml, root, "frmCN", iv.sCDNum, iv.sCompanyCode);
 
             decimal nTAmt = 0, nTGst = 0, nTTotal = 0, nAAmt = 0, nAGst = 0, nATotal = 0;
@@ -59,6 +55,11 @@ namespace JALRABEX.Utility
                 nAAmt += l.nAAmt; nAGst += l.nAGst; nATotal += l.nATotal;
             }
             if (isForeign) SetAdditionalDocumentReference(xml, root, CurrentAccess.sCompanyCurrency, nAAmt, nATotal);
+
+            SetAccountingSupplierParty(xml, AddElement(xml, root, "AccountingSupplierParty"), c, sSupplierPEPPOL);
+            SetAccountingCustomerParty(xml, AddElement(xml, root, "AccountingCustomerParty"), iv.sBPCode, iv.sBPLocationCode, sCustomerPEPPOL);
+            SetDelivery(xml, root, iv.sBPCode, iv.sBPLocationCode2);
+            SetPaymentTerms(xml, root, iv.sCDTerms);
 
             XmlElement taxTotal = AddElement(xml, root, "TaxTotal");
             SetTaxTotal(xml, taxTotal, nTGst, iv.sCurrencyCode);
