@@ -448,9 +448,11 @@ namespace JALRABEX.Utility
                         reporttextbox.AppendChild(element);
                         break;
 
+                    // ColSpan belongs beside the textbox in a table cell. The textbox built here
+                    // has no parent yet, so a ColSpan on it is not written.
                     case "ColSpan":
                         colspan.InnerText = attribute.Value;
-                        reporttextbox.ParentNode.AppendChild(colspan);
+                        reporttextbox.ParentNode?.AppendChild(colspan);
                         break;
 
                     // Any attribute not listed above is copied as a child element with the same

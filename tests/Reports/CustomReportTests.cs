@@ -261,6 +261,16 @@ namespace JALRABEX.Tests.Reports
             Assert.Equal(-1000m, ReportJobsTests.Sum(balances[1], "nBalance", r => (string)r["sChartCode"] == "6000"));
         }
 
+        // A header textbox carrying a ColSpan, as table cells do, is written as a plain textbox.
+        [Fact]
+        public void HeaderTextboxWithAColSpanIsWritten()
+        {
+            var meta = new System.Xml.XmlDocument();
+            meta.LoadXml("<PageHeader><Page Height=\"2\" HeightAdj=\"0\"/><Textbox Name=\"txtTitle\" Top=\"0.5\" Left=\"1\" Height=\"0.6\" Width=\"5\" Value=\"Account balances\" ColSpan=\"2\"/></PageHeader>");
+            System.Xml.XmlDocument rdl = JALRABEXReportTemplateWriter.ConvertDragDropMetaToRDLCXml(meta, "H");
+            Assert.Equal("Account balances", rdl.SelectSingleNode("//Textbox[@Name='txtTitle']//Value").InnerText);
+        }
+
         // Data: the data preview dialog takes the account and frmDataSample shows the query's rows and its SQL.
         [Fact]
         public void DataShowsTheSampleRowsOfTheQuery()
