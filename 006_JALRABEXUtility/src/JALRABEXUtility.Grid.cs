@@ -43,7 +43,8 @@ namespace JALRABEX.Utility
                     {
                         amt = JALRABEXMath.Round(stock.nStockCost, decimalPlace);
                     }
-                    else
+                    // With no stock quantity left there is no cost to spread, so cost stays 0.
+                    else if (stock.nStockQty != 0M)
                     {
                         amt = JALRABEXMath.Round((stock.nStockCost / stock.nStockQty) * d, decimalPlace);
                     }
@@ -56,7 +57,7 @@ namespace JALRABEX.Utility
 
         /// <summary>
         /// Same as calculateStockMargin1, except that a stock record with zero quantity is treated
-        /// like a missing one, giving cost 0.
+        /// like a missing one, giving cost 0 even for a line quantity of zero.
         /// </summary>
         public static void calculateStockMargin2(DataGridViewRow grdRow)
         {

@@ -131,6 +131,30 @@ namespace JALRABEX.Tests.Utility
             }
         }
 
+        // A line's margin where its stock record has no quantity left: no cost, so the whole amount is margin.
+        [Fact]
+        public void MarginWithNoStockQuantityLeftHasNoCost()
+        {
+            AppSession.Start("util_margin");
+            foreach (string sql in new[] {
+                "INSERT INTO jalrabexItemGroup (iItemGroup_id, sItemGroupCode, sItemGroupDescription, isItemGroupRemark, isItemGroupInventory, sItemGroupCost, sItemGroupStock, sItemGroupIncome, sItemGroupType, isItemGroupPriority, isItemGroupChartEdit, iConcurrency_id) VALUES (1, 'GOODS', 'Goods', 0, 1, '5000', '1200', '4000', 'I', 0, 0, 1)",
+                "INSERT INTO jalrabexItem (iItem_id, sItemCode, sItemDescription, iConcurrency_id) VALUES (1, 'WIDGET', 'Widget', 1)",
+                "INSERT INTO jalrabexItemDtl (iItemDtl_id, sCompanyCode, sItemCode, sItemGroupCode, sItemDtlUOM, iItemQtyDecimal, nItemDtlCost, nItemDtlPrice, nItemDtlPriceTax, isItemDtlInactive, iConcurrency_id) VALUES (1, '" + AppSession.CompanyCode + "', 'WIDGET', 'GOODS', 'PCS', 0, 4, 10, 10.7, 0, 1)",
+                "INSERT INTO jalrabexStock (iStock_id, sCompanyCode, sItemCode, nStockQty, nStockDOQty, nStockCost, sWarehouseCode, sStockLocation, sStockLot, iConcurrency_id) VALUES (1, '" + AppSession.CompanyCode + "', 'WIDGET', 0, 0, 400, '', '', '', 1)" })
+                JALRABEXUtility.executeSqlQuery(sql);
+            using (var l = new JALRABEX.WinApp.frmLoading("Buffer")) AppSession.Call(l, "loadBuffer");
+            var g = new DataGridView();
+            foreach (string n in new[] { "DetailItem", "DetailWarehouse", "DetailLocation" }) g.Columns.Add(new JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn { Name = n });
+            foreach (string n in new[] { "DetailQty", "DetailAAmt", "DetailLot", "DetailCost", "DetailMargin" }) g.Columns.Add(n, n);
+            ((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxColumn)g.Columns["DetailItem"]).Items.Add(new JALRABEXListItemString("WIDGET", "Widget"));
+            DataGridViewRow row = g.Rows[g.Rows.Add()];
+            ((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)row.Cells["DetailItem"]).KeyValue = "WIDGET";
+            row.Cells["DetailQty"].Value = 2;
+            row.Cells["DetailAAmt"].Value = 20;
+            JALRABEXUtility.calculateStockMargin1(row);
+            Assert.Equal("100.00%", row.Cells["DetailMargin"].Value);
+        }
+
         // A cheque's amount in words longer than its three lines keeps every word; the third line takes the rest.
         [Fact]
         public void ChequeWordsPastTheThirdLineAreKept()
