@@ -276,6 +276,15 @@ namespace JALRABEX.Utility
                 this.pLog.Visible = false;
                 this.Height -= this.pLog.Height;
             }
+            // The icon is drawn in pIcon, left of the message, which moves right to make room.
+            if (this.ociicon != NorsaVexMessageBoxIcon.None)
+            {
+                this.picIcon.Image = (this.ociicon == NorsaVexMessageBoxIcon.Error ? SystemIcons.Error
+                    : this.ociicon == NorsaVexMessageBoxIcon.Warning ? SystemIcons.Warning
+                    : this.ociicon == NorsaVexMessageBoxIcon.Information ? SystemIcons.Information : SystemIcons.Question).ToBitmap();
+                this.pMessage.Left += this.pIcon.Width;
+                this.pMessage.Width -= this.pIcon.Width;
+            }
             // The captions set here are the exact strings buttonclick maps back to a DialogResult,
             // so the two lists must stay in step.
             switch (this.ocibuttons)

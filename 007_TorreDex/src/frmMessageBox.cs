@@ -78,6 +78,16 @@ namespace TorreDex
                 this.Height -= this.pLog.Height;
             }
 
+            // The icon is drawn in pIcon, left of the message, which moves right to make room.
+            if (this.icon != NorsaVexMessageBoxIcon.None)
+            {
+                this.picIcon.Image = (this.icon == NorsaVexMessageBoxIcon.Error ? SystemIcons.Error
+                    : this.icon == NorsaVexMessageBoxIcon.Warning ? SystemIcons.Warning
+                    : this.icon == NorsaVexMessageBoxIcon.Information ? SystemIcons.Information : SystemIcons.Question).ToBitmap();
+                this.pMessage.Left += this.pIcon.Width;
+                this.pMessage.Width -= this.pIcon.Width;
+            }
+
             switch (this.buttons)
             {
                 case NorsaVexMessageBoxButtons.OKCancel:

@@ -1,4 +1,5 @@
 using System.Windows.Forms;
+using JALRABEX.Tests.WinApp;
 using JALRABEX.Utility;
 using Xunit;
 
@@ -18,6 +19,19 @@ namespace JALRABEX.Tests.Utility
             Assert.Equal("US Dollar", cbo.GetSelectedText());
             cbo.SetSelectedValue("EUR");
             Assert.Equal("", cbo.GetSelectedValueString());
+        }
+
+        // A message box given an icon shows it left of the message, in the program's and in TorreDex's.
+        [Fact]
+        public void MessageBoxShowsItsIcon()
+        {
+            foreach (Form f in new Form[] { new NorsaVexMessageBoxForm("m", "t", NorsaVexMessageBoxButtons.OK, NorsaVexMessageBoxIcon.Error),
+                new TorreDex.frmMessageBox("m", "t", TorreDex.NorsaVexMessageBoxButtons.OK, TorreDex.NorsaVexMessageBoxIcon.Error) })
+                using (f)
+                {
+                    Assert.NotNull(AppSession.Ctl<PictureBox>(f, "picIcon").Image);
+                    Assert.False(AppSession.Ctl<Panel>(f, "pMessage").Bounds.IntersectsWith(AppSession.Ctl<Panel>(f, "pIcon").Bounds));
+                }
         }
 
         // The document viewer hides the built-in layout button and adds its own after the toolbar.
