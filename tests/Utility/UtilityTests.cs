@@ -38,7 +38,7 @@ namespace JALRABEX.Tests.Utility
             DataTable dt = new DataTable();
             dt.Columns.Add("sItem");
             dt.Rows.Add("12\" O'Brien pipe");
-            Assert.Equal(1, dt.Select("sItem = '" + JALRABEXConvert.ToSQLEqualString("12\" O'Brien pipe") + "'").Length);
+            Assert.Single(dt.Select("sItem = '" + JALRABEXConvert.ToSQLEqualString("12\" O'Brien pipe") + "'"));
         }
 
         // The business partner import's CSV as a spreadsheet saves it: a quoted cell with a line break spans two lines.
