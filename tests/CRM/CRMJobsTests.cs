@@ -119,6 +119,29 @@ namespace JALRABEX.Tests.CRM
             Assert.Equal(new[] { "Gamma" }, Rows(q).Rows.Cast<DataRow>().Select(r => r[0] + ""));
         }
 
+        // Go to a name that another company also has: the current company's row.
+        [Theory]
+        [InlineData("frmCampaignType", "jalrabexCampaignType", "iCampaignType_id", "sCampaignType")]
+        [InlineData("frmLeadsStatus", "jalrabexLeadsStatus", "iLeadsStatus_id", "sLeadsStatus")]
+        [InlineData("frmNoteType", "jalrabexNoteType", "iNoteType_id", "sNoteType")]
+        [InlineData("frmTaskStatus", "jalrabexTaskStatus", "iTaskStatus_id", "sTaskStatus")]
+        public void CodeRegisterGoesToItsOwnCompanysName(string sForm, string sTable, string sId, string sColumn)
+        {
+            JALRABEXUtility.executeSqlQuery("INSERT INTO " + sTable + " (" + sId + ", sCompanyCode, " + sColumn + ", iConcurrency_id) VALUES (60, 'ZZ', 'Shared', 1), (61, '" + AppSession.CompanyCode + "', 'Shared', 1)");
+            try
+            {
+                using (var f = (JALRABEXFormBase)Activator.CreateInstance(typeof(frmCampaignType).Assembly.GetType("JALRABEX.WinApp.frmCRM." + sForm)))
+                {
+                    Assert.True(f.gotoRecord("Shared"));
+                    Assert.Equal(61, AppSession.Call(f, "get_LastId"));
+                }
+            }
+            finally
+            {
+                JALRABEXUtility.executeSqlQuery("DELETE FROM " + sTable + " WHERE " + sId + " IN (60, 61)"); // the add/edit/delete case reads the company's whole register
+            }
+        }
+
         [Fact]
         public void CampaignAddEditDelete()
         {

@@ -223,9 +223,9 @@ namespace JALRABEX.WinApp.frmCRM
 
             BO.sCampaignCode = sCode;
             BO.WhereFilter = JALRABEX.BusinessLayer.Campaign.WhereFilters.VALNOLIAWhereCustom;
-            // If no campaign has this code, the form stays on its current record and true is still
-            // returned.
-            BO.VALNOLIAWhereCustom = " WHERE sCampaignCode = '" + SqlText(sCode) + "'";
+            // Only the current company's campaigns are searched, as in the list. If none has this
+            // code, the form stays on its current record and true is still returned.
+            BO.VALNOLIAWhereCustom = " WHERE sCompanyCode = N'" + SqlText(CurrentAccess.sCompanyCode) + "' AND sCampaignCode = '" + SqlText(sCode) + "'";
             BO.Open(false);
             if (BO.Read())
                 return gotoRecord(BO.iCampaign_id);

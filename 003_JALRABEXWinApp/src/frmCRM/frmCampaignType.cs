@@ -130,8 +130,9 @@ namespace JALRABEX.WinApp.frmCRM
 
             doc.sCampaignType = sCode;
             doc.WhereFilter = CampaignType.WhereFilters.VALNOLIAWhereCustom;
-            // Apostrophes in the name are doubled so the name stays one string literal.
-            doc.VALNOLIAWhereCustom = " WHERE sCampaignType = '" + (sCode ?? "").Replace("'", "''") + "'";
+            // Only the current company's rows are searched, as in the list. Apostrophes in the name
+            // and company code are doubled so each stays one string literal.
+            doc.VALNOLIAWhereCustom = " WHERE sCompanyCode = N'" + (CurrentAccess.sCompanyCode ?? "").Replace("'", "''") + "' AND sCampaignType = '" + (sCode ?? "").Replace("'", "''") + "'";
             doc.Open(false);
 
             // The id of the first matching row goes to the id overload. An unknown name still

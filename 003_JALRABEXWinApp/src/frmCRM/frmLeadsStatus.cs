@@ -132,9 +132,10 @@ namespace JALRABEX.WinApp.frmCRM
 
             doc.sLeadsStatus = sCode;
             doc.WhereFilter = LeadsStatus.WhereFilters.VALNOLIAWhereCustom;
-            // Apostrophes in the name are doubled so the name stays one string literal, e.g.
-            // O'Neil becomes O''Neil.
-            doc.VALNOLIAWhereCustom = " WHERE sLeadsStatus = '" + (sCode ?? "").Replace("'", "''") + "'";
+            // Only the current company's rows are searched, as in the list. Apostrophes in the name
+            // and company code are doubled so each stays one string literal, e.g. O'Neil becomes
+            // O''Neil.
+            doc.VALNOLIAWhereCustom = " WHERE sCompanyCode = N'" + (CurrentAccess.sCompanyCode ?? "").Replace("'", "''") + "' AND sLeadsStatus = '" + (sCode ?? "").Replace("'", "''") + "'";
             doc.Open(false);
 
             // The id of the first matching row goes to the id overload. An unknown name still

@@ -103,10 +103,10 @@ namespace JALRABEX.WinApp.frmCRM
         {
             NoteType BOreg = new NoteType(CurrentAccess.cnPublic);
             BOreg.sNoteType = sCode;
-            BOreg.WhereFilter = NoteType.WhereFilters.None;
-            // This is an exact match on the name. If nothing is found, true is returned and the
-            // form stays where it is.
-            BOreg.VALNOLIAWhereCustom = " WHERE sNoteType = '" + SqlEscape(sCode) + "'";
+            BOreg.WhereFilter = NoteType.WhereFilters.VALNOLIAWhereCustom;
+            // This is an exact match on the name among the current company's rows, as in the list.
+            // If nothing is found, true is returned and the form stays where it is.
+            BOreg.VALNOLIAWhereCustom = " WHERE sCompanyCode = N'" + SqlEscape(CurrentAccess.sCompanyCode) + "' AND sNoteType = '" + SqlEscape(sCode) + "'";
             BOreg.Open(false);
             if ((BOreg.Read())) return gotoRecord(BOreg.iNoteType_id);
             else return true;

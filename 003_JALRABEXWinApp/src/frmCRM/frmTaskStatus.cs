@@ -104,10 +104,10 @@ namespace JALRABEX.WinApp.frmCRM
         {
             TaskStatus BOreg = new TaskStatus(CurrentAccess.cnPublic);
             BOreg.sTaskStatus = sCode;
-            BOreg.WhereFilter = TaskStatus.WhereFilters.None;
-            // The name must match exactly. When no row is found, the method still returns true
-            // without moving.
-            BOreg.VALNOLIAWhereCustom = " WHERE sTaskStatus = '" + SqlEscape(sCode) + "'";
+            BOreg.WhereFilter = TaskStatus.WhereFilters.ISCDWhereCustom;
+            // The name must match exactly among the current company's rows, as in the list. When
+            // no row is found, the method still returns true without moving.
+            BOreg.VALNOLIAWhereCustom = " WHERE sCompanyCode = N'" + SqlEscape(CurrentAccess.sCompanyCode) + "' AND sTaskStatus = '" + SqlEscape(sCode) + "'";
             BOreg.Open(false);
             if ((BOreg.Read())) return gotoRecord(BOreg.iTaskStatus_id);
             else return true;
