@@ -413,6 +413,21 @@ namespace JALRABEX.Tests.Registers
             Assert.Equal(1.75m, JALRABEXUtility.getItemPrice("BOLT", "", "SGD", "", 100, false, false, DateTime.Today, 1, false));
         }
 
+        // An item deleted here that another company still has (units of measure module): the
+        // item keeps its units of measure.
+        [Fact]
+        public void ItemDeletedHereKeepsItsUnitsForAnotherCompany()
+        {
+            Item("CRATE", "Crate");
+            JALRABEXUtility.executeSqlQuery("INSERT INTO jalrabexItemDtl (iItemDtl_id, sCompanyCode, sItemCode, sItemGroupCode, nItemDtlCost, nItemDtlPrice, iConcurrency_id) VALUES (901, 'ZZ', 'CRATE', 'SVC', 0, 0, 1)");
+            JALRABEXUtility.executeSqlQuery("INSERT INTO jalrabexItemUOM (iUOM_id, sItemCode, sUOMCode, sUOMDescription, sUOMUnit, nUOMBaseQty, nUOMPrice) VALUES (901, 'CRATE', 'BOX', 'Box of 6', 'BOX', 6, 10)");
+            Licence("<MultiUOM>Yes</MultiUOM>");
+            Form f = Open("SUITM");
+            Delete(f, "CRATE");
+            Assert.Empty(Rows("SELECT * FROM jalrabexItemDtl WHERE sItemCode = 'CRATE' AND sCompanyCode = '" + AppSession.CompanyCode + "'").Rows);
+            Assert.Single(Rows("SELECT * FROM jalrabexItemUOM WHERE sItemCode = 'CRATE'").Rows);
+        }
+
         static string Jpeg(string sFolder, string sName, Color c)
         {
             Directory.CreateDirectory(sFolder);

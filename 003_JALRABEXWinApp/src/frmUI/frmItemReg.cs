@@ -523,8 +523,9 @@ namespace JALRABEX.WinApp.frmUI
                         trans.Add(BOreg);
                     }
 
+                    // Units of measure have no company: they go only when the item row itself goes.
                     if (JALRABEXLicenseClient.LicenseData.hasMultiUOM)
-                        UpdateMultiUOM(trans, BOreg.sItemCode, false, true);
+                        UpdateMultiUOM(trans, BOreg.sItemCode, false, !ParentContainChildExcludeCurrenet());
 
                     trans.Execute();
 
