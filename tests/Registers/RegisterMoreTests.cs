@@ -413,6 +413,19 @@ namespace JALRABEX.Tests.Registers
             Assert.Equal(1.75m, JALRABEXUtility.getItemPrice("BOLT", "", "SGD", "", 100, false, false, DateTime.Today, 1, false));
         }
 
+        // The item dialog opened with a search text: the items it matches listed.
+        [Fact]
+        public void ItemDialogOpensOnItsSearchText()
+        {
+            Item("WASHER", "Washer");
+            using (var d = new frmItemSimpleDialog { sItem = "WASH" })
+            {
+                d.Show();
+                Pump();
+                Assert.Equal(new[] { "WASHER" }, AppSession.Ctl<DataGridView>(d, "grdStock").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["StockItem"].Value + ""));
+            }
+        }
+
         // An item deleted here that another company still has (units of measure module): the
         // item keeps its units of measure.
         [Fact]

@@ -16,8 +16,9 @@ namespace JALRABEX.WinApp.frmUI {
             InitializeComponent();
         }
         private void frmItemDialog_Load(object sender, EventArgs e) {
-            txtItem.Text = sItem;
+            // The table is loaded first: setting the text runs the filter over it.
             refreshGrid(sItem);
+            txtItem.Text = sItem;
             if (CurrentAccess.hideARCost) {
                 // The designer defines only StockItem and StockDescription, so the Contains checks
                 // keep a missing column from throwing.
