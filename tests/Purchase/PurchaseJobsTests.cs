@@ -417,6 +417,25 @@ namespace JALRABEX.Tests.Purchase
             f.Close();
         }
 
+        // An imported invoice line with quantity and price but no amounts: Import Single keeps the
+        // line's own description and price and works out its amounts.
+        [Fact]
+        public void ImportedSupplierInvoiceLineWithoutAmountIsWorkedOut()
+        {
+            string c = "N'" + AppSession.CompanyCode + "'";
+            Sql("INSERT INTO jalrabexSI_Import (iSI_id, sCompanyCode, sSINum, dtSIDate, sBPCode, sSIRef, sCurrencyCode, nSIExchange, isSIVoid, isSIInclusive, isSIOpen, dtPostDate, sImportStatus) VALUES (1, " + c + ", N'', GETDATE(), N'V001', N'INV-9', N'SGD', 1, 0, 0, 0, GETDATE(), N'0')");
+            Sql("INSERT INTO jalrabexSIDtl_Import (iSIDtl_id, sCompanyCode, sSINum, sItemCode, sSIDtlDescription, nSIDtlQty, nSIDtlPrice, iSI_id) VALUES (1, " + c + ", N'', N'WIDGET', N'Imported widget', 3, 7, 1)");
+            Form f = NewDocument<frmSI>();
+            Click(f, "btnSave_Click");
+            Click(f, "btnEdit_Click"); // an invoice of the widget opened: its item flags are the ones the import reads
+            Click(f, "btnUndo_Click");
+            Click(f, "btnImportSingle_Click");
+            DataGridViewRow row = AppSession.Ctl<DataGridView>(f, "grdDetail").Rows[0];
+            Assert.Equal("Imported widget|7.00|21.00|21.00", row.Cells["DetailDescription"].Value + "|" + row.Cells["DetailPrice"].Value + "|" + row.Cells["DetailTPrice"].Value + "|" + row.Cells["DetailTAmt"].Value);
+            Click(f, "btnUndo_Click");
+            f.Close();
+        }
+
         // Void of a goods receipt: the stock goes out again and the journal nets to nothing.
         [Fact]
         public void VoidedGoodsReceiptTakesItsStockAndPostingBack()

@@ -81,10 +81,10 @@ namespace JALRABEX.WinApp.frmUI {
             ucDocuProperties.ucAttachment.ShowAttachment(BLdocu.sSINum, FormShowType == FormShowTypeEnum.Normal);
             ucPeppol1.LoadData(BLdocu.sPeppolData, true);
 
-            // For an import whose exchange rate is flagged notNull, the rate shown is looked up
-            // for the currency on the invoice date. This relies on dtpDate having been set above.
+            // For an import that gave no exchange rate, the rate shown is looked up for the
+            // currency on the invoice date. This relies on dtpDate having been set above.
             if(FormShowType == FormShowTypeEnum.Import) {
-                if(BLdocu.NullFlagGet(SI_ImportDCSchema.nSIExchange) == VALNOLIANullFlagsEnum.IsNotNull) {
+                if(BLdocu.NullFlagGet(SI_ImportDCSchema.nSIExchange) == VALNOLIANullFlagsEnum.IsNull) {
                     txtExchange.Text = JALRABEXUtility.getExchangeRate(BLdocu.sCurrencyCode, dtpDate.Value).ToString("#,##0.######");
                 }
             }
@@ -155,22 +155,23 @@ namespace JALRABEX.WinApp.frmUI {
                     JALRABEXUtility.setGrdCellReadOnly(grdDetail.Rows[i].Cells["DetailTax"], true);
                 else
                     JALRABEXUtility.setGrdCellReadOnly(grdDetail.Rows[i].Cells["DetailTax"], false);
-                // For imports, the three flags say whether the imported description, UOM and price
-                // are flagged notNull. The exchange rate read here may already be the looked-up
+                // For imports, product data fills the description, UOM and price only where the
+                // import left them null. The exchange rate read here may already be the looked-up
                 // rate.
                 if(FormShowType == FormShowTypeEnum.Import) {
                     JALRABEXUtility.fillDetailWithProductInfo(grdDetail.Rows[i]
                         , chkInclusive.Checked, true, BLdocu.sCurrencyCode, JALRABEXConvert.ToDecimal(txtExchange.Text), dtpDate.Value
-                        , BLdocu.DtlList[i].NullFlagGet(SIDtl_ImportDCSchema.sSIDtlDescription) == VALNOLIANullFlagsEnum.IsNotNull
-                        , BLdocu.DtlList[i].NullFlagGet(SIDtl_ImportDCSchema.sSIDtlUOM) == VALNOLIANullFlagsEnum.IsNotNull
-                        , BLdocu.DtlList[i].NullFlagGet(SIDtl_ImportDCSchema.nSIDtlPrice) == VALNOLIANullFlagsEnum.IsNotNull
+                        , BLdocu.DtlList[i].NullFlagGet(SIDtl_ImportDCSchema.sSIDtlDescription) == VALNOLIANullFlagsEnum.IsNull
+                        , BLdocu.DtlList[i].NullFlagGet(SIDtl_ImportDCSchema.sSIDtlUOM) == VALNOLIANullFlagsEnum.IsNull
+                        , BLdocu.DtlList[i].NullFlagGet(SIDtl_ImportDCSchema.nSIDtlPrice) == VALNOLIANullFlagsEnum.IsNull
                         , BLdocu.sBPCode);
-                    if(BLdocu.DtlList[i].NullFlagGet(IVDtl_ImportDCSchema.nIVDtlAmount) == VALNOLIANullFlagsEnum.IsNotNull)
+                    // The amount is worked out from quantity and price only when the import gave none.
+                    if(BLdocu.DtlList[i].NullFlagGet(SIDtl_ImportDCSchema.nSIDtlAmount) == VALNOLIANullFlagsEnum.IsNull)
                         JALRABEXUtility.calculateDetailPrice(grdDetail.Rows[i], BLdocu.sCurrencyCode);
-                    // When the imported ATotal is flagged notNull, the T, A and L amounts are
-                    // recalculated in that order. A uses the exchange rate from the box, and L
-                    // uses the invoice date.
-                    if(BLdocu.DtlList[i].NullFlagGet(SIDtl_ImportDCSchema.nSIDtlATotal) == VALNOLIANullFlagsEnum.IsNotNull) {
+                    // When the import gave no ATotal, the T, A and L amounts are recalculated in
+                    // that order. A uses the exchange rate from the box, and L uses the invoice
+                    // date.
+                    if(BLdocu.DtlList[i].NullFlagGet(SIDtl_ImportDCSchema.nSIDtlATotal) == VALNOLIANullFlagsEnum.IsNull) {
                         JALRABEXUtility.calculateDetailT(grdDetail.Rows[i], BLdocu.sCurrencyCode, chkInclusive.Checked, grdDetail);
                         JALRABEXUtility.calculateDetailA(grdDetail.Rows[i], BLdocu.sCurrencyCode, JALRABEXConvert.ToDecimal(txtExchange.Text), dtpDate.Value);
                         JALRABEXUtility.calculateDetailL(grdDetail.Rows[i], BLdocu.sCurrencyCode, dtpDate.Value);
