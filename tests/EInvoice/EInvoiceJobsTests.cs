@@ -78,13 +78,14 @@ namespace JALRABEX.Tests.EInvoice
             return msgs;
         }
 
-        /// <summary>A new document of the form (an MDI child as frmMenu opens it) for the customer with one line, saved.</summary>
-        static T Saved<T>(string sBP, decimal qty, decimal discPct = 0m) where T : JALRABEXFormBase, new()
+        /// <summary>A new document of the form (an MDI child as frmMenu opens it) for the customer with one line (and the reference given), saved.</summary>
+        static T Saved<T>(string sBP, decimal qty, decimal discPct = 0m, string sRef = null) where T : JALRABEXFormBase, new()
         {
             var f = new T { MdiParent = CurrentApp.fMain };
             f.Show();
             AppSession.Call(f, "btnNew_Click", f, EventArgs.Empty);
             JALRABEXCombobox.SetSelectedValue(AppSession.Ctl<ComboBox>(f, "cboBP"), sBP);
+            if (sRef != null) AppSession.Ctl<TextBox>(f, "txtRef").Text = sRef;
             var g = AppSession.Ctl<DataGridView>(f, "grdDetail");
             if (g.Rows[0].IsNewRow) g.Rows.Add();
             var cells = new List<Tuple<string, object>> { Tuple.Create("DetailItem", (object)"SUPPORT"), Tuple.Create("DetailQty", (object)qty) };
@@ -370,6 +371,38 @@ namespace JALRABEX.Tests.EInvoice
             InvoiceNowButton();   // Deactivate: off again, as the other tests begin
             new JALRABEXPeppolSetting().Load();
             Assert.False(CurrentAccess.isC5Ready);
+        }
+
+        /// <summary>
+        /// A supplier invoice saved once InvoiceNow is active, by a company marked GST-registered without its GST number:
+        /// Batch Send marks its report row FAILED with the reason.
+        /// </summary>
+        [Fact]
+        public void GstInvoiceNowReportMarksAFailedSupplierInvoice()
+        {
+            Start();
+            new JALRABEXPeppolSetting().Load();
+            if (!CurrentAccess.isC5Ready) InvoiceNowButton();   // Activate, unless a case before left it active
+            new JALRABEXPeppolSetting().Load();
+            try
+            {
+                using (Saved<frmSI>("V001", 1m, 0m, "SUP-77")) { }
+                CurrentAccess.isCompanyGstRegistered = true;
+                AppSession.Call(CurrentApp.fMain, "mGSTInvoiceNowReport_Click", null, EventArgs.Empty);
+                using (var f = CurrentApp.fMain.MdiChildren.OfType<frmC5Report>().Last())
+                {
+                    AppSession.Call(f, "btnRefresh_Click", f, EventArgs.Empty);
+                    AppSession.Answer(() => AppSession.Call(f, "btnBatch_Click", f, EventArgs.Empty));
+                }
+                DataRow r = Q("SELECT sC5ReconStatus, sC5ReconInfo FROM jalrabexC5Recon WHERE sC5ReconDocuType = 'SI' AND sC5ReconDocuNum = 'SUP-77'").Rows[0];
+                Assert.Equal("FAILED: Unable to create file. Company does not have GST Registration Number.", r[0] + ": " + r[1]);
+            }
+            finally
+            {
+                CurrentAccess.isCompanyGstRegistered = false;
+                InvoiceNowButton();   // Deactivate: off again, as the other tests begin
+                new JALRABEXPeppolSetting().Load();
+            }
         }
 
         /// <summary>

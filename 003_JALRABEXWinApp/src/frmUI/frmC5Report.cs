@@ -833,13 +833,13 @@ namespace JALRABEX.WinApp.frmUI
                 r = ps1.PeppolId;
                 if (r == "")
                 {
-                    JALRABEXUtility.executeSqlQuery("UPDATE jalrabexC5Recon SET sC5ReconStatus = 'FAILED', sC5ReconInfo = 'Unable to create file. Company is not or has yet to check for PEPPOL ready.' WHERE sC5ReconDocuNum = '" + SqlEscape(bh.sSINum) + "'");
+                    JALRABEXUtility.executeSqlQuery("UPDATE jalrabexC5Recon SET sC5ReconStatus = 'FAILED', sC5ReconInfo = 'Unable to create file. Company is not or has yet to check for PEPPOL ready.' WHERE sC5ReconDocuNum = '" + SqlEscape(bh.sSIRef) + "'");
                     return false;
                 }
             }
             catch
             {
-                JALRABEXUtility.executeSqlQuery("UPDATE jalrabexC5Recon SET sC5ReconStatus = 'FAILED', sC5ReconInfo = 'Unable to create file. Company is not or has yet to check for PEPPOL ready.' WHERE sC5ReconDocuNum = '" + SqlEscape(bh.sSINum) + "'");
+                JALRABEXUtility.executeSqlQuery("UPDATE jalrabexC5Recon SET sC5ReconStatus = 'FAILED', sC5ReconInfo = 'Unable to create file. Company is not or has yet to check for PEPPOL ready.' WHERE sC5ReconDocuNum = '" + SqlEscape(bh.sSIRef) + "'");
                 return false;
             }
             string lq = "SELECT * FROM jalrabexBPInfo WHERE sCompanyCode = '" + SqlEscape(CurrentAccess.sCompanyCode) + "' AND sBPCode = '" + SqlEscape(bh.sBPCode) + "'";
@@ -855,13 +855,13 @@ namespace JALRABEX.WinApp.frmUI
             {
                 if (cp.sCompanyGstNum == "")
                 {
-                    JALRABEXUtility.executeSqlQuery("UPDATE jalrabexC5Recon SET sC5ReconStatus = 'FAILED', sC5ReconInfo = 'Unable to create file. Company does not have GST Registration Number.' WHERE sC5ReconDocuNum = '" + SqlEscape(bh.sSINum) + "'");
+                    JALRABEXUtility.executeSqlQuery("UPDATE jalrabexC5Recon SET sC5ReconStatus = 'FAILED', sC5ReconInfo = 'Unable to create file. Company does not have GST Registration Number.' WHERE sC5ReconDocuNum = '" + SqlEscape(bh.sSIRef) + "'");
                     return false;
                 }
             }
             if (bh.sSIRef == "")
             {
-                JALRABEXUtility.executeSqlQuery("UPDATE jalrabexC5Recon SET sC5ReconStatus = 'FAILED', sC5ReconInfo = 'Unable to create file. Invoice Reference cannot be blank.' WHERE sC5ReconDocuNum = '" + SqlEscape(bh.sSINum) + "'");
+                JALRABEXUtility.executeSqlQuery("UPDATE jalrabexC5Recon SET sC5ReconStatus = 'FAILED', sC5ReconInfo = 'Unable to create file. Invoice Reference cannot be blank.' WHERE sC5ReconDocuNum = '" + SqlEscape(bh.sSIRef) + "'");
                 return false;
             }
             else
@@ -870,7 +870,7 @@ namespace JALRABEX.WinApp.frmUI
                 try { c3.CreateXML(CurrentAccess.sPeppolInvoice, bh, dtlList, s, r); }
                 catch
                 {
-                    JALRABEXUtility.executeSqlQuery("UPDATE jalrabexC5Recon SET sC5ReconStatus = 'FAILED', sC5ReconInfo = 'Unable to generate file.' WHERE sC5ReconDocuNum = '" + SqlEscape(bh.sSINum) + "'");
+                    JALRABEXUtility.executeSqlQuery("UPDATE jalrabexC5Recon SET sC5ReconStatus = 'FAILED', sC5ReconInfo = 'Unable to generate file.' WHERE sC5ReconDocuNum = '" + SqlEscape(bh.sSIRef) + "'");
                     return false;
                 }
                 return true;
