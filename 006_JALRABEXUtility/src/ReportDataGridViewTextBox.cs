@@ -454,6 +454,7 @@ namespace JALRABEX.Utility
             // "#RRGGBB" otherwise. FromHtml accepts both forms. The alpha channel is not part of
             // either form.
             lText = lText + "Color=\"" + HexConverter(mColor) + "\" ";
+            lText = lText + "FontStyle=\"" + Font.FontStyle.ToString() + "\" ";
             lText = lText + "FontWeight=\"" + Font.FontWeight.ToString() + "\" ";
             lText = lText + "TextDecoration=\"" + Font.TextDecoration.ToString() + "\" ";
 
@@ -567,6 +568,10 @@ namespace JALRABEX.Utility
                     case "FontSize":
                         // Replace removes every "pt", not only a trailing one.
                         Font.FontSize = JALRABEXConvert.ToDecimal(lAttribute.Value.Replace("pt", ""));
+                        break;
+
+                    case "FontStyle":
+                        Font.FontStyle = (FontStyleEnum)Enum.Parse(typeof(FontStyleEnum), lAttribute.Value);
                         break;
 
                     case "FontWeight":

@@ -211,6 +211,20 @@ namespace JALRABEX.Tests.Registers
             }
         }
 
+        // A body table cell set to italic, saved as the designer writes its format (convertPropertyToXml) and loaded as
+        // the designer reads it back (convertXmlToProperty on the format's element): the reloaded cell is still italic.
+        [Fact]
+        public void ItalicTableCellStaysItalicAfterSaveAndLoad()
+        {
+            var cell = new ReportDataGridViewTextBox();
+            cell.Font.FontStyle = FontStyleEnum.Italic;
+            var format = new System.Xml.XmlDocument();
+            format.LoadXml(cell.convertPropertyToXml());
+            var loaded = new ReportDataGridViewTextBox();
+            loaded.convertXmlToProperty(format.DocumentElement);
+            Assert.Equal(FontStyleEnum.Italic, loaded.Font.FontStyle);
+        }
+
         // Document Setting: the invoice's layout STD picked in its list previews in the settings window (A4, the sample data).
         [Fact]
         public void InvoiceLayoutPreviewsInTheSettings()
