@@ -484,6 +484,12 @@ namespace JALRABEX.Utility
             lText = lText + "BorderWidth.Top=\"" + mBorderWidth.Top.ToString() + "\" ";
             lText = lText + "BorderWidth.Bottom=\"" + mBorderWidth.Bottom.ToString() + "\" ";
 
+            lText = lText + "BorderColor.Default=\"" + HexConverter(mBorderColorProp.Default) + "\" ";
+            lText = lText + "BorderColor.Left=\"" + HexConverter(mBorderColorProp.Left) + "\" ";
+            lText = lText + "BorderColor.Right=\"" + HexConverter(mBorderColorProp.Right) + "\" ";
+            lText = lText + "BorderColor.Top=\"" + HexConverter(mBorderColorProp.Top) + "\" ";
+            lText = lText + "BorderColor.Bottom=\"" + HexConverter(mBorderColorProp.Bottom) + "\" ";
+
             lText = lText + "VerticalAlign=\"" + VerticalAlign.ToString() + "\" ";
             // The legacy single "BorderStyle" attribute repeats the Default style for readers that
             // do not understand the per-side attributes.
@@ -662,6 +668,26 @@ namespace JALRABEX.Utility
                         {
                             BorderStyle.Default = lAttribute.Value;
                         }
+                        break;
+
+                    case "BorderColor.Default":
+                        BorderColor.Default = ConvertStringToColor(lAttribute.Value);
+                        break;
+
+                    case "BorderColor.Left":
+                        BorderColor.Left = ConvertStringToColor(lAttribute.Value);
+                        break;
+
+                    case "BorderColor.Right":
+                        BorderColor.Right = ConvertStringToColor(lAttribute.Value);
+                        break;
+
+                    case "BorderColor.Top":
+                        BorderColor.Top = ConvertStringToColor(lAttribute.Value);
+                        break;
+
+                    case "BorderColor.Bottom":
+                        BorderColor.Bottom = ConvertStringToColor(lAttribute.Value);
                         break;
 
                     case "BorderWidth.Default":

@@ -211,18 +211,21 @@ namespace JALRABEX.Tests.Registers
             }
         }
 
-        // A body table cell set to italic, saved as the designer writes its format (convertPropertyToXml) and loaded as
-        // the designer reads it back (convertXmlToProperty on the format's element): the reloaded cell is still italic.
+        // A body table cell set to italic with a red left border, saved as the designer writes its format
+        // (convertPropertyToXml) and loaded as the designer reads it back (convertXmlToProperty on the format's
+        // element): the reloaded cell is still italic, with its red left border.
         [Fact]
-        public void ItalicTableCellStaysItalicAfterSaveAndLoad()
+        public void TableCellKeepsItsFontStyleAndBorderColorAfterSaveAndLoad()
         {
             var cell = new ReportDataGridViewTextBox();
             cell.Font.FontStyle = FontStyleEnum.Italic;
+            cell.BorderColor.Left = System.Drawing.Color.Red;
             var format = new System.Xml.XmlDocument();
             format.LoadXml(cell.convertPropertyToXml());
             var loaded = new ReportDataGridViewTextBox();
             loaded.convertXmlToProperty(format.DocumentElement);
             Assert.Equal(FontStyleEnum.Italic, loaded.Font.FontStyle);
+            Assert.Equal(System.Drawing.Color.Red.ToArgb(), loaded.BorderColor.Left.ToArgb());
         }
 
         // Document Setting: the invoice's layout STD picked in its list previews in the settings window (A4, the sample data).
