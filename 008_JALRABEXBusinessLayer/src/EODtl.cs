@@ -36,7 +36,7 @@ namespace JALRABEX.BusinessLayer
 			sql = "CREATE TABLE jalrabexEODtl (";
 			sql += "[iEODtl_id] int NOT NULL, ";
 			sql += "[sCompanyCode] nvarchar(4) NOT NULL, ";
-			sql += "[sEONum] nvarchar(20) NOT NULL, ";
+			sql += "[sEONum] nvarchar(50) NOT NULL, ";
 			sql += "[sEODtlSN] nvarchar(5) NULL, ";
 			sql += "[sItemChart] nvarchar(20) NULL, ";
 			sql += "[sItemCode] nvarchar(50) NULL, ";
@@ -399,7 +399,7 @@ namespace JALRABEX.BusinessLayer
 		}
 		public static int sEONumMaxLength
 		{
-			get{ return 20;}
+			get{ return 50;}
 		}
 		/// <summary>
 		/// Matches nvarchar(5). A line serial number longer than 5 characters will be rejected by
