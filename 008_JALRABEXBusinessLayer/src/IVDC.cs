@@ -1069,6 +1069,7 @@ namespace JALRABEX.BusinessLayer
 		{
 			string sSQL;
 			
+			short iOldConcurrency_id = iConcurrency_id;
 			iConcurrency_id += 1;
 			
 			sSQL = "UPDATE jalrabexIV SET ";
@@ -1121,6 +1122,8 @@ namespace JALRABEX.BusinessLayer
 			sSQL = sSQL.Substring(0, sSQL.Length - 2);
 			
 			sSQL = sSQL + WhereFilterGet(); // add the filter
+			if (WhereFilter == WhereFilters.PrimaryKey || WhereFilter == WhereFilters.PK_jalrabexIV)
+				sSQL += " AND iConcurrency_id = " + iOldConcurrency_id;
 			
 			return sSQL;
 		}

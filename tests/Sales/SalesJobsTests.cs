@@ -421,6 +421,25 @@ namespace JALRABEX.Tests.Sales
             Assert.Equal(DateTime.Today.AddMonths(1), JALRABEXConvert.ToDateTime(Q("SELECT dtNextDate FROM jalrabexRecur WHERE iRecur_Id = " + id).Rows[0][0]).Date);
         }
 
+        // Two users open the same saved invoice and save it in turn: the later save must not overwrite the first.
+        [Fact]
+        public void InvoiceSavedByTwoUsersKeepsTheFirstSave()
+        {
+            Start();
+            using (var f = NewDocument<frmIV>("C001", "WIDGET", 1m))
+                Assert.Empty(Save(f));
+            int id = JALRABEXConvert.ToInt32(Q("SELECT iIV_id FROM jalrabexIV ORDER BY iIV_id DESC").Rows[0][0]);
+            var first = new JALRABEX.BusinessLayer.IV(CurrentAccess.cnPublic);
+            var second = new JALRABEX.BusinessLayer.IV(CurrentAccess.cnPublic);
+            first.LoadByPK(id);
+            second.LoadByPK(id);
+            first.sIVRef = "FIRST";
+            first.UpdateByPK(id);
+            second.sIVSubject = "SECOND";
+            second.UpdateByPK(id);
+            Assert.Equal("FIRST", Q("SELECT sIVRef FROM jalrabexIV WHERE iIV_id = " + id).Rows[0][0]);
+        }
+
         [Fact]
         public void VoidedInvoiceTakesBackItsPostingAndStock()
         {
