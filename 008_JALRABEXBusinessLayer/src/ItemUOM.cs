@@ -502,7 +502,7 @@ namespace JALRABEX.BusinessLayer
             sSQL += "sUOMRefText3 = " + StringToSQLCMDValue("sUOMRefText3", sUOMRefText3) + ", ";
             sSQL += "sUOMRefText4 = " + StringToSQLCMDValue("sUOMRefText4", sUOMRefText4) + ", ";
             sSQL += "nUOMRefValue1 = " + DoubleToSQLCMDValue("nUOMRefValue1", nUOMRefValue1) + ", ";
-            sSQL += "nUOMRefValue2 = " + DoubleToSQLCMDValue("nUOMRefValue2", nUOMRefValue2) + " ";
+            sSQL += "nUOMRefValue2 = " + DoubleToSQLCMDValue("nUOMRefValue2", nUOMRefValue2) + ", ";
 			sSQL = sSQL.Substring(0, sSQL.Length-2) + WhereFilterGet();
 			return sSQL;
         }

@@ -441,6 +441,18 @@ namespace JALRABEX.Tests.Registers
             Assert.Single(Rows("SELECT * FROM jalrabexItemUOM WHERE sItemCode = 'CRATE'").Rows);
         }
 
+        // A unit of measure changed and saved through its data class (ItemUOM.UpdateByPK) keeps its last value.
+        [Fact]
+        public void ItemUnitSavedKeepsItsLastValue()
+        {
+            JALRABEXUtility.executeSqlQuery("INSERT INTO jalrabexItemUOM (iUOM_id, sItemCode, sUOMCode, sUOMDescription, sUOMUnit, nUOMBaseQty, nUOMPrice) VALUES (902, 'CARTON', 'BOX', 'Box of 12', 'BOX', 12, 20)");
+            var uom = new JALRABEX.BusinessLayer.ItemUOM(CurrentAccess.cnPublic);
+            uom.LoadByPK(902);
+            uom.nUOMRefValue2 = 25m;
+            uom.UpdateByPK(902);
+            Assert.Equal(25m, JALRABEXConvert.ToDecimal(Rows("SELECT nUOMRefValue2 FROM jalrabexItemUOM WHERE iUOM_id = 902").Rows[0][0]));
+        }
+
         static string Jpeg(string sFolder, string sName, Color c)
         {
             Directory.CreateDirectory(sFolder);
