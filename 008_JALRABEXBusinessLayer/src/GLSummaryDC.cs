@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Data.SqlClient;
 using System.Xml;
 
@@ -903,7 +904,18 @@ public class GLSummaryDC : ISCDDC {
         FillProperties();
     }
     public        virtual void Insert() {
-        VALNOLIAUtility.ExecuteNonQuery(InsertSQL(),Connection);
+        bool wasClosed = Connection.State == ConnectionState.Closed;
+        if (wasClosed) Connection.Open();
+        SqlTransaction tr = Connection.BeginTransaction();
+        try {
+            new SqlCommand(InsertSQL(tr), Connection, tr).ExecuteNonQuery();
+            tr.Commit();
+        } catch {
+            tr.Rollback();
+            throw;
+        } finally {
+            if (wasClosed) Connection.Close();
+        }
     }
     public virtual void UpdateByPK(int iPK) {
         WhereFilter = WhereFilters.PrimaryKey;
@@ -1427,7 +1439,7 @@ public class GLSummaryDC : ISCDDC {
     /// Internal use only. Get the next primary key value with a transaction.
     /// </summary>
     private int GetNewPrimaryKey(SqlTransaction tr) {
-        string sSQL = "SELECT MAX(iGL_id) FROM jalrabexGLSummary";
+        string sSQL = "SELECT MAX(iGL_id) FROM jalrabexGLSummary WITH (UPDLOCK, HOLDLOCK)";
         return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sSQL,tr)) + 1;
     }
 }}// namespace

@@ -557,7 +557,18 @@ namespace JALRABEX.BusinessLayer {
         }
 
         public virtual void Insert() {
-            VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), this.Connection);
+            bool wasClosed = this.Connection.State == ConnectionState.Closed;
+            if (wasClosed) this.Connection.Open();
+            SqlTransaction tr = this.Connection.BeginTransaction();
+            try {
+                new SqlCommand(InsertSQL(tr), this.Connection, tr).ExecuteNonQuery();
+                tr.Commit();
+            } catch {
+                tr.Rollback();
+                throw;
+            } finally {
+                if (wasClosed) this.Connection.Close();
+            }
         }
 
         public virtual void UpdateByPK(int iPK) {
@@ -994,7 +1005,7 @@ namespace JALRABEX.BusinessLayer {
         }
 
         Int32 GetNewPrimaryKey(SqlTransaction tr) {
-            string strSQL = "SELECT MAX(" + "iIVDtl_id" + ") FROM jalrabexIVDtl";
+            string strSQL = "SELECT MAX(" + "iIVDtl_id" + ") FROM jalrabexIVDtl WITH (UPDLOCK, HOLDLOCK)";
             return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(strSQL, (IDbTransaction)tr)) + 1;
         }
     }

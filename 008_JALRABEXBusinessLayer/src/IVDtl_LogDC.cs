@@ -602,7 +602,23 @@ namespace JALRABEX.BusinessLayer
 
         public virtual void Insert()
         {
-            VALNOLIAUtility.ExecuteNonQuery(this.InsertSQL(), this.Connection);
+            bool wasClosed = this.Connection.State == ConnectionState.Closed;
+            if (wasClosed) this.Connection.Open();
+            SqlTransaction tr = this.Connection.BeginTransaction();
+            try
+            {
+                new SqlCommand(this.InsertSQL(tr), this.Connection, tr).ExecuteNonQuery();
+                tr.Commit();
+            }
+            catch
+            {
+                tr.Rollback();
+                throw;
+            }
+            finally
+            {
+                if (wasClosed) this.Connection.Close();
+            }
         }
 
         public virtual void UpdateByPK(int iPK)
@@ -1050,7 +1066,7 @@ namespace JALRABEX.BusinessLayer
 
         private int GetNewPrimaryKey(SqlTransaction tr)
         {
-            string l_sSQL = "SELECT MAX(iIVDtl_id) FROM jalrabexIVDtl_Log";
+            string l_sSQL = "SELECT MAX(iIVDtl_id) FROM jalrabexIVDtl_Log WITH (UPDLOCK, HOLDLOCK)";
             return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(l_sSQL, tr)) + 1;
         }
     }

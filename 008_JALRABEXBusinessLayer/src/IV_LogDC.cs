@@ -676,8 +676,23 @@ namespace JALRABEX.BusinessLayer
 		}
 		public virtual void Insert()
 		{
-			VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), Connection);
-			
+			bool wasClosed = Connection.State == ConnectionState.Closed;
+			if (wasClosed) Connection.Open();
+			SqlTransaction tr = Connection.BeginTransaction();
+			try
+			{
+				new SqlCommand(InsertSQL(tr), Connection, tr).ExecuteNonQuery();
+				tr.Commit();
+			}
+			catch
+			{
+				tr.Rollback();
+				throw;
+			}
+			finally
+			{
+				if (wasClosed) Connection.Close();
+			}
 		}
 		public virtual void UpdateByPK(int iPK)
 		{
@@ -1102,7 +1117,7 @@ namespace JALRABEX.BusinessLayer
 		private int GetNewPrimaryKey(SqlTransaction tr)
 		{
 			string sSQL;
-			sSQL = "SELECT MAX(iIV_id) FROM jalrabexIV_Log";
+			sSQL = "SELECT MAX(iIV_id) FROM jalrabexIV_Log WITH (UPDLOCK, HOLDLOCK)";
 			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sSQL, tr)) + 1;
 		}
 	}

@@ -146,7 +146,18 @@ namespace JALRABEX.BusinessLayer {
         }
 
         public virtual void Insert() {
-            VALNOLIAUtility.ExecuteNonQuery(this.InsertSQL(), this.Connection);
+            bool wasClosed = this.Connection.State == ConnectionState.Closed;
+            if (wasClosed) this.Connection.Open();
+            SqlTransaction tr = this.Connection.BeginTransaction();
+            try {
+                new SqlCommand(this.InsertSQL(tr), this.Connection, tr).ExecuteNonQuery();
+                tr.Commit();
+            } catch {
+                tr.Rollback();
+                throw;
+            } finally {
+                if (wasClosed) this.Connection.Close();
+            }
         }
 
         public virtual void UpdateByPK(int iPK) {
@@ -339,7 +350,7 @@ namespace JALRABEX.BusinessLayer {
         }
 
         private int GetNewPrimaryKey(SqlTransaction tr) {
-            string cmd = "SELECT MAX(iImportDtl_id) FROM jalrabexImportDtl";
+            string cmd = "SELECT MAX(iImportDtl_id) FROM jalrabexImportDtl WITH (UPDLOCK, HOLDLOCK)";
             return this.ConvertToInt32(VALNOLIAUtility.ExecuteScalar(cmd, tr)) + 1;
         }
 

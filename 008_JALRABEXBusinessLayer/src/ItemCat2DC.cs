@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Data.SqlClient;
 using System.Xml;
 
@@ -228,7 +229,23 @@ namespace JALRABEX.BusinessLayer
         }
         public virtual void Insert()
         {
-            VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), Connection);
+            bool wasClosed = Connection.State == ConnectionState.Closed;
+            if (wasClosed) Connection.Open();
+            SqlTransaction tr = Connection.BeginTransaction();
+            try
+            {
+                new SqlCommand(InsertSQL(tr), Connection, tr).ExecuteNonQuery();
+                tr.Commit();
+            }
+            catch
+            {
+                tr.Rollback();
+                throw;
+            }
+            finally
+            {
+                if (wasClosed) Connection.Close();
+            }
         }
         public virtual void UpdateByPK(int iPK)
         {
@@ -501,7 +518,7 @@ public void LoadFromXML(System.Xml.XmlNode xmlData)
 
         private int GetNewPrimaryKey(SqlTransaction tr)
         {
-            String SQL = "SELECT MAX(iItemCat_id) FROM jalrabexItemCat2";
+            String SQL = "SELECT MAX(iItemCat_id) FROM jalrabexItemCat2 WITH (UPDLOCK, HOLDLOCK)";
 
             return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(SQL, (System.Data.IDbTransaction)tr)) + 1;
         }

@@ -518,7 +518,23 @@ namespace JALRABEX.BusinessLayer
 
     public virtual void Insert()
     {
-      VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), Connection);
+      bool wasClosed = Connection.State == ConnectionState.Closed;
+      if (wasClosed) Connection.Open();
+      SqlTransaction tr = Connection.BeginTransaction();
+      try
+      {
+        new SqlCommand(InsertSQL(tr), Connection, tr).ExecuteNonQuery();
+        tr.Commit();
+      }
+      catch
+      {
+        tr.Rollback();
+        throw;
+      }
+      finally
+      {
+        if (wasClosed) Connection.Close();
+      }
     }
 
     public virtual void UpdateByPK(int iPK)
@@ -817,7 +833,7 @@ namespace JALRABEX.BusinessLayer
 
     private int GetNewPrimaryKey(SqlTransaction tr)
     {
-      string sSQLCommand			= "SELECT MAX(iItemDtl_id) FROM " + "jalrabexItemDtl";
+      string sSQLCommand			= "SELECT MAX(iItemDtl_id) FROM " + "jalrabexItemDtl" + " WITH (UPDLOCK, HOLDLOCK)";
       return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sSQLCommand	, tr)) + 1;
     }
     

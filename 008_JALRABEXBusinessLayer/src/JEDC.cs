@@ -421,7 +421,23 @@ namespace JALRABEX.BusinessLayer
 		
 		public virtual void Insert()
 		{
-			VALNOLIAUtility.ExecuteNonQuery(this.InsertSQL(), Connection);
+			bool wasClosed = Connection.State == ConnectionState.Closed;
+			if (wasClosed) Connection.Open();
+			SqlTransaction tr = Connection.BeginTransaction();
+			try
+			{
+				new SqlCommand(this.InsertSQL(tr), Connection, tr).ExecuteNonQuery();
+				tr.Commit();
+			}
+			catch
+			{
+				tr.Rollback();
+				throw;
+			}
+			finally
+			{
+				if (wasClosed) Connection.Close();
+			}
 		}
 		
 		public virtual void UpdateByPK(int iPK)
@@ -765,7 +781,7 @@ namespace JALRABEX.BusinessLayer
 		}
 		private int GetNewPrimaryKey(SqlTransaction tr)
 		{
-            string strSQL = "SELECT MAX(iJE_id) FROM " + this.TableName;
+            string strSQL = "SELECT MAX(iJE_id) FROM " + this.TableName + " WITH (UPDLOCK, HOLDLOCK)";
 			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(strSQL, tr))+ 1;
 		}
 

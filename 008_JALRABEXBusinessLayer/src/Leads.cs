@@ -474,7 +474,23 @@ namespace JALRABEX.BusinessLayer
 
         public virtual void Insert()
         {
-            VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), this.Connection);
+            bool wasClosed = this.Connection.State == ConnectionState.Closed;
+            if (wasClosed) this.Connection.Open();
+            SqlTransaction tr = this.Connection.BeginTransaction();
+            try
+            {
+                new SqlCommand(InsertSQL(tr), this.Connection, tr).ExecuteNonQuery();
+                tr.Commit();
+            }
+            catch
+            {
+                tr.Rollback();
+                throw;
+            }
+            finally
+            {
+                if (wasClosed) this.Connection.Close();
+            }
         }
 
         public virtual void UpdateByPK(int iPK)
@@ -764,7 +780,7 @@ namespace JALRABEX.BusinessLayer
 
         private int GetNewPrimaryKey(SqlTransaction tr)
         {
-            string lsql = "SELECT MAX(iLeads_id) FROM jalrabexLeads";
+            string lsql = "SELECT MAX(iLeads_id) FROM jalrabexLeads WITH (UPDLOCK, HOLDLOCK)";
             return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(lsql, tr)) + 1;
         }
     }

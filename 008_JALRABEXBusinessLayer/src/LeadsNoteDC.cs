@@ -311,7 +311,23 @@ namespace JALRABEX.BusinessLayer
         #region Insert
 		public virtual void Insert()
 		{
-			VALNOLIAUtility.ExecuteNonQuery(this.InsertSQL(), Connection);
+			bool wasClosed = Connection.State == ConnectionState.Closed;
+			if (wasClosed) Connection.Open();
+			SqlTransaction tr = Connection.BeginTransaction();
+			try
+			{
+				new SqlCommand(this.InsertSQL(tr), Connection, tr).ExecuteNonQuery();
+				tr.Commit();
+			}
+			catch
+			{
+				tr.Rollback();
+				throw;
+			}
+			finally
+			{
+				if (wasClosed) Connection.Close();
+			}
 		}
 
 		#endregion
@@ -543,7 +559,7 @@ namespace JALRABEX.BusinessLayer
         }
         private int GetNewPrimaryKey(SqlTransaction tr)
         {
-            string strSQL = "SELECT MAX(iNote_id) FROM jalrabexLeadsNote";
+            string strSQL = "SELECT MAX(iNote_id) FROM jalrabexLeadsNote WITH (UPDLOCK, HOLDLOCK)";
             return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(strSQL, tr)) + 1;
         }
         #endregion
