@@ -444,6 +444,12 @@ namespace SqlServerStandIn
                 using var cmd = new NpgsqlCommand(sql, conn) { CommandTimeout = 0 };
                 foreach (var p in ps) cmd.Parameters.Add(p.Clone());
                 if (Attention) throw new Abort();
+                if (sp && tr.Locks.Count > 0)   // UPDLOCK/HOLDLOCK: held to the end of the transaction, as SQL Server's range locks are
+                {
+                    using var lk = new NpgsqlCommand("LOCK TABLE " + string.Join(", ", tr.Locks) + " IN SHARE ROW EXCLUSIVE MODE", conn) { CommandTimeout = 0 };
+                    running = lk;
+                    lk.ExecuteNonQuery();
+                }
                 running = cmd;
                 long n;
                 List<object[]> rows = null;

@@ -315,6 +315,8 @@ namespace SqlServerStandIn
         public readonly HashSet<string> OtherDbs = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
         public readonly Dictionary<string, string> Aliases = new Dictionary<string, string>();
         public readonly Dictionary<string, string> Words = new Dictionary<string, string>();
+        /// <summary>Tables a SELECT reads WITH (UPDLOCK) or (HOLDLOCK): in a transaction the session locks them first.</summary>
+        public readonly List<string> Locks = new List<string>();
 
         static readonly HashSet<string> PgReserved = new HashSet<string>(("all analyse analyze and any array as asc asymmetric both case cast check collate column " +
             "constraint create current_catalog current_date current_role current_time current_timestamp current_user default deferrable desc " +
@@ -413,7 +415,22 @@ namespace SqlServerStandIn
 
         // ---------------- expressions ----------------
 
-        public string Sql(List<Tok> toks) => Emit(Pre(toks), 0, toks.Count == 0 ? 0 : -1);
+        public string Sql(List<Tok> toks) { Locked(toks); return Emit(Pre(toks), 0, toks.Count == 0 ? 0 : -1); }
+
+        void Locked(List<Tok> t)
+        {
+            for (int i = 1; i + 2 < t.Count; i++)
+            {
+                if (!t[i].Is("WITH") || !t[i + 1].Op("(") || t[i + 2].Kind != K.Word || !Hints.Contains(t[i + 2].Text)) continue;
+                if (!t.GetRange(i + 2, Close(t, i + 1) - i - 2).Any(k => k.IsAny("UPDLOCK", "HOLDLOCK"))) continue;
+                int s = i - 1;
+                while (s > 0 && !t[s - 1].IsAny("FROM", "JOIN") && !t[s - 1].Op(",")) s--;
+                int e = s + 1;
+                while (e < i && (t[e].Op(".") || t[e - 1].Op("."))) e++;
+                string name = Emit(t, s, e);
+                if (!Locks.Contains(name)) Locks.Add(name);
+            }
+        }
 
         public string Emit(List<Tok> t, int a, int b)
         {
