@@ -420,7 +420,23 @@ public virtual void LoadByPK(int iPK)
 
     public virtual void Insert()
 		{
-			VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), Connection);
+			bool wasClosed = Connection.State == ConnectionState.Closed;
+			if (wasClosed) Connection.Open();
+			SqlTransaction tr = Connection.BeginTransaction();
+			try
+			{
+				new SqlCommand(InsertSQL(tr), Connection, tr).ExecuteNonQuery();
+				tr.Commit();
+			}
+			catch
+			{
+				tr.Rollback();
+				throw;
+			}
+			finally
+			{
+				if (wasClosed) Connection.Close();
+			}
 		}
 
     public virtual void UpdateByPK(int iPK)
@@ -716,7 +732,7 @@ return "";
 		private Int32 GetNewPrimaryKey(SqlTransaction tr)
 		{
 			String sql;
-			sql = "SELECT MAX(iBPLocation_id) FROM jalrabexBPLocation";
+			sql = "SELECT MAX(iBPLocation_id) FROM jalrabexBPLocation WITH (UPDLOCK, HOLDLOCK)";
 			// Execute the get next iBPLocation_id from the database
 			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sql, (IDbTransaction)tr)) + 1;
 		}

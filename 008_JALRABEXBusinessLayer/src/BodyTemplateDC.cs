@@ -304,7 +304,23 @@ namespace JALRABEX.BusinessLayer
 		/// </summary>
 		public virtual void Insert()
 		{
-			VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), Connection);
+			bool wasClosed = Connection.State == ConnectionState.Closed;
+			if (wasClosed) Connection.Open();
+			SqlTransaction tr = Connection.BeginTransaction();
+			try
+			{
+				new SqlCommand(InsertSQL(tr), Connection, tr).ExecuteNonQuery();
+				tr.Commit();
+			}
+			catch
+			{
+				tr.Rollback();
+				throw;
+			}
+			finally
+			{
+				if (wasClosed) Connection.Close();
+			}
 		}
 
 
@@ -639,7 +655,7 @@ namespace JALRABEX.BusinessLayer
 
 		private int GetNewPrimaryKey(SqlTransaction tr) 
 		{
-			string sql = "SELECT MAX(iBody_id) FROM jalrabexBodyTemplate";
+			string sql = "SELECT MAX(iBody_id) FROM jalrabexBodyTemplate WITH (UPDLOCK, HOLDLOCK)";
 			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sql, tr))+1;
 		}
 	}

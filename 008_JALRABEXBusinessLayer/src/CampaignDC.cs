@@ -386,7 +386,18 @@ namespace JALRABEX.BusinessLayer {
 
 		public virtual void Insert() {
 
-			VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), Connection);
+			bool wasClosed = Connection.State == ConnectionState.Closed;
+			if (wasClosed) Connection.Open();
+			SqlTransaction tr = Connection.BeginTransaction();
+			try {
+				new SqlCommand(InsertSQL(tr), Connection, tr).ExecuteNonQuery();
+				tr.Commit();
+			} catch {
+				tr.Rollback();
+				throw;
+			} finally {
+				if (wasClosed) Connection.Close();
+			}
 
 		}
 
@@ -696,7 +707,7 @@ namespace JALRABEX.BusinessLayer {
 
 		private int GetNewPrimaryKey(SqlTransaction tr) {
 
-			string sSQL = "SELECT MAX(iCampaign_id) FROM jalrabexCampaign";
+			string sSQL = "SELECT MAX(iCampaign_id) FROM jalrabexCampaign WITH (UPDLOCK, HOLDLOCK)";
 			return (ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sSQL, tr)) + 1);
 
 		}

@@ -131,7 +131,23 @@ namespace JALRABEX.BusinessLayer
 
 		public virtual void Insert()
 		{
-			VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), Connection);
+			bool wasClosed = Connection.State == ConnectionState.Closed;
+			if (wasClosed) Connection.Open();
+			SqlTransaction tr = Connection.BeginTransaction();
+			try
+			{
+				new SqlCommand(InsertSQL(tr), Connection, tr).ExecuteNonQuery();
+				tr.Commit();
+			}
+			catch
+			{
+				tr.Rollback();
+				throw;
+			}
+			finally
+			{
+				if (wasClosed) Connection.Close();
+			}
 		} //end Insert
 
 		public virtual void UpdateByPK(int iPK)
@@ -350,7 +366,7 @@ namespace JALRABEX.BusinessLayer
 
 		private int GetNewPrimaryKey(SqlTransaction tr)
 		{
-			string sSQL = "SELECT MAX(iCampaignType_id) FROM jalrabexCampaignType";
+			string sSQL = "SELECT MAX(iCampaignType_id) FROM jalrabexCampaignType WITH (UPDLOCK, HOLDLOCK)";
 			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sSQL, tr)) + 1;
 		} //end GetNewPrimaryKey
 

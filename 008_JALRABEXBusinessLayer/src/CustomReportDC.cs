@@ -248,7 +248,23 @@ public class CustomReportDC: ISCDDC
 
 	public virtual void Insert()
 	{
-		VALNOLIAUtility.ExecuteNonQuery(InsertSQL(),Connection);
+		bool wasClosed = Connection.State == ConnectionState.Closed;
+		if (wasClosed) Connection.Open();
+		SqlTransaction tr = Connection.BeginTransaction();
+		try
+		{
+			new SqlCommand(InsertSQL(tr), Connection, tr).ExecuteNonQuery();
+			tr.Commit();
+		}
+		catch
+		{
+			tr.Rollback();
+			throw;
+		}
+		finally
+		{
+			if (wasClosed) Connection.Close();
+		}
 	}
 
 	public virtual void UpdateByPK(int iPK)
@@ -478,7 +494,7 @@ public class CustomReportDC: ISCDDC
 	}
 	private int GetNewPrimaryKey(SqlTransaction tr)
 	{
-		string strSQL = "SELECT MAX(iReport_id) FROM jalrabexCustomReport";
+		string strSQL = "SELECT MAX(iReport_id) FROM jalrabexCustomReport WITH (UPDLOCK, HOLDLOCK)";
 		return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(strSQL,tr)) +1;
 	}
 

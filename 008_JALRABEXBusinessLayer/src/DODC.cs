@@ -457,7 +457,23 @@ namespace JALRABEX.BusinessLayer
     /// </summary>
     public virtual void Insert()
     {
-      VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), Connection);
+      bool wasClosed = Connection.State == ConnectionState.Closed;
+      if (wasClosed) Connection.Open();
+      SqlTransaction tr = Connection.BeginTransaction();
+      try
+      {
+        new SqlCommand(InsertSQL(tr), Connection, tr).ExecuteNonQuery();
+        tr.Commit();
+      }
+      catch
+      {
+        tr.Rollback();
+        throw;
+      }
+      finally
+      {
+        if (wasClosed) Connection.Close();
+      }
     }
 
     public virtual void UpdateByPK(int iPK)
@@ -909,7 +925,7 @@ namespace JALRABEX.BusinessLayer
 
     private int GetNewPrimaryKey(SqlTransaction tr)
     {
-      string sSQL = "SELECT MAX(iDO_id) FROM jalrabexDO";
+      string sSQL = "SELECT MAX(iDO_id) FROM jalrabexDO WITH (UPDLOCK, HOLDLOCK)";
       return (ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sSQL, tr)) + 1);
     }
 

@@ -226,7 +226,23 @@ namespace JALRABEX.BusinessLayer
 
 		public virtual void Insert()
 		{
-			VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), Connection);
+			bool wasClosed = Connection.State == ConnectionState.Closed;
+			if (wasClosed) Connection.Open();
+			SqlTransaction tr = Connection.BeginTransaction();
+			try
+			{
+				new SqlCommand(InsertSQL(tr), Connection, tr).ExecuteNonQuery();
+				tr.Commit();
+			}
+			catch
+			{
+				tr.Rollback();
+				throw;
+			}
+			finally
+			{
+				if (wasClosed) Connection.Close();
+			}
 		}
 
 		public virtual void UpdateByPK(int iPK)
@@ -465,7 +481,7 @@ namespace JALRABEX.BusinessLayer
 		{
 			String ssql;
 
-			ssql = "SELECT MAX(iEmployee_id) FROM jalrabexEmployee";
+			ssql = "SELECT MAX(iEmployee_id) FROM jalrabexEmployee WITH (UPDLOCK, HOLDLOCK)";
 			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(ssql, tr)) + 1;
 		}
 	}

@@ -98,7 +98,23 @@ public class Error_LogDC : ISCDDC
 
    public virtual void Insert()
    {
-      VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), Connection);
+      bool wasClosed = Connection.State == ConnectionState.Closed;
+      if (wasClosed) Connection.Open();
+      SqlTransaction tr = Connection.BeginTransaction();
+      try
+      {
+         new SqlCommand(InsertSQL(tr), Connection, tr).ExecuteNonQuery();
+         tr.Commit();
+      }
+      catch
+      {
+         tr.Rollback();
+         throw;
+      }
+      finally
+      {
+         if (wasClosed) Connection.Close();
+      }
    }
    public virtual void UpdateByPK(int iPK)
    {
@@ -313,7 +329,7 @@ public class Error_LogDC : ISCDDC
 
    private int GetNewPrimaryKey(SqlTransaction tr)
    {
-      string strSQL = "SELECT MAX(iError_id) FROM jalrabexError_Log";
+      string strSQL = "SELECT MAX(iError_id) FROM jalrabexError_Log WITH (UPDLOCK, HOLDLOCK)";
       return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(strSQL, tr)) + 1;
    }
 }

@@ -299,7 +299,23 @@ namespace JALRABEX.BusinessLayer
 		/// </summary>
 		virtual public void Insert()
 		{
-			VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), Connection);
+			bool wasClosed = Connection.State == ConnectionState.Closed;
+			if (wasClosed) Connection.Open();
+			SqlTransaction tr = Connection.BeginTransaction();
+			try
+			{
+				new SqlCommand(InsertSQL(tr), Connection, tr).ExecuteNonQuery();
+				tr.Commit();
+			}
+			catch
+			{
+				tr.Rollback();
+				throw;
+			}
+			finally
+			{
+				if (wasClosed) Connection.Close();
+			}
 		}
 
 		/// <summary>
@@ -548,7 +564,7 @@ namespace JALRABEX.BusinessLayer
 		}
 		private int GetNewPrimaryKey(SqlTransaction tr)
 		{
-			string sSQL = "SELECT MAX(" + "iFavourite_id" + ") FROM jalrabexFavourite";
+			string sSQL = "SELECT MAX(" + "iFavourite_id" + ") FROM jalrabexFavourite WITH (UPDLOCK, HOLDLOCK)";
 			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sSQL, (IDbTransaction)tr)) + 1;
 		}
 

@@ -860,7 +860,23 @@ namespace JALRABEX.BusinessLayer
 
         public virtual void Insert()
         {
-            VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), Connection);
+            bool wasClosed = Connection.State == ConnectionState.Closed;
+            if (wasClosed) Connection.Open();
+            SqlTransaction tr = Connection.BeginTransaction();
+            try
+            {
+                new SqlCommand(InsertSQL(tr), Connection, tr).ExecuteNonQuery();
+                tr.Commit();
+            }
+            catch
+            {
+                tr.Rollback();
+                throw;
+            }
+            finally
+            {
+                if (wasClosed) Connection.Close();
+            }
         }
 
         public virtual void UpdateByPK(
@@ -1467,7 +1483,7 @@ xmlw.WriteElementString("iConcurrency_id", m_iConcurrency_id.ToString());
 
         private int GetNewPrimaryKey(SqlTransaction tr)
         {
-            String sqlSelect = "SELECT MAX(iGL_id) FROM jalrabexGL";
+            String sqlSelect = "SELECT MAX(iGL_id) FROM jalrabexGL WITH (UPDLOCK, HOLDLOCK)";
             return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sqlSelect, tr)) + 1;
         }
 

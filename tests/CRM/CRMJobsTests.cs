@@ -142,6 +142,38 @@ namespace JALRABEX.Tests.CRM
             }
         }
 
+        // Two users add a campaign type at once: one saving in its transaction, the other through
+        // Insert(); the second waits for the first and takes the next key.
+        [Fact]
+        public void CampaignTypeAddedByTwoUsersAtOnceGetsTwoKeys()
+        {
+            try
+            {
+                using (var cnA = new System.Data.SqlClient.SqlConnection(CurrentAccess.ConnectString))
+                using (var cnB = new System.Data.SqlClient.SqlConnection(CurrentAccess.ConnectString))
+                {
+                    cnA.Open();
+                    cnB.Open();
+                    var trA = cnA.BeginTransaction();
+                    var a = new JALRABEX.BusinessLayer.CampaignType(cnA) { sCompanyCode = "ZZ", sCampaignType = "Race A" };
+                    new System.Data.SqlClient.SqlCommand(a.InsertSQL(trA), cnA, trA).ExecuteNonQuery();
+                    var b = new JALRABEX.BusinessLayer.CampaignType(cnB) { sCompanyCode = "ZZ", sCampaignType = "Race B" };
+                    Exception error = null;
+                    var t = new System.Threading.Thread(() => { try { b.Insert(); } catch (Exception e) { error = e; } });
+                    t.Start();
+                    System.Threading.Thread.Sleep(1000);
+                    trA.Commit();
+                    Assert.True(t.Join(20000), "Insert() of the second user hangs");
+                    Assert.Null(error);
+                }
+                Assert.Equal(2, Rows("SELECT DISTINCT iCampaignType_id FROM jalrabexCampaignType WHERE sCampaignType IN ('Race A', 'Race B')").Rows.Count);
+            }
+            finally
+            {
+                JALRABEXUtility.executeSqlQuery("DELETE FROM jalrabexCampaignType WHERE sCampaignType IN ('Race A', 'Race B')");
+            }
+        }
+
         [Fact]
         public void CampaignAddEditDelete()
         {
