@@ -420,8 +420,7 @@ public virtual void LoadByPK(int iPK)
 
     public virtual void Insert()
 		{
-			bool wasClosed = Connection.State == ConnectionState.Closed;
-			if (wasClosed) Connection.Open();
+			VALNOLIAUtility.checkConnection(Connection);
 			SqlTransaction tr = Connection.BeginTransaction();
 			try
 			{
@@ -432,10 +431,6 @@ public virtual void LoadByPK(int iPK)
 			{
 				tr.Rollback();
 				throw;
-			}
-			finally
-			{
-				if (wasClosed) Connection.Close();
 			}
 		}
 

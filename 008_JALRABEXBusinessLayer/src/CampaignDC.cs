@@ -386,8 +386,7 @@ namespace JALRABEX.BusinessLayer {
 
 		public virtual void Insert() {
 
-			bool wasClosed = Connection.State == ConnectionState.Closed;
-			if (wasClosed) Connection.Open();
+			VALNOLIAUtility.checkConnection(Connection);
 			SqlTransaction tr = Connection.BeginTransaction();
 			try {
 				new SqlCommand(InsertSQL(tr), Connection, tr).ExecuteNonQuery();
@@ -395,8 +394,6 @@ namespace JALRABEX.BusinessLayer {
 			} catch {
 				tr.Rollback();
 				throw;
-			} finally {
-				if (wasClosed) Connection.Close();
 			}
 
 		}

@@ -248,8 +248,7 @@ public class CustomReportDC: ISCDDC
 
 	public virtual void Insert()
 	{
-		bool wasClosed = Connection.State == ConnectionState.Closed;
-		if (wasClosed) Connection.Open();
+		VALNOLIAUtility.checkConnection(Connection);
 		SqlTransaction tr = Connection.BeginTransaction();
 		try
 		{
@@ -260,10 +259,6 @@ public class CustomReportDC: ISCDDC
 		{
 			tr.Rollback();
 			throw;
-		}
-		finally
-		{
-			if (wasClosed) Connection.Close();
 		}
 	}
 

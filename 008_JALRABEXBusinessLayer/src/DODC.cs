@@ -457,8 +457,7 @@ namespace JALRABEX.BusinessLayer
     /// </summary>
     public virtual void Insert()
     {
-      bool wasClosed = Connection.State == ConnectionState.Closed;
-      if (wasClosed) Connection.Open();
+      VALNOLIAUtility.checkConnection(Connection);
       SqlTransaction tr = Connection.BeginTransaction();
       try
       {
@@ -469,10 +468,6 @@ namespace JALRABEX.BusinessLayer
       {
         tr.Rollback();
         throw;
-      }
-      finally
-      {
-        if (wasClosed) Connection.Close();
       }
     }
 

@@ -98,8 +98,7 @@ public class Error_LogDC : ISCDDC
 
    public virtual void Insert()
    {
-      bool wasClosed = Connection.State == ConnectionState.Closed;
-      if (wasClosed) Connection.Open();
+      VALNOLIAUtility.checkConnection(Connection);
       SqlTransaction tr = Connection.BeginTransaction();
       try
       {
@@ -110,10 +109,6 @@ public class Error_LogDC : ISCDDC
       {
          tr.Rollback();
          throw;
-      }
-      finally
-      {
-         if (wasClosed) Connection.Close();
       }
    }
    public virtual void UpdateByPK(int iPK)

@@ -299,8 +299,7 @@ namespace JALRABEX.BusinessLayer
 		/// </summary>
 		virtual public void Insert()
 		{
-			bool wasClosed = Connection.State == ConnectionState.Closed;
-			if (wasClosed) Connection.Open();
+			VALNOLIAUtility.checkConnection(Connection);
 			SqlTransaction tr = Connection.BeginTransaction();
 			try
 			{
@@ -311,10 +310,6 @@ namespace JALRABEX.BusinessLayer
 			{
 				tr.Rollback();
 				throw;
-			}
-			finally
-			{
-				if (wasClosed) Connection.Close();
 			}
 		}
 

@@ -860,8 +860,7 @@ namespace JALRABEX.BusinessLayer
 
         public virtual void Insert()
         {
-            bool wasClosed = Connection.State == ConnectionState.Closed;
-            if (wasClosed) Connection.Open();
+            VALNOLIAUtility.checkConnection(Connection);
             SqlTransaction tr = Connection.BeginTransaction();
             try
             {
@@ -872,10 +871,6 @@ namespace JALRABEX.BusinessLayer
             {
                 tr.Rollback();
                 throw;
-            }
-            finally
-            {
-                if (wasClosed) Connection.Close();
             }
         }
 

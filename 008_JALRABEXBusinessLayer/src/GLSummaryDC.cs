@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 using System.Data.SqlClient;
 using System.Xml;
 
@@ -904,8 +903,7 @@ public class GLSummaryDC : ISCDDC {
         FillProperties();
     }
     public        virtual void Insert() {
-        bool wasClosed = Connection.State == ConnectionState.Closed;
-        if (wasClosed) Connection.Open();
+        VALNOLIAUtility.checkConnection(Connection);
         SqlTransaction tr = Connection.BeginTransaction();
         try {
             new SqlCommand(InsertSQL(tr), Connection, tr).ExecuteNonQuery();
@@ -913,8 +911,6 @@ public class GLSummaryDC : ISCDDC {
         } catch {
             tr.Rollback();
             throw;
-        } finally {
-            if (wasClosed) Connection.Close();
         }
     }
     public virtual void UpdateByPK(int iPK) {

@@ -557,8 +557,7 @@ namespace JALRABEX.BusinessLayer {
         }
 
         public virtual void Insert() {
-            bool wasClosed = this.Connection.State == ConnectionState.Closed;
-            if (wasClosed) this.Connection.Open();
+            VALNOLIAUtility.checkConnection(this.Connection);
             SqlTransaction tr = this.Connection.BeginTransaction();
             try {
                 new SqlCommand(InsertSQL(tr), this.Connection, tr).ExecuteNonQuery();
@@ -566,8 +565,6 @@ namespace JALRABEX.BusinessLayer {
             } catch {
                 tr.Rollback();
                 throw;
-            } finally {
-                if (wasClosed) this.Connection.Close();
             }
         }
 

@@ -146,8 +146,7 @@ namespace JALRABEX.BusinessLayer {
         }
 
         public virtual void Insert() {
-            bool wasClosed = this.Connection.State == ConnectionState.Closed;
-            if (wasClosed) this.Connection.Open();
+            VALNOLIAUtility.checkConnection(this.Connection);
             SqlTransaction tr = this.Connection.BeginTransaction();
             try {
                 new SqlCommand(this.InsertSQL(tr), this.Connection, tr).ExecuteNonQuery();
@@ -155,8 +154,6 @@ namespace JALRABEX.BusinessLayer {
             } catch {
                 tr.Rollback();
                 throw;
-            } finally {
-                if (wasClosed) this.Connection.Close();
             }
         }
 

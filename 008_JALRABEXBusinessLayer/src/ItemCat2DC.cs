@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 using System.Data.SqlClient;
 using System.Xml;
 
@@ -229,8 +228,7 @@ namespace JALRABEX.BusinessLayer
         }
         public virtual void Insert()
         {
-            bool wasClosed = Connection.State == ConnectionState.Closed;
-            if (wasClosed) Connection.Open();
+            VALNOLIAUtility.checkConnection(Connection);
             SqlTransaction tr = Connection.BeginTransaction();
             try
             {
@@ -241,10 +239,6 @@ namespace JALRABEX.BusinessLayer
             {
                 tr.Rollback();
                 throw;
-            }
-            finally
-            {
-                if (wasClosed) Connection.Close();
             }
         }
         public virtual void UpdateByPK(int iPK)

@@ -518,8 +518,7 @@ namespace JALRABEX.BusinessLayer
 
     public virtual void Insert()
     {
-      bool wasClosed = Connection.State == ConnectionState.Closed;
-      if (wasClosed) Connection.Open();
+      VALNOLIAUtility.checkConnection(Connection);
       SqlTransaction tr = Connection.BeginTransaction();
       try
       {
@@ -530,10 +529,6 @@ namespace JALRABEX.BusinessLayer
       {
         tr.Rollback();
         throw;
-      }
-      finally
-      {
-        if (wasClosed) Connection.Close();
       }
     }
 

@@ -474,8 +474,7 @@ namespace JALRABEX.BusinessLayer
 
         public virtual void Insert()
         {
-            bool wasClosed = this.Connection.State == ConnectionState.Closed;
-            if (wasClosed) this.Connection.Open();
+            VALNOLIAUtility.checkConnection(this.Connection);
             SqlTransaction tr = this.Connection.BeginTransaction();
             try
             {
@@ -486,10 +485,6 @@ namespace JALRABEX.BusinessLayer
             {
                 tr.Rollback();
                 throw;
-            }
-            finally
-            {
-                if (wasClosed) this.Connection.Close();
             }
         }
 

@@ -311,8 +311,7 @@ namespace JALRABEX.BusinessLayer
         #region Insert
 		public virtual void Insert()
 		{
-			bool wasClosed = Connection.State == ConnectionState.Closed;
-			if (wasClosed) Connection.Open();
+			VALNOLIAUtility.checkConnection(Connection);
 			SqlTransaction tr = Connection.BeginTransaction();
 			try
 			{
@@ -323,10 +322,6 @@ namespace JALRABEX.BusinessLayer
 			{
 				tr.Rollback();
 				throw;
-			}
-			finally
-			{
-				if (wasClosed) Connection.Close();
 			}
 		}
 
