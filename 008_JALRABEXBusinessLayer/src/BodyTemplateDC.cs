@@ -304,18 +304,7 @@ namespace JALRABEX.BusinessLayer
 		/// </summary>
 		public virtual void Insert()
 		{
-			VALNOLIAUtility.checkConnection(Connection);
-			SqlTransaction tr = Connection.BeginTransaction();
-			try
-			{
-				new SqlCommand(InsertSQL(tr), Connection, tr).ExecuteNonQuery();
-				tr.Commit();
-			}
-			catch
-			{
-				tr.Rollback();
-				throw;
-			}
+			InsertInOwnTransaction();
 		}
 
 

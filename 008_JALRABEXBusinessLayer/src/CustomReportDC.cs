@@ -248,18 +248,7 @@ public class CustomReportDC: ISCDDC
 
 	public virtual void Insert()
 	{
-		VALNOLIAUtility.checkConnection(Connection);
-		SqlTransaction tr = Connection.BeginTransaction();
-		try
-		{
-			new SqlCommand(InsertSQL(tr), Connection, tr).ExecuteNonQuery();
-			tr.Commit();
-		}
-		catch
-		{
-			tr.Rollback();
-			throw;
-		}
+		InsertInOwnTransaction();
 	}
 
 	public virtual void UpdateByPK(int iPK)

@@ -299,18 +299,7 @@ namespace JALRABEX.BusinessLayer
 		/// </summary>
 		virtual public void Insert()
 		{
-			VALNOLIAUtility.checkConnection(Connection);
-			SqlTransaction tr = Connection.BeginTransaction();
-			try
-			{
-				new SqlCommand(InsertSQL(tr), Connection, tr).ExecuteNonQuery();
-				tr.Commit();
-			}
-			catch
-			{
-				tr.Rollback();
-				throw;
-			}
+			InsertInOwnTransaction();
 		}
 
 		/// <summary>

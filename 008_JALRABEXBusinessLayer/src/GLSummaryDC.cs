@@ -903,15 +903,7 @@ public class GLSummaryDC : ISCDDC {
         FillProperties();
     }
     public        virtual void Insert() {
-        VALNOLIAUtility.checkConnection(Connection);
-        SqlTransaction tr = Connection.BeginTransaction();
-        try {
-            new SqlCommand(InsertSQL(tr), Connection, tr).ExecuteNonQuery();
-            tr.Commit();
-        } catch {
-            tr.Rollback();
-            throw;
-        }
+        InsertInOwnTransaction();
     }
     public virtual void UpdateByPK(int iPK) {
         WhereFilter = WhereFilters.PrimaryKey;

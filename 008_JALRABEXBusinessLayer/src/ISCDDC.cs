@@ -84,6 +84,22 @@ namespace JALRABEX.BusinessLayer {
         public virtual string UpdateSQL() { return ""; }
         public virtual string DeleteSQL() { return ""; }
 
+        /// <summary>
+        /// Runs InsertSQL(tr) in a transaction of its own, so the new key it reads (WITH (UPDLOCK, HOLDLOCK)) is
+        /// held until the row is inserted and a second user inserting at once waits for the next key.
+        /// </summary>
+        protected void InsertInOwnTransaction() {
+            VALNOLIAUtility.checkConnection(this.Connection);
+            SqlTransaction tr = this.Connection.BeginTransaction();
+            try {
+                new SqlCommand(this.InsertSQL(tr), this.Connection, tr).ExecuteNonQuery();
+                tr.Commit();
+            } catch {
+                tr.Rollback();
+                throw;
+            }
+        }
+
         public object getFieldValue(string sFieldName) {
             if(iDataTableIndex < 0 || this.m_DataSet.Tables[0].Rows[this.iDataTableIndex][sFieldName] is System.DBNull) {
                 this.FieldToNull(sFieldName);

@@ -676,18 +676,7 @@ namespace JALRABEX.BusinessLayer
 		}
 		public virtual void Insert()
 		{
-			VALNOLIAUtility.checkConnection(Connection);
-			SqlTransaction tr = Connection.BeginTransaction();
-			try
-			{
-				new SqlCommand(InsertSQL(tr), Connection, tr).ExecuteNonQuery();
-				tr.Commit();
-			}
-			catch
-			{
-				tr.Rollback();
-				throw;
-			}
+			InsertInOwnTransaction();
 		}
 		public virtual void UpdateByPK(int iPK)
 		{

@@ -474,18 +474,7 @@ namespace JALRABEX.BusinessLayer
 
         public virtual void Insert()
         {
-            VALNOLIAUtility.checkConnection(this.Connection);
-            SqlTransaction tr = this.Connection.BeginTransaction();
-            try
-            {
-                new SqlCommand(InsertSQL(tr), this.Connection, tr).ExecuteNonQuery();
-                tr.Commit();
-            }
-            catch
-            {
-                tr.Rollback();
-                throw;
-            }
+            InsertInOwnTransaction();
         }
 
         public virtual void UpdateByPK(int iPK)

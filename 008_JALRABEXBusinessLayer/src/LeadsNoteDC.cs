@@ -311,18 +311,7 @@ namespace JALRABEX.BusinessLayer
         #region Insert
 		public virtual void Insert()
 		{
-			VALNOLIAUtility.checkConnection(Connection);
-			SqlTransaction tr = Connection.BeginTransaction();
-			try
-			{
-				new SqlCommand(this.InsertSQL(tr), Connection, tr).ExecuteNonQuery();
-				tr.Commit();
-			}
-			catch
-			{
-				tr.Rollback();
-				throw;
-			}
+			InsertInOwnTransaction();
 		}
 
 		#endregion
