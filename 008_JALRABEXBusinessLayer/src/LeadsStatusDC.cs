@@ -142,7 +142,7 @@ namespace JALRABEX.BusinessLayer
 		}
 		public virtual void Insert()
 		{
-			VALNOLIAUtility.ExecuteNonQuery(InsertSQL(),Connection);
+			InsertInOwnTransaction();
 		}
 		public virtual void UpdateByPK(int iPK)
 		{
@@ -343,7 +343,7 @@ namespace JALRABEX.BusinessLayer
 
 		private int GetNewPrimaryKey(SqlTransaction tr)
 		{
-			string tempSQL = "SELECT MAX(iLeadsStatus_id) FROM jalrabexLeadsStatus";
+			string tempSQL = "SELECT MAX(iLeadsStatus_id) FROM jalrabexLeadsStatus WITH (UPDLOCK, HOLDLOCK)";
 			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(tempSQL, (IDbTransaction)tr))+1;
 		}
 	}

@@ -242,7 +242,7 @@ namespace JALRABEX.BusinessLayer
 		#region Insert
 		public virtual void Insert()
 		{
-			VALNOLIAUtility.ExecuteNonQuery(this.InsertSQL(), Connection);
+			InsertInOwnTransaction();
 		}
 
 		
@@ -550,7 +550,7 @@ xmlw.WriteStartElement("Location");
 
 		private int GetNewPrimaryKey(SqlTransaction tr)
 		{
-			string _SQL = "SELECT MAX(iLocation_id) FROM jalrabexLocation";
+			string _SQL = "SELECT MAX(iLocation_id) FROM jalrabexLocation WITH (UPDLOCK, HOLDLOCK)";
 			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(_SQL, tr))+ 1;	
 		}
 		

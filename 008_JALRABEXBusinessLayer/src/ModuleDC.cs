@@ -168,7 +168,7 @@ namespace JALRABEX.BusinessLayer
 		}
 		public virtual void Insert()
         {
-			VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), Connection);
+			InsertInOwnTransaction();
 		}
 		public virtual void UpdateByPK(int iPK)
         {
@@ -378,7 +378,7 @@ namespace JALRABEX.BusinessLayer
 		}
 		private int GetNewPrimaryKey(SqlTransaction tr)
         {
-			string strSQL = "SELECT MAX(iModule_id) FROM jalrabexModule";
+			string strSQL = "SELECT MAX(iModule_id) FROM jalrabexModule WITH (UPDLOCK, HOLDLOCK)";
 			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(strSQL, tr)) + 1;
 		}
 		#endregion

@@ -485,7 +485,7 @@ namespace JALRABEX.BusinessLayer
 
         public virtual void Insert()
         {
-            VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), Connection);
+            InsertInOwnTransaction();
         }
 
         public virtual void UpdateByPK(int iPK)
@@ -837,7 +837,7 @@ namespace JALRABEX.BusinessLayer
 
         private int GetNewPrimaryKey(SqlTransaction tr)
         {
-            string SQL = "SELECT MAX(iPC_id) FROM jalrabexPC";
+            string SQL = "SELECT MAX(iPC_id) FROM jalrabexPC WITH (UPDLOCK, HOLDLOCK)";
             return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(SQL, tr)) + 1;
         }
     }

@@ -457,7 +457,7 @@ namespace JALRABEX.BusinessLayer
         /// </summary>
         public virtual void Insert()
         {
-            VALNOLIAUtility.ExecuteNonQuery(this.InsertSQL(), this.Connection);
+            InsertInOwnTransaction();
         }
 
         /// <summary>
@@ -860,7 +860,7 @@ namespace JALRABEX.BusinessLayer
         /// </summary>
         private int GetNewPrimaryKey(SqlTransaction tr)
         {
-            string sSQL = "SELECT MAX(iPCDtl_id) FROM jalrabexPCDtl_Log";
+            string sSQL = "SELECT MAX(iPCDtl_id) FROM jalrabexPCDtl_Log WITH (UPDLOCK, HOLDLOCK)";
 
             return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sSQL, tr)) + 1;
         }

@@ -398,7 +398,7 @@ namespace JALRABEX.BusinessLayer {
 		/// Execute SQL statement from InsertSQL method
 		/// </summary>
 		public virtual void Insert() {
-			VALNOLIAUtility.ExecuteNonQuery(InsertSQL(),Connection);
+			InsertInOwnTransaction();
 		}
 		
 		/// <summary>
@@ -762,7 +762,7 @@ namespace JALRABEX.BusinessLayer {
 		}
 	
 		private int GetNewPrimaryKey(SqlTransaction tr){
-			string strSQL = "SELECT MAX(iPIDtl_id) FROM jalrabexPIDtl";
+			string strSQL = "SELECT MAX(iPIDtl_id) FROM jalrabexPIDtl WITH (UPDLOCK, HOLDLOCK)";
 			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(strSQL,(IDbTransaction)tr)) + 1;
 		}
 		#endregion

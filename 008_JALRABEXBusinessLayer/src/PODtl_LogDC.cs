@@ -358,7 +358,7 @@ namespace JALRABEX.BusinessLayer {
 			FillProperties();
 		}
 		public virtual void Insert(){
-			VALNOLIAUtility.ExecuteNonQuery(InsertSQL(),Connection);
+			InsertInOwnTransaction();
 			return;
 		}
 		public virtual void UpdateByPK(int iPK){
@@ -645,7 +645,7 @@ namespace JALRABEX.BusinessLayer {
 			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sSQL,Connection)) + 1;
 		}
 		private int GetNewPrimaryKey(SqlTransaction tr){
-			string sSQL = "SELECT MAX(iPODtl_id) FROM jalrabexPODtl_Log";
+			string sSQL = "SELECT MAX(iPODtl_id) FROM jalrabexPODtl_Log WITH (UPDLOCK, HOLDLOCK)";
 			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sSQL,(IDbTransaction)tr)) + 1;
 		}
 		#endregion

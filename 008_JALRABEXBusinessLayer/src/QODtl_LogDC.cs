@@ -380,7 +380,7 @@ namespace JALRABEX.BusinessLayer {
 		}
 
 		public virtual void Insert(){
-			VALNOLIAUtility.ExecuteNonQuery(InsertSQL(),Connection);
+			InsertInOwnTransaction();
 		}
 
 		public virtual void UpdateByPK(int iPK){
@@ -690,7 +690,7 @@ namespace JALRABEX.BusinessLayer {
 			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(strSQL, Connection)) + 1;
 		}
 		private int GetNewPrimaryKey(System.Data.SqlClient.SqlTransaction tr){
-			string strSQL = "SELECT MAX(iQODtl_id) FROM jalrabexQODtl_Log";
+			string strSQL = "SELECT MAX(iQODtl_id) FROM jalrabexQODtl_Log WITH (UPDLOCK, HOLDLOCK)";
 			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(strSQL, tr)) + 1;
 		}
 	}

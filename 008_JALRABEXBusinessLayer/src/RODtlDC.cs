@@ -542,7 +542,7 @@ namespace JALRABEX.BusinessLayer
 
 		public virtual void Insert()
 		{
-			VALNOLIAUtility.ExecuteNonQuery( InsertSQL(), this.Connection );
+			InsertInOwnTransaction();
 		}
 
 		public virtual void UpdateByPK( int iPK )
@@ -941,7 +941,7 @@ namespace JALRABEX.BusinessLayer
 		private int GetNewPrimaryKey( SqlTransaction tr )
 		{
 			String sSQL;
-			sSQL = "SELECT MAX(iRODtl_id) FROM jalrabexRODtl";
+			sSQL = "SELECT MAX(iRODtl_id) FROM jalrabexRODtl WITH (UPDLOCK, HOLDLOCK)";
 			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sSQL, tr)) + 1;
 		}
 

@@ -526,7 +526,7 @@ namespace JALRABEX.BusinessLayer
         // method for insert a record
         public virtual void Insert()
         {
-            VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), Connection);
+            InsertInOwnTransaction();
         }
 
         // method for update a record
@@ -920,7 +920,7 @@ namespace JALRABEX.BusinessLayer
 
         private int GetNewPrimaryKey(SqlTransaction tr)
         {
-            string strSql = "SELECT MAX(iRODtl_id) FROM jalrabexRODtl_Log";
+            string strSql = "SELECT MAX(iRODtl_id) FROM jalrabexRODtl_Log WITH (UPDLOCK, HOLDLOCK)";
             return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(strSql, tr)) + 1;
         }
     }

@@ -689,7 +689,7 @@ namespace JALRABEX.BusinessLayer
 
         public virtual void Insert()
         {
-            VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), Connection);
+            InsertInOwnTransaction();
         }
 
         public virtual void UpdateByPK(int iPK)
@@ -1149,7 +1149,7 @@ namespace JALRABEX.BusinessLayer
         
         private int GetNewPrimaryKey(SqlTransaction tr)
         {
-            string strSQL = @"SELECT MAX(iRP_id) FROM jalrabexRP";
+            string strSQL = @"SELECT MAX(iRP_id) FROM jalrabexRP WITH (UPDLOCK, HOLDLOCK)";
             return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(strSQL, (IDbTransaction)tr)) + 1;
         }
 

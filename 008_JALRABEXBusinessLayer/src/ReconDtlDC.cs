@@ -238,7 +238,7 @@ namespace JALRABEX.BusinessLayer
         
         public virtual void Insert()
         {
-            VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), this.Connection);
+            InsertInOwnTransaction();
         }
 
         public virtual void UpdateByPK(Int32 iPK)
@@ -466,7 +466,7 @@ namespace JALRABEX.BusinessLayer
 
         private Int32 GetNewPrimaryKey(SqlTransaction tr)
         {
-            string SQL = "SELECT MAX(iReconDtl_id) FROM jalrabexReconDtl";
+            string SQL = "SELECT MAX(iReconDtl_id) FROM jalrabexReconDtl WITH (UPDLOCK, HOLDLOCK)";
             return this.ConvertToInt32(VALNOLIAUtility.ExecuteScalar(SQL, tr)) + 1;
         }
 

@@ -634,7 +634,7 @@ namespace JALRABEX.BusinessLayer
 
         public virtual void Insert()
         {
-            VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), Connection);
+            InsertInOwnTransaction();
         }
         
         public virtual void UpdateByPK(int iPK)
@@ -1104,7 +1104,7 @@ namespace JALRABEX.BusinessLayer
 
         private int GetNewPrimaryKey(System.Data.SqlClient.SqlTransaction tr)
         {
-            string sSQL = "SELECT MAX(iSA_id) FROM jalrabexSA";
+            string sSQL = "SELECT MAX(iSA_id) FROM jalrabexSA WITH (UPDLOCK, HOLDLOCK)";
             return (ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sSQL, (IDbTransaction)tr)) + 1);
         }
     }

@@ -595,7 +595,7 @@ namespace JALRABEX.BusinessLayer
 
 		public virtual void Insert() 
 		{
-			VALNOLIAUtility.ExecuteNonQuery(InsertSQL(),Connection);
+			InsertInOwnTransaction();
 		}
 
 		public virtual void UpdateByPK(int iPK)
@@ -1032,7 +1032,7 @@ strSQL = strSQL.Substring(0, strSQL.Length - 2);
 		// method to get next auto primary key
 		private int GetNewPrimaryKey(SqlTransaction tr)
 		{
-			string strSQL = "SELECT MAX(iSIDtl_id) FROM jalrabexSIDtl_Log";
+			string strSQL = "SELECT MAX(iSIDtl_id) FROM jalrabexSIDtl_Log WITH (UPDLOCK, HOLDLOCK)";
 			return 1 + ConvertToInt32(VALNOLIAUtility.ExecuteScalar(strSQL, tr));
 		}
 

@@ -303,7 +303,7 @@ namespace JALRABEX.BusinessLayer
 
         public virtual void Insert()
         {
-            VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), Connection);
+            InsertInOwnTransaction();
         }
 
         public virtual void UpdateByPK(int iPK)
@@ -540,7 +540,7 @@ namespace JALRABEX.BusinessLayer
         
         private int GetNewPrimaryKey(SqlTransaction tr)
         {
-            string sSQL = "SELECT MAX(iSql_id) FROM " + TableName;
+            string sSQL = "SELECT MAX(iSql_id) FROM " + TableName + " WITH (UPDLOCK, HOLDLOCK)";
             return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sSQL, tr)) + 1;
         }
         #endregion

@@ -273,7 +273,7 @@ namespace JALRABEX.BusinessLayer
         /// </summary>
         public virtual void Insert()
         {
-           VALNOLIAUtility.ExecuteNonQuery(InsertSQL(),Connection) ;
+           InsertInOwnTransaction();
         }
 
         /// <summary>
@@ -555,7 +555,7 @@ namespace JALRABEX.BusinessLayer
         /// </summary>
         private int GetNewPrimaryKey(SqlTransaction tr)
         {
-            string strSQL = "SELECT MAX(iTerms_id) FROM jalrabexTerms";
+            string strSQL = "SELECT MAX(iTerms_id) FROM jalrabexTerms WITH (UPDLOCK, HOLDLOCK)";
             return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(strSQL,tr))+1;
         }
 

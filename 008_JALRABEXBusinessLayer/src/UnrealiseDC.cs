@@ -276,7 +276,7 @@ namespace JALRABEX.BusinessLayer
 
         public virtual void Insert()
         {
-			VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), Connection);
+			InsertInOwnTransaction();
 		}
 
         public virtual void UpdateByPK(int iPK)
@@ -587,7 +587,7 @@ namespace JALRABEX.BusinessLayer
 
         private int GetNewPrimaryKey(SqlTransaction tr)
         {
-            string sSQL = "SELECT MAX(iUnrealise_id) FROM jalrabexUnrealise";
+            string sSQL = "SELECT MAX(iUnrealise_id) FROM jalrabexUnrealise WITH (UPDLOCK, HOLDLOCK)";
             return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sSQL, tr)) + 1;
         }
 

@@ -231,7 +231,7 @@ namespace JALRABEX.BusinessLayer
 
 		public virtual void Insert()
 		{
-			VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), Connection);
+			InsertInOwnTransaction();
 		}
 
 		public virtual void UpdateByPK(int iPK)
@@ -479,7 +479,7 @@ namespace JALRABEX.BusinessLayer
 		}
 		private int GetNewPrimaryKey(SqlTransaction tr)
 		{
-			string sSQL = "SELECT MAX(iUnrealiseExchange_id) FROM jalrabexUnrealiseExchange";
+			string sSQL = "SELECT MAX(iUnrealiseExchange_id) FROM jalrabexUnrealiseExchange WITH (UPDLOCK, HOLDLOCK)";
 			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sSQL, tr)) + 1; // add 1 for next number
 		}
 	}

@@ -301,7 +301,7 @@ namespace JALRABEX.BusinessLayer
 		/// </summary>
 		public virtual void Insert()  
 		{  
-			VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), Connection);
+			InsertInOwnTransaction();
 		}
 
 		/// <summary>
@@ -577,7 +577,7 @@ namespace JALRABEX.BusinessLayer
 
 		private int GetNewPrimaryKey(SqlTransaction tr) 
 		{  
-			string cSQL = "SELECT MAX(iUserDefault_id) FROM jalrabexUserDefault";
+			string cSQL = "SELECT MAX(iUserDefault_id) FROM jalrabexUserDefault WITH (UPDLOCK, HOLDLOCK)";
 			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(cSQL, tr)) + 1;
 		}
 

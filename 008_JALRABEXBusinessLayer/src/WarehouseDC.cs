@@ -218,7 +218,7 @@ namespace JALRABEX.BusinessLayer {
         }
         public virtual void Insert()
         {
-            VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), Connection);
+            InsertInOwnTransaction();
         }
         public virtual void UpdateByPK(int iPK)
         {
@@ -429,7 +429,7 @@ namespace JALRABEX.BusinessLayer {
         private int GetNewPrimaryKey(SqlTransaction tr)
         {
             String strSQLCMD;
-            strSQLCMD = "SELECT MAX(iWarehouse_id) FROM jalrabexWarehouse";
+            strSQLCMD = "SELECT MAX(iWarehouse_id) FROM jalrabexWarehouse WITH (UPDLOCK, HOLDLOCK)";
             return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(strSQLCMD, tr)) + 1;
         }
         #endregion

@@ -142,10 +142,24 @@ namespace JALRABEX.Tests.CRM
             }
         }
 
-        // Two users add a campaign type at once: one saving in its transaction, the other through
-        // Insert(); the second waits for the first and takes the next key.
+        // Two users add a campaign type (or a lead status) at once: one saving in its transaction,
+        // the other through Insert(); the second waits for the first and takes the next key.
         [Fact]
         public void CampaignTypeAddedByTwoUsersAtOnceGetsTwoKeys()
+        {
+            AddedByTwoUsersAtOnceGetsTwoKeys("jalrabexCampaignType", "iCampaignType_id", "sCampaignType",
+                (cn, s) => new JALRABEX.BusinessLayer.CampaignType(cn) { sCompanyCode = "ZZ", sCampaignType = s }, d => ((JALRABEX.BusinessLayer.CampaignType)d).Insert());
+        }
+
+        [Fact]
+        public void LeadsStatusAddedByTwoUsersAtOnceGetsTwoKeys()
+        {
+            AddedByTwoUsersAtOnceGetsTwoKeys("jalrabexLeadsStatus", "iLeadsStatus_id", "sLeadsStatus",
+                (cn, s) => new JALRABEX.BusinessLayer.LeadsStatus(cn) { sCompanyCode = "ZZ", sLeadsStatus = s }, d => ((JALRABEX.BusinessLayer.LeadsStatus)d).Insert());
+        }
+
+        static void AddedByTwoUsersAtOnceGetsTwoKeys(string table, string key, string name,
+            Func<System.Data.SqlClient.SqlConnection, string, JALRABEX.BusinessLayer.ISCDDC> make, Action<JALRABEX.BusinessLayer.ISCDDC> insert)
         {
             try
             {
@@ -155,22 +169,21 @@ namespace JALRABEX.Tests.CRM
                     cnA.Open();
                     cnB.Open();
                     var trA = cnA.BeginTransaction();
-                    var a = new JALRABEX.BusinessLayer.CampaignType(cnA) { sCompanyCode = "ZZ", sCampaignType = "Race A" };
-                    new System.Data.SqlClient.SqlCommand(a.InsertSQL(trA), cnA, trA).ExecuteNonQuery();
-                    var b = new JALRABEX.BusinessLayer.CampaignType(cnB) { sCompanyCode = "ZZ", sCampaignType = "Race B" };
+                    new System.Data.SqlClient.SqlCommand(make(cnA, "Race A").InsertSQL(trA), cnA, trA).ExecuteNonQuery();
+                    var b = make(cnB, "Race B");
                     Exception error = null;
-                    var t = new System.Threading.Thread(() => { try { b.Insert(); } catch (Exception e) { error = e; } });
+                    var t = new System.Threading.Thread(() => { try { insert(b); } catch (Exception e) { error = e; } });
                     t.Start();
                     System.Threading.Thread.Sleep(1000);
                     trA.Commit();
                     Assert.True(t.Join(20000), "Insert() of the second user hangs");
                     Assert.Null(error);
                 }
-                Assert.Equal(2, Rows("SELECT DISTINCT iCampaignType_id FROM jalrabexCampaignType WHERE sCampaignType IN ('Race A', 'Race B')").Rows.Count);
+                Assert.Equal(2, Rows("SELECT DISTINCT " + key + " FROM " + table + " WHERE " + name + " IN ('Race A', 'Race B')").Rows.Count);
             }
             finally
             {
-                JALRABEXUtility.executeSqlQuery("DELETE FROM jalrabexCampaignType WHERE sCampaignType IN ('Race A', 'Race B')");
+                JALRABEXUtility.executeSqlQuery("DELETE FROM " + table + " WHERE " + name + " IN ('Race A', 'Race B')");
             }
         }
 
