@@ -95,6 +95,7 @@ namespace JALRABEX.Utility
             catch (Exception ex)
             {
                 JALRABEXMessageBox.Show(ex.Message);
+                return false;
             }
 
             return true;

@@ -164,5 +164,16 @@ namespace JALRABEX.Tests.Utility
             Assert.NotEqual("", lines[2]);
             Assert.Equal(words, string.Join(" ", lines));
         }
+
+        // A Peppol mail that cannot be sent (no service account key on this machine) is not reported as sent.
+        [Fact]
+        public void PeppolMailThatFailsIsNotReportedSent()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "utility_peppol.xml");
+            File.WriteAllText(file, "<Invoice/>");
+            bool sent = true;
+            Assert.Single(AppSession.Answer(() => sent = JALRABEXEmail.SentPeppol("Peppol", "Invoice", file, file)));
+            Assert.False(sent);
+        }
     }
 }
