@@ -387,6 +387,28 @@ namespace JALRABEX.Tests.Ledger
             string num = Q("SELECT sJENum FROM jalrabexJE WHERE sJESubject = 'Payroll - ledger_pay_jan'").Rows[0][0].ToString();
             Assert.Equal("1000 C 200.00/200.00, 6200 D 200.00/200.00", Lines("JE", num));
         }
+
+        [Fact]
+        public void PayrollImportFailingBeforeThePostingGivesTheDatabaseTokenBack()
+        {
+            Start();
+            string run = Q("SELECT sNumName FROM jalrabexDocuNum WHERE sNumType = 'JE'").Rows[0][0].ToString();
+            JALRABEXUtility.executeSqlQuery("UPDATE jalrabexDefault SET sSOAOtherProperties = '<PayDay><PayDayCurrency>SGD</PayDayCurrency><PayDaySubject>Payroll</PayDaySubject><PayDayDocuNum>" + run + "</PayDayDocuNum></PayDay>' WHERE sCompanyCode = '" + AppSession.CompanyCode + "'");
+            string csv = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "ledger_pay_huge.csv");
+            // A slip: a debit at the largest amount a decimal holds, so Debit - Credit overflows while the lines are built.
+            System.IO.File.WriteAllLines(csv, new[] { "6200,Bonus,79228162514264337593543950335,-1,0,0,SGD,1," });
+            List<string> said;
+            using (var f = Open<frmPayrollImport>())
+            {
+                AppSession.Ctl<RadioButton>(f, "radDefault").Checked = true;
+                AppSession.Ctl<TextBox>(f, "txtLocation").Text = csv;
+                Click(f, "btnLoad_Click");
+                // An exception out of the click is shown by WinForms' own dialog, after which the user goes on.
+                said = AppSession.Answer(() => Record.Exception(() => Click(f, "btnImport_Click")));
+            }
+            Assert.Null(CurrentAccess.DataBaseToken.sqlConnection);   // the token's connection closed: other users may import
+            Assert.Equal(new[] { "Value was either too large or too small for a Decimal." }, said);
+        }
             /// <summary>Runs act and returns the table the print window's ReportViewer was given (the window is closed).</summary>
         static DataTable Printed(Action act)
         {

@@ -454,297 +454,297 @@ namespace JALRABEX.WinApp.frmUI
             //// for 1 person only use
             JALRABEXDataBaseToken.getDataBaseToken();
 
-            string sCurrency, sSubject, sRun;
-            if (!checkPayDayDefault(out sCurrency, out sSubject, out sRun))
-            {
-                JALRABEXMessageBox.Show("Setting not setted. Please go to default setting to do the setting");
-                JALRABEXDataBaseToken.releaseDataBaseToken();
-                return;
-            }
-            if (sCurrency == "" || sSubject == "" || sRun == "")
-            {
-                JALRABEXMessageBox.Show("Setting not setted. Please go to default setting to do the setting");
-                JALRABEXDataBaseToken.releaseDataBaseToken();
-                return;
-            }
-            
-            BusinessLayer.JE jeser = new BusinessLayer.JE(CurrentAccess.cnPublic);
-            jeser.WhereFilter = BusinessLayer.JE.WhereFilters.VALNOLIAWhereCustom;
-            // The duplicate check matches on this exact subject string, which must stay identical
-            // to the one built for bl1.sJESubject below. Only entries with isJEOpen = 0 and
-            // isJEVoid = 0 count, so a voided import can be posted again.
-            if (sType == "Deskera" || sType == "Default")
-                jeser.VALNOLIAWhereCustom = "WHERE sCompanyCode = '" + escapeSql(CurrentAccess.sCompanyCode) + "' AND sJESubject = '" + escapeSql(sSubject + " - " + sFilename) + "' AND isJEOpen = 0 AND isJEVoid = 0";
-            else
-                jeser.VALNOLIAWhereCustom = "WHERE sCompanyCode = '" + escapeSql(CurrentAccess.sCompanyCode) + "' AND sJESubject = '" + escapeSql(sSubject + " - " + grdImport.Tag.ToString()) + "' AND isJEOpen = 0 AND isJEVoid = 0";
-            jeser.Open(false);
-            if (jeser.Read())
-            {
-                JALRABEXMessageBox.Show("Data has already been imported");
-                JALRABEXDataBaseToken.releaseDataBaseToken();
-                return;
-            }
-
-            BusinessLogic.JEBL bl1 = new BusinessLogic.JEBL(CurrentAccess.cnPublic);
-            bl1.sCompanyCode = CurrentAccess.sCompanyCode;
-            bl1.dtJEDate = JALRABEXDate.DateToDBString(dtpFrom.Value);
-            bl1.sJENum = "";
-            
-            if (sType == "Deskera" || sType == "Default")
-                bl1.sJESubject = sSubject + " - " + sFilename;
-            else
-                bl1.sJESubject = sSubject + " - " + grdImport.Tag.ToString();
-    
-
-            bl1.sJERemark = "";
-            bl1.isJEVoid = false;
-            bl1.isJEOpen = false;
-            bl1.dtInsert_dt = JALRABEXDate.NowFormatted();
-            bl1.sInsert_id = CurrentAccess.sUserId;
-            bl1.dtLastUpdate_dt = bl1.dtInsert_dt;
-            bl1.sLastUpdate_id = CurrentAccess.sUserId;
-
-            // The entry date is converted to the database string and back. That parsed value dates
-            // every exchange-rate lookup below.
-            DateTime dtForeign = JALRABEXConvert.ToDateTime(bl1.dtJEDate);
-            // One rate is used for every line in the entry.
-            decimal exchange = JALRABEXUtility.getExchangeRate(sCurrency, dtForeign);
-            bl1.DtlList.Clear();
-            foreach (DataGridViewRow row in grdImport.Rows)
-            {
-                // Each row yields up to two lines with the same amount, a debit and a credit. A
-                // side with an empty account is left out.
-                if (sType == "Deskera")
-                {
-                    if (row.Cells["Debit_Account"].Value + "" != "")
-                    {
-                        // Debit
-                        BusinessLogic.JEBL.DtlBO dtl = new BusinessLogic.JEBL.DtlBO();
-                        dtl.sChartCode = row.Cells["Debit_Account"].Value + "";
-                        dtl.sBPCode = "";
-                        dtl.sDocuType = "";
-                        dtl.sDocuNum = "";
-                        dtl.sJERef = "";
-                        dtl.sJEDescription = row.Cells["Description"].Value + "";
-                        dtl.sCurrencyCode = sCurrency;
-                        dtl.nJEDtlExchange = exchange;
-                        dtl.sJobCode = "";
-                        dtl.sTaxCode = "";
-                        decimal amt = JALRABEXConvert.ToDecimal(row.Cells["Amount"].Value);
-                        dtl.isDebit = true;
-
-                        dtl.nJEDtlTAmt = amt;
-                        if (CurrentAccess.sCompanyCurrency == dtl.sCurrencyCode)
-                            dtl.nJEDtlAAmt = dtl.nJEDtlTAmt;
-                        else
-                            dtl.nJEDtlAAmt = JALRABEXUtility.convertAmountToAccountCurrency(dtl.sCurrencyCode, dtForeign, dtl.nJEDtlExchange, dtl.nJEDtlTAmt);
-
-                        // LAmt is taken from TAmt when the line currency is the GST currency, and
-                        // from AAmt when the GST and company currencies match. Otherwise it is
-                        // converted from AAmt at the GST currency's rate for the entry date.
-                        if (CurrentAccess.sCompanyGstCurrency == dtl.sCurrencyCode)
-                            dtl.nJEDtlLAmt = dtl.nJEDtlTAmt;
-                        else if (CurrentAccess.sCompanyGstCurrency == CurrentAccess.sCompanyCurrency)
-                            dtl.nJEDtlLAmt = dtl.nJEDtlAAmt;
-                        else
-                        {
-                            decimal exchangeLAmt = JALRABEXUtility.getExchangeRate(CurrentAccess.sCompanyGstCurrency, dtForeign);
-                            dtl.nJEDtlLAmt = JALRABEXUtility.convertAmountFromAccountCurrency(CurrentAccess.sCompanyGstCurrency, dtForeign, exchangeLAmt, dtl.nJEDtlAAmt);
-                        }
-
-                        dtl.nTaxTAmt = 0;
-                        dtl.nTaxAAmt = 0;
-                        dtl.nTaxLAmt = 0;
-                        bl1.DtlList.Add(dtl);
-                    }
-
-                    if (row.Cells["Credit_Account"].Value + "" != "")
-                    {
-                        // Credit
-                        BusinessLogic.JEBL.DtlBO dtl = new BusinessLogic.JEBL.DtlBO();
-                        dtl.sChartCode = row.Cells["Credit_Account"].Value + "";
-                        dtl.sBPCode = "";
-                        dtl.sDocuType = "";
-                        dtl.sDocuNum = "";
-                        dtl.sJERef = "";
-                        dtl.sJEDescription = row.Cells["Description"].Value + "";
-                        dtl.sCurrencyCode = sCurrency;
-                        dtl.nJEDtlExchange = exchange;
-                        dtl.sJobCode = "";
-                        dtl.sTaxCode = "";
-                        decimal amt = JALRABEXConvert.ToDecimal(row.Cells["Amount"].Value);
-                        dtl.isDebit = false;
-
-                        dtl.nJEDtlTAmt = amt;
-                        if (CurrentAccess.sCompanyCurrency == dtl.sCurrencyCode)
-                            dtl.nJEDtlAAmt = dtl.nJEDtlTAmt;
-                        else
-                            dtl.nJEDtlAAmt = JALRABEXUtility.convertAmountToAccountCurrency(dtl.sCurrencyCode, dtForeign, dtl.nJEDtlExchange, dtl.nJEDtlTAmt);
-
-                        if (CurrentAccess.sCompanyGstCurrency == dtl.sCurrencyCode)
-                            dtl.nJEDtlLAmt = dtl.nJEDtlTAmt;
-                        else if (CurrentAccess.sCompanyGstCurrency == CurrentAccess.sCompanyCurrency)
-                            dtl.nJEDtlLAmt = dtl.nJEDtlAAmt;
-                        else
-                        {
-                            decimal exchangeLAmt = JALRABEXUtility.getExchangeRate(CurrentAccess.sCompanyGstCurrency, dtForeign);
-                            dtl.nJEDtlLAmt = JALRABEXUtility.convertAmountFromAccountCurrency(CurrentAccess.sCompanyGstCurrency, dtForeign, exchangeLAmt, dtl.nJEDtlAAmt);
-                        }
-
-                        dtl.nTaxTAmt = 0;
-                        dtl.nTaxAAmt = 0;
-                        dtl.nTaxLAmt = 0;
-                        bl1.DtlList.Add(dtl);
-                    }
-                }
-                else if (sType == "Payday")
-                {
-                    // Detail
-                    bl1.DtlList.Add(new BusinessLogic.JEBL.DtlBO());
-                    // DtlList[row.Index] is addressed by grid row index, which only works because
-                    // DtlList is cleared above and gets exactly one Add per grid row. Skipping or
-                    // splitting a row here would shift every later index.
-                    bl1.DtlList[row.Index].sChartCode = row.Cells["Account"].Value + "";
-                    bl1.DtlList[row.Index].sBPCode = "";
-                    bl1.DtlList[row.Index].sDocuType = "";
-                    bl1.DtlList[row.Index].sDocuNum = "";
-                    bl1.DtlList[row.Index].sJERef = "";
-                    bl1.DtlList[row.Index].sJEDescription = row.Cells["Description"].Value + "";
-                    bl1.DtlList[row.Index].sCurrencyCode = sCurrency;
-                    bl1.DtlList[row.Index].nJEDtlExchange = exchange;
-                    bl1.DtlList[row.Index].sJobCode = "";
-                    bl1.DtlList[row.Index].sTaxCode = "";
-                    decimal amt = JALRABEXConvert.ToDecimal(row.Cells["Amount"].Value);
-
-                    // A negative amount becomes a credit line for its absolute value, so -250.00
-                    // posts a credit of 250.00. Zero posts as a debit of 0.
-                    if (amt < 0)
-                    {
-                        amt *= -1;
-                        bl1.DtlList[row.Index].isDebit = false;
-                    }
-                    else
-                        bl1.DtlList[row.Index].isDebit = true;
-
-                    bl1.DtlList[row.Index].nJEDtlTAmt = amt;
-                    if (CurrentAccess.sCompanyCurrency == bl1.DtlList[row.Index].sCurrencyCode)
-                        bl1.DtlList[row.Index].nJEDtlAAmt = bl1.DtlList[row.Index].nJEDtlTAmt;
-                    else
-                        bl1.DtlList[row.Index].nJEDtlAAmt = JALRABEXUtility.convertAmountToAccountCurrency(bl1.DtlList[row.Index].sCurrencyCode, dtForeign, bl1.DtlList[row.Index].nJEDtlExchange, bl1.DtlList[row.Index].nJEDtlTAmt);
-
-                    if (CurrentAccess.sCompanyGstCurrency == bl1.DtlList[row.Index].sCurrencyCode)
-                        bl1.DtlList[row.Index].nJEDtlLAmt = bl1.DtlList[row.Index].nJEDtlTAmt;
-                    else if (CurrentAccess.sCompanyGstCurrency == CurrentAccess.sCompanyCurrency)
-                        bl1.DtlList[row.Index].nJEDtlLAmt = bl1.DtlList[row.Index].nJEDtlAAmt;
-                    else
-                    {
-                        decimal pround_decExchange = JALRABEXUtility.getExchangeRate(CurrentAccess.sCompanyGstCurrency, dtForeign);
-                        bl1.DtlList[row.Index].nJEDtlLAmt = JALRABEXUtility.convertAmountFromAccountCurrency(CurrentAccess.sCompanyGstCurrency, dtForeign, pround_decExchange, bl1.DtlList[row.Index].nJEDtlAAmt);
-                    }
-
-                    bl1.DtlList[row.Index].nTaxTAmt = 0;
-                    bl1.DtlList[row.Index].nTaxAAmt = 0;
-                    bl1.DtlList[row.Index].nTaxLAmt = 0;
-                }
-                else
-                {
-                    // Detail
-                    bl1.DtlList.Add(new BusinessLogic.JEBL.DtlBO());
-                    bl1.DtlList[row.Index].sChartCode = row.Cells["Account"].Value + "";
-                    bl1.DtlList[row.Index].sBPCode = "";
-                    bl1.DtlList[row.Index].sDocuType = "";
-                    bl1.DtlList[row.Index].sDocuNum = "";
-                    bl1.DtlList[row.Index].sJERef = "";
-                    bl1.DtlList[row.Index].sJEDescription = row.Cells["Description"].Value + "";
-                    bl1.DtlList[row.Index].sCurrencyCode = sCurrency;
-                    bl1.DtlList[row.Index].nJEDtlExchange = exchange;
-                    bl1.DtlList[row.Index].sJobCode = row.Cells["Job"].Value + "";
-                    bl1.DtlList[row.Index].sTaxCode = "";
-                    // The sign of Debit minus Credit picks the side, and both amounts flip
-                    // together so AAmt keeps the same sign as TAmt. For example, Debit 0, Credit
-                    // 120, AccCredit 90 posts a credit of 120 with AAmt 90. The file's Currency
-                    // and Exchange columns are not read here.
-                    decimal amt = JALRABEXConvert.ToDecimal(row.Cells["Debit"].Value) - JALRABEXConvert.ToDecimal(row.Cells["Credit"].Value);
-                    decimal amtAccCurr = JALRABEXConvert.ToDecimal(row.Cells["AccDebit"].Value) - JALRABEXConvert.ToDecimal(row.Cells["AccCredit"].Value);
-
-                    if (amt < 0)
-                    {
-                        amt *= -1;
-                        amtAccCurr *= -1;
-                        bl1.DtlList[row.Index].isDebit = false;
-                    }
-                    else
-                        bl1.DtlList[row.Index].isDebit = true;
-
-                    bl1.DtlList[row.Index].nJEDtlTAmt = amt;
-                    bl1.DtlList[row.Index].nJEDtlAAmt = amtAccCurr;
-                    if (CurrentAccess.sCompanyGstCurrency == bl1.DtlList[row.Index].sCurrencyCode)
-                        bl1.DtlList[row.Index].nJEDtlLAmt = bl1.DtlList[row.Index].nJEDtlTAmt;
-                    else if (CurrentAccess.sCompanyGstCurrency == CurrentAccess.sCompanyCurrency)
-                        bl1.DtlList[row.Index].nJEDtlLAmt = bl1.DtlList[row.Index].nJEDtlAAmt;
-                    else
-                    {
-                        decimal exchangeLAmt = JALRABEXUtility.getExchangeRate(CurrentAccess.sCompanyGstCurrency, dtForeign);
-                        bl1.DtlList[row.Index].nJEDtlLAmt = JALRABEXUtility.convertAmountFromAccountCurrency(CurrentAccess.sCompanyGstCurrency, dtForeign, exchangeLAmt, bl1.DtlList[row.Index].nJEDtlAAmt);
-                    }
-
-                    bl1.DtlList[row.Index].nTaxTAmt = 0;
-                    bl1.DtlList[row.Index].nTaxAAmt = 0;
-                    bl1.DtlList[row.Index].nTaxLAmt = 0;
-                }
-            }
-
-            // The outstanding line is added only when its amount is non-zero. Its side comes from
-            // txtOutstandingAmt.Tag.
-            if (sType == "Deskera")
-            {
-                //3 outstanding
-                decimal amt = JALRABEXConvert.ToDecimal(txtOutstandingAmt.Text);
-                if (amt != 0)
-                {
-                    bool isDebit = JALRABEXConvert.ToBoolean(txtOutstandingAmt.Tag);
-                    BusinessLogic.JEBL.DtlBO dtl = new BusinessLogic.JEBL.DtlBO();
-                    dtl.sChartCode = txtOutstandingAcc.Text;
-                    dtl.sBPCode = "";
-                    dtl.sDocuType = "";
-                    dtl.sDocuNum = "";
-                    dtl.sJERef = "";
-                    dtl.sJEDescription = "";
-                    dtl.sCurrencyCode = sCurrency;
-                    dtl.nJEDtlExchange = exchange;
-                    dtl.sJobCode = "";
-                    dtl.sTaxCode = "";
-                    amt = JALRABEXConvert.ToDecimal(txtOutstandingAmt.Text);
-                    dtl.isDebit = isDebit;
-
-                    dtl.nJEDtlTAmt = amt;
-                    if (CurrentAccess.sCompanyCurrency == dtl.sCurrencyCode)
-                        dtl.nJEDtlAAmt = dtl.nJEDtlTAmt;
-                    else
-                        dtl.nJEDtlAAmt = JALRABEXUtility.convertAmountToAccountCurrency(dtl.sCurrencyCode, dtForeign, dtl.nJEDtlExchange, dtl.nJEDtlTAmt);
-
-                    if (CurrentAccess.sCompanyGstCurrency == dtl.sCurrencyCode)
-                        dtl.nJEDtlLAmt = dtl.nJEDtlTAmt;
-                    else if (CurrentAccess.sCompanyGstCurrency == CurrentAccess.sCompanyCurrency)
-                        dtl.nJEDtlLAmt = dtl.nJEDtlAAmt;
-                    else
-                    {
-                        decimal exchangeLAmt = JALRABEXUtility.getExchangeRate(CurrentAccess.sCompanyGstCurrency, dtForeign);
-                        dtl.nJEDtlLAmt = JALRABEXUtility.convertAmountFromAccountCurrency(CurrentAccess.sCompanyGstCurrency, dtForeign, exchangeLAmt, dtl.nJEDtlAAmt);
-                    }
-
-                    dtl.nTaxTAmt = 0;
-                    dtl.nTaxAAmt = 0;
-                    dtl.nTaxLAmt = 0;
-                    bl1.DtlList.Add(dtl);
-                }
-            }
-
-            // Set for the whole insert and cleared again on both success and failure.
-            CurrentAccess.isConnectionRunning = true;
-
             try
             {
+                string sCurrency, sSubject, sRun;
+                if (!checkPayDayDefault(out sCurrency, out sSubject, out sRun))
+                {
+                    JALRABEXMessageBox.Show("Setting not setted. Please go to default setting to do the setting");
+                    JALRABEXDataBaseToken.releaseDataBaseToken();
+                    return;
+                }
+                if (sCurrency == "" || sSubject == "" || sRun == "")
+                {
+                    JALRABEXMessageBox.Show("Setting not setted. Please go to default setting to do the setting");
+                    JALRABEXDataBaseToken.releaseDataBaseToken();
+                    return;
+                }
+            
+                BusinessLayer.JE jeser = new BusinessLayer.JE(CurrentAccess.cnPublic);
+                jeser.WhereFilter = BusinessLayer.JE.WhereFilters.VALNOLIAWhereCustom;
+                // The duplicate check matches on this exact subject string, which must stay identical
+                // to the one built for bl1.sJESubject below. Only entries with isJEOpen = 0 and
+                // isJEVoid = 0 count, so a voided import can be posted again.
+                if (sType == "Deskera" || sType == "Default")
+                    jeser.VALNOLIAWhereCustom = "WHERE sCompanyCode = '" + escapeSql(CurrentAccess.sCompanyCode) + "' AND sJESubject = '" + escapeSql(sSubject + " - " + sFilename) + "' AND isJEOpen = 0 AND isJEVoid = 0";
+                else
+                    jeser.VALNOLIAWhereCustom = "WHERE sCompanyCode = '" + escapeSql(CurrentAccess.sCompanyCode) + "' AND sJESubject = '" + escapeSql(sSubject + " - " + grdImport.Tag.ToString()) + "' AND isJEOpen = 0 AND isJEVoid = 0";
+                jeser.Open(false);
+                if (jeser.Read())
+                {
+                    JALRABEXMessageBox.Show("Data has already been imported");
+                    JALRABEXDataBaseToken.releaseDataBaseToken();
+                    return;
+                }
+
+                BusinessLogic.JEBL bl1 = new BusinessLogic.JEBL(CurrentAccess.cnPublic);
+                bl1.sCompanyCode = CurrentAccess.sCompanyCode;
+                bl1.dtJEDate = JALRABEXDate.DateToDBString(dtpFrom.Value);
+                bl1.sJENum = "";
+            
+                if (sType == "Deskera" || sType == "Default")
+                    bl1.sJESubject = sSubject + " - " + sFilename;
+                else
+                    bl1.sJESubject = sSubject + " - " + grdImport.Tag.ToString();
+    
+
+                bl1.sJERemark = "";
+                bl1.isJEVoid = false;
+                bl1.isJEOpen = false;
+                bl1.dtInsert_dt = JALRABEXDate.NowFormatted();
+                bl1.sInsert_id = CurrentAccess.sUserId;
+                bl1.dtLastUpdate_dt = bl1.dtInsert_dt;
+                bl1.sLastUpdate_id = CurrentAccess.sUserId;
+
+                // The entry date is converted to the database string and back. That parsed value dates
+                // every exchange-rate lookup below.
+                DateTime dtForeign = JALRABEXConvert.ToDateTime(bl1.dtJEDate);
+                // One rate is used for every line in the entry.
+                decimal exchange = JALRABEXUtility.getExchangeRate(sCurrency, dtForeign);
+                bl1.DtlList.Clear();
+                foreach (DataGridViewRow row in grdImport.Rows)
+                {
+                    // Each row yields up to two lines with the same amount, a debit and a credit. A
+                    // side with an empty account is left out.
+                    if (sType == "Deskera")
+                    {
+                        if (row.Cells["Debit_Account"].Value + "" != "")
+                        {
+                            // Debit
+                            BusinessLogic.JEBL.DtlBO dtl = new BusinessLogic.JEBL.DtlBO();
+                            dtl.sChartCode = row.Cells["Debit_Account"].Value + "";
+                            dtl.sBPCode = "";
+                            dtl.sDocuType = "";
+                            dtl.sDocuNum = "";
+                            dtl.sJERef = "";
+                            dtl.sJEDescription = row.Cells["Description"].Value + "";
+                            dtl.sCurrencyCode = sCurrency;
+                            dtl.nJEDtlExchange = exchange;
+                            dtl.sJobCode = "";
+                            dtl.sTaxCode = "";
+                            decimal amt = JALRABEXConvert.ToDecimal(row.Cells["Amount"].Value);
+                            dtl.isDebit = true;
+
+                            dtl.nJEDtlTAmt = amt;
+                            if (CurrentAccess.sCompanyCurrency == dtl.sCurrencyCode)
+                                dtl.nJEDtlAAmt = dtl.nJEDtlTAmt;
+                            else
+                                dtl.nJEDtlAAmt = JALRABEXUtility.convertAmountToAccountCurrency(dtl.sCurrencyCode, dtForeign, dtl.nJEDtlExchange, dtl.nJEDtlTAmt);
+
+                            // LAmt is taken from TAmt when the line currency is the GST currency, and
+                            // from AAmt when the GST and company currencies match. Otherwise it is
+                            // converted from AAmt at the GST currency's rate for the entry date.
+                            if (CurrentAccess.sCompanyGstCurrency == dtl.sCurrencyCode)
+                                dtl.nJEDtlLAmt = dtl.nJEDtlTAmt;
+                            else if (CurrentAccess.sCompanyGstCurrency == CurrentAccess.sCompanyCurrency)
+                                dtl.nJEDtlLAmt = dtl.nJEDtlAAmt;
+                            else
+                            {
+                                decimal exchangeLAmt = JALRABEXUtility.getExchangeRate(CurrentAccess.sCompanyGstCurrency, dtForeign);
+                                dtl.nJEDtlLAmt = JALRABEXUtility.convertAmountFromAccountCurrency(CurrentAccess.sCompanyGstCurrency, dtForeign, exchangeLAmt, dtl.nJEDtlAAmt);
+                            }
+
+                            dtl.nTaxTAmt = 0;
+                            dtl.nTaxAAmt = 0;
+                            dtl.nTaxLAmt = 0;
+                            bl1.DtlList.Add(dtl);
+                        }
+
+                        if (row.Cells["Credit_Account"].Value + "" != "")
+                        {
+                            // Credit
+                            BusinessLogic.JEBL.DtlBO dtl = new BusinessLogic.JEBL.DtlBO();
+                            dtl.sChartCode = row.Cells["Credit_Account"].Value + "";
+                            dtl.sBPCode = "";
+                            dtl.sDocuType = "";
+                            dtl.sDocuNum = "";
+                            dtl.sJERef = "";
+                            dtl.sJEDescription = row.Cells["Description"].Value + "";
+                            dtl.sCurrencyCode = sCurrency;
+                            dtl.nJEDtlExchange = exchange;
+                            dtl.sJobCode = "";
+                            dtl.sTaxCode = "";
+                            decimal amt = JALRABEXConvert.ToDecimal(row.Cells["Amount"].Value);
+                            dtl.isDebit = false;
+
+                            dtl.nJEDtlTAmt = amt;
+                            if (CurrentAccess.sCompanyCurrency == dtl.sCurrencyCode)
+                                dtl.nJEDtlAAmt = dtl.nJEDtlTAmt;
+                            else
+                                dtl.nJEDtlAAmt = JALRABEXUtility.convertAmountToAccountCurrency(dtl.sCurrencyCode, dtForeign, dtl.nJEDtlExchange, dtl.nJEDtlTAmt);
+
+                            if (CurrentAccess.sCompanyGstCurrency == dtl.sCurrencyCode)
+                                dtl.nJEDtlLAmt = dtl.nJEDtlTAmt;
+                            else if (CurrentAccess.sCompanyGstCurrency == CurrentAccess.sCompanyCurrency)
+                                dtl.nJEDtlLAmt = dtl.nJEDtlAAmt;
+                            else
+                            {
+                                decimal exchangeLAmt = JALRABEXUtility.getExchangeRate(CurrentAccess.sCompanyGstCurrency, dtForeign);
+                                dtl.nJEDtlLAmt = JALRABEXUtility.convertAmountFromAccountCurrency(CurrentAccess.sCompanyGstCurrency, dtForeign, exchangeLAmt, dtl.nJEDtlAAmt);
+                            }
+
+                            dtl.nTaxTAmt = 0;
+                            dtl.nTaxAAmt = 0;
+                            dtl.nTaxLAmt = 0;
+                            bl1.DtlList.Add(dtl);
+                        }
+                    }
+                    else if (sType == "Payday")
+                    {
+                        // Detail
+                        bl1.DtlList.Add(new BusinessLogic.JEBL.DtlBO());
+                        // DtlList[row.Index] is addressed by grid row index, which only works because
+                        // DtlList is cleared above and gets exactly one Add per grid row. Skipping or
+                        // splitting a row here would shift every later index.
+                        bl1.DtlList[row.Index].sChartCode = row.Cells["Account"].Value + "";
+                        bl1.DtlList[row.Index].sBPCode = "";
+                        bl1.DtlList[row.Index].sDocuType = "";
+                        bl1.DtlList[row.Index].sDocuNum = "";
+                        bl1.DtlList[row.Index].sJERef = "";
+                        bl1.DtlList[row.Index].sJEDescription = row.Cells["Description"].Value + "";
+                        bl1.DtlList[row.Index].sCurrencyCode = sCurrency;
+                        bl1.DtlList[row.Index].nJEDtlExchange = exchange;
+                        bl1.DtlList[row.Index].sJobCode = "";
+                        bl1.DtlList[row.Index].sTaxCode = "";
+                        decimal amt = JALRABEXConvert.ToDecimal(row.Cells["Amount"].Value);
+
+                        // A negative amount becomes a credit line for its absolute value, so -250.00
+                        // posts a credit of 250.00. Zero posts as a debit of 0.
+                        if (amt < 0)
+                        {
+                            amt *= -1;
+                            bl1.DtlList[row.Index].isDebit = false;
+                        }
+                        else
+                            bl1.DtlList[row.Index].isDebit = true;
+
+                        bl1.DtlList[row.Index].nJEDtlTAmt = amt;
+                        if (CurrentAccess.sCompanyCurrency == bl1.DtlList[row.Index].sCurrencyCode)
+                            bl1.DtlList[row.Index].nJEDtlAAmt = bl1.DtlList[row.Index].nJEDtlTAmt;
+                        else
+                            bl1.DtlList[row.Index].nJEDtlAAmt = JALRABEXUtility.convertAmountToAccountCurrency(bl1.DtlList[row.Index].sCurrencyCode, dtForeign, bl1.DtlList[row.Index].nJEDtlExchange, bl1.DtlList[row.Index].nJEDtlTAmt);
+
+                        if (CurrentAccess.sCompanyGstCurrency == bl1.DtlList[row.Index].sCurrencyCode)
+                            bl1.DtlList[row.Index].nJEDtlLAmt = bl1.DtlList[row.Index].nJEDtlTAmt;
+                        else if (CurrentAccess.sCompanyGstCurrency == CurrentAccess.sCompanyCurrency)
+                            bl1.DtlList[row.Index].nJEDtlLAmt = bl1.DtlList[row.Index].nJEDtlAAmt;
+                        else
+                        {
+                            decimal pround_decExchange = JALRABEXUtility.getExchangeRate(CurrentAccess.sCompanyGstCurrency, dtForeign);
+                            bl1.DtlList[row.Index].nJEDtlLAmt = JALRABEXUtility.convertAmountFromAccountCurrency(CurrentAccess.sCompanyGstCurrency, dtForeign, pround_decExchange, bl1.DtlList[row.Index].nJEDtlAAmt);
+                        }
+
+                        bl1.DtlList[row.Index].nTaxTAmt = 0;
+                        bl1.DtlList[row.Index].nTaxAAmt = 0;
+                        bl1.DtlList[row.Index].nTaxLAmt = 0;
+                    }
+                    else
+                    {
+                        // Detail
+                        bl1.DtlList.Add(new BusinessLogic.JEBL.DtlBO());
+                        bl1.DtlList[row.Index].sChartCode = row.Cells["Account"].Value + "";
+                        bl1.DtlList[row.Index].sBPCode = "";
+                        bl1.DtlList[row.Index].sDocuType = "";
+                        bl1.DtlList[row.Index].sDocuNum = "";
+                        bl1.DtlList[row.Index].sJERef = "";
+                        bl1.DtlList[row.Index].sJEDescription = row.Cells["Description"].Value + "";
+                        bl1.DtlList[row.Index].sCurrencyCode = sCurrency;
+                        bl1.DtlList[row.Index].nJEDtlExchange = exchange;
+                        bl1.DtlList[row.Index].sJobCode = row.Cells["Job"].Value + "";
+                        bl1.DtlList[row.Index].sTaxCode = "";
+                        // The sign of Debit minus Credit picks the side, and both amounts flip
+                        // together so AAmt keeps the same sign as TAmt. For example, Debit 0, Credit
+                        // 120, AccCredit 90 posts a credit of 120 with AAmt 90. The file's Currency
+                        // and Exchange columns are not read here.
+                        decimal amt = JALRABEXConvert.ToDecimal(row.Cells["Debit"].Value) - JALRABEXConvert.ToDecimal(row.Cells["Credit"].Value);
+                        decimal amtAccCurr = JALRABEXConvert.ToDecimal(row.Cells["AccDebit"].Value) - JALRABEXConvert.ToDecimal(row.Cells["AccCredit"].Value);
+
+                        if (amt < 0)
+                        {
+                            amt *= -1;
+                            amtAccCurr *= -1;
+                            bl1.DtlList[row.Index].isDebit = false;
+                        }
+                        else
+                            bl1.DtlList[row.Index].isDebit = true;
+
+                        bl1.DtlList[row.Index].nJEDtlTAmt = amt;
+                        bl1.DtlList[row.Index].nJEDtlAAmt = amtAccCurr;
+                        if (CurrentAccess.sCompanyGstCurrency == bl1.DtlList[row.Index].sCurrencyCode)
+                            bl1.DtlList[row.Index].nJEDtlLAmt = bl1.DtlList[row.Index].nJEDtlTAmt;
+                        else if (CurrentAccess.sCompanyGstCurrency == CurrentAccess.sCompanyCurrency)
+                            bl1.DtlList[row.Index].nJEDtlLAmt = bl1.DtlList[row.Index].nJEDtlAAmt;
+                        else
+                        {
+                            decimal exchangeLAmt = JALRABEXUtility.getExchangeRate(CurrentAccess.sCompanyGstCurrency, dtForeign);
+                            bl1.DtlList[row.Index].nJEDtlLAmt = JALRABEXUtility.convertAmountFromAccountCurrency(CurrentAccess.sCompanyGstCurrency, dtForeign, exchangeLAmt, bl1.DtlList[row.Index].nJEDtlAAmt);
+                        }
+
+                        bl1.DtlList[row.Index].nTaxTAmt = 0;
+                        bl1.DtlList[row.Index].nTaxAAmt = 0;
+                        bl1.DtlList[row.Index].nTaxLAmt = 0;
+                    }
+                }
+
+                // The outstanding line is added only when its amount is non-zero. Its side comes from
+                // txtOutstandingAmt.Tag.
+                if (sType == "Deskera")
+                {
+                    //3 outstanding
+                    decimal amt = JALRABEXConvert.ToDecimal(txtOutstandingAmt.Text);
+                    if (amt != 0)
+                    {
+                        bool isDebit = JALRABEXConvert.ToBoolean(txtOutstandingAmt.Tag);
+                        BusinessLogic.JEBL.DtlBO dtl = new BusinessLogic.JEBL.DtlBO();
+                        dtl.sChartCode = txtOutstandingAcc.Text;
+                        dtl.sBPCode = "";
+                        dtl.sDocuType = "";
+                        dtl.sDocuNum = "";
+                        dtl.sJERef = "";
+                        dtl.sJEDescription = "";
+                        dtl.sCurrencyCode = sCurrency;
+                        dtl.nJEDtlExchange = exchange;
+                        dtl.sJobCode = "";
+                        dtl.sTaxCode = "";
+                        amt = JALRABEXConvert.ToDecimal(txtOutstandingAmt.Text);
+                        dtl.isDebit = isDebit;
+
+                        dtl.nJEDtlTAmt = amt;
+                        if (CurrentAccess.sCompanyCurrency == dtl.sCurrencyCode)
+                            dtl.nJEDtlAAmt = dtl.nJEDtlTAmt;
+                        else
+                            dtl.nJEDtlAAmt = JALRABEXUtility.convertAmountToAccountCurrency(dtl.sCurrencyCode, dtForeign, dtl.nJEDtlExchange, dtl.nJEDtlTAmt);
+
+                        if (CurrentAccess.sCompanyGstCurrency == dtl.sCurrencyCode)
+                            dtl.nJEDtlLAmt = dtl.nJEDtlTAmt;
+                        else if (CurrentAccess.sCompanyGstCurrency == CurrentAccess.sCompanyCurrency)
+                            dtl.nJEDtlLAmt = dtl.nJEDtlAAmt;
+                        else
+                        {
+                            decimal exchangeLAmt = JALRABEXUtility.getExchangeRate(CurrentAccess.sCompanyGstCurrency, dtForeign);
+                            dtl.nJEDtlLAmt = JALRABEXUtility.convertAmountFromAccountCurrency(CurrentAccess.sCompanyGstCurrency, dtForeign, exchangeLAmt, dtl.nJEDtlAAmt);
+                        }
+
+                        dtl.nTaxTAmt = 0;
+                        dtl.nTaxAAmt = 0;
+                        dtl.nTaxLAmt = 0;
+                        bl1.DtlList.Add(dtl);
+                    }
+                }
+
+                // Set for the whole insert and cleared again on both success and failure.
+                CurrentAccess.isConnectionRunning = true;
+
                 // The PayDayDocuNum setting is passed to the insert.
                 bl1.tranInsert(sRun);
 
