@@ -162,8 +162,9 @@ namespace JALRABEX.WinApp.frmUI
                             {
                                 //get price from item registration
                                 nValue = 0;
-                                // If the item lookup or conversion throws, nValue stays 0 and a
-                                // zero price is still written to the row.
+                                // If the item is not in the item buffer or its price field
+                                // cannot be read, the exception goes on to the outer catch, so
+                                // the row's price is left as it is and not written as 0.
                                 try
                                 {
                                     DataRow drItem = JALRABEX.Utility.CurrentAccess.buffer.bfItem.getRowByPK(sItem);
@@ -177,7 +178,7 @@ namespace JALRABEX.WinApp.frmUI
                                     }
                                     else nValue = JALRABEX.Utility.JALRABEXConvert.ToDecimal(drItem["nItemDtlCost"]);
                                 }
-                                catch { }
+                                catch { throw; }
                             }
 
                             // The format keeps 2 to 6 decimals with grouping. For example, 1234.5
