@@ -801,5 +801,29 @@ namespace JALRABEX.Tests.Sales
             Assert.Equal(10m, Num("SELECT nGLAAmt FROM jalrabexGL WHERE sDocuNum = '" + num + "' AND sChartCode = '1100' AND isGLDebit = 1"));
             Assert.Equal(10m, Num("SELECT nGLAAmt FROM jalrabexGL WHERE sDocuNum = '" + num + "' AND sChartCode = '4000' AND isGLDebit = 0"));
         }
+
+        // The grid's Update (batch-update dialog), unit price from the item registration: the widget line takes its
+        // item price, the line without an item keeps the price typed in.
+        [Fact]
+        public void BatchUpdateToTheItemPriceKeepsThePriceOfALineWithoutItem()
+        {
+            Start();
+            using (var f = NewDocument<frmIV>("C001", "WIDGET", 1m))
+            {
+                Type(f, 0, "DetailPrice", 12m);
+                Type(f, 1, "DetailQty", 1m);
+                Type(f, 1, "DetailPrice", 25m);
+                AppSession.Answer(() => AppSession.Call(AppSession.Ctl<ucGridControl>(f, "ucGridCtrl"), "btnUpdate_Click", null, EventArgs.Empty), m =>
+                {
+                    AppSession.Ctl<CheckBox>(m, "chkPrice").Checked = true;
+                    AppSession.Ctl<CheckBox>(m, "chkItemPrice").Checked = true;
+                    AppSession.Call(m, "btnUpdate_Click", m, EventArgs.Empty);
+                    m.Close();
+                    return true;
+                });
+                var g = AppSession.Ctl<DataGridView>(f, "grdDetail");
+                Assert.Equal(new[] { 10m, 25m }, new[] { JALRABEXConvert.ToDecimal(g.Rows[0].Cells["DetailPrice"].Value), JALRABEXConvert.ToDecimal(g.Rows[1].Cells["DetailPrice"].Value) });
+            }
+        }
     }
 }
