@@ -301,7 +301,7 @@ namespace JALRABEX.BusinessLayer
 		/// </summary>
 		public virtual void Insert()
 		{
-			VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), Connection);
+			InsertInOwnTransaction();
 		}
 
 
@@ -648,7 +648,7 @@ namespace JALRABEX.BusinessLayer
 
 		private int GetNewPrimaryKey(SqlTransaction tr) 
 		{
-			string sql = "SELECT MAX(iAttachment_id) FROM jalrabexAttachment";
+			string sql = "SELECT MAX(iAttachment_id) FROM jalrabexAttachment WITH (UPDLOCK, HOLDLOCK)";
 			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sql, tr))+1;
 		}
 	}

@@ -322,7 +322,7 @@ namespace JALRABEX.BusinessLayer
 
         public virtual void Insert()
         {
-          VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), Connection);
+          InsertInOwnTransaction();
         }
 
         public virtual void UpdateByPK(int iPK)
@@ -710,7 +710,7 @@ namespace JALRABEX.BusinessLayer
 
         private int GetNewPrimaryKey(SqlTransaction tr)
         {
-          string sql = "SELECT MAX(iPI_id) FROM jalrabexPI";
+          string sql = "SELECT MAX(iPI_id) FROM jalrabexPI WITH (UPDLOCK, HOLDLOCK)";
           return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(sql, (IDbTransaction)tr)) + 1;
         }
     }

@@ -58,7 +58,7 @@ namespace JALRABEX.BusinessLayer
 		}
 		public virtual void Insert() {
 			// Call Insert
-			VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), Connection);
+			InsertInOwnTransaction();
 		}
 		public virtual void UpdateByPK(int iPK) {
 			WhereFilter = WhereFilters.PrimaryKey;
@@ -383,7 +383,7 @@ namespace JALRABEX.BusinessLayer
 		}	
 		
 		private int GetNewPrimaryKey(SqlTransaction tr){
-		string tempCMD = "SELECT MAX(iPIDtl_id) FROM jalrabexPIDtl_Log";
+		string tempCMD = "SELECT MAX(iPIDtl_id) FROM jalrabexPIDtl_Log WITH (UPDLOCK, HOLDLOCK)";
 		return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(tempCMD, tr)) + 1;
 		}
  

@@ -537,7 +537,7 @@ namespace JALRABEX.BusinessLayer
 	
 		public virtual void Insert()
 		{	
-			VALNOLIAUtility.ExecuteNonQuery(this.InsertSQL(), Connection);
+			InsertInOwnTransaction();
 		}
 		
 		public virtual void UpdateByPK(int iPK)
@@ -960,7 +960,7 @@ namespace JALRABEX.BusinessLayer
 
 		private int GetNewPrimaryKey(SqlTransaction tr)
 		{
-			string strSQL = "SELECT MAX(iRO_id) FROM jalrabexRO_Log";
+			string strSQL = "SELECT MAX(iRO_id) FROM jalrabexRO_Log WITH (UPDLOCK, HOLDLOCK)";
 			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(strSQL, (IDbTransaction)tr)) + 1;
 		}
 

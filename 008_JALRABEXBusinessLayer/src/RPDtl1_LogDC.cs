@@ -463,7 +463,7 @@ namespace JALRABEX.BusinessLayer
 		
 		public virtual void Insert ()
 		{
-			VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), Connection);
+			InsertInOwnTransaction();
 		}		
 		
 		public virtual void UpdateByPK(int iPK)
@@ -765,7 +765,7 @@ namespace JALRABEX.BusinessLayer
 
 		private int GetNewPrimaryKey(SqlTransaction tr)
 		{
-			string strSelect = "SELECT MAX(iRPDtl_id) FROM jalrabexRPDtl1_Log";
+			string strSelect = "SELECT MAX(iRPDtl_id) FROM jalrabexRPDtl1_Log WITH (UPDLOCK, HOLDLOCK)";
 			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(strSelect, tr)) + 1;
 		}
 		

@@ -304,7 +304,7 @@ namespace JALRABEX.BusinessLayer
 		/// </summary>
 		public virtual void Insert()
 		{
-			VALNOLIAUtility.ExecuteNonQuery(InsertSQL(), Connection);
+			InsertInOwnTransaction();
 		}
 
 		/// <summary>
@@ -648,7 +648,7 @@ namespace JALRABEX.BusinessLayer
 
 		private int GetNewPrimaryKey(SqlTransaction tr)
 		{
-			string s = "SELECT MAX(iRecon_id) FROM jalrabexRecon";
+			string s = "SELECT MAX(iRecon_id) FROM jalrabexRecon WITH (UPDLOCK, HOLDLOCK)";
 			return ConvertToInt32(VALNOLIAUtility.ExecuteScalar(s, tr)) +1;
 		}
 

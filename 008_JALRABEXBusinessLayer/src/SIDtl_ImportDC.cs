@@ -600,7 +600,7 @@ namespace JALRABEX.BusinessLayer
         public virtual void Insert()
         {
             
-            VALNOLIAUtility.ExecuteNonQuery(this.InsertSQL(), Connection);
+            InsertInOwnTransaction();
         }//Insert
         public virtual void UpdateByPK(int iPK)
         {
@@ -1075,7 +1075,7 @@ namespace JALRABEX.BusinessLayer
         /// </summary>
         private int GetNewPrimaryKey(SqlTransaction tr)
         {
-            string sSQL = "SELECT MAX(iSIDtl_id) FROM jalrabexSIDtl_Import";
+            string sSQL = "SELECT MAX(iSIDtl_id) FROM jalrabexSIDtl_Import WITH (UPDLOCK, HOLDLOCK)";
             return ConvertToInt32( VALNOLIAUtility.ExecuteScalar(sSQL, tr)) + 1;
         }
 

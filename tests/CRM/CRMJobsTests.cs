@@ -158,6 +158,13 @@ namespace JALRABEX.Tests.CRM
                 (cn, s) => new JALRABEX.BusinessLayer.LeadsStatus(cn) { sCompanyCode = "ZZ", sLeadsStatus = s }, d => ((JALRABEX.BusinessLayer.LeadsStatus)d).Insert());
         }
 
+        [Fact]
+        public void AttachmentAddedByTwoUsersAtOnceGetsTwoKeys()
+        {
+            AddedByTwoUsersAtOnceGetsTwoKeys("jalrabexAttachment", "iAttachment_id", "sFileName",
+                (cn, s) => new JALRABEX.BusinessLayer.Attachment(cn) { sCompanyCode = "ZZ", sFormName = "frmLeads", sFormDocNum = "L1", sFileName = s }, d => ((JALRABEX.BusinessLayer.Attachment)d).Insert());
+        }
+
         static void AddedByTwoUsersAtOnceGetsTwoKeys(string table, string key, string name,
             Func<System.Data.SqlClient.SqlConnection, string, JALRABEX.BusinessLayer.ISCDDC> make, Action<JALRABEX.BusinessLayer.ISCDDC> insert)
         {
