@@ -284,6 +284,15 @@ namespace JALRABEX.Tests.Ledger
             string os = Document<frmOpenSI>("V001", "PART", 4m, 10m, "jalrabexSI", "sSINum");
             Assert.Equal("2200 C 40.00/52.00, 6100 D 40.00/52.00", Lines("OS", os));
         }
+
+        // Each opening supplier invoice takes the next number of the run (SIBL.tranOpenInsert moves the counter).
+        [Fact]
+        public void OpeningSupplierInvoicesTakeTheirOwnNumbers()
+        {
+            Start();
+            string first = Document<frmOpenSI>("V001", "PART", 1m, 10m, "jalrabexSI", "sSINum");
+            Assert.NotEqual(first, Document<frmOpenSI>("V001", "PART", 1m, 10m, "jalrabexSI", "sSINum"));
+        }
             [Fact]
         public void OpeningStockLinesAreCheckedAndOpenItemsCleared()
         {
