@@ -413,6 +413,36 @@ namespace JALRABEX.Tests.Registers
             Assert.Equal(1.75m, JALRABEXUtility.getItemPrice("BOLT", "", "SGD", "", 100, false, false, DateTime.Today, 1, false));
         }
 
+        // Item prices: a rule saved, then Edit with its maximum quantity beyond what the table holds (13 digits) and a
+        // second rule added: the save fails and the item keeps the rule it had.
+        [Fact]
+        public void ItemPricesAreKeptWhenTheirSaveFails()
+        {
+            Item("NUT", "Nut");
+            Licence("<Price>Yes</Price>");
+            AppSession.Call(new JALRABEXPatch(), "checkTable");
+            Form f = Open("SUIMP");
+            dialog = m =>
+            {
+                if (!(m is frmItemSimpleDialog)) return false;
+                DataGridView g = AppSession.Ctl<DataGridView>(m, "grdStock");
+                g.CurrentCell = g.Rows.Cast<DataGridViewRow>().First(r => r.Cells["StockItem"].Value + "" == "NUT").Cells["StockItem"];
+                AppSession.Call(m, "grdStock_CellDoubleClick", g, new DataGridViewCellEventArgs(0, g.CurrentCell.RowIndex));
+                return true;
+            };
+            Press(f, "btnItem");
+            DataGridView grid = AppSession.Ctl<DataGridView>(f, "grdPrice");
+            Press(f, "btnEdit");
+            grid.Rows[grid.Rows.Add()].Cells["cMax"].Value = "10";
+            Press(f, "btnEdit");
+            Press(f, "btnEdit");
+            grid.Rows[0].Cells["cMax"].Value = "1000000000000";
+            grid.Rows[grid.Rows.Add()].Cells["cMin"].Value = "5";
+            Assert.ThrowsAny<Exception>(() => Press(f, "btnEdit"));
+            Assert.Equal(new[] { "0|10" }, Rows("SELECT nMinQty, nMaxQty FROM jalrabexPrice WHERE sItemCode = 'NUT'").Rows.Cast<DataRow>()
+                .Select(r => Convert.ToDecimal(r[0]).ToString("0.##") + "|" + Convert.ToDecimal(r[1]).ToString("0.##")));
+        }
+
         // The item dialog opened with a search text: the items it matches listed.
         [Fact]
         public void ItemDialogOpensOnItsSearchText()

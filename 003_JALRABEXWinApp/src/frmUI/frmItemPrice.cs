@@ -193,9 +193,11 @@ namespace JALRABEX.WinApp.frmUI
                     sql = sql + Environment.NewLine + "VALUES (" + iprice_id + ", '" + sqlText(CurrentAccess.sCompanyCode) + "', '" + sqlText(txtCode.Text) + "', '" + sqlText(scBPCode) + "', '" + sqlText(scJobCode) + "', '" + sqlText(scCurrency) + "', " + icnMin.ToString(CultureInfo.InvariantCulture) + ", " + icnMax.ToString(CultureInfo.InvariantCulture) + ", " + icnCost.ToString(CultureInfo.InvariantCulture) + ", " + icnPrice.ToString(CultureInfo.InvariantCulture) + ", " + icnTax.ToString(CultureInfo.InvariantCulture) + ", '" + sqlText(CurrentAccess.sUserId) + "', '" + sqlText(sdtNow) + "', '" + sqlText(CurrentAccess.sUserId) + "', '" + sqlText(sdtNow) + "', 1)";
                     lsql.Add(sql);
                 }
-                // Statements run one at a time in list order, so the delete always runs before the
-                // inserts.
-                foreach (string ssql in lsql) JALRABEXUtility.executeSqlQuery(ssql);
+                // Statements run one at a time in list order in one transaction, so the delete always
+                // runs before the inserts and a failed insert gives the deleted rules back.
+                VALNOLIATransaction tran = new VALNOLIATransaction(CurrentAccess.cnPublic, CurrentAccess.iCommandTimeout);
+                foreach (string ssql in lsql) tran.Add(ssql);
+                tran.Execute();
 
                 LoadGrid();
                 setEditMode(false);
