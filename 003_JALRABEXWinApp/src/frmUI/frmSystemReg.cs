@@ -142,9 +142,11 @@ namespace JALRABEX.WinApp.frmUI
                 // One timestamp for all four records, so their audit times match.
                 string sDateTime = Utility.JALRABEXDate.NowFormatted();
 
-                //Delete all prior to insert
+                //Delete all prior to insert, in one transaction with the four inserts
+                BusinessLayer.VALNOLIATransaction tran = new BusinessLayer.VALNOLIATransaction(Utility.CurrentAccess.cnPublic, Utility.CurrentAccess.iCommandTimeout);
                 BusinessLayer.Category Category = new BusinessLayer.Category(Utility.CurrentAccess.cnPublic);
-                Category.Delete(true);
+                Category.TransType = BusinessLayer.VALNOLIATransTypeEnum.DeleteZeroRecsOK;
+                tran.Add(Category);
 
                 //Save Password Length
                 BusinessLayer.Category CategoryPL = new BusinessLayer.Category(Utility.CurrentAccess.cnPublic);
@@ -158,7 +160,7 @@ namespace JALRABEX.WinApp.frmUI
                 CategoryPL.dtInsert_dt = sDateTime;
                 CategoryPL.sLastUpdate_id = Utility.CurrentAccess.sUserId;
                 CategoryPL.dtLastUpdate_dt = sDateTime;
-                CategoryPL.Insert();
+                tran.Add(CategoryPL);
 
                 //Save Password History
                 BusinessLayer.Category CategoryPH = new BusinessLayer.Category(Utility.CurrentAccess.cnPublic);
@@ -170,7 +172,7 @@ namespace JALRABEX.WinApp.frmUI
                 CategoryPH.dtInsert_dt = sDateTime;
                 CategoryPH.sLastUpdate_id = Utility.CurrentAccess.sUserId;
                 CategoryPH.dtLastUpdate_dt = sDateTime;
-                CategoryPH.Insert();
+                tran.Add(CategoryPH);
 
                 //Save Password Day
                 BusinessLayer.Category CategoryPD = new BusinessLayer.Category(Utility.CurrentAccess.cnPublic);
@@ -182,7 +184,7 @@ namespace JALRABEX.WinApp.frmUI
                 CategoryPD.dtInsert_dt = sDateTime;
                 CategoryPD.sLastUpdate_id = Utility.CurrentAccess.sUserId;
                 CategoryPD.dtLastUpdate_dt = sDateTime;
-                CategoryPD.Insert();
+                tran.Add(CategoryPD);
 
                 //Save Password Policy
                 string sPasswordPolicy = "";
@@ -219,7 +221,8 @@ namespace JALRABEX.WinApp.frmUI
                 CategoryPP.dtInsert_dt = sDateTime;
                 CategoryPP.sLastUpdate_id = Utility.CurrentAccess.sUserId;
                 CategoryPP.dtLastUpdate_dt = sDateTime;
-                CategoryPP.Insert();
+                tran.Add(CategoryPP);
+                tran.Execute();
 
                 //Update Variable
                 Utility.CurrentAccess.drSystemDefault = Utility.JALRABEXUtility.getDefaultData().Tables[0].Rows[0];
