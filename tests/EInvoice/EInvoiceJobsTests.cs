@@ -374,6 +374,34 @@ namespace JALRABEX.Tests.EInvoice
         }
 
         /// <summary>
+        /// A document the C5 log records as sent (no status report stored for it yet) beside a new one: Refresh in
+        /// Tools > GST InvoiceNow Report lists both, the sent one with its status.
+        /// </summary>
+        [Fact]
+        public void GstInvoiceNowReportListsASentDocumentWithoutItsReport()
+        {
+            Start();
+            try
+            {
+                JALRABEXUtility.insertC5Log("IV", "C5-SENT", "INSERT");
+                JALRABEXUtility.insertC5Log("IV", "C5-SENT", "SEND");
+                JALRABEXUtility.insertC5Log("IV", "C5-NEW", "INSERT");
+                AppSession.Call(CurrentApp.fMain, "mGSTInvoiceNowReport_Click", null, EventArgs.Empty);
+                using (var f = CurrentApp.fMain.MdiChildren.OfType<frmC5Report>().Last())
+                {
+                    AppSession.Call(f, "btnRefresh_Click", f, EventArgs.Empty);
+                    var g = AppSession.Ctl<DataGridView>(f, "grdInvoice");
+                    Assert.Equal(new[] { "C5-NEW:NEW", "C5-SENT:SEND" }, g.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["cDocument"].Value + ":" + r.Cells["cStatus"].Value)
+                        .Where(d => d.StartsWith("C5-")).OrderBy(d => d));
+                }
+            }
+            finally
+            {
+                JALRABEXUtility.executeSqlQuery("DELETE FROM jalrabexC5Recon WHERE sC5ReconDocuNum LIKE 'C5-%'");
+            }
+        }
+
+        /// <summary>
         /// A supplier invoice saved once InvoiceNow is active, by a company marked GST-registered without its GST number:
         /// Batch Send marks its report row FAILED with the reason.
         /// </summary>

@@ -91,10 +91,15 @@ namespace JALRABEX.WinApp.frmUI
                 }
                 else
                 {
-                    C5StatusReport sr = JsonConvert.DeserializeObject<C5StatusReport>(response);
+                    // Stored info that is empty or not a status report (a sent row not yet
+                    // refreshed, an earlier FAILED reason) lists the row with its own status.
+                    C5StatusReport sr = null;
+                    try { sr = JsonConvert.DeserializeObject<C5StatusReport>(response); } catch (JsonException) { }
+                    if (sr == null) sr = new C5StatusReport { status = status };
                     // Rows whose stored report says SUCCESS, in any letter case, are hidden.
-                    // Everything else stays listed with the report's fields.
-                    if (sr.irasstatus.ToUpper() != "SUCCESS")
+                    // Everything else, a report without an IRAS status too, stays listed with the
+                    // report's fields.
+                    if (sr.irasstatus?.ToUpper() != "SUCCESS")
                     {
                         int i = grdInvoice.Rows.Add();
                         grdInvoice.Rows[i].Cells["cType"].Value = r["sC5ReconDocuType"];
