@@ -190,6 +190,33 @@ namespace JALRABEX.Tests.Registers
             }
         }
 
+        // In the body table a column added right of the last (only) column, which is wider than a new column: each new
+        // cell's text box takes that new cell's size.
+        [Fact]
+        public void ColumnAddedRightOfTheLastTakesItsOwnSize()
+        {
+            Start();
+            frmDocumentSetting s;
+            frmDocuEditorNew ed = NewInvoiceLayout(out s);
+            try
+            {
+                DataGridView g = AppSession.Ctl<DataGridView>(ed, "dgvView");
+                Assert.Empty(AppSession.Answer(() =>
+                {
+                    g.CurrentCell = g[0, 0];
+                    AppSession.Call(ed, "mnuItemRight_Click", new MenuItem("EmptyColumn"), EventArgs.Empty);
+                }));
+                Assert.NotEqual(g.Columns[0].Width, g.Columns[1].Width);
+                var unit = new Unit();
+                Assert.All(g.Rows.Cast<DataGridViewRow>(), r => Assert.Equal(Math.Round(unit.UnitConvertTo(r.Cells[1].Size.Width, UnitTypes.Px, UnitTypes.Cm).Value, 2),
+                    ((ReportDataGridViewTextBox)r.Cells[1].Tag).Size.Width));
+            }
+            finally
+            {
+                AppSession.Answer(() => { ed.Close(); s.Close(); Pump(); });
+            }
+        }
+
         // The body's details row made 16 px higher: the table's last row, stretched to fill the body, gives its text
         // boxes its own height (kept in inches).
         [Fact]

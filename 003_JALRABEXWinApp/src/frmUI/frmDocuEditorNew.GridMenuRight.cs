@@ -44,9 +44,9 @@ namespace JALRABEX.WinApp.frmUI
                     {
                         prevTextBox = (ReportDataGridViewTextBox)lObjRow.Cells[lPrevColIndex].Tag;
                     }
-                    // In this branch the size comes from the clicked column's cell and is
+                    // As in the other branch, the size comes from the new column's own cell and is
                     // converted from pixels to centimetres.
-                    myNewTextBox.Size = new SizeClass(mUnit.UnitConvertTo(lObjRow.Cells[mDGViewColIndex].Size.Width, UnitTypes.Px, UnitTypes.Cm).Value, mUnit.UnitConvertTo(lObjRow.Cells[mDGViewColIndex].Size.Height, UnitTypes.Px, UnitTypes.Cm).Value);
+                    myNewTextBox.Size = new SizeClass(mUnit.UnitConvertTo(lObjRow.Cells[mDGViewColIndex + 1].Size.Width, UnitTypes.Px, UnitTypes.Cm).Value, mUnit.UnitConvertTo(lObjRow.Cells[mDGViewColIndex + 1].Size.Height, UnitTypes.Px, UnitTypes.Cm).Value);
                     myNewTextBox.Font.FontFamily = lObjRow.Cells[mDGViewColIndex + 1].Style.Font.FontFamily.Name;
                     myNewTextBox.Font.FontSize = (decimal)lObjRow.Cells[mDGViewColIndex + 1].Style.Font.Size;
                     // Builds a new BorderStyleClass from the previous box's values instead of
