@@ -177,11 +177,13 @@ namespace JALRABEX.Utility
         }
 
         /// <summary>
-        /// The date range is kept in fields but is not read by any method shown here.
+        /// The date range gives the period text that the submissions log and mark as submitted,
+        /// in the same form as the period key of jalrabexGstPeriod.
         /// </summary>
         public JALRABEXIras_Corppass( bool sandbox, DateTime from, DateTime to)
         {
             isSandbox = sandbox; dtFrom = from; dtTo = to;
+            sDate = dtFrom.ToString("yyyy.MM.dd") + " - " + dtTo.ToString("yyyy.MM.dd");
             Initalise();      
         }
         private void Initalise()

@@ -133,6 +133,25 @@ namespace JALRABEX.Tests.Tax
             Assert.Equal("M90312345X", (string)ack["taxRefNo"]);
         }
 
+        /// <summary>The CorpPass client's F5 of a quarter: sign-in (the page opens in the browser: none here, shown), the code
+        /// exchanged, the return submitted; the log row and the quarter's period row carry that quarter.</summary>
+        [Fact]
+        public void CorpPassF5LogsAndMarksItsQuarter()
+        {
+            JALRABEXUtility.executeSqlQuery("INSERT INTO jalrabexGstPeriod (sCompanyCode, sF5Date, isF5Submitted, isListSubmitted) VALUES (N'" + c + "', '2026.01.01 - 2026.03.31', 0, 0)");
+            var cp = new JALRABEXIras_Corppass(true, new DateTime(2026, 1, 1), new DateTime(2026, 3, 31));
+            cp.Login(false);
+            cp.JsonF5 = Newtonsoft.Json.JsonConvert.SerializeObject(new
+            {
+                returnPeriod = new { taxReferenceNumber = "M90312345X", returnType = "F5", periodStart = "2026-01-01", periodEnd = "2026-03-31" },
+                tax = new { outputTaxDue = "90", inputTaxRefund = "18" },
+                declaration = new { declareTrueCompleteChk = "TRUE", contactPerson = "Lim Mei Ling", contactNumber = "61234567", contactEmail = "meiling@demo.example" }
+            });
+            Assert.True(cp.SubmitF5(cp.CorpPassToken("sign-in-code").data.token), cp.ErrorMsg);
+            Assert.Equal("2026.01.01 - 2026.03.31", Rows("SELECT sSubmitPeriod FROM jalrabexGSTSubmission").Rows[0][0]);
+            Assert.True(Convert.ToBoolean(Rows("SELECT isF5Submitted FROM jalrabexGstPeriod").Rows[0][0]));
+        }
+
         /// <summary>The final return (F8) of the same quarter: loaded, CorpPass sign-in, the declaration ticked, submitted;
         /// the gateway takes its declaration flags as the "TRUE"/"FALSE" strings the F5 sends.</summary>
         [Fact]
