@@ -697,7 +697,7 @@ namespace JALRABEX.Utility {
             Stock oStock = new Stock(CurrentAccess.cnPublic);
             oStock.WhereFilter = Stock.WhereFilters.ISCDWhereCustom;
             // A lot, warehouse or location stored as NULL matches a blank argument.
-            oStock.VALNOLIAWhereCustom = " WHERE sItemCode = N'" + escapeSqlText(sItem) + "' AND ISNULL(sStockLot, '') = '" + escapeSqlText(sLot) + "' AND ISNULL(sWarehouseCode, '') = '" + escapeSqlText(sWarehouse) + "' AND ISNULL(sStockLocation, '') = '" + escapeSqlText(sLocation) + "' ";
+            oStock.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + escapeSqlText(CurrentAccess.sCompanyCode) + "' AND sItemCode = N'" + escapeSqlText(sItem) + "' AND ISNULL(sStockLot, '') = '" + escapeSqlText(sLot) + "' AND ISNULL(sWarehouseCode, '') = '" + escapeSqlText(sWarehouse) + "' AND ISNULL(sStockLocation, '') = '" + escapeSqlText(sLocation) + "' ";
             oStock.Open(false);
 
             if (oStock.Read()) {

@@ -32,7 +32,7 @@ namespace JALRABEX.Utility
             {
                 Stock stock = new Stock(CurrentAccess.cnPublic);
                 stock.WhereFilter = Stock.WhereFilters.ISCDWhereCustom;
-                stock.VALNOLIAWhereCustom = " WHERE sItemCode = N'" + convertStringtoSQL(JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)grdRow.Cells["DetailItem"])) + "' AND ISNULL(sStockLot, '') = '" + convertStringtoSQL(Convert.ToString(grdRow.Cells["DetailLot"].Value)) + "' AND ISNULL(sWarehouseCode, '') = '" + convertStringtoSQL(JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)grdRow.Cells["DetailWarehouse"])) + "' AND ISNULL(sStockLocation, '') = '" + convertStringtoSQL(JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)grdRow.Cells["DetailLocation"])) + "' ";
+                stock.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + convertStringtoSQL(CurrentAccess.sCompanyCode) + "' AND sItemCode = N'" + convertStringtoSQL(JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)grdRow.Cells["DetailItem"])) + "' AND ISNULL(sStockLot, '') = '" + convertStringtoSQL(Convert.ToString(grdRow.Cells["DetailLot"].Value)) + "' AND ISNULL(sWarehouseCode, '') = '" + convertStringtoSQL(JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)grdRow.Cells["DetailWarehouse"])) + "' AND ISNULL(sStockLocation, '') = '" + convertStringtoSQL(JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)grdRow.Cells["DetailLocation"])) + "' ";
                 stock.Open(false);
                 // If no stock record matches, cost stays 0 and the margin comes out as 100%.
                 if (stock.Read())
@@ -74,7 +74,7 @@ namespace JALRABEX.Utility
             {
                 Stock stock = new Stock(CurrentAccess.cnPublic);
                 stock.WhereFilter = Stock.WhereFilters.ISCDWhereCustom;
-                stock.VALNOLIAWhereCustom = " WHERE sItemCode = N'" + convertStringtoSQL(JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)grdRow.Cells["DetailItem"])) + "' AND ISNULL(sStockLot, '') = '" + convertStringtoSQL(Convert.ToString(grdRow.Cells["DetailLot"].Value)) + "' AND ISNULL(sWarehouseCode, '') = '" + convertStringtoSQL(JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)grdRow.Cells["DetailWarehouse"])) + "' AND ISNULL(sStockLocation, '') = '" + convertStringtoSQL(JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)grdRow.Cells["DetailLocation"])) + "' ";
+                stock.VALNOLIAWhereCustom = " WHERE sCompanyCode = '" + convertStringtoSQL(CurrentAccess.sCompanyCode) + "' AND sItemCode = N'" + convertStringtoSQL(JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)grdRow.Cells["DetailItem"])) + "' AND ISNULL(sStockLot, '') = '" + convertStringtoSQL(Convert.ToString(grdRow.Cells["DetailLot"].Value)) + "' AND ISNULL(sWarehouseCode, '') = '" + convertStringtoSQL(JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)grdRow.Cells["DetailWarehouse"])) + "' AND ISNULL(sStockLocation, '') = '" + convertStringtoSQL(JALRABEXCombobox.GetSelectedValueString((DataGridViewCustomColumn.ccComboBoxCell)grdRow.Cells["DetailLocation"])) + "' ";
                 stock.Open(false);
                 if (stock.Read() && (stock.nStockQty != 0M))
                 {

@@ -135,12 +135,32 @@ namespace JALRABEX.Tests.Utility
         [Fact]
         public void MarginWithNoStockQuantityLeftHasNoCost()
         {
-            AppSession.Start("util_margin");
+            DataGridViewRow row = MarginRow("util_margin", AppSession.CompanyCode, 0);
+            JALRABEXUtility.calculateStockMargin1(row);
+            Assert.Equal("100.00%", row.Cells["DetailMargin"].Value);
+        }
+
+        // A line's cost and margin where only another company holds stock of the item in that place: none of it is this company's cost.
+        [Fact]
+        public void MarginAndCostLeaveAnotherCompanysStockOut()
+        {
+            DataGridViewRow row = MarginRow("util_margin_co", "SECO", 10);
+            JALRABEXUtility.calculateStockMargin1(row);
+            Assert.Equal("100.00%", row.Cells["DetailMargin"].Value);
+            Assert.Equal(0m, JALRABEXUtility.calculateStockCost("WIDGET", "", "", "", 2));
+        }
+
+        /// <summary>A company's inventory item WIDGET, a stock record of it (cost 400) held by <paramref name="sStockCompany"/>, and a
+        /// grid line of 2 WIDGET for 20.</summary>
+        static DataGridViewRow MarginRow(string db, string sStockCompany, decimal nStockQty)
+        {
+            AppSession.Start(db);
+            if (sStockCompany != AppSession.CompanyCode) Assert.True(AppSession.CreateCompany(sStockCompany, "Second Co"));
             foreach (string sql in new[] {
                 "INSERT INTO jalrabexItemGroup (iItemGroup_id, sItemGroupCode, sItemGroupDescription, isItemGroupRemark, isItemGroupInventory, sItemGroupCost, sItemGroupStock, sItemGroupIncome, sItemGroupType, isItemGroupPriority, isItemGroupChartEdit, iConcurrency_id) VALUES (1, 'GOODS', 'Goods', 0, 1, '5000', '1200', '4000', 'I', 0, 0, 1)",
                 "INSERT INTO jalrabexItem (iItem_id, sItemCode, sItemDescription, iConcurrency_id) VALUES (1, 'WIDGET', 'Widget', 1)",
-                "INSERT INTO jalrabexItemDtl (iItemDtl_id, sCompanyCode, sItemCode, sItemGroupCode, sItemDtlUOM, iItemQtyDecimal, nItemDtlCost, nItemDtlPrice, nItemDtlPriceTax, isItemDtlInactive, iConcurrency_id) VALUES (1, '" + AppSession.CompanyCode + "', 'WIDGET', 'GOODS', 'PCS', 0, 4, 10, 10.7, 0, 1)",
-                "INSERT INTO jalrabexStock (iStock_id, sCompanyCode, sItemCode, nStockQty, nStockDOQty, nStockCost, sWarehouseCode, sStockLocation, sStockLot, iConcurrency_id) VALUES (1, '" + AppSession.CompanyCode + "', 'WIDGET', 0, 0, 400, '', '', '', 1)" })
+                "INSERT INTO jalrabexItemDtl (iItemDtl_id, sCompanyCode, sItemCode, sItemGroupCode, sItemDtlUOM, iItemQtyDecimal, nItemDtlCost, nItemDtlPrice, nItemDtlPriceTax, isItemDtlInactive, iConcurrency_id) VALUES (1, '" + AppSession.CompanyCode + "', 'WIDGET', 'GOODS', 'PCS', 0, 4, 10, 10.7, 0, 1)" + (sStockCompany == AppSession.CompanyCode ? "" : ", (2, '" + sStockCompany + "', 'WIDGET', 'GOODS', 'PCS', 0, 4, 10, 10.7, 0, 1)"),
+                "INSERT INTO jalrabexStock (iStock_id, sCompanyCode, sItemCode, nStockQty, nStockDOQty, nStockCost, sWarehouseCode, sStockLocation, sStockLot, iConcurrency_id) VALUES (1, '" + sStockCompany + "', 'WIDGET', " + nStockQty + ", 0, 400, '', '', '', 1)" })
                 JALRABEXUtility.executeSqlQuery(sql);
             using (var l = new JALRABEX.WinApp.frmLoading("Buffer")) AppSession.Call(l, "loadBuffer");
             var g = new DataGridView();
@@ -151,8 +171,7 @@ namespace JALRABEX.Tests.Utility
             ((JALRABEX.Utility.DataGridViewCustomColumn.ccComboBoxCell)row.Cells["DetailItem"]).KeyValue = "WIDGET";
             row.Cells["DetailQty"].Value = 2;
             row.Cells["DetailAAmt"].Value = 20;
-            JALRABEXUtility.calculateStockMargin1(row);
-            Assert.Equal("100.00%", row.Cells["DetailMargin"].Value);
+            return row;
         }
 
         // A cheque's amount in words longer than its three lines keeps every word; the third line takes the rest.
