@@ -646,17 +646,17 @@ namespace JALRABEX.Utility
         }
 
         /// <summary>
-        /// Same matching as allowSimilarRef but without a dialog. It also returns true when the
-        /// check setting is off or the stripped code is empty.
+        /// Same matching as allowSimilarRef but without a dialog. It returns false, as nothing is
+        /// compared, when the check setting is off or the stripped code is empty.
         /// </summary>
         public static bool hasSimilarRef(String sCheckRefColumn, String sTable, String sCodeFieldName, String sValue, String sDocNoFieldName, String sExcludeDocNo)
         {
             if (!JALRABEXConvert.ToBoolean(CurrentAccess.drSystemDefault[sCheckRefColumn]))
-                return true;
+                return false;
 
             String sValue1 = sValue.Replace(" ", "").Replace(".", "").Replace("-", "").Replace("/", "").Replace("(", "").Replace(")", "").Replace("'", "");
             if (sValue1 == "")
-                return true;
+                return false;
 
             String sSql = "SELECT * FROM (SELECT REPLACE(REPLACE(REPLACE(REPLACE(REPLACE(REPLACE(REPLACE(" + sCodeFieldName + ", ' ', ''), '.', ''), '-',''), '/',''), '(',''), ')',''), '''','') AS TCode, " + sCodeFieldName + " AS Code, " + sDocNoFieldName + " AS DocNo, sCompanyCode FROM " + sTable + ") A WHERE sCompanyCode = '" + convertStringtoSQL("" + CurrentAccess.sCompanyCode) + "' AND TCode = '" + sValue1 + "' ";
             if (sExcludeDocNo.Trim() != "")

@@ -174,6 +174,17 @@ namespace JALRABEX.Tests.Utility
             return row;
         }
 
+        // A supplier invoice's reference checked for a look-alike (as the invoice import does) with the company's check off,
+        // then with it on and a reference of separators only: nothing is compared, so no look-alike is reported.
+        [Fact]
+        public void SimilarRefNotComparedIsNotReported()
+        {
+            AppSession.Start("util_similar");
+            Assert.False(JALRABEXUtility.hasSimilarRef("isSICheckRef", "jalrabexSI", "sSIRef", "INV-001", "sSINum", "SI0001"));
+            CurrentAccess.drSystemDefault["isSICheckRef"] = true;
+            Assert.False(JALRABEXUtility.hasSimilarRef("isSICheckRef", "jalrabexSI", "sSIRef", "- / -", "sSINum", "SI0001"));
+        }
+
         // A cheque's amount in words longer than its three lines keeps every word; the third line takes the rest.
         [Fact]
         public void ChequeWordsPastTheThirdLineAreKept()
