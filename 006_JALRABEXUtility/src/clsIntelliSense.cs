@@ -15,10 +15,15 @@ namespace JALRABEX.Utility
         [DllImport("user32", EntryPoint = "GetCaretPos")]
         private static extern int GetCaretPos(out System.Drawing.Point p);
 
+        // The handlers the last call subscribed on each textbox and list, so that the next call
+        // takes them off before it adds its own.
+        private static readonly System.Runtime.CompilerServices.ConditionalWeakTable<TextBox, KeyPressEventHandler> keyPressHandlers = new System.Runtime.CompilerServices.ConditionalWeakTable<TextBox, KeyPressEventHandler>();
+        private static readonly System.Runtime.CompilerServices.ConditionalWeakTable<ListBox, KeyEventHandler> keyUpHandlers = new System.Runtime.CompilerServices.ConditionalWeakTable<ListBox, KeyEventHandler>();
+
         /// <summary>
         /// Meant to be called from the TextBox KeyDown or KeyUp handler. Each call adds a new
-        /// KeyPress handler to the textbox and a new KeyUp handler to the list, so the handlers
-        /// pile up over repeated calls.
+        /// KeyPress handler to the textbox and a new KeyUp handler to the list, in place of the
+        /// ones the previous call added, so the handlers do not pile up over repeated calls.
         /// </summary>
         public static void AutoCompleteTextBox(TextBox txtControl, ListBox lstControl, List<string> lstAutoCompleteList, KeyEventArgs txtControlKEA)
         {
@@ -70,7 +75,10 @@ namespace JALRABEX.Utility
                 lstControl.Focus();
                 txtControlKEA.Handled = true;
             }
-            txtControl.KeyPress += new KeyPressEventHandler(delegate( Object s, KeyPressEventArgs kpeArgs ) 
+            KeyPressEventHandler oldKeyPress;
+            if (keyPressHandlers.TryGetValue(txtControl, out oldKeyPress)) { txtControl.KeyPress -= oldKeyPress; keyPressHandlers.Remove(txtControl); }
+            KeyPressEventHandler newKeyPress;
+            txtControl.KeyPress += newKeyPress = new KeyPressEventHandler(delegate( Object s, KeyPressEventArgs kpeArgs ) 
             {
                 // Codes 13 and 9 are Enter and Tab, and 27 is Escape. They are swallowed so the
                 // textbox does not insert them.
@@ -88,8 +96,12 @@ namespace JALRABEX.Utility
                     kpeArgs.Handled = true;
                 }
             });
+            keyPressHandlers.Add(txtControl, newKeyPress);
 
-             lstControl.KeyUp += new KeyEventHandler(delegate( Object s, KeyEventArgs kueArgs ) 
+            KeyEventHandler oldKeyUp;
+            if (keyUpHandlers.TryGetValue(lstControl, out oldKeyUp)) { lstControl.KeyUp -= oldKeyUp; keyUpHandlers.Remove(lstControl); }
+            KeyEventHandler newKeyUp;
+             lstControl.KeyUp += newKeyUp = new KeyEventHandler(delegate( Object s, KeyEventArgs kueArgs ) 
             {
                 // Each Enter or Tab flips IsFirstTime, so only every other press inserts a word.
                 // The flag is shared by all the handlers from the same call.
@@ -129,6 +141,7 @@ namespace JALRABEX.Utility
                     txtControl.Focus();
                 }
             }); 
+            keyUpHandlers.Add(lstControl, newKeyUp);
         }
 
         /// <summary>
