@@ -484,6 +484,22 @@ namespace JALRABEX.Tests.Registers
             Assert.Empty(Rows("SELECT * FROM jalrabexCurrency WHERE sCurrencyCode = 'THB'").Rows);
         }
 
+        // Edit leaves the code as saved: the exchange rows are stored under it, and Update replaces them by it.
+        [Fact]
+        public void CurrencyEditKeepsItsCode()
+        {
+            Form f = Open("SUCUR");
+            Press(f, "btnNew");
+            Type(f, "txtCode", "IDR");
+            Type(f, "txtISO", "IDR");
+            Type(f, "txtName", "Rupiah");
+            Type(f, "txtDecimal", "2");
+            Press(f, "btnSave");
+            Pick(f, "IDR");
+            Press(f, "btnEdit");
+            Assert.False(Field<Control>(f, "txtCode").Enabled);
+        }
+
         // Payment mode (bank chart required), payment terms and terms and conditions.
         [Fact]
         public void PaymentModeTermsAndConditions()

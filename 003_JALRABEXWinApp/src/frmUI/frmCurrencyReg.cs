@@ -335,7 +335,7 @@ namespace JALRABEX.WinApp.frmUI
         {
             base.ItemEdit();
 
-            txtCode.Enabled = true;
+            txtCode.Enabled = false;
 
             txtName.Focus();
         }
