@@ -526,5 +526,25 @@ namespace JALRABEX.Tests.Purchase
             }
             f.Close();
         }
+
+        // Print Cheque with the counter left alone on a voucher that cannot save (no vendor): the typed reference stays.
+        [Fact]
+        public void PaymentVoucherThatCannotSaveKeepsItsReferenceAfterTheChequeDialog()
+        {
+            frmPV f = Open<frmPV>();
+            Click(f, "btnNew_Click");
+            AppSession.Ctl<ccComboBox>(f, "cboMode").SetSelectedValue("CHQ");
+            AppSession.Ctl<TextBox>(f, "txtRef").Text = "OWN-REF";
+            var said = AppSession.Answer(() => Click(f, "btnCheque_Click"), m =>
+            {
+                if (!(m is frmChequeDialog)) return false;
+                AppSession.Ctl<CheckBox>(m, "chkUpdate").Checked = false;
+                AppSession.Call(m, "btnOK_Click", null, EventArgs.Empty);
+                return true;
+            });
+            Assert.Contains("Business Partner Not Selected", said);
+            Assert.Equal("OWN-REF", AppSession.Ctl<TextBox>(f, "txtRef").Text);
+            Assert.Empty(Rows("SELECT * FROM jalrabexRP").Rows);
+        }
     }
 }

@@ -530,7 +530,7 @@ namespace JALRABEX.WinApp.frmUI
 
             if (!PrintChequeSave())
             {
-                txtRef.Text = txtRef.Tag.ToString();
+                if (frmChkNo.UpdateChequeNum) txtRef.Text = txtRef.Tag.ToString();
                 return;
             }
 
